@@ -1,0 +1,79 @@
+namespace Velreto.Client.BillingReport
+{
+    using System.ComponentModel;
+    using System.Drawing;
+    using CrystalDecisions.CrystalReports.Engine;
+    using CrystalDecisions.ReportSource;
+    using CrystalDecisions.Shared;
+
+	// <summary>
+	// A Cached version of a report.
+	// </summary>
+    [ToolboxBitmap(typeof(ExportOptions), "report.bmp")]
+	public class CachedRptIncomeJournal : Component, ICachedReport 
+    {
+        /// <summary>
+        /// Cache wrapper for RptIncomeJournal. Every setter discards its value, so the constants in
+        /// the getters always apply.
+        /// </summary>
+        public CachedRptIncomeJournal()
+        {
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public virtual bool IsCacheable
+        {
+            get
+            {
+                return true;
+            }
+            set
+            {
+            }
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public virtual bool ShareDBLogonInfo
+        {
+            get
+            {
+                return false;
+            }
+            set
+            {
+            }
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public virtual System.TimeSpan CacheTimeOut 
+        {
+            get
+            {
+                return CachedReportConstants.DEFAULT_TIMEOUT;
+            }
+            set
+            {
+            }
+        }
+
+        public virtual ReportDocument CreateReport()
+        {
+            // A new report is built on every call, so no instance is shared between callers.
+            RptIncomeJournal rpt = new RptIncomeJournal();
+            // Passing Site on gives the report the same site as this component.
+            rpt.Site = this.Site;
+            return rpt;
+        }
+
+        /// <summary>
+        /// Returning null supplies no request-specific part for the cache key.
+        /// </summary>
+        public virtual string GetCustomizedCacheKey(RequestContext request)
+        {
+            return null;
+        }
+}
+}

@@ -1,0 +1,177 @@
+namespace Velreto.Client.BillingReport
+{
+    using System.ComponentModel;
+    using System.Drawing.Design;
+    using CrystalDecisions.CrystalReports.Engine;
+    using CrystalDecisions.Shared;
+    using CrystalDecisions.ReportSource;
+    
+    /// <summary>
+    /// Typed wrapper over the embedded Medicare days and revenue layout; the sections are exposed
+    /// by fixed position.
+    /// </summary>
+    public class RptARMedicareDaysAndRevenue : ReportClass
+    {
+        public override string ResourceName
+        {
+            get
+            {
+                // Setter is a no-op, so the resource name cannot be changed.
+                return "RptARMedicareDaysAndRevenue.rpt";
+            }
+            set
+            {
+                // do nothing
+            }
+        }
+
+        public override bool NewGenerator
+        {
+            get
+            {
+                // Always true; assignments are ignored.
+                return true;
+            }
+            set
+            {
+                // Do nothing
+            }
+        }
+
+        public override string FullResourceName
+        {
+            get
+            {
+                // Must match the embedded resource's manifest name, or loading fails.
+                return "Velreto.Client.BillingReport.RptARMedicareDaysAndRevenue.rpt";
+            }
+            set
+            {
+                // do nothing
+            }
+        }
+
+        /// <summary>
+        /// Indexes must track the .rpt section order; any section edit in the designer shifts these
+        /// mappings.
+        /// </summary>
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Section Section1
+        {
+            get
+            {
+                return ReportDefinition.Sections[0];
+            }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        [Browsable(false)]
+        public Section Section2
+        {
+            get
+            {
+                return ReportDefinition.Sections[1];
+            }
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Section PageHeaderSection3
+        {
+            get
+            {
+                return ReportDefinition.Sections[2];
+            }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        [Browsable(false)]
+        public Section PageHeaderSection4
+        {
+            get
+            {
+                return ReportDefinition.Sections[3];
+            }
+        }
+
+        /// <summary>
+        /// There are two group levels here, so indexes from the invoice reports do not carry over.
+        /// </summary>
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Section GroupHeaderSection1
+        {
+            get
+            {
+                return ReportDefinition.Sections[4];
+            }
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Section GroupHeaderSection2
+        {
+            get
+            {
+                return ReportDefinition.Sections[5];
+            }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        [Browsable(false)]
+        public Section Section3
+        {
+            get
+            {
+                return ReportDefinition.Sections[6];
+            }
+        }
+
+        /// <summary>
+        /// Footers come in reverse order, 2 then 1, after the detail section at index 6.
+        /// </summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        [Browsable(false)]
+        public Section GroupFooterSection2
+        {
+            get
+            {
+                return ReportDefinition.Sections[7];
+            }
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Section GroupFooterSection1
+        {
+            get
+            {
+                return ReportDefinition.Sections[8];
+            }
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Section Section4
+        {
+            get
+            {
+                return ReportDefinition.Sections[9];
+            }
+        }
+
+        /// <summary>
+        /// Index 10 is the last section.
+        /// </summary>
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Section Section5
+        {
+            get
+            {
+                return ReportDefinition.Sections[10];
+            }
+        }
+    }
+}

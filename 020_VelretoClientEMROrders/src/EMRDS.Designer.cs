@@ -1,0 +1,4 @@
+internal partial class EMRDS {
+}
+
+#pragma warning restore 1591

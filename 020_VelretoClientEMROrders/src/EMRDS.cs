@@ -1,0 +1,2 @@
+internal partial class EMRDS {
+}

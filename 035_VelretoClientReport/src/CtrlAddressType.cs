@@ -1,0 +1,217 @@
+using Velreto.Client.Common;
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using System.Xml;
+using Bradavia.ReportEngine;
+using Bradavia.ReportEngine.Controller;
+
+namespace Velreto.Client.Report
+{
+	public class CtrlAddressType : CustomUserControl, iReportParm
+	{
+		private GroupBox groupBox1;
+
+		private int Required;
+
+		private CustomComboBox cmbChoice;
+
+		private DataTable dtChoice;
+
+		private Container components;
+
+		public CtrlAddressType()
+		{
+			this.InitializeComponent();
+		}
+
+		public void Initialize(XmlNode Node)
+		{
+			this.groupBox1.Text = Node.SelectSingleNode("@name").Value;
+			try
+			{
+				this.Required = Convert.ToInt32(Node.SelectSingleNode("@required").Value);
+			}
+			catch
+			{
+			}
+			string items = "";
+			try
+			{
+				items = Node.SelectSingleNode("@default").Value;
+			}
+			catch
+			{
+			}
+			this.dtChoice = new DataTable("Choice");
+			this.dtChoice.Columns.Add("Name", typeof(string));
+			this.dtChoice.Columns.Add("Value", typeof(string));
+			try
+			{
+				// The "All" row uses "0". Address IDs of 0 or less are skipped so that value stays
+				// unique.
+				bool flag = Node.SelectSingleNode("@all").Value == "1";
+				if (flag)
+				{
+					DataRow dataRow = this.dtChoice.NewRow();
+					dataRow["Name"] = "All";
+					dataRow["Value"] = "0";
+					this.dtChoice.Rows.Add(dataRow);
+				}
+			}
+			catch
+			{
+			}
+			// Reads the rows of the cached table directly, not a copy. Every row present is
+			// listed, in table order.
+			foreach (DataRow dataRow2 in ((DataSet)Cache.GetCacheObject("ClientSupport")).Tables["xAddress"].Rows)
+			{
+				bool flag4 = (int)dataRow2["xAddressID"] <= 0;
+				if (!flag4)
+				{
+					DataRow dataRow3 = this.dtChoice.NewRow();
+					dataRow3["Name"] = dataRow2["Description"].ToString();
+					dataRow3["Value"] = dataRow2["xAddressID"].ToString();
+					this.dtChoice.Rows.Add(dataRow3);
+				}
+			}
+			// Index is cleared before and after binding, so the box opens with no selection.
+			this.cmbChoice.SelectedIndex = -1;
+			this.cmbChoice.DataSource = this.dtChoice;
+			this.cmbChoice.DisplayMember = "Name";
+			this.cmbChoice.ValueMember = "Value";
+			this.cmbChoice.SelectedIndex = -1;
+			bool flag7 = items.Length > 0;
+			if (flag7)
+			{
+				try
+				{
+					// The default must equal an xAddressID as text. If it fails, the box stays
+					// empty.
+					this.cmbChoice.SelectedValue = items;
+				}
+				catch
+				{
+				}
+			}
+		}
+
+		/// <summary>
+		/// An empty string means valid. Only Required == 1 makes an empty choice an error.
+		/// </summary>
+		public string IsValid()
+		{
+			string result = "";
+			bool flag = this.Required == 1 && this.cmbChoice.SelectedIndex == -1;
+			if (flag)
+			{
+				result = this.groupBox1.Text + " required";
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// Returns value and textvalue as empty strings when nothing is chosen. Otherwise textvalue
+		/// is the label matching the value.
+		/// </summary>
+		public string GetResult()
+		{
+			string text = "";
+			string text2 = "";
+			bool flag = this.cmbChoice.SelectedIndex > -1;
+			if (flag)
+			{
+				try
+				{
+					text = this.cmbChoice.SelectedValue.ToString();
+				}
+				catch
+				{
+				}
+				try
+				{
+					DataRow[] array = this.dtChoice.Select("Value='" + text + "'");
+					bool flag4 = array.GetLength(0) > 0;
+					if (flag4)
+					{
+						text2 = array[0]["Name"].ToString();
+					}
+				}
+				catch
+				{
+				}
+			}
+			return string.Concat(new string[]
+			{
+				"<Parameter name=\"",
+				this.groupBox1.Text,
+				"\" value=\"",
+				text,
+				"\" textvalue=\"",
+				text2,
+				"\"/>"
+			});
+		}
+
+		/// <summary>
+		/// Takes a single Parameter fragment and selects its value attribute. Parse or lookup
+		/// errors are ignored.
+		/// </summary>
+		public void SetResult(string Node)
+		{
+			try
+			{
+				XmlDocument xmlDocument = new XmlDocument();
+				xmlDocument.LoadXml("<Parameters>" + Node + "</Parameters>");
+				this.cmbChoice.SelectedValue = xmlDocument.SelectSingleNode("Parameters/Parameter/@value").Value.ToString();
+			}
+			catch
+			{
+			}
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			bool flag = disposing && this.components != null;
+			if (flag)
+			{
+				this.components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			this.groupBox1 = new GroupBox();
+			this.cmbChoice = new CustomComboBox();
+			this.groupBox1.SuspendLayout();
+			base.SuspendLayout();
+			this.groupBox1.Controls.AddRange(new Control[]
+			{
+				this.cmbChoice
+			});
+			this.groupBox1.Location = new Point(8, 0);
+			this.groupBox1.Name = "groupBox1";
+			this.groupBox1.Size = new Size(768, 56);
+			this.groupBox1.TabIndex = 0;
+			this.groupBox1.TabStop = false;
+			this.cmbChoice.DrawMode = DrawMode.OwnerDrawFixed;
+			this.cmbChoice.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.cmbChoice.Location = new Point(8, 24);
+			this.cmbChoice.Name = "cmbChoice";
+			this.cmbChoice.Size = new Size(216, 21);
+			this.cmbChoice.TabIndex = 0;
+			base.Controls.AddRange(new Control[]
+			{
+				this.groupBox1
+			});
+			base.Name = "CtrlDropDown";
+			base.Size = new Size(778, 64);
+			this.groupBox1.ResumeLayout(false);
+			base.ResumeLayout(false);
+		}
+	}
+}

@@ -1,0 +1,222 @@
+using Velreto.Client.Common;
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using System.Xml;
+using Bradavia.ReportEngine;
+using Bradavia.ReportEngine.Controller;
+
+namespace Velreto.Client.Report
+{
+	public class CtrlAdmissionType : CustomUserControl, iReportParm
+	{
+		private GroupBox groupBox1;
+
+		private int Required;
+
+		private CustomComboBox cmbChoice;
+
+		private DataTable dtChoice;
+
+		private Container components;
+
+		public CtrlAdmissionType()
+		{
+			this.InitializeComponent();
+		}
+
+		/// <summary>
+		/// Definition handling matches the lookup-based controls. A missing optional attribute is
+		/// simply skipped.
+		/// </summary>
+		public void Initialize(XmlNode Node)
+		{
+			this.groupBox1.Text = Node.SelectSingleNode("@name").Value;
+			try
+			{
+				this.Required = Convert.ToInt32(Node.SelectSingleNode("@required").Value);
+			}
+			catch
+			{
+			}
+			string items = "";
+			try
+			{
+				items = Node.SelectSingleNode("@default").Value;
+			}
+			catch
+			{
+			}
+			this.dtChoice = new DataTable("Choice");
+			// Value is declared before Name, because the fixed rows below are added as positional
+			// arrays {value, name}.
+			this.dtChoice.Columns.Add("Value", typeof(string));
+			this.dtChoice.Columns.Add("Name", typeof(string));
+			try
+			{
+				bool flag = Node.SelectSingleNode("@all").Value == "1";
+				if (flag)
+				{
+					DataRow dataRow = this.dtChoice.NewRow();
+					dataRow["Name"] = "All";
+					dataRow["Value"] = "0";
+					this.dtChoice.Rows.Add(dataRow);
+				}
+			}
+			catch
+			{
+			}
+			// Fixed list, shown in this order after any "All" row. Saved parameters and defaults
+			// refer to these value strings.
+			this.dtChoice.Rows.Add(new object[]
+			{
+				"10",
+				"Referral"
+			});
+			this.dtChoice.Rows.Add(new object[]
+			{
+				"11",
+				"Preadmit"
+			});
+			this.dtChoice.Rows.Add(new object[]
+			{
+				"1",
+				"Admission"
+			});
+			this.cmbChoice.DataSource = this.dtChoice;
+			this.cmbChoice.DisplayMember = "Name";
+			this.cmbChoice.ValueMember = "Value";
+			// Binding may select the first row, so the box is cleared to start with no choice.
+			this.cmbChoice.SelectedIndex = -1;
+			bool flag4 = items.Length > 0;
+			if (flag4)
+			{
+				try
+				{
+					this.cmbChoice.SelectedValue = items;
+				}
+				catch
+				{
+				}
+			}
+		}
+
+		/// <summary>
+		/// Returns the "&lt;label&gt; required" message only when Required is 1 and nothing is
+		/// selected.
+		/// </summary>
+		public string IsValid()
+		{
+			string result = "";
+			bool flag = this.Required == 1 && this.cmbChoice.SelectedIndex == -1;
+			if (flag)
+			{
+				result = this.groupBox1.Text + " required";
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// Produces the Parameter XML. Nothing selected gives empty value and textvalue.
+		/// </summary>
+		public string GetResult()
+		{
+			string text = "";
+			string text2 = "";
+			bool flag = this.cmbChoice.SelectedIndex > -1;
+			if (flag)
+			{
+				try
+				{
+					text = this.cmbChoice.SelectedValue.ToString();
+				}
+				catch
+				{
+				}
+				try
+				{
+					DataRow[] array = this.dtChoice.Select("Value='" + text + "'");
+					bool flag4 = array.GetLength(0) > 0;
+					if (flag4)
+					{
+						text2 = array[0]["Name"].ToString();
+					}
+				}
+				catch
+				{
+				}
+			}
+			return string.Concat(new string[]
+			{
+				"<Parameter name=\"",
+				this.groupBox1.Text,
+				"\" value=\"",
+				text,
+				"\" textvalue=\"",
+				text2,
+				"\"/>"
+			});
+		}
+
+		/// <summary>
+		/// Restores from a saved Parameter fragment using its first value attribute. Failures leave
+		/// the box as it was.
+		/// </summary>
+		public void SetResult(string Node)
+		{
+			try
+			{
+				XmlDocument xmlDocument = new XmlDocument();
+				xmlDocument.LoadXml("<Parameters>" + Node + "</Parameters>");
+				this.cmbChoice.SelectedValue = xmlDocument.SelectSingleNode("Parameters/Parameter/@value").Value.ToString();
+			}
+			catch
+			{
+			}
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			bool flag = disposing && this.components != null;
+			if (flag)
+			{
+				this.components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			this.groupBox1 = new GroupBox();
+			this.cmbChoice = new CustomComboBox();
+			this.groupBox1.SuspendLayout();
+			base.SuspendLayout();
+			this.groupBox1.Controls.AddRange(new Control[]
+			{
+				this.cmbChoice
+			});
+			this.groupBox1.Location = new Point(8, 0);
+			this.groupBox1.Name = "groupBox1";
+			this.groupBox1.Size = new Size(768, 56);
+			this.groupBox1.TabIndex = 0;
+			this.groupBox1.TabStop = false;
+			this.cmbChoice.DrawMode = DrawMode.OwnerDrawFixed;
+			this.cmbChoice.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.cmbChoice.Location = new Point(8, 24);
+			this.cmbChoice.Name = "cmbChoice";
+			this.cmbChoice.Size = new Size(216, 21);
+			this.cmbChoice.TabIndex = 0;
+			base.Controls.AddRange(new Control[]
+			{
+				this.groupBox1
+			});
+			base.Name = "CtrlDropDown";
+			base.Size = new Size(778, 64);
+			this.groupBox1.ResumeLayout(false);
+			base.ResumeLayout(false);
+		}
+	}
+}

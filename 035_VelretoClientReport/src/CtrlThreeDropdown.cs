@@ -1,0 +1,180 @@
+using System;
+using System.Drawing;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.Xml;
+
+namespace Velreto.Client.Report
+{
+	/// <summary>
+	/// Shows three drop-downs in one group box. The box caption doubles as the parameter name in
+	/// the XML result.
+	/// </summary>
+	public class CtrlThreeDropdown : Common.CustomUserControl, iReportParm
+	{
+		private System.Windows.Forms.GroupBox groupBox1;
+		/// <summary>
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.Container components = null;
+		private CtrlDropDown ctrlDropDown1;
+		private CtrlDropDown ctrlDropDown2;
+		private CtrlDropDown ctrlDropDown3;
+
+		public CtrlThreeDropdown()
+		{
+			// This call is required by the Windows.Forms Designer.
+			InitializeComponent();
+		}
+
+
+		public void Initialize(XmlNode Node)
+		{
+			// This is read outside the try, so a node without a name attribute throws to the
+			// caller.
+			groupBox1.Text = Node.Attributes["name"].Value;
+			try
+			{
+				// Child nodes are matched by position: the first three feed drop-downs 1, 2 and 3
+				// in order. A failure part way is swallowed and leaves the later drop-downs
+				// uninitialized.
+				for(int i=0;i<=2; i++)
+				{
+					if (i == 0)
+					{
+						ctrlDropDown1.Initialize(Node.ChildNodes[i]);
+					}
+					else if (i == 1)
+					{
+						ctrlDropDown2.Initialize(Node.ChildNodes[i]);
+					}
+					else
+					{
+						ctrlDropDown3.Initialize(Node.ChildNodes[i]);
+					}
+				}
+			}
+			catch
+			{}
+		}
+
+		public string IsValid()
+		{
+			// Messages are joined with CRLF, placed only between non-empty parts. For example,
+			// "A", "" and "C" give "A\r\nC".
+			string stResult = ctrlDropDown1.IsValid();
+			if (stResult.Length > 0 &&
+				ctrlDropDown2.IsValid().Length > 0)
+			{
+				stResult = stResult + "\r\n";
+			}
+			stResult += ctrlDropDown2.IsValid();
+			if (stResult.Length > 0 &&
+				ctrlDropDown3.IsValid().Length > 0 &&
+				!stResult.EndsWith("\r\n"))
+			{
+				stResult = stResult + "\r\n";
+			}
+			stResult += ctrlDropDown3.IsValid();
+			return stResult;
+		}
+
+
+		public string GetResult()
+		{
+			string stResult = "<Parameter name=\"" + groupBox1.Text + "\">";
+			stResult = stResult + ctrlDropDown1.GetResult();
+			stResult = stResult + ctrlDropDown2.GetResult();
+			stResult = stResult + ctrlDropDown3.GetResult();
+			stResult = stResult + "</Parameter>";
+
+			return stResult;
+		}
+
+		public void SetResult(string Node)
+		{
+			try
+			{
+				XmlDocument xmlResult = new XmlDocument();
+				// The Parameters wrapper gives the fragment a single root so it parses as a
+				// document. Only the caption is read back here.
+				xmlResult.LoadXml("<Parameters>" + Node + "</Parameters>");
+				XmlNode node = xmlResult.SelectSingleNode(@"Parameters/Parameter");
+				groupBox1.Text = node.Attributes["name"].Value;
+			}
+			catch
+			{}
+		}
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
+			{
+				if(components != null)
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing );
+		}
+
+		#region Component Designer generated code
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.groupBox1 = new System.Windows.Forms.GroupBox();
+			this.ctrlDropDown2 = new Velreto.Client.Report.CtrlDropDown();
+			this.ctrlDropDown1 = new Velreto.Client.Report.CtrlDropDown();
+			this.ctrlDropDown3 = new Velreto.Client.Report.CtrlDropDown();
+			this.groupBox1.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// groupBox1
+			// 
+			this.groupBox1.Controls.Add(this.ctrlDropDown3);
+			this.groupBox1.Controls.Add(this.ctrlDropDown2);
+			this.groupBox1.Controls.Add(this.ctrlDropDown1);
+			this.groupBox1.Location = new System.Drawing.Point(8, 0);
+			this.groupBox1.Name = "groupBox1";
+			this.groupBox1.Size = new System.Drawing.Size(768, 70);
+			this.groupBox1.TabIndex = 0;
+			this.groupBox1.TabStop = false;
+			// 
+			// ctrlDropDown2
+			// 
+			this.ctrlDropDown2.Location = new System.Drawing.Point(253, 16);
+			this.ctrlDropDown2.Name = "ctrlDropDown2";
+			this.ctrlDropDown2.Size = new System.Drawing.Size(245, 48);
+			this.ctrlDropDown2.TabIndex = 1;
+			// 
+			// ctrlDropDown1
+			// 
+			this.ctrlDropDown1.Location = new System.Drawing.Point(2, 16);
+			this.ctrlDropDown1.Name = "ctrlDropDown1";
+			this.ctrlDropDown1.Size = new System.Drawing.Size(245, 48);
+			this.ctrlDropDown1.TabIndex = 0;
+			// 
+			// ctrlDropDown3
+			// 
+			this.ctrlDropDown3.Location = new System.Drawing.Point(504, 16);
+			this.ctrlDropDown3.Name = "ctrlDropDown3";
+			this.ctrlDropDown3.Size = new System.Drawing.Size(245, 48);
+			this.ctrlDropDown3.TabIndex = 2;
+			// 
+			// CtrlTwoDropdown
+			// 
+			this.Controls.Add(this.groupBox1);
+			this.Name = "CtrlTwoDropdown";
+			this.Size = new System.Drawing.Size(778, 77);
+			this.groupBox1.ResumeLayout(false);
+			this.ResumeLayout(false);
+
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Velreto.Client.USB
+{
+	/// <summary>
+	/// Delegate of the usb loginkey event.
+	/// </summary>
+	public delegate void UsbLoginKeyEventHandler(object sender, UsbLoginKeyEventArgs e);
+}
