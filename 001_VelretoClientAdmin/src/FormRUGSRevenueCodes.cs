@@ -4,8 +4,6 @@ using System.Data.SqlTypes;
 using System.Data;
 using System.Windows.Forms;
 using Velreto.Client.Common;
-using Velreto.Object.Common;
-using Velreto.Object.Common.StateAbbreviations;
 using Velreto.Server;
 using Velreto.ServerProxy;
 using System.Xml.XPath;

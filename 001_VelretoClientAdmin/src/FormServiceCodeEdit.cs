@@ -103,7 +103,7 @@ namespace Velreto.Client.Admin
             this.m = new Velreto.Server.Maintenance();
             // Reloading replaces the whole data set from the server, so any unsaved row is dropped
             // here.
-            this.ds = m.GetServiceCode(ServiceID, PayorID, ((Velreto.Client.SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            this.ds = m.GetServiceCode(ServiceID, PayorID, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
             // With no payer the combos are hidden; a nonzero payer adds the group/service pickers
             // and a Service Name column.
@@ -326,7 +326,7 @@ namespace Velreto.Client.Admin
             // third (revenue); the middle slot is passed empty. A flag is ignored when its field
             // is blank. The check runs even after earlier failures, so all errors appear in one
             // message.
-            int iError = this.m.ServiceCheckCodes(new string[] { txtHCPCS.Text, "", txtRevenue.Text }, ((Velreto.Client.SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            int iError = this.m.ServiceCheckCodes(new string[] { txtHCPCS.Text, "", txtRevenue.Text }, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
             //Check HCPCS validity
             if (this.txtHCPCS.Text.Length > 0 && (iError & 1) == 1)
             {
@@ -854,7 +854,7 @@ namespace Velreto.Client.Admin
                 if (DialogResult.Yes == MessageBox.Show("Are you sure you want to delete the selected item?", "Delete Item?", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
                     m = new Velreto.Server.Maintenance();
-                    m.DeleteServiceCode((int)((DataTable)this.dgCodes.DataSource).Rows[this.dgCodes.CurrentRowIndex]["ServiceCodeID"], ((Velreto.Client.SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                    m.DeleteServiceCode((int)((DataTable)this.dgCodes.DataSource).Rows[this.dgCodes.CurrentRowIndex]["ServiceCodeID"], ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
                     // After a delete, the first row is selected.
                     this.iServiceIndex = 0;
                     this.iServiceID = 0;
@@ -917,7 +917,7 @@ namespace Velreto.Client.Admin
 
                 if (ds.HasChanges())
                 {
-                    iID = m.SetServiceCode(this.ds.GetChanges(), ((Velreto.Client.SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                    iID = m.SetServiceCode(this.ds.GetChanges(), ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
                 }
 
                 // A positive ID means the save succeeded. Keeping it in iServiceID makes

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using Velreto.Common;
 using Velreto.Client.Common;
 using Velreto.Server;
 using Velreto.ServerProxy;

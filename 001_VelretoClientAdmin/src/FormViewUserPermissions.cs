@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 
 using Velreto.Client.Common;
 using Velreto.Server;
-using SecurityContext;
 
 namespace Velreto.Client.Admin
 {
@@ -373,7 +372,7 @@ namespace Velreto.Client.Admin
         public void PopulateUI()
         {
 			dsPermissions = new DataSet();
-            dsPermissions = objUA.PopulateUserGroupPermissions(((SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            dsPermissions = objUA.PopulateUserGroupPermissions(((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 			dsPermissions.Tables["Group"].Columns.Add("SortName", Type.GetType("System.String"));
 			dsPermissions.Tables["Module"].Columns.Add("SortName", Type.GetType("System.String"));
 			dsPermissions.Tables["Panel"].Columns.Add("SortName", Type.GetType("System.String"));
@@ -580,7 +579,7 @@ namespace Velreto.Client.Admin
                                                             ,(int)cmbGroup.SelectedValue
                                                             ,(int)cmbPanel.SelectedValue
                                                             ,(int)cmbUser.SelectedValue
-                                                            ,((SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                                                            ,((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
                     
                     iCurrFacility = (int)cmbFacility.SelectedValue;
                     iCurrUser = (int)cmbUser.SelectedValue;

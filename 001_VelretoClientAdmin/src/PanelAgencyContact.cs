@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Web.Services;
-
-using Velreto.Business;
 using Velreto.Client.Common;
 
 

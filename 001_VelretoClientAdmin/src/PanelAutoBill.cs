@@ -5,11 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Velreto.Client.Common;
-using Common;
 using Velreto.Server;
-using SecurityContext;
-using USBAuthentication;
-using ApplicationCache;
 
 namespace Velreto.Client.Admin
 {
@@ -300,8 +296,8 @@ namespace Velreto.Client.Admin
             m = new Server.Maintenance();
             ds =
                 m.GetFacilityAdmin_Billing(
-                    ((SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID,
-                    ((SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                    ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID,
+                    ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
             ClearUI();
             PopulateUI();
@@ -455,7 +451,7 @@ namespace Velreto.Client.Admin
 
                 dsBill.Tables.Add(options);
                 DataRow row = options.NewRow();
-                row["FacilityID"] = ((SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID;
+                row["FacilityID"] = ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID;
                 // Shifts by one for the blank first item: Manual saves as 0, Auto as 1.
                 row["RetroProcessFlag"] = cmbRetroProcess.SelectedIndex - 1;
                 // No shift is needed; the index is the month count, 1 to 12.
@@ -468,7 +464,7 @@ namespace Velreto.Client.Admin
                 dsBill.AcceptChanges();
 
                 m = new Server.Maintenance();
-                m.SetFacilityAdmin_Billing(dsBill, ((SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                m.SetFacilityAdmin_Billing(dsBill, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
                 // Reloads from the service so the panel shows what was stored and returns to
                 // read-only.

@@ -7,7 +7,6 @@ using Velreto.Client.Common;
 using System.Web.Services.Protocols;
 using System.Data;
 using System.Security.Cryptography;
-using ApplicationCache;
 
 namespace Velreto.Client.Admin
 {
@@ -127,7 +126,7 @@ namespace Velreto.Client.Admin
         }
         public bool Initialize()
         {
-            sc = (SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext");
+            sc = (SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext");
             //Verify security permissions
             if (sc.CheckAccess("Data Choices Administration", "", 0, true) > 2)
             {
@@ -145,7 +144,7 @@ namespace Velreto.Client.Admin
             // The key from GenerateKey accompanies each server call; the whole choice schema is
             // fetched once here and again after every successful save.
             xds = m.GetCensusAdmin(sc.GenerateKey());
-            dsCache = (DataSet)ApplicationCache.Cache.GetCacheObject("MDSPRISupport");
+            dsCache = (DataSet)Velreto.Client.Cache.GetCacheObject("MDSPRISupport");
             ds = new DataSet();
 
             // create empty table that retains choice column names

@@ -6,8 +6,6 @@ using System.Data;
 using Velreto.Client.Common;
 using Velreto.Server;
 
-using SecurityContext    = Velreto.Client.Admin.SecurityContext;
-
 using Billing = Velreto.Client.Billing;
 
 namespace Velreto.Client.Admin

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Text.RegularExpressions;
 
 using Velreto.Client.Common;
-using Velreto.Object;
 
 namespace Velreto.Client.Admin
 {

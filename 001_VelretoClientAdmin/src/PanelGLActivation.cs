@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Common;
+using Velreto.Client.Common;
 using System.Data;
 using Telerik.WinControls.UI;
 using System.Threading;

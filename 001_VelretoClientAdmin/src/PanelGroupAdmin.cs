@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using Velreto.Server;
 using Velreto.Client.Common;   // Common Dialogs
 using Velreto.ServerProxy;
-using SecurityContext;
-using ApplicationCache;
 
 namespace Velreto.Client.Admin
 {
@@ -73,8 +71,8 @@ namespace Velreto.Client.Admin
         public bool Initialize()
         {
 
-			SecurityContext.SecurityContext objSecurity =
-				(SecurityContext.SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext");
+			Velreto.Client.SecurityContext objSecurity =
+				(Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext");
 			// Only access level 2 on "Group Assignments" shows the panel. Any other level hides it
 			// and skips loading data.
 			if(objSecurity.CheckAccess("Group Assignments", "",0, true)   != 2)
@@ -84,7 +82,7 @@ namespace Velreto.Client.Admin
 			}
 			// The service data is loaded before the lists are cleared and rebuilt, so both list
 			// boxes and both index arrays come from the same dataset.
-			this.dsUA = objUA.GetGroupAdmin(((SecurityContext.SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			this.dsUA = objUA.GetGroupAdmin(((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 			this.lstGroups.Items.Clear();
 			this.arrGroupIndex.Clear();
 			this.lstUserGroup.Items.Clear();
@@ -382,9 +380,9 @@ namespace Velreto.Client.Admin
                 if (this.dsUA.HasChanges())
                 {
                     // call web service to save changes and reload dataset
-                    objUA.SetXREFGroup(this.dsUA.GetChanges(), ((SecurityContext.SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                    objUA.SetXREFGroup(this.dsUA.GetChanges(), ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
                     // This replaces dsUA. The callers' SetUpLinks then reads the refreshed tables.
-                    this.dsUA = objUA.GetGroupAdmin(((SecurityContext.SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                    this.dsUA = objUA.GetGroupAdmin(((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
                 }
         }  // end savelinks
 

@@ -3,12 +3,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using SecurityContext;
-using ApplicationCache;
 using Velreto.Client.Common;
 using Velreto.Server;
 using Velreto.ServerProxy;
-using FileInterface;
 
 namespace Velreto.Client.Admin 
 {
@@ -64,7 +61,7 @@ namespace Velreto.Client.Admin
 		{
 			bInitialized = false;
 
-			SecurityContext.SecurityContext scontext = (SecurityContext.SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext");
+			Velreto.Client.SecurityContext scontext = (Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext");
 			int iSecurityLevel = scontext.CheckAccess("Facility Group Attendance Requirements", "", 0, true);
 			if( iSecurityLevel > 2 )
 			{
@@ -659,7 +656,7 @@ namespace Velreto.Client.Admin
 					// Deletes by the ID of the row the grid currently shows; a return value of 0
 					// means success. iValue is reset so the reload does not try to reposition onto
 					// the removed row.
-					if( c.DeleteGroupAttendanceRequirement((int)((DataTable)this.dgRequirements.DataSource).Rows[this.dgRequirements.CurrentRowIndex]["GroupAttendanceRequirementID"], ((SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()) == 0 )
+					if( c.DeleteGroupAttendanceRequirement((int)((DataTable)this.dgRequirements.DataSource).Rows[this.dgRequirements.CurrentRowIndex]["GroupAttendanceRequirementID"], ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()) == 0 )
 					{
 						iValue = 0;
 						this.Initialize();
@@ -728,7 +725,7 @@ namespace Velreto.Client.Admin
 					drFinal["PayorID"] = 0;
 				}
 				drFinal["Billable"] = ( chkBillable.Checked == true ? 1 : 0 );
-				drFinal["FacilityID"] = ((SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID;
+				drFinal["FacilityID"] = ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID;
 				// Timezone processing must run on the dataset before GetChanges, so the rows sent
 				// to the server carry the adjusted values.
 				CommonFunctions.TZProcessDataSet(this.ds, "server", "server");
@@ -739,7 +736,7 @@ namespace Velreto.Client.Admin
 				int iRetVal = iValue;
 				if( ds.HasChanges() )
 				{
-					iRetVal = c.SetGroupAttendanceRequirement( ds.GetChanges(), ((SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey() );
+					iRetVal = c.SetGroupAttendanceRequirement( ds.GetChanges(), ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey() );
 				}
 				// The server result is treated as the saved record's ID; zero or negative means
 				// failure. On failure the edited row stays in ds until the next Initialize.

@@ -378,7 +378,7 @@ namespace Velreto.Client.Admin
         public bool Initialize()
         {
             editmode = false;
-            sc = (SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext");
+            sc = (SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext");
             if (sc.CheckAccess(this.AccessibleName, "", 0, true) != SecurityContext.AccessLevel.FullControl)
             {
                 this.Visible = false;
@@ -397,7 +397,7 @@ namespace Velreto.Client.Admin
         private void RefreshData()
         {
             Velreto.Server.Maintenance srvMaint = new Velreto.Server.Maintenance();
-            ds = srvMaint.GetFacilityAdmin_HardClose(((SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).OrgUnitID, ((SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            ds = srvMaint.GetFacilityAdmin_HardClose(((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID, ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
             dv = new DataView(ds.Tables["HardClose"], "", "CloseDate DESC", DataViewRowState.CurrentRows);
 

@@ -4,8 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Velreto.Server;
-using Velreto.ClientProxy;
-using Velreto.DataAccess;
 using Velreto.Client.Common;
 using System.Web;
 using System.Collections.Generic;

@@ -51,7 +51,7 @@ namespace Velreto.Client.Admin
 			Initialized = false;
 
 			// AuthenticationCheck
-			if(((Velreto.Client.Common.SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).CheckAccess("Import Ancillary Rates Post", "", AccessTypes.View, true)==AccessResults.Disabled)
+			if(((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess("Import Ancillary Rates Post", "", AccessTypes.View, true)==AccessResults.Disabled)
 			{
 				// A disabled user gets a hidden panel; dsData and ParentPanel keep their old
 				// values and no report is built.
@@ -119,20 +119,20 @@ namespace Velreto.Client.Admin
 					case "Edit Report":
 						RptImportPricing OpenReport = new RptImportPricing();
 						OpenReport.SetDataSource(this.dsData);
-						((FormulaFieldDefinition)((FieldObject)OpenReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text= "'" + ((Velreto.Client.Common.SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+						((FormulaFieldDefinition)((FieldObject)OpenReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text= "'" + ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
 						((FormulaFieldDefinition)((FieldObject)OpenReport.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text= "'Import Ancillary Rates Report'";
 						((FormulaFieldDefinition)((FieldObject)OpenReport.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text= "'ADM351'";
-						((FormulaFieldDefinition)((FieldObject)OpenReport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text= "'" + ((Velreto.Client.Common.SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).UserName + "'";
+						((FormulaFieldDefinition)((FieldObject)OpenReport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text= "'" + ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName + "'";
 						this.objCurrentReport=OpenReport;
 						this.crystalReportViewer1.ReportSource=OpenReport;
 						break;
 					case "Error Report":
 						RptImportPricingError OpenReportOther = new RptImportPricingError();
 						OpenReportOther.SetDataSource(this.dsData);
-						((FormulaFieldDefinition)((FieldObject)OpenReportOther.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text= "'" + ((Velreto.Client.Common.SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+						((FormulaFieldDefinition)((FieldObject)OpenReportOther.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text= "'" + ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
 						((FormulaFieldDefinition)((FieldObject)OpenReportOther.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text= "'Import Ancillary Rates Error Report'";
 						((FormulaFieldDefinition)((FieldObject)OpenReportOther.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text= "'ADM352'";
-						((FormulaFieldDefinition)((FieldObject)OpenReportOther.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text= "'" + ((Velreto.Client.Common.SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).UserName + "'";
+						((FormulaFieldDefinition)((FieldObject)OpenReportOther.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text= "'" + ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName + "'";
 						this.objCurrentReport=OpenReportOther;
 						this.crystalReportViewer1.ReportSource=OpenReportOther;
 						break;
@@ -268,7 +268,7 @@ namespace Velreto.Client.Admin
 		{
 			// PanelList holds the visible panel at index 0; it is hidden and replaced so that only
 			// one panel stays on the list.
-			ArrayList pl = (ArrayList)Velreto.Client.Common.Cache.GetCacheObject("PanelList");
+			ArrayList pl = (ArrayList)Velreto.Client.Cache.GetCacheObject("PanelList");
 			if(pl.Count>0)
 			{
 				((Control)pl[0]).Visible = false;
@@ -294,14 +294,14 @@ namespace Velreto.Client.Admin
 			if(ParentPanel.ImportType != 2)
 			{
 				vendor.PostImportPrices(this.dsData, 
-										((Velreto.Client.Common.SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).OrgUnitID, 
-										((Velreto.Client.Common.SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+										((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID, 
+										((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 			}
 			else
 			{
 				vendor.PostImportPricesCSV(this.dsData, 
-												((Velreto.Client.Common.SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).OrgUnitID, 
-												((Velreto.Client.Common.SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+												((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID, 
+												((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 			}
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 			// The finish panel is added to the same parent and takes over the list entry in the
@@ -310,7 +310,7 @@ namespace Velreto.Client.Admin
 			pe.Dock = DockStyle.Fill;
 			this.Parent.Controls.Add(pe);
 
-			ArrayList pl = (ArrayList)Velreto.Client.Common.Cache.GetCacheObject("PanelList");
+			ArrayList pl = (ArrayList)Velreto.Client.Cache.GetCacheObject("PanelList");
 			if(pl.Count>0)
 			{
 				((Control)pl[0]).Visible = false;

@@ -1,10 +1,8 @@
-using Application_Cache;
 using System;
 using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using Security_Context;
 using Velreto.Client.Common;
 
 namespace Velreto.Client.Admin

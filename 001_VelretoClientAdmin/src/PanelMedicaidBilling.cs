@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Velreto.ServerProxy;
 using Velreto.Client.Common;
 using Velreto.Server;
-using Velreto.ServerProxy.Security;
 
 
 namespace Velreto.Client.Admin

@@ -149,7 +149,7 @@ namespace Velreto.Client.Admin
 			m = new Velreto.Server.Maintenance();
 
 			this.MedicalFacilityID = MedicalFacilityID;
-			DataSet updated = m.GetMedicalFacility(MedicalFacilityID,((SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			DataSet updated = m.GetMedicalFacility(MedicalFacilityID,((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 			// The primary key on xAddressID is what lets Rows.Contains and Rows.Find below look up
 			// a stored address by its type. Without it both calls throw.
 			updated.Tables["Address"].PrimaryKey = new DataColumn[]{updated.Tables["Address"].Columns["xAddressID"]};
@@ -1173,7 +1173,7 @@ namespace Velreto.Client.Admin
 				orgrow["LicenseNumber"] = txtLicenseNumber.Text.TrimEnd(' ');
                 orgrow["NationalProviderID"] = txtNationalProviderID.Text.TrimEnd(' ');
 				// The facility is tied to the org unit of the current security context.
-				orgrow["OrgUnitID"] = (Int32)((SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).OrgUnitID;
+				orgrow["OrgUnitID"] = (Int32)((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID;
 				ds.Tables["ExternalOrgUnit"].Rows.Add(orgrow);
 
 				//Generate DataRows for Medical Facility Phone Numbers
@@ -1331,7 +1331,7 @@ namespace Velreto.Client.Admin
                     // tables built above.
                     if (ds.HasChanges())
                     {
-                        medicalfacilityid = m.SetFacilityContacts(ds.GetChanges(), ((SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                        medicalfacilityid = m.SetFacilityContacts(ds.GetChanges(), ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
                     }
                     // AddressUpdate and AddressDelete are removed after every attempt, including
                     // failed ones (see finally). The next save adds them again, and adding a table

@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using System.Xml.XPath;
 using System.Xml.Xsl;
-using Velreto.Common;
 using Velreto.Client.Common;
-using USBAuthentication;
 
 
 

@@ -6,7 +6,6 @@ using System.Data;
 using System.Windows.Forms;
 using Velreto.ServerProxy;
 using Velreto.Client.Common;
-using ApplicationCache;
 
 namespace Velreto.Client.Admin
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Velreto.Client.Common;
-using Velreto.Common;
 using Velreto.Server;
 
 namespace Velreto.Client.Admin

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-
-using Velreto.Common;
 using Velreto.Client.Common;
 using Velreto.Server;
 

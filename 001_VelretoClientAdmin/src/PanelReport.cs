@@ -720,7 +720,7 @@ namespace Velreto.Client.Admin
             // userAdmin1
             // 
             this.userAdmin1.Credentials = null;
-            this.userAdmin1.Url = "http://development.vendor.example/webservice/useradmin.asmx";
+            this.userAdmin1.Url = Velreto.Client.Cache.URL + "/6nwebservice/useradmin.asmx";
             this.userAdmin1.UseDefaultCredentials = false;
             // 
             // ControlsContainer
@@ -762,7 +762,7 @@ namespace Velreto.Client.Admin
 		{
 			// Only an access level of exactly 2 shows the panel; any other result hides it, and
 			// the caller learns this from the false return.
-			if (((SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).CheckAccess("AR Reports", "", 0, true) != 2) 
+			if (((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess("AR Reports", "", 0, true) != 2) 
 			{
 				//Hide and return false to indicate no access.
 				this.Visible = false;
@@ -777,8 +777,8 @@ namespace Velreto.Client.Admin
 			// ds; every list and move below works on this local copy until Save.
 			m = new Maintenance();
 			ds = m.GetFacilityAdmin_Report
-				(((SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).OrgUnitID,
-				((SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).GenerateKey()); 
+				(((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID,
+				((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey()); 
 			System.Data.DataView dv = new DataView(ds.Tables["xReportType"],"","DisplayName",DataViewRowState.CurrentRows);
 			this.cmbReportType.ValueMember = "xReportTypeID";
 			this.cmbReportType.DisplayMember = "DisplayName";
@@ -1219,10 +1219,10 @@ namespace Velreto.Client.Admin
                 // The server call happens before the reload; the reload then refetches ds so the
                 // screen shows what was stored and returns to read-only.
                 m.SetFacilityAdmin_Report(
-                    ((SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).OrgUnitID,
+                    ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID,
                     sAgingRanges, 
                     ReportXML,
-                    ((SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                    ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
                 //reload the UI
                 this.Initialize((int)cmbReportType.SelectedValue);
             }

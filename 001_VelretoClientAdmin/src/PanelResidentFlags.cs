@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Velreto.Client.Common;
-using Velreto.Client.ApplicationCache;
 
 namespace Velreto.Client.Admin
 {
@@ -30,7 +29,7 @@ namespace Velreto.Client.Admin
 
         public bool Initialize()
         {            
-            sContext = (SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext");            
+            sContext = (SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext");            
             //set security access
             if (sContext.CheckAccess("Resident Flag Administration", "", 0, true) > 2)
             {

@@ -5,9 +5,6 @@ using Velreto.Client.Common;
 using System;
 using System.Windows.Forms;
 
-using ApplicationCache;
-using SecurityContext;
-
 #endregion
 
 namespace Velreto.Client.Admin
@@ -40,7 +37,7 @@ namespace Velreto.Client.Admin
 			foreach (TabPage tabPage in tabServiceMain.TabPages)
 			{
 				// Only a CheckAccess result of exactly 2 keeps a tab; any other value removes it.
-				if ((int) ((SecurityContext.SecurityContext) Cache.GetCacheObject("SecurityContext")).CheckAccess(
+				if ((int) ((Velreto.Client.SecurityContext) Cache.GetCacheObject("SecurityContext")).CheckAccess(
 					tabPage.AccessibleName.ToString(), "", 0, false) != 2)
 				{
 					tabServiceMain.TabPages.Remove(tabPage);
@@ -59,7 +56,7 @@ namespace Velreto.Client.Admin
 			}
 
 			// Check access rights.
-			if ((int) ((SecurityContext.SecurityContext) Cache.GetCacheObject("SecurityContext")).CheckAccess(
+			if ((int) ((Velreto.Client.SecurityContext) Cache.GetCacheObject("SecurityContext")).CheckAccess(
 				"Service Administration", "", 0, true) != 2)
 			{
 				return false;

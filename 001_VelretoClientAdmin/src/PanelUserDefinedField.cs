@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
-using SecurityContext;
 using System.ComponentModel;
 using Telerik.WinControls.UI;
 
@@ -48,7 +47,7 @@ namespace Velreto.Client.Admin
 		{
 			// Only an access level of exactly 2 shows the panel. Any other result hides it and
 			// loads no data.
-			if (((SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("User-Defined Field Admin", "", 0, true) != 2)
+			if (((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("User-Defined Field Admin", "", 0, true) != 2)
 			{
 				this.Visible = false;
 				return;
@@ -65,7 +64,7 @@ namespace Velreto.Client.Admin
         private void ResetDataGrid()
         {
             Velreto.Server.Maintenance objServer = new Velreto.Server.Maintenance();
-            dsUserDefinedFields = objServer.GetUserDefinedFields(((SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID, ((SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            dsUserDefinedFields = objServer.GetUserDefinedFields(((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
             dgUDF.AllowDrop = true;
             // Table styles are built only once. Later calls only rebind the data source, which
@@ -489,7 +488,7 @@ namespace Velreto.Client.Admin
 			{
 				EditID = (int)this.dsUserDefinedFields.Tables["UserDefinedField"].Rows[cm.Position]["UserDefinedFieldID"];
 				Velreto.Server.Maintenance objServer = new Velreto.Server.Maintenance();
-				this.dsUserDefinedField = objServer.GetUserDefinedFieldSingle(EditID, ((SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+				this.dsUserDefinedField = objServer.GetUserDefinedFieldSingle(EditID, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 				ResetDataGridBottom();
 				// This assumes the single-field result holds exactly one UserDefinedField row.
 				txtFieldName.Text = this.dsUserDefinedField.Tables["UserDefinedField"].Rows[0]["FieldName"].ToString();
@@ -538,7 +537,7 @@ namespace Velreto.Client.Admin
 				Velreto.Server.Maintenance objServer = new Velreto.Server.Maintenance();
 				// The returned ID is used to reselect the saved row after the list reloads. This
 				// is needed because a newly added field had no ID before the save.
-				int UDFID = objServer.UserDefinedFieldUpdate(EditID, ((SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID, txtFieldName.Text, dsUserDefinedField, ((SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+				int UDFID = objServer.UserDefinedFieldUpdate(EditID, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID, txtFieldName.Text, dsUserDefinedField, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 				// The list must be reloaded before DisableUI, which reads its row count, and
 				// before PositionGrid, so the new row can be found.
 				ResetDataGrid();
@@ -578,7 +577,7 @@ namespace Velreto.Client.Admin
 				{
 					int UDFID = (int)dsUserDefinedFields.Tables["UserDefinedField"].Rows[cm.Position]["UserDefinedFieldID"];
 					Velreto.Server.Maintenance objServer = new Velreto.Server.Maintenance();
-					objServer.UserDefinedFieldDelete(UDFID, ((SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+					objServer.UserDefinedFieldDelete(UDFID, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 					ResetDataGrid();
 					DisableUI();
 					PopulateUI();
@@ -600,7 +599,7 @@ namespace Velreto.Client.Admin
 				ClearForm();
 				EditID = (int)dsUserDefinedFields.Tables["UserDefinedField"].Rows[cm.Position]["UserDefinedFieldID"];
 				Velreto.Server.Maintenance objServer = new Velreto.Server.Maintenance();
-				this.dsUserDefinedField = objServer.GetUserDefinedFieldSingle(EditID, ((SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+				this.dsUserDefinedField = objServer.GetUserDefinedFieldSingle(EditID, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 				ResetDataGridBottom();
 				EnableUI();
 				this.txtFieldName.Text = this.dsUserDefinedField.Tables["UserDefinedField"].Rows[0]["FieldName"].ToString();
@@ -674,11 +673,11 @@ namespace Velreto.Client.Admin
 					// sends 1 and 3. Moving up sends the target index unchanged.
 					if (intRowDragBegin < intRowDragEnd)
 					{
-						objServer.UserDefinedFieldRankUpdate(((SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID, intRowDragBegin, intRowDragEnd - 1, ((SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+						objServer.UserDefinedFieldRankUpdate(((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID, intRowDragBegin, intRowDragEnd - 1, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 					}
 					else
 					{
-						objServer.UserDefinedFieldRankUpdate(((SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID, intRowDragBegin, intRowDragEnd, ((SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+						objServer.UserDefinedFieldRankUpdate(((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID, intRowDragBegin, intRowDragEnd, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 					}
 				}
 				// The panel reloads even when no rank update was sent (the target stayed -1). This

@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Threading;
-using Velreto.FormControls;
-using Velreto.SecurityContext;
-using Velreto.Services;
 
 namespace Velreto.Client.Admin
 {

@@ -2,9 +2,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Telerik.WinControls;
 using Velreto.ServerProxy;
-using Velreto.ClientInterChange;
-using Velreto.UIControls;
-using Velreto.AcceptReject;
 using Telerik.WinControls.UI;
 
 namespace Velreto.Client.Admin

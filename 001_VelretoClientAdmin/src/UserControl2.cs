@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using Common;
 
 
 namespace Velreto.Client.Admin

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Velreto.Billing;
 using Velreto.Client.Common;
 
 

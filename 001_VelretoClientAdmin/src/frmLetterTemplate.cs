@@ -7,8 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO;
 using System.Xml;
-
-using Velreto;
 using Velreto.ServerProxy;
 
 using Velreto.Client.Common;

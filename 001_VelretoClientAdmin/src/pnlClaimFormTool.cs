@@ -59,7 +59,7 @@ namespace Velreto.Client.Admin
         /// </summary>
         public void Initialize()
         {
-            sc = (SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext");
+            sc = (SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext");
             RefreshData();
             EnableUI(true);
         }

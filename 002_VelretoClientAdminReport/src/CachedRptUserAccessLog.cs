@@ -15,7 +15,7 @@ namespace Velreto.Client.AdminReport
     /// Cached wrapper for RptUserAccessLog; each report instance it hands out is a new
     /// RptUserAccessLog that shares this component's Site.
     /// </summary>
-    [ToolboxBitmap(typeof(ExportOptions), "report.bmp")]
+    [ToolboxBitmap(typeof(CrystalDecisions.Shared.ExportOptions), "report.bmp")]
     public class CachedRptUserAccessLog : Component, ICachedReport
     {
         public CachedRptUserAccessLog()

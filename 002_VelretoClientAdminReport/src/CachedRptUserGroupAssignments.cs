@@ -14,7 +14,7 @@ namespace Velreto.Client.AdminReport
     /// <summary>
     /// Cached wrapper for RptUserGroupAssignments; every report instance comes from CreateReport.
     /// </summary>
-    [ToolboxBitmap(typeof(ExportOptions), "report.bmp")]
+    [ToolboxBitmap(typeof(CrystalDecisions.Shared.ExportOptions), "report.bmp")]
     public class CachedRptUserGroupAssignments : Component, ICachedReport
     {
         public CachedRptUserGroupAssignments()

@@ -67,7 +67,7 @@ namespace Velreto.Client.Census {
                     if (dgvMedicaidPending.Rows[i].Cells["Include"].Value != null && dgvMedicaidPending.Rows[i].Cells["Include"].Value.ToString() == "true") {
                         // One call per ticked span. If a call throws, later spans are skipped,
                         // earlier ones stay updated and the dialog stays open.
-                        c.ResInsuranceUpdate_PendVerify((int)dgvMedicaidPending.Rows[i].Cells["XREFInsuranceSpanID"].Value, IsPending, IsVerified, ((SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                        c.ResInsuranceUpdate_PendVerify((int)dgvMedicaidPending.Rows[i].Cells["XREFInsuranceSpanID"].Value, IsPending, IsVerified, ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
                     }
                 }
 

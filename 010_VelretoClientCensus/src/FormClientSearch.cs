@@ -873,7 +873,7 @@ namespace Velreto.Client.Census
 		{
 			this.CenterToScreen();
 			// check permissions on whether this person will be able to view an entity
-			if (sContext.CheckAccess("Client Search", "", 0, true) == (int)XS_ACCESSPRIV.XS_ACCESSPRIV_NONE)
+			if (sContext.CheckAccess("Client Search", "", 0, true) == (int)AccessLevel.NO_ACCESS)
 			{
 				System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 				// Execution continues after Close, so the rest of the setup still runs.
@@ -997,9 +997,9 @@ namespace Velreto.Client.Census
 
 		private void AddGridColumn(System.Windows.Forms.DataGridColumnStyle cs, System.Windows.Forms.DataGridTableStyle ts, short pintWidth)
 		{
-			// A column is added only when the access check returns less than XS_ACCESSPRIV_NONE.
+			// A column is added only when the access check returns less than AccessLevel.NO_ACCESS.
 			// Otherwise that field is left out of the grid.
-			if (sContext.CheckAccess("Client Search", cs.HeaderText, 0, false) < (int)XS_ACCESSPRIV.XS_ACCESSPRIV_NONE)
+			if (sContext.CheckAccess("Client Search", cs.HeaderText, 0, false) < (int)AccessLevel.NO_ACCESS)
 			{
 				cs.Width = pintWidth;
 				cs.NullText = "";

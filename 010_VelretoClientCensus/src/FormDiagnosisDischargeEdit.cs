@@ -125,7 +125,7 @@ namespace Velreto.Client.Census
 			// The header text is the key passed to the access check, so renaming a header changes
 			// which right governs that column. A column the user may not see is never added to the
 			// style.
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Diagnosis", cs.HeaderText, (int)PartialCheck.None, false) < (int)FullCheck.NoAccess)
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Diagnosis", cs.HeaderText, 0, false) < (int)AccessLevel.NO_ACCESS)
 			{
 				ts.GridColumnStyles.Add(cs);
 			}
@@ -620,7 +620,7 @@ namespace Velreto.Client.Census
 			SetReadOnly(true);
 
 			// if user can only view records, disable drag functionality
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Diagnosis", "Rank", (int)PartialCheck.None, false) != (int)FullCheck.FullAccess)
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Diagnosis", "Rank", 0, false) != (int)AccessLevel.READ_WRITE)
 			{
 				this.dgDiagnosis.AllowDrop = false;
 			}

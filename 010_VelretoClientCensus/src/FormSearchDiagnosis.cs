@@ -7,12 +7,6 @@ using System.Data.SqlClient;
 using Velreto.Client;
 using Velreto.Client.Common;
 using Velreto.Client.Census;
-using Client;
-using SecurityContext;
-using ClientContext;
-using PrintDoc;
-using ApplicationCache;
-using CarePlan;
 
 namespace Velreto.Client.Census {
     /// <summary>

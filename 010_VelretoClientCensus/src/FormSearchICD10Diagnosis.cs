@@ -3,10 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
 using System.Data.SqlClient;
-using Velreto.Common;
 
-using Velreto.ErrorLog;
-using Velreto.DataLayer;
 
 namespace Velreto.Client.Census
 {

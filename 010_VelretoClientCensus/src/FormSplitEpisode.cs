@@ -34,7 +34,7 @@ namespace Velreto.Client.Census
 		/// </summary>
 		public int ReturnVal;
 		private int DRG_ID;
-		private FormDiagnosisDischargeEditNew frmSearch;
+		private FormDiagnosisDischargeEdit frmSearch;
 		#region Controls
 		private Velreto.Client.Common.CustomComboBox cmbDischargeDisposition;
 		private Velreto.Client.Common.VelretoButton btnSave;
@@ -90,12 +90,12 @@ namespace Velreto.Client.Census
 			cmbAMPM.Items.Add("PM");
 
 			//Discharge To Combo
-			cmbDischargeTo.DataSource = new DataView(((DataSet)Cache.GetCacheObject("OrgUnitSupport")).Tables["ExternalOrgUnit"], "OrgUnitID = " + ((Velreto.Client.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID, "Name", DataViewRowState.CurrentRows);
+			cmbDischargeTo.DataSource = new DataView(((DataSet)Cache.GetCacheObject("OrgUnitSupport")).Tables["ExternalOrgUnit"], "OrgUnitID = " + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID, "Name", DataViewRowState.CurrentRows);
 			cmbDischargeTo.DisplayMember = "Name";
 			cmbDischargeTo.ValueMember = "ExternalOrgUnitID";
 			
 			//Discharging Clinician Combo
-			string filter = "OrgUnitID = " + ((Velreto.Client.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID;
+			string filter = "OrgUnitID = " + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID;
 			// Hides clinicians whose ActiveStatus is -1 or lower. The sort puts the highest status
 			// first.
 			filter += " AND ActiveStatus > -1";
@@ -142,7 +142,7 @@ namespace Velreto.Client.Census
 
 		public void RefreshDiagnosis()
 		{
-			dsDiagnosis = objClient.GetActivityDiagnosis(((Velreto.Client.Common.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, ((Velreto.Client.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			dsDiagnosis = objClient.GetActivityDiagnosis(((Velreto.Client.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
 			// The same empty-table rule decides whether Save asks for confirmation.
 			if (dsDiagnosis.Tables["Diagnosis"].Rows.Count < 1)
@@ -306,9 +306,9 @@ namespace Velreto.Client.Census
 		private void btnDiagnosis_Click(object sender, System.EventArgs e)
 		{
 			// Only an access level of exactly 2 may edit diagnoses.
-			if (((Velreto.Client.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Diagnosis", "", ((Velreto.Client.Common.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) == 2)
+			if (((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Diagnosis", "", ((Velreto.Client.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) == 2)
 			{
-				frmSearch = new FormDiagnosisDischargeEditNew();
+				frmSearch = new FormDiagnosisDischargeEdit();
 				frmSearch.Initialize();
 				frmSearch.WindowState = System.Windows.Forms.FormWindowState.Normal;
 				frmSearch.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
@@ -376,7 +376,7 @@ namespace Velreto.Client.Census
 			}
 
 			//Check MDS Required - Skip if Integrated Facility
-			if (((Velreto.Client.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).IntegratedFacility != 1)
+			if (((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).IntegratedFacility != 1)
 			{
 				// For non-integrated facilities, FacilityAttribute must hold at least one row.
 				DataRow drFacility = dsActivity.Tables["FacilityAttribute"].Rows[0];
@@ -433,7 +433,7 @@ namespace Velreto.Client.Census
 							, (int)cmbMDSDischargeType.SelectedValue
 							, 0
 							, DRG_ID
-							, ((Velreto.Client.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()
+							, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()
 							);
 
 						// The dialog closes only after the server call returns. On an exception it

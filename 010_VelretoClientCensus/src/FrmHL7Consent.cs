@@ -3,8 +3,6 @@ using System.Data;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Common.GlobalDefinitions;
-using ClientCaller;
 using Telerik.WinControls.UI;
 using Telerik.WinControls;
 using Velreto.Server;

@@ -2,12 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Client;
-using ClientContext;
 using System.Drawing;
 using Velreto.Client.Common;
-using ApplicationCache;
-using SecurityContext;
 
 namespace Velreto.Client.Census {
     /// <summary>
@@ -44,7 +40,7 @@ namespace Velreto.Client.Census {
             if (ColorNum==0) this.BackColor= Color.Azure;
             Initialized= true;
             // The cast assumes the security context was already placed in the application cache.
-            SecurityContext.SecurityContext securityContext = (SecurityContext.SecurityContext) ApplicationCache.Cache.GetCacheObject(CacheObjects.SecurityContext.ToString());
+            Velreto.Client.SecurityContext securityContext = (Velreto.Client.SecurityContext) Velreto.Client.Cache.GetCacheObject("SecurityContext");
             // Read-only users see the tick but cannot change it.
             if (securityContext.CheckAccess("Group Attendance Detail","",0,false)==(int) EditAttribute.AllowReadOnly) chkAttended.Enabled=false;
         }

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Text;
 
 using Velreto.Client.Common;
-using ApplicationCache;
 
 namespace Velreto.Client.Census
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Velreto.Client.Common;
-using PrintDoc;
 using Velreto.ServerProxy;
 
 namespace Velreto.Client.Census

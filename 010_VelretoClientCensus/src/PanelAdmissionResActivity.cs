@@ -1,9 +1,9 @@
 #region Using Directives
 using System;using System.Drawing;using System.Collections;using System.ComponentModel;using System.Windows.Forms;using System.Text;using System.Text.RegularExpressions;
 
-using Velreto.Client.Common;using Velreto.Client.Controls;using Velreto.Client.EMR;using Velreto.Client.CarePlan;
-using Velreto.ServerProxy;using Velreto.ValueObjects;
-using ApplicationCache;using Telerik.WinControls.UI;using System.Data;
+using Velreto.Client.Common;using Velreto.Client.EMR;using Velreto.Client.CarePlan;
+using Velreto.ServerProxy;
+using Telerik.WinControls.UI;using System.Data;
 #endregion
 namespace Velreto.Client.Census
 {

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 using Velreto.Client.Common;
-using Velreto.Client.Administration;
 using Velreto.Server;
 
 namespace Velreto.Client.Census

@@ -3,10 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using Velreto.Client.Common;
-using SecurityContext;
-using ClientCaller;
 using Velreto.Client.EMR;
-using ApplicationCache;
 using Telerik.WinControls.UI;
 using Telerik.WinControls;
 
@@ -1148,7 +1145,7 @@ namespace Velreto.Client.Census
 			cmbCounty.ValueMember = "xCountyID";
 			// Only counties for the signed-in user's org unit are listed. The filter is built by
 			// string concatenation, so OrgUnitID is read as a plain number.
-			cmbCounty.DataSource = new DataView(xds.Tables["xCounty"], "OrgUnitID = " + ((SecurityContext.SecurityContext) Cache.GetCacheObject("SecurityContext")).OrgUnitID, "", System.Data.DataViewRowState.CurrentRows);
+			cmbCounty.DataSource = new DataView(xds.Tables["xCounty"], "OrgUnitID = " + ((Velreto.Client.SecurityContext) Cache.GetCacheObject("SecurityContext")).OrgUnitID, "", System.Data.DataViewRowState.CurrentRows);
 
 			cmbState.DisplayMember = "ShortDesc";
 			cmbState.ValueMember = "xStateID";
@@ -1217,7 +1214,7 @@ namespace Velreto.Client.Census
 			cmbPrimaryPhysician.DisplayMember = "ClinicianName";
 			cmbPrimaryPhysician.ValueMember = "ClinicianID";
 			// Active clinicians are listed first, then by name, limited to the user's org unit.
-			cmbPrimaryPhysician.DataSource = new DataView(xds.Tables["Clinician"], "OrgUnitID = " + ((SecurityContext.SecurityContext) Cache.GetCacheObject("SecurityContext")).OrgUnitID, "ActiveStatus DESC, ClinicianName", System.Data.DataViewRowState.CurrentRows);
+			cmbPrimaryPhysician.DataSource = new DataView(xds.Tables["Clinician"], "OrgUnitID = " + ((Velreto.Client.SecurityContext) Cache.GetCacheObject("SecurityContext")).OrgUnitID, "ActiveStatus DESC, ClinicianName", System.Data.DataViewRowState.CurrentRows);
 
 			// The name fields are shown for reference only; they are filled from the Client row in
 			// PopulateUI and never written back in SaveChanges.
@@ -1282,7 +1279,7 @@ namespace Velreto.Client.Census
 			ClearUI();
 
 			//sets the security levels for this window
-			((SecurityContext.SecurityContext) Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(this.Controls,
+			((Velreto.Client.SecurityContext) Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(this.Controls,
 				"Admission Wizard 4");
 
 			// After ClearUI the address type is at index 0, and that entry is always read-only, so

@@ -4,11 +4,9 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
-using Velreto.DataAccess;
 using Velreto.Server;
 using Velreto.Client.Common;
 using Velreto.Client.Census;
-using Velreto.Client.Common.Xml;
 
 namespace Velreto.Client.Census
 {

@@ -8,8 +8,6 @@ using Velreto.Client.Census;
 using Velreto.Client.ClientCaller;
 using Velreto.Client.Common;
 using Velreto.Client.EMR;
-using CarePlan;
-using Velreto.Client.Hl7;
 
 namespace Velreto.Client.Census
 {

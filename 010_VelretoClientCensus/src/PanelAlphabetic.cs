@@ -10,7 +10,6 @@ using Telerik.WinControls.Themes;
 
 using Telerik.WinControls.UI;
 
-using ApplicationCache;
 
 namespace Velreto.Client.Census
 {

@@ -1360,8 +1360,8 @@ namespace Velreto.Client.Census
 		{
 			EditMode = false;
             inInit = true;
-            cContext = (ClientContext)Velreto.Client.Common.Cache.GetCacheObject("ClientContext");
-            sContext = (SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext");
+            cContext = (ClientContext)Velreto.Client.Cache.GetCacheObject("ClientContext");
+            sContext = (SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext");
             // Emptied before the access check so a reload never adds a second Client row or
             // duplicate Address keys.
             ds.Clear();

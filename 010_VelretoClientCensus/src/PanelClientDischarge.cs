@@ -12,7 +12,6 @@ using Velreto.Client.Common;
 using Velreto.Client;
 using Velreto.Client.CarePlan;
 using Velreto.Client.EMR;
-using Velreto.DataCollections;
 using Telerik.WinControls.UI;
 #endregion
 
@@ -39,7 +38,7 @@ namespace Velreto.Client.Census
         private Velreto.Client.Common.CustomComboBox cmbReason;
 		public DataSet dsDiagnosis;
 		private VelretoButton button1;
-		private FormDiagnosisDischargeEditNew frmSearch;
+		private FormDiagnosisDischargeEdit frmSearch;
 		private System.Windows.Forms.Label label2;
 		private System.Windows.Forms.TextBox txtDischargeNum;
         private Velreto.Client.Common.CustomComboBox cmbDischargeTo;
@@ -921,7 +920,7 @@ namespace Velreto.Client.Census
 			switch (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Diagnosis", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true))
 			{
 				case 2:
-					frmSearch = new FormDiagnosisDischargeEditNew();
+					frmSearch = new FormDiagnosisDischargeEdit();
 					frmSearch.Initialize();
 					frmSearch.WindowState = FormWindowState.Normal;
 					frmSearch.StartPosition = FormStartPosition.CenterParent;

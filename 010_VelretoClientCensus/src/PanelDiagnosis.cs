@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using Velreto.Client.Common;
 
-using Velreto.Client.Local.Census;
 
 namespace Velreto.Client.Census
 {

@@ -71,7 +71,7 @@ namespace Velreto.Client.Census {
 		private Boolean mblnSuspendCellChange = false;
 
 		private bool InRefresh = false;
-		private Velreto.SecurityContext sContext;
+		private Velreto.Client.SecurityContext sContext;
 
 		private System.Data.DataView dvClinicians;
 		private GroupBox grpDiagnosisTypes;
@@ -645,7 +645,7 @@ namespace Velreto.Client.Census {
 		/// </summary>
 		public bool Initialize(ClientContext cc) {
 			
-			sContext = (Velreto.SecurityContext)Cache.GetCacheObject("SecurityContext");
+			sContext = (Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext");
 
             mblnSuspendCellChange = false;	// Initialize flag setting
 			midxCurrentRow = int.MinValue;	// Initialize grid row.
@@ -1698,7 +1698,7 @@ namespace Velreto.Client.Census {
 
 			if (dvDiagnosis.Count > 0) {
 
-				ClientContext cc = (Velreto.Client.Common.ClientContext)Cache.GetCacheObject("ClientContext");
+				ClientContext cc = (Velreto.Client.ClientContext)Cache.GetCacheObject("ClientContext");
 
 				PrintDataGrid PDG = new PrintDataGrid();
 				PDG.PrintTime = true;

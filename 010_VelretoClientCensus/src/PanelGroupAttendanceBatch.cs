@@ -6,10 +6,6 @@ using System.Windows.Forms;
 using System.Data;
 using Velreto.Client;
 using Velreto.Client.Common;
-using Velreto.Client.PrintInfo;
-using Velreto.Client.PrintUtil;
-using VelretoLib;
-using Velreto.Utility;
 
 namespace Velreto.Client.Census
 {

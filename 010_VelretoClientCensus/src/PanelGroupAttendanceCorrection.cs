@@ -48,11 +48,11 @@ namespace Velreto.Client.Census
 
             // The cached table is copied, so the DataViews below filter and sort a private table
             // and leave the shared cache untouched.
-            this.dtGA = ((DataSet)Velreto.Common.Cache.GetCacheObject("GroupAttendanceSupport")).Tables["xGroupAttendance"].Copy();
+            this.dtGA = ((DataSet)Velreto.Client.Cache.GetCacheObject("GroupAttendanceSupport")).Tables["xGroupAttendance"].Copy();
 
             // An access level above 2 hides the panel and returns before anything is bound. In
             // that case Initialized stays false and dsDetail is never loaded.
-            if (((Velreto.Client.Common.SecurityContext)Velreto.Common.Cache.GetCacheObject("SecurityContext")).CheckAccess("Group Attendance Correction", "", 0, true) > 2)
+            if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess("Group Attendance Correction", "", 0, true) > 2)
             {
                 this.Visible = false;
                 return;
@@ -65,8 +65,8 @@ namespace Velreto.Client.Census
             string vw_filter = "";
 
             // groupType
-            vw_filter = "(OrgUnitID = 0 OR OrgUnitID = " + ((Velreto.Client.Common.SecurityContext)
-                            Velreto.Common.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString() + ") " +
+            vw_filter = "(OrgUnitID = 0 OR OrgUnitID = " + ((Velreto.Client.SecurityContext)
+                            Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString() + ") " +
                             "AND ParentID = 0";
 
             DataView vw_GroupType = new DataView(this.dtGA, vw_filter, "SortID, ShortDesc", DataViewRowState.CurrentRows);
@@ -78,7 +78,7 @@ namespace Velreto.Client.Census
 
             // The begin date defaults to the start of the episode as MM/dd/yyyy. The end date is
             // left blank, which means the range is open-ended.
-            this.dtpcBeginDate.Text = System.DateTime.Parse(((Velreto.Client.Common.ClientContext)Velreto.Common.Cache.GetCacheObject("ClientContext")).EpisodeBegin.ToString()).ToString("MM/dd/yyyy");
+            this.dtpcBeginDate.Text = System.DateTime.Parse(((Velreto.Client.ClientContext)Velreto.Client.Cache.GetCacheObject("ClientContext")).EpisodeBegin.ToString()).ToString("MM/dd/yyyy");
             this.dtpcEndDate.Text = "";
             this.BeginDate = this.dtpcBeginDate.Text;
             this.EndDate = "";
@@ -89,15 +89,15 @@ namespace Velreto.Client.Census
 
             // Clinicians are limited to the user's org unit. ActiveStatus DESC puts active
             // clinicians first.
-            this.cmbClinician.DataSource = new DataView(((DataSet)Velreto.Common.Cache.GetCacheObject("ClinicianSupport")).Tables["Clinician"],
-                                                        "OrgUnitID = " + ((SecurityContext)Velreto.Common.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString(),
+            this.cmbClinician.DataSource = new DataView(((DataSet)Velreto.Client.Cache.GetCacheObject("ClinicianSupport")).Tables["Clinician"],
+                                                        "OrgUnitID = " + ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString(),
                                                         "ActiveStatus DESC, ClinicianName", 
                                                         DataViewRowState.CurrentRows); ;
             this.cmbClinician.DisplayMember = "ClinicianName";
             this.cmbClinician.ValueMember = "ClinicianID";
 
             vw_filter = "OrgUnitID = " + ((SecurityContext)
-                            Velreto.Common.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString() + " " +
+                            Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString() + " " +
                             "AND ParentID > 0";
 
             // Unlike cmbGroupSession, this list holds every session of the org unit (ParentID > 0)
@@ -135,7 +135,7 @@ namespace Velreto.Client.Census
             
             DataRow vw_row = (DataRow)vw_infoDS.Tables["InfoTab"].NewRow();
 
-            vw_row["EpisodeID"] = ((ClientContext)Velreto.Common.Cache.GetCacheObject("ClientContext")).EpisodeID;
+            vw_row["EpisodeID"] = ((ClientContext)Velreto.Client.Cache.GetCacheObject("ClientContext")).EpisodeID;
             vw_row["BeginDate"] = System.DateTime.Parse(this.BeginDate);
             if (this.EndDate.Length > 0)
             {
@@ -154,7 +154,7 @@ namespace Velreto.Client.Census
             // server.
             CommonFunctions.TZProcessDataSet(vw_infoDS, "server", "server");
  
-            this.dsDetail = Svr.GroupAttendanceCorrectionSelect(vw_infoDS, ((SecurityContext)Velreto.Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            this.dsDetail = Svr.GroupAttendanceCorrectionSelect(vw_infoDS, ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
             this.dgDetail.PanelName = "Group Attendance Correction";
 
@@ -300,7 +300,7 @@ namespace Velreto.Client.Census
             this.btnSave.Enabled = true;
             this.btnCancel.Enabled = true;
 
-            ((Velreto.Client.Common.SecurityContext)Velreto.Common.Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(Controls, "Group Attendance Correction");
+            ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(Controls, "Group Attendance Correction");
 
         }
 
@@ -341,7 +341,7 @@ namespace Velreto.Client.Census
                 this.btnEdit.Enabled = false;
             }
 
-            ((Velreto.Client.Common.SecurityContext)Velreto.Common.Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(Controls, "Group Attendance Correction");
+            ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(Controls, "Group Attendance Correction");
         }
 
         private void ResetSession()
@@ -350,8 +350,8 @@ namespace Velreto.Client.Census
             // Child sessions are added only when the selected type is above 0. For example, type
             // 12 gives "12 > 0 AND ParentID = 12". Type 0 gives "0 > 0", which is false, so only
             // the 0 row is listed.
-            string vw_filter = "(OrgUnitID = 0 OR OrgUnitID = " + ((Velreto.Client.Common.SecurityContext)
-                            Velreto.Common.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString() + ") " +
+            string vw_filter = "(OrgUnitID = 0 OR OrgUnitID = " + ((Velreto.Client.SecurityContext)
+                            Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString() + ") " +
                             "AND (xGroupAttendanceID = 0 OR (" + this.cmbGroupType.SelectedValue.ToString() + " > 0 AND ParentID = " + this.cmbGroupType.SelectedValue.ToString() + "))";
 
             DataView vw_GroupSession = new DataView(this.dtGA, vw_filter, "SortID, ShortDesc", DataViewRowState.CurrentRows);
@@ -885,7 +885,7 @@ namespace Velreto.Client.Census
                 Velreto.ServerProxy.Billing Svr = new Velreto.Server.Billing();
 
                 // EditID is the row shown in the detail area, which follows the grid cursor.
-                Svr.GroupAttendanceCorrectionDelete(this.EditID, ((Velreto.Client.Common.SecurityContext)Velreto.Common.Cache.GetCacheObject("SecurityContext")).UserName, ((Velreto.Client.Common.SecurityContext)Velreto.Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                Svr.GroupAttendanceCorrectionDelete(this.EditID, ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName, ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
                 // The grid is reloaded from the server so the deleted row disappears and the
                 // buttons reflect the new row count.
@@ -972,7 +972,7 @@ namespace Velreto.Client.Census
 
                 // SpecifyKind marks the date as Unspecified, so it is passed as entered with no
                 // local or UTC meaning.
-                Svr.GroupAttendanceCorrectionUpdate(this.EditID, DateTime.SpecifyKind(DateTime.Parse(this.dtpSessionDate.Text), DateTimeKind.Unspecified), (int)this.cmbSession.SelectedValue, this.txtBuildingRoom.Text, Convert.ToInt32(this.txtTime.Text), ClinicianID, this.txtNotes.Text, ((Velreto.Client.Common.SecurityContext)Velreto.Common.Cache.GetCacheObject("SecurityContext")).UserName, ((Velreto.Client.Common.SecurityContext)Velreto.Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                Svr.GroupAttendanceCorrectionUpdate(this.EditID, DateTime.SpecifyKind(DateTime.Parse(this.dtpSessionDate.Text), DateTimeKind.Unspecified), (int)this.cmbSession.SelectedValue, this.txtBuildingRoom.Text, Convert.ToInt32(this.txtTime.Text), ClinicianID, this.txtNotes.Text, ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName, ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
                 // ResetDataGrid ends in PopulateUI, which calls ClearUI and sets EditID to 0
                 // before it reloads the current row. The edited ID is copied here first so that

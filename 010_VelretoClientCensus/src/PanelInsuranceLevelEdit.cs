@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using System.Xml.Xsl;
 using System.Xml.XPath;
 using System.Data;
-using Velreto.Application;
-using Velreto.ServiceModel;
 using Velreto.Client.Common;
 using Velreto.Server;
 using Velreto.ServerProxy;

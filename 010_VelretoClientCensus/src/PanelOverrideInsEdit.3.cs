@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Velreto.Client.Census;
-using Velreto.Client.ClientContext;
 using Velreto.Client.ClientCaller;
-using Velreto.Client.Comm;
-using Velreto.Client.SecurityContext;
 using Velreto.Client.Common;
 using Velreto.Client.PrintDoc;
 

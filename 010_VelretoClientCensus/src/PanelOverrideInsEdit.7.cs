@@ -3,11 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Xml;
 
-using Velreto.Controls.Data;
 using Velreto.Client.Common;
-using Velreto.ClientCaller;
-using Velreto.RemotingTypes;
-using Velreto.Misc;
 
 namespace Velreto.Client.Census
 {

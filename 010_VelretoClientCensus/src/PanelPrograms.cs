@@ -40,8 +40,8 @@ namespace Velreto.Client.Census {
 
         public bool Initialize() {
 
-            cC = (ClientContext)Velreto.Client.Common.Cache.GetCacheObject("ClientContext");
-            sC = (SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext");
+            cC = (ClientContext)Velreto.Client.Cache.GetCacheObject("ClientContext");
+            sC = (SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext");
 
             // An access level above 2 hides the panel entirely.
             if (sC.CheckAccess("Programs", "", cC.EpisodeID, true) > 2) {

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Velreto.Client.Common;
 using Velreto.Client.PrintDoc;
-using ClientCare;
 using Velreto.Server;
 using Velreto.Client.CarePlan;
 using Velreto.Client;

@@ -38,7 +38,7 @@ namespace Velreto.Client.Census
             foreach (TabPage tab in tabMain.TabPages)
             {
                 // A tab is dropped when CheckAccess returns more than 2 for its AccessibleName.
-                if (((Velreto.ApplicationCache.SecurityContext)Velreto.ApplicationCache.Cache.GetCacheObject("SecurityContext")).CheckAccess(tab.AccessibleName.ToString(), "", 0, false) > 2)
+                if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess(tab.AccessibleName.ToString(), "", 0, false) > 2)
                 {
                     tabMain.TabPages.Remove(tab);
                 }
@@ -82,7 +82,7 @@ namespace Velreto.Client.Census
             // The collections panel's public Initialize is called with these two values, this
             // panel and the payor ID, in that order.
             object[] PayorID = { this, Args.PayorID };
-            System.Collections.ArrayList PanelList = (System.Collections.ArrayList)Velreto.ApplicationCache.Cache.GetCacheObject("PanelList");
+            System.Collections.ArrayList PanelList = (System.Collections.ArrayList)Velreto.Client.Cache.GetCacheObject("PanelList");
 
             //hide and remove any panel on the stack to populate on top
             if (PanelList.Count > 0)

@@ -7,7 +7,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 
 using Velreto.Server;
-using Velreto.Classes;
+using Velreto.Client.Common;
 using Velreto.Client.CarePlan;
 
 
@@ -117,28 +117,28 @@ namespace Velreto.Client.Census
 			// Clinicians are limited to the user's facility. Inactive ones, with ActiveStatus -1,
 			// are hidden only for a new record, so an edited record can still show its original
 			// clinician.
-			string sFilter = "OrgUnitID = " + ((SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString();
+			string sFilter = "OrgUnitID = " + ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString();
 			if (this.SpanID == 0)
 			{
 				sFilter += " AND ActiveStatus > -1";
 			}
-			this.cmbAuthorizingClinician.DataSource = new DataView(((DataSet)Velreto.Client.Common.Cache.GetCacheObject("ClinicianSupport")).Tables["Clinician"], sFilter, "ActiveStatus DESC, ClinicianName", DataViewRowState.CurrentRows);
+			this.cmbAuthorizingClinician.DataSource = new DataView(((DataSet)Velreto.Client.Cache.GetCacheObject("ClinicianSupport")).Tables["Clinician"], sFilter, "ActiveStatus DESC, ClinicianName", DataViewRowState.CurrentRows);
 			this.cmbAuthorizingClinician.ValueMember = "ClinicianID";
 			this.cmbAuthorizingClinician.DisplayMember = "ClinicianName";
 
 			// Destinations are limited to external units of type 0 or 1 for the current facility.
-			this.cmbTransferTo.DataSource = new DataView(((DataSet)Velreto.Client.Common.Cache.GetCacheObject("OrgUnitSupport")).Tables["ExternalOrgUnit"], "xExternalOrgUnitID IN (0,1) AND OrgUnitID = " + ((SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString(), "", DataViewRowState.CurrentRows);
+			this.cmbTransferTo.DataSource = new DataView(((DataSet)Velreto.Client.Cache.GetCacheObject("OrgUnitSupport")).Tables["ExternalOrgUnit"], "xExternalOrgUnitID IN (0,1) AND OrgUnitID = " + ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString(), "", DataViewRowState.CurrentRows);
 			this.cmbTransferTo.ValueMember = "ExternalOrgUnitID";
 			this.cmbTransferTo.DisplayMember = "Name";
-			this.cmbReason.DataSource = ((DataSet)Velreto.Client.Common.Cache.GetCacheObject("ResidentActivitySupport")).Tables["xTransferReason"];
+			this.cmbReason.DataSource = ((DataSet)Velreto.Client.Cache.GetCacheObject("ResidentActivitySupport")).Tables["xTransferReason"];
 			this.cmbReason.ValueMember = "xTransferReasonID";
 			this.cmbReason.DisplayMember = "Description";
 
-			this.cmbDischargeReason.DataSource = new DataView(((DataSet)Velreto.Client.Common.Cache.GetCacheObject("ResidentActivitySupport")).Tables["xDischargeReason"], "", "Description", DataViewRowState.CurrentRows);
+			this.cmbDischargeReason.DataSource = new DataView(((DataSet)Velreto.Client.Cache.GetCacheObject("ResidentActivitySupport")).Tables["xDischargeReason"], "", "Description", DataViewRowState.CurrentRows);
 			this.cmbDischargeReason.DisplayMember = "Description";
 			this.cmbDischargeReason.ValueMember = "xDischargeReasonID";
 		
-			this.cmbMDSDischargeType.DataSource = ((DataSet)Velreto.Client.Common.Cache.GetCacheObject("ResidentActivitySupport")).Tables["xMDSDischargeReason"];
+			this.cmbMDSDischargeType.DataSource = ((DataSet)Velreto.Client.Cache.GetCacheObject("ResidentActivitySupport")).Tables["xMDSDischargeReason"];
 			this.cmbMDSDischargeType.DisplayMember = "Description";
 			this.cmbMDSDischargeType.ValueMember = "xMDSDischargeReasonID";
 
@@ -282,8 +282,8 @@ namespace Velreto.Client.Census
                 try { rw["AuthorizingClinician"] = cmbAuthorizingClinician.SelectedValue; }
                 catch { rw["AuthorizingClinician"] = System.DBNull.Value; }
 
-                rw["EpisodeID"] = ((ClientContext)Velreto.Client.Common.Cache.GetCacheObject("ClientContext")).EpisodeID;
-                rw["EntityID"] = ((ClientContext)Velreto.Client.Common.Cache.GetCacheObject("ClientContext")).ID;
+                rw["EpisodeID"] = ((ClientContext)Velreto.Client.Cache.GetCacheObject("ClientContext")).EpisodeID;
+                rw["EntityID"] = ((ClientContext)Velreto.Client.Cache.GetCacheObject("ClientContext")).ID;
 
                 try { rw["xTransferReasonID"] = cmbReason.SelectedValue; }
                 catch { rw["xTransferReasonID"] = System.DBNull.Value; }
@@ -292,7 +292,7 @@ namespace Velreto.Client.Census
                 try { rw["xMDSDischargeReasonID"] = cmbMDSDischargeType.SelectedValue; }
                 catch { rw["xMDSDischargeReasonID"] = System.DBNull.Value; }
                 rw["Notes"] = txtNotes.Text;
-                rw["FacilityID"] = ((SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).OrgUnitID;
+                rw["FacilityID"] = ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID;
 
                 // In edit mode the cached values are sent as the Orig columns alongside the new
                 // ones. The SetActivity result of -1, reported as another user's change, is
@@ -322,7 +322,7 @@ namespace Velreto.Client.Census
                 }
                 // The begin date is converted from facility time to server time before the episode
                 // and overlap checks. The EpisodeID is passed twice.
-                int retval = objClient.CheckActivityState(4, 1, (int)rw["EpisodeID"], Common.CommonFunctions.TZConvertDate((DateTime)rw["BeginDate"], "facility", "server"), ((ClientContext)Velreto.Client.Common.Cache.GetCacheObject("ClientContext")).ID, ((SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).OrgUnitID, (int)rw["EpisodeID"], ((SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                int retval = objClient.CheckActivityState(4, 1, (int)rw["EpisodeID"], Common.CommonFunctions.TZConvertDate((DateTime)rw["BeginDate"], "facility", "server"), ((ClientContext)Velreto.Client.Cache.GetCacheObject("ClientContext")).ID, ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID, (int)rw["EpisodeID"], ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
                 switch (retval)
                 {
                     case -1:
@@ -342,7 +342,7 @@ namespace Velreto.Client.Census
                     case 0:
                         // A result of 1 means occupancy is below the state value. The user can
                         // still go ahead after confirming.
-                        if (objClient.CheckOccupancyPercent(Common.CommonFunctions.TZConvertDate((DateTime)rw["BeginDate"], "facility", "server"), ((SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).OrgUnitID, (int)rw["EpisodeID"], 9, ((SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).GenerateKey()) == 1)
+                        if (objClient.CheckOccupancyPercent(Common.CommonFunctions.TZConvertDate((DateTime)rw["BeginDate"], "facility", "server"), ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID, (int)rw["EpisodeID"], 9, ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey()) == 1)
                         {
                             if (MessageBox.Show("Warning: The occupancy percent is below the state defined value. Continue with transfer?", "Occupancy Warning", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning) == DialogResult.No)
                             {
@@ -370,7 +370,7 @@ namespace Velreto.Client.Census
                         {
                             // This local dtT hides the field of the same name and holds only the
                             // server's reply.
-                            DataTable dtT = objClient.SetActivity(ds, ((SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                            DataTable dtT = objClient.SetActivity(ds, ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
                             iResult = (int)dtT.Rows[0]["ReturnValue"];
                             editmode = false;
                             if (iResult == -1)
@@ -988,7 +988,7 @@ namespace Velreto.Client.Census
         private void btnNote_Click(object sender, System.EventArgs e)
         {
             frmComments frmC = new frmComments();
-            frmC.Initialize((int)Common.FormMappings.ActivitiesTransfer, (ClientContext)Velreto.Client.Common.Cache.GetCacheObject("ClientContext"), ((SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).CheckAccess("Transfer To", "Progress Note") == 2 ? false : true);
+            frmC.Initialize((int)Common.FormMappings.ActivitiesTransfer, (ClientContext)Velreto.Client.Cache.GetCacheObject("ClientContext"), ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess("Transfer To", "Progress Note") == 2 ? false : true);
             frmC.StartPosition = FormStartPosition.CenterParent;
             frmC.ShowDialog(this.ParentForm);
         }

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 
-using Velreto.Utilities;
 using Velreto.Server;
 using Velreto.ServerProxy;
 

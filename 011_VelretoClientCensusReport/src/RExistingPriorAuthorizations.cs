@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Xml;
 using System.Web.Services;
-using Velreto.ObjectModel;
 using Velreto.Client.Common;
 using CrystalDecisions.CrystalReports.Engine;
 namespace Velreto.Client.CensusReport

@@ -1,10 +1,7 @@
 using System;
 using System.Data;
-using Report;
-using Common;
 using CrystalDecisions.CrystalReports.Engine;
 using Velreto.Server;
-using ApplicationCache = Common.Cache;
 using System.Xml;
 
 namespace Velreto.Client.CensusReport
@@ -48,7 +45,7 @@ namespace Velreto.Client.CensusReport
             Velreto.Client.CensusReport.RptGroupAttendanceEntryDetailsByResidentList reportDocument = new Velreto.Client.CensusReport.RptGroupAttendanceEntryDetailsByResidentList();
             // The security key is generated from the cached SecurityContext for each call; the
             // cast fails if the cache holds no such object.
-            DataSet result = report.GetGroupAttendanceEntryDetailsByResident_List(OrgUnitID, BeginDate, EndDate, TherapyType, FacilityID, SortOrder1, SortOrder2, ((Common.SecurityContext)ApplicationCache.GetCacheObject("SecurityContext")).GenerateKey());
+            DataSet result = report.GetGroupAttendanceEntryDetailsByResident_List(OrgUnitID, BeginDate, EndDate, TherapyType, FacilityID, SortOrder1, SortOrder2, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
             this.dsData = result;
             // The data source must be set before the formula fields below are used, since the
             // returned document is rendered with both.
@@ -57,7 +54,7 @@ namespace Velreto.Client.CensusReport
             ((FormulaFieldDefinition)((FieldObject)reportDocument.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + reportParameter.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
             ((FormulaFieldDefinition)((FieldObject)reportDocument.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'" + "Group Attendance Entry Details By Resident" + "'";
             ((FormulaFieldDefinition)((FieldObject)reportDocument.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'" + "CEN135" + "'";
-            ((FormulaFieldDefinition)((FieldObject)reportDocument.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Common.SecurityContext)ApplicationCache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)((FieldObject)reportDocument.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
             ((FormulaFieldDefinition)((FieldObject)reportDocument.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'" + "Unit Selected: " + reportParameter.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
             ((FormulaFieldDefinition)((FieldObject)reportDocument.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'" + "Begin Date: " + reportParameter.SelectSingleNode("/Report/Parameter[@name='Begin Date']/@value").Value + "'";
             ((FormulaFieldDefinition)((FieldObject)reportDocument.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'" + "End Date: " + reportParameter.SelectSingleNode("/Report/Parameter[@name='End Date']/@value").Value + "'";

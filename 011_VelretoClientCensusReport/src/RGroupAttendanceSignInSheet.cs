@@ -30,7 +30,7 @@ namespace Velreto.Client.CensusReport
             int GroupType = int.Parse(xmlParams.SelectSingleNode("/Report/Parameter[@name='Group Type/Session']/@value").Value.ToString());
 
             DataSet dsProgressReport = new DataSet();
-            dsProgressReport = objCensusReport.GetGroupAttendanceSignInSheet(Convert.ToInt32(xmlParams.SelectSingleNode("/Report/@FacilityID").Value.ToString()), UnitID, GroupType,((ApplicationCache.SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            dsProgressReport = objCensusReport.GetGroupAttendanceSignInSheet(Convert.ToInt32(xmlParams.SelectSingleNode("/Report/@FacilityID").Value.ToString()), UnitID, GroupType,((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
             // Only the first table is checked; an empty result short-circuits to the single marker
             // string "NOROWS" instead of a prepared report.
@@ -40,7 +40,7 @@ namespace Velreto.Client.CensusReport
             }
             // A fresh security key is generated for this second call rather than reusing the one
             // sent with the fetch.
-            return objCensusReport.SetGroupAttendanceSignInSheet(dsProgressReport, Convert.ToInt32(xmlParams.SelectSingleNode("/Report/@FacilityID").Value.ToString()), xmlParams.SelectSingleNode("/Report/@FacilityName").Value.ToString(), ResidentRepeats, ((ApplicationCache.SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            return objCensusReport.SetGroupAttendanceSignInSheet(dsProgressReport, Convert.ToInt32(xmlParams.SelectSingleNode("/Report/@FacilityID").Value.ToString()), xmlParams.SelectSingleNode("/Report/@FacilityName").Value.ToString(), ResidentRepeats, ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
         }
 

@@ -45,7 +45,7 @@ namespace Velreto.Client.CensusReport
             DataSet dsProgressReport = new DataSet();
             // Arguments are positional and several are adjacent ints, so swapping any two would
             // still compile but send the wrong option to the server.
-            dsProgressReport = objCensusReport.GetMailingLabelsByEpisode(Params, ResidentAddress, ResidentAddressType, ContactAddress, ContactAddressType, ContactType, FirstRankedContact, stickerLabelType, FacilityID, PrintResNumber, PrintResName, PrintLocation, SortOrder, ((ApplicationCache.SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            dsProgressReport = objCensusReport.GetMailingLabelsByEpisode(Params, ResidentAddress, ResidentAddressType, ContactAddress, ContactAddressType, ContactType, FirstRankedContact, stickerLabelType, FacilityID, PrintResNumber, PrintResName, PrintLocation, SortOrder, ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
             // An empty first table returns the "NOROWS" marker instead of formatted output.
             if (dsProgressReport.Tables[0].Rows.Count == 0)
@@ -54,7 +54,7 @@ namespace Velreto.Client.CensusReport
             }
             // FacilityID is parsed again from the XML rather than reusing the local variable; both
             // reads give the same value.
-            return objCensusReport.SetMailingLabelsByEpisode(dsProgressReport, Convert.ToInt32(xmlParams.SelectSingleNode("/Report/@FacilityID").Value.ToString()), xmlParams.SelectSingleNode("/Report/@FacilityName").Value.ToString(),((ApplicationCache.SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            return objCensusReport.SetMailingLabelsByEpisode(dsProgressReport, Convert.ToInt32(xmlParams.SelectSingleNode("/Report/@FacilityID").Value.ToString()), xmlParams.SelectSingleNode("/Report/@FacilityName").Value.ToString(),((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
         }
 

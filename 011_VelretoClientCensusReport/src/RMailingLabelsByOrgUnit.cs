@@ -112,14 +112,14 @@ namespace Velreto.Client.CensusReport
             CommonFunctions.TZProcessDataSet(dsParams, "server", "server");
 
             DataSet dsProgressReport = new DataSet();
-            dsProgressReport = objCensusReport.GetMailingLabelsbyOrgUnit(dsParams,((ApplicationCache.SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            dsProgressReport = objCensusReport.GetMailingLabelsbyOrgUnit(dsParams,((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
             // As with the other label report, an empty first table yields the "NOROWS" marker.
             if (dsProgressReport.Tables[0].Rows.Count == 0)
             {
                 return new string[] { "NOROWS" };
             }
-            return objCensusReport.SetMailingLabelsByOrgUnit(dsProgressReport, Convert.ToInt32(xmlParams.SelectSingleNode("/Report/@FacilityID").Value.ToString()), xmlParams.SelectSingleNode("/Report/@FacilityName").Value.ToString(),((ApplicationCache.SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            return objCensusReport.SetMailingLabelsByOrgUnit(dsProgressReport, Convert.ToInt32(xmlParams.SelectSingleNode("/Report/@FacilityID").Value.ToString()), xmlParams.SelectSingleNode("/Report/@FacilityName").Value.ToString(),((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
         }
 

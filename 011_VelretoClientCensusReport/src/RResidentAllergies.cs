@@ -69,7 +69,7 @@ namespace Velreto.Client.CensusReport
             int facilityid = Convert.ToInt32(xDoc.SelectSingleNode("/Report/@FacilityID").Value.ToString());
             // The key is generated fresh for this call from the cached security context. If that
             // cache entry is missing or of another type, this line throws.
-            string securityKey = ((Velreto.Client.Common.SecurityContext)Velreto.ApplicationCache.Cache.GetCacheObject("SecurityContext")).GenerateKey();
+            string securityKey = ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey();
 
             DataSet dsdata = new DataSet();
             dsdata = rcensus.RptResidentAllergyListing(slectedOrg, asOfdate, alleryType, showinhouse, showHosp, showLOA,
@@ -95,7 +95,7 @@ namespace Velreto.Client.CensusReport
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(rpt.ReportDefinition.ReportObjects["fldFacilityName"].DataSource)).Text = "'" + xDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(rpt.ReportDefinition.ReportObjects["fldReportTitle"].DataSource)).Text = "'Resident Allergies Listing'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(rpt.ReportDefinition.ReportObjects["fldReportNumber"].DataSource)).Text = "'CEN159'";
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(rpt.ReportDefinition.ReportObjects["fldUser"].DataSource)).Text = "'" + ((Velreto.Client.Common.SecurityContext)Velreto.ApplicationCache.Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(rpt.ReportDefinition.ReportObjects["fldUser"].DataSource)).Text = "'" + ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(rpt.ReportDefinition.ReportObjects["fldParameter1"].DataSource)).Text = "'Unit Selected: " + xDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(rpt.ReportDefinition.ReportObjects["fldParameter3"].DataSource)).Text = "'Status: " + xDoc.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(rpt.ReportDefinition.ReportObjects["fldParameter2"].DataSource)).Text = "'As of Date: " + xDoc.SelectSingleNode("/Report/Parameter[@name='As of Date']/@value").Value + "'";

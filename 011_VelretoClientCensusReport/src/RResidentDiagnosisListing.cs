@@ -118,7 +118,7 @@ namespace Velreto.Client.CensusReport
             diagnosisVersion2, diagnosiscode3, diagnosisVersion3, diagnosiscode4, diagnosisVersion4, diagnosiscode10,
             diagnosisVersion10, diagnosiscode11, diagnosisVersion11, diagnosiscode12, diagnosisVersion12,
             diagnosiscode13, diagnosisVersion13, diagnosiscode14, diagnosisVersion14, shownote, sortorder,
-            ((Velreto.Client.Common.SecurityContext)Velreto.ApplicationCache.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
       // Unlike the allergy report, no time zone conversion is applied, so the dates in this data
       // set are exposed as the server returned them.
@@ -133,7 +133,7 @@ namespace Velreto.Client.CensusReport
     
       
       ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(rpt.ReportDefinition.ReportObjects["fldReportNumber"].DataSource)).Text = "'CEN 157'";
-      ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(rpt.ReportDefinition.ReportObjects["fldUser"].DataSource)).Text = "'" + ((Velreto.Client.Common.SecurityContext)Velreto.ApplicationCache.Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+      ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(rpt.ReportDefinition.ReportObjects["fldUser"].DataSource)).Text = "'" + ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
       ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(rpt.ReportDefinition.ReportObjects["fldFacilityName"].DataSource)).Text = "'" + xDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
       ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(rpt.ReportDefinition.ReportObjects["fldParameter1"].DataSource)).Text = "'Unit Selected:  " + xDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
       ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(rpt.ReportDefinition.ReportObjects["fldParameter2"].DataSource)).Text = "'Status:  " + xDoc.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value + "'";

@@ -5,8 +5,6 @@ using System.Data;
 using System.Xml;
 using System.IO;
 using System.Security.Cryptography;
-using ApplicationCache.Client;
-using SecurityContext.Client;
 
 namespace Velreto.Client.ClientCaller
 {
@@ -21,16 +19,16 @@ namespace Velreto.Client.ClientCaller
         public System.Data.DataSet GetResidents(int FacilityID)
         {
             System.Data.DataSet ResidentData = new System.Data.DataSet();
-            if (((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
+            if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
             {
                 Velreto.Server.EMR EMRobj = new Velreto.Server.EMR();
-                ResidentData = EMRobj.ActiveResidentSelect(FacilityID, ((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                ResidentData = EMRobj.ActiveResidentSelect(FacilityID, ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
                 return ResidentData;
             }
             else
             {
                 GetKeys();
-                FacilityID = ((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID;
+                FacilityID = ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID;
                 XmlDocument doc = ReadFile(BackUpShare + "/" + BackUpDir + "/ab/a.6neml");
                 MemoryStream stream = new MemoryStream();
                 doc.Save(stream);
@@ -43,12 +41,12 @@ namespace Velreto.Client.ClientCaller
 		public System.Data.DataSet GetDiagnosis(int EpisodeID)
 		{
             System.Data.DataSet ds = new System.Data.DataSet();
-            if (((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
+            if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
             {
                 Velreto.Server.Client ClientService = new Velreto.Server.Client();
-                ds = ClientService.GetDiagnosis(EpisodeID, ((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
-                ds.Tables.Add(((DataSet)ApplicationCache.Client.Cache.GetCacheObject("ClinicianSupport")).Tables["Clinician"].Copy());
-                ds.Tables.Add(((DataSet)ApplicationCache.Client.Cache.GetCacheObject("ResidentActivitySupport")).Tables["xDiagnosisStatus"].Copy());
+                ds = ClientService.GetDiagnosis(EpisodeID, ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                ds.Tables.Add(((DataSet)Velreto.Client.Cache.GetCacheObject("ClinicianSupport")).Tables["Clinician"].Copy());
+                ds.Tables.Add(((DataSet)Velreto.Client.Cache.GetCacheObject("ResidentActivitySupport")).Tables["xDiagnosisStatus"].Copy());
                 return ds;
             }
             else
@@ -67,10 +65,10 @@ namespace Velreto.Client.ClientCaller
         public System.Data.DataSet GetAdvanceDirectives(int ResidentID)
         {
             System.Data.DataSet ds = new System.Data.DataSet();
-            if (((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
+            if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
             {
                 Velreto.Server.Client ClientService = new Velreto.Server.Client();
-                ds = ClientService.GetAdvanceDirective(ResidentID, ((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                ds = ClientService.GetAdvanceDirective(ResidentID, ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
                 return ds;
             }
             else
@@ -89,10 +87,10 @@ namespace Velreto.Client.ClientCaller
         public System.Data.DataSet GetContact(int ResidentID)
         {
             System.Data.DataSet ds = new System.Data.DataSet();
-            if (((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
+            if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
             {
                 Velreto.Server.Client ClientService = new Velreto.Server.Client();
-                ds = ClientService.GetContact(ResidentID, ((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                ds = ClientService.GetContact(ResidentID, ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
                 return ds;
             }
             else
@@ -111,10 +109,10 @@ namespace Velreto.Client.ClientCaller
         public System.Data.DataSet GetAllergy(int ResidentID)
         {
             System.Data.DataSet ds = new System.Data.DataSet();
-            if (((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
+            if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
             {
                 Velreto.Server.EMROrder Orderobj = new Velreto.Server.EMROrder();
-                ds = Orderobj.AllergySelect(ResidentID, ((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                ds = Orderobj.AllergySelect(ResidentID, ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
                 return ds;
             }
             else
@@ -136,14 +134,14 @@ namespace Velreto.Client.ClientCaller
                     int ShowDisciplinary, int ShowInterdisciplinary, int ShowMonthly, int ShowAdmin, int Show24, int ShowAllEpisodes)
         {
             System.Data.DataSet ds = new System.Data.DataSet();
-            if (((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
+            if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
             {
                 Velreto.Server.Careplan CPobj = new Velreto.Server.Careplan();
                 ds = CPobj.CPCommentsSelect(dtBegin, dtEnd, EpisodeID, ClinicianID,
                     xDisciplineID, xCPRuleTypeID, xProgressNoteTopicID, CPApproachID,
                     ShowDisciplinary, ShowInterdisciplinary, ShowMonthly, ShowAdmin, Show24,
-                    ((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID, ShowAllEpisodes,
-                    ((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                    ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID, ShowAllEpisodes,
+                    ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
                 return ds;
             }
             else
@@ -195,12 +193,12 @@ namespace Velreto.Client.ClientCaller
         }
         public System.Data.DataSet GetCPCommentsByOrderAdministration(int SourceID, int OrderType, int EpisodeID)
         {
-            if (((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
+            if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
             {
                 Velreto.Server.Careplan CPobj = new Velreto.Server.Careplan();
                 DataSet ds = CPobj.GetCommentsByOrderAdministration(SourceID, OrderType, EpisodeID,
-                    ((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID,
-                    ((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                    ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID,
+                    ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
                 return ds;
             }
             else
@@ -212,17 +210,17 @@ namespace Velreto.Client.ClientCaller
         public System.Data.DataSet GetClientEpisodes(int EpisodeID)
         {
             System.Data.DataSet ds = new System.Data.DataSet();
-            if (((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
+            if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
             {
                 Velreto.Server.Client ClientService = new Velreto.Server.Client();
-                ds = ClientService.GetClientEpisodes(EpisodeID, ((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                ds = ClientService.GetClientEpisodes(EpisodeID, ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
                 return ds;
             }
             else
             {
                 System.Data.DataSet ResidentData = new System.Data.DataSet();
                 GetKeys();
-                FacilityID = ((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString();
+                FacilityID = ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString();
                 XmlDocument doc = ReadFile(BackUpShare + "/" + BackUpDir + "/ab/a.6neml");
                 MemoryStream stream = new MemoryStream();
                 doc.Save(stream);
@@ -238,15 +236,15 @@ namespace Velreto.Client.ClientCaller
         public System.Data.DataSet ChartBaseSelect(int EpisodeID, int ResidentID)
         {
             System.Data.DataSet Chart = new System.Data.DataSet();
-            if (((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
+            if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
             {
                 Velreto.Server.EMR EMRobj = new Velreto.Server.EMR();
-                Chart = EMRobj.ChartBaseSelect(EpisodeID, ResidentID, ((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID, ((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                Chart = EMRobj.ChartBaseSelect(EpisodeID, ResidentID, ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID, ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
             }
             else
             {
                 GetKeys();
-                FacilityID = ((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString();
+                FacilityID = ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString();
                 XmlDocument doc = ReadFile(BackUpShare + "/" + BackUpDir + "/ac/" + EpisodeID.ToString() + ".6np");
                 MemoryStream stream = new MemoryStream();
                 doc.Save(stream);
@@ -263,16 +261,16 @@ namespace Velreto.Client.ClientCaller
 		public System.Data.DataSet ChartSelect(int EpisodeID, int ResidentID, System.Data.DataSet dsTypes, int UseFilter, int UsePermRecord, int UpdateMapping)
 		{
             System.Data.DataSet Chart = new System.Data.DataSet();
-            if (((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
+            if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
             {
                 Velreto.Server.EMR EMRobj = new Velreto.Server.EMR();
-                Chart = EMRobj.ChartSelect(EpisodeID, ResidentID, ((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID, 
-                    dsTypes, UseFilter, UsePermRecord, UpdateMapping, ((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                Chart = EMRobj.ChartSelect(EpisodeID, ResidentID, ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID, 
+                    dsTypes, UseFilter, UsePermRecord, UpdateMapping, ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
             }
             else
             {
                 GetKeys();
-                FacilityID = ((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString();
+                FacilityID = ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString();
                 XmlDocument doc = ReadFile(BackUpShare + "/" + BackUpDir + "/ac/" + EpisodeID.ToString() + ".6np");
                 MemoryStream stream = new MemoryStream();
                 doc.Save(stream);
@@ -315,11 +313,11 @@ namespace Velreto.Client.ClientCaller
             }
 			return Chart;
 		}
-		public System.Data.DataSet GetDocument(int DocumentID, int GroupFlag, int EMRDocumentHistoryID, int ApplyLock, ApplicationCache.Client.ClientContext pClientContext)
+		public System.Data.DataSet GetDocument(int DocumentID, int GroupFlag, int EMRDocumentHistoryID, int ApplyLock, Velreto.Client.ClientContext pClientContext)
 		{
-            SecurityContext.Client.SecurityContext SC = (SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext");
+            Velreto.Client.SecurityContext SC = (Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext");
             System.Data.DataSet DataSet = new System.Data.DataSet();
-            if (((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
+            if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
             {
                 Velreto.Server.EMR EMRobj = new Velreto.Server.EMR();
                 DataSet = EMRobj.GetDocument(DocumentID, GroupFlag, EMRDocumentHistoryID, pClientContext.ID, ApplyLock, SC.UserName, SC.UserID, SC.GenerateKey());
@@ -328,9 +326,9 @@ namespace Velreto.Client.ClientCaller
             else
             {
                 if (pClientContext == null)
-                    pClientContext = (ApplicationCache.Client.ClientContext)ApplicationCache.Client.Cache.GetCacheObject("ClientContext");
+                    pClientContext = (Velreto.Client.ClientContext)Velreto.Client.Cache.GetCacheObject("ClientContext");
                 GetKeys();
-                FacilityID = ((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString();
+                FacilityID = ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString();
                 XmlDocument doc = new XmlDocument();
                 string filename = BackUpShare + "/" + BackUpDir + "/aj/" + pClientContext.EpisodeID.ToString() + "/" + DocumentID.ToString();
                 if (GroupFlag == 0)
@@ -351,10 +349,10 @@ namespace Velreto.Client.ClientCaller
 		}
 		public System.Data.DataSet GetDocumentInfo(int DocumentTypeID, int GroupFlag)
 		{
-            SecurityContext.Client.SecurityContext SC = new SecurityContext.Client.SecurityContext();
-            SC = (SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext");
+            Velreto.Client.SecurityContext SC = new Velreto.Client.SecurityContext();
+            SC = (Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext");
             System.Data.DataSet DataSet = new System.Data.DataSet();
-            if (((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
+            if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
             {
                 Velreto.Server.EMR EMRobj = new Velreto.Server.EMR();
                 DataSet = EMRobj.GetDocumentInfo(DocumentTypeID, GroupFlag, SC.GenerateKey());
@@ -363,7 +361,7 @@ namespace Velreto.Client.ClientCaller
             else
             {
                 GetKeys();
-                FacilityID = ((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString();
+                FacilityID = ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString();
                 XmlDocument doc = new XmlDocument();
                 if (GroupFlag == 0)
                 {
@@ -411,17 +409,17 @@ namespace Velreto.Client.ClientCaller
 		public string GetSchema(int DocumentTypeID)
 		{
             string xmlSchema = "";
-            if (((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
+            if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
             {
                 Velreto.Server.EMR EMRobj = new Velreto.Server.EMR();
-                xmlSchema = EMRobj.GetSchema(DocumentTypeID, ((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                xmlSchema = EMRobj.GetSchema(DocumentTypeID, ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
                 return xmlSchema;
             }
             else
             {
                 GetKeys();
                 XmlDocument doc = new XmlDocument();
-                FacilityID = ((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString();
+                FacilityID = ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString();
                 doc = ReadFile(BackUpShare + "/" + BackUpDir + "/al/schema/" + DocumentTypeID.ToString() + ".6np");
                 xmlSchema = doc.OuterXml;
                 return xmlSchema;
@@ -430,17 +428,17 @@ namespace Velreto.Client.ClientCaller
 		public string GetPresentation(int DocumentTypeID, int DisplayType)
 		{
             string xmlPresentation = "";
-            if (((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
+            if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
             {
                 Velreto.Server.EMR EMRobj = new Velreto.Server.EMR();
-                xmlPresentation = EMRobj.GetPresentation(DocumentTypeID, DisplayType, ((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                xmlPresentation = EMRobj.GetPresentation(DocumentTypeID, DisplayType, ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
                 return xmlPresentation;
             }
             else
             {
                 GetKeys();
                 XmlDocument doc = new XmlDocument();
-                FacilityID = ((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString();
+                FacilityID = ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString();
                 doc = ReadFile(BackUpShare + "/" + BackUpDir + "/al/presentation/" + DocumentTypeID.ToString() + ".6np");
                 xmlPresentation = doc.OuterXml;
                 return xmlPresentation;
@@ -527,10 +525,10 @@ namespace Velreto.Client.ClientCaller
         
         public System.Data.DataSet ClientSupport()
         {
-            if (((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
+            if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
             {
                 Velreto.Server.Client ClientService = new Velreto.Server.Client();
-                System.Data.DataSet ds = ((DataSet)ApplicationCache.Client.Cache.GetCacheObject("ClientSupport")).Copy();
+                System.Data.DataSet ds = ((DataSet)Velreto.Client.Cache.GetCacheObject("ClientSupport")).Copy();
                 return ds;
             }
             else
@@ -541,10 +539,10 @@ namespace Velreto.Client.ClientCaller
         }
         public System.Data.DataSet AdvanceDirectiveSupport()
         {
-            if (((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
+            if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
             {
                 Velreto.Server.Client ClientService = new Velreto.Server.Client();
-                System.Data.DataSet ds = ((DataSet)ApplicationCache.Client.Cache.GetCacheObject("AdvanceDirectiveSupport")).Copy();
+                System.Data.DataSet ds = ((DataSet)Velreto.Client.Cache.GetCacheObject("AdvanceDirectiveSupport")).Copy();
                 return ds;
             }
             else
@@ -580,10 +578,10 @@ namespace Velreto.Client.ClientCaller
 		public void GetKeys()
 		{
 			string temp = "";
-			BackUpShare = ((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).BackUpShare.ToString();
-			BackUpDir = ((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).BackUpDir.ToString();
-			FacilityID = ((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString();
-			Password = ((SecurityContext.Client.SecurityContext)ApplicationCache.Client.Cache.GetCacheObject("SecurityContext")).BackUpPassword.ToString();
+			BackUpShare = ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).BackUpShare.ToString();
+			BackUpDir = ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).BackUpDir.ToString();
+			FacilityID = ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString();
+			Password = ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).BackUpPassword.ToString();
 			for (int i=0;i<=2;i++)
 			{
 				temp += Password;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Collections.Generic;
 using System.IO;
 using Velreto.Server.EMRPrint;
-using Velreto.Server.Print;
 
 namespace Velreto.Client.ClientCaller
 {
@@ -21,9 +20,9 @@ namespace Velreto.Client.ClientCaller
         /// </summary>
         private const int MIN_DOWNLOAD_FILE_PART_COUNT = 10;
 
-        private string _BackUpShare = ((Velreto.Client.SecurityContext.SecurityContext)(Velreto.Client.ApplicationCache.Cache.GetCacheObject("SecurityContext"))).BackUpShare.ToString();
-        private string _BackUpDir = ((Velreto.Client.SecurityContext.SecurityContext)(Velreto.Client.ApplicationCache.Cache.GetCacheObject("SecurityContext"))).BackUpDir.ToString();
-        private string _FacilityID = ((Velreto.Client.SecurityContext.SecurityContext)(Velreto.Client.ApplicationCache.Cache.GetCacheObject("SecurityContext"))).OrgUnitID.ToString();
+        private string _BackUpShare = ((Velreto.Client.SecurityContext)(Velreto.Client.Cache.GetCacheObject("SecurityContext"))).BackUpShare.ToString();
+        private string _BackUpDir = ((Velreto.Client.SecurityContext)(Velreto.Client.Cache.GetCacheObject("SecurityContext"))).BackUpDir.ToString();
+        private string _FacilityID = ((Velreto.Client.SecurityContext)(Velreto.Client.Cache.GetCacheObject("SecurityContext"))).OrgUnitID.ToString();
 
         /// <summary>
         /// Root for print output, templates, traces and downloads. Download paths are confined to
@@ -561,13 +560,13 @@ namespace Velreto.Client.ClientCaller
         /// </summary>
         private DataSet ResidentInformationPrintSelect()
         {
-            Velreto.Client.SecurityContext.SecurityContext sc = new Velreto.Client.SecurityContext.SecurityContext();
-            sc = (Velreto.Client.SecurityContext.SecurityContext)Velreto.Client.ApplicationCache.Cache.GetCacheObject("SecurityContext");
+            Velreto.Client.SecurityContext sc = new Velreto.Client.SecurityContext();
+            sc = (Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext");
 
-            Velreto.Client.ClientContext.ClientContext cc = new Velreto.Client.ClientContext.ClientContext();
-            cc = (Velreto.Client.ClientContext.ClientContext)Velreto.Client.ApplicationCache.Cache.GetCacheObject("ClientContext");
+            Velreto.Client.ClientContext cc = new Velreto.Client.ClientContext();
+            cc = (Velreto.Client.ClientContext)Velreto.Client.Cache.GetCacheObject("ClientContext");
 
-            Velreto.Public.GetData gd = new Velreto.Public.GetData();
+            Velreto.Client.ClientCaller.GetData gd = new Velreto.Client.ClientCaller.GetData();
             DataSet dsrs = gd.GetResidents(sc.OrgUnitID);
             // Expects the current client to appear in the facility's resident list, because the
             // first match supplies OrigAdmit.

@@ -6,7 +6,7 @@ using System.IO;
 using System.Collections;
 using System.Drawing;
 using System.Drawing.Imaging;
-using TemplateGen;
+using static Velreto.Server.EMRPrint.TemplateGen;
 using System.Text;
 
 namespace Velreto.Server.EMRPrint

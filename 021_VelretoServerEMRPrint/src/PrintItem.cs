@@ -1,6 +1,6 @@
 using System;
 using System.Xml;
-using TemplateGen;
+using static Velreto.Server.EMRPrint.TemplateGen;
 
 namespace Velreto.Server.EMRPrint
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Velreto.Client.Common;
 using System.Data;
 using System.Data.SqlClient;
-using Velreto.Client.ClientContext;
 using Component = System.ComponentModel.Component;
 
 

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Data;
 using System.Xml;
 
-using Velreto.Common;
 
 namespace Velreto.Client.EMRSecurity
 {
@@ -24,12 +23,12 @@ namespace Velreto.Client.EMRSecurity
 			string strFilter = "";
 			// Logged out means no filter. An empty string returned here or below means no resident
 			// restriction.
-			if(!((Velreto.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).LoggedIn)
+			if(!((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).LoggedIn)
 			{
 				return "";
 			}
 
-			if( ((Velreto.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
+			if( ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
 			{
 				if(!Loaded)
 				{
@@ -83,7 +82,7 @@ namespace Velreto.Client.EMRSecurity
 		{
 			// When the app is not online every check returns 1, and the cached tables are not
 			// used.
-			if(((Velreto.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
+			if(((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
 			{
 				if(!Loaded)
 				{
@@ -143,7 +142,7 @@ namespace Velreto.Client.EMRSecurity
 				nRet = 0;
 			}
 
-			if(((Velreto.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
+			if(((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
 			{
 				if(!Loaded)
 				{
@@ -290,7 +289,7 @@ namespace Velreto.Client.EMRSecurity
 		{
 			Velreto.Server.EMR oEMR = new Velreto.Server.EMR();
 			
-			DataSet ds = oEMR.SecurityFunctionalitySelect(((Velreto.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserID, ((Velreto.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID, ((Velreto.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			DataSet ds = oEMR.SecurityFunctionalitySelect(((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserID, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 			
 			dtSection = ds.Tables["xEMRSecuritySection"].Copy();
 			dtFunctionality = ds.Tables["xEMRSecurityFunctionality"].Copy();
@@ -761,7 +760,7 @@ namespace Velreto.Client.EMRSecurity
 		{
 			Velreto.Server.EMR oEMR = new Velreto.Server.EMR();
 			
-			DataSet ds = oEMR.SecurityDocumentSelect(((Velreto.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserID, ((Velreto.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID, xEMRDocumentTypeID, ((Velreto.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			DataSet ds = oEMR.SecurityDocumentSelect(((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserID, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID, xEMRDocumentTypeID, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
 			XmlDocument xd = new XmlDocument();
 			xd.LoadXml("<Fields></Fields>"); 

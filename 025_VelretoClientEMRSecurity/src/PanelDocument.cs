@@ -72,7 +72,7 @@ namespace Velreto.Client.EMRSecurity {
 
       // Check access to tab
 
-      bool AccessAllowed = ((Velreto.Client.SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("EMR Document Security", "", 0, true) == 2;
+      bool AccessAllowed = ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("EMR Document Security", "", 0, true) == 2;
 
       if (AccessAllowed == false) {
         this.Visible = false;
@@ -89,7 +89,7 @@ namespace Velreto.Client.EMRSecurity {
 
       EMR AdminService = new EMR();
 
-      dsData = AdminService.SecurityDocumentAdminSelect(((Velreto.Client.SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+      dsData = AdminService.SecurityDocumentAdminSelect(((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
       DataSet SupportDS = (DataSet)Cache.GetCacheObject("OrgUnitSupport");
 
@@ -647,11 +647,11 @@ namespace Velreto.Client.EMRSecurity {
       //--
       EMR SecurityService = new EMR();
 
-      SecurityService.SecurityDocumentAdminUpdate(UpdateDS, ((Velreto.Client.SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+      SecurityService.SecurityDocumentAdminUpdate(UpdateDS, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
       // Reloaded so the rebuild and the next save start from the stored values and not the old
       // snapshot.
-      dsData = SecurityService.SecurityDocumentAdminSelect(((Velreto.Client.SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+      dsData = SecurityService.SecurityDocumentAdminSelect(((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
       BuildControls();
       //--

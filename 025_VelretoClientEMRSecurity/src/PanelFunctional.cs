@@ -31,7 +31,7 @@ namespace Velreto.Client.EMRSecurity
             // Initialized stays false until setup ends, so the combo box and check box handlers
             // ignore the change events raised by the assignments below.
             Initialized = false;
-            if (((SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).CheckAccess("EMR Functional Security", "",0,true) != AccessLevel.FullAccess)
+            if (((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess("EMR Functional Security", "",0,true) != AccessLevel.FullAccess)
             {
                 this.Visible = false;
             }
@@ -41,9 +41,9 @@ namespace Velreto.Client.EMRSecurity
                 Cursor.Current = Cursors.WaitCursor;
 
                 Server.EMR objBackEnd = new Velreto.Server.EMR();
-                dsData = objBackEnd.SecurityAccessAdminSelect(((SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                dsData = objBackEnd.SecurityAccessAdminSelect(((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
-                DataSet ds = (DataSet)ApplicationCache.Cache.GetCacheObject("OrgUnitSupport");
+                DataSet ds = (DataSet)Velreto.Client.Cache.GetCacheObject("OrgUnitSupport");
                 DataView dv = new DataView(ds.Tables["OrgUnit"], "xOrgUnitID = 2", "FullName", DataViewRowState.CurrentRows);
                 cmbFacility.DataSource = dv;
                 cmbFacility.DisplayMember = "FullName";
@@ -131,7 +131,7 @@ namespace Velreto.Client.EMRSecurity
                 // The facility flags default to false. With no EHRFacilityAttribute row, or when
                 // the lookup throws, the gated modules below stay hidden except for the
                 // supportaccess account.
-                DataRow[] drFacilityAttribute = ((DataSet)ApplicationCache.Cache.GetCacheObject("OrgUnitSupport")).Tables["EHRFacilityAttribute"].Select("FacilityID =" + FacilityID.ToString());
+                DataRow[] drFacilityAttribute = ((DataSet)Velreto.Client.Cache.GetCacheObject("OrgUnitSupport")).Tables["EHRFacilityAttribute"].Select("FacilityID =" + FacilityID.ToString());
                 if (drFacilityAttribute.GetLength(0) > 0)
                 {
                     lEnableOrders = ((int)drFacilityAttribute[0]["EnableOrders"] == 1);
@@ -145,7 +145,7 @@ namespace Velreto.Client.EMRSecurity
 
             // This functionality is shown only when the facility has EnableOrders = 1, or to the
             // supportaccess account whatever the flags are.
-            if (this.xEMRFunctionalityID == 181 && !lEnableOrders && ((SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).UserName.ToLower() != "supportaccess")
+            if (this.xEMRFunctionalityID == 181 && !lEnableOrders && ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName.ToLower() != "supportaccess")
             {
                 // OE not enabled no need to display as ... you cant do anything in this module
                 return;
@@ -153,7 +153,7 @@ namespace Velreto.Client.EMRSecurity
 
             // These three functionality IDs depend on EnableCareChart = 1 in the same way, with
             // the same supportaccess exception.
-            if ((this.xEMRFunctionalityID == 150 || this.xEMRFunctionalityID == 151 || this.xEMRFunctionalityID == 171) && !lEnableCareChart && ((SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).UserName.ToLower() != "supportaccess")
+            if ((this.xEMRFunctionalityID == 150 || this.xEMRFunctionalityID == 151 || this.xEMRFunctionalityID == 171) && !lEnableCareChart && ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName.ToLower() != "supportaccess")
             {
                 // Care Chart not enabled no need to display as ... you cant do anything in this module
                 return;
@@ -556,10 +556,10 @@ namespace Velreto.Client.EMRSecurity
                     }
                 }
                 Server.EMR objBackEnd = new Velreto.Server.EMR();
-                objBackEnd.SecurityAccessAdminUpdate(dsSecurityAccessSave, ((SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                objBackEnd.SecurityAccessAdminUpdate(dsSecurityAccessSave, ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
                 // The access data is reloaded after the update, so the rebuilt rows show what the
                 // back end stored and not the local edits.
-                dsData = objBackEnd.SecurityAccessAdminSelect(((SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                dsData = objBackEnd.SecurityAccessAdminSelect(((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
                 BuildControls();
                 Cursor.Current = Cursors.Default;
                 MessageBox.Show("Permissions saved");

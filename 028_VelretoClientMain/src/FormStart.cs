@@ -3122,7 +3122,7 @@ namespace Velreto.Client.Main
             SecurityContext.LoginReturnCodes AuthenticationReasonCode = sContext.Login(e.Username, e.Password, -1);
             //clear the flag
             lblProgamsNA.Visible = false;
-            if (AuthenticationReasonCode != SecurityContext.LoginReturnCodes.Success)
+            if (AuthenticationReasonCode != SecurityContext.LoginReturnCodes.LOGIN_SUCCESS)
             {
                 bool blnIsRepromptResident = false;
                 bool blnExitApplication = false;
@@ -3136,7 +3136,7 @@ namespace Velreto.Client.Main
                 }
                 // RespondToLoginResult can turn the result into Success and return the password to
                 // log in with.
-                if (AuthenticationReasonCode == SecurityContext.LoginReturnCodes.Success)
+                if (AuthenticationReasonCode == SecurityContext.LoginReturnCodes.LOGIN_SUCCESS)
                     sContext.Login(e.Username, strPassword, -1);
             }
         }
@@ -3181,7 +3181,7 @@ namespace Velreto.Client.Main
             if (intPIN > int.MinValue)
             {
                 SecurityContext.LoginReturnCodes iReturnCode = sContext.Login(sContext.AuthenticationCurrentHardwareUserID, intPIN);
-                if (iReturnCode != SecurityContext.LoginReturnCodes.Success)
+                if (iReturnCode != SecurityContext.LoginReturnCodes.LOGIN_SUCCESS)
                 {
                     bool blnIsRepromptResident = false;
                     bool blnExitApplication = false;
@@ -3201,7 +3201,7 @@ namespace Velreto.Client.Main
                         ExitApplication();
                         return;
                     }
-                    if (iReturnCode == SecurityContext.LoginReturnCodes.Success)
+                    if (iReturnCode == SecurityContext.LoginReturnCodes.LOGIN_SUCCESS)
                     {
                         sContext.Login(sContext.AuthenticationCurrentHardwareUserID, intPinNumber);
                         return;

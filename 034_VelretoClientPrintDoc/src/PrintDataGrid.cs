@@ -7,7 +7,6 @@ using System.Data;
 using System.Collections.Generic;
 using Velreto.Client.Common;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.Localization;
 
 namespace Velreto.Client.PrintDoc
 {

@@ -5,11 +5,9 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using Velreto.Client.Common;
-using Velreto.Client.ClientContext;
-using Velreto.Client.ApplicationCache;
 using Velreto.ServerProxy;
 using Velreto.Server;
-using VelretoSecurity = Velreto.Client.SecurityContext.SecurityContext;
+using VelretoSecurity = Velreto.Client.SecurityContext;
 
 namespace Velreto.Client.Report
 {
@@ -162,9 +160,9 @@ namespace Velreto.Client.Report
 			dr["xGLChartAccountsID"] = 0;
 			dsAccounts.Tables["xGLChartAccounts"].Rows.InsertAt(dr, 0);
 			// The path is resolved against the current working directory. The type and member
-			// names are matched only as strings, so renaming them in Billing.dll fails at run
+			// names are matched only as strings, so renaming them in the library fails at run
 			// time.
-			object ctlTemp = System.Reflection.Assembly.LoadFrom("dlls/Billing.dll").CreateInstance("Velreto.Client.Billing.frmAccountSelect");
+			object ctlTemp = System.Reflection.Assembly.LoadFrom("dlls/Velreto.Client.dll").CreateInstance("Velreto.Client.Billing.frmAccountSelect");
 
 			// The argument count and order must match the dialog's public Initialize method.
 			object[] arg = new object[] { dsAccounts, xGLChartAccountID};

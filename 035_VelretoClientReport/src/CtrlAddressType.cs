@@ -6,8 +6,6 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Xml;
-using Bradavia.ReportEngine;
-using Bradavia.ReportEngine.Controller;
 
 namespace Velreto.Client.Report
 {

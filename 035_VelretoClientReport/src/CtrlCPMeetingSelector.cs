@@ -174,7 +174,7 @@ namespace Velreto.Client.Report
 
 
             // The path is relative, so it resolves against the process's current directory.
-            Assembly dll = Assembly.LoadFrom("dlls/CarePlan.dll");
+            Assembly dll = Assembly.LoadFrom("dlls/Velreto.Client.dll");
             Type type = dll.GetType("Velreto.Client.CarePlan.FormMeetingSelect");
 
             Object obj = Activator.CreateInstance(type);

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Xml;
 using Velreto.Server;
 using Velreto.Client.Common;
-using Velreto.Client.ClientContext;
 
 namespace Velreto.Client.Report
 {
@@ -62,7 +61,7 @@ namespace Velreto.Client.Report
             }
 
             Velreto.Server.Report oServer = new Velreto.Server.Report();
-            dsData = oServer.GetClaimFormType(((SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            dsData = oServer.GetClaimFormType(((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
             DataView dvRoot;
             if (All > 0)
             {

@@ -5,10 +5,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Xml;
 
-using Velreto.Census;
-using Velreto.Security;
 using Velreto.Client.Common;
-using Velreto.ClientCache;
 
 namespace Velreto.Client.Report
 {

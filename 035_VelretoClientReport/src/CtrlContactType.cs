@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Xml;
 
 using Velreto.Client.Common;
-using Velreto.ClientCache;
 using Velreto.Client.Report;
 
 namespace Velreto.Client.Report

@@ -1,6 +1,4 @@
-using Velreto.Client.ClientContext;
 using Velreto.Client.Common;
-using Velreto.Client.DAL.DAO;
 using System;
 using System.Data;
 using System.Drawing;

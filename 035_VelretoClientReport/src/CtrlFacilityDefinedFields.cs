@@ -6,7 +6,6 @@ using System.Resources;
 using System.Windows.Forms;
 using System.Xml;
 
-using Velreto.Client.Addon.Report;
 using Velreto.Client.Common;
 using Velreto.Server;
 using Velreto.ServerProxy;

@@ -4,11 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Xml;
 
-using Velreto.Client.Caller;
 using Velreto.Client.Common;
-using Velreto.Client.CommonInterface;
-using Velreto.Client.Common.Proxies;
-using Velreto.Client.ApplicationCache;
 
 namespace Velreto.Client.Report
 {

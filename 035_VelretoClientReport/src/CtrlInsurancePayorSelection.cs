@@ -7,11 +7,8 @@ using System.Threading;
 using System.Drawing;
 
 using Velreto.Client.Common;
-using Velreto.ApplicationCache;
 using Velreto.ServerProxy;
 using Velreto.Server;
-using Velreto.Types;
-using Velreto.SecurityContext;
 
 namespace Velreto.Client.Report
 {
@@ -282,7 +279,7 @@ namespace Velreto.Client.Report
 
                     // Each facility's payor table is fetched only once. After that it stays in the
                     // shared InsuranceSupport cache under "PayorFacility" plus the ID.
-                    DataSet ds = server.GetFacilityInsuranceSupport(FacilityID, ((SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                    DataSet ds = server.GetFacilityInsuranceSupport(FacilityID, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
                     dtTemp = ds.Tables["PayorFacility"];
                     dtTemp.TableName = "PayorFacility" + FacilityID;
                     // A DataTable can belong to only one DataSet, so it has to leave the returned

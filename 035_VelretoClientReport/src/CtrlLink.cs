@@ -1,7 +1,6 @@
 using System.Xml;
 using System.Windows.Forms;
 using Velreto.Client.Common;
-using ClientCaller;
 
 namespace Velreto.Client.Report
 {

@@ -9,18 +9,8 @@ namespace Velreto.Client.Report
 	using Velreto.Client.Common;
 	using System.ComponentModel;
 	using Velreto.Client.Census;
-	using Velreto.Client.Clinical;
-	using Velreto.Client.Scheduling;
-	using Velreto.Client.Containers;
-	using Velreto.Client.Security;
-	using Velreto.Client.ClientWrappers;
 
 	using System.Security;
-	using Velreto.SecurityContext;
-	using Velreto.ClientCaller;
-	using Velreto.ClientContext;
-    using Velreto.ApplicationCache;
-	using Velreto.ServerBase;
 
 
 	/// <summary>

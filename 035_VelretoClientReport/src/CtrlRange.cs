@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using System.Xml;
-using SecurityContext;
 using Velreto.Client.Common;
 
 namespace Velreto.Client.Report
@@ -75,7 +74,7 @@ namespace Velreto.Client.Report
 			htControl= new Hashtable();
 
 			// Get the Organization Unit information.
-			int FacilityID = ((SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID;
+			int FacilityID = ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID;
 			DataTable dt = ((DataSet)Cache.GetCacheObject("OrgUnitSupport")).Tables["FacilityAttribute"].Copy();
 			DataView dv = new DataView(dt,"FacilityID = " + FacilityID,"",DataViewRowState.CurrentRows);
 			XmlDocument xd = new XmlDocument();

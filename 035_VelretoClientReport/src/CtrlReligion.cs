@@ -1,4 +1,3 @@
-using Common;
 using Velreto.Client.Common;
 using System;
 using System.ComponentModel;

@@ -7,12 +7,7 @@ namespace Velreto.Client.Report
 	using System.Xml;
     using System.Web.Services;
 	
-	using Census;
-	using Common;
-	using ClientCaller;
-	using SecurityContext;
-	using ApplicationCache;
-	using ClientContext;
+	using Velreto.Client.Common;
 	
 	/// <summary>
 	/// Report parameter panel for resident statuses. With showdates=1 it also carries a discharge

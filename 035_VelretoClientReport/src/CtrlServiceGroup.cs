@@ -8,9 +8,6 @@ namespace Velreto.Client.Report
     using System.Web.Services;
     using System.Data;
     using Velreto.Client.Common;
-	using SecurityContext;
-	using ApplicationCache;
-	using ClientContext;
 	
 	/// <summary>
 	/// Report parameter panel that picks a service group in cmbChoice and, with showservice=1, a
@@ -61,7 +58,7 @@ namespace Velreto.Client.Report
             bIsInitialized = false;
             groupBox1.Text = Node.SelectSingleNode("@name").Value;
 			// Cached only for the control's use; no filter below uses it.
-			facilityID = ((SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID;
+			facilityID = ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID;
 			try
 			{
 				Required = Convert.ToInt32(Node.SelectSingleNode("@required").Value);

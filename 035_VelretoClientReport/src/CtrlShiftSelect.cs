@@ -3,10 +3,7 @@ using System.Windows.Forms;
 using Velreto.Client.Common;
 using Velreto.ServerProxy;
 using System.Xml;
-using Velreto.Client.Common.CensusServer;
-using Velreto.Client.Report.ValidationMain;
 
-using Velreto.ApplicationCache;
 
 namespace Velreto.Client.Report
 {

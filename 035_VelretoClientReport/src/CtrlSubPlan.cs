@@ -133,7 +133,7 @@ namespace Velreto.Client.Report
 			{
 			}
 			Velreto.Server.Report report = new Velreto.Server.Report();
-			dsLevels = report.ReportGetLevels(((SolriLor.Cache.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			dsLevels = report.ReportGetLevels(((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 			// Tables are copied so the combos bind to tables separate from the returned DataSet.
 			dtxLevelOfCare=dsLevels.Tables["xLevelOfCare"].Copy();
 			dtxInsuranceLevel=dsLevels.Tables["xInsuranceLevel"].Copy();

@@ -42,7 +42,7 @@ namespace Velreto.Client.Report
             }
 
             Velreto.ServerProxy.EMR emr = new Velreto.Server.EMR();
-            Velreto.ApplicationCache.SecurityContext objSecurityContext = (Velreto.ApplicationCache.SecurityContext)Velreto.ApplicationCache.Cache.GetCacheObject("SecurityContext");
+            Velreto.Client.SecurityContext objSecurityContext = (Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext");
             
             System.Data.DataSet result = emr.EMRGlobalAdmin_Select(objSecurityContext.GenerateKey());
 

@@ -7,7 +7,6 @@ using System.Xml;
 
 using Velreto.Server;
 using Velreto.ServerProxy;
-using Velreto.TypedDataSet.Report;
 using Velreto.Client.Common;
 
 using CrystalDecisions.CrystalReports.Engine;

@@ -14,8 +14,6 @@ using Velreto;
 using Velreto.Client.Common;
 using Velreto.Client.ClientCaller;
 using Velreto.Client.FileInterface;
-using Velreto.ApplicationCache;
-using Velreto.ClientContext;
 
 namespace Velreto.Client.Report
 {
@@ -974,7 +972,7 @@ namespace Velreto.Client.Report
                 Params.Append("</Report>");
 
                 // log report activity
-                sc.LogUsage(SecurityContext.UsageAction.View, ReportID, Params.ToString());
+                sc.LogUsage(SecurityContext.UsageAction.ViewReport, ReportID, Params.ToString());
 
 
                 // Interface reports build a file in the background rather than showing a viewer.
@@ -1079,7 +1077,7 @@ namespace Velreto.Client.Report
                     FormFileDownload ffd = new FormFileDownload(URLToOpen, false);
                     // The download runs on its own thread while the modal dialog waits, so the
                     // dialog stays responsive. After the dialog closes, that thread is aborted.
-                    System.Threading.Thread dlg = new System.Threading.Thread(ffd.DownloadFile);
+                    System.Threading.Thread dlg = new System.Threading.Thread(new System.Threading.ThreadStart(ffd.DownloadFile));
                     dlg.Start();
 
                     ffd.StartPosition = FormStartPosition.CenterParent;

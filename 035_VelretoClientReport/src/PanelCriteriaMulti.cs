@@ -8,8 +8,6 @@ using System.Xml;
 using System.Collections.Generic;
 using Velreto.Client;
 using Velreto.Client.Common;
-using Velreto.Client.Contacts;
-using Velreto.Client.Database;
 using Velreto.ServerProxy;
 using Velreto.Server;
 

@@ -153,7 +153,7 @@ namespace Velreto.Client.Report
                 dsData = null;
             }
 
-            StatusClass.StopThread = 1;
+            StatusClassMulti.StopThread = 1;
                 Thread.Sleep(1000);
         }
         private void b_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

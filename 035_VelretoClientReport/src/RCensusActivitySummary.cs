@@ -2,7 +2,7 @@ using System;
 using System.Xml;
 using System.Data;
 using Velreto;
-using Velreto.Common;
+using Velreto.Client.Common;
 using CrystalDecisions.CrystalReports.Engine;
 
 namespace Velreto.Client.Report

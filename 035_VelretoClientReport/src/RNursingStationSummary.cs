@@ -3,13 +3,9 @@ using System.Data;
 using System.Windows.Forms;
 using System.Xml;
 using Velreto.Client.ClientCaller;
-using CrystalConfig = Velreto.Client.Report.RunTimePropertyConfig;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using Velreto.Client.ClientContext;
-using Velreto.Client.ClientContext.Cache;
 using Velreto.Client.FileInterface;
-using Velreto.Client.AppForUIHelpers;
 
 namespace Velreto.Client.Report
 {

@@ -5,7 +5,6 @@ using System.Xml;
 using CrystalDecisions.CrystalReports.Engine;
 using Velreto.Client.Common;
 using Velreto.ServerProxy;
-using ClientCaller;
 
 namespace Velreto.Client.Report
 {

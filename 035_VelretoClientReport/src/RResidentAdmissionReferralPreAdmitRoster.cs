@@ -4,7 +4,6 @@ using System.Xml;
 using CrystalDecisions.CrystalReports.Engine;
 using Velreto.Client.Common;
 using Velreto.ServerProxy;
-using ClientCaller;
 using System.Windows.Forms;
 
 namespace Velreto.Client.Report

@@ -4,16 +4,11 @@ using System.Data;
 using System.Windows.Forms;
 using System;
 using System.Web;
-using System.Web.UI;
-using System.Web.UI.WebControls;
-using System.Web.UI.WebControls.WebParts;
-using System.Web.UI.HtmlControls;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions;
 using CrystalDecisions.CrystalReports;
 using CrystalDecisions.ReportSource;
 using CrystalDecisions.Shared;
-using Velreto.Business;
 using Velreto.Server;
 using Velreto.ServerProxy;
 using Velreto.Client.Common;
@@ -55,7 +50,7 @@ namespace Velreto.Client.Report
 			
 			// The full parameter XML is sent to the server together with the parsed values. No
 			// time zone conversion is applied to this data set, unlike the rosters.
-			DataSet ds = _report.GetResidentAgeBreakdownbyLCandGender( _unitID, _facilityID, _dtAsOfDate, _nStatus, Params, _primarypayor, ((SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			DataSet ds = _report.GetResidentAgeBreakdownbyLCandGender( _unitID, _facilityID, _dtAsOfDate, _nStatus, Params, _primarypayor, ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 			dsData = ds;
 			report.SetDataSource( ds );
 		

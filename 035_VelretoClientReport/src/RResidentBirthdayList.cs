@@ -5,16 +5,11 @@ using System.Data;
 using System.Windows.Forms;
 using System;
 using System.Web;
-using System.Web.UI;
-using System.Web.UI.WebControls;
-using System.Web.UI.WebControls.WebParts;
-using System.Web.UI.HtmlControls;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions;
 using CrystalDecisions.CrystalReports;
 using CrystalDecisions.ReportSource;
 using CrystalDecisions.Shared;
-using Velreto.Business;
 using Velreto.Server;
 using Velreto.ServerProxy;
 using Velreto.Client.Common;
@@ -58,7 +53,7 @@ namespace Velreto.Client.Report
 			RptResidentBirthdayList report = new RptResidentBirthdayList();
 			
 			// Rows are bound exactly as the server returns them, with no time zone shift.
-			DataSet ds = _report.GetResidentBirthdayList( _unitID, _nStatus, _nBirthMonth, _facilityID, _nSortOrder, ((SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			DataSet ds = _report.GetResidentBirthdayList( _unitID, _nStatus, _nBirthMonth, _facilityID, _nSortOrder, ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 			dsData = ds;
 			report.SetDataSource( ds );
 		

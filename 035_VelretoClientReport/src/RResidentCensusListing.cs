@@ -91,7 +91,7 @@ namespace Velreto.Client.Report {
             // Shifts the parameter dates into server time before sending, so server and client
             // agree on the As of Date and the discharge range.
             CommonFunctions.TZProcessDataSet(ds, "server", "server");
-            DataSet myds = Report.GetResidentCensusListing(ds, ((SecurityContext)(ApplicationCache.Cache.GetCacheObject("SecurityContext"))).GenerateKey());
+            DataSet myds = Report.GetResidentCensusListing(ds, ((SecurityContext)(Velreto.Client.Cache.GetCacheObject("SecurityContext"))).GenerateKey());
 
             String TimeZone = x.SelectSingleNode("/Report/@TimeZone").Value.ToString();
             // Results come back in server time and are shifted to the facility's TimeZone. DOB is
@@ -110,7 +110,7 @@ namespace Velreto.Client.Report {
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + x.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Resident Census Listing'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'CEN101'";
-            ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'"+((SecurityContext)(ApplicationCache.Cache.GetCacheObject("SecurityContext"))).UserName.ToString()  + "'";
+            ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'"+((SecurityContext)(Velreto.Client.Cache.GetCacheObject("SecurityContext"))).UserName.ToString()  + "'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: "+ x.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value +"'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Status: " + x.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value+ "'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'L/C: " + x.SelectSingleNode("/Report/Parameter[@name='Level Of Care']/@textvalue").Value+ "'";

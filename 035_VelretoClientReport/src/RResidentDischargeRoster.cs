@@ -58,7 +58,7 @@ namespace Velreto.Client.Report
 
             Server.Report Report = new Server.Report();
             // The argument 1 is passed on every call from this class, for both variants.
-            DataSet ds = Report.GetResidentDischargeRoster(UnitID, BeginDate, EndDate, SortOrder, FacilityID, InsuranceID, 1, IncludeExpired, ((SecurityContext)(ApplicationCache.Cache.GetCacheObject("SecurityContext"))).GenerateKey());
+            DataSet ds = Report.GetResidentDischargeRoster(UnitID, BeginDate, EndDate, SortOrder, FacilityID, InsuranceID, 1, IncludeExpired, ((SecurityContext)(Velreto.Client.Cache.GetCacheObject("SecurityContext"))).GenerateKey());
 
             String TimeZone = x.SelectSingleNode("/Report/@TimeZone").Value.ToString();
             // DOB is excluded from the shift so birth dates print unchanged; every other date
@@ -70,7 +70,7 @@ namespace Velreto.Client.Report
             rpt.SetDataSource(ds);
 
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" +x.SelectSingleNode("/Report/@FacilityName").Value + "'";
-            ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)(ApplicationCache.Cache.GetCacheObject("SecurityContext"))).UserName + "'";
+            ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)(Velreto.Client.Cache.GetCacheObject("SecurityContext"))).UserName + "'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + x.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Begin Date: " + x.SelectSingleNode("/Report/Parameter[@name='Begin Date']/@value").Value + "'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'End Date: " + x.SelectSingleNode("/Report/Parameter[@name='End Date']/@value").Value + "'";

@@ -54,13 +54,13 @@ namespace Velreto.Client.Report
                 int InsuranceID = System.Convert.ToInt32(x.SelectSingleNode("/Report/Parameter[@name='Insurance Payor']/@PayorID").Value.ToString());
                 PayorString = x.SelectSingleNode("/Report/Parameter[@name='Insurance Payor']/@PayorText").Value.ToString();
 
-                ds = Report.GetResidentDischargeRosterByLC(UnitID, BeginDate, EndDate, SortOrder, FacilityID, LevelOfCareID, InsuranceID, 1, IncludeExpired, ((SecurityContext)(ApplicationCache.Cache.GetCacheObject("SecurityContext"))).GenerateKey());
+                ds = Report.GetResidentDischargeRosterByLC(UnitID, BeginDate, EndDate, SortOrder, FacilityID, LevelOfCareID, InsuranceID, 1, IncludeExpired, ((SecurityContext)(Velreto.Client.Cache.GetCacheObject("SecurityContext"))).GenerateKey());
             }
             else
             {
                 // Without a payor, 0 is sent in both the insurance and flag positions, unlike the
                 // plain roster class, which passes 1 in every case.
-                ds = Report.GetResidentDischargeRosterByLC(UnitID, BeginDate, EndDate, SortOrder, FacilityID, LevelOfCareID, 0, 0, IncludeExpired, ((SecurityContext)(ApplicationCache.Cache.GetCacheObject("SecurityContext"))).GenerateKey());
+                ds = Report.GetResidentDischargeRosterByLC(UnitID, BeginDate, EndDate, SortOrder, FacilityID, LevelOfCareID, 0, 0, IncludeExpired, ((SecurityContext)(Velreto.Client.Cache.GetCacheObject("SecurityContext"))).GenerateKey());
             }
 
             String TimeZone = x.SelectSingleNode("/Report/@TimeZone").Value.ToString();
@@ -75,7 +75,7 @@ namespace Velreto.Client.Report
 
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + x.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Resident Discharge Roster By L/C'";
-            ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)(ApplicationCache.Cache.GetCacheObject("SecurityContext"))).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)(Velreto.Client.Cache.GetCacheObject("SecurityContext"))).UserName.ToString() + "'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Level Of Care: " + x.SelectSingleNode("/Report/Parameter[@name='Level Of Care']/@textvalue").Value + "'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Unit Selected: " + x.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'Begin Date: " + x.SelectSingleNode("/Report/Parameter[@name='Begin Date']/@value").Value + "'";

@@ -39,7 +39,7 @@ namespace Velreto.Client.Report
 
             // FacilityID sits between the two dates in this call's argument order, unlike the
             // order in which they are read above.
-            DataSet ds = Report.GetResidentInactiveDiagnosisCodes(BeginDate, FacilityID, EndDate, SortOrder, ((SecurityContext)(ApplicationCache.Cache.GetCacheObject("SecurityContext"))).GenerateKey());
+            DataSet ds = Report.GetResidentInactiveDiagnosisCodes(BeginDate, FacilityID, EndDate, SortOrder, ((SecurityContext)(Velreto.Client.Cache.GetCacheObject("SecurityContext"))).GenerateKey());
 
             String TimeZone = x.SelectSingleNode("/Report/@TimeZone").Value.ToString();
             // Diagnosis begin and end dates are excluded from the shift along with DOB, so they
@@ -53,7 +53,7 @@ namespace Velreto.Client.Report
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + x.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Resident Inactive Diagnosis Codes'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'CEN116'";
-            ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)(ApplicationCache.Cache.GetCacheObject("SecurityContext"))).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)(Velreto.Client.Cache.GetCacheObject("SecurityContext"))).UserName.ToString() + "'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Date Range: " + x.SelectSingleNode("/Report/Parameter[@name='Begin Date']/@value").Value + " - " + x.SelectSingleNode("/Report/Parameter[@name='End Date']/@value").Value + "'";
             // The date range header shows the raw XML values, not the shifted dates.
             return rpt;

@@ -1,14 +1,8 @@
 using System;
 using System.Web.Services.Protocols;
 using System.Xml;
-using Velreto.ClientCaller;
 using Velreto.ServerProxy;
-using Velreto.WebAttendant;
-using Velreto.Client.Application;
-using Velreto.API.ClientCaller;
 using Velreto.Client.Common;
-using Velreto.Client.ContextManager;
-using Velreto.Client.Caches;
 using Velreto.Client.Report;
 using System.Data;
 using CrystalDecisions.CrystalReports.Engine;

@@ -5,11 +5,7 @@ using CrystalDecisions.Shared;
 using Velreto.ServerProxy;
 using System.Data;
 using Velreto.Client.Report;
-using ClientCaller;
-using SecurityContext;
-using ClientContext;
 using System.Xml;
-using ApplicationCache;
 using Velreto.Server;
 
 namespace Velreto.Client.Report
@@ -57,7 +53,7 @@ namespace Velreto.Client.Report
             ReportClass rptReport = new RptResidentListingByDemographic();
             // The key comes from the cached security context; if that cache entry is missing, the
             // cast result is null and the call throws.
-            DataSet ds = ((Velreto.ServerProxy.Report)oServer).GetResidentListingByMedicaid(iOrgUnitID, iStatus, iLOC, dAsOfDate, iOrderBy, iFacility, ((SecurityContext.SecurityContext)(ApplicationCache.Cache.GetCacheObject("SecurityContext"))).GenerateKey());
+            DataSet ds = ((Velreto.ServerProxy.Report)oServer).GetResidentListingByMedicaid(iOrgUnitID, iStatus, iLOC, dAsOfDate, iOrderBy, iFacility, ((Velreto.Client.SecurityContext)(Velreto.Client.Cache.GetCacheObject("SecurityContext"))).GenerateKey());
             dsData = ds;
             // The data source is bound before the formula texts are set; each text must be a
             // quoted Crystal string, so embedded single quotes are doubled, e.g. O'Hara becomes
@@ -72,7 +68,7 @@ namespace Velreto.Client.Report
             ((FormulaFieldDefinition) ((FieldObject) rptReport.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'CEN107'";
 
             //User
-            ((FormulaFieldDefinition) ((FieldObject) rptReport.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext.SecurityContext)(ApplicationCache.Cache.GetCacheObject("SecurityContext"))).UserName.ToString().Replace("'", "''") + "'";
+            ((FormulaFieldDefinition) ((FieldObject) rptReport.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)(Velreto.Client.Cache.GetCacheObject("SecurityContext"))).UserName.ToString().Replace("'", "''") + "'";
 
             //Parameters shown on the Info section
             ((FormulaFieldDefinition) ((FieldObject) rptReport.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + xParam.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";

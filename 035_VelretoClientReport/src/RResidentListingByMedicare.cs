@@ -5,11 +5,7 @@ using CrystalDecisions.Shared;
 using Velreto.ServerProxy;
 using System.Data;
 using Velreto.Client.Report;
-using ClientCaller;
-using SecurityContext;
-using ClientContext;
 using System.Xml;
-using ApplicationCache;
 using Velreto.Server;
 
 namespace Velreto.Client.Report
@@ -55,7 +51,7 @@ namespace Velreto.Client.Report
             ReportClass rptReport = new RptResidentListingByMedicare();
             // The argument order here matches the Medicaid call, which differs from the Medicare
             // SSN call.
-            DataSet ds = ((Velreto.ServerProxy.Report)oServer).GetResidentListingByMedicare(iOrgUnitID, iStatus, iLOC, dAsOfDate, iOrderBy, iFacility, ((SecurityContext.SecurityContext)(ApplicationCache.Cache.GetCacheObject("SecurityContext"))).GenerateKey());
+            DataSet ds = ((Velreto.ServerProxy.Report)oServer).GetResidentListingByMedicare(iOrgUnitID, iStatus, iLOC, dAsOfDate, iOrderBy, iFacility, ((Velreto.Client.SecurityContext)(Velreto.Client.Cache.GetCacheObject("SecurityContext"))).GenerateKey());
             dsData = ds;
             // Formula texts must be quoted Crystal strings, so values have their single quotes
             // doubled, e.g. a'b becomes 'a''b'.
@@ -69,7 +65,7 @@ namespace Velreto.Client.Report
             ((FormulaFieldDefinition) ((FieldObject) rptReport.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'CEN108'";
 
             //User
-            ((FormulaFieldDefinition) ((FieldObject) rptReport.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext.SecurityContext)(ApplicationCache.Cache.GetCacheObject("SecurityContext"))).UserName.ToString().Replace("'", "''") + "'";
+            ((FormulaFieldDefinition) ((FieldObject) rptReport.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)(Velreto.Client.Cache.GetCacheObject("SecurityContext"))).UserName.ToString().Replace("'", "''") + "'";
 
             //Parameters shown on the Info section
             ((FormulaFieldDefinition) ((FieldObject) rptReport.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + xParam.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";

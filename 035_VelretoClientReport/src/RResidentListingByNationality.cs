@@ -5,11 +5,7 @@ using CrystalDecisions.Shared;
 using Velreto.ServerProxy;
 using System.Data;
 using Velreto.Client.Report;
-using ClientCaller;
-using SecurityContext;
-using ClientContext;
 using System.Xml;
-using ApplicationCache;
 using Velreto.Server;
 
 namespace Velreto.Client.Report
@@ -53,7 +49,7 @@ namespace Velreto.Client.Report
             ReportClass rptReport = new RptResidentListingByDemographic();
             // The security key comes from the cached context; a missing cache entry makes this
             // call throw.
-            DataSet ds = ((Velreto.ServerProxy.Report)oServer).GetResidentListingByNationality(iOrgUnitID, iStatus, iLOC, dAsOfDate, iOrderBy, iFacility, ((SecurityContext.SecurityContext)(ApplicationCache.Cache.GetCacheObject("SecurityContext"))).GenerateKey());
+            DataSet ds = ((Velreto.ServerProxy.Report)oServer).GetResidentListingByNationality(iOrgUnitID, iStatus, iLOC, dAsOfDate, iOrderBy, iFacility, ((Velreto.Client.SecurityContext)(Velreto.Client.Cache.GetCacheObject("SecurityContext"))).GenerateKey());
             dsData = ds;
             // Formula texts are quoted Crystal strings, so single quotes in values are doubled.
             rptReport.SetDataSource(ds);
@@ -66,7 +62,7 @@ namespace Velreto.Client.Report
             ((FormulaFieldDefinition) ((FieldObject) rptReport.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'CEN111'";
 
             //User
-            ((FormulaFieldDefinition) ((FieldObject) rptReport.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext.SecurityContext)(ApplicationCache.Cache.GetCacheObject("SecurityContext"))).UserName.ToString().Replace("'", "''") + "'";
+            ((FormulaFieldDefinition) ((FieldObject) rptReport.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)(Velreto.Client.Cache.GetCacheObject("SecurityContext"))).UserName.ToString().Replace("'", "''") + "'";
 
             //Parameters shown on the Info section
             ((FormulaFieldDefinition) ((FieldObject) rptReport.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + xParam.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";

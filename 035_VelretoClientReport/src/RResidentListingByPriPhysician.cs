@@ -1,5 +1,4 @@
-using Census;
-using Common;
+using Velreto.Client.Common;
 using CrystalDecisions.CrystalReports.Engine;
 using Velreto.Server;
 using System;

@@ -3,11 +3,8 @@ using System.Data;
 using System.Windows.Forms;
 using System.Xml;
 using Velreto.Client.Common;
-using Velreto.Client.Debugger;
 using System.Data.SqlClient;
-using ProxyClientCaller;
 using System.Web.Services;
-using ProcessCaller;
 
 namespace Velreto.Client.Report
 {

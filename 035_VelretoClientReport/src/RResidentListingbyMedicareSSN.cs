@@ -2,8 +2,6 @@ using System;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Xml;
 using Velreto.Server;
-using SecurityContext;
-using ApplicationCache;
 using System.Data;
 using Velreto.ServerProxy;
 
@@ -48,7 +46,7 @@ namespace Velreto.Client.Report
             ReportClass rptReport = new RptResidentListingbyMedicareSSN();
             // The server method takes facility first and order second, unlike the Medicare
             // listing, so the arguments must not be reordered to match it.
-            DataSet ds = ((Velreto.ServerProxy.Report)oServer).GetResidentListingbyMedicareSSN(iFacility, iOrderBy, iOrgUnit, iStatus, dAsOfDate, ((SecurityContext.SecurityContext)(ApplicationCache.Cache.GetCacheObject("SecurityContext"))).GenerateKey());
+            DataSet ds = ((Velreto.ServerProxy.Report)oServer).GetResidentListingbyMedicareSSN(iFacility, iOrderBy, iOrgUnit, iStatus, dAsOfDate, ((Velreto.Client.SecurityContext)(Velreto.Client.Cache.GetCacheObject("SecurityContext"))).GenerateKey());
             dsData = ds;
             // Formula texts are quoted Crystal strings, so single quotes in values are doubled.
             rptReport.SetDataSource(ds);
@@ -61,7 +59,7 @@ namespace Velreto.Client.Report
             ((FormulaFieldDefinition)((FieldObject)rptReport.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'CEN141'";
 
             //User
-            ((FormulaFieldDefinition)((FieldObject)rptReport.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext.SecurityContext)(ApplicationCache.Cache.GetCacheObject("SecurityContext"))).UserName.ToString().Replace("'", "''") + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptReport.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)(Velreto.Client.Cache.GetCacheObject("SecurityContext"))).UserName.ToString().Replace("'", "''") + "'";
 
             //Parameters shown on the Info section
             ((FormulaFieldDefinition)((FieldObject)rptReport.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + xParam.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";

@@ -3,9 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Xml;
 using Velreto.Client.Common;
-using Velreto.Client.Debugger;
 using System.Data.SqlClient;
-using ProcessCaller;
 
 namespace Velreto.Client.Report
 {

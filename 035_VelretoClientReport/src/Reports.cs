@@ -6,17 +6,11 @@ using CrystalDecisions.CrystalReports.Engine;
 
 // proxied server object
 using Velreto.ServerProxy;
-using Velreto.Server.Report;
 
 // client object
-using Velreto.Client.Report.Report;
 
-using Velreto.Client.Context;
 using Velreto.Client.ClientCaller;
-using Velreto.Client.ClientContext;
-using Velreto.Client.ApplicationCache;
 
-using Census.Common;
 
 
 
@@ -59,7 +53,7 @@ namespace Velreto.Client.Report
 			doc.XmlResolver = null;
 			doc.LoadXml(Params);
 
-			Velreto.Server.Report.Report proxyRP = new Velreto.Server.Report.Report();
+			Velreto.Server.Report proxyRP = new Velreto.Server.Report();
 			// Timeout is in milliseconds: 600000 ms is 10 minutes, so a long insurance query is
 			// not cut off at the proxy's default limit.
 			proxyRP.Timeout = 600000;
@@ -106,7 +100,7 @@ namespace Velreto.Client.Report
 
 			// The security key is generated fresh from the cached SecurityContext on each call and
 			// passed as the last argument of the server method.
-			DataSet ds = proxyRP.GetResidentInsuranceListing(iFacilityID, iSortOrder, iOrgUnitID, dtStartDate, dtEndDate, iPayorID, iStatus, iServiceGroup, iPending, iVerified, iIncludeNotes, ((Velreto.Client.Context.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			DataSet ds = proxyRP.GetResidentInsuranceListing(iFacilityID, iSortOrder, iOrgUnitID, dtStartDate, dtEndDate, iPayorID, iStatus, iServiceGroup, iPending, iVerified, iIncludeNotes, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
 			// we do this for DLL access...
 			dsData = ds;
@@ -123,7 +117,7 @@ namespace Velreto.Client.Report
 				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
 				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Resident Insurance Listing by Payor'";
 				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'CEN142'";
-				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Velreto.Client.Context.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
 
 				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
 				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Begin Date: " + doc.SelectSingleNode("/Report/Parameter[@name='Begin Date']/@value").Value + "'";
@@ -152,7 +146,7 @@ namespace Velreto.Client.Report
 				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Resident Insurance Listing by Resident'";
 				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'CEN175'";
 				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter11"]).DataSource).Text = "'" + ((iSuppressPolicyNumber == 0) ? "Suppress Policy Number: No'" : "Suppress Policy Number: Yes'");
-				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Velreto.Client.Context.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
 
 				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
 				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Begin Date: " + doc.SelectSingleNode("/Report/Parameter[@name='Begin Date']/@value").Value + "'";
@@ -210,7 +204,7 @@ namespace Velreto.Client.Report
 			doc.XmlResolver = null;
 			doc.LoadXml(Params);
 
-			Velreto.Server.Report.Report proxyRP = new Velreto.Server.Report.Report();
+			Velreto.Server.Report proxyRP = new Velreto.Server.Report();
 
 			//get params
 			int iOrgUnitID = (Int32.Parse(doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitID").Value.ToString()));
@@ -236,11 +230,11 @@ namespace Velreto.Client.Report
 			{
 				int iPrimaryPayor = (Int32.Parse(doc.SelectSingleNode("/Report/Parameter[@name='Primary Payor']/@value").Value.ToString()));
 
-				dsRLC = proxyRP.GetResidentLevelOfCareChanges(iOrgUnitID, dtDate1, dtDate2, iSortOrder, ((Int32)Convert.ToInt32(doc.SelectSingleNode("/Report/@FacilityID").Value.ToString())), iPrimaryPayor, 1, iUseLevelOfCare, iLevelOfCareValue, iUseInsuranceLevel, iInsuranceLevelValue, ((Velreto.Client.Context.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+				dsRLC = proxyRP.GetResidentLevelOfCareChanges(iOrgUnitID, dtDate1, dtDate2, iSortOrder, ((Int32)Convert.ToInt32(doc.SelectSingleNode("/Report/@FacilityID").Value.ToString())), iPrimaryPayor, 1, iUseLevelOfCare, iLevelOfCareValue, iUseInsuranceLevel, iInsuranceLevelValue, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 			}
 			else //Resident Level of Care Changes (CEN125)
 			{
-				dsRLC = proxyRP.GetResidentLevelOfCareChanges(iOrgUnitID, dtDate1, dtDate2, iSortOrder, ((Int32)Convert.ToInt32(doc.SelectSingleNode("/Report/@FacilityID").Value.ToString())), 0, 0, iUseLevelOfCare, iLevelOfCareValue, iUseInsuranceLevel, iInsuranceLevelValue, ((Velreto.Client.Context.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+				dsRLC = proxyRP.GetResidentLevelOfCareChanges(iOrgUnitID, dtDate1, dtDate2, iSortOrder, ((Int32)Convert.ToInt32(doc.SelectSingleNode("/Report/@FacilityID").Value.ToString())), 0, 0, iUseLevelOfCare, iLevelOfCareValue, iUseInsuranceLevel, iInsuranceLevelValue, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 			}
 
 			// The facility time zone is applied to the data set before it is stored and bound, so
@@ -258,7 +252,7 @@ namespace Velreto.Client.Report
 
 			((FormulaFieldDefinition)((FieldObject)rResidentLevelOfCareChanges.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
 			((FormulaFieldDefinition)((FieldObject)rResidentLevelOfCareChanges.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Resident Level Changes'";
-			((FormulaFieldDefinition)((FieldObject)rResidentLevelOfCareChanges.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Velreto.Client.Context.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+			((FormulaFieldDefinition)((FieldObject)rResidentLevelOfCareChanges.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
 
 			((FormulaFieldDefinition)((FieldObject)rResidentLevelOfCareChanges.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
 			// A use flag of 1 prints the chosen text; any other value prints "No".
@@ -341,7 +335,7 @@ namespace Velreto.Client.Report
 			doc.XmlResolver = null;
 			doc.LoadXml(Params);
 
-			Velreto.Server.Report.Report proxyRL = new Velreto.Server.Report.Report();
+			Velreto.Server.Report proxyRL = new Velreto.Server.Report();
 			//get params
 			int iOrgUnitID = (Int32.Parse(doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitID").Value.ToString()));
 			int iStatus = (Int32.Parse(doc.SelectSingleNode("/Report/Parameter[@name='Status']/@value").Value.ToString()));
@@ -356,7 +350,7 @@ namespace Velreto.Client.Report
 			// The layout is shared by demographic listings; fldDemographicValue below is what
 			// makes it read as an age listing.
 			RptResidentListingByDemographic rResidentListing = new RptResidentListingByDemographic();
-			DataSet dsRL = proxyRL.GetResidentListingByAge(iOrgUnitID, iStatus, iLevelOfCare, dtAsOfDate, iSortOrder, iFacilityID, ((Velreto.Client.Context.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			DataSet dsRL = proxyRL.GetResidentListingByAge(iOrgUnitID, iStatus, iLevelOfCare, dtAsOfDate, iSortOrder, iFacilityID, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
 			// we do this for DLL access...
 			dsData = dsRL;
@@ -366,7 +360,7 @@ namespace Velreto.Client.Report
 			((FormulaFieldDefinition)((FieldObject)rResidentListing.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
 			((FormulaFieldDefinition)((FieldObject)rResidentListing.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Resident Listing By Age'";
 			((FormulaFieldDefinition)((FieldObject)rResidentListing.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'CEN103'";
-			((FormulaFieldDefinition)((FieldObject)rResidentListing.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Velreto.Client.Context.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+			((FormulaFieldDefinition)((FieldObject)rResidentListing.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
 
 			((FormulaFieldDefinition)((FieldObject)rResidentListing.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
 			((FormulaFieldDefinition)((FieldObject)rResidentListing.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Status: " + doc.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value  + "'";

@@ -1,4 +1,4 @@
-using Common;
+using Velreto.Client.Common;
 using System.Threading;
 
 namespace Velreto.Client.Report

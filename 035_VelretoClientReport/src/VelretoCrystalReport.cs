@@ -1,4 +1,4 @@
-using Common;
+using Velreto.Client.Common;
 using CrystalDecisions.CrystalReports.Engine;
 using Velreto.Client.Report;
 using System;

@@ -957,8 +957,16 @@ namespace Velreto.Client
             {
                 if (mstrHDSerial.Length == 0)
                 {
-                    ManagementObject disk = new ManagementObject("win32_logicaldisk.deviceid=\"" + AppDomain.CurrentDomain.BaseDirectory.Substring(0, 1) + ":\"");
-                    mstrHDSerial = disk["VolumeSerialNumber"].ToString();
+                    try
+                    {
+                        ManagementObject disk = new ManagementObject("win32_logicaldisk.deviceid=\"" + AppDomain.CurrentDomain.BaseDirectory.Substring(0, 1) + ":\"");
+                        mstrHDSerial = disk["VolumeSerialNumber"].ToString();
+                    }
+                    catch (NotImplementedException)
+                    {
+                        // Mono's System.Management has no WMI, so the drive's serial is not known there.
+                        mstrHDSerial = "0";
+                    }
                 }
 
                 return mstrHDSerial;

@@ -1,4 +1,5 @@
 namespace Velreto.Server {
+    using System.CodeDom.Compiler;
     using System.Diagnostics;
     using System.ComponentModel;
     using System.Web.Services;

@@ -8,28 +8,7 @@ namespace Velreto.ServerProxy {
     using System.Data;
     
     
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1085.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="BillingReportSoap", Namespace="http://tempuri.org/")]
     public partial class BillingReport : System.Web.Services.Protocols.SoapHttpClientProtocol {
-        private System.Threading.SendOrPostCallback GetTherapyAttendanceReportOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback GetTherapyDetailReporbyEpisodeOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback GetARCensusDiscrepancyOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback GetMinimumServiceAnalysisOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback GetARFacilityAgingByMonthByServiceOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback GetARFacilityAgingByDaysByServiceOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback GetSummaryServiceGroupOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback GetMonthlyServicesByOrgUnitOperationCompleted;
-        
         /// <remarks/>
         private void OnGetGLPendingChargeReportbyPayorOperationCompleted(object arg) {
             if ((this.GetGLPendingChargeReportbyPayorCompleted != null)) {

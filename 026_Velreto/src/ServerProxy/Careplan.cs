@@ -4,7 +4,7 @@ namespace Velreto.ServerProxy {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Web.Services.WebServiceBindingAttribute(Name="CareplanSoap", Namespace="http://tempuri.org/")]
-    public class Careplan : System.Web.Services.Protocols.SoapHttpClientProtocol {
+    public partial class Careplan : System.Web.Services.Protocols.SoapHttpClientProtocol {
         private System.Threading.SendOrPostCallback DeleteEvalOperationCompleted;
         private System.Threading.SendOrPostCallback DeleteNoteOperationCompleted;
         private System.Threading.SendOrPostCallback UpdateEvalOperationCompleted;

@@ -12,7 +12,7 @@ namespace Velreto.ServerProxy {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Web.Services.WebServiceBindingAttribute(Name="CensusReportSoap", Namespace="http://tempuri.org/")]
-    public class CensusReport : System.Web.Services.Protocols.SoapHttpClientProtocol {
+    public partial class CensusReport : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         private System.Threading.SendOrPostCallback GetMailingLabelsbyOrgUnitOperationCompleted;
         

@@ -12,7 +12,7 @@ namespace Velreto.ServerProxy {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Web.Services.WebServiceBindingAttribute(Name="EMRReportSoap", Namespace="http://tempuri.org/")]
-    public class EMRReport : System.Web.Services.Protocols.SoapHttpClientProtocol {
+    public partial class EMRReport : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         private System.Threading.SendOrPostCallback RptResidentTARbyOrgUnitOperationCompleted;
         

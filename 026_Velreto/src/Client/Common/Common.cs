@@ -14,7 +14,6 @@ using System.Drawing.Imaging;
 using System.Management;
 using Telerik.WinControls.UI;
 using Velreto.Client.Common.Properties;
-using ClientCaller;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.ReportSource;
 

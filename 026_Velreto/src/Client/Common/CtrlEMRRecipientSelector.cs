@@ -72,7 +72,7 @@ namespace Velreto.Client.Common
             if (cblUsers.Count == 0 | pblnForceReload)
             {
                 //only load complete list once...
-                DataSet lds = new Velreto.Server.EMR().EMRWFGetFacilityUsers(((Common.SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).OrgUnitID, ((Common.SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                DataSet lds = new Velreto.Server.EMR().EMRWFGetFacilityUsers(((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID, ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
                 mtblStructure = lds.Tables["Users"].Clone();
 

@@ -8,7 +8,7 @@ namespace Velreto.Client.Common
 	/// <summary>
 	/// Summary description for Format.
 	/// </summary>
-	public abstract class Format
+	public abstract partial class Format
 	{
         public static string VELRETO_DATETIME_FORMAT = "MM/dd/yyyy hh:mm tt";
 

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Velreto.Server;
-using Velreto.Resources.Utilities;
 
 namespace Velreto.Client.Common
 {
@@ -14,7 +13,7 @@ namespace Velreto.Client.Common
         /// </summary>
         public DataSet PrimaryPayorMDS(int EpisodeID, DateTime ARD)
         {
-            SecurityContext securitycontext = (SecurityContext)Velreto.Database.Cache.GetCacheObject("SecurityContext");
+            SecurityContext securitycontext = (SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext");
             Velreto.Server.Client client = new Velreto.Server.Client();
             DataSet ds = client.GetPrimaryPayorMDS(EpisodeID, CommonFunctions.TZConvertDate(ARD, "server", "server"), securitycontext.GenerateKey());
             // Throws when the returned DataSet has no tables.

@@ -3,6 +3,7 @@ using Telerik.WinControls.UI;
 using System.Drawing;
 using Telerik.WinControls;
 using System;
+using System.Windows.Forms;
 using Telerik.WinControls.Primitives;
 
 namespace Velreto.Client.Common

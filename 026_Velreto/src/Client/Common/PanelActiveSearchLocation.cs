@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Xml;
 using Velreto.Client.EMRSecurity;
-using Velreto.Components.Security;
 using Velreto.Server;
 
 namespace Velreto.Client.Common {

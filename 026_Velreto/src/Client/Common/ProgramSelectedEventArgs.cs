@@ -3,7 +3,6 @@ using System.Security.Principal;
 using System.Security.AccessControl;
 using System.Security;
 using Telerik.WinControls.UI;
-using Velreto.Client.Security;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Telerik.WinControls.Layouts;

@@ -2,7 +2,6 @@ using Telerik.WinControls.UI;
 using System.Reflection;
 using Telerik.WinControls;
 using Telerik.WinControls.Primitives;
-using Telerik.WinControls.Themes;
 
 namespace Velreto.Client.Common
 {

@@ -1,7 +1,6 @@
 using System;
 using Velreto.Server;
 using Velreto.Client;
-using Velreto.Client.IO;
 using System.Data;
 using System.Windows.Forms;
 using System.ComponentModel;

@@ -1,0 +1,21 @@
+namespace Velreto.ServerProxy {
+    using System;
+    using System.Web.Services;
+    using System.Diagnostics;
+    using System.Web.Services.Protocols;
+    using System.Xml.Serialization;
+    using System.Data;
+    
+    
+    public partial class EMR {
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/BUActiveResidentSelect", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet BUActiveResidentSelect(int FacilityID, string key) {
+            object[] results = this.Invoke("BUActiveResidentSelect", new object[] {
+                        FacilityID,
+                        key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+    }
+}

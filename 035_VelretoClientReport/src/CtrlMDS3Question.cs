@@ -1,0 +1,10 @@
+namespace Velreto.Client.Report
+{
+	/// <summary>
+	/// A MDS 3.0 question answer drop-down. Its choices come from the report definition the way CtrlDropDown reads
+	/// them (listed Choice nodes, a cached table, or a service method named by the definition).
+	/// </summary>
+	public class CtrlMDS3Question : CtrlDropDown
+	{
+	}
+}

@@ -1,0 +1,412 @@
+// Server stand-in: the data behind every operation. data/store.xml (a DataSet with its schema)
+// holds the tables; data/operations.xml says which tables an operation reads or writes and which
+// arguments filter which columns. Operations not listed there follow these rules by name. The verb
+// an operation starts with (Get, Set, Delete...) or ends with (...Select, ...Update, ...Delete)
+// gives its kind; the rest of its name names its table (GetClientEpisodes -> ClientEpisodes,
+// UserDefinedFieldUpdate -> UserDefinedField; or the singular/plural).
+//  - reads return the named table(s) with the rows whose columns match the arguments of the same
+//    name (a DataSet argument's first row counts as arguments); a plain result is the column named
+//    like the operation (GetInstanceName -> InstanceName);
+//  - Delete removes the matching rows of the named table, else of the table whose key an argument
+//    names (DeleteDiagnosis(EpisodeDiagnosisID) -> EpisodeDiagnosis);
+//  - writes with plain arguments named like the table's columns upsert one row of it (by its key
+//    argument; a new row gets the next id, which is returned); a DataSet argument's rows belong to
+//    that row and are written after it;
+//  - any other DataSet argument is written: its changed rows are upserted into the tables of the
+//    same name (a new row gets the next id, which is returned), its deleted rows removed;
+//  - other results are the type's plain default ("" for text, an empty DataSet).
+// A table's key is the column <Table>ID, else its first column. Changes stay in this working copy
+// in memory; the data files are never written.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Xml;
+
+namespace Velreto.ServerStandIn
+{
+    class Store
+    {
+        public readonly DataSet Data = new DataSet();
+        readonly List<XmlElement> rules = new List<XmlElement>();
+        // an operation's kind: by the verb it starts with, else the one it ends with (UserDefinedFieldUpdate)
+        static readonly string[] ReadVerbs = { "Get", "Select", "Load", "Find", "Fetch", "Retrieve", "Search", "Refresh", "Check", "Rpt" };
+        static readonly string[] WriteVerbs = { "Set", "Save", "Update", "Insert", "Add", "Create" };
+        static readonly string[] DeleteVerbs = { "Delete", "Remove" };
+        static readonly string[] ReadEnds = { "Select", "List" }, WriteEnds = { "Update", "Insert", "Save" }, DeleteEnds = { "Delete" };
+
+        public Store(string dataDir)
+        {
+            Data.ReadXml(Path.Combine(dataDir, "store.xml"), XmlReadMode.ReadSchema);
+            Data.AcceptChanges();
+            var doc = new XmlDocument();
+            doc.Load(Path.Combine(dataDir, "operations.xml"));
+            foreach (XmlElement e in doc.DocumentElement.SelectNodes("Operation"))
+                rules.Add(e);
+        }
+
+        public object Call(Operation op, object[] args, out string outcome)
+        {
+            XmlElement rule = FindRule(op, args);
+            Type result = op.Method.ReturnType;
+            if (rule != null && rule.HasAttribute("Result"))
+            {
+                outcome = "result " + rule.GetAttribute("Result");
+                return Constant(rule.GetAttribute("Result"), result);
+            }
+            List<DataSet> sets = args.Select(AsDataSet).Where(d => d != null).ToList();
+            string kind = Kind(op.Name);
+            if (kind == "delete")
+                return Delete(op, rule, args, out outcome);
+            if (kind == "read")
+                return Read(op, rule, args, out outcome);
+            List<DataTable> written = Tables(op, rule, "Writes");
+            if (written.Count > 0 && (kind == "write" || rule != null && rule.HasAttribute("Writes"))
+                && Enumerable.Range(0, args.Length).Any(p => AsDataSet(args[p]) == null && written[0].Columns.Contains(op.Parameters[p].Name)))
+                return WriteArguments(op, written[0], args, sets, out outcome);
+            if (sets.Count > 0)
+                return WriteDataSet(op, rule, sets[0], out outcome);
+            return Read(op, rule, args, out outcome);
+        }
+
+        static DataSet AsDataSet(object value)
+        {
+            var table = value as DataTable;
+            return table != null ? table.DataSet ?? Wrap(table) : value as DataSet;
+        }
+
+        /// <summary>The arguments by name; a DataSet argument gives the columns of its first row.</summary>
+        static List<KeyValuePair<string, object>> Named(Operation op, object[] args)
+        {
+            var named = new List<KeyValuePair<string, object>>();
+            for (int p = 0; p < args.Length; p++)
+            {
+                DataSet ds = AsDataSet(args[p]);
+                if (ds == null)
+                    named.Add(new KeyValuePair<string, object>(op.Parameters[p].Name, args[p]));
+                else if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
+                    foreach (DataColumn c in ds.Tables[0].Columns)
+                        named.Add(new KeyValuePair<string, object>(c.ColumnName, ds.Tables[0].Rows[0][c] == DBNull.Value ? null : ds.Tables[0].Rows[0][c]));
+            }
+            return named;
+        }
+
+        XmlElement FindRule(Operation op, object[] args)
+        {
+            foreach (XmlElement e in rules)
+            {
+                if (!string.Equals(e.GetAttribute("Name"), op.Service + "." + op.Name, StringComparison.OrdinalIgnoreCase)) continue;
+                string when = e.GetAttribute("When");
+                if (when.Length == 0) return e;
+                string[] kv = when.Split('=');
+                string value = kv[kv.Length - 1].Trim();
+                for (int p = 0; p < args.Length; p++)
+                    if ((kv.Length == 1 || string.Equals(op.Parameters[p].Name, kv[0].Trim(), StringComparison.OrdinalIgnoreCase))
+                        && string.Equals(Convert.ToString(args[p], CultureInfo.InvariantCulture), value, StringComparison.OrdinalIgnoreCase))
+                        return e;
+            }
+            return null;
+        }
+
+        // ---- reads ----
+
+        object Read(Operation op, XmlElement rule, object[] args, out string outcome)
+        {
+            var result = new DataSet("NewDataSet");
+            foreach (DataTable table in Tables(op, rule, "Tables"))
+            {
+                DataTable copy = table.Clone();
+                foreach (DataRow row in Matching(op, rule, table, args))
+                    copy.ImportRow(row);
+                result.Tables.Add(copy);
+            }
+            result.AcceptChanges();
+            outcome = "rows " + (result.Tables.Count == 0 ? "none (no table)"
+                : string.Join(" ", result.Tables.Cast<DataTable>().Select(t => t.TableName + ":" + t.Rows.Count)));
+            Type type = op.Method.ReturnType;
+            if (type == typeof(DataSet)) return result;
+            if (type == typeof(DataTable))
+            {
+                if (result.Tables.Count == 0) return Default(type);
+                DataTable first = result.Tables[0];
+                result.Tables.Remove(first);
+                return first;
+            }
+            // a plain result: the column named like the operation (GetInstanceName -> InstanceName)
+            string column = Strip(op.Name);
+            foreach (DataTable t in result.Tables)
+                if (t.Rows.Count > 0 && t.Columns.Contains(column) && t.Rows[0][column] != DBNull.Value)
+                {
+                    outcome += ", " + column + "=" + t.Rows[0][column];
+                    return ToType(t.Rows[0][column], type);
+                }
+            return Default(type);
+        }
+
+        IEnumerable<DataRow> Matching(Operation op, XmlElement rule, DataTable table, object[] args)
+        {
+            var named = Named(op, args);
+            var filters = new List<KeyValuePair<DataColumn, object>>();
+            if (rule != null && rule.HasAttribute("Filter"))
+            {
+                foreach (string pair in rule.GetAttribute("Filter").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    string[] kv = pair.Split('=');
+                    string column = kv[kv.Length - 1].Trim();
+                    foreach (var a in named.Where(a => string.Equals(a.Key, kv[0].Trim(), StringComparison.OrdinalIgnoreCase)))
+                        if (table.Columns.Contains(column) && Filters(a.Value))
+                            filters.Add(new KeyValuePair<DataColumn, object>(table.Columns[column], a.Value));
+                }
+            }
+            else
+            {
+                foreach (var a in named)
+                    if (table.Columns.Contains(a.Key) && Filters(a.Value))
+                        filters.Add(new KeyValuePair<DataColumn, object>(table.Columns[a.Key], a.Value));
+            }
+            return table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && filters.All(f => Same(r[f.Key], f.Value)));
+        }
+
+        // No value given: null, empty text, int.MinValue, DateTime.MinValue (the client's "none").
+        static bool Filters(object value)
+        {
+            return value != null && !(value is DataSet) && !(value is DataTable) && !(value is string && ((string)value).Length == 0)
+                && !(value is int && (int)value == int.MinValue) && !(value is DateTime && (DateTime)value == DateTime.MinValue);
+        }
+
+        static bool Same(object cell, object value)
+        {
+            if (cell == DBNull.Value || value == null) return false;
+            if (cell is string || value is string)
+                return string.Equals(Convert.ToString(cell, CultureInfo.InvariantCulture), Convert.ToString(value, CultureInfo.InvariantCulture), StringComparison.OrdinalIgnoreCase);
+            try { return cell.Equals(Convert.ChangeType(value, cell.GetType(), CultureInfo.InvariantCulture)); }
+            catch { return false; }
+        }
+
+        // ---- writes ----
+
+        object WriteDataSet(Operation op, XmlElement rule, DataSet given, out string outcome)
+        {
+            var writes = rule != null && rule.HasAttribute("Writes") ? Names(rule.GetAttribute("Writes")) : new string[0];
+            bool changedOnly = given.HasChanges();
+            object id = null;
+            var counts = new List<string>();
+            for (int i = 0; i < given.Tables.Count; i++)
+            {
+                DataTable source = given.Tables[i];
+                if (source.Columns.Count == 0) continue;
+                string name = Data.Tables.Contains(source.TableName) || writes.Length != given.Tables.Count ? source.TableName : writes[i];
+                DataTable target = Data.Tables.Contains(name) ? Data.Tables[name] : Data.Tables.Add(name);
+                foreach (DataColumn c in source.Columns)
+                    if (!target.Columns.Contains(c.ColumnName)) target.Columns.Add(c.ColumnName, c.DataType);
+                DataColumn key = Key(target);
+                int n = 0;
+                foreach (DataRow row in source.Rows.Cast<DataRow>().ToList())
+                {
+                    if (changedOnly && row.RowState == DataRowState.Unchanged) continue;
+                    n++;
+                    if (row.RowState == DataRowState.Deleted)
+                    {
+                        object old = row[key.ColumnName, DataRowVersion.Original];
+                        foreach (DataRow r in target.Rows.Cast<DataRow>().Where(r => Same(r[key], old)).ToList())
+                            target.Rows.Remove(r);
+                        continue;
+                    }
+                    DataRow stored = source.Columns.Contains(key.ColumnName) ? Find(target, key, row[key.ColumnName]) : null;
+                    if (stored == null)
+                    {
+                        stored = target.NewRow();
+                        stored[key] = NextId(target, key);
+                        if (source.Columns.Contains(key.ColumnName) && !source.Columns[key.ColumnName].ReadOnly)
+                            row[key.ColumnName] = ToType(stored[key], source.Columns[key.ColumnName].DataType);
+                        Copy(row, stored, key);
+                        target.Rows.Add(stored);
+                    }
+                    else
+                        Copy(row, stored, key);
+                    id = stored[key];
+                }
+                counts.Add(target.TableName + ":" + n);
+            }
+            Data.AcceptChanges();
+            given.AcceptChanges();
+            outcome = "wrote " + string.Join(" ", counts) + (id != null ? ", id " + id : "");
+            return WriteResult(op.Method.ReturnType, id, given);
+        }
+
+        object WriteArguments(Operation op, DataTable target, object[] args, List<DataSet> sets, out string outcome)
+        {
+            DataColumn key = Key(target);
+            int k = Array.FindIndex(op.Parameters, x => string.Equals(x.Name, key.ColumnName, StringComparison.OrdinalIgnoreCase));
+            DataRow stored = k >= 0 ? Find(target, key, args[k]) : null;
+            if (stored == null)
+            {
+                stored = target.NewRow();
+                stored[key] = NextId(target, key);
+                target.Rows.Add(stored);
+            }
+            for (int p = 0; p < args.Length; p++)
+                if (p != k && target.Columns.Contains(op.Parameters[p].Name) && AsDataSet(args[p]) == null)
+                    stored[op.Parameters[p].Name] = args[p] == null ? DBNull.Value : ToType(args[p], target.Columns[op.Parameters[p].Name].DataType);
+            Data.AcceptChanges();
+            outcome = "wrote " + target.TableName + ":1, id " + stored[key];
+            // the rows of a DataSet argument belong to this row: new ones get its id, then are written
+            foreach (DataSet ds in sets)
+            {
+                foreach (DataTable t in ds.Tables)
+                    if (t.Columns.Contains(key.ColumnName) && !t.Columns[key.ColumnName].ReadOnly)
+                        foreach (DataRow r in t.Rows)
+                            if (r.RowState == DataRowState.Added) r[key.ColumnName] = ToType(stored[key], t.Columns[key.ColumnName].DataType);
+                string more;
+                WriteDataSet(op, null, ds, out more);
+                outcome += "; " + more;
+            }
+            DataTable copy = target.Clone();
+            copy.ImportRow(stored);
+            var row = new DataSet("NewDataSet");
+            row.Tables.Add(copy);
+            return WriteResult(op.Method.ReturnType, stored[key], row);
+        }
+
+        object Delete(Operation op, XmlElement rule, object[] args, out string outcome)
+        {
+            var counts = new List<string>();
+            List<DataTable> tables = Tables(op, rule, "Writes");
+            if (tables.Count == 0)   // DeleteDiagnosis(EpisodeDiagnosisID): the table keyed by an argument
+                tables = Data.Tables.Cast<DataTable>().Where(t => op.Parameters.Any(x => string.Equals(x.Name, Key(t).ColumnName, StringComparison.OrdinalIgnoreCase))).ToList();
+            foreach (DataTable table in tables)
+            {
+                // only with at least one argument naming a column, so a bare call removes nothing
+                bool filtered = rule != null && rule.HasAttribute("Filter")
+                    || Named(op, args).Any(a => table.Columns.Contains(a.Key) && Filters(a.Value));
+                var rows = filtered ? Matching(op, rule, table, args).ToList() : new List<DataRow>();
+                foreach (DataRow r in rows) table.Rows.Remove(r);
+                counts.Add(table.TableName + ":" + rows.Count);
+            }
+            Data.AcceptChanges();
+            outcome = "deleted " + (counts.Count == 0 ? "none (no table)" : string.Join(" ", counts));
+            return WriteResult(op.Method.ReturnType, null, null);
+        }
+
+        static object WriteResult(Type type, object id, DataSet written)
+        {
+            if (type == typeof(DataSet) && written != null) return written;
+            if (type == typeof(DataTable) && written != null && written.Tables.Count > 0) return written.Tables[0];
+            if (type == typeof(bool)) return true;
+            if (id != null && (type == typeof(int) || type == typeof(long) || type == typeof(short) || type == typeof(decimal)))
+                return ToType(id, type);
+            return Default(type);
+        }
+
+        static void Copy(DataRow from, DataRow to, DataColumn key)
+        {
+            foreach (DataColumn c in from.Table.Columns)
+                if (c.ColumnName != key.ColumnName && to.Table.Columns.Contains(c.ColumnName))
+                    to[c.ColumnName] = from[c] == DBNull.Value ? DBNull.Value : ToType(from[c], to.Table.Columns[c.ColumnName].DataType);
+        }
+
+        static DataRow Find(DataTable table, DataColumn key, object value)
+        {
+            if (value == null || value == DBNull.Value) return null;
+            return table.Rows.Cast<DataRow>().FirstOrDefault(r => Same(r[key], value));
+        }
+
+        static object NextId(DataTable table, DataColumn key)
+        {
+            if (key.DataType == typeof(string) || key.DataType == typeof(Guid))
+                return ToType(Guid.NewGuid().ToString(), key.DataType);
+            long max = 0;
+            foreach (DataRow r in table.Rows)
+                if (r[key] != DBNull.Value) max = Math.Max(max, Convert.ToInt64(r[key]));
+            return ToType(max + 1, key.DataType);
+        }
+
+        public static DataColumn Key(DataTable table)
+        {
+            return table.Columns.Contains(table.TableName + "ID") ? table.Columns[table.TableName + "ID"] : table.Columns[0];
+        }
+
+        // ---- names, types ----
+
+        /// <summary>The tables an operation works on: those its rule lists, else the one its name names.</summary>
+        public List<DataTable> Tables(Operation op, XmlElement rule, string attribute)
+        {
+            if (rule != null && rule.HasAttribute(attribute))
+                return Names(rule.GetAttribute(attribute)).Where(Data.Tables.Contains).Select(n => Data.Tables[n]).ToList();
+            string name = Strip(op.Name);
+            foreach (string candidate in new[] { name, name.TrimEnd('s'), name + "s" })
+                if (candidate.Length > 0 && Data.Tables.Contains(candidate))
+                    return new List<DataTable> { Data.Tables[candidate] };
+            return new List<DataTable>();
+        }
+
+        static string[] Names(string list)
+        {
+            return list.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim()).ToArray();
+        }
+
+        static string Starts(string name, string[] verbs)
+        {
+            return verbs.FirstOrDefault(v => name.StartsWith(v, StringComparison.Ordinal) && (name.Length == v.Length || !char.IsLower(name[v.Length])));
+        }
+
+        static string Ends(string name, string[] verbs)
+        {
+            return verbs.FirstOrDefault(v => name.Length > v.Length && name.EndsWith(v, StringComparison.Ordinal));
+        }
+
+        static string Kind(string name)
+        {
+            if (Starts(name, ReadVerbs) != null) return "read";
+            if (Starts(name, WriteVerbs) != null) return "write";
+            if (Starts(name, DeleteVerbs) != null) return "delete";
+            if (Ends(name, ReadEnds) != null) return "read";
+            if (Ends(name, WriteEnds) != null) return "write";
+            if (Ends(name, DeleteEnds) != null) return "delete";
+            return null;
+        }
+
+        /// <summary>The name less its verb: GetClientEpisodes, UserDefinedField_Update -> ClientEpisodes, UserDefinedField.</summary>
+        static string Strip(string name)
+        {
+            string verb = Starts(name, ReadVerbs.Concat(WriteVerbs).Concat(DeleteVerbs).ToArray());
+            if (verb != null) return name.Substring(verb.Length).TrimStart('_');
+            verb = Ends(name, ReadEnds.Concat(WriteEnds).Concat(DeleteEnds).ToArray());
+            return verb != null ? name.Substring(0, name.Length - verb.Length).TrimEnd('_') : name;
+        }
+
+        static DataSet Wrap(DataTable table)
+        {
+            var ds = new DataSet();
+            ds.Tables.Add(table);
+            return ds;
+        }
+
+        public static object ToType(object value, Type type)
+        {
+            if (value == null || value == DBNull.Value) return Default(type);
+            if (type.IsInstanceOfType(value)) return value;
+            if (type == typeof(Guid)) return new Guid(value.ToString());
+            return Convert.ChangeType(value, Nullable.GetUnderlyingType(type) ?? type, CultureInfo.InvariantCulture);
+        }
+
+        static object Constant(string text, Type type)
+        {
+            if (type == typeof(DateTime) && text == "now") return DateTime.Now;
+            return ToType(text, type);
+        }
+
+        /// <summary>The type's plain default: "" for text, an empty DataSet/array, else default(T).</summary>
+        public static object Default(Type type)
+        {
+            if (type == typeof(void)) return null;
+            if (type == typeof(string)) return "";
+            if (type == typeof(DataSet)) return new DataSet("NewDataSet");
+            if (type == typeof(DataTable)) return new DataTable("Table");
+            if (type.IsArray) return Array.CreateInstance(type.GetElementType(), 0);
+            return type.IsValueType ? Activator.CreateInstance(type) : null;
+        }
+    }
+}

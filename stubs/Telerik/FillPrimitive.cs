@@ -1,0 +1,16 @@
+// Stand-in for Telerik WinControls (Telerik.WinControls.Primitives.FillPrimitive): only the members this project calls; see README.
+using System;
+using Telerik.WinControls;
+
+namespace Telerik.WinControls.Primitives
+{
+    public partial class FillPrimitive : BasePrimitive
+    {
+        public FillPrimitive()
+        {
+            GradientStyle = GradientStyles.Linear;
+        }
+
+        public GradientStyles GradientStyle { get; set; }
+    }
+}

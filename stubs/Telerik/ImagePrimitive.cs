@@ -1,0 +1,14 @@
+// Stand-in for Telerik WinControls (Telerik.WinControls.Primitives.ImagePrimitive): only the members this project calls; see README.
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using Telerik.WinControls;
+
+namespace Telerik.WinControls.Primitives
+{
+    public partial class ImagePrimitive : BasePrimitive
+    {
+        public Image Image { get; set; }
+        public SmoothingMode SmoothingMode { get; set; }
+    }
+}

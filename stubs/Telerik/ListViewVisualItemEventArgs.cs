@@ -1,0 +1,15 @@
+// Stand-in for Telerik WinControls (Telerik.WinControls.UI.ListViewVisualItemEventArgs): only the members this project calls; see README.
+using System;
+
+namespace Telerik.WinControls.UI
+{
+    public partial class ListViewVisualItemEventArgs : EventArgs
+    {
+        public ListViewVisualItemEventArgs(BaseListViewVisualItem visualItem)
+        {
+            VisualItem = visualItem;
+        }
+
+        public BaseListViewVisualItem VisualItem { get; private set; }
+    }
+}

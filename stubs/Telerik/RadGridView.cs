@@ -1,0 +1,49 @@
+// Stand-in for Telerik WinControls (Telerik.WinControls.UI.RadGridView): only the members this project calls; see README.
+using System;
+using System.Windows.Forms;
+
+namespace Telerik.WinControls.UI
+{
+    /// <summary>A data grid; its columns are GridViewDataColumns.</summary>
+    public partial class RadGridView : DataGridView
+    {
+        private GridViewColumnCollection columns;
+
+        public RadGridView()
+        {
+            AutoGenerateColumns = false;
+        }
+
+        public new GridViewColumnCollection Columns
+        {
+            get
+            {
+                if (columns == null)
+                {
+                    columns = new GridViewColumnCollection(this);
+                }
+                return columns;
+            }
+        }
+
+        internal void ShowColumn(int index, GridViewDataColumn column)
+        {
+            DataGridViewTextBoxColumn shown = new DataGridViewTextBoxColumn();
+            shown.Name = column.Name;
+            shown.HeaderText = column.HeaderText;
+            shown.DataPropertyName = column.FieldName;
+            shown.Width = column.Width;
+            base.Columns.Insert(index, shown);
+        }
+
+        internal void HideColumn(int index)
+        {
+            base.Columns.RemoveAt(index);
+        }
+
+        internal void HideAllColumns()
+        {
+            base.Columns.Clear();
+        }
+    }
+}

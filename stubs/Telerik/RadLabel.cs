@@ -1,0 +1,16 @@
+// Stand-in for Telerik WinControls (Telerik.WinControls.UI.RadLabel): only the members this project calls; see README.
+using System.Windows.Forms;
+
+namespace Telerik.WinControls.UI
+{
+    /// <summary>A label: shows its Text as a Windows Forms label does.</summary>
+    public partial class RadLabel : Label
+    {
+        private readonly RootRadElement rootElement = new RootRadElement();
+
+        public RootRadElement RootElement
+        {
+            get { return rootElement; }
+        }
+    }
+}

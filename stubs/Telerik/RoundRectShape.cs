@@ -1,0 +1,17 @@
+// Stand-in for Telerik WinControls (Telerik.WinControls.RoundRectShape): only the members this project calls; see README.
+using System;
+
+namespace Telerik.WinControls
+{
+    public partial class RoundRectShape : ElementShape
+    {
+        public RoundRectShape() : this(5) { }
+
+        public RoundRectShape(int radius)
+        {
+            Radius = radius;
+        }
+
+        public int Radius { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for Telerik WinControls (Telerik.WinControls.UI.StackViewPosition): only the members this project calls; see README.
+using System;
+
+namespace Telerik.WinControls.UI
+{
+    public enum StackViewPosition
+    {
+        Right
+    }
+}
