@@ -212,12 +212,12 @@ namespace Velreto.Client.Admin
 			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitType == (int)Velreto.Client.Common.Lookup.xFacilityType.HomeCare)
 			{
 				// Home care offers only the homecare bed service.
-				sFilter = "xServiceID = " + (int)SEPPRO.Lookup.xServices.HomecareBedService;
+				sFilter = "xServiceID = " + (int)Velreto.Client.Common.Lookup.xServices.HomecareBedService;
 			}
 			else
 			{
 				//override standard residential service types. Need adult dayhabilitation.
-				sFilter = "(ParentID = " + (int)SEPPRO.Lookup.xParentServices.LongTermResidential + " AND ServiceID <> " + (int)SEPPRO.Lookup.xServices.Independent + ") OR ServiceID = " + (int)SEPPRO.Lookup.xServices.FacilityBasedAdultDayHab + " OR ServiceID = " + (int)SEPPRO.Lookup.xServices.CommunityDayHabilitation;
+				sFilter = "(ParentID = " + (int)Velreto.Client.Common.Lookup.xParentServices.LongTermResidential + " AND ServiceID <> " + (int)Velreto.Client.Common.Lookup.xServices.Independent + ") OR ServiceID = " + (int)Velreto.Client.Common.Lookup.xServices.FacilityBasedAdultDayHab + " OR ServiceID = " + (int)Velreto.Client.Common.Lookup.xServices.CommunityDayHabilitation;
 			}
 			DataView dv4 = new DataView(((DataSet)Cache.GetCacheObject("ServiceSupport")).Tables["Service"],
 				sFilter, "ServiceID", DataViewRowState.CurrentRows);
@@ -900,13 +900,13 @@ namespace Velreto.Client.Admin
 				// btnSave_Click, and all three must stay in step.
 				switch ((int)cmbService.SelectedValue)
 				{
-					case (int)SEPPRO.Lookup.xServices.ResidentialBedService :
-					case (int)SEPPRO.Lookup.xServices.ApartmentBedService :
-					case (int)SEPPRO.Lookup.xServices.ContractedBedService :
-					case (int)SEPPRO.Lookup.xServices.InterpretativeService :
-					case (int)SEPPRO.Lookup.xServices.SupportedEmploymentNonVocational :
-					case (int)SEPPRO.Lookup.xServices.SupportedEmploymentVocational :
-					case (int)SEPPRO.Lookup.xServices.FacilityBasedAdultDayHab :
+					case (int)Velreto.Client.Common.Lookup.xServices.ResidentialBedService :
+					case (int)Velreto.Client.Common.Lookup.xServices.ApartmentBedService :
+					case (int)Velreto.Client.Common.Lookup.xServices.ContractedBedService :
+					case (int)Velreto.Client.Common.Lookup.xServices.InterpretativeService :
+					case (int)Velreto.Client.Common.Lookup.xServices.SupportedEmploymentNonVocational :
+					case (int)Velreto.Client.Common.Lookup.xServices.SupportedEmploymentVocational :
+					case (int)Velreto.Client.Common.Lookup.xServices.FacilityBasedAdultDayHab :
 						cmbAccomodation.Enabled = true;
 						break;
 					default :
@@ -976,13 +976,13 @@ namespace Velreto.Client.Admin
 			{
 				switch ((int)cmbService.SelectedValue)
 				{
-					case (int)SEPPRO.Lookup.xServices.ResidentialBedService :
-					case (int)SEPPRO.Lookup.xServices.ApartmentBedService :
-					case (int)SEPPRO.Lookup.xServices.ContractedBedService :
-					case (int)SEPPRO.Lookup.xServices.InterpretativeService :
-					case (int)SEPPRO.Lookup.xServices.SupportedEmploymentNonVocational :
-					case (int)SEPPRO.Lookup.xServices.SupportedEmploymentVocational :
-					case (int)SEPPRO.Lookup.xServices.FacilityBasedAdultDayHab :
+					case (int)Velreto.Client.Common.Lookup.xServices.ResidentialBedService :
+					case (int)Velreto.Client.Common.Lookup.xServices.ApartmentBedService :
+					case (int)Velreto.Client.Common.Lookup.xServices.ContractedBedService :
+					case (int)Velreto.Client.Common.Lookup.xServices.InterpretativeService :
+					case (int)Velreto.Client.Common.Lookup.xServices.SupportedEmploymentNonVocational :
+					case (int)Velreto.Client.Common.Lookup.xServices.SupportedEmploymentVocational :
+					case (int)Velreto.Client.Common.Lookup.xServices.FacilityBasedAdultDayHab :
 						if (cmbAccomodation.SelectedIndex < 0)
 						{
 							sErr=sErr + "Accomodation required\r\n";
@@ -1203,13 +1203,13 @@ namespace Velreto.Client.Admin
 				{
 					switch ((int)cmbService.SelectedValue)
 					{
-						case (int)SEPPRO.Lookup.xServices.ResidentialBedService :
-						case (int)SEPPRO.Lookup.xServices.ApartmentBedService :
-						case (int)SEPPRO.Lookup.xServices.ContractedBedService :
-						case (int)SEPPRO.Lookup.xServices.InterpretativeService :
-						case (int)SEPPRO.Lookup.xServices.SupportedEmploymentNonVocational :
-						case (int)SEPPRO.Lookup.xServices.SupportedEmploymentVocational :
-						case (int)SEPPRO.Lookup.xServices.FacilityBasedAdultDayHab :
+						case (int)Velreto.Client.Common.Lookup.xServices.ResidentialBedService :
+						case (int)Velreto.Client.Common.Lookup.xServices.ApartmentBedService :
+						case (int)Velreto.Client.Common.Lookup.xServices.ContractedBedService :
+						case (int)Velreto.Client.Common.Lookup.xServices.InterpretativeService :
+						case (int)Velreto.Client.Common.Lookup.xServices.SupportedEmploymentNonVocational :
+						case (int)Velreto.Client.Common.Lookup.xServices.SupportedEmploymentVocational :
+						case (int)Velreto.Client.Common.Lookup.xServices.FacilityBasedAdultDayHab :
 							// Only these services store an accommodation. All others are saved
 							// with 0.
 							nAccomID=(int)cmbAccomodation.SelectedValue;

@@ -98,7 +98,7 @@ namespace Velreto.Client.Admin
             this.chklstChoice.EnableInside = true;
             this.chklstChoice.HasChanged = false;
             this.chklstChoice.LabelSize = 3;
-            this.chklstChoice.ListType = Velreto.Client.Common.CheckBoxListType.CheckBox;
+            this.chklstChoice.ListType = Velreto.Client.Common.CheckBoxListType.Standard;
             this.chklstChoice.Location = new System.Drawing.Point(448, 40);
             this.chklstChoice.Name = "chklstChoice";
             this.chklstChoice.Size = new System.Drawing.Size(280, 208);

@@ -725,7 +725,7 @@ namespace Velreto.Client.Admin
 			this.checkBoxList1.EnableInside = true;
 			this.checkBoxList1.HasChanged = false;
 			this.checkBoxList1.LabelSize = 3;
-			this.checkBoxList1.ListType = Velreto.Client.Common.CheckBoxListType.Filled;
+			this.checkBoxList1.ListType = Velreto.Client.Common.CheckBoxListType.Standard;
 			this.checkBoxList1.Location = new System.Drawing.Point(509, 215);
 			this.checkBoxList1.Name = "checkBoxList1";
 			this.checkBoxList1.Size = new System.Drawing.Size(249, 107);

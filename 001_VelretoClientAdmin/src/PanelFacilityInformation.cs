@@ -120,7 +120,7 @@ namespace Velreto.Client.Admin
 
             // Only users with Write access to "Facility Information Administration" see the panel.
             // Anyone else gets it hidden and a false return, and nothing is loaded.
-            if (((SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).CheckAccess("Facility Information Administration", "", 0, true) != Enumerators.eAccessType.Write)
+            if (((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess("Facility Information Administration", "", 0, true) != (int)Velreto.Client.Common.AccessLevel.READ_WRITE)
             {
 				base.Visible = false;
 				return false;
@@ -136,10 +136,10 @@ namespace Velreto.Client.Admin
 			xds = new System.Data.DataSet();
 			// Works on copies of the cached lookup tables, so binding, filtering and sorting here
 			// leave the shared cache untouched.
-			xds.Tables.Add(((DataSet)Common.Cache.GetCacheObject("ClientSupport")).Tables["xPhoneNumber"].Copy());
-			xds.Tables.Add(((DataSet)Common.Cache.GetCacheObject("ClientSupport")).Tables["xState"].Copy());
+			xds.Tables.Add(((DataSet)Velreto.Client.Cache.GetCacheObject("ClientSupport")).Tables["xPhoneNumber"].Copy());
+			xds.Tables.Add(((DataSet)Velreto.Client.Cache.GetCacheObject("ClientSupport")).Tables["xState"].Copy());
 
-			xds.Tables.Add(((DataSet)Common.Cache.GetCacheObject("ClinicianSupport")).Tables["Clinician"].Copy()); //MedicalDirector
+			xds.Tables.Add(((DataSet)Velreto.Client.Cache.GetCacheObject("ClinicianSupport")).Tables["Clinician"].Copy()); //MedicalDirector
 
 			// Populates the State combobox
 			cmbState.DataSource = xds.Tables["xState"];
@@ -150,7 +150,7 @@ namespace Velreto.Client.Admin
 			// Populates the Medical director combobox
 
 			//view only dr for this facility
-			DataView view1 = new DataView(xds.Tables["Clinician"], "OrgUnitID = " + ((SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString(), "", DataViewRowState.CurrentRows);
+			DataView view1 = new DataView(xds.Tables["Clinician"], "OrgUnitID = " + ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString(), "", DataViewRowState.CurrentRows);
 
 			cmbMedicalDirector.DataSource = view1;
 			cmbMedicalDirector.DisplayMember = "ClinicianName";
@@ -253,7 +253,7 @@ namespace Velreto.Client.Admin
                         
 
 			// Retrieve the information from the server
-			ds = m.GetFacilityAdmin_FacilityInfo(((SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).OrgUnitID, ((SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			ds = m.GetFacilityAdmin_FacilityInfo(((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID, ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
 			// Prepare a table for deleting phone numbers
 			DataTable tblDel = new DataTable("PhoneNumberDelete");
@@ -565,7 +565,7 @@ namespace Velreto.Client.Admin
 				{
 					tRow = ds.Tables["Address"].NewRow();
 					tRow["AddressID"] = 0;
-					tRow["OrgUnitID"] = ((SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).OrgUnitID;
+					tRow["OrgUnitID"] = ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID;
 
 					ds.Tables["Address"].Rows.Add(tRow);
 				}
@@ -695,7 +695,7 @@ namespace Velreto.Client.Admin
 				// still reloads.
 				if (ds.HasChanges())
 				{
-					iResult = m.SetFacilityAdmin_FacilityInfo(ds.GetChanges(), ((SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+					iResult = m.SetFacilityAdmin_FacilityInfo(ds.GetChanges(), ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 				}
 
 				// Refresh the UI
@@ -1686,7 +1686,7 @@ namespace Velreto.Client.Admin
 			}
 
             //make this only available to the support admin
-            this.cmbTimeZone.Enabled = (!bFlag && ((SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).UserName.ToLower() == "supportadmin");
+            this.cmbTimeZone.Enabled = (!bFlag && ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName.ToLower() == "supportadmin");
 
 			// EditMode reports whether the panel is currently unlocked.
 			editmode = !bFlag;

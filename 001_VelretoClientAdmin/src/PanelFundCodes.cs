@@ -534,7 +534,7 @@ namespace Velreto.Client.Admin
         public bool Initialize()
         {
             //check security
-            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Fund Code Administration", "", 0, true) != (int)Cache.PermissionType.ReadWrite)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Fund Code Administration", "", 0, true) != (int)Velreto.Client.Common.AccessLevel.READ_WRITE)
             {
                 this.Visible = false;
                 return false;

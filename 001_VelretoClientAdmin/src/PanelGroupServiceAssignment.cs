@@ -48,7 +48,7 @@ namespace Velreto.Client.Admin
 		{
             // Only users with Modify rights see the panel; for everyone else it is hidden and
             // false is returned.
-            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Group Service Assignment", "", 0, true) == Epi.FormSecurity.SecurityFormRights.Modify)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Group Service Assignment", "", 0, true) == (int)Velreto.Client.Common.AccessLevel.READ_WRITE)
             {
                 this.Visible = true;
                 // Keeps cmbServiceGroup_SelectedIndexChanged from building the list while the data
@@ -241,7 +241,7 @@ namespace Velreto.Client.Admin
             this.lstService.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lstService.HasChanged = false;
             this.lstService.LabelSize = 3;
-            this.lstService.ListType = Velreto.Client.Common.CheckBoxListType.One;
+            this.lstService.ListType = Velreto.Client.Common.CheckBoxListType.Standard;
             this.lstService.Location = new System.Drawing.Point(32, 64);
             this.lstService.Name = "lstService";
             this.lstService.Size = new System.Drawing.Size(688, 344);

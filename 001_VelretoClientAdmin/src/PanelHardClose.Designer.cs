@@ -379,7 +379,7 @@ namespace Velreto.Client.Admin
         {
             editmode = false;
             sc = (SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext");
-            if (sc.CheckAccess(this.AccessibleName, "", 0, true) != SecurityContext.AccessLevel.FullControl)
+            if (sc.CheckAccess(this.AccessibleName, "", 0, true) != (int)Velreto.Client.Common.AccessLevel.READ_WRITE)
             {
                 this.Visible = false;
                 return false;
@@ -509,11 +509,11 @@ namespace Velreto.Client.Admin
                 //validate the custom panels for GL Integration whichever one has been instantiated;
                 switch (cmbIntegrationType.SelectedIndex)
                 {
-                    case (int)(Constants.GLExportType.NotIntegrated):
+                    case 0: // not integrated
                         this.SummaryType = "";
                         this.Company = "";
                         break;
-                    case (int)(Constants.GLExportType.QuickbooksDesktop):
+                    case 1: // QuickBooks Desktop
                         panelQuickBooksDesktop pp = (panelQuickBooksDesktop)this.panel1.Controls[0];
                         if (pp.cmbSummaryType.SelectedItem.ToString().Length == 0)
                         {

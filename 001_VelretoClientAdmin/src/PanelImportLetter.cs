@@ -274,7 +274,7 @@ namespace Velreto.Client.Admin
             this.sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
             // A hidden user returns before any data is loaded, so ds and dv stay null. The other
             // handlers assume Initialize has loaded them.
-            if (sc.CheckAccess("Import Letter Template", "", 0, true) == (int)AccessModes.Hidden)
+            if (sc.CheckAccess("Import Letter Template", "", 0, true) == (int)Velreto.Client.Common.AccessLevel.NO_ACCESS)
             {
                 Visible = false;
                 return;

@@ -51,7 +51,7 @@ namespace Velreto.Client.Admin
 			Initialized = false;
 
 			// AuthenticationCheck
-			if(((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess("Import Ancillary Rates Post", "", AccessTypes.View, true)==AccessResults.Disabled)
+			if(((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess("Import Ancillary Rates Post", "", 0, true)==(int)Velreto.Client.Common.AccessLevel.NO_ACCESS)
 			{
 				// A disabled user gets a hidden panel; dsData and ParentPanel keep their old
 				// values and no report is built.

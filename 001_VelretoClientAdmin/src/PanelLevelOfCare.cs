@@ -287,7 +287,7 @@ public void SetDataChanged(bool b)
 			this.lstLC.EnableInside = true;
 			this.lstLC.HasChanged = false;
 			this.lstLC.LabelSize = 3;
-			this.lstLC.ListType = Velreto.Client.Common.CheckBoxListType.Double;
+			this.lstLC.ListType = Velreto.Client.Common.CheckBoxListType.Standard;
 			this.lstLC.Location = new System.Drawing.Point(72, 48);
 			this.lstLC.Name = "lstLC";
 			this.lstLC.Size = new System.Drawing.Size(468, 413);

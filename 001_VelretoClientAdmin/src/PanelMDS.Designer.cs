@@ -216,7 +216,7 @@ namespace Velreto.Client.Admin
 
             //enable NA
             cblNA.LabelSize = 0;
-            cblNA.ListType = CheckBoxListType.Large;
+            cblNA.ListType = CheckBoxListType.TriState;
         }
         #endregion
         #region destructor
@@ -394,7 +394,7 @@ namespace Velreto.Client.Admin
             this.cblNA.EnableInside = true;
             this.cblNA.HasChanged = false;
             this.cblNA.LabelSize = 3;
-            this.cblNA.ListType = Velreto.Client.Common.CheckBoxListType.Small;
+            this.cblNA.ListType = Velreto.Client.Common.CheckBoxListType.TriState;
             this.cblNA.Location = new System.Drawing.Point(205, 371);
             this.cblNA.Name = "cblNA";
             this.cblNA.Size = new System.Drawing.Size(231, 190);
@@ -1030,7 +1030,7 @@ namespace Velreto.Client.Admin
         #region methods
         public bool Initialize()
         {
-            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Administration", "", 0, true) != CommandAccessLevel.Full)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Administration", "", 0, true) != (int)Velreto.Client.Common.AccessLevel.READ_WRITE)
             {
                 Visible = false;
                 return false;

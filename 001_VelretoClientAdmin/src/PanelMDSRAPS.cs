@@ -137,7 +137,7 @@ namespace Velreto.Client.Admin
 			cmbQ2.BindingContext = new BindingContext();
 
 			//Setup RAPs list.
-			lstRAPS.ListType = CheckBoxListType.Single;
+			lstRAPS.ListType = CheckBoxListType.Exclusive;
 			// The list and the table style are built only once, because Initialize runs again
 			// after every save, cancel and delete.
 			if(lstRAPS.Count==0)
@@ -466,7 +466,7 @@ namespace Velreto.Client.Admin
 			// dtpEndDate
 			// 
 			this.dtpEndDate.Location = new System.Drawing.Point(288, 16);
-			this.dtpEndDate.LowCalendar = Velreto.Client.Common.DateTimeLowCalendarTypes.none;
+			this.dtpEndDate.LowCalendar = 0;
 			this.dtpEndDate.MonthOnly = false;
 			this.dtpEndDate.Name = "dtpEndDate";
 			this.dtpEndDate.Size = new System.Drawing.Size(136, 24);
@@ -518,7 +518,7 @@ namespace Velreto.Client.Admin
 			// dtpBeginDate
 			// 
 			this.dtpBeginDate.Location = new System.Drawing.Point(72, 16);
-			this.dtpBeginDate.LowCalendar = Velreto.Client.Common.DateTimeLowCalendarTypes.none;
+			this.dtpBeginDate.LowCalendar = 0;
 			this.dtpBeginDate.MonthOnly = false;
 			this.dtpBeginDate.Name = "dtpBeginDate";
 			this.dtpBeginDate.Size = new System.Drawing.Size(128, 24);
@@ -541,7 +541,7 @@ namespace Velreto.Client.Admin
 			this.lstRAPS.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.lstRAPS.HasChanged = false;
 			this.lstRAPS.LabelSize = 3;
-			this.lstRAPS.ListType = Velreto.Client.Common.CheckBoxListType.Multiple;
+			this.lstRAPS.ListType = Velreto.Client.Common.CheckBoxListType.Standard;
 			this.lstRAPS.Location = new System.Drawing.Point(440, 16);
 			this.lstRAPS.Name = "lstRAPS";
 			this.lstRAPS.Size = new System.Drawing.Size(330, 305);

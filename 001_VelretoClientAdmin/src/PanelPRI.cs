@@ -159,7 +159,7 @@ namespace Velreto.Client.Admin
             // dtpcLockDate
             // 
             this.dtpcLockDate.Location = new System.Drawing.Point(448, 72);
-            this.dtpcLockDate.LowCalendar = Velreto.Client.Common.DateTimePickerCustom.LowCalendarType.None;
+            this.dtpcLockDate.LowCalendar = 0;
             this.dtpcLockDate.MonthOnly = false;
             this.dtpcLockDate.Name = "dtpcLockDate";
             this.dtpcLockDate.Size = new System.Drawing.Size(152, 24);

@@ -275,7 +275,7 @@ namespace Velreto.Client.Admin
 		{
 			// Users without full access see nothing. Returning false tells the caller the panel
 			// did not load.
-			if(((SecurityContext)Cache.GetCacheObject( "SecurityContext" )).CheckAccess("Private Bill Administration", "", 0, true) != AccessLevel.Full)
+			if(((SecurityContext)Cache.GetCacheObject( "SecurityContext" )).CheckAccess("Private Bill Administration", "", 0, true) != (int)Velreto.Client.Common.AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return false;

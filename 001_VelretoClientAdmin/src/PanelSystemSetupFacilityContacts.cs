@@ -46,7 +46,7 @@ namespace Velreto.Client.Admin
 		{
 			sContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
 			// Users without access get the panel hidden and a false result, and nothing is loaded.
-			if (sContext.CheckAccess("SystemSetup FacilityContact", "", 0, true) != (int)SecurityContext.PageStatus.Allowed)
+			if (sContext.CheckAccess("SystemSetup FacilityContact", "", 0, true) != (int)Velreto.Client.Common.AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return (false);
@@ -392,7 +392,7 @@ namespace Velreto.Client.Admin
 					}
 					else
 					{
-						if (retValue == -(int)Facility.SaveReturn.Conflict)
+						if (retValue == -1) // changed by another user
 							MessageBox.Show("Another user has updated this information. You will need to remake any changes you made.");
 						else
 							MessageBox.Show("There was a problem saving your changes.", "Error: Facility Contacts");

@@ -29,7 +29,7 @@ namespace Velreto.Client.Admin {
             Cursor.Current = Cursors.WaitCursor;
             // The key comes from the SecurityContext held in the shared cache. It is generated for
             // each server call.
-            DataSet dsData = srv.WorkstationAuthorizedSelect(((SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            DataSet dsData = srv.WorkstationAuthorizedSelect(((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
             this.ResetDataGrid(dsData);
 
             Cursor.Current = Cursors.Default;
@@ -94,7 +94,7 @@ namespace Velreto.Client.Admin {
 
                     // The server returns the updated authorized list, which replaces the grid
                     // contents.
-                    DataSet dsData = srv.WorkstationDeauthorize(drv["WorkstationID"].ToString(), ((SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                    DataSet dsData = srv.WorkstationDeauthorize(drv["WorkstationID"].ToString(), ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
                     ResetDataGrid(dsData);
 

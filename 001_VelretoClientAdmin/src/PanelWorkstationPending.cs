@@ -43,7 +43,7 @@ namespace Velreto.Client.Admin {
         {
             Velreto.Server.UserSecurity srv = new Velreto.Server.UserSecurity();
             Cursor.Current = Cursors.WaitCursor;
-            DataSet dsData = srv.WorkstationPendingSelect(((SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            DataSet dsData = srv.WorkstationPendingSelect(((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
             this.ResetDataGrid(dsData);
             this.PopulateUI();
 
@@ -171,7 +171,7 @@ namespace Velreto.Client.Admin {
 
                 // WorkstationRequestID has to be a boxed int for this cast. The server returns the
                 // updated pending list and the code.
-                DataSet dsData = srv.WorkstationApproveRequest((int)drv["WorkstationRequestID"], ((SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                DataSet dsData = srv.WorkstationApproveRequest((int)drv["WorkstationRequestID"], ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
                 ResetDataGrid(dsData);
                 // Runs after ResetDataGrid so the details follow the new current row, or clear if
@@ -197,7 +197,7 @@ namespace Velreto.Client.Admin {
 
                 // Same refresh sequence as authorize. The server returns the updated pending list
                 // and the code.
-                DataSet dsData = srv.WorkstationDenyRequest((int)drv["WorkstationRequestID"], ((SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                DataSet dsData = srv.WorkstationDenyRequest((int)drv["WorkstationRequestID"], ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
                 ResetDataGrid(dsData);
                 PopulateUI();

@@ -62,7 +62,7 @@ namespace Velreto.Client.Admin
 		}
 		public static void ShowPleaseWait()
 		{
-			Velreto.FormControls.frmWait f = new Velreto.FormControls.frmWait();
+			frmWait f = new frmWait();
 			StatusClass.Stopped = 0;
 			try 
 			{

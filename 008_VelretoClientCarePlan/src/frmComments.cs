@@ -9,7 +9,7 @@ namespace Velreto.Client.CarePlan
 {
     /// <summary>
     /// The progress notes of the current episode (CPCommentsSelect over the last year), one
-    /// CommentControl each, newest first. When editing is allowed, Add and a note's Edit open
+    /// CommentControl each, newest first. Unless ReadOnly, Add and a note's Edit open
     /// frmAddEditComments; new notes take the caller's source (SourceContextID, e.g. a census
     /// activity type, 0 for none).
     /// </summary>
@@ -19,7 +19,7 @@ namespace Velreto.Client.CarePlan
         private Button btnAdd;
         private int mintSourceContextID;
         private ClientContext mobjClientContext;
-        private bool mblnEditable;
+        private bool mblnReadOnly;
         private DataSet mdsComments;
 
         public frmComments()
@@ -27,12 +27,12 @@ namespace Velreto.Client.CarePlan
             InitializeComponent();
         }
 
-        public void Initialize(int SourceContextID, ClientContext cContext, bool Editable)
+        public void Initialize(int SourceContextID, ClientContext cContext, bool ReadOnly)
         {
             mintSourceContextID = SourceContextID;
             mobjClientContext = cContext;
-            mblnEditable = Editable;
-            btnAdd.Enabled = Editable;
+            mblnReadOnly = ReadOnly;
+            btnAdd.Enabled = !ReadOnly;
             this.Text = "Progress Notes - " + cContext.LastName + ", " + cContext.FirstName;
             LoadComments();
         }
@@ -62,7 +62,7 @@ namespace Velreto.Client.CarePlan
                         Convert.ToString(drComment["TypeText"]),
                         JoinRows("XREFCPCommentsDiscipline", intCommentsID, "DisciplineText"),
                         JoinRows("XREFCPCommentsTopic", intCommentsID, "Description"),
-                        !mblnEditable, false);
+                        mblnReadOnly, false);
                     ctlComment.Width = pnlComments.ClientSize.Width - 25;
                     ctlComment.OnEditComment += new CommentControl.EditCommentEventHandler(ctlComment_OnEditComment);
                     pnlComments.Controls.Add(ctlComment);
@@ -84,7 +84,7 @@ namespace Velreto.Client.CarePlan
         private void EditComment(int pintCommentsID, int pintCommentSetID)
         {
             frmAddEditComments frmEdit = new frmAddEditComments();
-            if (frmEdit.Initialize(pintCommentsID == 0 ? mintSourceContextID : 0, mdsComments, pintCommentsID, pintCommentSetID, !mblnEditable,
+            if (frmEdit.Initialize(pintCommentsID == 0 ? mintSourceContextID : 0, mdsComments, pintCommentsID, pintCommentSetID, mblnReadOnly,
                 mobjClientContext.EpisodeID, mobjClientContext.ID, null, 0))
             {
                 frmEdit.StartPosition = FormStartPosition.CenterParent;

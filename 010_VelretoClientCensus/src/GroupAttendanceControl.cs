@@ -42,7 +42,7 @@ namespace Velreto.Client.Census {
             // The cast assumes the security context was already placed in the application cache.
             Velreto.Client.SecurityContext securityContext = (Velreto.Client.SecurityContext) Velreto.Client.Cache.GetCacheObject("SecurityContext");
             // Read-only users see the tick but cannot change it.
-            if (securityContext.CheckAccess("Group Attendance Detail","",0,false)==(int) EditAttribute.AllowReadOnly) chkAttended.Enabled=false;
+            if (securityContext.CheckAccess("Group Attendance Detail","",0,false)==(int) AccessLevel.READ_ONLY) chkAttended.Enabled=false;
         }
         private void chkAttended_CheckedChanged(object sender, System.EventArgs e) {
             if(Initialized && OnUpdateAmount!=null) {

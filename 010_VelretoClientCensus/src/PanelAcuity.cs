@@ -642,7 +642,7 @@ namespace Velreto.Client.Census
                     cmbAMPM.Text = "AM";
                 }
                 DataRow dr = dt.Rows[0];
-                dr["TypeID"] = Common.EnumActivityType.MDSAcuity;
+                dr["TypeID"] = (int)ResidentActivityType.Acuity;
                 dr["EntityID"] = ((ClientContext)Cache.GetCacheObject("ClientContext")).ID;
                 dr["EpisodeID"] = ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID;
                 try
@@ -688,7 +688,7 @@ namespace Velreto.Client.Census
                     // stays in facility time until TZProcessDataSet runs below.
                     dtActivityDate = Common.CommonFunctions.TZConvertDate((DateTime)dr["EffectiveDate"], "facility", "server");
 
-                    switch (c.CheckActivityState(Common.EnumActivityType.MDSAcuity, 0, (Int32)dr["SpanID"], dtActivityDate, ((ClientContext)Cache.GetCacheObject("ClientContext")).ID, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID, (Int32)dr["EpisodeID"], ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()))
+                    switch (c.CheckActivityState((int)ResidentActivityType.Acuity, 0, (Int32)dr["SpanID"], dtActivityDate, ((ClientContext)Cache.GetCacheObject("ClientContext")).ID, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID, (Int32)dr["EpisodeID"], ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()))
                     {
                         // Any code not listed, including 0 and positive values, goes on to save.
                         // The listed negative codes show a message and save nothing.
@@ -725,7 +725,7 @@ namespace Velreto.Client.Census
                                 ds.Clear();
 
                                 ((PanelResActivity)this.Parent).iCurrentID = iResult;
-                                ((PanelResActivity)this.Parent).iType = Common.EnumActivityType.MDSAcuity;
+                                ((PanelResActivity)this.Parent).iType = (int)ResidentActivityType.Acuity;
                                 ((PanelResActivity)this.Parent).OnDataChanged();
                                 break;
                             }

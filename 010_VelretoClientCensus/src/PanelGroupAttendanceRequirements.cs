@@ -63,7 +63,7 @@ namespace Velreto.Client.Census
 			cContext = (ClientContext)Cache.GetCacheObject("ClientContext");
 			// Any access level above READ_ONLY hides the panel and returns false, so callers must
 			// check the result.
-			if (sContext.CheckAccess("Group Attendance Requirements", "", cContext.EpisodeID, true) > Velreto.Server.Security.ACCESS_TYPE.READ_ONLY)
+			if (sContext.CheckAccess("Group Attendance Requirements", "", cContext.EpisodeID, true) > (int)AccessLevel.READ_ONLY)
 			{
 				this.Visible = false;
 				return false;

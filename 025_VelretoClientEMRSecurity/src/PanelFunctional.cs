@@ -31,7 +31,7 @@ namespace Velreto.Client.EMRSecurity
             // Initialized stays false until setup ends, so the combo box and check box handlers
             // ignore the change events raised by the assignments below.
             Initialized = false;
-            if (((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess("EMR Functional Security", "",0,true) != AccessLevel.FullAccess)
+            if (((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess("EMR Functional Security", "",0,true) != (int)AccessLevel.READ_WRITE)
             {
                 this.Visible = false;
             }

@@ -33,9 +33,9 @@ namespace Velreto.Client.EMRSecurity
         {
             Initialized = false;
             SecurityContext secContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
-            // Access is granted only when CheckAccess returns exactly cnView. Any other level
+            // Access is granted only when CheckAccess returns exactly READ_WRITE (2). Any other level
             // hides the whole panel, and nothing else below runs.
-            bool blnHasAccess = secContext.CheckAccess("EMR Resident Security", "", 0, true) == Server.Security.cnSecurityLevel.cnView;
+            bool blnHasAccess = secContext.CheckAccess("EMR Resident Security", "", 0, true) == (int)AccessLevel.READ_WRITE;
 
             if (!blnHasAccess)
             {

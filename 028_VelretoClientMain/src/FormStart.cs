@@ -131,7 +131,7 @@ namespace Velreto.Client.Main
                 }
                 if ((mintAuthenticationMechanismBits & 0x2) == 0x2)
                 {
-                    mobjRfReader = new RFIDReader(RFIDReader.SupportedDevice.CP2900, RFIDReader.RFIDConnectionType.TCP, false);
+                    mobjRfReader = new RFIDReader();
                     // This handler is attached before PopulateCache assigns sContext, which is why
                     // it returns while sContext is null. The connection runs on a pool thread so
                     // the constructor does not wait for the reader.
@@ -3299,15 +3299,15 @@ namespace Velreto.Client.Main
         {
             if (e.EventSuccess == false)
                 return;
-            // Both ReaderMessageReceived and TagScanned arrive here. Only successful connect and
-            // tag messages go further.
+            // Both ReaderMessageReceived and TagScanned arrive here. Only successful reader
+            // (connect) and tag messages go further.
             switch (e.EventSource)
             {
-                case RFIDEvent.RFIDEventSource.RFIDReaderConnected:
+                case RFIDEvent.RFIDEventSource.ReaderEvent:
                     if ((mintAuthenticationMechanismBits & 0x2) != 0x2)
                         mintAuthenticationMechanismBits += 0x2;
                     return;
-                case RFIDEvent.RFIDEventSource.RFIDReaderTagMessage:
+                case RFIDEvent.RFIDEventSource.TagEvent:
                     break;
                 default:
                     return;

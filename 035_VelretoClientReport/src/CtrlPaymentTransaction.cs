@@ -8,7 +8,6 @@ namespace Velreto.Client.Report
 	using System.Windows.Forms;
 	using Velreto.Client.Common;
 	using System.ComponentModel;
-	using Velreto.Client.Census;
 
 	using System.Security;
 

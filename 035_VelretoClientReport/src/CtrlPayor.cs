@@ -8,7 +8,6 @@ namespace Velreto.Client.Report
 	using System.Windows.Forms;
 	using Velreto.Client.Common;
 	using System.ComponentModel;
-	using Velreto.Client.Census;
 
 	using System.Security;
 
@@ -49,7 +48,7 @@ namespace Velreto.Client.Report
 			Velreto.Server.Report RC = new Velreto.Server.Report();
 			// The payor list comes from the server on every Initialize, using a key from the
 			// cached security context.
-			dsPayor = RC.GetPayorList(((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			dsPayor = RC.GetPayorList(((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
 			string vAll = "";
 			string vSubPlan= "";

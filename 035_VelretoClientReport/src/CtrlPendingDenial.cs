@@ -7,7 +7,6 @@ namespace Velreto.Client.Report
 	using System.Windows.Forms;
 	using Velreto.Client.Common;
 	using System.ComponentModel;
-	using Velreto.Client.Census;
 
 	using System.Security;
 
@@ -71,8 +70,8 @@ namespace Velreto.Client.Report
 				Velreto.Server.Report RC = new Velreto.Server.Report();
 				// Each code is checked on the server on its own. A result of 0 marks it invalid.
 				// When both fail, both messages are joined into one string.
-				int index1 = RC.CheckCode(txtTextCode1.Text, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
-				int index2 = RC.CheckCode(txtTextCode2.Text, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+				int index1 = RC.CheckCode(txtTextCode1.Text, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+				int index2 = RC.CheckCode(txtTextCode2.Text, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 				if(index1 == 0)
 					Result += "Invalid code 1 " + groupBox1.Text;
 				if(index2 == 0)

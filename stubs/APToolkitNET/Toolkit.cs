@@ -74,6 +74,8 @@ namespace APToolkitNET
         {
             CloseGraphics();
             output = new PdfDocument();
+            output.Options.CompressContentStreams = false;
+            output.Options.NoCompression = true;
             outputName = fileName;
             outputPage = null;
             return 0;
@@ -282,7 +284,8 @@ namespace APToolkitNET
             {
                 fontStyle |= XFontStyleEx.Italic;
             }
-            return new XFont(parts[0].Trim().Length > 0 ? parts[0].Trim() : "Helvetica", size > 0 ? size : 10, fontStyle);
+            // WinAnsi text stays readable (and searchable) in the written page.
+            return new XFont(parts[0].Trim().Length > 0 ? parts[0].Trim() : "Helvetica", size > 0 ? size : 10, fontStyle, new XPdfFontOptions(PdfFontEncoding.WinAnsi));
         }
         #endregion
 

@@ -15,6 +15,13 @@ namespace Telerik.WinControls.UI
         /// <summary>Raised when a node is double-clicked, with that node.</summary>
         public new event TreeViewEventHandler NodeMouseDoubleClick;
 
+        /// <summary>Leaves no node selected.</summary>
+        public void ClearSelection()
+        {
+            selectedNodes.Clear();
+            base.SelectedNode = null;
+        }
+
         protected override void OnAfterSelect(TreeViewEventArgs e)
         {
             base.OnAfterSelect(e);

@@ -283,5 +283,20 @@ namespace Velreto.ServerProxy {
                         Key});
             return ((System.Data.DataSet)(results[0]));
         }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/CheckCode", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int CheckCode(string Code, string Key) {
+            object[] results = this.Invoke("CheckCode", new object[] {
+                        Code,
+                        Key});
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetPayorList", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet GetPayorList(string Key) {
+            object[] results = this.Invoke("GetPayorList", new object[] {
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
     }
 }

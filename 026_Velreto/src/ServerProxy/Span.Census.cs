@@ -17,5 +17,16 @@ namespace Velreto.ServerProxy {
                         key});
             return ((System.Data.DataSet)(results[0]));
         }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/SetDiagnosisRank", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void SetDiagnosisRank(int EpisodeID, int xDiagnosisVersionID, int CurPos, int NewPos, string key) {
+            this.Invoke("SetDiagnosisRank", new object[] {
+                        EpisodeID,
+                        xDiagnosisVersionID,
+                        CurPos,
+                        NewPos,
+                        key});
+        }
     }
 }

@@ -1,0 +1,118 @@
+using System;
+using System.Data;
+using System.IO;
+using Velreto.Client.Common;
+using Xunit;
+
+namespace Velreto.Client.Tests
+{
+    /// <summary>
+    /// Rules of the shared Common part: the 6NApp.info settings file, the entry formatting
+    /// helpers, and the time zone and age helpers every part calls.
+    /// </summary>
+    public class CommonTests : IDisposable
+    {
+        private readonly string configFile = Path.Combine(Path.GetTempPath(), "6NApp-" + Guid.NewGuid().ToString("N") + ".info");
+
+        public void Dispose()
+        {
+            File.Delete(configFile);
+        }
+
+        [Fact]
+        public void AppConfiguration_ReadsKeyCaseInsensitivelyAndSkipsComments()
+        {
+            File.WriteAllText(configFile, "*URL=http://old.example\r\nurl=http://127.0.0.1:8080\r\nSTATION=NURSE1\r\n");
+
+            Assert.Equal("http://127.0.0.1:8080", AppConfiguration.ReadConfigurationValue("URL", null, configFile));
+            Assert.Equal("NURSE1", AppConfiguration.ReadConfigurationValue("station", null, configFile));
+            Assert.Equal("", AppConfiguration.ReadConfigurationValue("PRINTER", null, configFile));
+            Assert.Equal("", AppConfiguration.ReadConfigurationValue("URL", null, configFile + ".missing"));
+        }
+
+        [Fact]
+        public void AppConfiguration_WriteReplacesTheKeyLineAndAppendsANewKey()
+        {
+            File.WriteAllText(configFile, "URL=http://127.0.0.1:8080\r\nSTATION=NURSE1");
+
+            AppConfiguration.WriteConfigurationValue("URL", "http://127.0.0.1:9090", configFile);
+            AppConfiguration.WriteConfigurationValue("PRINTER", "Ward2", configFile);
+
+            Assert.Equal("http://127.0.0.1:9090", AppConfiguration.ReadConfigurationValue("URL", null, configFile));
+            Assert.Equal("NURSE1", AppConfiguration.ReadConfigurationValue("STATION", null, configFile));
+            Assert.Equal("Ward2", AppConfiguration.ReadConfigurationValue("PRINTER", null, configFile));
+            Assert.DoesNotContain("8080", File.ReadAllText(configFile));
+        }
+
+        [Theory]
+        [InlineData("1/2/45", "01/02/1945")]
+        [InlineData("1/2/03", "01/02/2003")]
+        [InlineData("01022003", "01/02/2003")]
+        [InlineData("12-31-1999", "12/31/1999")]
+        [InlineData("13/45/2003", "Error")]
+        [InlineData("2003", "Error")]
+        public void Format_TextDate_ExpandsShortDatesAndRejectsBadOnes(string typed, string shown)
+        {
+            Assert.Equal(shown, Format.TextDate(typed));
+        }
+
+        [Fact]
+        public void Format_SsnZipAndPhoneEntries()
+        {
+            Assert.Equal("078-05-1120", Format.TextSSN("078 05 1120"));
+            Assert.False(Format.CheckSSN("000-12-3456"));
+            Assert.Equal("000123456", Format.TextSSN("000-12-3456"));
+            Assert.Equal("12345-6789", Format.TextZIP("123456789"));
+            Assert.False(Format.CheckZIP("1234"));
+            Assert.True(Format.CheckPhone("(555) 123-4567"));
+        }
+
+        [Fact]
+        public void TZConvertDate_ConvertsBetweenZonesAndKeepsTheEmptyDate()
+        {
+            DateTime winterNoon = new DateTime(2026, 1, 15, 12, 0, 0);
+            DateTime summerNoon = new DateTime(2026, 7, 15, 12, 0, 0);
+
+            Assert.Equal(new DateTime(2026, 1, 15, 9, 0, 0), CommonFunctions.TZConvertDate(winterNoon, "Eastern Standard Time", "Pacific Standard Time"));
+            Assert.Equal(new DateTime(2026, 7, 15, 10, 0, 0), CommonFunctions.TZConvertDate(summerNoon, "server", "Mountain Standard Time"));
+            Assert.Equal(winterNoon, CommonFunctions.TZConvertDate(winterNoon, "server", "server"));
+            Assert.Equal(DateTime.MinValue, CommonFunctions.TZConvertDate(DateTime.MinValue, "server", "Pacific Standard Time"));
+        }
+
+        [Fact]
+        public void TZProcessDataSet_ShiftsOnlyTheNamedColumnsAndNeverTheDates()
+        {
+            DataSet ds = new DataSet();
+            DataTable table = ds.Tables.Add("Episode");
+            table.Columns.Add("AdmitDate", typeof(DateTime));
+            table.Columns.Add("DischargeDate", typeof(DateTime));
+            table.Columns.Add("DOB", typeof(DateTime));
+            table.Rows.Add(new DateTime(2026, 1, 15, 8, 0, 0), new DateTime(2026, 2, 1, 8, 0, 0), new DateTime(1940, 6, 15));
+            table.Rows.Add(new DateTime(2026, 3, 2, 23, 0, 0), DBNull.Value, new DateTime(1951, 1, 1));
+
+            CommonFunctions.TZProcessDataSet(ds, "Eastern Standard Time", "Pacific Standard Time", new string[] { "AdmitDate" }, new string[] { "DOB" });
+
+            Assert.Equal(new DateTime(2026, 1, 15, 5, 0, 0), table.Rows[0]["AdmitDate"]);
+            Assert.Equal(new DateTime(2026, 3, 2, 20, 0, 0), table.Rows[1]["AdmitDate"]);
+            Assert.Equal(new DateTime(2026, 2, 1, 8, 0, 0), table.Rows[0]["DischargeDate"]);
+            Assert.Equal(DBNull.Value, table.Rows[1]["DischargeDate"]);
+            Assert.Equal(new DateTime(1940, 6, 15), table.Rows[0]["DOB"]);
+            Assert.Equal(DataSetDateTime.Unspecified, table.Columns["DOB"].DateTimeMode);
+
+            CommonFunctions.TZProcessDataSet(ds, "Pacific Standard Time", "Eastern Standard Time");
+
+            Assert.Equal(new DateTime(2026, 1, 15, 8, 0, 0), table.Rows[0]["AdmitDate"]);
+            Assert.Equal(new DateTime(2026, 2, 1, 11, 0, 0), table.Rows[0]["DischargeDate"]);
+        }
+
+        [Theory]
+        [InlineData("1940-06-15", "2026-06-14", 85)]
+        [InlineData("1940-06-15", "2026-06-15", 86)]
+        [InlineData("2000-02-29", "2026-02-28", 25)]
+        [InlineData("2000-02-29", "2026-03-01", 26)]
+        public void GetAge_GoesUpOnTheBirthday(string born, string asOf, int age)
+        {
+            Assert.Equal(age, CommonFunctions.GetAge(DateTime.Parse(born), DateTime.Parse(asOf)));
+        }
+    }
+}
