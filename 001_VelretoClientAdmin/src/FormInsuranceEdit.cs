@@ -2788,7 +2788,7 @@ namespace Velreto.Client.Admin
 			this.lstSummarizationGroups.EnableInside = true;
 			this.lstSummarizationGroups.HasChanged = false;
 			this.lstSummarizationGroups.LabelSize = 3;
-			this.lstSummarizationGroups.ListType = Velreto.Client.Common.CheckBoxListType.Vertical;
+			this.lstSummarizationGroups.ListType = Velreto.Client.Common.CheckBoxListType.Standard;
 			this.lstSummarizationGroups.Location = new System.Drawing.Point(3, 3);
 			this.lstSummarizationGroups.Name = "lstSummarizationGroups";
 			this.lstSummarizationGroups.Size = new System.Drawing.Size(571, 410);

@@ -6,7 +6,6 @@ using System.Data;
 using Velreto.Client.Common;
 using Velreto.Server;
 
-using Billing = Velreto.Client.Billing;
 
 namespace Velreto.Client.Admin
 {

@@ -700,7 +700,7 @@ namespace Velreto.Client.Admin
             {
                 // A tab's AccessibleName is also its security resource name, so renaming it
                 // changes which right it checks. Only full Edit rights keep the tab.
-                if (((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(tab.AccessibleName.ToString(), "", 0, false) != CrudMask.Edit)
+                if (((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(tab.AccessibleName.ToString(), "", 0, false) != (int)Velreto.Client.Common.AccessLevel.READ_WRITE)
                 {
                     tabMain.TabPages.Remove(tab);
                 }
@@ -715,7 +715,7 @@ namespace Velreto.Client.Admin
             }
 			// This check runs after visibility is set, so the control can stay visible and still
 			// return false when the user lacks the "Facility Administration" right.
-			if ( (((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Facility Administration", "", 0, false) != CrudMask.Edit))
+			if ( (((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Facility Administration", "", 0, false) != (int)Velreto.Client.Common.AccessLevel.READ_WRITE))
 				return false;
 
 			//fire the initialize for the first tab's user control

@@ -12,7 +12,6 @@ using System.Windows.Forms;
 
 using Velreto.Client.Common;
 using Velreto.ServerProxy;
-using Velreto.Client.Billing;
 
 #endregion
 
@@ -91,7 +90,7 @@ namespace Velreto.Client.Admin
 		public bool Initialize()
 		{
 			SecurityContext sec = (SecurityContext)Cache.GetCacheObject("SecurityContext");
-			if (sec.CheckAccess("Group Attendance Administration", "", 0, true) != VelretoLibrary.FormAccess.Allow)
+			if (sec.CheckAccess("Group Attendance Administration", "", 0, true) != (int)Velreto.Client.Common.AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return false;

@@ -172,11 +172,11 @@ namespace Velreto.Client.Census
                     // outranks started.
                     MDSEvent.AssessmentStatus enuAssessmentStatus = new MDSEvent.AssessmentStatus();
                     if (objScheduleNode.Attributes["submissionDate"] != null && objScheduleNode.Attributes["submissionDate"].Value.Length > 0)
-                        enuAssessmentStatus = MDSEvent.AssessmentStatus.AssessmentSubmitted;
+                        enuAssessmentStatus = MDSEvent.AssessmentStatus.Submitted;
                     else if (objScheduleNode.Attributes["completionDate"] != null && objScheduleNode.Attributes["completionDate"].Value.Length > 0)
-                        enuAssessmentStatus = MDSEvent.AssessmentStatus.AssessmentCompleted;
+                        enuAssessmentStatus = MDSEvent.AssessmentStatus.Complete;
                     else if (objScheduleNode.Attributes["MDS3AssessmentID"] != null && objScheduleNode.Attributes["MDS3AssessmentID"].Value.Length > 0)
-                        enuAssessmentStatus = MDSEvent.AssessmentStatus.AssessmentStarted;
+                        enuAssessmentStatus = MDSEvent.AssessmentStatus.InProgress;
                     ctlTimeline.MDSEvents.Add(new MDSEvent(
                         Convert.ToBoolean(objScheduleNode.Attributes["isVELLABEX"].Value),
                         objScheduleNode.Attributes["shortDesc"].Value,

@@ -325,7 +325,7 @@ namespace Velreto.Client.Census
 			// 
 			this.dtpcEffectiveDate.AccessibleName = "Effective Date";
 			this.dtpcEffectiveDate.Location = new System.Drawing.Point(19, 35);
-			this.dtpcEffectiveDate.LowCalendar = Velreto.Client.Common.DateTimePickerCustom.LowCalendarType.None;
+			this.dtpcEffectiveDate.LowCalendar = 0;
 			this.dtpcEffectiveDate.MonthOnly = false;
 			this.dtpcEffectiveDate.Name = "dtpcEffectiveDate";
 			this.dtpcEffectiveDate.Size = new System.Drawing.Size(90, 24);

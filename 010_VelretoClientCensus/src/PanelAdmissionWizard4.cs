@@ -588,7 +588,7 @@ namespace Velreto.Client.Census
             // 
             this.dtpDOB.AccessibleName = "DOB";
             this.dtpDOB.Location = new System.Drawing.Point(371, 21);
-            this.dtpDOB.LowCalendar = ((Velreto.Client.Common.FormatDateType)(0));
+            this.dtpDOB.LowCalendar = 0;
             this.dtpDOB.MonthOnly = false;
             this.dtpDOB.Name = "dtpDOB";
             this.dtpDOB.Size = new System.Drawing.Size(136, 24);

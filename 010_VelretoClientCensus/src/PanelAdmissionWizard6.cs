@@ -491,7 +491,7 @@ namespace Velreto.Client.Census
             DataSet prevData = new DataSet();
             if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).IntegratedFacility == 0)
             {
-                if (((PanelAdmission)Parent).arrSecurity[6] != (int)AccessType.Deny)
+                if (((PanelAdmission)Parent).arrSecurity[6] != (int)AccessLevel.NO_ACCESS)
                 {
                     if (!((PanelAdmission)Parent).blnNewResident)
                     {

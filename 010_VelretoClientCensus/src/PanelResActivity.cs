@@ -893,15 +893,15 @@ namespace Velreto.Client.Census
 			if ((int)dr["SpanID"] == EpisodeID || (int)dr["Parent"] == EpisodeID)
 			{
 				mnuTransfer.Enabled = true;
-				mnuLC.Enabled = sContext.CheckAccess("Level Of Care", "Add", EpisodeID) == 2 && sContext.CheckAccess("Level Of Care", "", EpisodeID) == 2;
-				mnuToHospital.Enabled = sContext.CheckAccess("Transfer To", "Add", EpisodeID) == 2 && sContext.CheckAccess("Transfer To", "", EpisodeID) == 2;
-				mnuLOA.Enabled = sContext.CheckAccess("Transfer To", "Add", EpisodeID) == 2 && sContext.CheckAccess("Transfer To", "", EpisodeID) == 2;
-				mnuFromHospital.Enabled = sContext.CheckAccess("Transfer From", "Add", EpisodeID) == 2 && sContext.CheckAccess("Transfer From", "", EpisodeID) == 2;
-				mnuFromLeaveOfAbsence.Enabled = sContext.CheckAccess("Transfer From", "Add", EpisodeID) == 2 && sContext.CheckAccess("Transfer From", "", EpisodeID) == 2;
-				mnuBedChange.Enabled = sContext.CheckAccess("Bed Change", "Add", EpisodeID) == 2 && sContext.CheckAccess("Bed Change", "", EpisodeID) == 2;
-				mnuDischarge.Enabled = sContext.CheckAccess("Discharge", "Add", EpisodeID) == 2 && sContext.CheckAccess("Discharge", "", EpisodeID) == 2;
-				mnuAcuity.Enabled = sContext.CheckAccess("Acuity", "Add", EpisodeID) == 2 && sContext.CheckAccess("Acuity", "", EpisodeID) == 2;
-				mnuInsLevel.Enabled = sContext.CheckAccess("Insurance Level", "Add", EpisodeID) == 2 && sContext.CheckAccess("Insurance Level", "", EpisodeID) == 2;
+				mnuLC.Enabled = sContext.CheckAccess("Level Of Care", "Add", EpisodeID, false) == 2 && sContext.CheckAccess("Level Of Care", "", EpisodeID, false) == 2;
+				mnuToHospital.Enabled = sContext.CheckAccess("Transfer To", "Add", EpisodeID, false) == 2 && sContext.CheckAccess("Transfer To", "", EpisodeID, false) == 2;
+				mnuLOA.Enabled = sContext.CheckAccess("Transfer To", "Add", EpisodeID, false) == 2 && sContext.CheckAccess("Transfer To", "", EpisodeID, false) == 2;
+				mnuFromHospital.Enabled = sContext.CheckAccess("Transfer From", "Add", EpisodeID, false) == 2 && sContext.CheckAccess("Transfer From", "", EpisodeID, false) == 2;
+				mnuFromLeaveOfAbsence.Enabled = sContext.CheckAccess("Transfer From", "Add", EpisodeID, false) == 2 && sContext.CheckAccess("Transfer From", "", EpisodeID, false) == 2;
+				mnuBedChange.Enabled = sContext.CheckAccess("Bed Change", "Add", EpisodeID, false) == 2 && sContext.CheckAccess("Bed Change", "", EpisodeID, false) == 2;
+				mnuDischarge.Enabled = sContext.CheckAccess("Discharge", "Add", EpisodeID, false) == 2 && sContext.CheckAccess("Discharge", "", EpisodeID, false) == 2;
+				mnuAcuity.Enabled = sContext.CheckAccess("Acuity", "Add", EpisodeID, false) == 2 && sContext.CheckAccess("Acuity", "", EpisodeID, false) == 2;
+				mnuInsLevel.Enabled = sContext.CheckAccess("Insurance Level", "Add", EpisodeID, false) == 2 && sContext.CheckAccess("Insurance Level", "", EpisodeID, false) == 2;
 				
 				// While the resident is out at a hospital or on leave, no bed change or new
 				// transfer can be added.
@@ -1045,7 +1045,7 @@ namespace Velreto.Client.Census
 			sContext.SetPanelSecurity(currPanel.Controls, "Level Of Care");
  			              
 			// Notes stay available unless the Progress Note check returns 3.
-			btnNotes.Enabled = !(sContext.CheckAccess("Level Of Care", "Progress Note", 0) == 3);
+			btnNotes.Enabled = !(sContext.CheckAccess("Level Of Care", "Progress Note", 0, false) == 3);
 			currPanel.Visible = true;
             currPanel.Focus(); 
 
@@ -1058,7 +1058,7 @@ namespace Velreto.Client.Census
 			((iResActivityPanel)currPanel).SetReadOnly(currPanel.Controls, false);
 			sContext.SetPanelSecurity(currPanel.Controls, "Transfer From");
 
-			btnNotes.Enabled = !(sContext.CheckAccess("Transfer From", "Progress Note", 0) == 3);
+			btnNotes.Enabled = !(sContext.CheckAccess("Transfer From", "Progress Note", 0, false) == 3);
 			currPanel.Visible = true;
 			currPanel.Focus(); 
 		}
@@ -1070,7 +1070,7 @@ namespace Velreto.Client.Census
 			((iResActivityPanel)currPanel).SetReadOnly(currPanel.Controls, false);
 			sContext.SetPanelSecurity(currPanel.Controls, "Transfer From");
 
-			btnNotes.Enabled = !(sContext.CheckAccess("Transfer From", "Progress Note", 0) == 3);
+			btnNotes.Enabled = !(sContext.CheckAccess("Transfer From", "Progress Note", 0, false) == 3);
 			currPanel.Visible = true;
 			currPanel.Focus();  
 		}
@@ -1082,7 +1082,7 @@ namespace Velreto.Client.Census
 			((iResActivityPanel)currPanel).SetReadOnly(currPanel.Controls, false);
 			sContext.SetPanelSecurity(currPanel.Controls, "Transfer To");
 
-			btnNotes.Enabled = !(sContext.CheckAccess("Transfer To", "Progress Note", 0) == 3);
+			btnNotes.Enabled = !(sContext.CheckAccess("Transfer To", "Progress Note", 0, false) == 3);
 			currPanel.Visible = true;
 			currPanel.Focus(); 
 		}
@@ -1094,7 +1094,7 @@ namespace Velreto.Client.Census
 			((iResActivityPanel)currPanel).SetReadOnly(currPanel.Controls, false);
 			sContext.SetPanelSecurity(currPanel.Controls, "Transfer To");
 
-			btnNotes.Enabled = !(sContext.CheckAccess("Transfer To", "Progress Note", 0) == 3);
+			btnNotes.Enabled = !(sContext.CheckAccess("Transfer To", "Progress Note", 0, false) == 3);
 			currPanel.Visible = true;
 			currPanel.Focus(); 
 		}
@@ -1106,7 +1106,7 @@ namespace Velreto.Client.Census
 			((iResActivityPanel)currPanel).SetReadOnly(currPanel.Controls, false);
 			sContext.SetPanelSecurity(currPanel.Controls, "Discharge");
 
-			btnNotes.Enabled = !(sContext.CheckAccess("Discharge", "Progress Note", 0) == 3);
+			btnNotes.Enabled = !(sContext.CheckAccess("Discharge", "Progress Note", 0, false) == 3);
 			currPanel.Visible = true;
 			currPanel.Focus();
 		}
@@ -1118,7 +1118,7 @@ namespace Velreto.Client.Census
 			((iResActivityPanel)currPanel).SetReadOnly(currPanel.Controls, false);
 			sContext.SetPanelSecurity(currPanel.Controls, "Bed Change");
 
-			btnNotes.Enabled = !(sContext.CheckAccess("Bed Change", "Progress Note", 0) == 3);
+			btnNotes.Enabled = !(sContext.CheckAccess("Bed Change", "Progress Note", 0, false) == 3);
 			currPanel.Visible = true;
 			currPanel.Focus();  
 		}		
@@ -1413,7 +1413,7 @@ namespace Velreto.Client.Census
 					case ResidentActivityType.Referral:
 						// With the episode-less check at 3 the detail panel is not loaded, and
 						// edit and delete are both disabled.
-						if (sContext.CheckAccess("Admission/Referral/Preadmit", "", 0) != 3)
+						if (sContext.CheckAccess("Admission/Referral/Preadmit", "", 0, false) != 3)
 						{
 							if (ht.Contains("Admission"))
 							{
@@ -1430,19 +1430,19 @@ namespace Velreto.Client.Census
 							((PanelAdmissionResActivity)currPanel).Initialize((int)dr["SpanID"]);
 							((PanelAdmissionResActivity)currPanel).SetReadOnly(currPanel.Controls, true);
 							sContext.SetPanelSecurity(currPanel.Controls, "Admission/Referral/Preadmit");
-							btnNotes.Enabled = !ReadOnly && !(sContext.CheckAccess("Admission/Referral/Preadmit", "Progress Note", 0) == 3);
+							btnNotes.Enabled = !ReadOnly && !(sContext.CheckAccess("Admission/Referral/Preadmit", "Progress Note", 0, false) == 3);
 							currPanel.Visible = true;
 
-							if (sContext.CheckAccess("Admission/Referral/Preadmit", "", EpisodeID) == 1)
+							if (sContext.CheckAccess("Admission/Referral/Preadmit", "", EpisodeID, false) == 1)
 							{
 								tEditEnabled = false;
 								tDeleteEnabled = false;
 							}
-							if (sContext.CheckAccess("Admission/Referral/Preadmit", "Edit", EpisodeID) != 2)
+							if (sContext.CheckAccess("Admission/Referral/Preadmit", "Edit", EpisodeID, false) != 2)
 							{
 								tEditEnabled = false;
 							}
-							if (sContext.CheckAccess("Admission/Referral/Preadmit", "Delete", EpisodeID) != 2)
+							if (sContext.CheckAccess("Admission/Referral/Preadmit", "Delete", EpisodeID, false) != 2)
 							{
 								tDeleteEnabled = false;
 							}
@@ -1464,7 +1464,7 @@ namespace Velreto.Client.Census
 						}
 						break;
 					case ResidentActivityType.LevelOfCare:
-						if (sContext.CheckAccess("Level Of Care", "", 0) != 3)
+						if (sContext.CheckAccess("Level Of Care", "", 0, false) != 3)
 						{
 							if (ht.Contains("Level Of Care"))
 							{
@@ -1480,19 +1480,19 @@ namespace Velreto.Client.Census
 							((PanelLevelOfCareEdit)currPanel).Initialize((int)dr["SpanID"]);
 							((PanelLevelOfCareEdit)currPanel).SetReadOnly(currPanel.Controls, true);
 							sContext.SetPanelSecurity(currPanel.Controls, "Level Of Care");
-							btnNotes.Enabled = !ReadOnly && !(sContext.CheckAccess("Level Of Care", "Progress Note", 0) == 3);
+							btnNotes.Enabled = !ReadOnly && !(sContext.CheckAccess("Level Of Care", "Progress Note", 0, false) == 3);
 							currPanel.Visible = true;
 
-							if (sContext.CheckAccess("Level Of Care", "", EpisodeID) == 1)
+							if (sContext.CheckAccess("Level Of Care", "", EpisodeID, false) == 1)
 							{
 								tEditEnabled = false;
 								tDeleteEnabled = false;
 							}
-							if (sContext.CheckAccess("Level Of Care", "Edit", EpisodeID) != 2)
+							if (sContext.CheckAccess("Level Of Care", "Edit", EpisodeID, false) != 2)
 							{
 								tEditEnabled = false;
 							}
-							if (sContext.CheckAccess("Level Of Care", "Delete", EpisodeID) != 2)
+							if (sContext.CheckAccess("Level Of Care", "Delete", EpisodeID, false) != 2)
 							{
 								tDeleteEnabled = false;
 							}
@@ -1504,7 +1504,7 @@ namespace Velreto.Client.Census
 						}
 						break;
 					case ResidentActivityType.InsuranceLevel:
-						if (sContext.CheckAccess("Insurance Level", "", 0) != 3)
+						if (sContext.CheckAccess("Insurance Level", "", 0, false) != 3)
 						{
 							if (ht.Contains("Insurance Level"))
 							{
@@ -1523,16 +1523,16 @@ namespace Velreto.Client.Census
 							btnNotes.Enabled = false;
 							currPanel.Visible = true;
 
-							if (sContext.CheckAccess("Insurance Level", "", EpisodeID) == 1)
+							if (sContext.CheckAccess("Insurance Level", "", EpisodeID, false) == 1)
 							{
 								tEditEnabled = false;
 								tDeleteEnabled = false;
 							}
-							if (sContext.CheckAccess("Insurance Level", "Edit", EpisodeID) != 2)
+							if (sContext.CheckAccess("Insurance Level", "Edit", EpisodeID, false) != 2)
 							{
 								tEditEnabled = false;
 							}
-							if (sContext.CheckAccess("Insurance Level", "Delete", EpisodeID) != 2)
+							if (sContext.CheckAccess("Insurance Level", "Delete", EpisodeID, false) != 2)
 							{
 								tDeleteEnabled = false;
 							}
@@ -1544,7 +1544,7 @@ namespace Velreto.Client.Census
 						}
 						break;
 					case ResidentActivityType.Discharge:
-						if (sContext.CheckAccess("Discharge", "", 0) != 3)
+						if (sContext.CheckAccess("Discharge", "", 0, false) != 3)
 						{
 							if (ht.Contains("Discharge"))
 							{
@@ -1560,19 +1560,19 @@ namespace Velreto.Client.Census
 							((PanelClientDischarge)currPanel).Initialize((int)dr["SpanID"], false);
 							((PanelClientDischarge)currPanel).SetReadOnly(currPanel.Controls, true);
 							sContext.SetPanelSecurity(currPanel.Controls, "Discharge");
-							btnNotes.Enabled = !ReadOnly && !(sContext.CheckAccess("Discharge", "Progress Note", 0) == 3);
+							btnNotes.Enabled = !ReadOnly && !(sContext.CheckAccess("Discharge", "Progress Note", 0, false) == 3);
 							currPanel.Visible = true;
 
-							if (sContext.CheckAccess("Discharge", "", EpisodeID) == 1)
+							if (sContext.CheckAccess("Discharge", "", EpisodeID, false) == 1)
 							{
 								tEditEnabled = false;
 								tDeleteEnabled = false;
 							}
-							if (sContext.CheckAccess("Discharge", "Edit", EpisodeID) != 2)
+							if (sContext.CheckAccess("Discharge", "Edit", EpisodeID, false) != 2)
 							{
 								tEditEnabled = false;
 							}
-							if (sContext.CheckAccess("Discharge", "Delete", EpisodeID) != 2)
+							if (sContext.CheckAccess("Discharge", "Delete", EpisodeID, false) != 2)
 							{
 								tDeleteEnabled = false;
 							}
@@ -1594,7 +1594,7 @@ namespace Velreto.Client.Census
 						switch ((int)dr["xClientBedID"])
 						{
 							case (int)ClientBedType.CommunityBed:
-								if (sContext.CheckAccess("Bed Change", "", 0) != 3)
+								if (sContext.CheckAccess("Bed Change", "", 0, false) != 3)
 								{
 									if (ht.Contains("Bed Change"))
 									{
@@ -1610,19 +1610,19 @@ namespace Velreto.Client.Census
 									((PanelLocationEdit)currPanel).Initialize((int)dr["SpanID"]);
 									((PanelLocationEdit)currPanel).SetReadOnly(currPanel.Controls, true);
 									sContext.SetPanelSecurity(currPanel.Controls, "Bed Change");
-									btnNotes.Enabled = !ReadOnly && !(sContext.CheckAccess("Bed Change", "Progress Note", 0) == 3);
+									btnNotes.Enabled = !ReadOnly && !(sContext.CheckAccess("Bed Change", "Progress Note", 0, false) == 3);
 									currPanel.Visible = true;
 
-									if (sContext.CheckAccess("Bed Change", "", EpisodeID) == 1)
+									if (sContext.CheckAccess("Bed Change", "", EpisodeID, false) == 1)
 									{
 										tEditEnabled = false;
 										tDeleteEnabled = false;
 									}
-									if (sContext.CheckAccess("Bed Change", "Edit", EpisodeID) != 2)
+									if (sContext.CheckAccess("Bed Change", "Edit", EpisodeID, false) != 2)
 									{
 										tEditEnabled = false;
 									}
-									if (sContext.CheckAccess("Bed Change", "Delete", EpisodeID) != 2)
+									if (sContext.CheckAccess("Bed Change", "Delete", EpisodeID, false) != 2)
 									{
 										tDeleteEnabled = false;
 									}
@@ -1644,7 +1644,7 @@ namespace Velreto.Client.Census
 
 							case (int)ClientBedType.Hospital:
 							case (int)ClientBedType.LOA:
-								if (sContext.CheckAccess("Transfer From", "", 0) != 3)
+								if (sContext.CheckAccess("Transfer From", "", 0, false) != 3)
 								{
 									if (ht.Contains("Transfer From"))
 									{
@@ -1660,19 +1660,19 @@ namespace Velreto.Client.Census
 									((PanelTransferFrom)currPanel).Initialize((int)dr["SpanID"], (int)dr["xClientBedID"]);
 									((PanelTransferFrom)currPanel).SetReadOnly(currPanel.Controls, true);
 									sContext.SetPanelSecurity(currPanel.Controls, "Transfer From");
-									btnNotes.Enabled = !ReadOnly && !(sContext.CheckAccess("Transfer From", "Progress Note", 0) == 3);
+									btnNotes.Enabled = !ReadOnly && !(sContext.CheckAccess("Transfer From", "Progress Note", 0, false) == 3);
 									currPanel.Visible = true;
 
-									if (sContext.CheckAccess("Transfer From", "", EpisodeID) == 1)
+									if (sContext.CheckAccess("Transfer From", "", EpisodeID, false) == 1)
 									{
 										tEditEnabled = false;
 										tDeleteEnabled = false;
 									}
-									if (sContext.CheckAccess("Transfer From", "Edit", EpisodeID) != 2)
+									if (sContext.CheckAccess("Transfer From", "Edit", EpisodeID, false) != 2)
 									{
 										tEditEnabled = false;
 									}
-									if (sContext.CheckAccess("Transfer From", "Delete", EpisodeID) != 2)
+									if (sContext.CheckAccess("Transfer From", "Delete", EpisodeID, false) != 2)
 									{
 										tDeleteEnabled = false;
 									}
@@ -1700,7 +1700,7 @@ namespace Velreto.Client.Census
 						{
 							case (int)TransferToType.Hospital:
                                 
-								if (sContext.CheckAccess("Transfer To", "", 0) != 3)
+								if (sContext.CheckAccess("Transfer To", "", 0, false) != 3)
 								{
 									if (ht.Contains("Transfer To Hospital"))
 									{
@@ -1716,19 +1716,19 @@ namespace Velreto.Client.Census
 									((PanelTransferToHospital)currPanel).Initialize((int)dr["SpanID"]);
 									((PanelTransferToHospital)currPanel).SetReadOnly(currPanel.Controls, true);
 									sContext.SetPanelSecurity(currPanel.Controls, "Transfer To");
-									btnNotes.Enabled = !ReadOnly && !(sContext.CheckAccess("Transfer To", "Progress Note", 0) == 3);
+									btnNotes.Enabled = !ReadOnly && !(sContext.CheckAccess("Transfer To", "Progress Note", 0, false) == 3);
 									currPanel.Visible = true;
                                     
-									if (sContext.CheckAccess("Transfer To", "", EpisodeID) == 1)
+									if (sContext.CheckAccess("Transfer To", "", EpisodeID, false) == 1)
 									{
 										tEditEnabled = false;
 										tDeleteEnabled = false;
 									}
-									if (sContext.CheckAccess("Transfer To", "Edit", EpisodeID) != 2)
+									if (sContext.CheckAccess("Transfer To", "Edit", EpisodeID, false) != 2)
 									{
 										tEditEnabled = false;
 									}
-									if (sContext.CheckAccess("Transfer To", "Delete", EpisodeID) != 2)
+									if (sContext.CheckAccess("Transfer To", "Delete", EpisodeID, false) != 2)
 									{
 										tDeleteEnabled = false;
 									}
@@ -1768,7 +1768,7 @@ namespace Velreto.Client.Census
 								break;
 
 							case (int)TransferToType.LOA:
-								if (sContext.CheckAccess("Transfer To", "", 0) != 3)
+								if (sContext.CheckAccess("Transfer To", "", 0, false) != 3)
 								{
 									if (ht.Contains("Transfer To LOA"))
 									{
@@ -1784,19 +1784,19 @@ namespace Velreto.Client.Census
 									((PanelTransferToLOA)currPanel).Initialize((int)dr["SpanID"]);
 									((PanelTransferToLOA)currPanel).SetReadOnly(currPanel.Controls, true);
 									sContext.SetPanelSecurity(currPanel.Controls, "Transfer To");
-									btnNotes.Enabled = !ReadOnly && !(sContext.CheckAccess("Transfer To", "Progress Note", 0) == 3);
+									btnNotes.Enabled = !ReadOnly && !(sContext.CheckAccess("Transfer To", "Progress Note", 0, false) == 3);
 									currPanel.Visible = true;
 
-									if (sContext.CheckAccess("Transfer To", "", EpisodeID) == 1)
+									if (sContext.CheckAccess("Transfer To", "", EpisodeID, false) == 1)
 									{
 										tEditEnabled = false;
 										tDeleteEnabled = false;
 									}
-									if (sContext.CheckAccess("Transfer To", "Edit", EpisodeID) != 2)
+									if (sContext.CheckAccess("Transfer To", "Edit", EpisodeID, false) != 2)
 									{
 										tEditEnabled = false;
 									}
-									if (sContext.CheckAccess("Transfer To", "Delete", EpisodeID) != 2)
+									if (sContext.CheckAccess("Transfer To", "Delete", EpisodeID, false) != 2)
 									{
 										tDeleteEnabled = false;
 									}
@@ -1818,7 +1818,7 @@ namespace Velreto.Client.Census
 						break;
 
 					case ResidentActivityType.Acuity:
-						if (sContext.CheckAccess("Acuity", "", 0) != 3)
+						if (sContext.CheckAccess("Acuity", "", 0, false) != 3)
 						{
 							string tAcuityType = "Acuity";
 							
@@ -1847,16 +1847,16 @@ namespace Velreto.Client.Census
 							btnNotes.Enabled = false;
 							currPanel.Visible = true;
 
-							if (sContext.CheckAccess("Acuity", "", EpisodeID) == 1)
+							if (sContext.CheckAccess("Acuity", "", EpisodeID, false) == 1)
 							{
 								tEditEnabled = false;
 								tDeleteEnabled = false;
 							}
-							if (sContext.CheckAccess("Acuity", "Edit", EpisodeID) != 2)
+							if (sContext.CheckAccess("Acuity", "Edit", EpisodeID, false) != 2)
 							{
 								tEditEnabled = false;
 							}
-							if (sContext.CheckAccess("Acuity", "Delete", EpisodeID) != 2)
+							if (sContext.CheckAccess("Acuity", "Delete", EpisodeID, false) != 2)
 							{
 								tDeleteEnabled = false;
 							}
@@ -2355,15 +2355,15 @@ namespace Velreto.Client.Census
 				return;
 			}
 
-			if (sContext.CheckAccess("Acuity", "", 0) != 3)
+			if (sContext.CheckAccess("Acuity", "", 0, false) != 3)
 			{
-				if (sContext.CheckAccess("Acuity", "", EpisodeID) == 1)
+				if (sContext.CheckAccess("Acuity", "", EpisodeID, false) == 1)
 				{
 					cmnuRefresh.Enabled = false;
 					return;
 				}
 
-				if (sContext.CheckAccess("Acuity", "Refresh Acuity", EpisodeID) != 2)
+				if (sContext.CheckAccess("Acuity", "Refresh Acuity", EpisodeID, false) != 2)
 				{
 					cmnuRefresh.Enabled = false;
 				}

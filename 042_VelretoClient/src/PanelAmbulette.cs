@@ -117,7 +117,7 @@ namespace Velreto.Client
 		
 			// Only an access level of 2 or lower shows the panel. Any higher result hides it, and
 			// the method returns false before any data is loaded.
-			bAccess = ((Velreto.Server.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Transportation Reservations", "", ((Velreto.Server.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) <= 2;
+			bAccess = ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Transportation Reservations", "", ((Velreto.Client.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) <= 2;
 
 			if(bAccess == false)
 			{
@@ -132,7 +132,7 @@ namespace Velreto.Client
 			drFinal = null;
 
 			t = new Transportation();
-			ds = t.GetAmbulette(((Velreto.Server.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, ((Velreto.Server.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			ds = t.GetAmbulette(((Velreto.Client.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
 			// Times arrive in server time and are shifted to facility time for display.
 			// btnSave_Click applies the reverse shift before sending.
@@ -319,7 +319,7 @@ namespace Velreto.Client
 			// While bInitialized is false, the cell-changed handler repopulates even when the row
 			// index has not changed.
 			bInitialized = true;
-			((Velreto.Server.SecurityContext)Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(Controls, "Transportation Reservations");
+			((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(Controls, "Transportation Reservations");
 			return true;
 		}
        
@@ -851,7 +851,7 @@ namespace Velreto.Client
 			ClearUI();
 			SetReadOnly(Controls, false);
 			Action = "Add";
-			((Velreto.Server.SecurityContext)Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(Controls, "Transportation Reservations");
+			((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(Controls, "Transportation Reservations");
 		}
 
 		private void btnEdit_Click(object sender, System.EventArgs e)
@@ -860,7 +860,7 @@ namespace Velreto.Client
 			{
 				SetReadOnly(Controls, false);
 				Action = "Edit";
-				((Velreto.Server.SecurityContext)Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(Controls, "Transportation Reservations");
+				((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(Controls, "Transportation Reservations");
 			}
 			else
 			{
@@ -878,7 +878,7 @@ namespace Velreto.Client
 				{
 					t = new Transportation();
 
-					iResult = t.DeleteAmbulette((int)((DataTable)dgAmbulette.DataSource).Rows[dgAmbulette.CurrentRowIndex]["AmbuletteReservationID"], ((Velreto.Server.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+					iResult = t.DeleteAmbulette((int)((DataTable)dgAmbulette.DataSource).Rows[dgAmbulette.CurrentRowIndex]["AmbuletteReservationID"], ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
 					// A result of 0 means the delete succeeded. The reload then reselects the
 					// first row.
@@ -917,7 +917,7 @@ namespace Velreto.Client
 						// An ID of 0 marks a new reservation. The new row is tied to the current
 						// episode.
 						drFinal["AmbuletteReservationID"] = 0;
-						drFinal["EpisodeID"] = ((Velreto.Server.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID;
+						drFinal["EpisodeID"] = ((Velreto.Client.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID;
 						ds.Tables["AmbuletteReservation"].Rows.Add(drFinal);
 					}
 					else
@@ -959,7 +959,7 @@ namespace Velreto.Client
 
 				t = new Transportation();
 
-				iResult = t.SetAmbulette(dsContext, ((Velreto.Server.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+				iResult = t.SetAmbulette(dsContext, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
 				// A positive result is the reservation ID. It is kept in iValue so Initialize can
 				// reselect that row after reloading.
@@ -1006,9 +1006,9 @@ namespace Velreto.Client
 			{
 				// An open episode has no end date, so only the begin date limits the service date.
 				// A closed episode bounds the date on both sides, inclusive.
-				if(((Velreto.Server.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeEnd.IsNull == false)
+				if(((Velreto.Client.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeEnd.IsNull == false)
 				{
-					if (DateTime.Parse(dtpServiceDate.Text) > ((Velreto.Server.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeEnd || DateTime.Parse(dtpServiceDate.Text) < ((Velreto.Server.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeBegin)
+					if (DateTime.Parse(dtpServiceDate.Text) > ((Velreto.Client.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeEnd || DateTime.Parse(dtpServiceDate.Text) < ((Velreto.Client.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeBegin)
 					{
 						bValid = false;
 						strMessage += "Reservation must fall within the currently selected episode\n";
@@ -1016,7 +1016,7 @@ namespace Velreto.Client
 				}
 				else
 				{
-					if(DateTime.Parse(dtpServiceDate.Text) < ((Velreto.Server.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeBegin)
+					if(DateTime.Parse(dtpServiceDate.Text) < ((Velreto.Client.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeBegin)
 					{
 						bValid = false;
 						strMessage += "Service Date must fall after episode begin date\n";
@@ -1169,7 +1169,7 @@ namespace Velreto.Client
 				ClearUI();
 				PopulateUI();
 				SetReadOnly(Controls, true);
-				((Velreto.Server.SecurityContext)Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(Controls, "Transportation Reservations");
+				((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(Controls, "Transportation Reservations");
 			}
 		}
 

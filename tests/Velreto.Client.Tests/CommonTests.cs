@@ -76,6 +76,7 @@ namespace Velreto.Client.Tests
             Assert.Equal(new DateTime(2026, 1, 15, 9, 0, 0), CommonFunctions.TZConvertDate(winterNoon, "Eastern Standard Time", "Pacific Standard Time"));
             Assert.Equal(new DateTime(2026, 7, 15, 10, 0, 0), CommonFunctions.TZConvertDate(summerNoon, "server", "Mountain Standard Time"));
             Assert.Equal(winterNoon, CommonFunctions.TZConvertDate(winterNoon, "server", "server"));
+            Assert.Equal(new DateTime(2026, 1, 15, 11, 0, 0), CommonFunctions.TZConvertDate(winterNoon, "Eastern", "Central"));
             Assert.Equal(DateTime.MinValue, CommonFunctions.TZConvertDate(DateTime.MinValue, "server", "Pacific Standard Time"));
         }
 

@@ -28,5 +28,14 @@ namespace Velreto.ServerProxy {
             return ((int)(results[0]));
         }
         
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/CreateBillingClinicalCodeFile", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int CreateBillingClinicalCodeFile(string Description, string Key) {
+            object[] results = this.Invoke("CreateBillingClinicalCodeFile", new object[] {
+                        Description,
+                        Key});
+            return ((int)(results[0]));
+        }
+        
     }
 }

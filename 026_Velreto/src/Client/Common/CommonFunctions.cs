@@ -9,7 +9,7 @@ namespace Velreto.Client.Common
 	/// web service request, and ages.
 	/// Time zones are named "local" (this machine), "server" (ServerTimeZone), "facility" (the
 	/// logged-in SecurityContext's TimeZone, or the server's when it has none) or by a system time
-	/// zone id ("Eastern Standard Time", "America/New_York"). A name that is none of these leaves
+	/// zone id ("Eastern Standard Time", "America/New_York", or short "Eastern"). A name that is none of these leaves
 	/// dates unchanged.
 	/// </summary>
 	public static partial class CommonFunctions
@@ -62,6 +62,11 @@ namespace Velreto.Client.Common
 			}
 			catch (Exception)
 			{
+				if (!Name.EndsWith(" Time", StringComparison.OrdinalIgnoreCase))
+				{
+					// A short name such as "Eastern" stands for its standard zone.
+					return FindZone(Name + " Standard Time");
+				}
 				for (int i = 0; i < WindowsZones.GetLength(0); i++)
 				{
 					if (string.Equals(WindowsZones[i, 0], Name, StringComparison.OrdinalIgnoreCase))
