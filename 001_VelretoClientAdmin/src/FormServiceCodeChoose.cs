@@ -12,7 +12,7 @@ namespace Velreto.Client.Admin
 	/// after a "~~" line). Select hands the chosen code to the form that opened the chooser
 	/// through its SetTextbox; opened without a form, the code is left in CodeValue.
 	/// </summary>
-	public class FormServiceCodeChoose : System.Windows.Forms.Form
+	public partial class FormServiceCodeChoose : System.Windows.Forms.Form
 	{
 		private System.Windows.Forms.Label lblCode;
 		private System.Windows.Forms.TextBox txtCode;
@@ -25,10 +25,9 @@ namespace Velreto.Client.Admin
 		private DataTable dtCode;
 		private DataView dvCode;
 		private string strFileName = "revenue";
-		private FormServiceCodeEdit frmServiceCode;
-		private FormInsuranceEdit frmInsurance;
-		private FormRUGSRevenueCodes frmRUGS;
-		private int RowIndex;
+		/// <summary>Hands the chosen code, its description and revenue code ID to the opening form.</summary>
+		private delegate void CodeChosenHandler(string Code, string Description, int RevenueCodeID);
+		private CodeChosenHandler CodeChosen;
 		public string CodeValue;
 
 		/// <summary>Revenue codes; the choice is only kept in CodeValue.</summary>
@@ -41,27 +40,20 @@ namespace Velreto.Client.Admin
 		/// <summary>Revenue codes for a service code.</summary>
 		public FormServiceCodeChoose(FormServiceCodeEdit FormIn) : this()
 		{
-			frmServiceCode = FormIn;
-		}
-
-		/// <summary>Revenue codes for an insurance.</summary>
-		public FormServiceCodeChoose(FormInsuranceEdit FormIn) : this()
-		{
-			frmInsurance = FormIn;
+			CodeChosen = delegate(string Code, string Description, int RevenueCodeID) { FormIn.SetTextbox(Code, strFileName); };
 		}
 
 		/// <summary>Revenue codes for one row of the RUGS revenue code grid.</summary>
 		public FormServiceCodeChoose(FormRUGSRevenueCodes FormIn, int RowIndex) : this()
 		{
-			frmRUGS = FormIn;
-			this.RowIndex = RowIndex;
+			CodeChosen = delegate(string Code, string Description, int RevenueCodeID) { FormIn.SetTextbox(Code, Description, strFileName, RevenueCodeID, RowIndex); };
 		}
 
 		/// <summary>The codes of the code file FileName ("hcpcs" reads hcpcs.txt) for a service code.</summary>
 		public FormServiceCodeChoose(string FileName, FormServiceCodeEdit FormIn)
 		{
 			InitializeComponent();
-			frmServiceCode = FormIn;
+			CodeChosen = delegate(string Code, string Description, int RevenueCodeID) { FormIn.SetTextbox(Code, strFileName); };
 			strFileName = FileName;
 			this.Text = "Choose a " + FileName.ToUpper() + " Code";
 			if (FileName == "revenue")
@@ -139,12 +131,8 @@ namespace Velreto.Client.Admin
 			DataRowView drv = dvCode[dgvCode.CurrentRow.Index];
 			CodeValue = drv["Code"].ToString();
 			int revenueCodeID = dtCode.Columns.Contains("xRevenueCodeID") && drv["xRevenueCodeID"] != DBNull.Value ? Convert.ToInt32(drv["xRevenueCodeID"]) : 0;
-			if (frmServiceCode != null)
-				frmServiceCode.SetTextbox(CodeValue, strFileName);
-			else if (frmInsurance != null)
-				frmInsurance.SetTextbox(CodeValue, strFileName, revenueCodeID);
-			else if (frmRUGS != null)
-				frmRUGS.SetTextbox(CodeValue, drv["Description"].ToString(), strFileName, revenueCodeID, RowIndex);
+			if (CodeChosen != null)
+				CodeChosen(CodeValue, drv["Description"].ToString(), revenueCodeID);
 			this.DialogResult = DialogResult.OK;
 		}
 

@@ -6,10 +6,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 
 using Velreto.Client.ClientCaller;
-using Velreto.Client.ClientContext;
-using Cache = Velreto.Client.ApplicationCache.ApplicationCache;
-using Common = Velreto.Client.Common.Common;
-using SecurityContext = Velreto.Client.SecurityContext.SecurityContext;
 using Velreto.Server;
 using Velreto.Client.EMRSecurity;
 
@@ -116,7 +112,7 @@ namespace Velreto.Client.EMR
 						// and a refresh of that document type; each type and group pair is added
 						// once.
 						if (EMRDocID > 0) {
-							EMR se = new EMR();
+							Velreto.Server.EMR se = new Velreto.Server.EMR();
 							se.UnlockDocument(EMRDocID, EMRDocFlag,((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 							string EventData = Common.BuildEventData("DocumentID=" + EMRDocID.ToString() + ",DocumentTypeID=" + EMRDocTypeID.ToString() + ",GroupFlag=" + EMRDocFlag.ToString(), cc.EpisodeID);
 							Common.InsertQueue((int) Common.QueueTypes.EMRDocument, EventData);
@@ -220,7 +216,7 @@ namespace Velreto.Client.EMR
 					// The window never runs past the episode end.
 					if (tempDtEnd > EpisodeEnd)
 						tempDtEnd = EpisodeEnd;
-					DateTime[] Occurrences = tr.GetOccurrences(tempDtBegin, tempDtEnd, dr["Recurrence"].ToString());
+					DateTime[] Occurrences = tr.GetOccurrences(tempDtBegin, tempDtEnd, dr["Recurrence"].ToString()).ToArray();
 					foreach (DateTime o in Occurrences) {
 						ProcessAppointment(o, dr);
 					}
@@ -721,7 +717,7 @@ namespace Velreto.Client.EMR
 					}
 				}
 			}
-			EMR se = new EMR();
+			Velreto.Server.EMR se = new Velreto.Server.EMR();
 			DataSet dsRefreshSelected = se.ChartSelect(cc.EpisodeID, cc.ID, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID, dsType, this.UseFilter, this.UsePermRecord, UpdateMapping, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 			// MappingInfo is replaced only when some refreshed type has mapping rows, since only
 			// then did the query return it.

@@ -299,7 +299,7 @@ namespace Velreto.Client.EMR
                 // With no DataModule given, the data class is loaded from the common library path
                 // relative to the working directory.
                 if (DataModule.Length == 0)
-                    DataModule = "dlls/common.dll";
+                    DataModule = "dlls/Velreto.Client.dll";
 
 
                 Assembly a = Assembly.LoadFrom(DataModule);

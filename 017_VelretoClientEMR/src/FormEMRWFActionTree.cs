@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
 using Velreto.Client.Common;
-using Common;
 using Velreto.Server;
 
 
@@ -81,8 +80,8 @@ namespace Velreto.Client.EMR
                 admin = false;
             }
             Velreto.Server.EMR servertemp = new Velreto.Server.EMR();
-            dsEventData = servertemp.EMRWFEventDataSetBuilder(((Velreto.Server.SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
-            dsChartCat = servertemp.EMRWFChartCategory_Select(((Velreto.Server.SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).OrgUnitID, ((Velreto.Server.SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            dsEventData = servertemp.EMRWFEventDataSetBuilder(((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            dsChartCat = servertemp.EMRWFChartCategory_Select(((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
             // The stored link has the form "menu path^extra". The extra part is either Resident,
             // Orders, MAR or TAR, or "tab:::document". For example, "EMR\Resident Chart^12:::345"
             // gives strMenu "EMR\Resident Chart", strTab "12" and strDoc "345".
@@ -138,7 +137,7 @@ namespace Velreto.Client.EMR
             treeNavigate.Size = new System.Drawing.Size(253, 350);
             treeNavigate.Location = new System.Drawing.Point(8, 6);
             treeNavigate.AfterSelect += new TreeViewEventHandler(treeNavigate_AfterSelect);
-            foreach (XmlNode mainNode in ((Velreto.Server.SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).ApplicationMenu.SelectNodes("Menu/MenuItem"))
+            foreach (XmlNode mainNode in ((SecurityContext)Cache.GetCacheObject("SecurityContext")).ApplicationMenu.SelectNodes("Menu/MenuItem"))
             {
                 BuildTree(mainNode, treeNavigate.Nodes);
             }
@@ -207,7 +206,7 @@ namespace Velreto.Client.EMR
         {
             // A menu item is shown only when CheckAccess returns less than 3. Children are checked
             // only under a shown parent, so a hidden item hides its whole subtree.
-            if (((Velreto.Server.SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).CheckAccess(MenuNode.SelectSingleNode("@SecurityName").Value.ToString(), "", 0, false) < 3)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(MenuNode.SelectSingleNode("@SecurityName").Value.ToString(), "", 0, false) < 3)
             {
                 int icon = 0;
                 int selicon = 0;
@@ -312,7 +311,7 @@ namespace Velreto.Client.EMR
                 // Non-admin users may pick or remove a document only when the "MDS Entry" check
                 // for this episode returns 2 or less. The same check applies to the resident
                 // chart.
-                if (((Velreto.Server.SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Entry", "", EpisodeID, true) > 2)
+                if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Entry", "", EpisodeID, true) > 2)
                 {
                     btnDoc.Enabled = false;
                     lblDoc.Enabled = false;

@@ -506,7 +506,7 @@ namespace Velreto.Client.EMR
 			pNode.EpisodeID = Convert.ToInt32(pRow["EpisodeID"]);
 
 			// Documents from an episode other than the current client context are greyed out.
-			if (pNode.EpisodeID != ((EMR.ClientContext) Cache.GetCacheObject("ClientContext")).EpisodeID)
+			if (pNode.EpisodeID != ((ClientContext) Cache.GetCacheObject("ClientContext")).EpisodeID)
 			{
 				pNode.ForeColor = Color.Gray;
 			}
@@ -656,7 +656,7 @@ namespace Velreto.Client.EMR
 			frmDocView objFrm = new frmDocView();
 			// The edit is marked as coming from another episode when the node's episode differs
 			// from the current client context. View always passes true in this slot.
-			bool fromNewEpisode = (((EMR.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID != this.SelectedNode.EpisodeID);
+			bool fromNewEpisode = (((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID != this.SelectedNode.EpisodeID);
 
 			objFrm.Initialize(typeID, docID, groupFlag, 0, fromNewEpisode, parentID, mChartData, docgroupID);
 			

@@ -75,8 +75,8 @@ namespace Velreto.Client.EMR
 
         public void Initialize(int DocumentTypeID, int DocumentID, int GroupFlag, int EMRDocumentHistoryID, bool bReadOnly, int ParentDocumentID, EMRChartData objChartData, int EMRDocumentGroupID)
         {
-            secEMRContext = (EMRSecurityContext)Velreto.Client.ClientCaller.Cache.GetCacheObject("EMRSecurityContext");
-            secContext = (SecurityContext)ClientCaller.Cache.GetCacheObject("SecurityContext");
+            secEMRContext = (EMRSecurityContext)Cache.GetCacheObject("EMRSecurityContext");
+            secContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
 
             dsChart = objChartData.dsData;
             this.objChartData = objChartData;
@@ -347,7 +347,7 @@ namespace Velreto.Client.EMR
                     else
                         objDoc.SetDocument(xDoc, DocumentID, (int)dsDoc.Tables["DocInfo"].Rows[0]["EMRDocumentID"]);
 
-                    if (((SecurityContext)ClientCaller.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
+                    if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
                     { 
                         int iStatus = System.Convert.ToInt32(dsDoc.Tables["DocInfo"].Rows[0]["xEMRDocumentStatusID"].ToString());
 
@@ -526,7 +526,7 @@ namespace Velreto.Client.EMR
 
                     // Group status and modify date are read from the first DocInfo row only.
                     int iStatus = System.Convert.ToInt32(dsDoc.Tables["DocInfo"].Rows[0]["xEMRDocumentStatusID"].ToString());
-                    if (((SecurityContext)ClientCaller.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
+                    if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
                     {
                         if (iStatus >= 20 && iStatus < 30)
                         {
@@ -591,7 +591,7 @@ namespace Velreto.Client.EMR
             if (bReadOnlyFields)
             {
                 DataSet dsReadOnly = new DataSet();
-                if (((SecurityContext)ClientCaller.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
+                if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
                 {                    
                     dsReadOnly = emr.ProcessROFields(sDocTypeIDs, "", sDocs, secContext.GenerateKey());
                 }
@@ -612,7 +612,7 @@ namespace Velreto.Client.EMR
             }
 
             //Add Data For Phone Sync - Open Document
-            if (((SecurityContext)ClientCaller.Cache.GetCacheObject("SecurityContext")).AppOnline == 1 && DocumentID > 0)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).AppOnline == 1 && DocumentID > 0)
             {
                 string xmlData = Common.BuildEventData("DocumentID=" + this.DocumentID.ToString() + ",GroupFlag=" + GroupFlag.ToString() + ",DocumentTypeID=" + this.DocumentTypeID.ToString() + ",DocumentType=" + Text, objChartData.cc.EpisodeID);
                 Common.InsertQueue(23, xmlData);
@@ -907,7 +907,7 @@ namespace Velreto.Client.EMR
                     // This runs only after the date and time checks pass, because DateTime.Parse
                     // would throw on an invalid entry. The comparison uses the same clock offset
                     // as the defaults.
-                    if (DateTime.Compare(DateTime.Parse(dtpcEntryDate.Text + " " + txtTime.Text + (cmbAMPM.SelectedIndex == 0 ? "AM" : "PM")), DateTime.Now + Velreto.Client.ClientCaller.Cache.tsOffset) > 0)
+                    if (DateTime.Compare(DateTime.Parse(dtpcEntryDate.Text + " " + txtTime.Text + (cmbAMPM.SelectedIndex == 0 ? "AM" : "PM")), DateTime.Now + Cache.tsOffset) > 0)
                     {
                         sbMessage.Append("Cannot save form with a future date/time.");
                     }
@@ -1279,7 +1279,7 @@ namespace Velreto.Client.EMR
             switch (iLinkType)
             {
                 case 1:
-                    strAssemblyPath = "dlls/EMROrders.dll";
+                    strAssemblyPath = "dlls/Velreto.Client.dll";
                     strRootNamespace = "Velreto.Client.EMROrders.PanelAllergy";
                     strMethodName = "Initialize";
                     strMethodArgs = "1";
@@ -1290,7 +1290,7 @@ namespace Velreto.Client.EMR
                     frmDocLink_1.ShowDialog(this);
                     break;
                 case 2:
-                    strAssemblyPath = "dlls/Census.dll";
+                    strAssemblyPath = "dlls/Velreto.Client.dll";
                     strRootNamespace = "Velreto.Client.Census.PanelDiagnosis";
                     strMethodName = "Initialize";
                     strMethodArgs = "1";

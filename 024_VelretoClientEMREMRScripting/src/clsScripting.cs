@@ -142,11 +142,11 @@ namespace Velreto.Client.EMR.EMRScripting
             cp.TreatWarningsAsErrors = false;
 
             string strHost = AppDomain.CurrentDomain.BaseDirectory + AppDomain.CurrentDomain.RelativeSearchPath;
-            strHost += (strHost.EndsWith("\\") ? string.Empty : "\\") + "EMRScripting.dll";
+            strHost += (strHost.EndsWith("\\") ? string.Empty : "\\") + "Velreto.Client.dll";
             if (!File.Exists(strHost))
-                strHost = strHost.Replace("EMRScripting.dll", @"dlls\EMRScripting.dll");
+                strHost = strHost.Replace("Velreto.Client.dll", @"dlls\Velreto.Client.dll");
             if (!File.Exists(strHost))
-                strHost = "EMRScripting.dll";
+                strHost = "Velreto.Client.dll";
             cp.ReferencedAssemblies.Add(strHost);
 
             cp.ReferencedAssemblies.Add("System.Windows.Forms.dll");

@@ -8,11 +8,8 @@ using CrystalDecisions.Shared;
 using System.IO;
 using System.Globalization;
 
-using Velreto.ApplicationCache;
-using Velreto.Common;
-using Velreto.ClientContext;
-using Velreto.SecurityContext;
-using Velreto.PrintDoc;
+using Velreto.Client.Common;
+using Velreto.Client.PrintDoc;
 
 namespace Velreto.Client.ResidentFund
 {

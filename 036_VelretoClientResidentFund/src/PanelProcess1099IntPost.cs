@@ -12,12 +12,9 @@ using CrystalDecisions.Shared;
 using CrystalDecisions.Windows.Forms;
 using Velreto.Client.PrintDoc;
 using Velreto.Client.Common;
-using Velreto.Client.ApplicationCache;
 using Velreto.ServerProxy;
 using Velreto.Client.Census;
 using Velreto.Client.FileInterface;
-using Velreto.Client.SecurityContextWrapper;
-using Velreto.Client.ClientContext;
 
 namespace Velreto.Client.ResidentFund
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using Velreto.Client.Utils;
 using Velreto.Client.Common;
 using System.Data;
 using System.Drawing.Design;

@@ -5,7 +5,7 @@ using Velreto.Client.Common;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using System.IO;
-using Census;
+using Velreto.Client.Census;
 
 namespace Velreto.Client.ResidentFund
 {

@@ -65,5 +65,26 @@ namespace Velreto.ServerProxy {
             return ((int)(results[0]));
         }
         
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/CollectionLetterTemplate_Update", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int CollectionLetterTemplate_Update(int CollectionLetterTemplateID, int FacilityID, string Template, int UserID, int Active, int HeaderType, byte[] HeaderImage, string Note1, string Note2, string Closing, string Statuses, int DefaultTemplate, string TemplateName, string Key) {
+            object[] results = this.Invoke("CollectionLetterTemplate_Update", new object[] {
+                        CollectionLetterTemplateID,
+                        FacilityID,
+                        Template,
+                        UserID,
+                        Active,
+                        HeaderType,
+                        HeaderImage,
+                        Note1,
+                        Note2,
+                        Closing,
+                        Statuses,
+                        DefaultTemplate,
+                        TemplateName,
+                        Key});
+            return ((int)(results[0]));
+        }
+        
     }
 }

@@ -1,0 +1,93 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Velreto.Client.EMRSecurity;
+using Xunit;
+
+namespace Velreto.Client.Tests
+{
+    /// <summary>
+    /// The EMR functional security screen (025 PanelFunctional) against the server stand-in: an
+    /// administrator gives a user a level for a section, saves, and sees it when the screen opens
+    /// again.
+    /// </summary>
+    [Collection("ServerStandIn")]
+    public class EMRSecurityTests
+    {
+        public EMRSecurityTests(ServerStandInFixture server)
+        {
+            Cache.URL = server.Url;
+            if (!Cache.CheckCacheExists("SecurityContext"))
+                Cache.AddtoCache("SecurityContext", "", -1);
+            if (!Cache.CheckCacheExists("OrgUnitSupport"))
+                Cache.AddtoCache("OrgUnitSupport", "GetOrgUnitSupport", 0);
+            SecurityContext context = new SecurityContext();
+            Assert.Equal(SecurityContext.LoginReturnCodes.LOGIN_SUCCESS, context.Login("admin", "admin123", 1));
+            Cache.SetCacheObject("SecurityContext", context);
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>The rows the screen shows for Nora Nurse (user 2) at Maple Grove, all sections.</summary>
+        private static CtrlEMRFunctionalSecurity[] OpenForNurse(Form host, out PanelFunctional panel)
+        {
+            panel = new PanelFunctional();
+            host.Controls.Add(panel);
+            panel.Initialize(1, 2, 1, "Nora Nurse");
+            Field<CheckBox>(panel, "chkShowNone").Checked = true;
+            return Field<Panel>(panel, "panel1").Controls.OfType<CtrlEMRFunctionalSecurity>().ToArray();
+        }
+
+        private static void CloseMessageBoxes()
+        {
+            Timer closer = new Timer();
+            closer.Interval = 200;
+            closer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    f.Close();
+            };
+            closer.Start();
+        }
+
+        [Fact]
+        public void SavedLevelComesBackWhenTheScreenOpensAgain()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelFunctional panel;
+                CtrlEMRFunctionalSecurity[] rows = OpenForNurse(host, out panel);
+                Assert.True(panel.Visible, "the administrator may open the screen");
+                Assert.Equal(new[] { 1, 2, 3 }, rows.Select(r => r.xEMRSecuritySectionID).OrderBy(i => i).ToArray());
+                Assert.Equal(2, rows.Single(r => r.xEMRSecuritySectionID == 1).SecurityLevel);
+                Assert.Equal(0, rows.Single(r => r.xEMRSecuritySectionID == 3).SecurityLevel);
+
+                rows.Single(r => r.xEMRSecuritySectionID == 3).SetSecurityLevel(3);
+                Assert.True(panel.EditMode);
+                CloseMessageBoxes();
+                Field<Button>(panel, "btnSave").PerformClick();
+
+                rows = OpenForNurse(host, out panel);
+                Assert.False(panel.EditMode);
+                Assert.Equal(3, rows.Single(r => r.xEMRSecuritySectionID == 3).SecurityLevel);
+                Assert.Equal(2, rows.Single(r => r.xEMRSecuritySectionID == 1).SecurityLevel);
+            }
+        }
+
+        [Fact]
+        public void WithoutTheRightTheScreenStaysHidden()
+        {
+            SecurityContext nurse = new SecurityContext();
+            Assert.Equal(SecurityContext.LoginReturnCodes.LOGIN_SUCCESS, nurse.Login("nurse", "nurse123", 1));
+            Cache.SetCacheObject("SecurityContext", nurse);
+            PanelFunctional panel = new PanelFunctional();
+            panel.Initialize(1, 2, 1, "Nora Nurse");
+            Assert.False(panel.Visible);
+        }
+    }
+}
