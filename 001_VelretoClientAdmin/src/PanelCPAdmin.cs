@@ -45,7 +45,12 @@ namespace Velreto.Client.Admin
 			bLoading = true;
 			Velreto.Server.Maintenance m = new Velreto.Server.Maintenance();
 			dsCPAdmin = m.CPAdminSelect(sc.OrgUnitID, sc.GenerateKey());
+			// Rows added here belong to the facility logged in to.
+			if (dsCPAdmin.Tables["CPAdmin"].Columns.Contains("FacilityID"))
+				dsCPAdmin.Tables["CPAdmin"].Columns["FacilityID"].DefaultValue = sc.OrgUnitID;
 			dgvCPAdmin.DataSource = dsCPAdmin.Tables["CPAdmin"];
+			dsCPAdmin.Tables["CPAdmin"].RowChanged += new DataRowChangeEventHandler(Table_Changed);
+			dsCPAdmin.Tables["CPAdmin"].RowDeleted += new DataRowChangeEventHandler(Table_Changed);
 			foreach (DataGridViewColumn col in dgvCPAdmin.Columns)
 				col.Visible = !col.Name.EndsWith("ID");
 			SetEditMode(false);
@@ -75,7 +80,7 @@ namespace Velreto.Client.Admin
 			return true;
 		}
 
-		private void dgvCPAdmin_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+		private void Table_Changed(object sender, DataRowChangeEventArgs e)
 		{
 			if (!bLoading) SetEditMode(true);
 		}
@@ -125,7 +130,6 @@ namespace Velreto.Client.Admin
 			this.dgvCPAdmin.Location = new System.Drawing.Point(8, 32);
 			this.dgvCPAdmin.Name = "dgvCPAdmin";
 			this.dgvCPAdmin.Size = new System.Drawing.Size(776, 490);
-			this.dgvCPAdmin.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvCPAdmin_CellValueChanged);
 			this.btnSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
 			this.btnSave.Location = new System.Drawing.Point(614, 532);
 			this.btnSave.Name = "btnSave";

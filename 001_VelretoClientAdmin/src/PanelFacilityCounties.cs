@@ -45,7 +45,12 @@ namespace Velreto.Client.Admin
 			bLoading = true;
 			Velreto.Server.Maintenance m = new Velreto.Server.Maintenance();
 			dsCounty = m.GetFacilityAdmin_County(sc.OrgUnitID, sc.GenerateKey());
+			// Rows added here belong to the facility logged in to.
+			if (dsCounty.Tables["County"].Columns.Contains("FacilityID"))
+				dsCounty.Tables["County"].Columns["FacilityID"].DefaultValue = sc.OrgUnitID;
 			dgvCounty.DataSource = dsCounty.Tables["County"];
+			dsCounty.Tables["County"].RowChanged += new DataRowChangeEventHandler(Table_Changed);
+			dsCounty.Tables["County"].RowDeleted += new DataRowChangeEventHandler(Table_Changed);
 			foreach (DataGridViewColumn col in dgvCounty.Columns)
 				col.Visible = !col.Name.EndsWith("ID");
 			SetEditMode(false);
@@ -75,7 +80,7 @@ namespace Velreto.Client.Admin
 			return true;
 		}
 
-		private void dgvCounty_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+		private void Table_Changed(object sender, DataRowChangeEventArgs e)
 		{
 			if (!bLoading) SetEditMode(true);
 		}
@@ -125,7 +130,6 @@ namespace Velreto.Client.Admin
 			this.dgvCounty.Location = new System.Drawing.Point(8, 32);
 			this.dgvCounty.Name = "dgvCounty";
 			this.dgvCounty.Size = new System.Drawing.Size(776, 490);
-			this.dgvCounty.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvCounty_CellValueChanged);
 			this.btnSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
 			this.btnSave.Location = new System.Drawing.Point(614, 532);
 			this.btnSave.Name = "btnSave";

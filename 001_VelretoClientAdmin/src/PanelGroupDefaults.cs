@@ -37,7 +37,7 @@ namespace Velreto.Client.Admin
 		public bool Initialize()
 		{
 			SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
-			if (sc.CheckAccess("Group Defaults", "", 0, true) != 2)
+			if (sc.CheckAccess("Service Group Defaults", "", 0, true) != 2)
 			{
 				this.Visible = false;
 				return false;
@@ -45,7 +45,12 @@ namespace Velreto.Client.Admin
 			bLoading = true;
 			Velreto.Server.Maintenance m = new Velreto.Server.Maintenance();
 			dsDefaults = m.ServiceGroupDefaultSelect(sc.GenerateKey());
+			// Rows added here belong to the facility logged in to.
+			if (dsDefaults.Tables["ServiceGroupDefault"].Columns.Contains("FacilityID"))
+				dsDefaults.Tables["ServiceGroupDefault"].Columns["FacilityID"].DefaultValue = sc.OrgUnitID;
 			dgvDefaults.DataSource = dsDefaults.Tables["ServiceGroupDefault"];
+			dsDefaults.Tables["ServiceGroupDefault"].RowChanged += new DataRowChangeEventHandler(Table_Changed);
+			dsDefaults.Tables["ServiceGroupDefault"].RowDeleted += new DataRowChangeEventHandler(Table_Changed);
 			foreach (DataGridViewColumn col in dgvDefaults.Columns)
 				col.Visible = !col.Name.EndsWith("DefaultID");
 			SetEditMode(false);
@@ -75,7 +80,7 @@ namespace Velreto.Client.Admin
 			return true;
 		}
 
-		private void dgvDefaults_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+		private void Table_Changed(object sender, DataRowChangeEventArgs e)
 		{
 			if (!bLoading) SetEditMode(true);
 		}
@@ -125,7 +130,6 @@ namespace Velreto.Client.Admin
 			this.dgvDefaults.Location = new System.Drawing.Point(8, 32);
 			this.dgvDefaults.Name = "dgvDefaults";
 			this.dgvDefaults.Size = new System.Drawing.Size(776, 490);
-			this.dgvDefaults.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvDefaults_CellValueChanged);
 			this.btnSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
 			this.btnSave.Location = new System.Drawing.Point(614, 532);
 			this.btnSave.Name = "btnSave";

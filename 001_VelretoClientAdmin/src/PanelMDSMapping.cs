@@ -38,7 +38,7 @@ namespace Velreto.Client.Admin
 		public bool Initialize()
 		{
 			SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
-			if (sc.CheckAccess("MDS Mapping", "", 0, true) != 2)
+			if (sc.CheckAccess("MDS Mapping Administration", "", 0, true) != 2)
 			{
 				this.Visible = false;
 				return false;
@@ -46,7 +46,12 @@ namespace Velreto.Client.Admin
 			bLoading = true;
 			Velreto.Server.Maintenance m = new Velreto.Server.Maintenance();
 			dsMDSMapping = m.GetFacilityAdmin_MDSMaritalStatusMapping(sc.OrgUnitID, sc.GenerateKey());
+			// Rows added here belong to the facility logged in to.
+			if (dsMDSMapping.Tables["MDSMaritalStatusMapping"].Columns.Contains("FacilityID"))
+				dsMDSMapping.Tables["MDSMaritalStatusMapping"].Columns["FacilityID"].DefaultValue = sc.OrgUnitID;
 			dgvMDSMapping.DataSource = dsMDSMapping.Tables["MDSMaritalStatusMapping"];
+			dsMDSMapping.Tables["MDSMaritalStatusMapping"].RowChanged += new DataRowChangeEventHandler(Table_Changed);
+			dsMDSMapping.Tables["MDSMaritalStatusMapping"].RowDeleted += new DataRowChangeEventHandler(Table_Changed);
 			foreach (DataGridViewColumn col in dgvMDSMapping.Columns)
 				col.Visible = !col.Name.EndsWith("MappingID");
 			SetEditMode(false);
@@ -76,7 +81,7 @@ namespace Velreto.Client.Admin
 			return true;
 		}
 
-		private void dgvMDSMapping_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+		private void Table_Changed(object sender, DataRowChangeEventArgs e)
 		{
 			if (!bLoading) SetEditMode(true);
 		}
@@ -126,7 +131,6 @@ namespace Velreto.Client.Admin
 			this.dgvMDSMapping.Location = new System.Drawing.Point(8, 32);
 			this.dgvMDSMapping.Name = "dgvMDSMapping";
 			this.dgvMDSMapping.Size = new System.Drawing.Size(776, 490);
-			this.dgvMDSMapping.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMDSMapping_CellValueChanged);
 			this.btnSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
 			this.btnSave.Location = new System.Drawing.Point(614, 532);
 			this.btnSave.Name = "btnSave";

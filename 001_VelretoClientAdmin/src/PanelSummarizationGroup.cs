@@ -37,7 +37,7 @@ namespace Velreto.Client.Admin
 		public bool Initialize()
 		{
 			SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
-			if (sc.CheckAccess("Summarization Groups", "", 0, true) != 2)
+			if (sc.CheckAccess("Service Summarization Groups", "", 0, true) != 2)
 			{
 				this.Visible = false;
 				return false;
@@ -45,7 +45,12 @@ namespace Velreto.Client.Admin
 			bLoading = true;
 			Velreto.Server.Maintenance m = new Velreto.Server.Maintenance();
 			dsGroup = m.GetSummarizationGroups(sc.GenerateKey());
+			// Rows added here belong to the facility logged in to.
+			if (dsGroup.Tables["SummarizationGroup"].Columns.Contains("FacilityID"))
+				dsGroup.Tables["SummarizationGroup"].Columns["FacilityID"].DefaultValue = sc.OrgUnitID;
 			dgvGroup.DataSource = dsGroup.Tables["SummarizationGroup"];
+			dsGroup.Tables["SummarizationGroup"].RowChanged += new DataRowChangeEventHandler(Table_Changed);
+			dsGroup.Tables["SummarizationGroup"].RowDeleted += new DataRowChangeEventHandler(Table_Changed);
 			foreach (DataGridViewColumn col in dgvGroup.Columns)
 				col.Visible = !col.Name.EndsWith("ID");
 			SetEditMode(false);
@@ -75,7 +80,7 @@ namespace Velreto.Client.Admin
 			return true;
 		}
 
-		private void dgvGroup_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+		private void Table_Changed(object sender, DataRowChangeEventArgs e)
 		{
 			if (!bLoading) SetEditMode(true);
 		}
@@ -125,7 +130,6 @@ namespace Velreto.Client.Admin
 			this.dgvGroup.Location = new System.Drawing.Point(8, 32);
 			this.dgvGroup.Name = "dgvGroup";
 			this.dgvGroup.Size = new System.Drawing.Size(776, 490);
-			this.dgvGroup.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvGroup_CellValueChanged);
 			this.btnSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
 			this.btnSave.Location = new System.Drawing.Point(614, 532);
 			this.btnSave.Name = "btnSave";

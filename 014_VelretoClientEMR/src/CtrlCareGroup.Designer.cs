@@ -146,6 +146,6 @@ namespace Velreto.Client.EMR
         public Velreto.Client.Common.CustomComboBox cmbUser;
         private Velreto.Client.Common.VelretoButton btnView;
         private Velreto.Client.Common.VelretoButton btnDelete;
-        private Common.PanelNotification panelNotification1;
+        private Velreto.Client.Common.PanelNotification panelNotification1;
     }
 }

@@ -109,10 +109,10 @@ namespace Velreto.Client.EMR
 
         #endregion
 
-        private Common.VelretoButton btnAdd;
+        private Velreto.Client.Common.VelretoButton btnAdd;
         private System.Windows.Forms.Label lblAssignee;
         private System.Windows.Forms.ContextMenuStrip cmnuGroups;
         private System.Windows.Forms.Label lblBed;
-        private Common.PanelNotification panelNotification1;
+        private Velreto.Client.Common.PanelNotification panelNotification1;
     }
 }

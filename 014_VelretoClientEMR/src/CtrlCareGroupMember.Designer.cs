@@ -104,7 +104,7 @@ namespace Velreto.Client.EMR
 
         private System.Windows.Forms.LinkLabel llResident;
         private System.Windows.Forms.Label lblLocation;
-        private Common.VelretoButton btnDelete;
-        private Common.PanelNotification panelNotification1;
+        private Velreto.Client.Common.VelretoButton btnDelete;
+        private Velreto.Client.Common.PanelNotification panelNotification1;
     }
 }

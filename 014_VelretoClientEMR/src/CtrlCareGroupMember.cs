@@ -58,7 +58,7 @@ namespace Velreto.Client.EMR
             View.StartPosition = FormStartPosition.CenterParent;
             // The window is shown modeless, so the wait cursor covers only its creation and
             // loading.
-            View.Initialize(3, "dlls/Census.dll", "Velreto.Client.Census.PanelResActivity", "Initialize", "1", ResidentID);
+            View.Initialize(3, "dlls/Velreto.Client.dll", "Velreto.Client.Census.PanelResActivity", "Initialize", "1", ResidentID);
             View.Visible = true;
             Cursor.Current = Cursors.Default;
 

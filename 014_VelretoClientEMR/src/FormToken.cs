@@ -21,8 +21,8 @@ namespace Velreto.Client.EMR
         private Label label1;
         private Label label2;
         private ListBox lbxEventTokens;
-        private Common.VelretoButton btnInsert;
-        private Common.VelretoButton btnClose;
+        private Velreto.Client.Common.VelretoButton btnInsert;
+        private Velreto.Client.Common.VelretoButton btnClose;
         private string part1 = "";
         private string part2 = "";
         private string strReturn = "";

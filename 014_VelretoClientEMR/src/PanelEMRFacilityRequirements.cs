@@ -89,7 +89,7 @@ namespace Velreto.Client.EMR
 				// The first remaining tab is initialized here because the handler does nothing
 				// while bInitialized is false.
 				tabMain.TabPages[0].Controls[0].Visible = true;
-				((Velreto.Client.Common.iFacilitySetup)tabMain.TabPages[0].Controls[0]).Initialize();
+				((iFacilitySetup)tabMain.TabPages[0].Controls[0]).Initialize();
 				tabMain.SelectedIndex = 0;
 				bInitialized = true;
 				return true;
@@ -109,7 +109,7 @@ namespace Velreto.Client.EMR
 			{
 				// SelectedIndex already names the new tab here, so iTabIndex is still the tab
 				// being left. Each page's first control must be an iFacilitySetup.
-				if (((Velreto.Client.Common.iFacilitySetup)tabMain.TabPages[iTabIndex].Controls[0]).EditMode) 
+				if (((iFacilitySetup)tabMain.TabPages[iTabIndex].Controls[0]).EditMode) 
 				{
 					if (MessageBox.Show("Are you sure you want to discard your changes?", "Discard Changes?", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == DialogResult.No) 
 					{
@@ -126,7 +126,7 @@ namespace Velreto.Client.EMR
 				// The new tab is recorded before it is initialized, so later edit-mode checks read
 				// its page.
 				iTabIndex = tabMain.SelectedIndex;
-				((Velreto.Client.Common.iFacilitySetup)tabMain.TabPages[iTabIndex].Controls[0]).Initialize();
+				((iFacilitySetup)tabMain.TabPages[iTabIndex].Controls[0]).Initialize();
 			}
 		}
 
@@ -136,7 +136,7 @@ namespace Velreto.Client.EMR
 		public bool CheckEditMode()
 		{
 			if(tabMain.TabPages.Count > 0)
-				return((Velreto.Client.Common.iFacilitySetup)tabMain.TabPages[iTabIndex].Controls[0]).EditMode;
+				return((iFacilitySetup)tabMain.TabPages[iTabIndex].Controls[0]).EditMode;
 			return false;
 		}
 

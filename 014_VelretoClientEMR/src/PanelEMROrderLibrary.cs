@@ -2,11 +2,10 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Collections.Generic;
-using Velreto.Client.EMROrders;
 
 namespace Velreto.Client.EMR
 {
-    public partial class PanelEMROrderLibrary : Common.CustomUserControl,iFacilitySetup
+    public partial class PanelEMROrderLibrary : Velreto.Client.Common.CustomUserControl,iFacilitySetup
     {
         /// <summary>
         /// The first entry is the primary sort column.

@@ -579,7 +579,7 @@ namespace Velreto.Client.EMR
             this.cblRoles.EnableInside = true;
             this.cblRoles.HasChanged = false;
             this.cblRoles.LabelSize = 3;
-            this.cblRoles.ListType = Velreto.Client.Common.CheckBoxListType.Singles;
+            this.cblRoles.ListType = Velreto.Client.Common.CheckBoxListType.Exclusive;
             this.cblRoles.Location = new System.Drawing.Point(357, 39);
             this.cblRoles.Name = "cblRoles";
             this.cblRoles.Size = new System.Drawing.Size(344, 165);

@@ -21,7 +21,7 @@ namespace Velreto.Client.EMR
 	public class PanelUploadDocument : Velreto.Client.Common.CustomUserControl, Velreto.Client.Common.iGlobalSetup
 	{
         #region Uploaded Documents Objects
-        private Common.DataGridCustom dgdDocs;
+        private Velreto.Client.Common.DataGridCustom dgdDocs;
         #endregion
 
         #region Members
@@ -485,7 +485,7 @@ namespace Velreto.Client.EMR
                 // The download runs on its own thread while the dialog is shown modally. The
                 // thread is aborted once the dialog closes, which has no effect if it has already
                 // finished.
-                Thread tmpThread = new Thread(tempForm.DownloadFile);
+                Thread tmpThread = new Thread(new ThreadStart(tempForm.DownloadFile));
                 tmpThread.Start();
                 tempForm.ShowDialog(this);
                 if (tmpThread != null)

@@ -260,9 +260,9 @@ namespace Velreto.Client.EMR
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.TextBox tbxRule;
-        private Common.VelretoButton btnSave;
-        private Common.VelretoButton btnCancel;
-        private Common.VelretoButton btnClose;
-        private Common.VelretoButton btnFx;
+        private Velreto.Client.Common.VelretoButton btnSave;
+        private Velreto.Client.Common.VelretoButton btnCancel;
+        private Velreto.Client.Common.VelretoButton btnClose;
+        private Velreto.Client.Common.VelretoButton btnFx;
     }
 }

@@ -7,8 +7,6 @@ using System.Xml;
 
 using Velreto.Client;
 using Velreto.Client.Common;
-using Velreto.Exception;
-using Velreto.ExceptionTypes;
 
 namespace Velreto.Client.EMR
 {

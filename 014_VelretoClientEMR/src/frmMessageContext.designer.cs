@@ -43,7 +43,7 @@ namespace Velreto.Client.EMR
             this.chkRoles.EnableInside = true;
             this.chkRoles.HasChanged = false;
             this.chkRoles.LabelSize = 3;
-            this.chkRoles.ListType = Velreto.Client.Common.CheckBoxListType.Normal;
+            this.chkRoles.ListType = Velreto.Client.Common.CheckBoxListType.Standard;
             this.chkRoles.Location = new System.Drawing.Point(12, 34);
             this.chkRoles.Name = "chkRoles";
             this.chkRoles.Size = new System.Drawing.Size(240, 266);
@@ -56,7 +56,7 @@ namespace Velreto.Client.EMR
             this.chkUnits.EnableInside = true;
             this.chkUnits.HasChanged = false;
             this.chkUnits.LabelSize = 3;
-            this.chkUnits.ListType = Velreto.Client.Common.CheckBoxListType.Normal;
+            this.chkUnits.ListType = Velreto.Client.Common.CheckBoxListType.Standard;
             this.chkUnits.Location = new System.Drawing.Point(287, 34);
             this.chkUnits.Name = "chkUnits";
             this.chkUnits.Size = new System.Drawing.Size(244, 266);

@@ -1,4 +1,3 @@
-using Velreto.Client.Client.EMR;
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -22,9 +21,9 @@ namespace Velreto.Client.EMR
 
         List<CtrlMessageEvent> controls = new List<CtrlMessageEvent>();
         private IContainer components = (IContainer)null;
-        private Common.VelretoButton btnAddEvent;
-        private Common.VelretoButton btnSave;
-        private Common.VelretoButton btnCancel;
+        private Velreto.Client.Common.VelretoButton btnAddEvent;
+        private Velreto.Client.Common.VelretoButton btnSave;
+        private Velreto.Client.Common.VelretoButton btnCancel;
         private TabControl tabSteps;
         private Label lblAddMessage;
 

@@ -640,7 +640,7 @@ namespace Velreto.Client.EMR
             this.chkCategory.EnableInside = true;
             this.chkCategory.HasChanged = false;
             this.chkCategory.LabelSize = 3;
-            this.chkCategory.ListType = Velreto.Client.Common.CheckBoxListType.Regular;
+            this.chkCategory.ListType = Velreto.Client.Common.CheckBoxListType.Standard;
             this.chkCategory.Location = new System.Drawing.Point(9, 59);
             this.chkCategory.Name = "chkCategory";
             this.chkCategory.Size = new System.Drawing.Size(400, 241);

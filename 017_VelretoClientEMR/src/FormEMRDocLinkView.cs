@@ -21,6 +21,21 @@ namespace Velreto.Client.EMR
 
         public void Initialize(int LinkType, string AssemblyPath, string ClassName, string MethodName, string MethodArgs, ClientContext cc)
         {
+            Show(LinkType, AssemblyPath, ClassName, MethodName, MethodArgs);
+        }
+
+        /// <summary>
+        /// For a resident other than the current one: the resident is made current first.
+        /// </summary>
+        public void Initialize(int LinkType, string AssemblyPath, string ClassName, string MethodName, string MethodArgs, int ResidentID)
+        {
+            SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+            ((ClientContext)Cache.GetCacheObject("ClientContext")).SetByResident(ResidentID, sc.OrgUnitID, 1, sc.GenerateKey());
+            Show(LinkType, AssemblyPath, ClassName, MethodName, MethodArgs);
+        }
+
+        private void Show(int LinkType, string AssemblyPath, string ClassName, string MethodName, string MethodArgs)
+        {
             mintLinkType = LinkType;
             Assembly a = Assembly.LoadFrom(AssemblyPath);
             Control c = (Control)a.CreateInstance(ClassName);

@@ -949,6 +949,26 @@ namespace Velreto.Client
 
         public enum UsageAction : int { ViewReport = 1 }
 
+        // Levels as CheckAccess returns them (1 read-only, 2 full, 3 none), by the names callers use.
+        public enum Access : int { ViewOnly = 2, Disable = 3, Hidden = 3 }
+
+        public enum ModuleSecurity : int { RO = 1 }
+
+        public int CheckAccess(string PanelName)
+        {
+            return CheckAccess(PanelName, "", 0, false);
+        }
+
+        public int CheckAccess(string PanelName, string FieldName)
+        {
+            return CheckAccess(PanelName, FieldName, 0, false);
+        }
+
+        public int CheckAccess(string PanelName, string FieldName, int EpisodeID)
+        {
+            return CheckAccess(PanelName, FieldName, EpisodeID, false);
+        }
+
         private string mstrHDSerial = String.Empty;
 
         private string HDDSerial

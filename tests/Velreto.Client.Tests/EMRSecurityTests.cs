@@ -8,9 +8,9 @@ using Xunit;
 namespace Velreto.Client.Tests
 {
     /// <summary>
-    /// The EMR functional security screen (025 PanelFunctional) against the server stand-in: an
-    /// administrator gives a user a level for a section, saves, and sees it when the screen opens
-    /// again.
+    /// The EMR security screens (025 PanelFunctional, PanelDocument) against the server stand-in:
+    /// an administrator gives a user a level for a section or a document field, saves, and sees it
+    /// when the screen opens again.
     /// </summary>
     [Collection("ServerStandIn")]
     public class EMRSecurityTests
@@ -79,15 +79,60 @@ namespace Velreto.Client.Tests
             }
         }
 
+        /// <summary>The field rows the document security screen shows for Nora Nurse for one document type.</summary>
+        private static CtrlEMRFunctionalSecurity[] OpenDocumentForNurse(Form host, int documentTypeID, out PanelDocument panel)
+        {
+            panel = new PanelDocument();
+            host.Controls.Add(panel);
+            panel.Initialize(1, 2, 1, "Nora Nurse");
+            Field<ComboBox>(panel, "cmbType").SelectedValue = documentTypeID;
+            Field<CheckBox>(panel, "chkShowNone").Checked = true;
+            return Field<Panel>(panel, "panel1").Controls.OfType<CtrlEMRFunctionalSecurity>().ToArray();
+        }
+
+        [Fact]
+        public void DocumentFieldLevelIsSavedPerDocumentType()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelDocument panel;
+                CtrlEMRFunctionalSecurity[] rows = OpenDocumentForNurse(host, 1, out panel);
+                Assert.Equal(new[] { "Allergies", "Code Status", "Diet" }, rows.Select(r => r.SectionSub).ToArray());
+                Assert.Equal(1, rows.Single(r => r.SectionSub == "Code Status").SecurityLevel);
+
+                rows = OpenDocumentForNurse(host, 2, out panel);
+                Assert.Equal(new[] { "Notes", "Weight" }, rows.Select(r => r.SectionSub).ToArray());
+                Assert.All(rows, r => Assert.Equal(0, r.SecurityLevel));
+                rows.Single(r => r.SectionSub == "Weight").SetSecurityLevel(1);
+                CloseMessageBoxes();
+                Field<Button>(panel, "btnSave").PerformClick();
+
+                rows = OpenDocumentForNurse(host, 2, out panel);
+                Assert.Equal(1, rows.Single(r => r.SectionSub == "Weight").SecurityLevel);
+                Assert.Equal(0, rows.Single(r => r.SectionSub == "Notes").SecurityLevel);
+                rows = OpenDocumentForNurse(host, 1, out panel);
+                Assert.Equal(0, rows.Single(r => r.SectionSub == "Diet").SecurityLevel);
+            }
+        }
+
         [Fact]
         public void WithoutTheRightTheScreenStaysHidden()
         {
+            object admin = Cache.GetCacheObject("SecurityContext");
             SecurityContext nurse = new SecurityContext();
             Assert.Equal(SecurityContext.LoginReturnCodes.LOGIN_SUCCESS, nurse.Login("nurse", "nurse123", 1));
             Cache.SetCacheObject("SecurityContext", nurse);
-            PanelFunctional panel = new PanelFunctional();
-            panel.Initialize(1, 2, 1, "Nora Nurse");
-            Assert.False(panel.Visible);
+            try
+            {
+                PanelFunctional panel = new PanelFunctional();
+                panel.Initialize(1, 2, 1, "Nora Nurse");
+                Assert.False(panel.Visible);
+            }
+            finally
+            {
+                Cache.SetCacheObject("SecurityContext", admin);
+            }
         }
     }
 }

@@ -1,8 +1,8 @@
-// Starts the server stand-in (stubs/Server, built to out/server/) under mono on a free port, so
-// tests call it through the client's own proxies (the proxy's Url = fixture.Url + its .asmx path;
-// Velreto.Client.Cache.URL = fixture.Url once Cache is in the build).
-// Use: put [Collection("ServerStandIn")] on a test class and take ServerStandInFixture in its
-// constructor (Url, Port, the data folder, the stand-in's log). One stand-in
+// Starts the server stand-in (stubs/Server, built to out/server/) under mono on a free port and
+// points the client at it (Velreto.Client.Cache.URL), so tests call the client's own proxies:
+// new Velreto.Server.UserSecurity().LoginUser(...).
+// Use: put [Collection("ServerStandIn")] on a test class; take ServerStandInFixture in its
+// constructor when the test needs the URL, the data folder or the stand-in's log. One stand-in
 // serves the whole collection: what one test writes, the next one reads (start from the seed rows
 // of stubs/Server/data/store.xml and use your own values). The data files are never written.
 using System;
@@ -39,7 +39,7 @@ namespace Velreto.Client.Tests
 
             var ready = new ManualResetEventSlim();
             server = new Process();
-            server.StartInfo = new ProcessStartInfo("mono", "\"" + exe + "\" " + Port + " \"" + typeof(Velreto.ServerProxy.UserSecurity).Assembly.Location + "\"")
+            server.StartInfo = new ProcessStartInfo("mono", "\"" + exe + "\" " + Port + " \"" + typeof(Velreto.Server.UserSecurity).Assembly.Location + "\"")
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
@@ -52,6 +52,7 @@ namespace Velreto.Client.Tests
             server.BeginErrorReadLine();
             if (!ready.Wait(TimeSpan.FromSeconds(60)))
                 throw new InvalidOperationException("The server stand-in did not start: " + Log);
+            Velreto.Client.Cache.URL = Url;
         }
 
         /// <summary>What the stand-in printed so far: one line per call (operation, arguments, rows).</summary>

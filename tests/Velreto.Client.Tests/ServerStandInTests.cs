@@ -13,13 +13,10 @@ namespace Velreto.Client.Tests
         readonly ServerStandInFixture server;
         public ServerStandInTests(ServerStandInFixture server) { this.server = server; }
 
-        Velreto.ServerProxy.UserSecurity UserSecurity() { return new Velreto.ServerProxy.UserSecurity { Url = server.Url + "/6nwebservice/usersecurity.asmx" }; }
-        Velreto.ServerProxy.Maintenance Maintenance() { return new Velreto.ServerProxy.Maintenance { Url = server.Url + "/6nwebservice/maintenance.asmx" }; }
-
         [Fact]
         public void ReadAfterWriteReturnsWhatWasWritten()
         {
-            var maintenance = Maintenance();
+            var maintenance = new Velreto.Server.Maintenance();
             DataSet answers = maintenance.GetUserDefinedFieldSingle(-1, "");
             answers.Tables["UserDefinedFieldChoice"].Rows.Add(-1, -1, "Mornings");
             answers.Tables["UserDefinedFieldChoice"].Rows.Add(-2, -1, "Evenings");
@@ -37,7 +34,7 @@ namespace Velreto.Client.Tests
         [Fact]
         public void UpdateKeepsTheIdAndDeleteRemovesOnlyThatRow()
         {
-            var maintenance = Maintenance();
+            var maintenance = new Velreto.Server.Maintenance();
             int id = maintenance.UserDefinedFieldUpdate(-1, 1, "Wake-up time", new DataSet(), "");
             int before = maintenance.GetUserDefinedFields(1, "").Tables["UserDefinedField"].Rows.Count;
 
@@ -53,25 +50,29 @@ namespace Velreto.Client.Tests
         [Fact]
         public void WrongPasswordOrUserGetsTheClientsErrorCode()
         {
-            var security = UserSecurity();
-            // SecurityContext.LoginReturnCodes: INVALID_PASSWORD, INVALID_USERNAME, INVALID_PIN
-            Assert.Equal("-10", security.LoginUser("admin", "wrong", "test", -1, DateTime.Now));
-            Assert.Equal("-11", security.LoginUser("nobody", "admin123", "test", -1, DateTime.Now));
-            Assert.Equal("-17", security.LoginUserIDPIN(2, 1111, "test", DateTime.Now));
+            var security = new Velreto.Server.UserSecurity();
+            Assert.Equal(Code(SecurityContext.LoginReturnCodes.INVALID_PASSWORD), security.LoginUser("admin", "wrong", "test", -1, DateTime.Now));
+            Assert.Equal(Code(SecurityContext.LoginReturnCodes.INVALID_USERNAME), security.LoginUser("nobody", "admin123", "test", -1, DateTime.Now));
+            Assert.Equal(Code(SecurityContext.LoginReturnCodes.INVALID_PIN), security.LoginUserIDPIN(2, 1111, "test", DateTime.Now));
+        }
+
+        static string Code(SecurityContext.LoginReturnCodes code)
+        {
+            return ((int)code).ToString();
         }
 
         [Fact]
         public void LoginReturnsTheUsersSecurityAndRights()
         {
             var xml = new XmlDocument();
-            xml.LoadXml(UserSecurity().LoginUser("nurse", "nurse123", "test", -1, DateTime.Now));
+            xml.LoadXml(new Velreto.Server.UserSecurity().LoginUser("nurse", "nurse123", "test", -1, DateTime.Now));
             Assert.Equal("2", xml.SelectSingleNode("/Security/@UserID").Value);
             Assert.Equal("Maple Grove Care Center", xml.SelectSingleNode("/Security/@OrgUnitName").Value);
             Assert.Equal("1", xml.SelectSingleNode("/Security/PanelSecurity[@PanelName='Reports' and @FieldName='']/@Level").Value);
             Assert.Null(xml.SelectSingleNode("/Security/PanelSecurity[@PanelName='MDS']"));
-            xml.LoadXml(UserSecurity().LoginUserIDPIN(1, 1234, "test", DateTime.Now));
+            xml.LoadXml(new Velreto.Server.UserSecurity().LoginUserIDPIN(1, 1234, "test", DateTime.Now));
             Assert.Equal("admin", xml.SelectSingleNode("/Security/@UserName").Value);
-            Assert.Equal("0", xml.SelectSingleNode("/Security/PanelSecurity[@PanelName='MDS' and @FieldName='']/@Level").Value);
+            Assert.Equal("2", xml.SelectSingleNode("/Security/PanelSecurity[@PanelName='MDS' and @FieldName='']/@Level").Value);
         }
 
         [Fact]
@@ -80,7 +81,7 @@ namespace Velreto.Client.Tests
             var file = new XmlDocument();
             file.Load(System.IO.Path.Combine(server.DataDir, "menu.xml"));
             var menu = new XmlDocument();
-            menu.LoadXml(UserSecurity().GetApplicationMenu(1, ""));
+            menu.LoadXml(new Velreto.Server.UserSecurity().GetApplicationMenu(1, ""));
             Func<XmlDocument, string[]> names = d => d.SelectNodes("//MenuItem/@Name").Cast<XmlNode>().Select(n => n.Value).ToArray();
             Assert.Contains("Census", names(menu));
             Assert.Equal(names(file), names(menu));

@@ -37,5 +37,23 @@ namespace Velreto.Client.EMR.Properties
                 resourceCulture = value;
             }
         }
+
+        internal static global::System.Drawing.Bitmap rpt_set_16
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("rpt_set_16", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static global::System.Drawing.Bitmap unknown_72_d
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("unknown_72_d", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }

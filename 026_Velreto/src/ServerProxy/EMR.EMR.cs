@@ -176,5 +176,392 @@ namespace Velreto.ServerProxy {
                         FileData,
                         Key});
         }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/DocumentGroupAdminSelect", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet DocumentGroupAdminSelect(string Key) {
+            object[] results = this.Invoke("DocumentGroupAdminSelect", new object[] {
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRChartCategorySort", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void EMRChartCategorySort(int xEMRChartCategoryID, int CurrentPosition, int NewPosition, string Key) {
+            this.Invoke("EMRChartCategorySort", new object[] {
+                        xEMRChartCategoryID,
+                        CurrentPosition,
+                        NewPosition,
+                        Key});
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRChartDocumentCategoryMaint", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void EMRChartDocumentCategoryMaint(int xEMRDocumentTypeID, int xEMRChartCategoryID, int FacilityID, int Mode, int SortOrder, int GroupFlag, string Key) {
+            this.Invoke("EMRChartDocumentCategoryMaint", new object[] {
+                        xEMRDocumentTypeID,
+                        xEMRChartCategoryID,
+                        FacilityID,
+                        Mode,
+                        SortOrder,
+                        GroupFlag,
+                        Key});
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRChartUploadDocument", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet EMRChartUploadDocument(string Title, int FacilityID, int xEMRDocumentTypeID, string Schema, string Presentation, string DataFieldDefinition, string DefaultDocument, int HeaderType, int FooterType, int DisplayType, int ParentType, int xEMRDocumentClassificationID, int AutoComplete, System.Data.DataSet dsDescriptions, string Key) {
+            object[] results = this.Invoke("EMRChartUploadDocument", new object[] {
+                        Title,
+                        FacilityID,
+                        xEMRDocumentTypeID,
+                        Schema,
+                        Presentation,
+                        DataFieldDefinition,
+                        DefaultDocument,
+                        HeaderType,
+                        FooterType,
+                        DisplayType,
+                        ParentType,
+                        xEMRDocumentClassificationID,
+                        AutoComplete,
+                        dsDescriptions,
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRDocuments_Select", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet EMRDocuments_Select(string Key) {
+            object[] results = this.Invoke("EMRDocuments_Select", new object[] {
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRGetMyInbox", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet EMRGetMyInbox(int UserID, int EpisodeOnly, string Key) {
+            object[] results = this.Invoke("EMRGetMyInbox", new object[] {
+                        UserID,
+                        EpisodeOnly,
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRSetMyInbox", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void EMRSetMyInbox(System.Data.DataSet dsInbox, int UserID, int EpisodeOnly, string Key) {
+            this.Invoke("EMRSetMyInbox", new object[] {
+                        dsInbox,
+                        UserID,
+                        EpisodeOnly,
+                        Key});
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRGlobalAdmin_Update", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int EMRGlobalAdmin_Update(string FieldItem, int ID, string Description, string ShortDesc, string Key) {
+            object[] results = this.Invoke("EMRGlobalAdmin_Update", new object[] {
+                        FieldItem,
+                        ID,
+                        Description,
+                        ShortDesc,
+                        Key});
+            return ((int)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRLinkLabelDocmentSelect", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet EMRLinkLabelDocmentSelect(int EMRDocumentTypeID, string Key) {
+            object[] results = this.Invoke("EMRLinkLabelDocmentSelect", new object[] {
+                        EMRDocumentTypeID,
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRLinkLabelMappingUpdate", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int EMRLinkLabelMappingUpdate(System.Data.DataSet dsChange, int OldSourceDocumentTypeID, string OldLLFieldName, int OldGroupFlag, string Key) {
+            object[] results = this.Invoke("EMRLinkLabelMappingUpdate", new object[] {
+                        dsChange,
+                        OldSourceDocumentTypeID,
+                        OldLLFieldName,
+                        OldGroupFlag,
+                        Key});
+            return ((int)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRReadOnlyFieldMappingUpdate", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int EMRReadOnlyFieldMappingUpdate(System.Data.DataSet dsChange, int OldSourceDocumentTypeID, string OldSourceStatusName, string Key) {
+            object[] results = this.Invoke("EMRReadOnlyFieldMappingUpdate", new object[] {
+                        dsChange,
+                        OldSourceDocumentTypeID,
+                        OldSourceStatusName,
+                        Key});
+            return ((int)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRReadOnlyFieldsDocumentSelect", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet EMRReadOnlyFieldsDocumentSelect(int EMRDocumentTypeID, string Key) {
+            object[] results = this.Invoke("EMRReadOnlyFieldsDocumentSelect", new object[] {
+                        EMRDocumentTypeID,
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRReportCategoryAssignmentSave", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void EMRReportCategoryAssignmentSave(int EMRReportViewID, int CategoryID, int FacilityID, int Mode, int CatMode, string Key) {
+            this.Invoke("EMRReportCategoryAssignmentSave", new object[] {
+                        EMRReportViewID,
+                        CategoryID,
+                        FacilityID,
+                        Mode,
+                        CatMode,
+                        Key});
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRReportCategorySelect", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet EMRReportCategorySelect(int CategoryID, int FacilityID, int CatMode, string Key) {
+            object[] results = this.Invoke("EMRReportCategorySelect", new object[] {
+                        CategoryID,
+                        FacilityID,
+                        CatMode,
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRWFActionSelect", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet EMRWFActionSelect(int EMRWFWorkflowID, string Key) {
+            object[] results = this.Invoke("EMRWFActionSelect", new object[] {
+                        EMRWFWorkflowID,
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRWFActionUpdate", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int EMRWFActionUpdate(int EMRWFWorkflowID, int EMRWFActionID, int xEMRWFActionTypeID, int OrgUnitID, string ActionParms, string Key) {
+            object[] results = this.Invoke("EMRWFActionUpdate", new object[] {
+                        EMRWFWorkflowID,
+                        EMRWFActionID,
+                        xEMRWFActionTypeID,
+                        OrgUnitID,
+                        ActionParms,
+                        Key});
+            return ((int)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRWFApplyEventLock", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet EMRWFApplyEventLock(int xEMRWFEventID, int OrgUnitID, int UserID, string UserName, int LockMode) {
+            object[] results = this.Invoke("EMRWFApplyEventLock", new object[] {
+                        xEMRWFEventID,
+                        OrgUnitID,
+                        UserID,
+                        UserName,
+                        LockMode});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRWFCheckEventLock", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet EMRWFCheckEventLock(int xEMRWFEventID, int OrgUnitID, string Key) {
+            object[] results = this.Invoke("EMRWFCheckEventLock", new object[] {
+                        xEMRWFEventID,
+                        OrgUnitID,
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRWFConditionSelect", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string EMRWFConditionSelect(int EMRWFWorkflowID, int OrgUnitID, string Key) {
+            object[] results = this.Invoke("EMRWFConditionSelect", new object[] {
+                        EMRWFWorkflowID,
+                        OrgUnitID,
+                        Key});
+            return ((string)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRWFConditionUpdate", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void EMRWFConditionUpdate(int EMRWFWorkflowID, string Conditions, int OrgUnitID, string Key) {
+            this.Invoke("EMRWFConditionUpdate", new object[] {
+                        EMRWFWorkflowID,
+                        Conditions,
+                        OrgUnitID,
+                        Key});
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRWFEpisodeTokensSelect", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet EMRWFEpisodeTokensSelect(int TokenType, string Key) {
+            object[] results = this.Invoke("EMRWFEpisodeTokensSelect", new object[] {
+                        TokenType,
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRWFEventsSelect", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet EMRWFEventsSelect(string Key) {
+            object[] results = this.Invoke("EMRWFEventsSelect", new object[] {
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRWFGetActionTypes", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet EMRWFGetActionTypes(int xEMRWFActionTypeID, int OrgUnitID, string Key) {
+            object[] results = this.Invoke("EMRWFGetActionTypes", new object[] {
+                        xEMRWFActionTypeID,
+                        OrgUnitID,
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRWFGetSingleAction", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet EMRWFGetSingleAction(int EMRWFActionID, int OrgUnitID, string Key) {
+            object[] results = this.Invoke("EMRWFGetSingleAction", new object[] {
+                        EMRWFActionID,
+                        OrgUnitID,
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRWFLibrarySelect", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet EMRWFLibrarySelect(int OrgUnitID, string Key) {
+            object[] results = this.Invoke("EMRWFLibrarySelect", new object[] {
+                        OrgUnitID,
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRWFRuleSetRemove", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void EMRWFRuleSetRemove(int EMRWFRuleSetID, string Key) {
+            this.Invoke("EMRWFRuleSetRemove", new object[] {
+                        EMRWFRuleSetID,
+                        Key});
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRWFRuleSetUpdate", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void EMRWFRuleSetUpdate(int EMRWFRuleSetID, int EMRWFWorkflowID, System.Data.DataSet dsRules, int OrgUnitID, string Key) {
+            this.Invoke("EMRWFRuleSetUpdate", new object[] {
+                        EMRWFRuleSetID,
+                        EMRWFWorkflowID,
+                        dsRules,
+                        OrgUnitID,
+                        Key});
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRWFUserRolesSelect", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet EMRWFUserRolesSelect(int UserID, int OrgUnitID, string Key) {
+            object[] results = this.Invoke("EMRWFUserRolesSelect", new object[] {
+                        UserID,
+                        OrgUnitID,
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRWFWorkflowItemSelect", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet EMRWFWorkflowItemSelect(int EMRWFWorkflowID, int xEMRWFEventID, int OrgUnitID, string Key) {
+            object[] results = this.Invoke("EMRWFWorkflowItemSelect", new object[] {
+                        EMRWFWorkflowID,
+                        xEMRWFEventID,
+                        OrgUnitID,
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRWFWorkflowRecordStatusUpdate", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void EMRWFWorkflowRecordStatusUpdate(int EMRWFWorkflowID, int RecordStatus, int OrgUnitID, string Key) {
+            this.Invoke("EMRWFWorkflowRecordStatusUpdate", new object[] {
+                        EMRWFWorkflowID,
+                        RecordStatus,
+                        OrgUnitID,
+                        Key});
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRWFWorkflowSelectAll", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet EMRWFWorkflowSelectAll(int OrgUnitID, int Status, int xEMRWFEventID, string Key) {
+            object[] results = this.Invoke("EMRWFWorkflowSelectAll", new object[] {
+                        OrgUnitID,
+                        Status,
+                        xEMRWFEventID,
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRWFWorkflowUpdate", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int EMRWFWorkflowUpdate(int EMRWFWorkflowID, int xEMRWFEventID, string Name, string Description, int RecordStatus, int OrgUnitID, int PassProcessControl, int FailProcessControl, string Key) {
+            object[] results = this.Invoke("EMRWFWorkflowUpdate", new object[] {
+                        EMRWFWorkflowID,
+                        xEMRWFEventID,
+                        Name,
+                        Description,
+                        RecordStatus,
+                        OrgUnitID,
+                        PassProcessControl,
+                        FailProcessControl,
+                        Key});
+            return ((int)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRWFWorkflowUpdateProcessOrder", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void EMRWFWorkflowUpdateProcessOrder(int xEMRWFEventID, int CurrentPosition, int NewPosition, int OrgUnitID, string Key) {
+            this.Invoke("EMRWFWorkflowUpdateProcessOrder", new object[] {
+                        xEMRWFEventID,
+                        CurrentPosition,
+                        NewPosition,
+                        OrgUnitID,
+                        Key});
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GenerateTemplate", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void GenerateTemplate(int ID, int GroupFlag, string Key) {
+            this.Invoke("GenerateTemplate", new object[] {
+                        ID,
+                        GroupFlag,
+                        Key});
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/TaskDetailOptionsSelect", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet TaskDetailOptionsSelect(int OrgUnitID, int DetailType, System.DateTime BeginDate, System.DateTime EndDate, int EpisodeID, string Key) {
+            object[] results = this.Invoke("TaskDetailOptionsSelect", new object[] {
+                        OrgUnitID,
+                        DetailType,
+                        BeginDate,
+                        EndDate,
+                        EpisodeID,
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/TaskUpdateRecipientList", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void TaskUpdateRecipientList(int EMRWFMessageID, string AddList, string RemoveList, string Key) {
+            this.Invoke("TaskUpdateRecipientList", new object[] {
+                        EMRWFMessageID,
+                        AddList,
+                        RemoveList,
+                        Key});
+        }
     }
 }
