@@ -14,34 +14,15 @@ namespace Velreto.Client.Tests
 {
     /// <summary>
     /// A typed report class of the project (its .rpt layout is not here) is given rows and
-    /// parameters the way the report makers give them, then shown in the viewer and exported.
+    /// parameters the way its report maker (RRoomHistory) gives them, then shown in the viewer
+    /// and exported to PDF as the finish panels do.
     /// </summary>
     public class CrystalTests
     {
-        /// <summary>The first typed report class the library holds (pending while no report part is in the build).</summary>
-        private static Type FirstReportClass()
-        {
-            Type[] types;
-            try
-            {
-                types = Assembly.Load("Velreto.Client").GetTypes();
-            }
-            catch (ReflectionTypeLoadException e)
-            {
-                types = e.Types.Where(t => t != null).ToArray();
-            }
-            Type report = types
-                .Where(t => typeof(ReportClass).IsAssignableFrom(t) && !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null)
-                .OrderBy(t => t.FullName)
-                .FirstOrDefault();
-            Assert.True(report != null, "pending: no report part (typed ReportClass) is in the build yet");
-            return report;
-        }
-
         [Fact]
         public void ReportClassShowsAndExportsItsRowsAndParameters()
         {
-            ReportClass report = (ReportClass)Activator.CreateInstance(FirstReportClass());
+            ReportClass report = new Velreto.Client.CensusReport.RptRoomHistory();
             // Its section properties read the layout by position; without the .rpt they still answer.
             foreach (PropertyInfo section in report.GetType().GetProperties().Where(p => p.PropertyType == typeof(Section)))
             {
@@ -49,14 +30,15 @@ namespace Velreto.Client.Tests
             }
 
             DataSet data = new DataSet();
-            DataTable residents = data.Tables.Add("Residents");
-            residents.Columns.Add("ResidentName");
-            residents.Columns.Add("Unit");
-            residents.Rows.Add("Ada Lovelace", "North Wing");
-            residents.Rows.Add("Grace Hopper", "South Wing");
+            DataTable stays = data.Tables.Add("RoomHistory");
+            stays.Columns.Add("ResidentName");
+            stays.Columns.Add("Unit");
+            stays.Columns.Add("Location");
+            stays.Rows.Add("Ada Lovelace", "North Wing", "101-A");
+            stays.Rows.Add("Grace Hopper", "South Wing", "204-B");
             report.SetDataSource(data);
             ((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldBeginDate"]).DataSource).Text = "'Begin Date: 03/01/2026'";
-            ((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'Maple Grove'";
+            ((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldOrgUnit"]).DataSource).Text = "'Selected Unit: Maple Grove'";
 
             using (Form form = new Form())
             {
@@ -69,7 +51,7 @@ namespace Velreto.Client.Tests
 
                 string shown = string.Join("\n", Descendants(viewer).OfType<TextBox>().Select(t => t.Text));
                 Assert.Contains("Begin Date: 03/01/2026", shown);
-                Assert.Contains("Maple Grove", shown);
+                Assert.Contains("Selected Unit: Maple Grove", shown);
                 DataGridView grid = Descendants(viewer).OfType<DataGridView>().Single();
                 Assert.Equal(new[] { "Ada Lovelace", "Grace Hopper" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["ResidentName"].Value)).ToArray());
             }
@@ -85,7 +67,7 @@ namespace Velreto.Client.Tests
 
                 string pdf = Encoding.GetEncoding("ISO-8859-1").GetString(File.ReadAllBytes(file));
                 Assert.StartsWith("%PDF", pdf);
-                foreach (string expected in new[] { "Begin Date: 03/01/2026", "Maple Grove", "Ada Lovelace", "North Wing", "Grace Hopper", "South Wing" })
+                foreach (string expected in new[] { "Begin Date: 03/01/2026", "Selected Unit: Maple Grove", "Ada Lovelace", "North Wing", "101-A", "Grace Hopper", "South Wing", "204-B" })
                 {
                     Assert.Contains(expected, pdf);
                 }

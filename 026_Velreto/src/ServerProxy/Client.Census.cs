@@ -240,17 +240,17 @@ namespace Velreto.ServerProxy {
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/AddResidentProgram", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public string AddResidentProgram(string Program_ID, int EpisodeID, int ClientID, int OrgUnitID, int Status, System.DateTime StartDate, System.DateTime EndDate, int Duration, System.DateTime ExpireDate, string Notes, string key) {
+        public string AddResidentProgram(string Program_ID, int EpisodeID, int ClientID, int OrgUnitID, int Status, System.DateTime StartDateTime, System.DateTime EndDateTime, int Duration, System.DateTime ExpirationDate, string Notes, string key) {
             object[] results = this.Invoke("AddResidentProgram", new object[] {
                         Program_ID,
                         EpisodeID,
                         ClientID,
                         OrgUnitID,
                         Status,
-                        StartDate,
-                        EndDate,
+                        StartDateTime,
+                        EndDateTime,
                         Duration,
-                        ExpireDate,
+                        ExpirationDate,
                         Notes,
                         key});
             return ((string)(results[0]));
@@ -258,7 +258,7 @@ namespace Velreto.ServerProxy {
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/UpdateResidentProgram", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public string UpdateResidentProgram(string ResidentProgram_ID, string Program_ID, int EpisodeID, int ClientID, int OrgUnitID, int Status, System.DateTime StartDate, System.DateTime EndDate, int Duration, System.DateTime ExpireDate, string Notes, string key) {
+        public string UpdateResidentProgram(string ResidentProgram_ID, string Program_ID, int EpisodeID, int ClientID, int OrgUnitID, int Status, System.DateTime StartDateTime, System.DateTime EndDateTime, int Duration, System.DateTime ExpirationDate, string Notes, string key) {
             object[] results = this.Invoke("UpdateResidentProgram", new object[] {
                         ResidentProgram_ID,
                         Program_ID,
@@ -266,10 +266,10 @@ namespace Velreto.ServerProxy {
                         ClientID,
                         OrgUnitID,
                         Status,
-                        StartDate,
-                        EndDate,
+                        StartDateTime,
+                        EndDateTime,
                         Duration,
-                        ExpireDate,
+                        ExpirationDate,
                         Notes,
                         key});
             return ((string)(results[0]));

@@ -563,5 +563,39 @@ namespace Velreto.ServerProxy {
                         RemoveList,
                         Key});
         }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRWFUpdateMessageStatus", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void EMRWFUpdateMessageStatus(int EMRWFMessageID, int Status, int UserID, string Key) {
+            this.Invoke("EMRWFUpdateMessageStatus", new object[] {
+                        EMRWFMessageID,
+                        Status,
+                        UserID,
+                        Key});
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRWFSendMessage", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int EMRWFSendMessage(int UserID, int OrgUnitID, int EpisodeID, string Recipients, string Subject, string Message, string Key) {
+            object[] results = this.Invoke("EMRWFSendMessage", new object[] {
+                        UserID,
+                        OrgUnitID,
+                        EpisodeID,
+                        Recipients,
+                        Subject,
+                        Message,
+                        Key});
+            return ((int)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/DocumentGroupAdminUpdate", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int DocumentGroupAdminUpdate(System.Data.DataSet dsData, string UserName, string Key) {
+            object[] results = this.Invoke("DocumentGroupAdminUpdate", new object[] {
+                        dsData,
+                        UserName,
+                        Key});
+            return ((int)(results[0]));
+        }
     }
 }

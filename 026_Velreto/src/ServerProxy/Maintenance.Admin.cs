@@ -1250,5 +1250,51 @@ namespace Velreto.ServerProxy {
             return ((int)(results[0]));
         }
         
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/FormularyPlanSelect", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet FormularyPlanSelect(string Key) {
+            object[] results = this.Invoke("FormularyPlanSelect", new object[] {
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/CollectionPayorStatusTaskOverride_Select", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet CollectionPayorStatusTaskOverride_Select(int PayorID, int ParentPayorID, string Key) {
+            object[] results = this.Invoke("CollectionPayorStatusTaskOverride_Select", new object[] {
+                        PayorID,
+                        ParentPayorID,
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/CollectionPayorStatusTaskOverride_Update", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int CollectionPayorStatusTaskOverride_Update(System.Data.DataSet ds, string Key) {
+            object[] results = this.Invoke("CollectionPayorStatusTaskOverride_Update", new object[] {
+                        ds,
+                        Key});
+            return ((int)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetXREFInsuranceServiceGroupGL", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet GetXREFInsuranceServiceGroupGL(int InsuranceID, int PartB, string Key) {
+            object[] results = this.Invoke("GetXREFInsuranceServiceGroupGL", new object[] {
+                        InsuranceID,
+                        PartB,
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/SetXREFInsuranceServiceGroupGL", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int SetXREFInsuranceServiceGroupGL(System.Data.DataSet ds, string Key) {
+            object[] results = this.Invoke("SetXREFInsuranceServiceGroupGL", new object[] {
+                        ds,
+                        Key});
+            return ((int)(results[0]));
+        }
+        
     }
 }
