@@ -104,6 +104,8 @@ namespace Velreto.Client.Admin
 						DataRow dr = dt.NewRow();
 						dr["GroupID"] = (int)cmbGroups.SelectedValue;
 						dr["MemberGroupID"] = arrMemberIndex[i];
+						// The group page matches links by this name.
+						if (dt.Columns.Contains("MemberGroupName")) dr["MemberGroupName"] = lstMembers.Items[i].ToString().Substring("Group: ".Length);
 						dt.Rows.Add(dr);
 					}
 				}

@@ -104,6 +104,9 @@ namespace Velreto.Client.Admin
 						DataRow dr = dt.NewRow();
 						dr["GroupID"] = (int)cmbGroups.SelectedValue;
 						dr["UserID"] = arrUserIndex[i];
+						// The group page matches links by these names.
+						if (dt.Columns.Contains("GroupName")) dr["GroupName"] = cmbGroups.Text;
+						if (dt.Columns.Contains("UserName")) dr["UserName"] = lstUsers.Items[i].ToString().Substring("User: ".Length);
 						dt.Rows.Add(dr);
 					}
 				}

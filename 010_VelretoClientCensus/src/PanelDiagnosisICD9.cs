@@ -654,7 +654,7 @@ namespace Velreto.Client.Census {
 
 			// Check access
 			if (sContext.CheckAccess("Diagnosis", "", this.CurrentClient.EpisodeID, true)
-				> (int)SecurityContext.CAccess.Modify) {
+				> (int)AccessLevel.READ_WRITE) {
 				// An access level numerically above Modify hides the panel and stops loading.
 				this.Visible = false;
 				return false;
@@ -664,7 +664,7 @@ namespace Velreto.Client.Census {
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
 			// Hidden when the user has no access to "Progress Note".
-			btnNotes.Visible = sContext.CheckAccess("Diagnosis", "Progress Note", 0, false) == (int)SecurityContext.CAccess.None ? false : true;
+			btnNotes.Visible = sContext.CheckAccess("Diagnosis", "Progress Note", 0, false) == (int)AccessLevel.NO_ACCESS ? false : true;
 
 			string eventData = Velreto.Client.EMR.Common.BuildEventData("", this.CurrentClient.EpisodeID);
 
@@ -681,7 +681,7 @@ namespace Velreto.Client.Census {
 				dgDiagnosis.AutoGenerateColumns = false;
 				// Auto-sizing is off while columns are added; Fill is set again after binding.
 				dgDiagnosis.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
-				dgDiagnosis.AllowDrop = sContext.CheckAccess("Diagnosis", "", this.CurrentClient.EpisodeID, true) == (int)SecurityContext.CAccess.Modify;
+				dgDiagnosis.AllowDrop = sContext.CheckAccess("Diagnosis", "", this.CurrentClient.EpisodeID, true) == (int)AccessLevel.READ_WRITE;
 				this.dgDiagnosis.PanelName = "Diagnosis";
 
 				// Rank Column
@@ -791,7 +791,7 @@ namespace Velreto.Client.Census {
 
 			// Checked on every call, so it overrides the AllowDrop value set when the columns were
 			// built.
-			if (sContext.CheckAccess("Diagnosis", "Rank", 0, false) != (int)SecurityContext.CAccess.Modify) {
+			if (sContext.CheckAccess("Diagnosis", "Rank", 0, false) != (int)AccessLevel.READ_WRITE) {
 				dgDiagnosis.AllowDrop = false;
 			}
 
@@ -1076,8 +1076,8 @@ namespace Velreto.Client.Census {
 
 				// Up and Down also need Modify on "Rank", and they are off at the first and last
 				// rows.
-				btnUp.Enabled = b && (idxSelectedRow > 0) && (sContext.CheckAccess("Diagnosis", "Rank", 0, false) == (int)SecurityContext.CAccess.Modify) ? true : false;
-				btnDown.Enabled = b && (idxSelectedRow < dvDiagnosis.Count-1) && (sContext.CheckAccess("Diagnosis", "Rank", 0, false) == (int)SecurityContext.CAccess.Modify) ? true : false;
+				btnUp.Enabled = b && (idxSelectedRow > 0) && (sContext.CheckAccess("Diagnosis", "Rank", 0, false) == (int)AccessLevel.READ_WRITE) ? true : false;
+				btnDown.Enabled = b && (idxSelectedRow < dvDiagnosis.Count-1) && (sContext.CheckAccess("Diagnosis", "Rank", 0, false) == (int)AccessLevel.READ_WRITE) ? true : false;
 			} else {
 				btnEdit.Enabled = false;
 				btnEdit.TabStop = false;
@@ -1687,7 +1687,7 @@ namespace Velreto.Client.Census {
 			frmComments fcForm = new frmComments();
             // The dialog opens read-only unless the user has Modify on "Progress Note".
             fcForm.Initialize((int)Velreto.Client.EMR.Common.DocumentType.Diagnosis, this.CurrentClient,
-				sContext.CheckAccess("Diagnosis", "Progress Note", 0, false) == (int)SecurityContext.CAccess.Modify ? false : true);
+				sContext.CheckAccess("Diagnosis", "Progress Note", 0, false) == (int)AccessLevel.READ_WRITE ? false : true);
 
 			fcForm.StartPosition = FormStartPosition.CenterParent;
 			fcForm.ShowDialog(this.ParentForm);

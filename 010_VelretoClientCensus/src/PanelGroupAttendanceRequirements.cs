@@ -61,9 +61,9 @@ namespace Velreto.Client.Census
 			bInitialized = false;
 			sContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
 			cContext = (ClientContext)Cache.GetCacheObject("ClientContext");
-			// Any access level above READ_ONLY hides the panel and returns false, so callers must
-			// check the result.
-			if (sContext.CheckAccess("Group Attendance Requirements", "", cContext.EpisodeID, true) > (int)AccessLevel.READ_ONLY)
+			// Any access level above READ_WRITE (no access) hides the panel and returns false, so
+			// callers must check the result.
+			if (sContext.CheckAccess("Group Attendance Requirements", "", cContext.EpisodeID, true) > (int)AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return false;

@@ -195,6 +195,8 @@ namespace Velreto.Client.EMR {
             
             private System.Data.DataColumn columnEpisodeNumber;
             
+            private System.Data.DataColumn columnUserID;
+            
             private System.Data.DataColumn columnMessage;
             
             internal MessageListDataTable() : 
@@ -314,6 +316,12 @@ namespace Velreto.Client.EMR {
                 }
             }
             
+            internal System.Data.DataColumn UserIDColumn {
+                get {
+                    return this.columnUserID;
+                }
+            }
+            
             internal System.Data.DataColumn MessageColumn {
                 get {
                     return this.columnMessage;
@@ -338,7 +346,23 @@ namespace Velreto.Client.EMR {
                 this.Rows.Add(row);
             }
             
-            public MessageListRow AddMessageListRow(int EMRWFMessageID, int MessageType, System.DateTime CreateDate, System.DateTime DueDate, System.DateTime WarningDate, string Sender, string Subject, string StatusText, string PriorityText, int xEMRWFMessagePriorityID, int EpisodeID, string ResidentName, string ResidentNumber, string EpisodeNumber, string Message) {
+            public MessageListRow AddMessageListRow(
+                        int EMRWFMessageID, 
+                        int MessageType, 
+                        System.DateTime CreateDate, 
+                        System.DateTime DueDate, 
+                        System.DateTime WarningDate, 
+                        string Sender, 
+                        string Subject, 
+                        string StatusText, 
+                        string PriorityText, 
+                        int xEMRWFMessagePriorityID, 
+                        int EpisodeID, 
+                        string ResidentName, 
+                        string ResidentNumber, 
+                        string EpisodeNumber, 
+                        int UserID, 
+                        string Message) {
                 MessageListRow rowMessageListRow = ((MessageListRow)(this.NewRow()));
                 rowMessageListRow.ItemArray = new object[] {
                         EMRWFMessageID,
@@ -355,6 +379,7 @@ namespace Velreto.Client.EMR {
                         ResidentName,
                         ResidentNumber,
                         EpisodeNumber,
+                        UserID,
                         Message};
                 this.Rows.Add(rowMessageListRow);
                 return rowMessageListRow;
@@ -389,6 +414,7 @@ namespace Velreto.Client.EMR {
                 this.columnResidentName = this.Columns["ResidentName"];
                 this.columnResidentNumber = this.Columns["ResidentNumber"];
                 this.columnEpisodeNumber = this.Columns["EpisodeNumber"];
+                this.columnUserID = this.Columns["UserID"];
                 this.columnMessage = this.Columns["Message"];
             }
             
@@ -421,6 +447,8 @@ namespace Velreto.Client.EMR {
                 this.Columns.Add(this.columnResidentNumber);
                 this.columnEpisodeNumber = new System.Data.DataColumn("EpisodeNumber", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnEpisodeNumber);
+                this.columnUserID = new System.Data.DataColumn("UserID", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnUserID);
                 this.columnMessage = new System.Data.DataColumn("Message", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnMessage);
             }
@@ -676,6 +704,20 @@ namespace Velreto.Client.EMR {
                 }
             }
             
+            public int UserID {
+                get {
+                    try {
+                        return ((int)(this[this.tableMessageList.UserIDColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMessageList.UserIDColumn] = value;
+                }
+            }
+            
             public string Message {
                 get {
                     try {
@@ -800,6 +842,14 @@ namespace Velreto.Client.EMR {
             
             public void SetEpisodeNumberNull() {
                 this[this.tableMessageList.EpisodeNumberColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsUserIDNull() {
+                return this.IsNull(this.tableMessageList.UserIDColumn);
+            }
+            
+            public void SetUserIDNull() {
+                this[this.tableMessageList.UserIDColumn] = System.Convert.DBNull;
             }
             
             public bool IsMessageNull() {

@@ -125,7 +125,7 @@ namespace Velreto.Client.EMR
         private void btnComplete_Click(object sender, EventArgs e)
         {
             SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
-            new Velreto.Server.EMR().EMRWFUpdateMessageStatus(mintMessageID, 1, sc.UserID, sc.GenerateKey());
+            new Velreto.Server.EMR().EMRWFUpdateMessageStatus(mintMessageID, "Complete", sc.UserID, sc.GenerateKey());
             RefreshInbox = true;
             Action = "Complete";
             this.DialogResult = DialogResult.OK;

@@ -31,23 +31,29 @@ namespace Velreto.Client.Report
 			this.crystalReportViewer1 = new CrystalDecisions.Windows.Forms.CrystalReportViewer();
 			this.btnBack = new VelretoButton();
 			this.btnCancel = new VelretoButton();
+			this.SuspendLayout();
 			this.crystalReportViewer1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			this.crystalReportViewer1.Location = new Point(0, 0);
+			this.crystalReportViewer1.Name = "crystalReportViewer1";
 			this.crystalReportViewer1.Size = new Size(800, 552);
 			this.btnBack.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 			this.btnBack.Location = new Point(626, 558);
+			this.btnBack.Name = "btnBack";
 			this.btnBack.Size = new Size(80, 32);
 			this.btnBack.Text = "Back";
 			this.btnBack.Click += new EventHandler(this.btnBack_Click);
 			this.btnCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 			this.btnCancel.Location = new Point(712, 558);
+			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new Size(80, 32);
 			this.btnCancel.Text = "Cancel";
 			this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
 			this.Controls.Add(this.btnBack);
 			this.Controls.Add(this.btnCancel);
 			this.Controls.Add(this.crystalReportViewer1);
+			this.Name = "PanelViewReportMulti";
 			this.Size = new Size(800, 600);
+			this.ResumeLayout(false);
 		}
 
 		public void Initialize(int ReportType, int ReportID, string Params, PanelCriteriaMulti ParentPanel, string TypeSecurity, string ReportSecurity)

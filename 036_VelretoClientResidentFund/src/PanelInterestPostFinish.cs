@@ -79,7 +79,7 @@ namespace Velreto.Client.ResidentFund
 			// Reads the first row of FundInterestBatch, so dsBatch must hold that table with at
 			// least one row.
 			strB.AppendLine("Notes: " + dsBatch.Tables["FundInterestBatch"].Rows[0]["Notes"].ToString());
-			frm.UploadFile(TempFileName, "AutoSaving Report File. Please wait.",Module.FiscalReport,strB.ToString(),true,"pdf",((Velreto.Client.SecurityContext.SecurityContext)Velreto.Client.ApplicationCache.Cache.GetCacheObject("SecurityContext")).UserID);
+			frm.UploadFile(TempFileName, "AutoSaving Report File. Please wait.",Module.FiscalReport,strB.ToString(),true,"pdf",((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserID);
 			
 			viewer.ReportSource = objReport;
 			Cursor.Current = Cursors.Default;
@@ -180,13 +180,13 @@ namespace Velreto.Client.ResidentFund
 			newPanel.Dock = DockStyle.Fill;
 			
 			// Only the head of PanelList is dropped before the new panel is appended.
-			if (((System.Collections.ArrayList)Velreto.Client.ApplicationCache.Cache.GetCacheObject("PanelList")).Count > 0) 
+			if (((System.Collections.ArrayList)Velreto.Client.Cache.GetCacheObject("PanelList")).Count > 0) 
 			{
-				((System.Collections.ArrayList)Velreto.Client.ApplicationCache.Cache.GetCacheObject("PanelList")).RemoveAt(0);
+				((System.Collections.ArrayList)Velreto.Client.Cache.GetCacheObject("PanelList")).RemoveAt(0);
 			}
 
 
-			((System.Collections.ArrayList)Velreto.Client.ApplicationCache.Cache.GetCacheObject("PanelList")).Add(newPanel);
+			((System.Collections.ArrayList)Velreto.Client.Cache.GetCacheObject("PanelList")).Add(newPanel);
 			Visible=false;
 			newPanel.Visible=true; 
 		}

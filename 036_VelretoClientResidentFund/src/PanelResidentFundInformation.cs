@@ -497,7 +497,7 @@ namespace Velreto.Client.ResidentFund
 
 			// A Hidden access level hides the panel and skips all loading; callers get false and
 			// must not use the panel's data.
-			if (sContext.CheckAccess("Resident Fund Information", "", 0, true) == SecurityContext.AccessType.Hidden)
+			if (sContext.CheckAccess("Resident Fund Information", "", 0, true) == (int)SecurityContext.Access.Hidden)
 			{
 				// Panel is hidden
 				this.Visible = false;

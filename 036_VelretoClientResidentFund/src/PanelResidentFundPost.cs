@@ -310,7 +310,7 @@ namespace Velreto.Client.ResidentFund
         public bool Initialize()
         {
             //check for security settings and hide panel if action is not allowed
-            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Resident Fund Post", "", Velreto.ServerProxy.Security.Actions.View, true) == (int)Velreto.Server.Security.UserRight.Deny)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Resident Fund Post", "", 0, true) == (int)SecurityContext.Access.Hidden)
             {
                 Visible = false;
                 return false;

@@ -42,7 +42,7 @@ namespace Velreto.Client.ResidentFundReport
 
             // Every parameter must be parsed before the server call, and a fresh key is generated
             // from the cached security context for this request.
-            DataSet ds = obj.GetResidentFundTransactionSummary(UnitID, FacilityID, FundCode, BeginDate, EndDate, TransactionType, ((SecurityContext)Velreto.Client.ApplicationCache.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            DataSet ds = obj.GetResidentFundTransactionSummary(UnitID, FacilityID, FundCode, BeginDate, EndDate, TransactionType, ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
             // The fetched data stays reachable through dsData after the report is built.
             dsData = ds;
@@ -67,7 +67,7 @@ namespace Velreto.Client.ResidentFundReport
 
             FieldDefinition fldUser = ((FieldObject)oRpt.ReportDefinition.ReportObjects["fldUser"]).DataSource;
             FormulaFieldDefinition frmFldUser = (FormulaFieldDefinition)fldUser;
-            frmFldUser.Text = "'" + FormulaText(((SecurityContext)Velreto.Client.ApplicationCache.Cache.GetCacheObject("SecurityContext")).UserName.ToString()) + "'";
+            frmFldUser.Text = "'" + FormulaText(((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName.ToString()) + "'";
 
             FieldDefinition fldParameter1 = ((FieldObject)oRpt.ReportDefinition.ReportObjects["fldParameter1"]).DataSource;
             FormulaFieldDefinition frmFldParameter1 = (FormulaFieldDefinition)fldParameter1;

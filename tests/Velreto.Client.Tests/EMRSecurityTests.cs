@@ -8,9 +8,9 @@ using Xunit;
 namespace Velreto.Client.Tests
 {
     /// <summary>
-    /// The EMR security screens (025 PanelFunctional, PanelDocument) against the server stand-in:
-    /// an administrator gives a user a level for a section or a document field, saves, and sees it
-    /// when the screen opens again.
+    /// The EMR security screens (025 PanelFunctional, PanelDocument, PanelResident) against the
+    /// server stand-in: an administrator gives a user a level for a section or a document field,
+    /// saves, and sees it when the screen opens again; a user's resident restrictions are listed.
     /// </summary>
     [Collection("ServerStandIn")]
     public class EMRSecurityTests
@@ -113,6 +113,25 @@ namespace Velreto.Client.Tests
                 Assert.Equal(0, rows.Single(r => r.SectionSub == "Notes").SecurityLevel);
                 rows = OpenDocumentForNurse(host, 1, out panel);
                 Assert.Equal(0, rows.Single(r => r.SectionSub == "Diet").SecurityLevel);
+            }
+        }
+
+        [Fact]
+        public void ResidentRestrictionsOfTheChosenUserAreListed()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelResident panel = new PanelResident();
+                host.Controls.Add(panel);
+                panel.Initialize(1, 2, 1, "Nora Nurse");
+                CtrlResidentSecurity[] rows = Field<Panel>(panel, "panel1").Controls.OfType<CtrlResidentSecurity>().ToArray();
+                Assert.Equal(new[] { 1, 2 }, rows.Select(r => r.ResidentID).OrderBy(i => i).ToArray());
+                Assert.Equal(1, rows.Single(r => r.ResidentID == 2).ReadOnly);
+                Assert.False(panel.EditMode);
+
+                panel.Initialize(1, 1, 1, "Ada Admin");
+                Assert.Empty(Field<Panel>(panel, "panel1").Controls.OfType<CtrlResidentSecurity>());
             }
         }
 

@@ -48,6 +48,16 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
+        public void ClientContextLoadsTheResidentsEpisodes()
+        {
+            var context = new ClientContext();
+            context.SetByResident(3, 1, 1, "");
+            Assert.Equal(3, context.ID);
+            Assert.Equal("Dunn", context.LastName);
+            Assert.Equal(new[] { 3, 4 }, context.GetEpisodes().Cast<DataRowView>().Select(r => (int)r["episodeID"]).OrderBy(i => i));
+        }
+
+        [Fact]
         public void WrongPasswordOrUserGetsTheClientsErrorCode()
         {
             var security = new Velreto.Server.UserSecurity();

@@ -617,5 +617,26 @@ namespace Velreto.ServerProxy {
                         NewPos,
                         key});
         }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/ExtendedNoteSelect", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet ExtendedNoteSelect(int NoteType, int SpanID, string key) {
+            object[] results = this.Invoke("ExtendedNoteSelect", new object[] {
+                        NoteType,
+                        SpanID,
+                        key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/ExtendedNoteUpdate", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int ExtendedNoteUpdate(int NoteType, int SpanID, string Note, string key) {
+            object[] results = this.Invoke("ExtendedNoteUpdate", new object[] {
+                        NoteType,
+                        SpanID,
+                        Note,
+                        key});
+            return ((int)(results[0]));
+        }
     }
 }

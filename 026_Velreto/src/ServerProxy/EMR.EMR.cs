@@ -566,10 +566,10 @@ namespace Velreto.ServerProxy {
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRWFUpdateMessageStatus", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public void EMRWFUpdateMessageStatus(int EMRWFMessageID, int Status, int UserID, string Key) {
+        public void EMRWFUpdateMessageStatus(int EMRWFMessageID, string StatusText, int UserID, string Key) {
             this.Invoke("EMRWFUpdateMessageStatus", new object[] {
                         EMRWFMessageID,
-                        Status,
+                        StatusText,
                         UserID,
                         Key});
         }
@@ -596,6 +596,16 @@ namespace Velreto.ServerProxy {
                         UserName,
                         Key});
             return ((int)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/ResidentAssignmentSelect", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet ResidentAssignmentSelect(int UserID, int FacilityID, string Key) {
+            object[] results = this.Invoke("ResidentAssignmentSelect", new object[] {
+                        UserID,
+                        FacilityID,
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
         }
     }
 }

@@ -7,10 +7,10 @@ namespace Velreto.ServerProxy {
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/DeleteAccessAssignment", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public int DeleteAccessAssignment(int XPanelID, int FacilityID, int GroupID, string Key) {
+        public int DeleteAccessAssignment(int xPanelID, int OrgUnitID, int GroupID, string Key) {
             object[] results = this.Invoke("DeleteAccessAssignment", new object[] {
-                        XPanelID,
-                        FacilityID,
+                        xPanelID,
+                        OrgUnitID,
                         GroupID,
                         Key});
             return ((int)(results[0]));
@@ -27,10 +27,10 @@ namespace Velreto.ServerProxy {
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAccessAssignments_Field", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public System.Data.DataSet GetAccessAssignments_Field(int XPanelID, int FacilityID, int GroupID, string Key) {
+        public System.Data.DataSet GetAccessAssignments_Field(int xPanelID, int OrgUnitID, int GroupID, string Key) {
             object[] results = this.Invoke("GetAccessAssignments_Field", new object[] {
-                        XPanelID,
-                        FacilityID,
+                        xPanelID,
+                        OrgUnitID,
                         GroupID,
                         Key});
             return ((System.Data.DataSet)(results[0]));
@@ -38,11 +38,11 @@ namespace Velreto.ServerProxy {
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAccessAssignments_Panels", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public System.Data.DataSet GetAccessAssignments_Panels(int UserID, int SavedFacility, int SavedGroup, string Key) {
+        public System.Data.DataSet GetAccessAssignments_Panels(int UserID, int OrgUnitID, int GroupID, string Key) {
             object[] results = this.Invoke("GetAccessAssignments_Panels", new object[] {
                         UserID,
-                        SavedFacility,
-                        SavedGroup,
+                        OrgUnitID,
+                        GroupID,
                         Key});
             return ((System.Data.DataSet)(results[0]));
         }
@@ -78,11 +78,11 @@ namespace Velreto.ServerProxy {
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/SetAccessAssignmentPanelSecurity", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public void SetAccessAssignmentPanelSecurity(int XPanelID, int XSecurityLevel, int FacilityID, int GroupID, string Key) {
+        public void SetAccessAssignmentPanelSecurity(int xPanelID, int xSecurityLevel, int OrgUnitID, int GroupID, string Key) {
             this.Invoke("SetAccessAssignmentPanelSecurity", new object[] {
-                        XPanelID,
-                        XSecurityLevel,
-                        FacilityID,
+                        xPanelID,
+                        xSecurityLevel,
+                        OrgUnitID,
                         GroupID,
                         Key});
         }
@@ -97,12 +97,12 @@ namespace Velreto.ServerProxy {
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/SetAccessAssignmentFieldSecurity", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public void SetAccessAssignmentFieldSecurity(int xPanelID, int xFieldID, int xSecurityLevel, int FacilityID, int GroupID, string Key) {
+        public void SetAccessAssignmentFieldSecurity(int xPanelID, int xFieldID, int xSecurityLevel, int OrgUnitID, int GroupID, string Key) {
             this.Invoke("SetAccessAssignmentFieldSecurity", new object[] {
                         xPanelID,
                         xFieldID,
                         xSecurityLevel,
-                        FacilityID,
+                        OrgUnitID,
                         GroupID,
                         Key});
         }
