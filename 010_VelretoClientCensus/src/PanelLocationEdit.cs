@@ -472,7 +472,7 @@ namespace Velreto.Client.Census
             OrgUnitID = e.NL.OrgUnitID;
             // When access to the description is at or above Exclude, the bed, room and unit are
             // masked, though OrgUnitID is still kept for saving.
-            if (sc.CheckAccess("Bed Change", "Description", cc.EpisodeID, false) >= (int)SecurityFlags.Exclude)
+            if (sc.CheckAccess("Bed Change", "Description", cc.EpisodeID, false) >= (int)AccessLevel.NO_ACCESS)
             {
                 txtBed.Text = "******";
                 txtRoom.Text = "******";
@@ -551,7 +551,7 @@ namespace Velreto.Client.Census
 				DataRow dr = dtOrgUnit.Rows.Find(drCache["OrgUnitID"]);
 				OrgUnitID = (int)dr["OrgUnitID"];
 
-                if (sc.CheckAccess("Bed Change", "Description", cc.EpisodeID, false) >= (int)SecurityFlags.Exclude)
+                if (sc.CheckAccess("Bed Change", "Description", cc.EpisodeID, false) >= (int)AccessLevel.NO_ACCESS)
                 {
                     txtBed.Text = "******";
                     txtRoom.Text = "******";
@@ -825,7 +825,7 @@ namespace Velreto.Client.Census
 		private void btnNote_Click(object sender, System.EventArgs e)
 		{
 			frmComments formComments = new frmComments();
-			formComments.Initialize(6, (ClientContext)(Cache.GetCacheObject("ClientContext")), ((((SecurityContext)(Cache.GetCacheObject("SecurityContext"))).CheckAccess("Bed Change", "Progress Note", 0, false) == (int)SecurityFlags.Write) ? 0 : 1) == 1);
+			formComments.Initialize(6, (ClientContext)(Cache.GetCacheObject("ClientContext")), ((((SecurityContext)(Cache.GetCacheObject("SecurityContext"))).CheckAccess("Bed Change", "Progress Note", 0, false) == (int)AccessLevel.READ_WRITE) ? 0 : 1) == 1);
 			formComments.StartPosition = FormStartPosition.CenterParent;
 			formComments.ShowDialog(this.ParentForm);
 		}

@@ -417,7 +417,7 @@ namespace Velreto.Client.Census
                                 // case ret kept DateTime.MinValue.
                                 string sStrucdata = Velreto.Client.EMR.Common.BuildEventData("EditType=" + (SpanID > 0 ? "Edit" : "Add") + ",TransferType=Hospital,DateTime=" + sDisplayedDateTime + ",TransferTo=" + Name + ",TransferToID=" + cmbTransferTo.SelectedValue.ToString() + ",DischargeReason=" + DischargeReason + ",DischargeReasonID=" + rw["xDischargeReasonID"].ToString() + ",DischargeType=" + DischargeType + ",DischargeTypeID=" + rw["xMDSDischargeReasonID"].ToString() + ",TransferReason=" + TransferReason + ",TransferReasonID=" + rw["xTransferReasonID"].ToString() + ",ExpectedReturn=" + (ret == DateTime.MinValue ? "" : ret.ToString("MM/dd/yyyy hh:mm tt")));
 
-                                Velreto.Client.EMR.Common.InsertQueue(FPEvents.clientActivity, sStrucdata);
+                                Velreto.Client.EMR.Common.InsertQueue(34, sStrucdata); // the transfer event PanelTransferToLOA queues as 34
                                         
                                 // The request row is cleared only after a successful save. After a
                                 // concurrency conflict or an exception, ds keeps the already
@@ -988,7 +988,7 @@ namespace Velreto.Client.Census
         private void btnNote_Click(object sender, System.EventArgs e)
         {
             frmComments frmC = new frmComments();
-            frmC.Initialize((int)Common.FormMappings.ActivitiesTransfer, (ClientContext)Velreto.Client.Cache.GetCacheObject("ClientContext"), ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess("Transfer To", "Progress Note") == 2 ? false : true);
+            frmC.Initialize((int)CommentType.Hospital, (ClientContext)Velreto.Client.Cache.GetCacheObject("ClientContext"), ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess("Transfer To", "Progress Note") == 2 ? false : true);
             frmC.StartPosition = FormStartPosition.CenterParent;
             frmC.ShowDialog(this.ParentForm);
         }

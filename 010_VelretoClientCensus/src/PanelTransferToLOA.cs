@@ -950,7 +950,7 @@ namespace Velreto.Client.Census
 		private void btnNote_Click(object sender, EventArgs e)
 		{
             Velreto.Client.CarePlan.frmComments frmComments = new Velreto.Client.CarePlan.frmComments();
-            frmComments.Initialize(Velreto.Client.TypeIDs.Note, (ClientContext)Cache.GetCacheObject("ClientContext"),
+            frmComments.Initialize((int)CommentType.LOA, (ClientContext)Cache.GetCacheObject("ClientContext"),
                 ((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Transfer To", "Progress Note", 0, false) == (int)SecurityContext.ModuleSecurity.RO ? false : true);
             frmComments.StartPosition = FormStartPosition.CenterParent;
             frmComments.ShowDialog(this.ParentForm);

@@ -87,7 +87,7 @@ namespace Velreto.Client.EMRSecurity {
 
       //--
 
-      EMR AdminService = new EMR();
+      Velreto.Server.EMR AdminService = new Velreto.Server.EMR();
 
       dsData = AdminService.SecurityDocumentAdminSelect(((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
@@ -645,7 +645,7 @@ namespace Velreto.Client.EMRSecurity {
 
       UpdateDS.Tables["EMRSecurityDocument"].Rows.Add(NewRow);
       //--
-      EMR SecurityService = new EMR();
+      Velreto.Server.EMR SecurityService = new Velreto.Server.EMR();
 
       SecurityService.SecurityDocumentAdminUpdate(UpdateDS, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 

@@ -50,7 +50,7 @@ namespace Velreto.Client.EMRSecurity
                 dtUnit = new DataTable("UnitTab");
                 dtUnit.Columns.Add(new DataColumn("UnitID", typeof(int)));
 
-                EMR objEMR = new EMR();
+                Velreto.Server.EMR objEMR = new Velreto.Server.EMR();
                 dsData = objEMR.SecurityResidentAdminSelect(secContext.GenerateKey());
 
                 DataSet dsCache = (DataSet)Cache.GetCacheObject("OrgUnitSupport");
@@ -479,7 +479,7 @@ namespace Velreto.Client.EMRSecurity
                 
 
 
-                EMR objEMR = new EMR();
+                Velreto.Server.EMR objEMR = new Velreto.Server.EMR();
                 objEMR.SecurityResidentAdminUpdate(UserID, this.FacilityID, 
                     dsUpdate, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 

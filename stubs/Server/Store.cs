@@ -166,7 +166,12 @@ namespace Velreto.ServerStandIn
                     if (table.Columns.Contains(a.Key) && Filters(a.Value))
                         filters.Add(new KeyValuePair<DataColumn, object>(table.Columns[a.Key], a.Value));
             }
-            return table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && filters.All(f => Same(r[f.Key], f.Value)));
+            var rows = table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && filters.All(f => Same(r[f.Key], f.Value))).ToList();
+            // AllWithSame="EntityID": every row sharing that column's value with a matching row
+            string same = rule != null ? rule.GetAttribute("AllWithSame") : "";
+            if (same.Length == 0 || !table.Columns.Contains(same)) return rows;
+            var values = rows.Select(r => r[same]).ToList();
+            return table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && values.Any(v => Same(r[same], v)));
         }
 
         // No value given: null, empty text, int.MinValue, DateTime.MinValue (the client's "none").
@@ -209,6 +214,7 @@ namespace Velreto.ServerStandIn
                     n++;
                     if (row.RowState == DataRowState.Deleted)
                     {
+                        if (!source.Columns.Contains(key.ColumnName)) continue;
                         object old = row[key.ColumnName, DataRowVersion.Original];
                         foreach (DataRow r in target.Rows.Cast<DataRow>().Where(r => Same(r[key], old)).ToList())
                             target.Rows.Remove(r);
@@ -304,7 +310,8 @@ namespace Velreto.ServerStandIn
         {
             foreach (DataColumn c in from.Table.Columns)
                 if (c.ColumnName != key.ColumnName && to.Table.Columns.Contains(c.ColumnName))
-                    to[c.ColumnName] = from[c] == DBNull.Value ? DBNull.Value : ToType(from[c], to.Table.Columns[c.ColumnName].DataType);
+                    try { to[c.ColumnName] = from[c] == DBNull.Value ? DBNull.Value : ToType(from[c], to.Table.Columns[c.ColumnName].DataType); }
+                    catch (Exception e) when (e is FormatException || e is InvalidCastException || e is OverflowException) { }   // a value the column cannot hold
         }
 
         static DataRow Find(DataTable table, DataColumn key, object value)

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Velreto.Client.Tests
 {
-    /// <summary>The server stand-in (stubs/Server) through the client's own proxy classes.</summary>
+    /// <summary>The server stand-in (stubs/Server) through the client's own classes and proxies.</summary>
     [Collection("ServerStandIn")]
     public class ServerStandInTests
     {
@@ -55,34 +55,55 @@ namespace Velreto.Client.Tests
             Assert.Equal(3, context.ID);
             Assert.Equal("Dunn", context.LastName);
             Assert.Equal(new[] { 3, 4 }, context.GetEpisodes().Cast<DataRowView>().Select(r => (int)r["episodeID"]).OrderBy(i => i));
+            // by one episode: every episode of its resident (GetData.GetClientEpisodes for ClientContext.Set)
+            DataTable episodes = new Velreto.Server.Client().GetClientEpisodes(4, "").Tables["ClientEpisodes"];
+            Assert.Equal(new[] { 3, 4 }, episodes.Rows.Cast<DataRow>().Select(r => (int)r["EpisodeID"]).OrderBy(i => i));
         }
 
         [Fact]
         public void WrongPasswordOrUserGetsTheClientsErrorCode()
         {
-            var security = new Velreto.Server.UserSecurity();
-            Assert.Equal(Code(SecurityContext.LoginReturnCodes.INVALID_PASSWORD), security.LoginUser("admin", "wrong", "test", -1, DateTime.Now));
-            Assert.Equal(Code(SecurityContext.LoginReturnCodes.INVALID_USERNAME), security.LoginUser("nobody", "admin123", "test", -1, DateTime.Now));
-            Assert.Equal(Code(SecurityContext.LoginReturnCodes.INVALID_PIN), security.LoginUserIDPIN(2, 1111, "test", DateTime.Now));
-        }
-
-        static string Code(SecurityContext.LoginReturnCodes code)
-        {
-            return ((int)code).ToString();
+            var context = new SecurityContext();
+            Assert.Equal(SecurityContext.LoginReturnCodes.INVALID_PASSWORD, context.Login("nurse", "wrong", -1));
+            Assert.Equal(SecurityContext.LoginReturnCodes.INVALID_USERNAME, context.Login("nobody", "nurse123", -1));
+            Assert.Equal(SecurityContext.LoginReturnCodes.INVALID_PIN, context.Login(2, 1111));
+            Assert.False(context.LoggedIn);
         }
 
         [Fact]
-        public void LoginReturnsTheUsersSecurityAndRights()
+        public void LoginGivesTheUsersFacilityAndRights()
         {
-            var xml = new XmlDocument();
-            xml.LoadXml(new Velreto.Server.UserSecurity().LoginUser("nurse", "nurse123", "test", -1, DateTime.Now));
-            Assert.Equal("2", xml.SelectSingleNode("/Security/@UserID").Value);
-            Assert.Equal("Maple Grove Care Center", xml.SelectSingleNode("/Security/@OrgUnitName").Value);
-            Assert.Equal("1", xml.SelectSingleNode("/Security/PanelSecurity[@PanelName='Reports' and @FieldName='']/@Level").Value);
-            Assert.Null(xml.SelectSingleNode("/Security/PanelSecurity[@PanelName='MDS']"));
-            xml.LoadXml(new Velreto.Server.UserSecurity().LoginUserIDPIN(1, 1234, "test", DateTime.Now));
-            Assert.Equal("admin", xml.SelectSingleNode("/Security/@UserName").Value);
-            Assert.Equal("2", xml.SelectSingleNode("/Security/PanelSecurity[@PanelName='MDS' and @FieldName='']/@Level").Value);
+            var context = new SecurityContext();
+            Assert.Equal(SecurityContext.LoginReturnCodes.LOGIN_SUCCESS, context.Login("nurse", "nurse123", -1));
+            Assert.Equal(2, context.UserID);
+            Assert.Equal("Maple Grove Care Center", context.OrgUnitName);
+            Assert.Equal((int)Common.AccessLevel.READ_WRITE, context.CheckAccess("Census", "", 0, false));
+            Assert.Equal((int)Common.AccessLevel.READ_ONLY, context.CheckAccess("Reports", "", 0, false));
+            Assert.Equal((int)Common.AccessLevel.NO_ACCESS, context.CheckAccess("MDS", "", 0, false));
+
+            var admin = new SecurityContext();
+            Assert.Equal(SecurityContext.LoginReturnCodes.LOGIN_SUCCESS, admin.Login(1, 1234));
+            Assert.Equal((int)Common.AccessLevel.READ_WRITE, admin.CheckAccess("MDS", "", 0, false));
+        }
+
+        [Fact]
+        public void PasswordAndPinChangesAreKept()
+        {
+            var security = new Velreto.Server.UserSecurity();
+            Assert.Equal((int)SecurityContext.LoginReturnCodes.INVALID_PASSWORD, security.ChangePassword("nurse", "wrong", "Spring24", ""));
+            Assert.Equal(0, security.ChangePassword("nurse", "nurse123", "Spring24", ""));
+            Assert.Equal(0, security.ChangePIN(2, 5678, 8642, ""));
+            try
+            {
+                Assert.Equal(SecurityContext.LoginReturnCodes.INVALID_PASSWORD, new SecurityContext().Login("nurse", "nurse123", -1));
+                Assert.Equal(SecurityContext.LoginReturnCodes.LOGIN_SUCCESS, new SecurityContext().Login("nurse", "Spring24", -1));
+                Assert.Equal(SecurityContext.LoginReturnCodes.LOGIN_SUCCESS, new SecurityContext().Login(2, 8642));
+            }
+            finally
+            {
+                security.ChangePassword("nurse", "Spring24", "nurse123", "");
+                security.ChangePIN(2, 8642, 5678, "");
+            }
         }
 
         [Fact]

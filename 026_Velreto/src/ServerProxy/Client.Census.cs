@@ -638,5 +638,24 @@ namespace Velreto.ServerProxy {
                         key});
             return ((int)(results[0]));
         }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetGroupAttendanceDetailList", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet GetGroupAttendanceDetailList(int GroupAttendanceBatchID, int FacilityID, string key) {
+            object[] results = this.Invoke("GetGroupAttendanceDetailList", new object[] {
+                        GroupAttendanceBatchID,
+                        FacilityID,
+                        key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/SetGroupAttendanceDetail", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int SetGroupAttendanceDetail(System.Data.DataSet dsDetail, string key) {
+            object[] results = this.Invoke("SetGroupAttendanceDetail", new object[] {
+                        dsDetail,
+                        key});
+            return ((int)(results[0]));
+        }
     }
 }

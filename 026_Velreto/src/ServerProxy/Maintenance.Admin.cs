@@ -212,19 +212,19 @@ namespace Velreto.ServerProxy {
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GLAdminBillingDelete", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public void GLAdminBillingDelete(int EditID, string Key) {
+        public void GLAdminBillingDelete(int GLAdminBillingID, string Key) {
             this.Invoke("GLAdminBillingDelete", new object[] {
-                        EditID,
+                        GLAdminBillingID,
                         Key});
         }
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GLAdminBillingUpdate", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public int GLAdminBillingUpdate(int EditID, int InsuranceID, int Unit, int ServiceID, string RevenueAccount, string ARAccount, string AllowanceAccount, string CashAccount, string WriteOffAccount, string BadDebtAccount, string UnappliedCashAccount, string StatAccount, int Tag, int Tag14, int Tag15, int Tag16, int Tag17, int Tag18, int Tag19, int Tag20, int FacilityID, string Key) {
+        public int GLAdminBillingUpdate(int GLAdminBillingID, int InsuranceID, int UnitID, int ServiceID, string RevenueAccount, string ARAccount, string AllowanceAccount, string CashAccount, string WriteOffAccount, string BadDebtAccount, string UnappliedCashAccount, string StatAccount, int RevenueAccountID, int ARAccountID, int AllowanceAccountID, int CashAccountID, int WriteOffAccountID, int BadDebtAccountID, int UnappliedCashAccountID, int StatAccountID, int FacilityID, string Key) {
             object[] results = this.Invoke("GLAdminBillingUpdate", new object[] {
-                        EditID,
+                        GLAdminBillingID,
                         InsuranceID,
-                        Unit,
+                        UnitID,
                         ServiceID,
                         RevenueAccount,
                         ARAccount,
@@ -234,14 +234,14 @@ namespace Velreto.ServerProxy {
                         BadDebtAccount,
                         UnappliedCashAccount,
                         StatAccount,
-                        Tag,
-                        Tag14,
-                        Tag15,
-                        Tag16,
-                        Tag17,
-                        Tag18,
-                        Tag19,
-                        Tag20,
+                        RevenueAccountID,
+                        ARAccountID,
+                        AllowanceAccountID,
+                        CashAccountID,
+                        WriteOffAccountID,
+                        BadDebtAccountID,
+                        UnappliedCashAccountID,
+                        StatAccountID,
                         FacilityID,
                         Key});
             return ((int)(results[0]));
@@ -249,23 +249,23 @@ namespace Velreto.ServerProxy {
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GLAdminResidentFundDelete", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public void GLAdminResidentFundDelete(int EditID, string Key) {
+        public void GLAdminResidentFundDelete(int GLAdminResidentFundID, string Key) {
             this.Invoke("GLAdminResidentFundDelete", new object[] {
-                        EditID,
+                        GLAdminResidentFundID,
                         Key});
         }
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GLAdminResidentFundUpdate", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public int GLAdminResidentFundUpdate(int EditID, int Unit, int TransactionCode, string AssetAccount, string LiabilityAccount, int Tag, int Tag7, int FacilityID, string Key) {
+        public int GLAdminResidentFundUpdate(int GLAdminResidentFundID, int UnitID, int TransactionCode, string AssetAccount, string LiabilityAccount, int AssetAccountID, int LiabilityAccountID, int FacilityID, string Key) {
             object[] results = this.Invoke("GLAdminResidentFundUpdate", new object[] {
-                        EditID,
-                        Unit,
+                        GLAdminResidentFundID,
+                        UnitID,
                         TransactionCode,
                         AssetAccount,
                         LiabilityAccount,
-                        Tag,
-                        Tag7,
+                        AssetAccountID,
+                        LiabilityAccountID,
                         FacilityID,
                         Key});
             return ((int)(results[0]));
@@ -640,9 +640,9 @@ namespace Velreto.ServerProxy {
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/PayorFlatRateDelete", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public void PayorFlatRateDelete(int EditID, string Key) {
+        public void PayorFlatRateDelete(int PayorFlatRateID, string Key) {
             this.Invoke("PayorFlatRateDelete", new object[] {
-                        EditID,
+                        PayorFlatRateID,
                         Key});
         }
         
@@ -657,16 +657,16 @@ namespace Velreto.ServerProxy {
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/PayorFlatRateUpdate", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public int PayorFlatRateUpdate(int EditID, int PayorID, System.DateTime StartDate, System.DateTime EndDate, int Service, decimal Replace, string Revenue, int Acuity, string Key) {
+        public int PayorFlatRateUpdate(int PayorFlatRateID, int PayorID, System.DateTime StartDate, System.DateTime EndDate, int ServiceID, decimal Rate, string RevenueCode, int AcuityID, string Key) {
             object[] results = this.Invoke("PayorFlatRateUpdate", new object[] {
-                        EditID,
+                        PayorFlatRateID,
                         PayorID,
                         StartDate,
                         EndDate,
-                        Service,
-                        Replace,
-                        Revenue,
-                        Acuity,
+                        ServiceID,
+                        Rate,
+                        RevenueCode,
+                        AcuityID,
                         Key});
             return ((int)(results[0]));
         }
@@ -753,13 +753,13 @@ namespace Velreto.ServerProxy {
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/SetCensusAdmin_PayorAssociation", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public int SetCensusAdmin_PayorAssociation(int Payor, int ParentID, int XREFValueID, int ValueID, int Selected, string Key) {
+        public int SetCensusAdmin_PayorAssociation(int PayorID, int ParentID, int XREFValueID, int ValueID, int FieldIndex, string Key) {
             object[] results = this.Invoke("SetCensusAdmin_PayorAssociation", new object[] {
-                        Payor,
+                        PayorID,
                         ParentID,
                         XREFValueID,
                         ValueID,
-                        Selected,
+                        FieldIndex,
                         Key});
             return ((int)(results[0]));
         }
@@ -1106,9 +1106,9 @@ namespace Velreto.ServerProxy {
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/TripleSingleSelect", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public System.Data.DataSet TripleSingleSelect(int EditID, string Key) {
+        public System.Data.DataSet TripleSingleSelect(int XREFInsuranceServiceLocationID, string Key) {
             object[] results = this.Invoke("TripleSingleSelect", new object[] {
-                        EditID,
+                        XREFInsuranceServiceLocationID,
                         Key});
             return ((System.Data.DataSet)(results[0]));
         }

@@ -1,0 +1,254 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using Velreto.Client.EMR;
+using Xunit;
+
+namespace Velreto.Client.Tests
+{
+    /// <summary>
+    /// The EMR screens (014/017) against the server stand-in: document groups are added and come
+    /// back, the inbox lists the user's messages and a message is completed; then the rules the
+    /// jobs rest on (queue event data, document fields, the task filter, a message's checks).
+    /// </summary>
+    [Collection("ServerStandIn")]
+    public class EMRTests
+    {
+        public EMRTests(ServerStandInFixture server)
+        {
+            Cache.URL = server.Url;
+            if (!Cache.CheckCacheExists("SecurityContext"))
+                Cache.AddtoCache("SecurityContext", "", -1);
+            if (!Cache.CheckCacheExists("ClientContext"))
+                Cache.AddtoCache("ClientContext", "", -1);
+            SecurityContext context = new SecurityContext();
+            Assert.Equal(SecurityContext.LoginReturnCodes.LOGIN_SUCCESS, context.Login("admin", "admin123", 1));
+            Cache.SetCacheObject("SecurityContext", context);
+            Cache.SetCacheObject("ClientContext", new ClientContext());
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        private static void CloseModalsSoon()
+        {
+            Timer closer = new Timer();
+            closer.Interval = 300;
+            closer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    f.Close();
+            };
+            closer.Start();
+        }
+
+        private static DataView Groups(Form host)
+        {
+            PanelDocumentGroup panel = new PanelDocumentGroup();
+            host.Controls.Add(panel);
+            panel.Initialize();
+            Assert.True(panel.Visible, "the administrator may open Document Groups");
+            return Field<DataView>(panel, "dvGridData");
+        }
+
+        [Fact]
+        public void AddedDocumentGroupComesBackWhenTheScreenOpensAgain()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                DataView groups = Groups(host);
+                Assert.Contains("Admission Packet", groups.Cast<DataRowView>().Select(r => r["Description"].ToString()));
+
+                frmEditDocumentGroup edit = new frmEditDocumentGroup();
+                edit.Initialize(groups.Table.DataSet, 0);
+                edit.Show();
+                Field<TextBox>(edit, "txtDescription").Text = "Hospice Packet";
+                Field<Button>(edit, "btnSave").PerformClick();
+                Assert.Equal(DialogResult.OK, edit.DialogResult);
+                Assert.True(edit.xEMRDocumentGroupTypeID > 2);
+
+                groups = Groups(host);
+                DataRowView saved = groups.Cast<DataRowView>().Single(r => r["Description"].ToString() == "Hospice Packet");
+                Assert.Equal(edit.xEMRDocumentGroupTypeID, Convert.ToInt32(saved["xEMRDocumentGroupTypeID"]));
+
+                frmEditDocumentGroup rename = new frmEditDocumentGroup();
+                rename.Initialize(groups.Table.DataSet, edit.xEMRDocumentGroupTypeID);
+                rename.Show();
+                Assert.Equal("Hospice Packet", Field<TextBox>(rename, "txtDescription").Text);
+                Field<TextBox>(rename, "txtDescription").Text = "Hospice Admission Packet";
+                Field<Button>(rename, "btnSave").PerformClick();
+                groups = Groups(host);
+                Assert.Equal("Hospice Admission Packet", groups.Cast<DataRowView>().Single(r => Convert.ToInt32(r["xEMRDocumentGroupTypeID"]) == edit.xEMRDocumentGroupTypeID)["Description"].ToString());
+            }
+        }
+
+        [Fact]
+        public void DocumentGroupWithoutDescriptionIsNotSaved()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                DataView groups = Groups(host);
+                int before = groups.Count;
+                frmEditDocumentGroup edit = new frmEditDocumentGroup();
+                edit.Initialize(groups.Table.DataSet, 0);
+                edit.Show();
+                Field<TextBox>(edit, "txtDescription").Text = "   ";
+                CloseModalsSoon();
+                Field<Button>(edit, "btnSave").PerformClick();
+                Assert.NotEqual(DialogResult.OK, edit.DialogResult);
+                Assert.Equal(before, Groups(host).Count);
+            }
+        }
+
+        [Fact]
+        public void GlobalFieldChoiceAddedComesBackWhenTheScreenOpensAgain()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelGlobalFieldSetup panel = new PanelGlobalFieldSetup();
+                host.Controls.Add(panel);
+                panel.Initialize();
+                Assert.True(panel.Visible, "the administrator may open Global Field Setup");
+                Field<Velreto.Client.Common.VelretoButton>(panel, "btnAdd").PerformClick();
+                Assert.True(panel.EditMode);
+                Field<TextBox>(panel, "tbxDescription").Text = "Wound Care";
+                Field<TextBox>(panel, "tbxShortDesc").Text = "Wound";
+                Field<Velreto.Client.Common.VelretoButton>(panel, "btnSave").PerformClick();
+                Assert.False(panel.EditMode);
+
+                PanelGlobalFieldSetup again = new PanelGlobalFieldSetup();
+                host.Controls.Add(again);
+                again.Initialize();
+                DataTable categories = Field<DataSet>(again, "dsGlobalFields").Tables["Categories"];
+                Assert.Contains("Wound Care", categories.Rows.Cast<DataRow>().Select(r => r["Description"].ToString()));
+                Assert.Equal("Wound", categories.Select("Description='Wound Care'")[0]["ShortDesc"].ToString());
+            }
+        }
+
+        [Fact]
+        public void InboxListsTheUsersMessagesAndACompletedMessageShowsComplete()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                pnlInboxFilter inbox = new pnlInboxFilter();
+                host.Controls.Add(inbox);
+                inbox.ShowInbox(0);
+                PanelInbox list = inbox.Controls.OfType<PanelInbox>().Single();
+                DataView messages = Field<DataView>(list, "dvData");
+                Assert.True(messages.Count >= 2);
+                Assert.Equal("Care plan meeting Friday", messages[0]["Subject"].ToString());
+
+                Field<TextBox>(inbox, "txtSubject").Text = "weight";
+                Field<Button>(inbox, "btnRefresh").PerformClick();
+                messages = Field<DataView>(list, "dvData");
+                Assert.Equal(1, messages.Count);
+                Assert.Equal(1, Convert.ToInt32(messages[0]["EMRWFMessageID"]));
+
+                frmMessageDetail detail = new frmMessageDetail();
+                detail.Initialize(1);
+                detail.Show();
+                Assert.Equal("Weight check due for Alice Baker", Field<TextBox>(detail, "txtSubject").Text);
+                Assert.Equal(1, detail.EpisodeID);
+                Assert.True(Field<LinkLabel>(detail, "lblLink").Visible);
+                Field<Button>(detail, "btnComplete").PerformClick();
+                Assert.True(detail.RefreshInbox);
+
+                Field<Button>(inbox, "btnRefresh").PerformClick();
+                messages = Field<DataView>(list, "dvData");
+                Assert.Equal("Complete", messages[0]["StatusText"].ToString());
+            }
+        }
+
+        [Fact]
+        public void MessageLinkOpensItsMenuItem()
+        {
+            frmMessageDetail detail = new frmMessageDetail();
+            detail.Initialize(1);
+            Field<LinkLabel>(detail, "lblLink").GetType().GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Field<LinkLabel>(detail, "lblLink"), new object[] { new LinkLabelLinkClickedEventArgs(null) });
+            XmlDocument link = new XmlDocument();
+            link.LoadXml(detail.ActiveLink);
+            Assert.Equal(@"EMR\Document Groups", link.DocumentElement.GetAttribute("Menu"));
+        }
+
+        [Fact]
+        public void EventDataKeepsEveryFieldAndTheEpisode()
+        {
+            XmlDocument xd = new XmlDocument();
+            xd.LoadXml(Velreto.Client.EMR.Common.BuildEventData("DocumentID=12,DocumentTypeID=3,DocumentType=Weight <kg> & BMI", 7));
+            Assert.Equal("7", xd.DocumentElement.GetAttribute("EpisodeID"));
+            Assert.Equal(new[] { "DocumentID", "DocumentTypeID", "DocumentType" }, xd.SelectNodes("/EventData/Field").Cast<XmlElement>().Select(e => e.GetAttribute("Name")).ToArray());
+            Assert.Equal("Weight <kg> & BMI", xd.SelectSingleNode("/EventData/Field[@Name='DocumentType']").InnerText);
+        }
+
+        [Fact]
+        public void DocumentFieldWritesWhatItReadsAndARequiredFieldMustBeFilled()
+        {
+            XmlDocument schema = new XmlDocument();
+            schema.LoadXml("<Schema><Field Name='Weight' Description='Weight' Required='1' /></Schema>");
+            CtrlEMRTextbox weight = new CtrlEMRTextbox();
+            weight.Name = "Weight";
+            weight.Initialize(schema.SelectSingleNode("/Schema/Field"), new Hashtable(), new Hashtable(), new DataSet());
+            Assert.Equal("Weight is required.", weight.IsValidBefore());
+
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml("<Document><Field Name='Weight' Value='142 &quot;lb&quot;' /></Document>");
+            weight.SetValue(doc.SelectSingleNode("/Document/Field"));
+            Assert.Equal("", weight.IsValidBefore());
+            XmlDocument back = new XmlDocument();
+            back.LoadXml(weight.GetResults());
+            Assert.Equal("142 \"lb\"", back.DocumentElement.GetAttribute("Value"));
+
+            CtrlEMRCheckboxList list = new CtrlEMRCheckboxList();
+            list.Name = "Diet";
+            list.AddItem("Regular", false, false, "1", "");
+            list.AddItem("Pureed", false, false, "4", "");
+            doc.LoadXml("<Document><Field Name='Diet' Value='4' /></Document>");
+            list.SetValue(doc.SelectSingleNode("/Document/Field"));
+            Assert.Equal(new[] { "4" }, list.GetValue());
+        }
+
+        [Fact]
+        public void TaskFilterCopyIsIndependentAndSummarisesItsChoices()
+        {
+            TaskManagerFilter filter = new TaskManagerFilter();
+            filter.SetMessageStatus(-1);
+            filter.UseCreateDate = true;
+            filter.CreateBeginDate = new DateTime(2026, 12, 1);
+            TaskManagerFilter copy = filter.Copy();
+            copy.SetMessageTypes(new System.Collections.Generic.List<int> { 1 });
+            copy.GetRecipientData().Rows.Add("U2", "Nora Nurse");
+            copy.SelectAllRecipients = false;
+
+            Assert.Equal("Messages, Tasks", filter.GetMessageTypeListString());
+            Assert.Equal("All", filter.GetRecipientListString());
+            Assert.Equal(0, filter.GetRecipientData().Rows.Count);
+            Assert.Equal("Tasks", copy.GetMessageTypeListString());
+            Assert.Equal("Nora Nurse", copy.GetRecipientListString());
+            Assert.Equal("Completed", copy.GetTaskStatusString());
+            Assert.Equal("12/01/2026 - ", copy.GetCreationDateString());
+        }
+
+        [Fact]
+        public void MessageNeedsRecipientSubjectAndText()
+        {
+            frmManualMessage message = new frmManualMessage();
+            message.Initialize(0);
+            string errors = message.Validate("", "hello");
+            Assert.Contains("recipient", errors);
+            Assert.Contains("subject", errors);
+            message.Recipients.Rows.Add("U2", "Nora Nurse");
+            Assert.Equal("", message.Validate("Lunch", "Menu changed"));
+        }
+    }
+}

@@ -1,0 +1,256 @@
+#if MAINAPP
+// Issue 4 (028 MainApp): the main window's jobs, driven in-process against the server stand-in.
+// Compiled once MainApp.exe is in the build: the tests project then references build/MainApp and
+// defines MAINAPP (see README).
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Velreto.Client.Main;
+using Xunit;
+
+namespace Velreto.Client.Tests
+{
+    /// <summary>
+    /// The one main window of this test run (its cache is process-wide, so FormStart is built
+    /// once), running its own message loop on an STA thread.
+    /// </summary>
+    class MainWindow
+    {
+        static MainWindow current;
+        public readonly FormStart Form;
+
+        MainWindow(string url)
+        {
+            var ready = new ManualResetEventSlim();
+            FormStart form = null;
+            var ui = new Thread(() =>
+            {
+                form = new FormStart(url);
+                form.Shown += (s, e) => ready.Set();
+                Application.Run(form);
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+            Assert.True(ready.Wait(TimeSpan.FromSeconds(60)), "the main window did not open");
+            Form = form;
+        }
+
+        public static MainWindow Open(string url)
+        {
+            if (current == null) current = new MainWindow(url);
+            return current;
+        }
+
+        public T Ui<T>(Func<T> f) { return (T)Form.Invoke(f); }
+        public void Ui(Action a) { Form.Invoke(a); }
+        /// <summary>Starts an action that opens a dialog, without waiting for it.</summary>
+        public void Post(Action a) { Form.BeginInvoke(a); }
+
+        public SecurityContext Security { get { return (SecurityContext)Cache.GetCacheObject("SecurityContext"); } }
+
+        public static IEnumerable<Control> All(Control c)
+        {
+            foreach (Control x in c.Controls) { yield return x; foreach (var y in All(x)) yield return y; }
+        }
+
+        public TControl Find<TControl>(Control parent, string name) where TControl : Control
+        {
+            return Ui(() => All(parent).OfType<TControl>().FirstOrDefault(c => name == null || c.Name == name));
+        }
+
+        /// <summary>Waits for an open form that matches, e.g. a dialog or a message.</summary>
+        public Form WaitFor(Func<Form, bool> match)
+        {
+            for (int i = 0; i < 100; i++)
+            {
+                Form f = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(match));
+                if (f != null) return f;
+                Thread.Sleep(200);
+            }
+            throw new TimeoutException("no such window opened");
+        }
+
+        public Form WaitForMessage() { return WaitFor(f => f.GetType().Name == "MessageBoxForm"); }
+
+        public static string MessageText(Form message)
+        {
+            return (string)message.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(message);
+        }
+
+        /// <summary>Presses a button of an open window by its text (a message's "OK", "Yes").</summary>
+        public void Press(Form window, string text)
+        {
+            Ui(() => All(window).OfType<Button>().First(b => b.Text.Replace("&", "") == text).PerformClick());
+        }
+
+        /// <summary>Calls one of the main window's own event handlers, as the control would.</summary>
+        public void Handler(string name)
+        {
+            MethodInfo m = typeof(FormStart).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance);
+            Post(() => m.Invoke(Form, new object[] { Form, EventArgs.Empty }));
+        }
+
+        public void Login(string user, string password)
+        {
+            PanelLogin login = Find<PanelLogin>(Form, null);
+            Ui(() => { login.UsernameControl.Text = user; login.PasswordControl.Text = password; });
+            Post(() => All(login).OfType<Button>().First(b => b.Name == "btnLogin").PerformClick());
+        }
+
+        public void EnsureLoggedIn()
+        {
+            if (Ui(() => Security.LoggedIn)) return;
+            Login("admin", "admin123");
+            for (int i = 0; i < 100 && !Ui(() => Security.LoggedIn); i++) Thread.Sleep(200);
+            Assert.True(Ui(() => Security.LoggedIn));
+        }
+    }
+
+    [Collection("ServerStandIn")]
+    public class StartMainWindowTests
+    {
+        readonly ServerStandInFixture server;
+        readonly MainWindow window;
+
+        public StartMainWindowTests(ServerStandInFixture server)
+        {
+            this.server = server;
+            window = MainWindow.Open(server.Url);
+        }
+
+        /// <summary>The README's start: AppStart.exe runs MainApp.exe in its own domain, and the main
+        /// window fills its cache from the server given on the command line.</summary>
+        [Fact]
+        public void StartsThroughAppStart()
+        {
+            string top = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(StartMainWindowTests).Assembly.Location), ".."));
+            int before = server.Log.Split('\n').Count(l => l.Contains("PopulateCache.GetInstanceName"));
+            using (var app = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(top, "AppStart.exe") + "\" nnnnnn2424 " + server.Url) { UseShellExecute = false, WorkingDirectory = top }))
+            {
+                try
+                {
+                    for (int i = 0; i < 150 && server.Log.Split('\n').Count(l => l.Contains("PopulateCache.GetInstanceName")) == before; i++) Thread.Sleep(200);
+                    Assert.False(app.HasExited, "AppStart ended");
+                    Assert.True(server.Log.Split('\n').Count(l => l.Contains("PopulateCache.GetInstanceName")) > before, "the main window did not reach the server");
+                }
+                finally { if (!app.HasExited) app.Kill(); }
+            }
+        }
+
+        [Fact]
+        public void WrongPasswordGetsTheClientsMessageAndTheRightOneTheMenu()
+        {
+            if (window.Ui(() => window.Security.LoggedIn)) { window.Handler("btnLogout_Click"); window.Press(window.WaitForMessage(), "Yes"); }
+
+            window.Login("admin", "not-it");
+            Form message = window.WaitForMessage();
+            Assert.Contains("password is incorrect", MainWindow.MessageText(message));
+            window.Press(message, "OK");
+            Assert.False(window.Ui(() => window.Security.LoggedIn));
+
+            window.EnsureLoggedIn();
+            TreeView tree = window.Find<TreeView>(window.Form.NavigationPanel, null);
+            string[] groups = window.Ui(() => tree.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+            Assert.Contains("Census", groups);
+            Assert.Contains("Administration", groups);
+            Assert.Equal("FACILITY: Maple Grove Care Center", window.Find<Label>(window.Form, "lblFacilityName").Text);
+        }
+
+        [Fact]
+        public void ChoosingAFacilitySwitchesTheSession()
+        {
+            window.EnsureLoggedIn();
+            window.Handler("btnChgFacility_Click");
+            Form chooser = window.WaitFor(f => f is FormChooseFacility);
+            ListBox facilities = window.Find<ListBox>(chooser, "lstFacility");
+            window.Ui(() => facilities.SelectedValue = 2);
+            window.Press(chooser, "OK");
+            for (int i = 0; i < 50 && window.Ui(() => window.Security.OrgUnitID) != 2; i++) Thread.Sleep(200);
+
+            Assert.Equal(2, window.Ui(() => window.Security.OrgUnitID));
+            Assert.Equal("FACILITY: Cedar Hill Care Center", window.Find<Label>(window.Form, "lblFacilityName").Text);
+            Assert.Contains("LoginUser(UserName=\"admin\", Password=\"admin123\", WorkstationID=", server.Log);
+
+            window.Handler("btnChgFacility_Click");
+            chooser = window.WaitFor(f => f is FormChooseFacility);
+            window.Ui(() => window.Find<ListBox>(chooser, "lstFacility").SelectedValue = 1);
+            window.Press(chooser, "OK");
+            for (int i = 0; i < 50 && window.Ui(() => window.Security.OrgUnitID) != 1; i++) Thread.Sleep(200);
+            Assert.Equal(1, window.Ui(() => window.Security.OrgUnitID));
+        }
+
+        /// <summary>Quick search by last name; one match selects the resident and the banner shows
+        /// name, age, status and admit date.</summary>
+        [Fact]
+        public void SearchingAResidentFillsTheBanner()
+        {
+            window.EnsureLoggedIn();
+            TextBox search = window.Find<TextBox>(window.Form, "txtSearch");
+            window.Ui(() => { search.Text = "Baker"; });
+            MethodInfo leave = typeof(FormStart).GetMethod("txtSearch_Leave", BindingFlags.NonPublic | BindingFlags.Instance);
+            window.Ui(() => leave.Invoke(window.Form, new object[] { search, EventArgs.Empty }));
+            window.Handler("btnGo_Click");
+            for (int i = 0; i < 50 && window.Ui(() => ((ClientContext)Cache.GetCacheObject("ClientContext")).ID) <= 0; i++) Thread.Sleep(200);
+
+            Assert.Equal("Baker, Alice M (#1001)", window.Find<Control>(window.Form, "lblName").Text);
+            Assert.Equal("01/15/2024", window.Find<Label>(window.Form, "lblAdmitDateValue").Text);
+            DateTime dob = new DateTime(1938, 4, 2);
+            int age = DateTime.Today.Year - dob.Year - (DateTime.Today < dob.AddYears(DateTime.Today.Year - dob.Year) ? 1 : 0);
+            Assert.Equal(age.ToString(), window.Find<Label>(window.Form, "lblAgeValue").Text);
+            Assert.Contains("<B>Active</B>", window.Find<Control>(window.Form, "lblStatusLocation").Text);
+        }
+
+        [Fact]
+        public void AMenuItemOpensItsPage()
+        {
+            window.EnsureLoggedIn();
+            Assert.True(window.Ui(() => window.Form.SetMenu("Census\\Programs", "")));
+            Assert.True(window.Ui(() => MainWindow.All(window.Form).Any(c => c.GetType().FullName == "Velreto.Client.Census.PanelPrograms" && c.Visible)));
+        }
+
+        [Fact]
+        public void ChangingThePasswordGoesToTheServer()
+        {
+            window.EnsureLoggedIn();
+            MenuItem change = window.Ui(() => window.Form.Menu.MenuItems[0].MenuItems.Cast<MenuItem>().First(m => m.Text == "Change &Password"));
+            window.Post(() => change.PerformClick());
+            Form dialog = window.WaitFor(f => f is FormPasswordChange);
+            TextBox[] fields = window.Ui(() => MainWindow.All(dialog).OfType<TextBox>().ToArray());
+            window.Ui(() => { fields[0].Text = "admin123"; fields[1].Text = "Temp-4321"; fields[2].Text = "Temp-4321"; });
+            window.Press(dialog, "OK");
+            Form message = window.WaitForMessage();
+            Assert.Equal("Your password has been changed.", MainWindow.MessageText(message));
+            window.Press(message, "OK");
+            Assert.Contains("ChangePassword(UserName=\"admin\", OldPassword=\"admin123\", NewPassword=\"Temp-4321\"", server.Log);
+
+            // and back, so the other tests log in as before
+            window.Post(() => change.PerformClick());
+            dialog = window.WaitFor(f => f is FormPasswordChange);
+            fields = window.Ui(() => MainWindow.All(dialog).OfType<TextBox>().ToArray());
+            window.Ui(() => { fields[0].Text = "Temp-4321"; fields[1].Text = "admin123"; fields[2].Text = "admin123"; });
+            window.Press(dialog, "OK");
+            window.Press(window.WaitForMessage(), "OK");
+        }
+
+        [Fact]
+        public void LoggingOutShowsTheLoginPanelAgain()
+        {
+            window.EnsureLoggedIn();
+            window.Post(() => window.Form.mnuLogout.PerformClick());
+            Form confirm = window.WaitForMessage();
+            Assert.Equal("Are you sure you want to Logout?", MainWindow.MessageText(confirm));
+            window.Press(confirm, "Yes");
+            for (int i = 0; i < 50 && window.Ui(() => window.Security.LoggedIn); i++) Thread.Sleep(200);
+
+            Assert.False(window.Ui(() => window.Security.LoggedIn));
+            Assert.NotNull(window.Find<PanelLogin>(window.Form, null));
+        }
+    }
+}
+#endif

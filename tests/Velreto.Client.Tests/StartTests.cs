@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Velreto.Client.Tests
+{
+    /// <summary>
+    /// Issue 4 (004 AppStart, 032 patchsupport, 043 USB): the patch mode and the hardware login
+    /// rule, through the program's own classes.
+    /// </summary>
+    [Collection("ServerStandIn")]
+    public class StartTests
+    {
+        readonly ServerStandInFixture server;
+        public StartTests(ServerStandInFixture server) { this.server = server; }
+
+        /// <summary>
+        /// AppStart's PATCHLAUNCHER mode: dlls/patchsupport.dll loaded by path, PatchApplication
+        /// created by name and UpdateLauncher invoked with the server address, as Program.Main does.
+        /// The launcher patch comes from the stand-in and the download form opens in launcher mode,
+        /// ending with its restart message (closed here by the timer).
+        /// </summary>
+        [Fact]
+        public void PatchLauncherOpensTheDownloadForm()
+        {
+            string dlls = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(StartTests).Assembly.Location), "../dlls/"));
+            var seen = new List<string>();
+            Exception failure = null;
+            var thread = new Thread(() =>
+            {
+                try
+                {
+                    var timer = new System.Windows.Forms.Timer { Interval = 500 };
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
+                        {
+                            if (!seen.Contains(f.Text)) seen.Add(f.Text);
+                            // the restart message: its text is in the message form, closing it ends the run
+                            if (f.GetType().Name.Contains("MessageBox")) f.Close();
+                        }
+                    };
+                    timer.Start();
+                    Assembly patchDLL = Assembly.LoadFrom(dlls + "patchsupport.dll");
+                    object patchApp = patchDLL.CreateInstance("patchsupport.PatchApplication");
+                    patchApp.GetType().InvokeMember("UpdateLauncher", BindingFlags.InvokeMethod | BindingFlags.Instance | BindingFlags.Public, null, patchApp, new object[] { server.Url });
+                    timer.Stop();
+                }
+                catch (Exception ex) { failure = ex; }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(TimeSpan.FromSeconds(60)), "the patch form did not finish");
+            Assert.Null(failure);
+            Assert.Contains("Patch File Download", seen);
+            Assert.Contains("FilePatching.GetLauncherPatch()", server.Log);
+        }
+
+        /// <summary>The USB key login reads the user number only after the key's licence call,
+        /// which refuses: no key gives a user, so the password login stays the way in.</summary>
+        [Fact]
+        public void NoUsbKeyGivesAUserNumber()
+        {
+            Assert.Equal(int.MinValue, Velreto.Client.USB.UsbKeys.ReadSentinel());
+            Assert.False(Velreto.Client.USB.UsbKeys.WriteSentinel(2));
+        }
+    }
+
+    static class FormCollectionExtensions
+    {
+        public static IEnumerable<Form> Cast(this FormCollection forms)
+        {
+            foreach (Form f in forms) yield return f;
+        }
+    }
+}
