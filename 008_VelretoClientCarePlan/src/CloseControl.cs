@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using System.ComponentModel;
-using SecurityContext;
-using ClientContext;
 using System.Data;
 using System.Data.SqlClient;
 using Velreto.Client.Common;

@@ -145,7 +145,7 @@ namespace Velreto.Client.CarePlan
             ResetDataGrid();
         }
 
-        private void calendarControl1_CalendarControl_DateDoubleClick(object CalendarControl, SelectedDateEventArgs SDArgs)
+        private void calendarControl1_CalendarControl_DateDoubleClick(object CalendarControl, Velreto.Client.Common.SelectedDateEventArgs SDArgs)
         {
             frmResidentDayView dayView = new frmResidentDayView();
             // The day view gets the whole dataset along with the clicked date.

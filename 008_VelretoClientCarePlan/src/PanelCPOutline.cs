@@ -6,9 +6,6 @@ using System.Windows.Forms;
 
 using Velreto.Client.Common;
 
-using ClientContext;
-using SecurityContext;
-using ApplicationCache;
 
 namespace Velreto.Client.CarePlan {
 	public partial class PanelCPOutline : Velreto.Client.Common.CustomUserControl {
@@ -228,8 +225,8 @@ namespace Velreto.Client.CarePlan {
 			}
 
 			//Use state to fix the add button or not
-			SecurityContext.SecurityContext csSecurityContext = (SecurityContext.SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext");
-			ClientContext.ClientContext csClientContext = (ClientContext.ClientContext)ApplicationCache.Cache.GetCacheObject("ClientContext");
+			SecurityContext csSecurityContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+			ClientContext csClientContext = (ClientContext)Cache.GetCacheObject("ClientContext");
 			// Kept last so it overrides the enables set earlier in this method. It is skipped when
 			// dsWorksheet is null.
 			if (csSecurityContext.CheckAccess("Careplan Worksheet", "Action Add", csClientContext.EpisodeID, false) == 3) {
@@ -310,8 +307,8 @@ namespace Velreto.Client.CarePlan {
 			}
 
 			//Use state to fix the add button or not
-			SecurityContext.SecurityContext csSecurityContext = (SecurityContext.SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext");
-			ClientContext.ClientContext csClientContext = (ClientContext.ClientContext)ApplicationCache.Cache.GetCacheObject("ClientContext");
+			SecurityContext csSecurityContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+			ClientContext csClientContext = (ClientContext)Cache.GetCacheObject("ClientContext");
 			// Runs after the enables above, so a result of 3 always leaves both add buttons off,
 			// even after a new goal is picked.
 			if (csSecurityContext.CheckAccess("Careplan Worksheet", "Action Add", csClientContext.EpisodeID, false) == 3) {

@@ -6,7 +6,6 @@ using System.Globalization;
 using System.Windows.Forms;
 
 using Velreto.Client.Common;
-using Velreto.CommonLibrary;
 
 #endregion
 
@@ -135,7 +134,7 @@ namespace Velreto.Client.CarePlan
             }
         }
 
-        private void calendarControl1_CalendarControl_DateDoubleClick(object CalendarControl, SelectedDateEventArgs SDArgs)
+        private void calendarControl1_CalendarControl_DateDoubleClick(object CalendarControl, Velreto.Client.Common.SelectedDateEventArgs SDArgs)
         {
             if (DataLoaded == true)
             {

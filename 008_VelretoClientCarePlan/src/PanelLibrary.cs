@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using System.Data;
 using Velreto.Server;
-using SecurityContext = Velreto.Client.Common.SecurityContext;
 
 using Velreto.Client.Common;
 

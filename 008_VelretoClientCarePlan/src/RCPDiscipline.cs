@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using ApplicationCache;
 using CrystalDecisions.CrystalReports.Engine;
 
 namespace Velreto.Client.CarePlan

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Data;
-using Census;
-using ApplicationCache;
 using CrystalDecisions.CrystalReports.Engine;
 
 namespace Velreto.Client.CarePlan

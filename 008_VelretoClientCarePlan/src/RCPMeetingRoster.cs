@@ -1,10 +1,7 @@
 using System.Data;
 
-using SecurityContext = Velreto.Client.Security.Cache;
 
-using ClientCache = Velreto.ApplicationCache.Cache;
 
-using Velreto.Client.EMRShared;
 
 using CrystalDecisions.CrystalReports.Engine;
 
@@ -22,9 +19,9 @@ namespace Velreto.Client.CarePlan {
 
 			RptCPMeetingRoster rpt = new RptCPMeetingRoster();
 
-			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + QuoteText(((SecurityContext)(ClientCache.GetCacheObject("SecurityContext"))).OrgUnitName) + "'";
+			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + QuoteText(((SecurityContext)(Cache.GetCacheObject("SecurityContext"))).OrgUnitName) + "'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Careplan Meeting Roster'";
-            ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + QuoteText(((SecurityContext)(ClientCache.GetCacheObject("SecurityContext"))).UserName.ToString()) + "'"; 
+            ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + QuoteText(((SecurityContext)(Cache.GetCacheObject("SecurityContext"))).UserName.ToString()) + "'"; 
 			rpt.SetDataSource(dsReport);
 
 			return rpt;

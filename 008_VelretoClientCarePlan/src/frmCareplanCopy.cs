@@ -3,8 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Velreto.Server;
-using ClientContext = Velreto.Client.ClientContext;
-using Cache = Velreto.Client.ApplicationCache.Cache;
 using DataView = System.Data.DataView;
 using Velreto.Client.CarePlan.Properties;
 

@@ -7,7 +7,6 @@ using System.Data;
 using System.Xml;
 using System.Reflection;
 
-using Velreto.Hydrator;
 
 using Velreto.Client.Common;
 

@@ -36,7 +36,7 @@ namespace Velreto.Client.CareplanReport
             
             //Get Data from Server
             Velreto.Server.CareplanReport server = new Velreto.Server.CareplanReport();
-            DataSet ds = server.GetAppointmentsbyResident(Params,dtBegin, dtEnd, FacilityID, sortOrder, ((Velreto.Client.SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            DataSet ds = server.GetAppointmentsbyResident(Params,dtBegin, dtEnd, FacilityID, sortOrder, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
             
             // Calculate Status
             Velreto.Client.EMROrders.ScheduleHelper scheduleHelper = new Velreto.Client.EMROrders.ScheduleHelper();
@@ -66,7 +66,7 @@ namespace Velreto.Client.CareplanReport
             (header as FormulaFieldDefinition).Text = "'" + xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
             
             header = (FieldDefinition)(myrpt.ReportDefinition.ReportObjects["fldUsername"] as FieldObject).DataSource;
-            (header as FormulaFieldDefinition).Text = "'" + ((Velreto.Client.SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            (header as FormulaFieldDefinition).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
 
             // Dates print as month/day/year.
             header = (FieldDefinition)(myrpt.ReportDefinition.ReportObjects["fldBeginDate"] as FieldObject).DataSource;

@@ -41,7 +41,7 @@ namespace Velreto.Client.CareplanReport
             Velreto.Server.CareplanReport server = new Velreto.Server.CareplanReport();
             // Unlike the single-resident report, this passes the unit ID in place of the raw
             // Params string.
-            DataSet ds = server.GetAppointmentsbyResidentUnit(unitID, dtBegin, dtEnd, FacilityID, sortOrder, ((Velreto.Client.SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            DataSet ds = server.GetAppointmentsbyResidentUnit(unitID, dtBegin, dtEnd, FacilityID, sortOrder, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
             // Calculate Status
             Velreto.Client.EMROrders.ScheduleHelper scheduleHelper = new Velreto.Client.EMROrders.ScheduleHelper();
@@ -65,7 +65,7 @@ namespace Velreto.Client.CareplanReport
             (header as FormulaFieldDefinition).Text = "'" + xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
 
             header = (FieldDefinition)(myrpt.ReportDefinition.ReportObjects["fldUsername"] as FieldObject).DataSource;
-            (header as FormulaFieldDefinition).Text = "'" + ((Velreto.Client.SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            (header as FormulaFieldDefinition).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
 
             // The header shows the unit name from the same node whose ID chose the data.
             header = (FieldDefinition)(myrpt.ReportDefinition.ReportObjects["fldUnit"] as FieldObject).DataSource;

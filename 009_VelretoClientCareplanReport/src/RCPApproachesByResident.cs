@@ -35,7 +35,7 @@ namespace Velreto.Client.CareplanReport
 
             //Get Data from Server
             Velreto.Server.CareplanReport server = new Velreto.Server.CareplanReport();
-            DataSet ds = server.GetApproachesByResident(Params, asOfDate, FacilityID, status, sortOrder, ((Velreto.Client.SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            DataSet ds = server.GetApproachesByResident(Params, asOfDate, FacilityID, status, sortOrder, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
             string clientTimeZone = xmlDoc.SelectSingleNode("/Report/@TimeZone").Value.ToString();
             // Only AdmitDate is converted from server to client time; the empty array passes no
             // further column names.
@@ -92,7 +92,7 @@ namespace Velreto.Client.CareplanReport
             (header as FormulaFieldDefinition).Text = "'CLN305'";
 
             header = (FieldDefinition)(myrpt.ReportDefinition.ReportObjects["fldUsername"] as FieldObject).DataSource;
-            (header as FormulaFieldDefinition).Text = "'" + ((Velreto.Client.SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            (header as FormulaFieldDefinition).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
 
             // The date prints as month/day/year, so the first of March 2024 shows as 03/01/2024.
             header = (FieldDefinition)(myrpt.ReportDefinition.ReportObjects["fldParam1"] as FieldObject).DataSource;

@@ -172,11 +172,11 @@ namespace Velreto.Client.EMR
             // Alerts have no due time or task events. Their panels are hidden, and the controls
             // below move up by the height of pnlReminders. For example, groupBox1 moves from y 269
             // to 240, and the buttons go to 329 - 29 + 7 = 307.
-            if (this.xEMRWFActionTypeID == (int)Velreto.Common.EMR.WFActionType.Send_Message)
+            if (this.xEMRWFActionTypeID == (int)EMRWFActionType.Send_Message)
             {
                 this.Text = "Alert/Notification Creation";
                 // MessageType is written into the MessageType element by BuildOptionXml.
-                MessageType = (int)Velreto.Common.EMR.WFMessageType.AlertNote;
+                MessageType = (int)EMRWFMessageType.AlertNote;
                 this.pnlReminders.Enabled = pnlReminders.Visible = false;
                 this.grpMessage.Location = new Point(this.grpMessage.Location.X, pnlReminders.Location.Y);
                 this.grpTaskEvents.Enabled = grpTaskEvents.Visible = false;
@@ -189,7 +189,7 @@ namespace Velreto.Client.EMR
             {
                 this.Text = "Task Creation Pop-up";
                 grpTaskEvents.Enabled = true;
-                MessageType = (int)Velreto.Common.EMR.WFMessageType.Task;
+                MessageType = (int)EMRWFMessageType.Task;
             }
         }
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Velreto.Client;
 using Velreto.Client.Common;
+using Velreto.Client.Dashboard;
 
 namespace Velreto.Client.EMR
 {

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Collections.Generic;
+using Velreto.Client.EMROrders;
 
 namespace Velreto.Client.EMR
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using Velreto.Client.EMR;
 using Velreto.Client.EMRSecurity;
-using Velreto.Client.ClientProxy;
 using Velreto.Client.Common;
 using Velreto.Server;
 using Velreto.ServerProxy;
@@ -414,7 +413,7 @@ namespace Velreto.Client.EMROrders
 
 		private void addLabMenuItem_Click(object sender, EventArgs e)
 		{
-			Velreto.Client.Orders.frmGeneralLabOrder frm = new Velreto.Client.Orders.frmGeneralLabOrder();
+			Velreto.Client.EMROrders.frmGeneralLabOrder frm = new Velreto.Client.EMROrders.frmGeneralLabOrder();
 			
 			frm.Initialize();
 			frm.StartPosition = FormStartPosition.CenterParent;

@@ -6,19 +6,11 @@ using System.Xml;
 
 using Velreto.Server;
 using Velreto.Client.Common;
-using Velreto.Client.SRVCODETable;
-using Velreto.Client.CMSBarType;
-using Velreto.Client.CPSBarType;
-using Velreto.Client.StateBarType;
-using Velreto.Client.Facility;
-using Velreto.Client.Resident;
-using Velreto.Client.EditReason;
 using Velreto.Client.MDS;
 using Velreto.Client;
-using Velreto.Client.Utility;
 
 namespace Velreto.Client.MDS {
-    public class MDSValidator {
+    public partial class MDSValidator {
         //*******************************************************************************
         /// <summary>
         /// CMS Item Range  Validations.

@@ -6,7 +6,7 @@ using Velreto.Server;
 
 namespace Velreto.Client.MDS
 {
-	public class MDSValidator
+	public partial class MDSValidator
 	{
         /// <summary>
         /// Builds an "Errors" table with Type and Description columns that holds at most one

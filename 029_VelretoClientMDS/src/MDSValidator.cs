@@ -1,5 +1,4 @@
-using Velreto.DataAccess;
-using MDSReport;
+using Velreto.Client.MDSReport;
 
 namespace Velreto.Client.MDS
 {

@@ -8,7 +8,6 @@ using Velreto.Client;
 using System.Data;
 using System.Data.SqlClient;
 using Velreto.Client.MDSReport;
-using Velreto.Client.Naming;
 using Velreto.Client.Dashboard;
 using System.Web.Services.Protocols;
 using System.Security.Cryptography;

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Velreto.Client.Common;
-using CarePlan;
+using Velreto.Client.CarePlan;
 using Velreto.Client.Dashboard;
 #endregion
 

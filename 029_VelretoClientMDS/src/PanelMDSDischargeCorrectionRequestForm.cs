@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Resources;
 
 using Velreto.Client.Common;
-using Velreto.Client.FileExport;
 
 namespace Velreto.Client.MDS
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Resources;
 
-using Velreto.Client.FileExport;
 using Velreto.Client.Common;
 
 namespace Velreto.Client.MDS

@@ -6,14 +6,11 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 
-using Common;
-using MDSReport;
-using QA;
+using Velreto.Client.MDSReport;
 using Velreto.Client.Common;
-using Dashboard;
-using Census;
+using Velreto.Client.Dashboard;
+using Velreto.Client.Census;
 using Velreto.Client.CarePlan;
-using Velreto.MDS.FileInterface;
 using CrystalDecisions.Windows.Forms;
 
 #endregion Using Directives

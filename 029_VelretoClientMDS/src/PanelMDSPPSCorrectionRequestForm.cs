@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Velreto.Client;
 using Velreto.Client.Dashboard;
 using Velreto.Client.Common;
-using Velreto.Client.Scheduling;
 
 namespace Velreto.Client.MDS
 {

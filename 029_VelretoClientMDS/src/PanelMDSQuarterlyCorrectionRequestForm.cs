@@ -7,7 +7,6 @@ using System.Xml.Serialization;
 using Velreto.Client.Common;
 using Velreto.Client.FileInterface;
 
-using SecurityContext;
 
 namespace Velreto.Client.MDS
 {

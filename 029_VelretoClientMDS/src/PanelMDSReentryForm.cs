@@ -5,7 +5,6 @@ namespace Velreto.Client.MDS
 	using System.ComponentModel;
 	using System.Windows.Forms;
 
-	using Velreto.Common;
 	using Velreto.Client.Common;
 	using Velreto.Client.Dashboard;
 

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Velreto.Client;
 using Velreto.Client.Common;
 using Velreto.Server;
-using ApplicationCache;
 
 namespace Velreto.Client.MDS
 {

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Data;
 
 using Velreto.Client.Common;
-using Velreto.Client.MDS.wsMDS;
 
 
 namespace Velreto.Client.MDS

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 using Velreto.Client.Common;
-using Velreto.Client.Classes;
 using System.Collections.Generic;
 using Velreto.Client.MDSReport;
 

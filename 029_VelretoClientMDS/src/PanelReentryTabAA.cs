@@ -6,7 +6,6 @@ namespace Velreto.Client.MDS
 	using System.Windows.Forms;
 	using System.Data;
 	using Velreto.Client.Common;
-using Velreto.Client.ApplicationCache;
 using Velreto.Client.Dashboard;
 
 	public class PanelReentryTabAA : MDSTabBase, iMDSTab

@@ -7,7 +7,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Web.Services;
 using Velreto.Client.Common;
-using Velreto.Client.Security;
 
 namespace Velreto.Client.MDS
 {

@@ -9,8 +9,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.ReportSource;
 using Velreto.Client;
 using Velreto.Client.Common;
-using Velreto.Client.Common.Services;
-using Common;
 
 namespace Velreto.Client.MDS
 {

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 
-using Velreto.Common;
 using Velreto.Client.Common;
 using Velreto.Client.Census;
 using Velreto.Server;

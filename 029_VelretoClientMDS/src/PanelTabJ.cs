@@ -7,7 +7,6 @@ using System.Data;
 using System.Windows.Forms;
 
 using Velreto.Client.Common;
-using Velreto.Client.Care;
 
 namespace Velreto.Client.MDS
 {

@@ -9,8 +9,6 @@ using System.Text.RegularExpressions;
 using System.Collections.Generic;
 
 using Velreto;
-using Velreto.Constants;
-using Velreto.Common;
 using Velreto.Client.Common;
 
 using Velreto.Client.Dashboard;

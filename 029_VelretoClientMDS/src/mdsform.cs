@@ -7,9 +7,8 @@ using System.Web.Services;
 
 using System.Web.Services.Protocols;
 
-using MDSReport;
-using Census;
-using MDSReport.RAI20;
+using Velreto.Client.MDSReport;
+using Velreto.Client.Census;
 
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
@@ -17,8 +16,6 @@ using CrystalDecisions.Shared;
 using Velreto;
 using Velreto.Client;
 using Velreto.Client.Common;
-using Velreto.Client.CPS;
-using Velreto.Client.Error;
 
 namespace Velreto.Client.MDS
 {

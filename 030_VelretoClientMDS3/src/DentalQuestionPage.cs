@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Velreto.Common;
 using Velreto.Client.Common;
-using Velreto.Common.MDS3;
-using Velreto.Common.DataAccessor;
 
 namespace Velreto.Client.MDS3
 {

@@ -6,7 +6,6 @@ using System.Xml;
 using Velreto.Server;
 using Velreto.ServerProxy;
 using Velreto.Client.Common;
-using Velreto.Client.APICore;
 using Application = System.Windows.Forms.Application;
 using DataTable = System.Data.DataTable;
 

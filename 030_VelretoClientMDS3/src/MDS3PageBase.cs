@@ -4,13 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Data.SqlClient;
 using System.Xml.XPath;
-using Velreto.Common.DB;
-using Velreto.Common.Misc;
-using Velreto.Common.Cache;
-using Velreto.Client.ApiInterface.VelretoEMR;
-using Velreto.Client.ApiInterface.VelretoEMR.ServicesReference;
-using Velreto.Client.MDS3.UITransferUtility;
-using Velreto.Client.Security.SecurityContext;
 
 
 namespace Velreto.Client.MDS3

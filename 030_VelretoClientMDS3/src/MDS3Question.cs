@@ -3,13 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Text;
 using System.Data.SqlClient;
-using Velreto.Common.DB;
-using Velreto.Common.Misc;
-using Velreto.Common.Cache;
-using Velreto.Client.ApiInterface.VelretoEMR;
-using Velreto.Client.ApiInterface.VelretoEMR.ServicesReference;
-using Velreto.Client.MDS3.ToolTipManager;
-using Velreto.Client.Security.SecurityContext;
 
 namespace Velreto.Client.MDS3
 {

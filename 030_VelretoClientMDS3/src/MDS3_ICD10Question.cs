@@ -1,5 +1,4 @@
 using System;
-using Common;
 
 namespace Velreto.Client.MDS3
 {

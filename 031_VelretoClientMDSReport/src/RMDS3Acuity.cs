@@ -41,7 +41,7 @@ namespace Velreto.Client.MDSReport
 
 			// The security key is generated per call from the cached context; a missing context
 			// entry makes this cast fail before any data is fetched.
-			ds = r.RptMDS3Acuity_Select(OrgUnitID, intFacilityID, BeginDate, EndDate, PrimaryPayor, SortOrder, ((SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			ds = r.RptMDS3Acuity_Select(OrgUnitID, intFacilityID, BeginDate, EndDate, PrimaryPayor, SortOrder, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
 			// convert to users timezone
 			string UserTimeZone = xmlDoc.SelectSingleNode("/Report/@TimeZone").Value.ToString();
@@ -67,7 +67,7 @@ namespace Velreto.Client.MDSReport
 
 			// set user name
 			fd = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource;
-			((FormulaFieldDefinition)fd).Text = "'" + ((SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+			((FormulaFieldDefinition)fd).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
 
 			//Parameters
 			fd = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter1"]).DataSource;

@@ -193,7 +193,7 @@ namespace Velreto.Client.MDSReport
 			// over wide date ranges.
 			r.Timeout = 600000;
 			// The returned data is not shifted to the user's time zone before binding.
-			DataSet ds = r.RptMDS3AnswerEvaluation_Select(dsOut, ((SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			DataSet ds = r.RptMDS3AnswerEvaluation_Select(dsOut, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
 			RptMDS3AnswerEvaluation rpt = new RptMDS3AnswerEvaluation();
 			dsData = ds;
@@ -235,7 +235,7 @@ namespace Velreto.Client.MDSReport
 			((FormulaFieldDefinition)fd).Text = "'Code For Assessment: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Code For Assessment']/@textvalue").Value + "'";
 			// set user name
 			fd = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource;
-			((FormulaFieldDefinition)fd).Text = "'" + ((SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+			((FormulaFieldDefinition)fd).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
 
 			return rpt;
 		}

@@ -5,7 +5,6 @@ using System.Xml;
 using CrystalDecisions.CrystalReports.Engine;
 using Velreto.Client.Common;
 using Velreto.Client.MDSReport;
-using Hospice.Pages.Resources;
 namespace Velreto.Client.MDSReport
 {
     /// <summary>

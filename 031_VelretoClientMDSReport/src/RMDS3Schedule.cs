@@ -4,7 +4,6 @@ using System.Web;
 using System.Xml;
 using CrystalDecisions.CrystalReports.Engine;
 using Velreto.Client.MDSReport;
-using Hospice.Pages.Resources;
 namespace Velreto.Client.MDSReport
 {
     /// <summary>

@@ -3,8 +3,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using System.Data;
 using Velreto.Client.Common;
 using System.Xml;
-using ApplicationCache;
-using SecurityContext;
 
 namespace Velreto.Client.MDSReport
 {
@@ -183,7 +181,7 @@ namespace Velreto.Client.MDSReport
                                                             Question10Value,
                                                             Question10QuestionID,
                                                             Question10AnswerID,
-                                                            ((SecurityContext.SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                                                            ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
 
             // The data source must be set before the formula fields below are filled; the filled
@@ -209,7 +207,7 @@ namespace Velreto.Client.MDSReport
             // The user name comes from the same cached security context used for the service key,
             // so the printed user matches the account that requested the data.
             text = ((CrystalDecisions.CrystalReports.Engine.FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource;
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)text).Text = "'" + ((SecurityContext.SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)text).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
             // The printed parameters use the textvalue or OrgUnitName attributes, so the labels
             // show readable text rather than the numeric codes that were sent to the server.

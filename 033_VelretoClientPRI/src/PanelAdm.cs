@@ -8,7 +8,6 @@ namespace Velreto.Client.PRI
 	using System.Data;
 	using CrystalDecisions.CrystalReports.Engine;
 	using CrystalDecisions.Shared;
-	using Velreto.Client.Reporting;
 	using Velreto.Client.Common;
 
 	public class PanelAdm : CustomUserControl, iPRISetup

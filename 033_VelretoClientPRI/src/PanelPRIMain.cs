@@ -4,12 +4,10 @@ using System.Collections;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using GridKeyHandler;
 using Velreto.Client.Common;
 using System.Threading;
 using Velreto.Client.FileInterface;
 using Velreto.Client.CarePlan;
-using Velreto.Data;
 using Velreto.Server;
 
 namespace Velreto.Client.PRI

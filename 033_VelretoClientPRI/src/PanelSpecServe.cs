@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Xml.XPath;
 
 using Velreto.Client.Common;
-using Velreto.Common;
 
 namespace Velreto.Client.PRI
 {

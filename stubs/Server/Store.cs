@@ -203,9 +203,12 @@ namespace Velreto.ServerStandIn
                 DataTable source = given.Tables[i];
                 if (source.Columns.Count == 0) continue;
                 string name = Data.Tables.Contains(source.TableName) || writes.Length != given.Tables.Count ? source.TableName : writes[i];
+                // a table the store lacks is made from the DataSet's columns; a stored table keeps its
+                // own columns (the client's added display columns are not stored)
                 DataTable target = Data.Tables.Contains(name) ? Data.Tables[name] : Data.Tables.Add(name);
-                foreach (DataColumn c in source.Columns)
-                    if (!target.Columns.Contains(c.ColumnName)) target.Columns.Add(c.ColumnName, c.DataType);
+                if (target.Columns.Count == 0)
+                    foreach (DataColumn c in source.Columns)
+                        target.Columns.Add(c.ColumnName, c.DataType);
                 DataColumn key = Key(target);
                 int n = 0;
                 foreach (DataRow row in source.Rows.Cast<DataRow>().ToList())

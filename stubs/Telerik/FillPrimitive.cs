@@ -4,7 +4,7 @@ using Telerik.WinControls;
 
 namespace Telerik.WinControls.Primitives
 {
-    public partial class FillPrimitive : BasePrimitive
+    public partial class FillPrimitive : VisualElement
     {
         public FillPrimitive()
         {

@@ -6,7 +6,7 @@ using Telerik.WinControls;
 
 namespace Telerik.WinControls.Primitives
 {
-    public partial class ImagePrimitive : BasePrimitive
+    public partial class ImagePrimitive : VisualElement
     {
         public Image Image { get; set; }
         public SmoothingMode SmoothingMode { get; set; }

@@ -7,8 +7,8 @@ namespace Telerik.WinControls.UI
 {
     public partial class LightVisualElement : RadItem
     {
-        public static readonly RadProperty BorderColorProperty = new RadProperty("BorderColor", Color.Empty);
-        public static readonly RadProperty NumberOfColorsProperty = new RadProperty("NumberOfColors", 2);
+        public static readonly ElementProperty BorderColorProperty = new ElementProperty("BorderColor", Color.Empty);
+        public static readonly ElementProperty NumberOfColorsProperty = new ElementProperty("NumberOfColors", 2);
 
         public Color BorderColor
         {

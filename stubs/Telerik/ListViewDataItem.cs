@@ -15,11 +15,6 @@ namespace Telerik.WinControls.UI
         {
         }
 
-        public ListViewDataItem(string text)
-        {
-            this.text = text;
-        }
-
         internal RadListView Owner { get; set; }
 
         public object Key { get; set; }

@@ -5,11 +5,11 @@ namespace Telerik.WinControls.UI
 {
     public partial class ListViewVisualItemCreatingEventArgs : EventArgs
     {
-        public ListViewVisualItemCreatingEventArgs(BaseListViewVisualItem visualItem)
+        public ListViewVisualItemCreatingEventArgs(SimpleListViewVisualItem visualItem)
         {
             VisualItem = visualItem;
         }
 
-        public BaseListViewVisualItem VisualItem { get; set; }
+        public SimpleListViewVisualItem VisualItem { get; set; }
     }
 }

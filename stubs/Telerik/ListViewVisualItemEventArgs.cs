@@ -5,11 +5,11 @@ namespace Telerik.WinControls.UI
 {
     public partial class ListViewVisualItemEventArgs : EventArgs
     {
-        public ListViewVisualItemEventArgs(BaseListViewVisualItem visualItem)
+        public ListViewVisualItemEventArgs(SimpleListViewVisualItem visualItem)
         {
             VisualItem = visualItem;
         }
 
-        public BaseListViewVisualItem VisualItem { get; private set; }
+        public SimpleListViewVisualItem VisualItem { get; private set; }
     }
 }

@@ -11,8 +11,8 @@ namespace Telerik.WinControls
     /// </summary>
     public partial class RadElement
     {
-        private readonly Dictionary<RadProperty, object> localValues = new Dictionary<RadProperty, object>();
-        private RadElementCollection children;
+        private readonly Dictionary<ElementProperty, object> localValues = new Dictionary<ElementProperty, object>();
+        private ElementList children;
         private bool childrenCreated;
 
         public RadElement()
@@ -24,13 +24,13 @@ namespace Telerik.WinControls
 
         public RadElement Parent { get; internal set; }
 
-        public RadElementCollection Children
+        public ElementList Children
         {
             get
             {
                 if (children == null)
                 {
-                    children = new RadElementCollection(this);
+                    children = new ElementList(this);
                 }
                 if (!childrenCreated)
                 {
@@ -46,7 +46,7 @@ namespace Telerik.WinControls
         public bool AutoSize { get; set; }
         public Size Size { get; set; }
         public ContentAlignment Alignment { get; set; }
-        public ElementShape Shape { get; set; }
+        public ElementOutline Shape { get; set; }
 
         protected virtual void CreateChildElements()
         {
@@ -72,18 +72,18 @@ namespace Telerik.WinControls
             return found;
         }
 
-        protected object GetLocalValue(RadProperty property)
+        protected object GetLocalValue(ElementProperty property)
         {
             object value;
             return localValues.TryGetValue(property, out value) ? value : property.DefaultValue;
         }
 
-        protected void SetLocalValue(RadProperty property, object value)
+        protected void SetLocalValue(ElementProperty property, object value)
         {
             localValues[property] = value;
         }
 
-        public void ResetValue(RadProperty property, ValueResetFlags flags)
+        public void ResetValue(ElementProperty property, ValueResetFlags flags)
         {
             localValues.Remove(property);
         }

@@ -7,20 +7,20 @@ namespace Telerik.WinControls.UI
     /// <summary>A data grid; its columns are GridViewDataColumns.</summary>
     public partial class RadGridView : DataGridView
     {
-        private GridViewColumnCollection columns;
+        private GridColumnList columns;
 
         public RadGridView()
         {
             AutoGenerateColumns = false;
         }
 
-        public new GridViewColumnCollection Columns
+        public new GridColumnList Columns
         {
             get
             {
                 if (columns == null)
                 {
-                    columns = new GridViewColumnCollection(this);
+                    columns = new GridColumnList(this);
                 }
                 return columns;
             }

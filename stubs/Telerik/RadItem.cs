@@ -9,14 +9,5 @@ namespace Telerik.WinControls.UI
         public string Text { get; set; }
 
         public event EventHandler Click;
-
-        /// <summary>Raises Click, as a press on the item does.</summary>
-        public void PerformClick()
-        {
-            if (Click != null)
-            {
-                Click(this, EventArgs.Empty);
-            }
-        }
     }
 }

@@ -12,11 +12,11 @@ namespace Telerik.WinControls.UI
     /// A list of items (unbound, or built from a DataSource with DisplayMember/ValueMember),
     /// shown one text line an item in a plain list box.
     /// </summary>
-    public partial class RadListView : RadControl
+    public partial class RadListView : UserControl, ISupportInitialize
     {
         private readonly ListBox list = new ListBox();
-        private readonly ListViewDataItemCollection items;
-        private RadListViewElement listViewElement;
+        private readonly ListViewItemList items;
+        private ListViewViewport listViewElement;
         private object dataSource;
         private string displayMember = string.Empty;
         private string valueMember = string.Empty;
@@ -25,7 +25,7 @@ namespace Telerik.WinControls.UI
 
         public RadListView()
         {
-            items = new ListViewDataItemCollection(this);
+            items = new ListViewItemList(this);
             list.Dock = DockStyle.Fill;
             list.IntegralHeight = false;
             list.SelectedIndexChanged += new EventHandler(list_SelectedIndexChanged);
@@ -47,18 +47,18 @@ namespace Telerik.WinControls.UI
         public bool FullRowSelect { get; set; }
         public bool HotTracking { get; set; }
 
-        public ListViewDataItemCollection Items
+        public ListViewItemList Items
         {
             get { return items; }
         }
 
-        public RadListViewElement ListViewElement
+        public ListViewViewport ListViewElement
         {
             get
             {
                 if (listViewElement == null)
                 {
-                    listViewElement = new RadListViewElement(this);
+                    listViewElement = new ListViewViewport(this);
                 }
                 return listViewElement;
             }
@@ -159,6 +159,14 @@ namespace Telerik.WinControls.UI
             }
             PropertyDescriptor property = TypeDescriptor.GetProperties(row)[member];
             return property == null ? null : property.GetValue(row);
+        }
+
+        public virtual void BeginInit()
+        {
+        }
+
+        public virtual void EndInit()
+        {
         }
 
         internal void ItemsChanged()

@@ -9,7 +9,7 @@ namespace Telerik.WinControls.UI
     public partial class RadPageView : TabControl, ISupportInitialize
     {
         private PageViewMode viewMode;
-        private RadPageViewElement viewElement = new RadPageViewElement();
+        private PageViewLayout viewElement = new PageViewLayout();
 
         public string ThemeName { get; set; }
         public string ThemeClassName { get; set; }
@@ -21,11 +21,11 @@ namespace Telerik.WinControls.UI
             set
             {
                 viewMode = value;
-                viewElement = value == PageViewMode.Stack ? new RadPageViewStackElement() : new RadPageViewElement();
+                viewElement = value == PageViewMode.Stack ? new RadPageViewStackElement() : new PageViewLayout();
             }
         }
 
-        public RadPageViewElement ViewElement
+        public PageViewLayout ViewElement
         {
             get { return viewElement; }
         }

@@ -3,7 +3,7 @@ using System;
 
 namespace Telerik.WinControls.UI
 {
-    public partial class RadPageViewStackElement : RadPageViewElement
+    public partial class RadPageViewStackElement : PageViewLayout
     {
         public StackViewItemSelectionMode ItemSelectionMode { get; set; }
         public StackViewPosition StackPosition { get; set; }

@@ -3,7 +3,7 @@ using System;
 
 namespace Telerik.WinControls
 {
-    public partial class RoundRectShape : ElementShape
+    public partial class RoundRectShape : ElementOutline
     {
         public RoundRectShape() : this(5) { }
 

@@ -6,8 +6,8 @@ namespace Telerik.WinControls
 {
     public partial class VisualElement : RadElement
     {
-        public static readonly RadProperty BackColorProperty = new RadProperty("BackColor", Color.Empty);
-        public static readonly RadProperty ForeColorProperty = new RadProperty("ForeColor", Color.Empty);
+        public static readonly ElementProperty BackColorProperty = new ElementProperty("BackColor", Color.Empty);
+        public static readonly ElementProperty ForeColorProperty = new ElementProperty("ForeColor", Color.Empty);
 
         public Color BackColor
         {

@@ -181,6 +181,55 @@ namespace Velreto.Client.Tests
             Assert.Equal(@"EMR\Document Groups", link.DocumentElement.GetAttribute("Menu"));
         }
 
+        private static DataSet EventFields()
+        {
+            DataSet ds = new DataSet();
+            DataTable dt = ds.Tables.Add("Document Saved");
+            dt.Columns.Add("DocumentTypeID");
+            dt.Columns.Add("Status");
+            return ds;
+        }
+
+        private static DataRow DocumentSavedEvent()
+        {
+            DataTable events = new DataTable("xEMRWFEvent");
+            events.Columns.Add("xEMRWFEventID", typeof(int));
+            events.Columns.Add("Description");
+            return events.Rows.Add(1, "Document Saved");
+        }
+
+        [Fact]
+        public void WorkflowConditionChangedComesBackWhenOpenedAgain()
+        {
+            frmEMRWFEventCondtional form = new frmEMRWFEventCondtional();
+            form.Initialize(1, DocumentSavedEvent(), EventFields());
+            ctrlEMRWFCondition row = Field<Panel>(form, "panel1").Controls.OfType<ctrlEMRWFCondition>().Single();
+            Assert.Equal("2", Field<TextBox>(row, "txtValue").Text);
+            Assert.Equal("/EventData/DocumentTypeID/text()", Field<ComboBox>(row, "cmbTest").SelectedValue);
+            Field<ComboBox>(row, "cmbTest").SelectedValue = "/EventData/Status/text()";
+            Field<TextBox>(row, "txtValue").Text = "Complete";
+            Field<Velreto.Client.Common.VelretoButton>(form, "btnSave").PerformClick();
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+
+            frmEMRWFEventCondtional again = new frmEMRWFEventCondtional();
+            again.Initialize(1, DocumentSavedEvent(), EventFields());
+            row = Field<Panel>(again, "panel1").Controls.OfType<ctrlEMRWFCondition>().Single();
+            Assert.Equal("/EventData/Status/text()", Field<ComboBox>(row, "cmbTest").SelectedValue);
+            Assert.Equal("Complete", Field<TextBox>(row, "txtValue").Text);
+        }
+
+        [Fact]
+        public void WorkflowConditionWithoutOperatorIsNotSaved()
+        {
+            frmEMRWFEventCondtional form = new frmEMRWFEventCondtional();
+            form.Initialize(1, DocumentSavedEvent(), EventFields());
+            ctrlEMRWFCondition row = Field<Panel>(form, "panel1").Controls.OfType<ctrlEMRWFCondition>().Single();
+            Field<ComboBox>(row, "cmbOperator").SelectedIndex = -1;
+            Assert.False(row.isValid());
+            Field<Velreto.Client.Common.VelretoButton>(form, "btnSave").PerformClick();
+            Assert.NotEqual(DialogResult.OK, form.DialogResult);
+        }
+
         [Fact]
         public void EventDataKeepsEveryFieldAndTheEpisode()
         {

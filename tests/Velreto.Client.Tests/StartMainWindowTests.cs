@@ -23,12 +23,18 @@ namespace Velreto.Client.Tests
     {
         static MainWindow current;
         public readonly FormStart Form;
+        readonly Thread ui;
 
         MainWindow(string url)
         {
+            // Menu pages load from dlls\Velreto.Client.dll beside the program (the menu's
+            // ModuleName); the tests' folder gets the same layout.
+            string dlls = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dlls");
+            Directory.CreateDirectory(dlls);
+            File.Copy(typeof(Cache).Assembly.Location, Path.Combine(dlls, "Velreto.Client.dll"), true);
             var ready = new ManualResetEventSlim();
             FormStart form = null;
-            var ui = new Thread(() =>
+            ui = new Thread(() =>
             {
                 form = new FormStart(url);
                 form.Shown += (s, e) => ready.Set();
@@ -45,6 +51,15 @@ namespace Velreto.Client.Tests
         {
             if (current == null) current = new MainWindow(url);
             return current;
+        }
+
+        /// <summary>Ends the program as File > Exit does (its cache thread stops on ApplicationExit).</summary>
+        public static void Close()
+        {
+            if (current == null) return;
+            current.Ui(() => Application.Exit());
+            current.ui.Join(TimeSpan.FromSeconds(60));
+            current = null;
         }
 
         public T Ui<T>(Func<T> f) { return (T)Form.Invoke(f); }
@@ -73,7 +88,7 @@ namespace Velreto.Client.Tests
                 if (f != null) return f;
                 Thread.Sleep(200);
             }
-            throw new TimeoutException("no such window opened");
+            throw new TimeoutException("no such window opened; open: " + string.Join(", ", Ui(() => Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " '" + f.Text + "'").ToArray())));
         }
 
         public Form WaitForMessage() { return WaitFor(f => f.GetType().Name == "MessageBoxForm"); }
@@ -83,10 +98,12 @@ namespace Velreto.Client.Tests
             return (string)message.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(message);
         }
 
-        /// <summary>Presses a button of an open window by its text (a message's "OK", "Yes").</summary>
+        /// <summary>Presses a button of an open window by its text (a message's "OK", "Yes"), without
+        /// waiting: what it opens next (a message) is waited for by the caller.</summary>
         public void Press(Form window, string text)
         {
-            Ui(() => All(window).OfType<Button>().First(b => b.Text.Replace("&", "") == text).PerformClick());
+            Button button = Ui(() => All(window).OfType<Button>().First(b => b.Text.Replace("&", "") == text));
+            Post(() => button.PerformClick());
         }
 
         /// <summary>Calls one of the main window's own event handlers, as the control would.</summary>
@@ -98,7 +115,8 @@ namespace Velreto.Client.Tests
 
         public void Login(string user, string password)
         {
-            PanelLogin login = Find<PanelLogin>(Form, null);
+            PanelLogin login = null;
+            for (int i = 0; i < 100 && (login = Find<PanelLogin>(Form, null)) == null; i++) Thread.Sleep(200);
             Ui(() => { login.UsernameControl.Text = user; login.PasswordControl.Text = password; });
             Post(() => All(login).OfType<Button>().First(b => b.Name == "btnLogin").PerformClick());
         }
@@ -112,8 +130,13 @@ namespace Velreto.Client.Tests
         }
     }
 
+    public class MainWindowCloser : IDisposable
+    {
+        public void Dispose() { MainWindow.Close(); }
+    }
+
     [Collection("ServerStandIn")]
-    public class StartMainWindowTests
+    public class StartMainWindowTests : IClassFixture<MainWindowCloser>
     {
         readonly ServerStandInFixture server;
         readonly MainWindow window;
@@ -147,6 +170,7 @@ namespace Velreto.Client.Tests
         public void WrongPasswordGetsTheClientsMessageAndTheRightOneTheMenu()
         {
             if (window.Ui(() => window.Security.LoggedIn)) { window.Handler("btnLogout_Click"); window.Press(window.WaitForMessage(), "Yes"); }
+            for (int i = 0; i < 50 && window.Ui(() => window.Security.LoggedIn); i++) Thread.Sleep(200);
 
             window.Login("admin", "not-it");
             Form message = window.WaitForMessage();
@@ -210,16 +234,15 @@ namespace Velreto.Client.Tests
         public void AMenuItemOpensItsPage()
         {
             window.EnsureLoggedIn();
-            Assert.True(window.Ui(() => window.Form.SetMenu("Census\\Programs", "")));
-            Assert.True(window.Ui(() => MainWindow.All(window.Form).Any(c => c.GetType().FullName == "Velreto.Client.Census.PanelPrograms" && c.Visible)));
+            Assert.True(window.Ui(() => window.Form.SetMenu("Census\\Group Attendance Correction", "")));
+            Assert.True(window.Ui(() => MainWindow.All(window.Form).Any(c => c.GetType().FullName == "Velreto.Client.Census.PanelGroupAttendanceCorrection" && c.Visible)));
         }
 
         [Fact]
         public void ChangingThePasswordGoesToTheServer()
         {
             window.EnsureLoggedIn();
-            MenuItem change = window.Ui(() => window.Form.Menu.MenuItems[0].MenuItems.Cast<MenuItem>().First(m => m.Text == "Change &Password"));
-            window.Post(() => change.PerformClick());
+            window.Handler("mnuFileChangePw_Click");
             Form dialog = window.WaitFor(f => f is FormPasswordChange);
             TextBox[] fields = window.Ui(() => MainWindow.All(dialog).OfType<TextBox>().ToArray());
             window.Ui(() => { fields[0].Text = "admin123"; fields[1].Text = "Temp-4321"; fields[2].Text = "Temp-4321"; });
@@ -230,12 +253,14 @@ namespace Velreto.Client.Tests
             Assert.Contains("ChangePassword(UserName=\"admin\", OldPassword=\"admin123\", NewPassword=\"Temp-4321\"", server.Log);
 
             // and back, so the other tests log in as before
-            window.Post(() => change.PerformClick());
+            for (int i = 0; i < 50 && window.Ui(() => Application.OpenForms.Cast<Form>().Any(f => f is FormPasswordChange)); i++) Thread.Sleep(200);
+            window.Handler("mnuFileChangePw_Click");
             dialog = window.WaitFor(f => f is FormPasswordChange);
             fields = window.Ui(() => MainWindow.All(dialog).OfType<TextBox>().ToArray());
             window.Ui(() => { fields[0].Text = "Temp-4321"; fields[1].Text = "admin123"; fields[2].Text = "admin123"; });
             window.Press(dialog, "OK");
             window.Press(window.WaitForMessage(), "OK");
+            for (int i = 0; i < 50 && window.Ui(() => Application.OpenForms.Cast<Form>().Any(f => f is FormPasswordChange)); i++) Thread.Sleep(200);
         }
 
         [Fact]

@@ -390,10 +390,10 @@ namespace Velreto.ServerProxy {
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRWFConditionUpdate", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public void EMRWFConditionUpdate(int EMRWFWorkflowID, string Conditions, int OrgUnitID, string Key) {
+        public void EMRWFConditionUpdate(int EMRWFWorkflowID, string EMRWFCondition, int OrgUnitID, string Key) {
             this.Invoke("EMRWFConditionUpdate", new object[] {
                         EMRWFWorkflowID,
-                        Conditions,
+                        EMRWFCondition,
                         OrgUnitID,
                         Key});
         }
@@ -606,6 +606,14 @@ namespace Velreto.ServerProxy {
                         FacilityID,
                         Key});
             return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRWFActionDelete", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void EMRWFActionDelete(int EMRWFActionID, string Key) {
+            this.Invoke("EMRWFActionDelete", new object[] {
+                        EMRWFActionID,
+                        Key});
         }
     }
 }

@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using System.ComponentModel;
 using Velreto.Client.Common;
-using Velreto.Client.ClientContext;
-using Velreto.Client.ClientContext.Security;
 
 namespace Velreto.Client.MDS3.Questions
 {

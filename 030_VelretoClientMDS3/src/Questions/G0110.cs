@@ -6,15 +6,12 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data;
 
-using Velreto.Common;
-using Velreto.CommonUI;
-using Velreto.DataProvider;
 using Velreto.Client.Common;
 using Velreto.Client.MDS3.Properties;
 
 namespace Velreto.Client.MDS3.Questions
 {
-	public class G0110 : Velreto.Client.MDS3.Questions.MDS3QuestionBase
+	public class G0110 : Velreto.Client.MDS3.MDS3QuestionBase
 	{
 		protected System.Windows.Forms.Label lblQuestionID;
         protected System.Windows.Forms.Label lblQuestionTitle;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Velreto.Client.Common;
-using Velreto.BLL;
 
 namespace Velreto.Client.MDS3.Questions {
     /// <summary>

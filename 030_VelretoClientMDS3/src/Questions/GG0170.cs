@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Velreto.Client.MDS3.SupportClasses;
-using Velreto.Client.MDS3.FormSections;
 namespace Velreto.Client.MDS3.Questions
 {
     /// <summary>

@@ -505,10 +505,10 @@ namespace Velreto.Client.MDS3.Questions
                 // unchecked when all ten are empty.
                 if (HasAnyCode())
                 {
-                    I8000.Value = Common.TriStateCheckBox.TriStateValue.Checked;
+                    I8000.Value = Common.TriStateCheckBox.TriStateValue.VelretoYes;
                 }
                 else
-                    I8000.Value = Common.TriStateCheckBox.TriStateValue.Unchecked;
+                    I8000.Value = Common.TriStateCheckBox.TriStateValue.VelretoNo;
 
                 // Code-box changes are fully handled here and must not reach the base handler.
                 return;
@@ -529,9 +529,9 @@ namespace Velreto.Client.MDS3.Questions
             if (pQuestionID.StartsWith("I8000"))
             {
                 if (HasAnyCode())
-                    I8000.Value = Common.TriStateCheckBox.TriStateValue.Checked;
+                    I8000.Value = Common.TriStateCheckBox.TriStateValue.VelretoYes;
                 else
-                    I8000.Value = Common.TriStateCheckBox.TriStateValue.Unchecked;
+                    I8000.Value = Common.TriStateCheckBox.TriStateValue.VelretoNo;
             }
         }
         public override void SetAnswer(string pQuestionID, object pValue, object pTextValue, object pCodeType)
@@ -547,9 +547,9 @@ namespace Velreto.Client.MDS3.Questions
                 if (pQuestionID.StartsWith("I8000"))
                 {
                     if (HasAnyCode())
-                        I8000.Value = Common.TriStateCheckBox.TriStateValue.Checked;
+                        I8000.Value = Common.TriStateCheckBox.TriStateValue.VelretoYes;
                     else
-                        I8000.Value = Common.TriStateCheckBox.TriStateValue.Unchecked;
+                        I8000.Value = Common.TriStateCheckBox.TriStateValue.VelretoNo;
                 }
             }
             else

@@ -237,9 +237,9 @@ namespace Velreto.Client.MDS3.Questions
                 // The I8000 checkbox is derived: it is on while any of the ten slots has a code
                 // and off when all are empty.
                 if (HasAnyCode())
-                    I8000.Value = TriStateCheckBox.TriStateValue.On;
+                    I8000.Value = TriStateCheckBox.TriStateValue.VelretoYes;
                 else
-                    I8000.Value = TriStateCheckBox.TriStateValue.Off;
+                    I8000.Value = TriStateCheckBox.TriStateValue.VelretoNo;
             }
             else
                 base.ChangeAnswer(sender, e);
@@ -252,9 +252,9 @@ namespace Velreto.Client.MDS3.Questions
             if (pQuestionID.StartsWith("I8000"))
             {
                 if (HasAnyCode())
-                    I8000.Value = TriStateCheckBox.TriStateValue.On;
+                    I8000.Value = TriStateCheckBox.TriStateValue.VelretoYes;
                 else
-                    I8000.Value = TriStateCheckBox.TriStateValue.Off;
+                    I8000.Value = TriStateCheckBox.TriStateValue.VelretoNo;
             }
         }
 
@@ -278,9 +278,9 @@ namespace Velreto.Client.MDS3.Questions
                 if (pQuestionID.StartsWith("I8000"))
                 {
                     if (HasAnyCode())
-                        I8000.Value = TriStateCheckBox.TriStateValue.On;
+                        I8000.Value = TriStateCheckBox.TriStateValue.VelretoYes;
                     else
-                        I8000.Value = TriStateCheckBox.TriStateValue.Off;
+                        I8000.Value = TriStateCheckBox.TriStateValue.VelretoNo;
                 }
             }
         }

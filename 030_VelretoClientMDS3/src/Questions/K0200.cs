@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using Velreto;
-using Velreto.ControlReplacements;
 
 namespace Velreto.Client.MDS3.Questions
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Velreto;
-using Velreto.ControlReplacements;
 
 namespace Velreto.Client.MDS3.Questions
 {

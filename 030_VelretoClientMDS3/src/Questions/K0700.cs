@@ -1,11 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Velreto.Client.Data;
-using Velreto.Client.DataAccess;
-using Velreto.Client.SecurityContext;
-using Velreto.Client.Utility;
 using Velreto.Client.Common;
-using Velreto.Client.Controls;
 
 namespace Velreto.Client.MDS3.Questions
 {

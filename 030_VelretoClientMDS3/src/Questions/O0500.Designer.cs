@@ -1,9 +1,6 @@
 using System;
 using System.Drawing;
-using Velreto.Mds.Proxy.Client.Structures;
 using Velreto.Client.Census;
-using Velreto.ClientContext.ClientSecurity.UserBehavior;
-using Velreto.ClientContext.ClientSecurity.UIBehavior;
 
 namespace Velreto.Client.MDS3.Questions
 {

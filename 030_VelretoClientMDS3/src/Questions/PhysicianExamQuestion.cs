@@ -11,7 +11,7 @@ namespace Velreto.Client.MDS3.Questions
     /// Single drop-down question O0600: the number of days a physician examined the resident,
     /// counted over the 14-day window shown in the label.
     /// </summary>
-    public class PhysicianExamQuestion : Velreto.Client.MDS3.Questions.MDS3QuestionBase
+    public class PhysicianExamQuestion : Velreto.Client.MDS3.MDS3QuestionBase
     {
         protected System.Windows.Forms.Label lblQuestionID;
         protected System.Windows.Forms.Label lblQuestionTitle;

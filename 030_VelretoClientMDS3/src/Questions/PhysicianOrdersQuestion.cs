@@ -11,7 +11,7 @@ namespace Velreto.Client.MDS3.Questions
     /// Single drop-down question O0700: the number of days on which a physician changed the
     /// resident's orders, over the 14-day window in the label.
     /// </summary>
-    public class PhysicianOrdersQuestion : Velreto.Client.MDS3.Questions.MDS3QuestionBase
+    public class PhysicianOrdersQuestion : Velreto.Client.MDS3.MDS3QuestionBase
     {
         protected System.Windows.Forms.Label lblQuestionID;
         protected System.Windows.Forms.Label lblQuestionTitle;

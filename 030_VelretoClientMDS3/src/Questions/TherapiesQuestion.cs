@@ -3,7 +3,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using Velreto.Client.Common;
-using DataDictionary;
 
 namespace Velreto.Client.MDS3.Questions
 {

@@ -12,7 +12,7 @@ namespace Velreto.Client.MDS3.Questions
     /// Drop-down question O0420: the number of calendar days with at least 15 minutes of therapy in
     /// the past 7 days. Its combo sits inside pnlO0420, not directly on pnlThis.
     /// </summary>
-    public class TherapyDaysQuestion : Velreto.Client.MDS3.Questions.MDS3QuestionBase
+    public class TherapyDaysQuestion : Velreto.Client.MDS3.MDS3QuestionBase
     {
         protected System.Windows.Forms.Label lblQuestionID;
         protected System.Windows.Forms.Label lblQuestionTitle;

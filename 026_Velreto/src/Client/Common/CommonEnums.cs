@@ -8,7 +8,11 @@ namespace Velreto.Client.Common
     {
         Standard,
         TriState,
-        Exclusive
+        Exclusive,
+        KeyValueList,
+        MultiCheck,
+        SingleColSortByKey,
+        SingleColSortByValue
     }
 
     /// <summary>

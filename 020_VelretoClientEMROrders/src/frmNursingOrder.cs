@@ -1,0 +1,16 @@
+using System;
+
+namespace Velreto.Client.Orders
+{
+	/// <summary>
+	/// The treatment-nursing order entry (order type 4) of the order management Add menu.
+	/// </summary>
+	public class frmNursingOrder : frmOrderEntry
+	{
+		public frmNursingOrder()
+		{
+			this.pnlEntry.OrderType = 4;
+			this.Text = "Treatment-Nursing Order";
+		}
+	}
+}

@@ -1,0 +1,125 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using Velreto.Client.EMR;
+
+namespace Velreto.Client.Orders
+{
+	/// <summary>
+	/// Lists the facility's order sets (EMROrder.OrderSetSelect: EMROrderSet, and its orders in
+	/// EMROrderSetOrder) and adds every order of the chosen set to the resident's episode, each
+	/// through OrderInsert, beginning today.
+	/// </summary>
+	public class frmOrderSetSelect : Form
+	{
+		private EMRChartData objChartData;
+		private DataSet dsSets;
+		private ListBox lstSets;
+		private Button btnOK;
+		private Button btnCancel;
+
+		public frmOrderSetSelect()
+		{
+			InitializeComponent();
+		}
+
+		public void Initialize(EMRChartData objChartData)
+		{
+			this.objChartData = objChartData;
+			SecurityContext sContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+			Velreto.Server.EMROrder oOrder = new Velreto.Server.EMROrder();
+			dsSets = ((Velreto.ServerProxy.EMROrder)oOrder).OrderSetSelect(sContext.OrgUnitID, sContext.GenerateKey());
+			lstSets.DisplayMember = "Description";
+			lstSets.ValueMember = "EMROrderSetID";
+			lstSets.DataSource = dsSets.Tables["EMROrderSet"];
+		}
+
+		/// <summary>
+		/// The orders of one set as EMROrder rows for the episode, ready for OrderInsert.
+		/// </summary>
+		public DataSet BuildOrders(int EMROrderSetID, int EpisodeID, int ClinicianID, DateTime BeginDate)
+		{
+			DataSet ds = new DataSet("dsOrder");
+			DataTable dt = ds.Tables.Add("EMROrder");
+			dt.Columns.Add("EMROrderID", typeof(int));
+			dt.Columns.Add("EpisodeID", typeof(int));
+			dt.Columns.Add("OrderType", typeof(int));
+			dt.Columns.Add("GeneralOrderType", typeof(int));
+			dt.Columns.Add("Description", typeof(string));
+			dt.Columns.Add("Instructions", typeof(string));
+			dt.Columns.Add("BeginDate", typeof(DateTime));
+			dt.Columns.Add("ClinicianID", typeof(int));
+			dt.Columns.Add("Status", typeof(string));
+			foreach (DataRow so in dsSets.Tables["EMROrderSetOrder"].Select("EMROrderSetID = " + EMROrderSetID))
+			{
+				DataRow dr = dt.NewRow();
+				dr["EpisodeID"] = EpisodeID;
+				dr["OrderType"] = so["OrderType"];
+				dr["GeneralOrderType"] = so["GeneralOrderType"];
+				dr["Description"] = so["Description"];
+				dr["Instructions"] = so["Instructions"];
+				dr["BeginDate"] = BeginDate.Date;
+				dr["ClinicianID"] = ClinicianID;
+				dr["Status"] = "Approved";
+				dt.Rows.Add(dr);
+			}
+			return ds;
+		}
+
+		private void btnOK_Click(object sender, EventArgs e)
+		{
+			if (lstSets.SelectedValue == null)
+			{
+				MessageBox.Show(this, "Please select an order set.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				return;
+			}
+			SecurityContext sContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+			DataSet ds = BuildOrders(Convert.ToInt32(lstSets.SelectedValue), objChartData.cc.EpisodeID, sContext.ClinicianID, DateTime.Today);
+			Velreto.Server.EMROrder oOrder = new Velreto.Server.EMROrder();
+			foreach (DataRow dr in ds.Tables["EMROrder"].Rows)
+			{
+				DataSet one = ds.Clone();
+				one.Tables["EMROrder"].ImportRow(dr);
+				((Velreto.ServerProxy.EMROrder)oOrder).OrderInsert(one, sContext.GenerateKey());
+			}
+			this.DialogResult = DialogResult.OK;
+			this.Close();
+		}
+
+		private void btnCancel_Click(object sender, EventArgs e)
+		{
+			this.DialogResult = DialogResult.Cancel;
+			this.Close();
+		}
+
+		private void InitializeComponent()
+		{
+			this.lstSets = new ListBox();
+			this.btnOK = new Button();
+			this.btnCancel = new Button();
+			this.SuspendLayout();
+			this.lstSets.Name = "lstSets";
+			this.lstSets.Location = new Point(12, 12);
+			this.lstSets.Size = new Size(300, 200);
+			this.btnOK.Name = "btnOK";
+			this.btnOK.Text = "OK";
+			this.btnOK.Location = new Point(156, 222);
+			this.btnOK.Size = new Size(75, 25);
+			this.btnOK.Click += new EventHandler(this.btnOK_Click);
+			this.btnCancel.Name = "btnCancel";
+			this.btnCancel.Text = "Cancel";
+			this.btnCancel.Location = new Point(237, 222);
+			this.btnCancel.Size = new Size(75, 25);
+			this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
+			this.ClientSize = new Size(324, 258);
+			this.Controls.AddRange(new Control[] { this.lstSets, this.btnOK, this.btnCancel });
+			this.FormBorderStyle = FormBorderStyle.FixedDialog;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = "frmOrderSetSelect";
+			this.Text = "Add Order Set";
+			this.ResumeLayout(false);
+		}
+	}
+}

@@ -1,0 +1,21 @@
+using System;
+
+namespace Velreto.Client.Orders
+{
+	/// <summary>
+	/// The medication order entry (order type 1) of the order management Add menu.
+	/// </summary>
+	public class frmPharmacyOrder : frmOrderEntry
+	{
+		public frmPharmacyOrder()
+		{
+			this.pnlEntry.OrderType = 1;
+			this.Text = "Medication Order";
+		}
+
+		public void Initialize(bool bSave, Velreto.Client.EMR.EMRChartData objChartData)
+		{
+			this.Initialize(bSave);
+		}
+	}
+}

@@ -1,0 +1,50 @@
+namespace Velreto.ServerProxy {
+    using System.Web.Services;
+    using System.Diagnostics;
+    using System.Web.Services.Protocols;
+    using System.Xml.Serialization;
+    
+    
+    public partial class EMROrder {
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMROrderManagementSelect", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet EMROrderManagementSelect(int EpisodeID, int ShowApproved, int ShowDiscontinued, int ShowExpired, int ShowSignature, string Key) {
+            object[] results = this.Invoke("EMROrderManagementSelect", new object[] {
+                        EpisodeID,
+                        ShowApproved,
+                        ShowDiscontinued,
+                        ShowExpired,
+                        ShowSignature,
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/OrderInsert", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int OrderInsert(System.Data.DataSet dsOrder, string Key) {
+            object[] results = this.Invoke("OrderInsert", new object[] {
+                        dsOrder,
+                        Key});
+            return ((int)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/OrderDiscontinue", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int OrderDiscontinue(System.Data.DataSet dsOrder, string Key) {
+            object[] results = this.Invoke("OrderDiscontinue", new object[] {
+                        dsOrder,
+                        Key});
+            return ((int)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMROrderSingleHistorySelect", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet EMROrderSingleHistorySelect(int EMROrderID, string Key) {
+            object[] results = this.Invoke("EMROrderSingleHistorySelect", new object[] {
+                        EMROrderID,
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+    }
+}

@@ -1,0 +1,356 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Windows.Forms;
+using Velreto.Client.Admin;
+using Velreto.Client.Report;
+using Xunit;
+
+namespace Velreto.Client.Tests
+{
+    /// <summary>
+    /// Administration screens (001) against the server stand-in, logged in as the administrator:
+    /// user/group assignments, facility counties, workstation authorization.
+    /// </summary>
+    [Collection("ServerStandIn")]
+    public class AdminTests
+    {
+        private readonly ServerStandInFixture server;
+
+        public AdminTests(ServerStandInFixture server)
+        {
+            this.server = server;
+            Cache.URL = server.Url;
+            if (!Cache.CheckCacheExists("SecurityContext"))
+                Cache.AddtoCache("SecurityContext", "", -1);
+            SecurityContext context = new SecurityContext();
+            Assert.Equal(SecurityContext.LoginReturnCodes.LOGIN_SUCCESS, context.Login("admin", "admin123", 1));
+            Cache.SetCacheObject("SecurityContext", context);
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        private static void Click(object owner, string button)
+        {
+            Field<Button>(owner, button).PerformClick();
+        }
+
+        /// <summary>Closes the message boxes a screen shows while the test waits on it.</summary>
+        private static Timer CloseMessageBoxes()
+        {
+            Timer closer = new Timer();
+            closer.Interval = 200;
+            closer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    f.Close();
+            };
+            closer.Start();
+            return closer;
+        }
+
+        private static string[] CheckedItems(CheckedListBox list)
+        {
+            return list.CheckedItems.Cast<object>().Select(o => o.ToString()).OrderBy(s => s).ToArray();
+        }
+
+        [Fact]
+        public void UserTickedForAGroupOnTheGroupToUserPageIsSaved()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelUGAssignmentsGU panel = new PanelUGAssignmentsGU();
+                host.Controls.Add(panel);
+                Assert.True(panel.Initialize());
+                Field<ComboBox>(panel, "cmbGroups").SelectedValue = 1;
+                CheckedListBox users = Field<CheckedListBox>(panel, "lstUsers");
+                Assert.Equal(new[] { "User: Admin, Ada" }, CheckedItems(users));
+
+                users.SetItemChecked(users.Items.IndexOf("User: Access, Report"), true);
+                Assert.True(panel.EditMode);
+                Click(panel, "btnSave");
+                Assert.False(panel.EditMode);
+
+                panel = new PanelUGAssignmentsGU();
+                host.Controls.Add(panel);
+                panel.Initialize();
+                Field<ComboBox>(panel, "cmbGroups").SelectedValue = 1;
+                Assert.Equal(new[] { "User: Access, Report", "User: Admin, Ada" }, CheckedItems(Field<CheckedListBox>(panel, "lstUsers")));
+            }
+        }
+
+        private static DataTable OpenCounties(Form host, out PanelFacilityCounties panel)
+        {
+            panel = new PanelFacilityCounties();
+            host.Controls.Add(panel);
+            Assert.True(panel.Initialize());
+            return (DataTable)Field<DataGridView>(panel, "dgvCounty").DataSource;
+        }
+
+        [Fact]
+        public void CountiesAddedOnTheFacilityPageComeBack()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelFacilityCounties panel;
+                DataTable counties = OpenCounties(host, out panel);
+                Assert.Contains("Clark", counties.Rows.Cast<DataRow>().Select(r => r["Name"].ToString()));
+
+                DataRow row = counties.NewRow();
+                row["Name"] = "Montgomery";
+                row["Code"] = "113";
+                counties.Rows.Add(row);
+                counties.Rows.Add(null, 1, "Miami", "109");
+                Click(panel, "btnSave");
+
+                counties = OpenCounties(host, out panel);
+                string[] names = counties.Rows.Cast<DataRow>().Select(r => r["Name"].ToString()).ToArray();
+                Assert.Contains("Montgomery", names);
+                Assert.Contains("Miami", names);
+                Assert.Equal("113", counties.Select("Name = 'Montgomery'")[0]["Code"]);
+            }
+        }
+
+        [Fact]
+        public void CountyWithoutANameIsNotSaved()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelFacilityCounties panel;
+                DataTable counties = OpenCounties(host, out panel);
+                int before = counties.Rows.Count;
+                counties.Rows.Add(null, 1, "", "999");
+                using (Timer closer = CloseMessageBoxes())
+                    Click(panel, "btnSave");
+
+                counties = OpenCounties(host, out panel);
+                Assert.Equal(before, counties.Rows.Count);
+                Assert.Empty(counties.Select("Code = '999'"));
+            }
+        }
+
+        [Fact]
+        public void PendingWorkstationRequestIsListedWithTheAuthorizationCode()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelWorkstationPending panel = new PanelWorkstationPending();
+                host.Controls.Add(panel);
+                panel.Initialize();
+                Assert.Equal("4711", Field<Label>(panel, "lblCode").Text);
+                Assert.Equal("FRONTDESK-01", Field<TextBox>(panel, "txtWorkstation").Text);
+                Assert.True(Field<Button>(panel, "btnAuthorize").Enabled);
+            }
+        }
+
+        /// <summary>
+        /// The screens of the stand-in's Administration menu, loaded as the main window loads a
+        /// menu item (its class from the library, then its Action), open for the administrator.
+        /// (Facility Contacts needs lists the stand-in's data does not hold yet; Claim Form Tool
+        /// stops in Mono's DataGridView column autosizing.)
+        /// </summary>
+        [Fact]
+        public void AdministrationMenuScreensOpen()
+        {
+            foreach (string cache in new[] { "OrgUnitSupport", "ClientSupport", "PanelSecuritySupport", "InsuranceSupport", "ClinicianSupport", "ResidentActivitySupport", "ServiceSupport", "MDSPRISupport", "BillingSupport" })
+                if (!Cache.CheckCacheExists(cache))
+                    Cache.AddtoCache(cache, "Get" + cache, 0);
+            if (!Cache.CheckCacheExists("PanelList"))
+                Cache.AddtoCache("PanelList", "", -1);
+            Cache.SetCacheObject("PanelList", new System.Collections.ArrayList());
+
+            XmlDocument menu = new XmlDocument();
+            menu.Load(Path.Combine(server.DataDir, "menu.xml"));
+            List<string> failed = new List<string>();
+            string[] screens = { "Users and Groups", "Group Administration", "Group Permissions", "Workstation Authorization",
+                "Facility Administration", "Census Administration", "Bed Pricing", "Bed List Prices", "Service Pricing", "Services",
+                "Import Ancillary Rates", "Payor Mapping", "Group Attendance Requirements", "GL Activation", "GL Verification", "Letter Templates", "NAMI", "User-Defined Fields" };
+            List<XmlElement> items = menu.SelectNodes("/Menu/MenuItem[@Name='Administration']/MenuItem").Cast<XmlElement>()
+                .Where(i => screens.Contains(i.GetAttribute("Name"))).ToList();
+            Assert.Equal(screens.Length, items.Count);
+            using (Timer closer = CloseMessageBoxes())
+            {
+                foreach (XmlElement item in items)
+                {
+                    using (Form host = new Form())
+                    {
+                        host.Show();
+                        try
+                        {
+                            Type type = typeof(Cache).Assembly.GetType(item.GetAttribute("ClassName"), true);
+                            Control screen = (Control)Activator.CreateInstance(type);
+                            host.Controls.Add(screen);
+                            object opened = type.GetMethod(item.GetAttribute("Action"), Type.EmptyTypes).Invoke(screen, null);
+                            if (Equals(opened, false) || !screen.Visible)
+                                failed.Add(item.GetAttribute("Name") + ": not shown");
+                        }
+                        catch (Exception e)
+                        {
+                            Exception inner = e is TargetInvocationException ? e.InnerException : e;
+                            failed.Add(item.GetAttribute("Name") + ": " + inner.GetType().Name + " " + inner.Message + " " + string.Join(" | ", inner.StackTrace.Split('\n').Where(l => l.Contains("Velreto.Client.Admin") || l.Contains("Velreto.Client.Common")).Take(3).Select(l => l.Trim())));
+                        }
+                    }
+                }
+            }
+            Assert.True(failed.Count == 0, string.Join(Environment.NewLine, failed));
+        }
+
+        private static T Find<T>(Control root) where T : Control
+        {
+            foreach (Control c in root.Controls)
+            {
+                if (c is T) return (T)c;
+                T inner = Find<T>(c);
+                if (inner != null) return inner;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The administration report (User Group Assignments, ADM102) chosen on the report screen:
+        /// its criteria from the report definition, the report class it names, and the viewer
+        /// showing the active users of the facility with their groups.
+        /// </summary>
+        [Fact]
+        public void UserGroupAssignmentReportShowsTheActiveUsersWithTheirGroups()
+        {
+            SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+            XmlDocument definition = new XmlDocument();
+            definition.LoadXml(new Velreto.Server.Report().GetReportParms(50, sc.GenerateKey()));
+            CtrlDropDown status = new CtrlDropDown();
+            status.Initialize(definition.SelectSingleNode("/Report/ReportParameters/Parameter"));
+            Assert.Equal("", status.IsValid());
+            XmlElement def = definition.DocumentElement;
+            string request = "<Report DisplayName=\"" + def.GetAttribute("DisplayName") + "\" ModuleName=\"" + def.GetAttribute("ModuleName") + "\" ClassName=\"" + def.GetAttribute("ClassName") + "\""
+                + " FacilityName=\"" + sc.OrgUnitName + "\" UserName=\"" + sc.UserName + "\" FacilityID=\"" + sc.OrgUnitID + "\" TimeZone=\"" + sc.TimeZone + "\">"
+                + status.GetResult() + "</Report>";
+
+            object reportMaker = typeof(Cache).Assembly.CreateInstance(def.GetAttribute("ClassName"));
+            ReportClass report = (ReportClass)reportMaker.GetType().GetMethod("GetReport").Invoke(reportMaker, new object[] { 9, 50, request });
+
+            using (Form form = new Form())
+            {
+                CrystalReportViewer viewer = new CrystalReportViewer();
+                form.Controls.Add(viewer);
+                form.Show();
+                viewer.ReportSource = report;
+                DataGridView grid = Find<DataGridView>(viewer);
+                Assert.Equal(new[] { "Admin, Ada - Administrators", "Nurse, Nora - Nursing" },
+                    grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["FullName"].Value + " - " + r.Cells["GroupName"].Value).OrderBy(n => n));
+                Assert.Equal("'ADM102'", ((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text);
+            }
+        }
+
+        private static DataTable OpenSummarizationGroups(Form host, out PanelSummarizationGroup page)
+        {
+            foreach (string cache in new[] { "ServiceSupport", "BillingSupport" })
+                if (!Cache.CheckCacheExists(cache))
+                    Cache.AddtoCache(cache, "Get" + cache, 0);
+            host.Controls.Clear();
+            PanelService services = new PanelService();
+            host.Controls.Add(services);
+            Assert.True(services.Initialize());
+            TabControl tabs = Field<TabControl>(services, "tabServiceMain");
+            tabs.SelectedTab = Field<TabPage>(services, "tabGroup");
+            page = (PanelSummarizationGroup)tabs.SelectedTab.Controls[0];
+            Assert.True(page.Visible);
+            return (DataTable)Field<DataGridView>(page, "dgvGroup").DataSource;
+        }
+
+        /// <summary>
+        /// Services screen, Summarization Groups page: a new group and a changed one are saved and
+        /// come back; a group without a name is refused.
+        /// </summary>
+        [Fact]
+        public void SummarizationGroupsAreSavedFromTheServicesScreen()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelSummarizationGroup page;
+                DataTable groups = OpenSummarizationGroups(host, out page);
+                DataRow added = groups.NewRow();
+                added["Name"] = "Ancillary";
+                added["Description"] = "Supplies and drugs";
+                groups.Rows.Add(added);
+                groups.Select("Name = 'Room'")[0]["Description"] = "Room and board charges";
+                Assert.True(page.EditMode);
+                Click(page, "btnSave");
+
+                groups = OpenSummarizationGroups(host, out page);
+                Assert.Equal("Supplies and drugs", groups.Select("Name = 'Ancillary'").Single()["Description"]);
+                Assert.Equal("Room and board charges", groups.Select("Name = 'Room'").Single()["Description"]);
+
+                int count = groups.Rows.Count;
+                groups.Rows.Add(null, "", "no name");
+                using (Timer closer = CloseMessageBoxes())
+                    Click(page, "btnSave");
+                groups = OpenSummarizationGroups(host, out page);
+                Assert.Equal(count, groups.Rows.Count);
+            }
+        }
+
+        private static PanelResidentFlags OpenResidentFlags(Form host)
+        {
+            foreach (string cache in new[] { "MDSPRISupport" })
+                if (!Cache.CheckCacheExists(cache))
+                    Cache.AddtoCache(cache, "Get" + cache, 0);
+            host.Controls.Clear();
+            PanelCensusAdmin census = new PanelCensusAdmin();
+            host.Controls.Add(census);
+            Assert.True(census.Initialize());
+            TabControl tabs = Field<TabControl>(census, "tabMain");
+            tabs.SelectedTab = Field<TabPage>(census, "tabResidentFlags");
+            return (PanelResidentFlags)tabs.SelectedTab.Controls[0];
+        }
+
+        private static string[] Flags(PanelResidentFlags page)
+        {
+            ListBox list = Field<ListBox>(page, "lbxAlertList");
+            return ((DataTable)list.DataSource).Rows.Cast<DataRow>().Select(r => r["ShortDesc"].ToString()).OrderBy(n => n).ToArray();
+        }
+
+        /// <summary>
+        /// Census Administration, Resident Flags page: a new flag with its symbol is saved and listed
+        /// when the screen opens again; one without a symbol is refused.
+        /// </summary>
+        [Fact]
+        public void ResidentFlagAddedOnTheCensusScreenIsListedAgain()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelResidentFlags page = OpenResidentFlags(host);
+                Assert.Contains("Fall Risk", Flags(page));
+
+                Click(page, "btnAdd");
+                Field<TextBox>(page, "tbxDescription").Text = "Wanders: check exits";
+                Field<TextBox>(page, "tbxShortDesc").Text = "Wanderer";
+                Field<ComboBox>(page, "cboClassification").SelectedIndex = 0;
+                using (Timer closer = CloseMessageBoxes())
+                    Click(page, "btnSave");
+                Assert.DoesNotContain("Wanderer", Flags(page));
+
+                Field<RadioButton>(page, "rdoStar").Checked = true;
+                Field<RadioButton>(page, "rdoPurple").Checked = true;
+                Click(page, "btnSave");
+
+                page = OpenResidentFlags(host);
+                Assert.Contains("Wanderer", Flags(page));
+            }
+        }
+    }
+}
