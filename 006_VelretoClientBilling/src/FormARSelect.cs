@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Velreto.Client.Common;
-using VelretoClient;
 using Velreto.Server;
 using Velreto.ServerProxy;
 

@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Web.Services.Protocols;
 
-using Velreto.Common;
 using Velreto.Client.Common;
 using Velreto.Server;
 

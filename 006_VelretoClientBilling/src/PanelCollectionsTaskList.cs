@@ -5,8 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Velreto.TreeView;
-using VelretoSystem.Controls;
 using Velreto.Client.Common;
 using Velreto.Server;
 using Telerik.WinControls.UI;

@@ -12,8 +12,6 @@ using Velreto.Client.Billing;
 using Velreto.Client.PrintDoc;
 using Velreto.Client.FileInterface;
 
-using Cache = Velreto.ApplicationCache.CacheObject;
-using Velreto.Client.ApplicationCache;
 
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;

@@ -6,7 +6,6 @@ using Velreto.Client.Common;
 using Velreto.Server;
 using Velreto.ServerProxy;
 using CrystalDecisions.CrystalReports.Engine;
-using Billing;
 
 namespace Velreto.Client.Billing
 {

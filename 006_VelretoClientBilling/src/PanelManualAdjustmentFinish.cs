@@ -1,9 +1,7 @@
 using System;
-using Cache = Velreto.Client.ApplicationCache.CacheClass;
 using System.ComponentModel;
 using System.Data;
 using Velreto.Client.Common;
-using Qcs = Velreto.Client.ClientContext.QueryConstructionService;
 using System.Collections;
 using Velreto.Client.BillingReport;
 using CrystalDecisions.CrystalReports.Engine;
@@ -14,7 +12,6 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using Velreto.Client.FileInterface;
-using SecurityContext = Velreto.Exceptions.SecurityContext;
 
 namespace Velreto.Client.Billing
 {
@@ -50,7 +47,7 @@ namespace Velreto.Client.Billing
 
 			DataSet dsDetail = new Velreto.Server.Billing().GetManualAdjustmentDetail(
 				BatchID,
-				((Exceptions.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+				((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
 			// A null parent and BatchType 0 skip the title update. The return value is the path of
 			// the exported PDF.
@@ -67,7 +64,7 @@ namespace Velreto.Client.Billing
 		{
 			// When the user's access is Hidden, no report is built and no file is written, and the
 			// caller gets an empty string.
-			if (((Velreto.Exceptions.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Manual Adjustment Finish", "", 0, true) == AccessType.Hidden)
+			if (((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Manual Adjustment Finish", "", 0, true) == AccessType.Hidden)
 			{
                 this.Visible = false;
 				return string.Empty;
@@ -124,8 +121,8 @@ namespace Velreto.Client.Billing
 			((FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)oReport.ReportDefinition.ReportObjects["fldManualAmount"]).DataSource).Text = "'" + ManualAmount.ToString("C") + "'";
 			((FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)oReport.ReportDefinition.ReportObjects["fldCalcAmount"]).DataSource).Text = "'" + CalcAmount.ToString("C") + "'";
 			((FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)oReport.ReportDefinition.ReportObjects["fldDiffAmount"]).DataSource).Text = "'" + diffAmount.ToString("C") + "'";
-			((FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)oReport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((Velreto.Exceptions.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
-			((FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)oReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((Velreto.Exceptions.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+			((FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)oReport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+			((FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)oReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
 			((FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)oReport.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'Adjustment Post'";
 			((FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)oReport.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'FIN358'";
 
@@ -193,7 +190,7 @@ namespace Velreto.Client.Billing
 					sb.ToString(),
 					true,
 					"pdf",
-					((Velreto.Exceptions.SecurityContext)Velreto.Client.ApplicationCache.CacheClass.GetCacheObject("SecurityContext")).UserID
+					((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserID
 					);
 			}
 
@@ -201,7 +198,7 @@ namespace Velreto.Client.Billing
 			objEditReport = oReport;
 			crystalReportViewer1.ReportSource = oReport;
 
-			((Velreto.Exceptions.SecurityContext)Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(this.Controls, "Manual Adjustment Finish");
+			((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(this.Controls, "Manual Adjustment Finish");
 
 			// This is set after the report source, so a visibility change only happens once a
 			// report exists.

@@ -2,7 +2,6 @@ namespace Velreto.Client.Billing
 {
     using Velreto.Client.Common;
     using Velreto.Server;
-    using Velreto.ServerModule;
     using Velreto.ServerProxy;
     using System;
     using System.Collections;

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Data;
 using System.IO;
 using Velreto.Client.Common;
-using Velreto.Common;
 using Velreto.Client.FileInterface;
 
 namespace Velreto.Client.Billing

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 
-using Velreto.Common;
 using Velreto.Client.Common;
 
 namespace Velreto.Client.Billing

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using Velreto.Client.Common;
-using Velreto.Client.Maintenance;
 using Velreto.Server;
 
 namespace Velreto.Client.Billing

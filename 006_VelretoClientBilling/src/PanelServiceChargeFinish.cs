@@ -7,7 +7,7 @@ using System.Data;
 using System.Text;
 using System.IO;
 using Velreto.Client.FileInterface;
-using Velreto.BillingReport;
+using Velreto.Client.BillingReport;
 using CrystalDecisions.Shared;
 using Velreto.Client.Common;
 

@@ -2,14 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Velreto.Client.BillingClient;
-using Velreto.BillingReport;
-using Velreto.Printing;
+using Velreto.Client.BillingReport;
 using Velreto.Client.Common;
-using Velreto.Common;
-using Velreto.Common.EMRMedication;
-using Velreto.Common.EMRProblems;
-using Velreto.EMRCommon;
 namespace Velreto.Client.Billing{
     /// <summary>
     /// One row of the batch payment screen. Amount and full-payment changes are reported through

@@ -3,7 +3,6 @@ using System.Data;
 using System.Threading;
 using System.Windows.Forms;
 
-using Velreto.Server.Client;
 
 
 namespace Velreto.Client.Billing

@@ -16,6 +16,7 @@ namespace Velreto.Client.Billing
     private DataSet dsAccounts;
     public string AccountNumber = "";
     public int xGLChartAccountsID;
+    private int preselectID;
 
     private System.ComponentModel.IContainer components = null;
     private Common.DataGridCustom dgAccounts;
@@ -59,10 +60,20 @@ namespace Velreto.Client.Billing
       this.dgAccounts.DataSource = dt;
       this.btnSelect.Enabled = dt.Rows.Count > 0;
 
+      this.preselectID = xGLChartAccountsID;
+    }
+
+    /// <summary>
+    /// The preselection is applied once the grid is shown (the grid takes no current row before).
+    /// </summary>
+    protected override void OnLoad(EventArgs e)
+    {
+      base.OnLoad(e);
+      DataTable dt = dsAccounts.Tables["xGLChartAccounts"];
       CurrencyManager cm = (CurrencyManager)this.BindingContext[dt];
       for (int i = 0; i < dt.Rows.Count; i++)
       {
-        if (Convert.ToInt32(dt.Rows[i]["xGLChartAccountsID"]) == xGLChartAccountsID)
+        if (Convert.ToInt32(dt.Rows[i]["xGLChartAccountsID"]) == preselectID)
         {
           cm.Position = i;
           break;

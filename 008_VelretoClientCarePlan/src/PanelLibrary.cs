@@ -79,7 +79,7 @@ namespace Velreto.Client.CarePlan
 
         public void Initialize()
         {
-            sContext = (SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext");
+            sContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
             // Any access result above 2 hides the panel and returns before loading anything, so
             // dsLibrary stays null and DataLoaded stays at its previous value.
             if (sContext.CheckAccess("Careplan Library", "", 0, true) > 2)

@@ -472,7 +472,7 @@ namespace Velreto.Client.CarePlan
 		///<summary>Initialize</summary>
 		public void Initialize()
 		{
-			SecurityContext sc = (SecurityContext)(Velreto.Client.Common.Cache.GetCacheObject("SecurityContext"));
+			SecurityContext sc = (SecurityContext)(Cache.GetCacheObject("SecurityContext"));
 
 			// set panel visible
 			if (sc.CheckAccess("Careplan Meeting Setup","",0,true) > 2)
@@ -787,10 +787,10 @@ namespace Velreto.Client.CarePlan
                     txtLocation.Text.Replace("'", "").ToString(), 
                     (int)cmbMeetingContact.SelectedValue, 
                     txtNotes.Text, 
-                    ((SecurityContext)(Common.Cache.GetCacheObject("SecurityContext"))).OrgUnitID, 
+                    ((SecurityContext)(Cache.GetCacheObject("SecurityContext"))).OrgUnitID, 
                     this.MeetingID,
                     dsClinicians,
-                    ((SecurityContext)(Common.Cache.GetCacheObject("SecurityContext"))).GenerateKey());
+                    ((SecurityContext)(Cache.GetCacheObject("SecurityContext"))).GenerateKey());
                                
                 // A positive ID means the save went through. With bResetRowIndex false,
                 // PopulateDateClick looks for this ID so the saved meeting stays selected.
@@ -821,7 +821,7 @@ namespace Velreto.Client.CarePlan
 			this.ds = new DataSet();
 			// All meetings for the organisation unit are fetched, with their clinician, resident
 			// and attendee tables.
-			this.ds = cpp.MeetingSelect(((SecurityContext)(Common.Cache.GetCacheObject("SecurityContext"))).OrgUnitID, 0, ((SecurityContext)(Common.Cache.GetCacheObject("SecurityContext"))).GenerateKey());
+			this.ds = cpp.MeetingSelect(((SecurityContext)(Cache.GetCacheObject("SecurityContext"))).OrgUnitID, 0, ((SecurityContext)(Cache.GetCacheObject("SecurityContext"))).GenerateKey());
             
 			// TIMEZONE CORRECTION
             Common.CommonFunctions.TZProcessDataSet(ds, "server", "facility");
@@ -920,7 +920,7 @@ namespace Velreto.Client.CarePlan
 
 				// A negative result means the meeting is linked to other data. The screen reloads
 				// either way.
-				if(cpp.DeleteMeeting(MeetingID,((SecurityContext)(Common.Cache.GetCacheObject("SecurityContext"))).GenerateKey())<0)
+				if(cpp.DeleteMeeting(MeetingID,((SecurityContext)(Cache.GetCacheObject("SecurityContext"))).GenerateKey())<0)
 				{
 					System.Windows.Forms.MessageBox.Show("This meeting is associated with existing data.");
 				}

@@ -451,7 +451,7 @@ namespace Velreto.Client.CarePlan
             this.chkTopic.EnableInside = true;
             this.chkTopic.HasChanged = false;
             this.chkTopic.LabelSize = 3;
-            this.chkTopic.ListType = CheckBoxListType.OnlyThese;
+            this.chkTopic.ListType = Velreto.Client.Common.CheckBoxListType.OnlyThese;
             this.chkTopic.Location = new Point(0x1a9, 0xe4);
             this.chkTopic.Name = "chkTopic";
             this.chkTopic.Size = new Size(0xc4, 0xa5);
@@ -504,7 +504,7 @@ namespace Velreto.Client.CarePlan
             this.chkDiscipline.EnableInside = true;
             this.chkDiscipline.HasChanged = false;
             this.chkDiscipline.LabelSize = 3;
-            this.chkDiscipline.ListType = CheckBoxListType.OnlyThese;
+            this.chkDiscipline.ListType = Velreto.Client.Common.CheckBoxListType.OnlyThese;
             this.chkDiscipline.Location = new Point(0xde, 0xe4);
             this.chkDiscipline.Name = "chkDiscipline";
             this.chkDiscipline.Size = new Size(184, 0xa5);
@@ -516,7 +516,7 @@ namespace Velreto.Client.CarePlan
             this.chkClinician.EnableInside = true;
             this.chkClinician.HasChanged = false;
             this.chkClinician.LabelSize = 3;
-            this.chkClinician.ListType = CheckBoxListType.OnlyThese;
+            this.chkClinician.ListType = Velreto.Client.Common.CheckBoxListType.OnlyThese;
             this.chkClinician.Location = new Point(0x11, 0xe4);
             this.chkClinician.Name = "chkClinician";
             this.chkClinician.Size = new Size(184, 0xa5);

@@ -285,7 +285,7 @@ namespace Velreto.Client.CarePlan
 
                     if(strDataModule.Length == 0) 
                     {
-                        strDataModule = "dlls/common.dll";
+                        strDataModule = "dlls/Velreto.Client.dll";
                     }
 
                     Assembly loadedAssembly = Assembly.LoadFrom(strDataModule);

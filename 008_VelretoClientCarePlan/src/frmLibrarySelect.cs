@@ -219,7 +219,7 @@ namespace Velreto.Client.CarePlan {
       this.ProblemLibraryID = ProblemLibraryID;
       this.GoalLibraryID = GoalLibraryID;
 
-      if (TypeID == (int)Velreto.Common.CPLibraryType.Approach) {
+      if (TypeID == (int)Velreto.Client.Common.CPLibraryType.Approach) {
         this.Text = "Approach Library";
 
         // Each approach gets a "Disciplines" text column holding its discipline descriptions,
@@ -238,9 +238,9 @@ namespace Velreto.Client.CarePlan {
           }
           row["Disciplines"] = disciplines;
         }
-      } else if (TypeID == (int)Velreto.Common.CPLibraryType.Problem) {
+      } else if (TypeID == (int)Velreto.Client.Common.CPLibraryType.Problem) {
         this.Text = "Problem Library";
-      } else if (TypeID == (int)Velreto.Common.CPLibraryType.Goal) {
+      } else if (TypeID == (int)Velreto.Client.Common.CPLibraryType.Goal) {
         this.Text = "Goal Library";
       }
 
@@ -259,7 +259,7 @@ namespace Velreto.Client.CarePlan {
         dgLibrary.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
 
         // Add the appropriate columns depending on if this is an Approach or Problem/Goal library
-        if (TypeID < (int)Velreto.Common.CPLibraryType.Approach) {
+        if (TypeID < (int)Velreto.Client.Common.CPLibraryType.Approach) {
 
           // Relies on Approach having a higher enum value than Problem and Goal, which get a
           // single Title column.
@@ -294,9 +294,9 @@ namespace Velreto.Client.CarePlan {
       // SetupData must run before this. Setting Checked raises chkFilter_CheckedChanged, which
       // reads dvLib and rebuilds the rows. With no parent chosen, this shows every item, because
       // the linked filter would match nothing.
-      if ((TypeID == (int)Velreto.Common.CPLibraryType.Approach) && (GoalLibraryID == 0)) {
+      if ((TypeID == (int)Velreto.Client.Common.CPLibraryType.Approach) && (GoalLibraryID == 0)) {
         chkFilter.Checked = true;
-      } if ((TypeID == (int)Velreto.Common.CPLibraryType.Goal) && (ProblemLibraryID == 0)) {
+      } if ((TypeID == (int)Velreto.Client.Common.CPLibraryType.Goal) && (ProblemLibraryID == 0)) {
         chkFilter.Checked = true;
       }
 
@@ -311,9 +311,9 @@ namespace Velreto.Client.CarePlan {
     private void SetupData() {
       dsLocal.Tables["Library"].Clear();
       foreach (DataRow row in ds.Tables["Library"].Rows) {
-        if (TypeID == (int)Velreto.Common.CPLibraryType.Problem) {
+        if (TypeID == (int)Velreto.Client.Common.CPLibraryType.Problem) {
           dsLocal.Tables["Library"].ImportRow(row);
-        } else if (TypeID == (int)Velreto.Common.CPLibraryType.Goal) {
+        } else if (TypeID == (int)Velreto.Client.Common.CPLibraryType.Goal) {
           if (chkFilter.Checked) {
             dsLocal.Tables["Library"].ImportRow(row);
           } else {

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using Velreto.Client.CarePlan;
 
 namespace Velreto.Client.EMRData
 {

@@ -9,9 +9,6 @@ using System.ComponentModel;
 using Velreto.Server;
 using Velreto.ServerProxy;
 using Velreto.Client.Common;
-using Velreto.Client.ClientInfo;
-using Velreto.Client.PatientCensus;
-using Velreto.Client.PrintReport;
 
 namespace Velreto.Client.EMRData
 {

@@ -712,6 +712,7 @@ namespace Velreto.Client.EMROrders
 			// pnlOrderAllActive
 			// 
 			this.pnlOrderAllActive.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.pnlOrderAllActive.ContextMenuStrip = this.mnuAdd;
 			this.pnlOrderAllActive.Location = new System.Drawing.Point(0, 0);
 			this.pnlOrderAllActive.Name = "pnlOrderAllActive";
 			this.pnlOrderAllActive.Size = new System.Drawing.Size(784, 550);

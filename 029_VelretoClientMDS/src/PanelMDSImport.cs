@@ -130,7 +130,7 @@ namespace Velreto.Client.MDS
 		/// </summary>
 		public void Initialize() 
 		{
-			if(((Velreto.Client.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Import","",0,true)>2)
+			if(((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Import","",0,true)>2)
 			{
 				this.Visible=false;
 				return;
@@ -140,7 +140,7 @@ namespace Velreto.Client.MDS
             // post or cancel.
             txtFile.Text = "";
 
-			((Velreto.Client.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(this.Controls,"MDS Import");
+			((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(this.Controls,"MDS Import");
 			
 			this.Visible=true;
 		}
@@ -213,7 +213,7 @@ namespace Velreto.Client.MDS
                     txtFile.Text, "Uploading MDS File",
                     42, "",
                     false, "txt",
-                    ((Velreto.Client.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserID);
+                    ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserID);
 
                 // PanelList holds the currently shown panel at index 0; it is hidden and dropped
                 // before the new panel is added so the list keeps at most one entry.

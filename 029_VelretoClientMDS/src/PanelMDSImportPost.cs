@@ -5,6 +5,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Data;
 using System.IO;
+using Velreto.Client.MDSReport;
 
 namespace Velreto.Client.MDS
 {
@@ -150,7 +151,7 @@ namespace Velreto.Client.MDS
 
 			// Returns before the server call when access is denied, so dsMDSImport stays null and
 			// neither report is set up.
-			if(((Velreto.Client.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Import Post","",0,true)>2)
+			if(((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Import Post","",0,true)>2)
 			{
 				this.Visible=false;
 				return;
@@ -162,8 +163,8 @@ namespace Velreto.Client.MDS
 
             dsMDSImport = objMDS.GetMDSImport(
                 Filename,
-                ((Velreto.Client.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID,
-				((Velreto.Client.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID,
+				((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
 			// Needs the MDSHeader table to have at least one row, and its CreationDate must be a
 			// DateTime; an empty header table throws here.
@@ -176,7 +177,7 @@ namespace Velreto.Client.MDS
 			cmbReportType.SelectedIndex=0;
 
 
-			((Velreto.Client.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(this.Controls,"MDS Import Post");
+			((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(this.Controls,"MDS Import Post");
 			
 			this.Visible=true;
 
@@ -199,7 +200,7 @@ namespace Velreto.Client.MDS
 			CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition oField;
 
 			oField = ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReportEdit.ReportDefinition.ReportObjects["fldFacility"]).DataSource);
-			oField.Text = "'" + ((Velreto.Client.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+			oField.Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
 
 			oField = ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReportEdit.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource);
 			oField.Text = "'CLN156'";
@@ -208,7 +209,7 @@ namespace Velreto.Client.MDS
 			oField.Text = "'MDS Import'";
 
 			oField = ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReportEdit.ReportDefinition.ReportObjects["fldUser"]).DataSource);
-			oField.Text = "'" + ((Velreto.Client.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+			oField.Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
             
             oField = ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReportEdit.ReportDefinition.ReportObjects["fldMedicareProviderNumber"]).DataSource);
 			oField.Text = "'" + dsMDSImport.Tables["MDSHeader"].Rows[0]["McrProviderNumber"].ToString() + "'";
@@ -234,7 +235,7 @@ namespace Velreto.Client.MDS
 			CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition oField;
 
 			oField = ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReportError.ReportDefinition.ReportObjects["fldFacility"]).DataSource);
-			oField.Text = "'" + ((Velreto.Client.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+			oField.Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
 
 			oField = ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReportError.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource);
 			oField.Text = "'CLN157'";
@@ -243,7 +244,7 @@ namespace Velreto.Client.MDS
 			oField.Text = "'MDS Import Error'";
 
 			oField = ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReportError.ReportDefinition.ReportObjects["fldUser"]).DataSource);
-			oField.Text = "'" + ((Velreto.Client.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+			oField.Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
 
 			objReportError.SetDataSource(dsMDSImport);
 			objReportError.Refresh();
@@ -279,7 +280,7 @@ namespace Velreto.Client.MDS
             Velreto.Server.MDS objMDS = new Velreto.Server.MDS();
             objMDS.Timeout = 600000;
 
-			int iTracker = objMDS.SetMDSImport(dsMDSImport, ((Velreto.Client.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			int iTracker = objMDS.SetMDSImport(dsMDSImport, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
 			
 			// A negative result from SetMDSImport means the save failed; the panel stays open so
@@ -329,7 +330,7 @@ namespace Velreto.Client.MDS
 			string sNote = "Report Name: MDS Import\r\n";
 			sNote = sNote + "File: " + filename + "\r\n";
 			sNote = sNote + "Date/Time of Import: " + DateTime.Now.ToString("MM/dd/yyyy hh:mm tt") + "\r\n";
-			sNote = sNote + "Facility Name: " + ((Velreto.Client.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "\r\n";
+			sNote = sNote + "Facility Name: " + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "\r\n";
 
 
 			// The note passes the source file name, the import time and the facility name along
@@ -338,7 +339,7 @@ namespace Velreto.Client.MDS
 				sFile, "AutoSaving Report File. Please wait.",
 				43, sNote,
 				true, "pdf",
-				((Velreto.Client.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserID);
+				((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserID);
 
 			Cursor.Current=Cursors.Default;
 

@@ -815,7 +815,7 @@ namespace Velreto.Client.MDS
 
 		public override void TabVisited(object sender, System.EventArgs e)
 		{
-			dsVisited = wsMDS.GetMDSQuarterlyCorrectionFormVisited(MDSID, ((SecurityContext.SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			dsVisited = wsMDS.GetMDSQuarterlyCorrectionFormVisited(MDSID, ((SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
 			for (int i=0; i<tabMDSSections.TabCount; i++)  
 			{
@@ -858,7 +858,7 @@ namespace Velreto.Client.MDS
 			Velreto.Client.CarePlan.frmComments frmAddComments = new Velreto.Client.CarePlan.frmComments();
 			// The last argument is true unless CheckAccess returns 2 for Progress Note.
 			frmAddComments.Initialize(1, (ClientContext.ClientContext)Common.Cache.GetCacheObject("ClientContext"),
-				(((SecurityContext.SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Entry", "Progress Note", 0,false) == 2?0:1) == 1);
+				(((SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Entry", "Progress Note", 0,false) == 2?0:1) == 1);
 			frmAddComments.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			frmAddComments.ShowDialog(this.ParentForm);
 		}

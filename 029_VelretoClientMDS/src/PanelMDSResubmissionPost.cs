@@ -4,6 +4,7 @@ using System.Collections;
 using Velreto.Client.Common;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
+using Velreto.Client.MDSReport;
 
 
 namespace Velreto.Client.MDS

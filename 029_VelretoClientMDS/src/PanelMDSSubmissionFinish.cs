@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.IO; 
+using Velreto.Client.MDSReport;
 
 namespace Velreto.Client.MDS
 {

@@ -335,7 +335,7 @@ namespace Velreto.Client.MDS
 			base.Initialize(pMDSID);
 
 			// Check panel permission, if user has no access, hide panel
-			if (((Velreto.Client.Common.SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Signatures","",((ClientContext)Velreto.Client.Common.Cache.GetCacheObject("ClientContext")).EpisodeID, true) > 2)
+			if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Signatures","",((ClientContext)Velreto.Client.Cache.GetCacheObject("ClientContext")).EpisodeID, true) > 2)
 			{
 				this.Visible = false;
 				return false;
@@ -343,7 +343,7 @@ namespace Velreto.Client.MDS
 
 			this.Visible = true;
 			editmode = false;
-			ds = wsMDS.GetMDSSectionAA9(MDSID,((Velreto.Client.Common.SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			ds = wsMDS.GetMDSSectionAA9(MDSID,((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
 			DataTable dt = ds.Tables["MDSSignature"];
 			// UserID is set as the primary key so Rows.Find can look up the current user's
@@ -434,7 +434,7 @@ namespace Velreto.Client.MDS
 			this.dgSignatures.DataSource = null;
 			this.dgSignatures.DataSource = ds.Tables["MDSSignature"];
 
-			DataRow drCurr = ds.Tables["MDSSignature"].Rows.Find(((Velreto.Client.Common.SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).UserID);
+			DataRow drCurr = ds.Tables["MDSSignature"].Rows.Find(((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserID);
 			
 			if (drCurr != null)
 			{
@@ -482,7 +482,7 @@ namespace Velreto.Client.MDS
 				this.btnDelete.Enabled = false;
 			}
 
-			((Velreto.Client.Common.SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(this.Controls, "MDS Signatures");
+			((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(this.Controls, "MDS Signatures");
 
 			return true;   
 		}
@@ -629,7 +629,7 @@ namespace Velreto.Client.MDS
 					this.btnEdit.Enabled = false;
 					this.btnDelete.Enabled = false;
 				}
-				((Velreto.Client.Common.SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(this.Controls, "MDS Signatures");
+				((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(this.Controls, "MDS Signatures");
 			}
 		}
 
@@ -690,7 +690,7 @@ namespace Velreto.Client.MDS
 		{
 			SetReadOnly(this.Controls, false);
 			cblSections.Focus();
-			((Velreto.Client.Common.SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(this.Controls, "MDS Signatures");
+			((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(this.Controls, "MDS Signatures");
 		}
 
 		private void btnSave_Click(object sender, EventArgs e)
@@ -731,7 +731,7 @@ namespace Velreto.Client.MDS
 				dr["SignatureDate"] = DateTime.Parse(this.dtpDate.Text);
 				dr["RNAssessmentCoordinator"] = (chkCoordinator.Checked ? 1 : 0);
 				dr["Notes"] = txtNotes.Text;
-				dr["UserID"] = ((Velreto.Client.Common.SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).UserID;
+				dr["UserID"] = ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserID;
 				dr["MDSID"] = MDSID;
 
 				saveDS.Tables["MDSSignature"].Rows.Add(dr);
@@ -749,7 +749,7 @@ namespace Velreto.Client.MDS
 					}
 				}
 
-				int returnvalue = wsMDS.SetMDSSectionAA9(saveDS,((Velreto.Client.Common.SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+				int returnvalue = wsMDS.SetMDSSectionAA9(saveDS,((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 	
 				// A positive return means success and reloads the tab. The delete call instead
 				// treats 0 as success.
@@ -791,7 +791,7 @@ namespace Velreto.Client.MDS
 			SetReadOnly(this.Controls, false);
 			ClearUI();
 			cblSections.Focus();
-			((Velreto.Client.Common.SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(this.Controls, "MDS Signatures");
+			((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(this.Controls, "MDS Signatures");
 		}
 
 		private void btnDelete_Click(object sender, EventArgs e)
@@ -805,7 +805,7 @@ namespace Velreto.Client.MDS
 
 			// Delete is enabled only on the user's own row, so CurrentRowIndex points at a valid
 			// row here.
-			int returnvalue = wsMDS.DeleteMDSSectionAA9((int)((DataTable)this.dgSignatures.DataSource).Rows[this.dgSignatures.CurrentRowIndex]["MDSSignatureID"],((Velreto.Client.Common.SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			int returnvalue = wsMDS.DeleteMDSSectionAA9((int)((DataTable)this.dgSignatures.DataSource).Rows[this.dgSignatures.CurrentRowIndex]["MDSSignatureID"],((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 	
 			if (returnvalue == 0)
 			{

@@ -369,7 +369,7 @@ namespace Velreto.Client.MDS3
                         foreach (MDS3Answer ans in pQ.AvailableAnswers)
                         {
                             ctlLine aline = new ctlLine();
-			    aline.LineDirection = VelretoLineDirection.ltop_rbottom;
+			    aline.LineDirection = VelretoLineDirection.Horizontal;
                             aline.LineWidth = 1;
                             aline.LineColor = Color.Gainsboro;
                             aline.Location = new Point(ANSWER_PADDING.Left, intLocY );

@@ -6,7 +6,6 @@ using Velreto.Client.Common;
 using System.Reflection ;
 using System.Text;
 using System.Data;
-using Velreto.Client.Dashboard;
 using Velreto.ServerProxy;
 
 

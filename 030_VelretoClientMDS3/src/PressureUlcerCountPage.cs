@@ -175,7 +175,7 @@ namespace Velreto.Client.MDS3
                 // 
                 // ctlTitleLine
                 // 
-                this.ctlTitleLine.LineDirection = Velreto.Client.Common.VelretoLineDirection.vertline;
+                this.ctlTitleLine.LineDirection = Velreto.Client.Common.VelretoLineDirection.Vertical;
                 // 
                 // pnlThis
                 // 

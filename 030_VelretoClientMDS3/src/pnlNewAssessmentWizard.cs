@@ -911,8 +911,8 @@ namespace Velreto.Client.MDS3
 			this.CorrectionRecordType = CorrectionRecordType;
 
 			mintCorrectionOfID = pCorrectionOfID;
-			sContext = (SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext");
-			cContext = (ClientContext)Velreto.Client.Common.Cache.GetCacheObject("ClientContext");
+			sContext = (SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext");
+			cContext = (ClientContext)Velreto.Client.Cache.GetCacheObject("ClientContext");
 			qBaseA0310 = new Velreto.Client.MDS3.MDS3QuestionBase();
 
 			// Build Question 10
@@ -1807,7 +1807,7 @@ namespace Velreto.Client.MDS3
 								intNewAssessmentID,
 								null,
 								int.MinValue,
-								((SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+								((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 						}
 						// If the option was selected to copy the entire assessment from a prior assessment,
 						// then need to loop through all previous sections and add missing (for this pseudo MDS version)

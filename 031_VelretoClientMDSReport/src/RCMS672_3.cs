@@ -19,7 +19,7 @@ namespace Velreto.Client.MDSReport
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.LoadXml(Params);
 
-            MDS mds = new MDS();
+            Velreto.Server.MDS mds = new Velreto.Server.MDS();
             // Timeout is in milliseconds, so 600000 allows the web service call up to ten minutes
             // before it fails.
             mds.Timeout = 600000;

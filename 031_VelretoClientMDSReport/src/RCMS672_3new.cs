@@ -19,7 +19,7 @@ namespace Velreto.Client.MDSReport
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.LoadXml(Params);
 
-            MDS mds = new MDS();
+            Velreto.Server.MDS mds = new Velreto.Server.MDS();
             // 600000 ms gives the web service up to ten minutes before the call times out.
             mds.Timeout = 600000;
 

@@ -19,7 +19,7 @@ namespace Velreto.Client.MDSReport
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.LoadXml(Params);
 
-            MDS mds = new MDS();
+            Velreto.Server.MDS mds = new Velreto.Server.MDS();
             mds.Timeout = 600000;
 
             int nIncludeSubUnits = int.Parse(xmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitID").Value);

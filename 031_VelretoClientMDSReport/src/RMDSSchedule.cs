@@ -156,7 +156,7 @@ namespace Velreto.Client.MDSReport
                     try { dtVELLABEXBeginDate = (DateTime)drEpisode["MDSPPSBeginDate"]; }
                     catch {}
 
-                    MDS MDS = new MDS();
+                    Velreto.Server.MDS MDS = new Velreto.Server.MDS();
                     DataSet dsMedicare = MDS.GetMedicareSpan((int)drEpisode["EpisodeID"], ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
                     // Only the first Medicare span row is used. If there are no rows, both dates

@@ -59,7 +59,7 @@ namespace Velreto.Client.PRI
 		private Velreto.Client.Common.CustomComboBox cmbI15B;
 
 		private ClientContext CurrentClient
-			= (ClientContext)CacheMemory.Cache.GetCacheObject("ClientContext");
+			= (ClientContext)Cache.GetCacheObject("ClientContext");
 		private DataSet dsPRIAdm = new DataSet();
 		private Velreto.Server.PRI objPRI = new Velreto.Server.PRI();
 
@@ -188,7 +188,7 @@ namespace Velreto.Client.PRI
 			// 
 			this.dtpI11.AccessibleName = "I11";
 			this.dtpI11.Location = new System.Drawing.Point(8, 16);
-			this.dtpI11.LowCalendar = CustomDateTimePicker.LowCalendarEnum.None;
+			this.dtpI11.LowCalendar = 0;
 			this.dtpI11.MonthOnly = false;
 			this.dtpI11.Name = "dtpI11";
 			this.dtpI11.Size = new System.Drawing.Size(88, 24);
@@ -232,7 +232,7 @@ namespace Velreto.Client.PRI
 			// 
 			this.dtpI9.AccessibleName = "I9";
 			this.dtpI9.Location = new System.Drawing.Point(8, 16);
-			this.dtpI9.LowCalendar = CustomDateTimePicker.LowCalendarEnum.None;
+			this.dtpI9.LowCalendar = 0;
 			this.dtpI9.MonthOnly = false;
 			this.dtpI9.Name = "dtpI9";
 			this.dtpI9.Size = new System.Drawing.Size(88, 24);
@@ -309,7 +309,7 @@ namespace Velreto.Client.PRI
 			// 
 			this.dtpI5.AccessibleName = "I5";
 			this.dtpI5.Location = new System.Drawing.Point(8, 16);
-			this.dtpI5.LowCalendar = CustomDateTimePicker.LowCalendarEnum.None;
+			this.dtpI5.LowCalendar = 0;
 			this.dtpI5.MonthOnly = false;
 			this.dtpI5.Name = "dtpI5";
 			this.dtpI5.Size = new System.Drawing.Size(88, 24);
@@ -658,11 +658,11 @@ namespace Velreto.Client.PRI
 		public bool Initialize(int PRIID, bool AlwaysReadOnly)
 		{
 			SecurityContext CurrentSecurity
-				= (SecurityContext)CacheMemory.Cache.GetCacheObject("SecurityContext");
+				= (SecurityContext)Cache.GetCacheObject("SecurityContext");
 
 			// A CheckAccess level above 2 hides the panel and returns false. In that case no data
 			// is loaded and the rest of the setup is skipped.
-			if(CurrentSecurity.CheckAccess("PRI Administrative Data", "", ((ClientContext)CacheMemory.Cache.GetCacheObject("ClientContext")).EpisodeID, true) > 2)
+			if(CurrentSecurity.CheckAccess("PRI Administrative Data", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > 2)
 			{
 				this.Visible = false;
 				return false;
@@ -675,7 +675,7 @@ namespace Velreto.Client.PRI
 
 			// SetUpPanel always reads Rows[0] of table "PRI", so the returned DataSet must hold at
 			// least one row there.
-			this.dsPRIAdm = this.objPRI.GetPRIAdmData(PRIID, ((ClientContext)CacheMemory.Cache.GetCacheObject("ClientContext")).EpisodeID, CurrentSecurity.GenerateKey());
+			this.dsPRIAdm = this.objPRI.GetPRIAdmData(PRIID, ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, CurrentSecurity.GenerateKey());
 
 			this.SetUpPanel();
 			this.MakeReadOnly();
@@ -699,7 +699,7 @@ namespace Velreto.Client.PRI
 			this.btnEdit.Enabled = true;
 
 			SecurityContext CurrentSecurity
-				= (SecurityContext)CacheMemory.Cache.GetCacheObject("SecurityContext");
+				= (SecurityContext)Cache.GetCacheObject("SecurityContext");
 
 			/* First we check security because if the user's role doesn't
 			 * have write access to this panel then we want the ability 
@@ -766,7 +766,7 @@ namespace Velreto.Client.PRI
 			this.btnCancel.Enabled = true;
 
 			SecurityContext CurrentSecurity
-				= (SecurityContext)CacheMemory.Cache.GetCacheObject("SecurityContext");
+				= (SecurityContext)Cache.GetCacheObject("SecurityContext");
 
 			/* It doesn't matter in this panel if everything has Write access
 			 * because there is only one thing that should need read only 
@@ -1251,7 +1251,7 @@ namespace Velreto.Client.PRI
 				if(this.dsPRIAdm.HasChanges())
 				{
 					SecurityContext CurrentSecurity
-						= (SecurityContext)CacheMemory.Cache.GetCacheObject("SecurityContext");
+						= (SecurityContext)Cache.GetCacheObject("SecurityContext");
 
 					this.objPRI.SetPRIAdmData(this.dsPRIAdm, CurrentSecurity.GenerateKey());
 				}

@@ -103,7 +103,7 @@ namespace Velreto.Client.PRI
             this.cblIV23.EnableInside = true;
             this.cblIV23.HasChanged = false;
             this.cblIV23.LabelSize = 3;
-            this.cblIV23.ListType = Velreto.Client.Common.CheckBoxListType.radio;
+            this.cblIV23.ListType = Velreto.Client.Common.CheckBoxListType.Exclusive;
             this.cblIV23.Location = new System.Drawing.Point(8, 32);
             this.cblIV23.Name = "cblIV23";
             this.cblIV23.Size = new System.Drawing.Size(512, 200);
@@ -137,7 +137,7 @@ namespace Velreto.Client.PRI
             this.cblIV24.EnableInside = true;
             this.cblIV24.HasChanged = false;
             this.cblIV24.LabelSize = 3;
-            this.cblIV24.ListType = Velreto.Client.Common.CheckBoxListType.radio;
+            this.cblIV24.ListType = Velreto.Client.Common.CheckBoxListType.Exclusive;
             this.cblIV24.Location = new System.Drawing.Point(8, 48);
             this.cblIV24.Name = "cblIV24";
             this.cblIV24.Size = new System.Drawing.Size(512, 224);
@@ -172,7 +172,7 @@ namespace Velreto.Client.PRI
             this.cblIV25.EnableInside = true;
             this.cblIV25.HasChanged = false;
             this.cblIV25.LabelSize = 3;
-            this.cblIV25.ListType = Velreto.Client.Common.CheckBoxListType.radio;
+            this.cblIV25.ListType = Velreto.Client.Common.CheckBoxListType.Exclusive;
             this.cblIV25.Location = new System.Drawing.Point(8, 64);
             this.cblIV25.Name = "cblIV25";
             this.cblIV25.Size = new System.Drawing.Size(512, 160);
@@ -206,7 +206,7 @@ namespace Velreto.Client.PRI
             this.cblIV26.EnableInside = true;
             this.cblIV26.HasChanged = false;
             this.cblIV26.LabelSize = 3;
-            this.cblIV26.ListType = Velreto.Client.Common.CheckBoxListType.radio;
+            this.cblIV26.ListType = Velreto.Client.Common.CheckBoxListType.Exclusive;
             this.cblIV26.Location = new System.Drawing.Point(8, 48);
             this.cblIV26.Name = "cblIV26";
             this.cblIV26.Size = new System.Drawing.Size(512, 96);
@@ -327,7 +327,7 @@ namespace Velreto.Client.PRI
 			// to checkbox mode.
 			if(cblIV23.Count == 0)
 			{
-				cblIV23.ListType = CheckBoxListType.checkbox;
+				cblIV23.ListType = CheckBoxListType.Standard;
 				cblIV23.LabelSize = 2;
 				// Each scored option has a value of "1" to "5". Rows passed true with an empty
 				// value hold the wrapped text of the option above them. Only valued rows are
@@ -342,7 +342,7 @@ namespace Velreto.Client.PRI
 				cblIV23.AddItem("Patient at level #4 above, but does not fulfill the active treatment and psychiatric", false, false, "5", "5");
 				cblIV23.AddItem("assessment qualifiers (in the instructions).", true, false, "", " ");
 
-				cblIV24.ListType = CheckBoxListType.checkbox;
+				cblIV24.ListType = CheckBoxListType.Standard;
 				cblIV24.LabelSize = 2;
 				cblIV24.AddItem("None during the past four weeks.", false, false, "1", "1");
 				cblIV24.AddItem("Unpredictable aggression during the past four weeks (whether mild or extreme), but not", false, false, "2", "2");
@@ -355,7 +355,7 @@ namespace Velreto.Client.PRI
 				cblIV24.AddItem("Patient is at level #4 above, but does not fulfill the active treatment and psychiatric", false, false, "5", "5");
 				cblIV24.AddItem("assessment qualifiers (in the instructions).", true, false, "", " ");
 
-				cblIV25.ListType = CheckBoxListType.checkbox;
+				cblIV25.ListType = CheckBoxListType.Standard;
 				cblIV25.LabelSize = 2;
 				cblIV25.AddItem("No infantile or socially inappropriate behavior, whether or not disruptive, during the past", false, false, "1", "1");
 				cblIV25.AddItem("four weeks.", true, false, "", " ");
@@ -365,7 +365,7 @@ namespace Velreto.Client.PRI
 				cblIV25.AddItem("Patient is at level #4 above, but does not fulfill the active treatment and psychiatric", false, false, "5", "5");
 				cblIV25.AddItem("assessment qualifiers (in instructions).", true, false, "", " ");
 
-				cblIV26.ListType = CheckBoxListType.checkbox;
+				cblIV26.ListType = CheckBoxListType.Standard;
 				cblIV26.LabelSize = 2;
 				// This rating has only the values "1" to "3".
 				cblIV26.AddItem("Yes", false, false, "1", "1");

@@ -45,7 +45,7 @@ namespace Velreto.Client.PRI
 			this.dsPRI = dsPRI;
 			// A level above 2 from CheckAccess hides the panel and skips building, exporting and
 			// uploading the report entirely.
-			if (((Velreto.Client.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("PRI Generate Discharge Finish", "", 0, true) > 2)
+			if (((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("PRI Generate Discharge Finish", "", 0, true) > 2)
 			{
 				this.Visible = false;
 			}
@@ -60,7 +60,7 @@ namespace Velreto.Client.PRI
 				// Each header field is a formula, so its text must be a quoted string literal; a
 				// name containing a single quote would end the literal early.
 				fd = ((CrystalDecisions.CrystalReports.Engine.FieldObject)(cr.ReportDefinition.ReportObjects["fldFacility"])).DataSource;
-				((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fd).Text = "'" + ((Velreto.Client.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+				((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fd).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
 
 				fd = ((CrystalDecisions.CrystalReports.Engine.FieldObject)(cr.ReportDefinition.ReportObjects["fldReportName"])).DataSource;
 				((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fd).Text = "'PRI Discharge Post Report'";
@@ -69,7 +69,7 @@ namespace Velreto.Client.PRI
 				((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fd).Text = "'CLN254'";
 
 				fd = ((CrystalDecisions.CrystalReports.Engine.FieldObject)(cr.ReportDefinition.ReportObjects["fldUsername"])).DataSource;
-				((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fd).Text = "'" + ((Velreto.Client.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+				((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fd).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
 
 				fd = ((CrystalDecisions.CrystalReports.Engine.FieldObject)(cr.ReportDefinition.ReportObjects["fldAssessmentDate"])).DataSource;
 				((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fd).Text = "'" + this.AssessmentDate.ToString("MM/dd/yyyy") + "'";
@@ -125,7 +125,7 @@ namespace Velreto.Client.PRI
 				string description = "Report Name: PRI Discharge Post Report\r\n";
 				description +="Quarterly Assessment End Date: " + this.AssessmentDate.ToString("MM/dd/yyyy") + "\r\n";
 				// The dates in the description use the same MM/dd/yyyy form as the report header.
-				upload.UploadFile(tmpFileName,"AutoSaving Report File. Please wait.", 13,description,true,"pdf",((Velreto.Client.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserID);
+				upload.UploadFile(tmpFileName,"AutoSaving Report File. Please wait.", 13,description,true,"pdf",((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserID);
 				#endregion
 
 				// The report is kept in objEditReport so the VisibleChanged handler can dispose it

@@ -997,7 +997,7 @@ namespace Velreto.Client.PRI
                 FormFileDownload objDownload = new FormFileDownload(new string[] { sFileName }, false);
                 // The download runs on its own thread while the modal dialog is open. The thread
                 // is aborted once the dialog closes, whether or not it has finished.
-                Thread oThreadUWFileDownload = new System.Threading.Thread(objDownload.DownloadFile);
+                Thread oThreadUWFileDownload = new System.Threading.Thread(new System.Threading.ThreadStart(objDownload.DownloadFile));
                 oThreadUWFileDownload.Start();
                 objDownload.ShowDialog(this);
                 oThreadUWFileDownload.Abort();

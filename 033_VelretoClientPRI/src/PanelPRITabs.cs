@@ -320,8 +320,8 @@ namespace Velreto.Client.PRI
 			this.PRIParent = PRIParent;
             this.rPrev = TabCtrlPRI.GetTabRect(0);
            
-            if (((Velreto.Client.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("PRI Details", "",
-                ((Velreto.Client.Common.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > 2)
+            if (((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("PRI Details", "",
+                ((Velreto.Client.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > 2)
             {
                 this.Visible = false;
                 return false;
@@ -334,7 +334,7 @@ namespace Velreto.Client.PRI
                 // A tab's AccessibleName is the security key checked for that section.
                 foreach (TabPage oTab in TabCtrlPRI.TabPages)
                 {
-                    if (((Velreto.Client.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(oTab.AccessibleName, "", ((Velreto.Client.Common.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > 2)
+                    if (((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(oTab.AccessibleName, "", ((Velreto.Client.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > 2)
                     {
                         TabCtrlPRI.TabPages.Remove(oTab);
                     }
@@ -347,7 +347,7 @@ namespace Velreto.Client.PRI
                     ((iPRISetup)TabCtrlPRI.TabPages[0].Controls[0]).Initialize(this.PRIID, this.AlwaysReadOnly);
                 }
 
-                ((Velreto.Client.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(this.Controls, "PRI Details");
+                ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(this.Controls, "PRI Details");
 
                 return true;
             }
@@ -411,7 +411,7 @@ namespace Velreto.Client.PRI
         private void btnPrint_Click(object sender, EventArgs e)
         {
             Velreto.Server.PRI serverPRI = new Velreto.Server.PRI();
-            string fileName = serverPRI.PRIPrint(PRIID, 1, ((Velreto.Client.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID, ((Velreto.Client.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            string fileName = serverPRI.PRIPrint(PRIID, 1, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
             // An empty file name is how the server reports a failed print.
             if (fileName != "")
@@ -434,7 +434,7 @@ namespace Velreto.Client.PRI
             Velreto.Client.CarePlan.frmComments oForm = new Velreto.Client.CarePlan.frmComments();
             // Notes open editable only when progress-note access is exactly level 2. Any other
             // level opens them read-only.
-            oForm.Initialize(2, (Velreto.Client.Common.ClientContext)Cache.GetCacheObject("ClientContext"), (((Velreto.Client.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("PRI Details", "Progress Note", 0, false) == 2 ? false : true));
+            oForm.Initialize(2, (Velreto.Client.ClientContext)Cache.GetCacheObject("ClientContext"), (((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("PRI Details", "Progress Note", 0, false) == 2 ? false : true));
             oForm.StartPosition = FormStartPosition.CenterParent;
             oForm.ShowDialog(this.ParentForm);
         }

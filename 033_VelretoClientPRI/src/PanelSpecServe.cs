@@ -179,7 +179,7 @@ namespace Velreto.Client.PRI
 			this.ChkBoxPTLevel.EnableInside = true;
 			this.ChkBoxPTLevel.HasChanged = false;
 			this.ChkBoxPTLevel.LabelSize = 3;
-			this.ChkBoxPTLevel.ListType = Velreto.Client.Common.CheckBoxListType.ChangableSelectOnlyOne;
+			this.ChkBoxPTLevel.ListType = Velreto.Client.Common.CheckBoxListType.Exclusive;
 			this.ChkBoxPTLevel.Location = new System.Drawing.Point(8, 24);
 			this.ChkBoxPTLevel.Name = "ChkBoxPTLevel";
 			this.ChkBoxPTLevel.Size = new System.Drawing.Size(456, 192);
@@ -287,7 +287,7 @@ namespace Velreto.Client.PRI
 			this.ChkBoxOTLevel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.ChkBoxOTLevel.HasChanged = false;
 			this.ChkBoxOTLevel.LabelSize = 3;
-			this.ChkBoxOTLevel.ListType = Velreto.Client.Common.CheckBoxListType.ChangableSelectOnlyOne;
+			this.ChkBoxOTLevel.ListType = Velreto.Client.Common.CheckBoxListType.Exclusive;
 			this.ChkBoxOTLevel.Location = new System.Drawing.Point(16, 24);
 			this.ChkBoxOTLevel.Name = "ChkBoxOTLevel";
 			this.ChkBoxOTLevel.Size = new System.Drawing.Size(456, 176);
@@ -459,7 +459,7 @@ namespace Velreto.Client.PRI
 			// above them.
 			if (ChkBoxPTLevel.Count==0)
 			{
-				ChkBoxPTLevel.ListType =CheckBoxListType.StaticSelectOnlyOne;
+				ChkBoxPTLevel.ListType =CheckBoxListType.Exclusive;
 				ChkBoxPTLevel.LabelSize=2;
 				ChkBoxPTLevel.AddItem("Does not receive.",false,false,"1","1");
 				ChkBoxPTLevel.AddItem("Maintenance Program - Requires and is currently receiving physical and/or",false,false,"2","2");
@@ -470,7 +470,7 @@ namespace Velreto.Client.PRI
 				ChkBoxPTLevel.AddItem("instructions. (For example, restorative therapy given or to be given",true,false,""," ");
 				ChkBoxPTLevel.AddItem("for only two weeks).",true,false,""," ");
 
-				ChkBoxOTLevel.ListType =CheckBoxListType.StaticSelectOnlyOne;
+				ChkBoxOTLevel.ListType =CheckBoxListType.Exclusive;
 				ChkBoxOTLevel.LabelSize=2;
 				ChkBoxOTLevel.AddItem("Does not receive.",false,false,"1","1");
 				ChkBoxOTLevel.AddItem("Maintenance Program - Requires and is currently receiving physical and/or",false,false,"2","2");

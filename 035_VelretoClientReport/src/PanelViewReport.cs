@@ -357,7 +357,7 @@ namespace Velreto.Client.Report
                 string lstrFileType = ".csv";
 
                 // export it
-                SaveFileDialog dlg = new SaveFileDialog();
+                System.Windows.Forms.SaveFileDialog dlg = new System.Windows.Forms.SaveFileDialog();
 
                 // Builds the filter "csv files (*.csv)|*.csv|All files (*.*)|*.*".
                 dlg.Filter = lstrFileType.Substring(1) + " files (*" + lstrFileType.ToString() + ")|*" + lstrFileType.ToString() + "|All files (*.*)|*.*";

@@ -5,10 +5,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using Velreto.Client.Charting;
-using Velreto.Common;
-using Velreto.SecurityContext;
-using Velreto.Data;
-using Velreto.Common.Log;
 using Velreto.Client.Charting.Admin;
 
 namespace Velreto.Client.Charting {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Velreto.ServerProxy;
 using Velreto.Server;
 using Velreto.Client.Charting.Admin;
-using ApplicationCache;
 
 namespace Velreto.Client.Charting {
     public class ChartLibrary {

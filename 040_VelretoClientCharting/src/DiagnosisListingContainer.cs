@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using Velreto.Client.Charting;
 using System.Windows.Forms;
 using System.Drawing;
-using Velreto.Common;
-using Velreto.SecurityContext;
-using Velreto.Data;
 using System.Xml;
-using Velreto.Common.Log;
 using Velreto.Client.Charting.Admin;
 
 namespace Velreto.Client.Charting {

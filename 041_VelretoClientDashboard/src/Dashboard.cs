@@ -5,10 +5,9 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
-using ApplicationCache;
 using Velreto.Client.Charting;
 using Velreto.Client.Common;
-using Velreto.Client.Dashboard;
+using Velreto.Client.Dashboard.Admin;
 using Velreto.Client.EMRData;
 using Velreto.Client.EMRSecurity;
 

@@ -19,7 +19,7 @@ namespace Velreto.Client.Dashboard
         {
             List<DashboardAssignment> matches = FindAll(delegate(DashboardAssignment match)
             {
-                return match.Action != Velreto.Client.Common.EditAction.NoChange;
+                return match.Action != Velreto.Client.Dashboard.EditAction.NoChange;
             });
             return (matches.Count > 0);
         }
@@ -56,7 +56,7 @@ namespace Velreto.Client.Dashboard
                 DashboardAssignment assignment = this[i];
                 // Deleted assignments are left out of the result, so an all-deleted list gives
                 // "<assignments></assignments>".
-                if (assignment.Action != Velreto.Client.Common.EditAction.Delete)
+                if (assignment.Action != Velreto.Client.Dashboard.EditAction.Delete)
                 {
                     sb.Append(assignment.GetResult());
                 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Velreto.Client.EMRData;
 using System.Data;
+using Velreto.Client.Dashboard.Admin;
 
 namespace Velreto.Client.Dashboard
 {

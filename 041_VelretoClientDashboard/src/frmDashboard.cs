@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -32,6 +33,12 @@ namespace Velreto.Client.Dashboard
         public void Initialize(DashboardAssignmentSection section, int[] subsections, DateTime pdtEffectiveDate)
         {
             pnlDashboard.Initialize(section, subsections, pdtEffectiveDate);
+        }
+
+        /// <summary>A popped-out window showing the given dashboards (DashboardPanel.PopupDashboard).</summary>
+        public void Initialize(List<string> dashboardIDs)
+        {
+            pnlDashboard.Initialize(dashboardIDs, true);
         }
     }
 }

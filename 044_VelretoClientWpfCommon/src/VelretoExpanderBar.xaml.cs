@@ -45,9 +45,15 @@ namespace Velreto.Client.WpfCommon
 		/// </summary>
 		private double mdblExpandedAngle = 0.0 + 180.0;
 
+		// The arrow's storyboard lives in icoArrow's resources, where x:Name makes no field.
+		private Storyboard icoStory;
+		private DoubleAnimation animateIcoArrow;
+
 		public VelretoExpanderBar()
 		{
 			InitializeComponent();
+			this.icoStory = (Storyboard)this.icoArrow.Resources["icoStory"];
+			this.animateIcoArrow = (DoubleAnimation)this.icoStory.Children[0];
 		}
 
 		//IsExpanded

@@ -51,12 +51,15 @@ namespace Velreto.ServerStandIn
         {
             XmlElement rule = FindRule(op, args);
             Type result = op.Method.ReturnType;
+            List<DataSet> sets = args.Select(AsDataSet).Where(d => d != null).ToList();
             if (rule != null && rule.HasAttribute("Result"))
             {
+                // Writes + Result: the DataSet is written, then the fixed result answers (0 = saved)
+                if (rule.HasAttribute("Writes") && sets.Count > 0)
+                    WriteDataSet(op, rule, sets[0], out outcome);
                 outcome = "result " + rule.GetAttribute("Result");
                 return Constant(rule.GetAttribute("Result"), result);
             }
-            List<DataSet> sets = args.Select(AsDataSet).Where(d => d != null).ToList();
             string kind = Kind(op.Name);
             if (kind == "delete")
                 return Delete(op, rule, args, out outcome);

@@ -205,13 +205,7 @@ namespace Velreto.Client.Tests
             }
         }
 
-        /// <summary>
-        /// Waits on the server stand-in: its DataSet writes add the screen's display column
-        /// FormatAmount to the stored FundInterestBatch table, so the reload after Save throws
-        /// (DuplicateNameException). See /tmp/team/FUND-NOTE.md; remove Skip once the stand-in keeps
-        /// a defined table's columns.
-        /// </summary>
-        [Fact(Skip = "server stand-in: a saved DataSet's extra column (FormatAmount) comes back on the next read")]
+        [Fact]
         public void InterestBatchSavedComesBackAsAPercent()
         {
             using (Form host = new Form())

@@ -46,5 +46,14 @@ namespace Velreto.ServerProxy {
                         Key});
             return ((System.Data.DataSet)(results[0]));
         }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/OrderSetSelect", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet OrderSetSelect(int FacilityID, string Key) {
+            object[] results = this.Invoke("OrderSetSelect", new object[] {
+                        FacilityID,
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
     }
 }

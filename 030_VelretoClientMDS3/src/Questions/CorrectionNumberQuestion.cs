@@ -10,11 +10,11 @@ namespace Velreto.Client.MDS3.Questions
         public CorrectionNumberQuestion(MDS3PageBase pageOwner)
             : base(pageOwner)
         {
-            this.pnlThis = this.Panel1;
-            this.lblQuestionID = this.lblID;
-            this.lblQuestionTitle = this.lblTitle;
-            this.pnlTitleColor = this.panelImage;
-            this.ctlTitleLine = this.ctlLine1;
+            this.pnlThis = base.pnlThis;
+            this.lblQuestionID = base.lblQuestionID;
+            this.lblQuestionTitle = base.lblQuestionTitle;
+            this.pnlTitleColor = base.pnlTitleColor;
+            this.ctlTitleLine = base.ctlTitleLine;
 
             InitializeComponent();
 

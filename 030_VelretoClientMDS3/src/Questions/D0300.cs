@@ -25,11 +25,11 @@ namespace Velreto.Client.MDS3.Questions
 		public D0300(MDS3PageBase pageOwner) : base(pageOwner)
 		{
 			// Required constructor
-			pnlThis = base.QuestionPanel;
-			lblQuestionID = base.QuestionID;
-			lblQuestionTitle = base.QuestionTitle;
-			pnlTitleColor = base.TitleColor;
-			ctlTitleLine = base.TitleLine;
+			pnlThis = base.pnlThis;
+			lblQuestionID = base.lblQuestionID;
+			lblQuestionTitle = base.lblQuestionTitle;
+			pnlTitleColor = base.pnlTitleColor;
+			ctlTitleLine = base.ctlTitleLine;
 
 			InitializeComponent();
 

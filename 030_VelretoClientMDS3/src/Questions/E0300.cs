@@ -27,11 +27,11 @@ namespace Velreto.Client.MDS3.Questions
 		{
 			// These aliases must be set before InitializeComponent, which calls SuspendLayout and
 			// Controls.Add on pnlThis, pnlTitleColor and ctlTitleLine.
-			pnlThis = this.pnlQuestion;
-			lblQuestionID = this.lblQuestion_ID;
+			pnlThis = base.pnlThis;
+			lblQuestionID = base.lblQuestionID;
 			lblQuestionTitle = base.lblQuestionTitle;
-			pnlTitleColor = this.pnlTitle;
-			ctlTitleLine = this.ctlLine1;
+			pnlTitleColor = base.pnlTitleColor;
+			ctlTitleLine = base.ctlTitleLine;
 
 			InitializeComponent();
 

@@ -23,11 +23,11 @@ namespace Velreto.Client.MDS3.Questions
 			base(pageOwner)
 		{
 			// Must precede InitializeComponent, which dereferences these fields.
-			pnlThis = this.pnlQuestion;
-			lblQuestionID = this.lblQuestion_ID;
+			pnlThis = base.pnlThis;
+			lblQuestionID = base.lblQuestionID;
 			lblQuestionTitle = base.lblQuestionTitle;
-			pnlTitleColor = this.pnlTitle;
-			ctlTitleLine = this.ctlLine1;
+			pnlTitleColor = base.pnlTitleColor;
+			ctlTitleLine = base.ctlTitleLine;
 
 			InitializeComponent();
 		}

@@ -1121,7 +1121,7 @@ namespace Velreto.Client.MDS3.Questions
             // 
             this.ctlLine7.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)));
             this.ctlLine7.LineColor = System.Drawing.Color.Gainsboro;
-            this.ctlLine7.LineDirection = Velreto.Client.Common.VelretoLineDirection.LineVert;
+            this.ctlLine7.LineDirection = Velreto.Client.Common.VelretoLineDirection.Vertical;
             this.ctlLine7.LineWidth = 1;
             this.ctlLine7.Location = new System.Drawing.Point(108, 0);
             this.ctlLine7.Name = "ctlLine7";

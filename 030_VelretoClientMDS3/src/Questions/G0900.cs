@@ -37,11 +37,11 @@ namespace Velreto.Client.MDS3.Questions
         {
             // These aliases must be set before InitializeComponent runs, because it lays out
             // pnlThis, pnlTitleColor and ctlTitleLine through these fields.
-            this.pnlThis = base.Panel;
-            this.lblQuestionID = this.lblID;
-            this.lblQuestionTitle = this.lblTitle;
-            this.pnlTitleColor = this.pnlTitle;
-            this.ctlTitleLine = this.lineTitle;
+            this.pnlThis = base.pnlThis;
+            this.lblQuestionID = base.lblQuestionID;
+            this.lblQuestionTitle = base.lblQuestionTitle;
+            this.pnlTitleColor = base.pnlTitleColor;
+            this.ctlTitleLine = base.ctlTitleLine;
             this.InitializeComponent();
         }
 

@@ -153,11 +153,11 @@ namespace Velreto.Client.MDS3.Questions
             // The aliases must be set before InitializeComponent runs. That method adds children
             // to pnlThis and pnlTitleColor and reorders lblQuestionID, lblQuestionTitle and
             // ctlTitleLine, so without these assignments it would hit null fields and throw.
-            this.pnlThis = this.Holder;
-            this.lblQuestionID = this.QuestionID;
-            this.lblQuestionTitle = this.QuestionTitle;
-            this.pnlTitleColor = this.pnlBackGround;
-            this.ctlTitleLine = this.ctlThisLine;
+            this.pnlThis = base.pnlThis;
+            this.lblQuestionID = base.lblQuestionID;
+            this.lblQuestionTitle = base.lblQuestionTitle;
+            this.pnlTitleColor = base.pnlTitleColor;
+            this.ctlTitleLine = base.ctlTitleLine;
             InitializeComponent();
         }
 

@@ -58,11 +58,11 @@ namespace Velreto.Client.MDS3.Questions
 
         public H0200(MDS3PageBase pageOwner) : base(pageOwner)
         {
-            this.pnlThis = base.Panel;
-            this.lblQuestionID = this.lblID;
-            this.lblQuestionTitle = this.lblTitle;
-            this.pnlTitleColor = this.pnlTitle;
-            this.ctlTitleLine = this.lineTitle;
+            this.pnlThis = base.pnlThis;
+            this.lblQuestionID = base.lblQuestionID;
+            this.lblQuestionTitle = base.lblQuestionTitle;
+            this.pnlTitleColor = base.pnlTitleColor;
+            this.ctlTitleLine = base.ctlTitleLine;
             this.InitializeComponent();
         }
 

@@ -32,11 +32,11 @@ namespace Velreto.Client.MDS3.Questions
         {
             // These protected fields point at the base class's own controls. They must be set
             // before anything below uses them.
-            pnlThis = pnlMain;
-            lblQuestionID = lblSectionID;
-            lblQuestionTitle = lblSectionTitle;
-            pnlTitleColor = pnlSection;
-            ctlTitleLine = ctlLine1;
+            pnlThis = base.pnlThis;
+            lblQuestionID = base.lblQuestionID;
+            lblQuestionTitle = base.lblQuestionTitle;
+            pnlTitleColor = base.pnlTitleColor;
+            ctlTitleLine = base.ctlTitleLine;
 
             InitializeComponent();
 

@@ -33,11 +33,11 @@ namespace Velreto.Client.MDS3.Questions
 		{
 			// These aliases must be set before InitializeComponent, which adds and reorders
 			// controls through these fields.
-			pnlThis = this.panel1;
-			lblQuestionID = this.label81;
-			lblQuestionTitle = this.label82;
-			pnlTitleColor = this.panel2;
-			ctlTitleLine = this.ctlLine1;
+			pnlThis = base.pnlThis;
+			lblQuestionID = base.lblQuestionID;
+			lblQuestionTitle = base.lblQuestionTitle;
+			pnlTitleColor = base.pnlTitleColor;
+			ctlTitleLine = base.ctlTitleLine;
 
 			InitializeComponent();
             // Bring the title and question panels to the front

@@ -23,11 +23,11 @@ namespace Velreto.Client.MDS3.Questions
         {
             // These fields must be set before InitializeComponent, because it calls SuspendLayout
             // and Controls on them and would hit null fields otherwise.
-            pnlThis = PnlThis;
-            lblQuestionID = LblQuestionId;
-            lblQuestionTitle = LblQuestionTitle;
-            pnlTitleColor = PnlTitleColor;
-            ctlTitleLine = CtlTitleLine1;
+            pnlThis = base.pnlThis;
+            lblQuestionID = base.lblQuestionID;
+            lblQuestionTitle = base.lblQuestionTitle;
+            pnlTitleColor = base.pnlTitleColor;
+            ctlTitleLine = base.ctlTitleLine;
             InitializeComponent();
         }
 

@@ -28,11 +28,11 @@ namespace Velreto.Client.MDS3.Questions
             : base(pageOwner)
         {
             // Set before InitializeComponent, which uses these panels and lines.
-            pnlThis = PnlThis;
-            lblQuestionID = LblQuestionId;
-            lblQuestionTitle = LblQuestionTitle;
-            pnlTitleColor = PnlTitleColor;
-            ctlTitleLine = CtlTitleLine1;
+            pnlThis = base.pnlThis;
+            lblQuestionID = base.lblQuestionID;
+            lblQuestionTitle = base.lblQuestionTitle;
+            pnlTitleColor = base.pnlTitleColor;
+            ctlTitleLine = base.ctlTitleLine;
             InitializeComponent();
         }
 

@@ -22,11 +22,11 @@ namespace Velreto.Client.MDS3.Questions
         {
             // These fields must point at the base-class controls before InitializeComponent runs,
             // because the designer code adds children to them.
-            this.pnlThis = this.PanelNotification;
-            this.lblQuestionID = QuestionIdLabel;
-            this.lblQuestionTitle = QuestionTitleLabel;
-            this.pnlTitleColor = TitleColorPanel;
-            this.ctlTitleLine = TitleLine;
+            this.pnlThis = base.pnlThis;
+            this.lblQuestionID = base.lblQuestionID;
+            this.lblQuestionTitle = base.lblQuestionTitle;
+            this.pnlTitleColor = base.pnlTitleColor;
+            this.ctlTitleLine = base.ctlTitleLine;
             InitializeComponent();
         }
 

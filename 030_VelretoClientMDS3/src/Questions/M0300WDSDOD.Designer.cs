@@ -124,7 +124,7 @@ namespace Velreto.Client.MDS3.Questions
             // 
             // ctlTitleLine
             // 
-            this.ctlTitleLine.LineDirection = Velreto.Client.Common.VelretoLineDirection.horizontal;
+            this.ctlTitleLine.LineDirection = Velreto.Client.Common.VelretoLineDirection.Horizontal;
             // 
             // pnlThis
             // 

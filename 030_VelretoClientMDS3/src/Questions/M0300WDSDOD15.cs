@@ -89,10 +89,10 @@ namespace Velreto.Client.MDS3.Questions
         public M0300WDSDOD15(MDS3PageBase pageOwner)
             : base(pageOwner)
         {
-            pnlThis = this.pnlWrapper;
-            lblQuestionID = this.lblCaption;
-            lblQuestionTitle = this.lblTitle;
-            pnlTitleColor = this.pnlBGColor;
+            pnlThis = base.pnlThis;
+            lblQuestionID = base.lblQuestionID;
+            lblQuestionTitle = base.lblQuestionTitle;
+            pnlTitleColor = base.pnlTitleColor;
             ctlTitleLine = this.ctlLine1;
             InitializeComponent();
         }

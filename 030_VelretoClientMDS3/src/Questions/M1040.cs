@@ -61,7 +61,7 @@ namespace Velreto.Client.MDS3.Questions
             // These fields hide the base fields of the same name. They must be copied from the
             // base before InitializeComponent, which adds controls to pnlThis and suspends layout
             // on pnlTitleColor.
-            this.lblQuestionID = lblQuestionId;
+            this.lblQuestionID = base.lblQuestionID;
             this.lblQuestionTitle = base.lblQuestionTitle;
             this.pnlTitleColor = base.pnlTitleColor;
             this.ctlTitleLine = base.ctlTitleLine;

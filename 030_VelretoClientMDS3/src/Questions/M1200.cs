@@ -21,11 +21,11 @@ namespace Velreto.Client.MDS3.Questions
         {
             // These fields take inherited controls before InitializeComponent runs, and Initialize
             // later reads ctlTitleLine and pnlThis, so this order must hold.
-            this.pnlThis = this.r;
-            this.lblQuestionID = this.n;
-            this.lblQuestionTitle = this.o;
-            this.pnlTitleColor = this.t;
-            this.ctlTitleLine = this.p;
+            this.pnlThis = base.pnlThis;
+            this.lblQuestionID = base.lblQuestionID;
+            this.lblQuestionTitle = base.lblQuestionTitle;
+            this.pnlTitleColor = base.pnlTitleColor;
+            this.ctlTitleLine = base.ctlTitleLine;
 
             this.InitializeComponent();
         }

@@ -28,11 +28,11 @@ namespace Velreto.Client.MDS3.Questions
 		public D0600(MDS3PageBase pageOwner) : base(pageOwner)
 		{
 			// Maintain read-only access of common controls (general to all child classes)
-			this.pnlThis = _pnlObject;
-			this.lblQuestionID = _lblQuestionID;
-			this.lblQuestionTitle = _lblQuestionTitle;
-			this.pnlTitleColor = _pnlTitleColor;
-			this.ctlTitleLine = _ctlTitleLine;
+			this.pnlThis = base.pnlThis;
+			this.lblQuestionID = base.lblQuestionID;
+			this.lblQuestionTitle = base.lblQuestionTitle;
+			this.pnlTitleColor = base.pnlTitleColor;
+			this.ctlTitleLine = base.ctlTitleLine;
 
 			// Required for Windows Form Designer support
 			InitializeComponent();
@@ -228,11 +228,11 @@ namespace Velreto.Client.MDS3.Questions
         public D0650(MDS3PageBase pageOwner) : base(pageOwner)
         {
             // Maintain read-only access of common controls (general to all child classes)
-            this.pnlThis = _pnlObject;
-            this.lblQuestionID = _lblQuestionID;
-            this.lblQuestionTitle = _lblQuestionTitle;
-            this.pnlTitleColor = _pnlTitleColor;
-            this.ctlTitleLine = _ctlTitleLine;
+            this.pnlThis = base.pnlThis;
+            this.lblQuestionID = base.lblQuestionID;
+            this.lblQuestionTitle = base.lblQuestionTitle;
+            this.pnlTitleColor = base.pnlTitleColor;
+            this.ctlTitleLine = base.ctlTitleLine;
 
             // Required for Windows Form Designer support
             InitializeComponent();
@@ -364,11 +364,11 @@ namespace Velreto.Client.MDS3.Questions
 		public E0100(MDS3PageBase pageOwner) : base(pageOwner)
 		{
 			// Maintain read-only access of common controls (general to all child classes)
-			this.pnlThis = _pnlObject;
-			this.lblQuestionID = _lblQuestionID;
-			this.lblQuestionTitle = _lblQuestionTitle;
-			this.pnlTitleColor = _pnlTitleColor;
-			this.ctlTitleLine = _ctlTitleLine;
+			this.pnlThis = base.pnlThis;
+			this.lblQuestionID = base.lblQuestionID;
+			this.lblQuestionTitle = base.lblQuestionTitle;
+			this.pnlTitleColor = base.pnlTitleColor;
+			this.ctlTitleLine = base.ctlTitleLine;
 
 			// Required for Windows Form Designer support
 			InitializeComponent();

@@ -17,11 +17,11 @@ namespace Velreto.Client.MDS3.Questions
 
         public MedicationsReceivedQuestion(MDS3PageBase pageOwner) : base(pageOwner)
         {
-            pnlThis = PnlThis;
-            lblQuestionID = LblQuestionId;
-            lblQuestionTitle = LblQuestionTitle;
-            pnlTitleColor = PnlTitleColor;
-            ctlTitleLine = CtlTitleLine1;
+            pnlThis = base.pnlThis;
+            lblQuestionID = base.lblQuestionID;
+            lblQuestionTitle = base.lblQuestionTitle;
+            pnlTitleColor = base.pnlTitleColor;
+            ctlTitleLine = base.ctlTitleLine;
             InitializeComponent();
         }
 

@@ -29,11 +29,11 @@ namespace Velreto.Client.MDS3.Questions
         /// </summary>
         public O0300(MDS3PageBase pageOwner) : base(pageOwner)
         {
-            pnlThis = this.pnlQuestionPanel;
-            lblQuestionID = lblQuestionNumber;
-            lblQuestionTitle = lblQuestionCaption;
-            pnlTitleColor = pnlQuestionTitleColor;
-            ctlTitleLine = ctlQuestionTitleLine;
+            pnlThis = base.pnlThis;
+            lblQuestionID = base.lblQuestionID;
+            lblQuestionTitle = base.lblQuestionTitle;
+            pnlTitleColor = base.pnlTitleColor;
+            ctlTitleLine = base.ctlTitleLine;
 
             InitializeComponent();
         }

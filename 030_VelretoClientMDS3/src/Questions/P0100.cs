@@ -18,11 +18,11 @@ namespace Velreto.Client.MDS3.Questions
         {
             // InitializeComponent adds every control to pnlThis and suspends layout on
             // pnlTitleColor, so these fields must be assigned first or it would dereference null.
-            pnlThis = this.P0000QuestionPanel;
-            lblQuestionID = this.P0000QuestionID;
-            lblQuestionTitle = this.P0000QuestionTitle;
-            pnlTitleColor = this.P0000QuestionThemeColor;
-            ctlTitleLine = this.P0000QuestionTopLine;
+            pnlThis = base.pnlThis;
+            lblQuestionID = base.lblQuestionID;
+            lblQuestionTitle = base.lblQuestionTitle;
+            pnlTitleColor = base.pnlTitleColor;
+            ctlTitleLine = base.ctlTitleLine;
             InitializeComponent();
 
         }

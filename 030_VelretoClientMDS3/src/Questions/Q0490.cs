@@ -18,11 +18,11 @@ namespace Velreto.Client.MDS3.Questions
             : base(pageOwner)
             {
             // These must be set before InitializeComponent, which uses pnlThis and pnlTitleColor.
-            this.pnlThis = this.pnlThis0;
-            this.lblQuestionID = this.lblQuestionID0;
-            this.lblQuestionTitle = this.lblQuestionTitle0;
-            this.pnlTitleColor = this.pnlTitleColor0;
-            this.ctlTitleLine = this.ctlTitleLine0;
+            this.pnlThis = base.pnlThis;
+            this.lblQuestionID = base.lblQuestionID;
+            this.lblQuestionTitle = base.lblQuestionTitle;
+            this.pnlTitleColor = base.pnlTitleColor;
+            this.ctlTitleLine = base.ctlTitleLine;
 
             InitializeComponent();
         }

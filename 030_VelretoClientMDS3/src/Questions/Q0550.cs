@@ -20,11 +20,11 @@ namespace Velreto.Client.MDS3.Questions
         {
             // These aliases must be set before InitializeComponent. That method adds child
             // controls to pnlThis and would otherwise reach null fields.
-            this.pnlThis = this.pnlThis0;
-            this.lblQuestionID = this.lblQuestionID0;
-            this.lblQuestionTitle = this.lblQuestionTitle0;
-            this.pnlTitleColor = this.pnlTitleColor0;
-            this.ctlTitleLine = this.ctlTitleLine0;
+            this.pnlThis = base.pnlThis;
+            this.lblQuestionID = base.lblQuestionID;
+            this.lblQuestionTitle = base.lblQuestionTitle;
+            this.pnlTitleColor = base.pnlTitleColor;
+            this.ctlTitleLine = base.ctlTitleLine;
 
             InitializeComponent();
         }

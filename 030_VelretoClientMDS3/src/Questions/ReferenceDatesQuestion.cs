@@ -13,11 +13,11 @@ namespace Velreto.Client.MDS3.Questions
             // These base members must be aliased before InitializeComponent, which uses pnlThis,
             // pnlTitleColor and the title labels. base.ctlLine1 is needed because this class
             // declares its own ctlLine1 as a divider.
-            this.pnlThis = this.Panel1;
-            this.lblQuestionID = this.lblID;
-            this.lblQuestionTitle = this.lblTitle;
-            this.pnlTitleColor = this.panelImage;
-            this.ctlTitleLine = base.ctlLine1;
+            this.pnlThis = base.pnlThis;
+            this.lblQuestionID = base.lblQuestionID;
+            this.lblQuestionTitle = base.lblQuestionTitle;
+            this.pnlTitleColor = base.pnlTitleColor;
+            this.ctlTitleLine = base.ctlTitleLine;
 
             InitializeComponent();
         }

@@ -17,11 +17,11 @@ namespace Velreto.Client.MDS3.Questions
         {
             // These fields must be set before InitializeComponent, which calls SuspendLayout and
             // Controls.Add on them and would hit null references otherwise.
-            pnlThis = r;
-            lblQuestionID = n;
-            lblQuestionTitle = o;
-            pnlTitleColor = t;
-            ctlTitleLine = p;
+            pnlThis = base.pnlThis;
+            lblQuestionID = base.lblQuestionID;
+            lblQuestionTitle = base.lblQuestionTitle;
+            pnlTitleColor = base.pnlTitleColor;
+            ctlTitleLine = base.ctlTitleLine;
             InitializeComponent();
         }
         #endregion

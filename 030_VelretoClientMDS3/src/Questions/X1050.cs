@@ -21,11 +21,11 @@ namespace Velreto.Client.MDS3.Questions
             // These fields must point at the base-class controls before InitializeComponent runs,
             // because the designer code adds children to pnlThis and pnlTitleColor and would
             // otherwise hit null.
-            pnlThis = base.PanelThis;
-            lblQuestionID = base.QuestionID;
-            lblQuestionTitle = base.QuestionTitle;
-            pnlTitleColor = base.PanelTitleColor;
-            ctlTitleLine = base.ctlLineVert;
+            pnlThis = base.pnlThis;
+            lblQuestionID = base.lblQuestionID;
+            lblQuestionTitle = base.lblQuestionTitle;
+            pnlTitleColor = base.pnlTitleColor;
+            ctlTitleLine = base.ctlTitleLine;
             this.InitializeComponent();
         }
 

@@ -20,11 +20,11 @@ namespace Velreto.Client.MDS3.Questions
         {
             // These are set before InitializeComponent, which adds controls to pnlThis and
             // pnlTitleColor.
-            pnlThis = base.PanelThis;
-            lblQuestionID = base.QuestionID;
-            lblQuestionTitle = base.QuestionTitle;
-            pnlTitleColor = base.PanelTitleColor;
-            ctlTitleLine = base.ctlLineVert;
+            pnlThis = base.pnlThis;
+            lblQuestionID = base.lblQuestionID;
+            lblQuestionTitle = base.lblQuestionTitle;
+            pnlTitleColor = base.pnlTitleColor;
+            ctlTitleLine = base.ctlTitleLine;
             this.InitializeComponent();
         }
 

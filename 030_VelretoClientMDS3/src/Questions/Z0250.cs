@@ -33,13 +33,13 @@ namespace Velreto.Client.MDS3.Questions
         public Z0250(MDS3PageBase pageOwner): base(pageOwner)
         {
             // Page owner initializes the control layout
-            this.pnlThis = base.pnlQuestion;
+            this.pnlThis = base.pnlThis;
             // These base controls must be assigned before InitializeComponent, which adds children
             // to pnlThis and suspends pnlTitleColor; otherwise those calls hit null fields.
-            this.lblQuestionID = base.lblID;
-            this.lblQuestionTitle = base.lblTitle;
-            this.pnlTitleColor = base.pnlColor;
-            this.ctlTitleLine = base.ctlLineTitle;
+            this.lblQuestionID = base.lblQuestionID;
+            this.lblQuestionTitle = base.lblQuestionTitle;
+            this.pnlTitleColor = base.pnlTitleColor;
+            this.ctlTitleLine = base.ctlTitleLine;
             InitializeComponent();
         }
 

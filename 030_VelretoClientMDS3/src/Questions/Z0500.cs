@@ -20,11 +20,11 @@ namespace Velreto.Client.MDS3.Questions
         {
             // These must be set before InitializeComponent, which adds children to pnlThis and
             // suspends pnlTitleColor; if they are still null, it throws.
-            pnlThis = mpnlThis;
-            lblQuestionID = mlblQuestionID;
-            lblQuestionTitle = mlblQuestionTitle;
-            pnlTitleColor = mpnlTitleColor;
-            ctlTitleLine = mctlTitleLine;
+            pnlThis = base.pnlThis;
+            lblQuestionID = base.lblQuestionID;
+            lblQuestionTitle = base.lblQuestionTitle;
+            pnlTitleColor = base.pnlTitleColor;
+            ctlTitleLine = base.ctlTitleLine;
             InitializeComponent();
         }
 

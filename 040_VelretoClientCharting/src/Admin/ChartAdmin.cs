@@ -2,10 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
-using ClientContext;
 using Velreto.Client.Common;
-using EMRSecurity;
-using EMRData;
+using Velreto.Client.EMRSecurity;
+using Velreto.Client.EMRData;
 using Velreto.Server;
 
 namespace Velreto.Client.Charting.Admin

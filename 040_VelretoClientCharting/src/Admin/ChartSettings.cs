@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using CommonTelerik;
 using System.Xml;
 using System.Xml.Serialization;
 using Dundas;
@@ -8,11 +7,9 @@ using System.ComponentModel;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using Dundas.Charting.WinControl;
-using Common;
 using System.Data;
 using Velreto.Client.Charting;
 using Dundas.Gauges.WinControl;
-using CommonTelerik.UI;
 
 
 namespace Velreto.Client.Charting.Admin

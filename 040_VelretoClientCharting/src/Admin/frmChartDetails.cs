@@ -5,14 +5,9 @@ using System.Drawing;
 
 using System.Windows.Forms;
 
-using Velreto.Client.Charting.Admin.BasicChart;
-using Velreto.Client.Charting.Admin.GaugeChart;
-using Velreto.Client.Interop;
 using Velreto.Client.EMRData;
 using Velreto.Client.EMRSecurity;
-using Velreto.Client.SecurityContext;
 using System.Xml;
-using Velreto.Data.EMRDataTableAdapters;
 
 namespace Velreto.Client.Charting.Admin
 {

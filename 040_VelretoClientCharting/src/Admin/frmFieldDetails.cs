@@ -3,11 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using System.Xml;
-using Velreto.Client.Charting.Common;
-using Common = Velreto.Common;
-using Velreto.DataLibrary;
-using Velreto.Client.ClientContext;
-using Velreto.Client.ApplicationCache;
 using Velreto.Client.Common;
 using Telerik.WinControls.UI;
 

@@ -9,7 +9,6 @@ using Velreto;
 using Velreto.Client.Common;
 using Velreto.Client.EMRSecurity;
 using Velreto.Client.EMRData;
-using Velreto.Client.ApplicationCache;
 using Velreto.Server;
 using Velreto.ServerProxy;
 using System.Data;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Velreto.Client.Charting;
 
-using Cache = Velreto.Client.Common.ApplicationCache;
 using Velreto.Client.Common;
 
 namespace Velreto.Client.Dashboard.Admin

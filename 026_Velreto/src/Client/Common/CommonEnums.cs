@@ -12,7 +12,9 @@ namespace Velreto.Client.Common
         KeyValueList,
         MultiCheck,
         SingleColSortByKey,
-        SingleColSortByValue
+        SingleColSortByValue,
+        OnlyThese,
+        CheckList
     }
 
     /// <summary>

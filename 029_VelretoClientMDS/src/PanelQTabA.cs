@@ -1,0 +1,27 @@
+using System;
+using System.Windows.Forms;
+
+namespace Velreto.Client.MDS
+{
+	/// <summary>
+	/// Section tab A of the MDS form (sections "A", "B").
+	/// </summary>
+	public class PanelQTabA : MDSTabBase, iMDSTab
+	{
+
+		public PanelQTabA()
+		{
+			this.Name = "PanelQTabA";
+		}
+
+		public string[] MDSSections
+		{
+			get { return new string[] { "A", "B" }; }
+		}
+
+		public string VisitedName
+		{
+			get { return "VisitedA"; }
+		}
+	}
+}

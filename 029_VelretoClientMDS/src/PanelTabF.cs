@@ -1,0 +1,27 @@
+using System;
+using System.Windows.Forms;
+
+namespace Velreto.Client.MDS
+{
+	/// <summary>
+	/// Section tab F of the MDS form (sections "F", "G").
+	/// </summary>
+	public class PanelTabF : MDSTabBase, iMDSTab
+	{
+
+		public PanelTabF()
+		{
+			this.Name = "PanelTabF";
+		}
+
+		public string[] MDSSections
+		{
+			get { return new string[] { "F", "G" }; }
+		}
+
+		public string VisitedName
+		{
+			get { return "VisitedF"; }
+		}
+	}
+}

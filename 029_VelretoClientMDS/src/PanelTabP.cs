@@ -1,0 +1,30 @@
+using System;
+using System.Windows.Forms;
+
+namespace Velreto.Client.MDS
+{
+	/// <summary>
+	/// Section tab P of the MDS form (sections "P", "Q").
+	/// </summary>
+	public class PanelTabP : MDSTabBase, iMDSTab
+	{
+		public Velreto.Client.Common.DateTimePickerCustom dtpR2B;
+		public PanelTabP()
+		{
+			this.Name = "PanelTabP";
+			this.dtpR2B = new Velreto.Client.Common.DateTimePickerCustom();
+			this.dtpR2B.Name = "dtpR2B";
+			this.Controls.Add(this.dtpR2B);
+		}
+
+		public string[] MDSSections
+		{
+			get { return new string[] { "P", "Q" }; }
+		}
+
+		public string VisitedName
+		{
+			get { return "VisitedP"; }
+		}
+	}
+}

@@ -1,0 +1,44 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Velreto.Client.MDS3
+{
+    /// <summary>
+    /// The row of section tabs of an MDS 3.0 form: LoadTabs lays out one tab per section name,
+    /// TabSelect marks the named section's tab as the current one.
+    /// </summary>
+    public class ctlNavTabs : FlowLayoutPanel
+    {
+        public ctlNavTabs()
+        {
+            this.Height = 24;
+            this.Dock = DockStyle.Top;
+            this.WrapContents = false;
+        }
+
+        public void LoadTabs(List<string> pSectionNames)
+        {
+            this.Controls.Clear();
+            foreach (string name in pSectionNames)
+            {
+                Label tab = new Label();
+                tab.Name = name;
+                tab.Text = name;
+                tab.AutoSize = true;
+                tab.BorderStyle = BorderStyle.FixedSingle;
+                this.Controls.Add(tab);
+            }
+        }
+
+        public void TabSelect(string pSection)
+        {
+            foreach (Control tab in this.Controls)
+            {
+                bool selected = tab.Name == pSection;
+                tab.BackColor = selected ? SystemColors.Highlight : SystemColors.Control;
+                tab.ForeColor = selected ? SystemColors.HighlightText : SystemColors.ControlText;
+            }
+        }
+    }
+}

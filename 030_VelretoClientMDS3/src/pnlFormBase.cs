@@ -1,0 +1,80 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Velreto.Client.Common;
+
+namespace Velreto.Client.MDS3
+{
+    /// <summary>
+    /// The MDS 3.0 assessment screen: the section tabs across the top, the assessment reference
+    /// and completion dates beside them, and the current section's pages below. Each section
+    /// locks, edits, validates and saves itself (MDS3SectionBase); this form only hosts them.
+    /// </summary>
+    public class pnlFormBase : MDS3FormBase, iMDS3Form
+    {
+        private Panel pnlHeader;
+        private Label lblARD;
+        private Label lblCompletion;
+        protected pnlResidentMDSHistory mHistory;
+
+        public pnlFormBase()
+        {
+            lblARD = new Label();
+            lblARD.AutoSize = true;
+            lblARD.Dock = DockStyle.Left;
+            lblCompletion = new Label();
+            lblCompletion.AutoSize = true;
+            lblCompletion.Dock = DockStyle.Left;
+            pnlHeader = new Panel();
+            pnlHeader.Height = 20;
+            pnlHeader.Dock = DockStyle.Top;
+            pnlHeader.Controls.Add(lblCompletion);
+            pnlHeader.Controls.Add(lblARD);
+            this.Controls.Add(pnlHeader);
+            this.Controls.Add(m);
+        }
+
+        public string ARD_Label
+        {
+            set { lblARD.Text = value.Length > 0 ? "ARD: " + value + "   " : string.Empty; }
+        }
+
+        public string MDSCompletionDate_Label
+        {
+            set { lblCompletion.Text = value.Length > 0 ? "Completed: " + value : string.Empty; }
+        }
+
+        public bool Initialize(int pMDSID, int pCorrectionOfID, int pFormTypeID, int pStateID, pnlResidentMDSHistory pHistory)
+        {
+            mHistory = pHistory;
+            return Initialize(pMDSID, pCorrectionOfID, pFormTypeID, pStateID);
+        }
+
+        public override void OnSectionSelected(string pSection, int pPageIndex)
+        {
+            base.OnSectionSelected(pSection, pPageIndex);
+            // The section is placed below the tabs and header, filling the rest of the screen.
+            mCurrentSection.Dock = DockStyle.Fill;
+            mCurrentSection.BringToFront();
+        }
+
+        protected override void Section_LoadNext(object sender, EventArgs e)
+        {
+            int i = Sections.IndexOf(mCurrentSection);
+            if (i >= 0 && i < Sections.Count - 1)
+                SelectSection(Sections[i + 1].SectionName, 0);
+        }
+
+        protected override void Section_LoadPrev(object sender, EventArgs e)
+        {
+            int i = Sections.IndexOf(mCurrentSection);
+            if (i > 0)
+                SelectSection(Sections[i - 1].SectionName, 0);
+        }
+
+        protected override void Section_LoadSpecific(object sender, SectionChangeEventArgs e)
+        {
+            SelectSection(e.SectionName, 0);
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.ReportSource;
+using CrystalDecisions.Shared;
+using System.ComponentModel;
+
+namespace Velreto.Client.PRI
+{
+	/// <summary>
+	/// Typed wrapper over the embedded RptCaseMixSummary.rpt layout. Callers reach its objects by name
+	/// through ReportDefinition.
+	/// </summary>
+	public class RptCaseMixSummary : ReportClass
+	{
+		public RptCaseMixSummary() 
+		{}
+
+		public override string ResourceName
+		{
+			get{return "RptCaseMixSummary.rpt";}
+			set{}
+		}
+
+		public override bool NewGenerator
+		{
+			get{return true;}
+			set{}
+		}
+
+		public override string FullResourceName
+		{
+			get{return "Velreto.Client.PRI.RptCaseMixSummary.rpt";}
+			set{}
+		}
+	}
+}

@@ -1,0 +1,31 @@
+// Stand-in for Dundas Charting for WinForms (Dundas.Charting.WinControl; not served by any registry):
+// called members only. The Chart control hands its drawing on to System.Windows.Forms.DataVisualization.
+namespace Dundas.Charting.WinControl
+{
+    public enum ChartElementType
+    {
+        Nothing,
+        Title,
+        PlottingArea,
+        Axis,
+        TickMarks,
+        Gridlines,
+        StripLines,
+        AxisLabelImage,
+        AxisLabels,
+        AxisTitle,
+        ScrollBarThumbTracker,
+        ScrollBarSmallDecrement,
+        ScrollBarSmallIncrement,
+        ScrollBarLargeDecrement,
+        ScrollBarLargeIncrement,
+        ScrollBarZoomReset,
+        DataPoint,
+        DataPointLabel,
+        LegendArea,
+        LegendTitle,
+        LegendHeader,
+        LegendItem,
+        Annotation
+    }
+}

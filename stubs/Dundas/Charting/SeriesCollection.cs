@@ -1,0 +1,19 @@
+// Stand-in for Dundas Charting for WinForms (Dundas.Charting.WinControl; not served by any registry).
+namespace Dundas.Charting.WinControl
+{
+    public partial class SeriesCollection : NamedCollection<Series>
+    {
+        private readonly Chart chart;
+        internal SeriesCollection(Chart chart) { this.chart = chart; }
+        public new Series this[string name]
+        {
+            get
+            {
+                Series s = base[name];
+                if (s == null) throw new System.ArgumentException("A series named '" + name + "' could not be found.");
+                return s;
+            }
+        }
+        public new Series this[int index] { get { return base[index]; } set { base[index] = value; } }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for Dundas Gauges for WinForms (Dundas.Gauges.WinControl; not served by any registry):
+// called members only; the container draws its gauges plainly with GDI+.
+namespace Dundas.Gauges.WinControl
+{
+    public partial class InputValue : INamedElement
+    {
+        public InputValue() { }
+        public InputValue(string name) { Name = name; }
+        public string Name { get; set; }
+        public double Value { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for Telerik WinControls (Telerik.WinControls.UI grid): only the members this project calls; see README.
+using System;
+
+namespace Telerik.WinControls.UI
+{
+    public partial class CellFormattingEventArgs : EventArgs
+    {
+        public int ColumnIndex { get; set; }
+        public int RowIndex { get; set; }
+        public string FormatString { get; set; }
+    }
+
+    public delegate void CellFormattingEventHandler(object sender, CellFormattingEventArgs e);
+}
