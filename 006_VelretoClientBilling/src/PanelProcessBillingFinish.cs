@@ -155,7 +155,7 @@ namespace Velreto.Client.Billing
 					param += " SecurityName=\"Log Journal\"";
 					param += " TypeDisplayName=\"Billing Reports\"";
 					param += " TypeSecurityName=\"Billing Reports\"";
-					param += " ModuleName=\"dlls/BillingReport.dll\"";
+					param += " ModuleName=\"dlls/Velreto.Client.dll\"";
 					param += " ClassName=\"Velreto.Client.BillingReport.RLogJournal\"";
 					param += " FacilityID=\"" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString() + "\"";
 					param += " FacilityName=\"" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "\"";
@@ -177,7 +177,7 @@ namespace Velreto.Client.Billing
 					param += " SecurityName=\"Income Journal\"";
 					param += " TypeDisplayName=\"Billing Reports\"";
 					param += " TypeSecurityName=\"Billing Reports\"";
-					param += " ModuleName=\"dlls/BillingReport.dll\"";
+					param += " ModuleName=\"dlls/Velreto.Client.dll\"";
 					param += " ClassName=\"Velreto.Client.BillingReport.RIncomeJournal\"";
 					param += " FacilityID=\"" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString() + "\"";
 					param += " FacilityName=\"" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "\"";

@@ -125,7 +125,7 @@ namespace Velreto.Client.Billing
 					strFilterXml += " TypeDisplayName=\"Billing Reports\"";
 					strFilterXml += " TypeSecurityName=\"Billing Reports\"";
 
-					strFilterXml += " ModuleName=\"dlls/BillingReport.dll\"";
+					strFilterXml += " ModuleName=\"dlls/Velreto.Client.dll\"";
 					strFilterXml += " ClassName=\"Velreto.Client.BillingReport.RLogJournal\"";
 
 					strFilterXml += " FacilityID=\"" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString() + "\"";
@@ -149,7 +149,7 @@ namespace Velreto.Client.Billing
 					strFilterXml += " TypeDisplayName=\"Billing Reports\"";
 					strFilterXml += " TypeSecurityName=\"Billing Reports\"";
 
-					strFilterXml += " ModuleName=\"dlls/BillingReport.dll\"";
+					strFilterXml += " ModuleName=\"dlls/Velreto.Client.dll\"";
 					strFilterXml += " ClassName=\"Velreto.Client.BillingReport.RIncomeJournal\"";
 
 					strFilterXml += " FacilityID=\"" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString() + "\"";

@@ -119,7 +119,7 @@ namespace Velreto.Client.BillingReport {
             // Moving this after the call would send the dates unconverted.
             Velreto.Client.Common.CommonFunctions.TZProcessDataSet(dsParams, "server", "server");
             //Get the data from the server
-            dsData = oBillingReport.RptResidentCoinsuranceList(dsParams, Cache.GetCacheObject("SecurityContext").GenerateKey());
+            dsData = oBillingReport.RptResidentCoinsuranceList(dsParams, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
             string strTimeZone = doc.SelectSingleNode("/Report/@TimeZone").Value.ToString();
 
             // Only AdmitDate is shifted from server time to the user's time zone. Any other date

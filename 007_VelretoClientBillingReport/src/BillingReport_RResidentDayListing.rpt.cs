@@ -51,7 +51,7 @@ namespace Velreto.Client.BillingReport {
             // run longer than the default.
             oBillingReport.Timeout = (int)(TimeSpan.FromMinutes(5).TotalMilliseconds);
 			//Get the data from the server
-            dsData = oBillingReport.RptResidentDayListingSelect(intOrgUnitID, dteBeginDate, dteEndDate, intBilledStatus, intSortOrder, intFacilityID, intPendingOptions, intPayorID, Cache.GetCacheObject("SecurityContext").GenerateKey());
+            dsData = oBillingReport.RptResidentDayListingSelect(intOrgUnitID, dteBeginDate, dteEndDate, intBilledStatus, intSortOrder, intFacilityID, intPendingOptions, intPayorID, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
             // The data source must be set before the header formulas are written.
             RptResidentDayListing oReport = new RptResidentDayListing();

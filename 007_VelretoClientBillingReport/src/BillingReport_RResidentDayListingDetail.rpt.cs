@@ -87,7 +87,7 @@ namespace Velreto.Client.BillingReport {
             oBillingReport.Timeout = (int)(TimeSpan.FromMinutes(10).TotalMilliseconds);
             // Argument order must follow the server signature. Several adjacent int parameters
             // would accept a swapped value without any compile error.
-            dsData = oBillingReport.RptResidentDayListingDetail(intOrgUnitID, dteBeginDate, dteEndDate, intBilledStatus, intSortOrder, intFacilityID, intPendingOptions, intDefaultMasterID, intPayorID, intInHouse, intHospital, intLOA, intDischarged, dteDischargeBeginDate, dteDischargeEndDate, Cache.GetCacheObject("SecurityContext").GenerateKey());
+            dsData = oBillingReport.RptResidentDayListingDetail(intOrgUnitID, dteBeginDate, dteEndDate, intBilledStatus, intSortOrder, intFacilityID, intPendingOptions, intDefaultMasterID, intPayorID, intInHouse, intHospital, intLOA, intDischarged, dteDischargeBeginDate, dteDischargeEndDate, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
             // The user's zone is read only after the call, so the server receives unconverted
             // dates.
             string strTimeZone = doc.SelectSingleNode("/Report/@TimeZone").Value.ToString();

@@ -5,9 +5,7 @@ using CrystalDecisions.Shared;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using System.Data.OleDb;
-using Velreto.ReportDataSets;
 using CrystalDecisions.CrystalReports.Engine;
-using SecurityContext;
 
 namespace Velreto.Client.BillingReport {
 	/// <summary>
@@ -131,7 +129,7 @@ namespace Velreto.Client.BillingReport {
 				((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldParameter5"])).DataSource).Text = "'AR Status: " + params2.SelectSingleNode("/Report/Parameter[@name='AR Status']/@textvalue").Value + "'";
 			}
 
-			((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldUser"])).DataSource).Text = "'" + ((SecurityContext.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).UserName.ToString() + "'";
+			((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldUser"])).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).UserName.ToString() + "'";
 			((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldParameter1"])).DataSource).Text = "'Unit Selected: " + params2.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
 			((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldParameter2"])).DataSource).Text = "'As of Date: " + AgeDate.ToString("MM/dd/yyyy") + "'";
 
@@ -148,7 +146,7 @@ namespace Velreto.Client.BillingReport {
             // The full parameter XML is passed along with the parsed values. The service key comes
             // from the cached SecurityContext, so that cache entry must exist before this call.
             System.Data.DataSet temp = r.GetARAgingbyDays(OrgUnitID, PayorID, AgeDate, AgeDate1, AgeDate2, SortOrderID, FacilityID, Params, ARStatusID, AgingDate, IncludeAdvancePayments, IncludeAdvanceAdjustments
-                , maxPayorMasterID, CombinePendingAmounts, ((SecurityContext.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).GenerateKey());
+                , maxPayorMasterID, CombinePendingAmounts, ((Velreto.Client.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).GenerateKey());
 
 			dsData = temp;
 

@@ -6,9 +6,7 @@ using CrystalDecisions.Shared;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using System.Data.OleDb;
-using Velreto.ReportDataSets;
 using CrystalDecisions.CrystalReports.Engine;
-using SecurityContext;
 
 namespace Velreto.Client.BillingReport {
 	/// <summary>
@@ -128,7 +126,7 @@ namespace Velreto.Client.BillingReport {
                 ((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldReportNumber"])).DataSource).Text = "'FIN329'";
 
                 
-				((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldUser"])).DataSource).Text = "'" + ((SecurityContext.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).UserName.ToString() + "'";
+				((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldUser"])).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).UserName.ToString() + "'";
 				((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldParameter1"])).DataSource).Text = "'Unit Selected: " + params2.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
 				((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldParameter2"])).DataSource).Text = "'As of Date: " + AgeDate.ToString("MM/dd/yyyy") + "'";
                 ((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldParameter3"])).DataSource).Text = "'Aging Begin Date: " + AgeDate1.ToString("MM/dd/yyyy") + "'";
@@ -148,7 +146,7 @@ namespace Velreto.Client.BillingReport {
 				// ARMonthAging table used just below.
 				System.Data.DataSet temp = r.GetARAgingbyMonth(OrgUnitID, PayorID, AgeDate, AgeDate1, AgeDate2, SortOrderID
                 , FacilityID, ARStatusID, AgingDate, IncludeAdvancePayments, IncludeAdvanceAdjustments
-                , maxPayorMasterID, CombinePendingAmounts, ((SecurityContext.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).GenerateKey());
+                , maxPayorMasterID, CombinePendingAmounts, ((Velreto.Client.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).GenerateKey());
 
 				dsData = temp;
 
@@ -195,7 +193,7 @@ namespace Velreto.Client.BillingReport {
 				}
 			
 
-				((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldUser"])).DataSource).Text = "'" + ((SecurityContext.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).UserName.ToString() + "'";
+				((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldUser"])).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).UserName.ToString() + "'";
 				((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldParameter1"])).DataSource).Text = "'Unit Selected: " + params2.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
 				((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldParameter2"])).DataSource).Text = "'As of Date: " + AgeDate.ToString("MM/dd/yyyy") + "'";
 
@@ -212,7 +210,7 @@ namespace Velreto.Client.BillingReport {
                 // returned by the service.
                 System.Data.DataSet temp = r.GetARAgingbyMonth(OrgUnitID, PayorID, AgeDate, AgeDate1, AgeDate2, SortOrderID
                 , FacilityID, ARStatusID, AgingDate, IncludeAdvancePayments, IncludeAdvanceAdjustments
-                ,maxPayorMasterID, CombinePendingAmounts, ((SecurityContext.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).GenerateKey());
+                ,maxPayorMasterID, CombinePendingAmounts, ((Velreto.Client.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).GenerateKey());
 
 				dsData = temp;
                 

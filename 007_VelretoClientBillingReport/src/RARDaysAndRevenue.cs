@@ -6,8 +6,6 @@ using System.Windows;
 using Velreto.Server;
 using Velreto.ServerProxy;
 using System.Xml;
-using ApplicationCache;
-using SecurityContext;
 
 namespace Velreto.Client.BillingReport
 {
@@ -71,7 +69,7 @@ namespace Velreto.Client.BillingReport
             DataSet ds;
             // A security key is generated from the cached SecurityContext for each call; the cast
             // throws if the cache holds no such object.
-            ds = server.GetARDaysAndRevenue(dtBegin, dtEnd, PayorID, FacilityID, UnitID, MasterID, LevelOfCare, ((SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            ds = server.GetARDaysAndRevenue(dtBegin, dtEnd, PayorID, FacilityID, UnitID, MasterID, LevelOfCare, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
             dsData = ds;
 
@@ -82,7 +80,7 @@ namespace Velreto.Client.BillingReport
             ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldFacilityName"].DataSource).Text = "'" + xDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
             ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldReportTitle"].DataSource).Text = "'A/R Days And Revenue'";
             ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldReportNumber"].DataSource).Text = "'FIN330'";
-            ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldUser"].DataSource).Text = "'" + ((SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString()+ "'";
+            ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldUser"].DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString()+ "'";
             ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter2"].DataSource).Text = "'Begin Date: " + dtBegin.ToString("MM/dd/yyyy") + "'";
             ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter3"].DataSource).Text = "'End Date: " + dtEnd.ToString("MM/dd/yyyy") + "'";
             ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter1"].DataSource).Text = "'Unit Selected: " + xDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";

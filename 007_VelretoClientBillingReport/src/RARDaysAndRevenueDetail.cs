@@ -8,7 +8,6 @@ using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using Velreto.Server;
 using Velreto.ServerProxy;
-using SecurityContext = Velreto.Library.Security.SecurityContext;
 
 namespace Velreto.Client.BillingReport
 {

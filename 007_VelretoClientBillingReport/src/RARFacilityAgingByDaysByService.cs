@@ -6,8 +6,6 @@ using System.Windows;
 using Velreto.Server;
 using Velreto.ServerProxy;
 using System.Xml;
-using ApplicationCache;
-using SecurityContext;
 
 namespace Velreto.Client.BillingReport
 {
@@ -101,7 +99,7 @@ namespace Velreto.Client.BillingReport
             int ServiceDetail = int.Parse(xDoc.SelectSingleNode("/Report/Parameter[@name='Include Ancillary Service Details']/Choice[@name='Include Ancillary Service Details']/@value").Value.ToString());
             RptARFacilityAgingByDaysByService rpt = new RptARFacilityAgingByDaysByService();
             DataSet ds;
-            ds = server.GetARFacilityAgingByDaysByService(UnitID, PayorID, dtAsOfDate, dtAgingBegin, dtAgingEnd, FacilityID, AR_Status, Params, AgingDateType, AdvancePayments, AdvanceAdjustments, MasterID, ServiceDetail, CombineRows, ((SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            ds = server.GetARFacilityAgingByDaysByService(UnitID, PayorID, dtAsOfDate, dtAgingBegin, dtAgingEnd, FacilityID, AR_Status, Params, AgingDateType, AdvancePayments, AdvanceAdjustments, MasterID, ServiceDetail, CombineRows, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
             dsData = ds;
 
@@ -116,7 +114,7 @@ namespace Velreto.Client.BillingReport
             ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldFacilityName"].DataSource).Text = "'" + xDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
             ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldReportTitle"].DataSource).Text = "'A/R Facility Aging by Days By Service'";
             ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldReportNumber"].DataSource).Text = "'FIN327'";
-            ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldUser"].DataSource).Text = "'" + ((SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldUser"].DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
 
             ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter1"].DataSource).Text = "'Unit Selected: " + xDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
             ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter2"].DataSource).Text = "'As of Date: " + dtAsOfDate.ToString("MM/dd/yyyy") + "'";

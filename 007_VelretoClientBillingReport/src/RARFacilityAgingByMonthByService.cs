@@ -1,6 +1,4 @@
 using System;
-using SecurityContext;
-using ApplicationCache;
 using System.Data;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine; 
@@ -102,7 +100,7 @@ namespace Velreto.Client.BillingReport
 			 
 			// The arguments are positional and the order differs from the by-month call, with
 			// facility second and payor sixth, so this call must match its own service signature.
-			DataSet dsData = BillingSrv.GetARFacilityAgingByMonthByService(OrgUnitID, iFacilityID, AsOfDate, AgingBeginDate, AgingEndDate, InsurancePayorID , AccountStatus, AgingDate, AdvancePaymentSetting,AdvanceAdjustmentSetting, InsurancePayorMasterID, DetailAncillarySetting, MergePendingSetting, ((SecurityContext.SecurityContext) Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			DataSet dsData = BillingSrv.GetARFacilityAgingByMonthByService(OrgUnitID, iFacilityID, AsOfDate, AgingBeginDate, AgingEndDate, InsurancePayorID , AccountStatus, AgingDate, AdvancePaymentSetting,AdvanceAdjustmentSetting, InsurancePayorMasterID, DetailAncillarySetting, MergePendingSetting, ((Velreto.Client.SecurityContext) Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
 
 			this.dsData = dsData;
@@ -113,7 +111,7 @@ namespace Velreto.Client.BillingReport
 			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" +xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
 			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'A/R Facility Aging by Month By Service'";
 			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'FIN326'";
-			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext.SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
 			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
 			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'As of Date: " + AsOfDate.ToString("MM/dd/yyyy") + "'";
 			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'Aging Begin Date: " + AgingBeginDate.ToString("MM/dd/yyyy") + "'";

@@ -6,8 +6,6 @@ using System.Windows;
 using Velreto.Server;
 using Velreto.ServerProxy;
 using System.Xml;
-using ApplicationCache;
-using SecurityContext;
 
 namespace Velreto.Client.BillingReport
 {
@@ -125,7 +123,7 @@ namespace Velreto.Client.BillingReport
                 ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter6"].DataSource).Text = "'Aging Date: Bill Date'";
                 ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter5"].DataSource).Text = "'AR Status: " + xDoc.SelectSingleNode("/Report/Parameter[@name='AR Status']/@textvalue").Value + "'";
             }
-            ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldUser"].DataSource).Text = "'" + ((SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldUser"].DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
 
             ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter1"].DataSource).Text = "'Unit Selected: " + xDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
             ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter2"].DataSource).Text = "'As of Date: " + dtAsOfDate.ToString("MM/dd/yyyy") + "'";
@@ -140,7 +138,7 @@ namespace Velreto.Client.BillingReport
             ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter10"].DataSource).Text = "'Combine Pending and Non Pending Accounts: " + CombineRow + "'";
 
             DataSet ds;
-            ds = server.GetARFacilityAgingbyDays(UnitID, PayorID, dtAsOfDate, dtAgingBegin, dtAgingEnd, FacilityID, AR_Status, Params, AgingDateType, AdvancePayments, AdvanceAdjustments, MasterID, CombineRows, ((SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            ds = server.GetARFacilityAgingbyDays(UnitID, PayorID, dtAsOfDate, dtAgingBegin, dtAgingEnd, FacilityID, AR_Status, Params, AgingDateType, AdvancePayments, AdvanceAdjustments, MasterID, CombineRows, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
             dsData = ds;
             

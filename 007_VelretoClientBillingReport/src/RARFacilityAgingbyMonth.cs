@@ -1,6 +1,4 @@
 using System;
-using SecurityContext;
-using ApplicationCache;
 using System.Data;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine; 
@@ -126,7 +124,7 @@ namespace Velreto.Client.BillingReport
 				((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'FIN335'";
 				((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter6"]).DataSource).Text = "'Aging Date: " +"Bill Date'";
 			}
-			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext.SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
 			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
 			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'As of Date: " + AsOfDate.ToString("MM/dd/yyyy") + "'";
 			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'Aging End Date: " + AgingEndDate.ToString("MM/dd/yyyy") + "'";
@@ -140,7 +138,7 @@ namespace Velreto.Client.BillingReport
 	
 			// Every argument is positional, so the order here must match the service signature
 			// exactly. The key is produced fresh from the cached security context on each call.
-			DataSet dsData = BillingSrv.GetARFacilityAgingbyMonth(OrgUnitID, InsurancePayorID, AsOfDate, AgingBeginDate, AgingEndDate,iFacilityID,AccountStatus,AgingDate,AdvancePaymentSetting,AdvanceAdjustmentSetting, InsurancePayorMasterID, MergePendingSetting, ((SecurityContext.SecurityContext) Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			DataSet dsData = BillingSrv.GetARFacilityAgingbyMonth(OrgUnitID, InsurancePayorID, AsOfDate, AgingBeginDate, AgingEndDate,iFacilityID,AccountStatus,AgingDate,AdvancePaymentSetting,AdvanceAdjustmentSetting, InsurancePayorMasterID, MergePendingSetting, ((Velreto.Client.SecurityContext) Cache.GetCacheObject("SecurityContext")).GenerateKey());
 			this.dsData = dsData;
 			rpt.SetDataSource(dsData);
 

@@ -1,6 +1,4 @@
 using System; 
-using SecurityContext;
-using ApplicationCache;
 using System.Data;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine; 
@@ -60,7 +58,7 @@ namespace Velreto.Client.BillingReport
 
 
 			// The raw parameter XML is also passed to the service alongside the parsed values.
-			DataSet dsData = BillingSrv.GetARInvoiceDetailAnalysis(BeginBillDate, EndBillDate, InsurancePayorID , iFacilityID,  Params,SortOrder, InsurancePayorMasterID, LevelOfCare, ((SecurityContext.SecurityContext) Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			DataSet dsData = BillingSrv.GetARInvoiceDetailAnalysis(BeginBillDate, EndBillDate, InsurancePayorID , iFacilityID,  Params,SortOrder, InsurancePayorMasterID, LevelOfCare, ((Velreto.Client.SecurityContext) Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
 
 			this.dsData = dsData;
@@ -76,7 +74,7 @@ namespace Velreto.Client.BillingReport
 			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" +xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString()+ "'";
 			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'A/R Invoice Detail Analysis'";
 			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'FIN374'";
-			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext.SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
 			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text =  "'Payor: " + InsurancePayorMasterText + " - " + InsurancePayorText + "'";
 			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Begin Bill Date: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Begin Bill Date']/@value").Value + "'";
 			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'End Bill Date: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='End Bill Date']/@value").Value + "'";

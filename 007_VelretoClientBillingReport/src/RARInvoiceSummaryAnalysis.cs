@@ -1,6 +1,4 @@
 using System; 
-using SecurityContext;
-using ApplicationCache;
 using System.Data;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine; 
@@ -61,7 +59,7 @@ namespace Velreto.Client.BillingReport
 			RptARInvoiceSummaryAnalysis rpt = new RptARInvoiceSummaryAnalysis();
 
 
-			DataSet dsData = BillingSrv.GetARInvoiceSummaryAnalysis(BeginDate, EndDate, InsurancePayorID , iFacilityID, DateFilter, InsurancePayorMasterID, LevelOfCare, ((SecurityContext.SecurityContext) Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			DataSet dsData = BillingSrv.GetARInvoiceSummaryAnalysis(BeginDate, EndDate, InsurancePayorID , iFacilityID, DateFilter, InsurancePayorMasterID, LevelOfCare, ((Velreto.Client.SecurityContext) Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
 			this.dsData = dsData;
 			rpt.SetDataSource(dsData);
@@ -69,7 +67,7 @@ namespace Velreto.Client.BillingReport
 			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" +xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
 			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'A/R Invoice Summary Analysis'";
 			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'FIN373'";
-			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext.SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
 			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text =  "'Payor: " + InsurancePayorMasterText + " - " + InsurancePayorText + "'";
 			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Begin Date: " + BeginDate.ToString("MM/dd/yyyy") + "'";
 			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'End Date: " + EndDate.ToString("MM/dd/yyyy") + "'";

@@ -3,7 +3,6 @@ using System.Data;
 using System.Xml;
 using Velreto.ServerProxy;
 using Velreto.Server;
-using ApplicationCache;
 
 namespace Velreto.Client.BillingReport
 {

@@ -3,7 +3,6 @@ using Velreto.ServerProxy;
 using Velreto.Server;
 using System.Data;
 using System.Xml;
-using ApplicationCache;
 
 
 namespace Velreto.Client.BillingReport

@@ -73,7 +73,7 @@ namespace Velreto.Client.BillingReport
 
             // A fresh key is generated per request from the cached SecurityContext; the cast
             // throws if the cache entry is not a SecurityContext.
-            string accessKey = ((Velreto.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey();
+            string accessKey = ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey();
 
             DataSet returnDS = objDataAccess.RptIncomeJournalSelect(
                 OrgUnitID,

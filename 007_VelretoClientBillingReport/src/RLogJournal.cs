@@ -46,7 +46,7 @@ namespace Velreto.Client.BillingReport
             objDataAccess.Timeout = 300000;
 
             // The key is generated right before the call that passes it on.
-            string accessKey = ((Velreto.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey();
+            string accessKey = ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey();
 
             DataSet returnDS = objDataAccess.RptLogJournalSelect(
                 dtBegin,

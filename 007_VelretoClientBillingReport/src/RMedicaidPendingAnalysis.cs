@@ -45,7 +45,7 @@ namespace Velreto.Client.BillingReport
             // 600000 ms, ten minutes, double the five allowed for most reports in this group.
             objDataAccess.Timeout = 600000;
 
-            string accessKey = ((Velreto.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey();
+            string accessKey = ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey();
 
             dsData = objDataAccess.RptMedicaidPendingAnalysisSelect(
                 dtBegin,

@@ -3,7 +3,6 @@ using System.Data;
 using System.Xml;
 using System.Data.SqlClient;
 using CrystalDecisions.CrystalReports.Engine;
-using Velreto.Common;
 using Velreto.Server;
 
 //Used for Data Access

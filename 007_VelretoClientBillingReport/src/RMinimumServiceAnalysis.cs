@@ -58,7 +58,7 @@ namespace Velreto.Client.BillingReport
             // 300000 ms gives the call five minutes.
             objDataAccess.Timeout = 300000;
 
-            string accessKey = ((Velreto.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey();
+            string accessKey = ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey();
 
             // The argument order must match the service signature: the five service IDs come
             // first, then the five parent IDs, not interleaved pairs.

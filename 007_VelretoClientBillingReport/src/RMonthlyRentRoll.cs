@@ -51,7 +51,7 @@ namespace Velreto.Client.BillingReport
                 FacilityID,
                 dtMonthDate,
                 SortOrder,
-                ((Velreto.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
             // Kept so the caller can read the raw rows after the report is returned.
             this.dsData = returnDS;
@@ -61,7 +61,7 @@ namespace Velreto.Client.BillingReport
             ((FormulaFieldDefinition)((FieldObject)rptMonthlyRentRoll.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + objDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
             ((FormulaFieldDefinition)((FieldObject)rptMonthlyRentRoll.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Monthly Rent Roll'";
             ((FormulaFieldDefinition)((FieldObject)rptMonthlyRentRoll.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'FIN228'";
-            ((FormulaFieldDefinition)((FieldObject)rptMonthlyRentRoll.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Velreto.Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptMonthlyRentRoll.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
             ((FormulaFieldDefinition)((FieldObject)rptMonthlyRentRoll.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Month: " + objDoc.SelectSingleNode("/Report/Parameter[@name='Month']/@textvalue").Value + "'";
             ((FormulaFieldDefinition)((FieldObject)rptMonthlyRentRoll.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Year: " + objDoc.SelectSingleNode("/Report/Parameter[@name='Year']/@value").Value + "'";
             ((FormulaFieldDefinition)((FieldObject)rptMonthlyRentRoll.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'Sort Order: " + objDoc.SelectSingleNode("/Report/Parameter[@name='Sort Order']/@textvalue").Value + "'";

@@ -1,7 +1,6 @@
 using System;
 using System.Xml;
 
-using Velreto.UI;
 
 namespace Velreto.Client.BillingReport
 {

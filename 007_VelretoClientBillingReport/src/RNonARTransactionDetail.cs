@@ -4,8 +4,6 @@ using System.Xml;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using Velreto.ServerProxy;
-using SecurityContext;
-using ApplicationCache;
 
 namespace Velreto.Client.BillingReport
 {
@@ -39,7 +37,7 @@ namespace Velreto.Client.BillingReport
             // Web service timeout in milliseconds: 300000 is five minutes.
             s.Timeout = 300000;
 
-            int intOrgUnitID = ((SecurityContext.SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).OrgUnitID;
+            int intOrgUnitID = ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID;
             int AccountID = Convert.ToInt32(srcDoc.SelectSingleNode("/Report/Parameter[@name='Account']/@AccountID").Value.ToString());
             string strAccounrNumber = srcDoc.SelectSingleNode("/Report/Parameter[@name='Account']/@AccountNumber").Value.ToString();
             XmlNode n = srcDoc.SelectSingleNode("/Report/Parameter[@name='Report Dates']");
@@ -51,7 +49,7 @@ namespace Velreto.Client.BillingReport
 
             RptNonARTransactionDetail rpt = new RptNonARTransactionDetail();
             // The security key is generated per call and passed as the last argument.
-            DataSet ds = s.RptNonARTransactionDetail(intOrgUnitID, BeginDate, EndDate, AccountID, Checknumber, ((SecurityContext.SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            DataSet ds = s.RptNonARTransactionDetail(intOrgUnitID, BeginDate, EndDate, AccountID, Checknumber, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
             this.dsData = ds;
             rpt.SetDataSource(ds);
@@ -59,7 +57,7 @@ namespace Velreto.Client.BillingReport
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + srcDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'Non AR Transaction Detail'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'FIN337'";
-            ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((SecurityContext.SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldBeginDate"]).DataSource).Text = "'Transaction Begin Date: " + BeginDate.ToString("MM/dd/yyyy")+ "'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldEndDate"]).DataSource).Text = "'Transaction End Date: " + EndDate.ToString("MM/dd/yyyy") + "'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldAccount"]).DataSource).Text = "'" + strAccounrNumber+ "'";

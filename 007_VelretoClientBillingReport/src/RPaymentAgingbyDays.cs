@@ -4,8 +4,6 @@ using System.Xml;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using Velreto.ServerProxy;
-using SecurityContext;
-using ApplicationCache;
 
 namespace Velreto.Client.BillingReport
 {
@@ -58,7 +56,7 @@ namespace Velreto.Client.BillingReport
             RptPaymentAgingbyDays rpt = new RptPaymentAgingbyDays();
             // The full Params XML is also passed to the service, alongside the values already read
             // from it.
-            DataSet ds = s.GetPaymentAgingbyDays(OrgUnitID, PayorID, AsOfDate, BeginDate, EndDate, SortOrder, FacilityID, Params, MasterID, ((SecurityContext.SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            DataSet ds = s.GetPaymentAgingbyDays(OrgUnitID, PayorID, AsOfDate, BeginDate, EndDate, SortOrder, FacilityID, Params, MasterID, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
             this.dsData = ds;
 
             // The report has two tables, so each is bound by name; the DataSet must contain tables
@@ -69,7 +67,7 @@ namespace Velreto.Client.BillingReport
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + srcDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Payment Aging by Days'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'FIN321'";
-            ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext.SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + srcDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'As of Date: " + AsOfDate.ToString("MM/dd/yyyy") + "'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldBeginDate1"]).DataSource).Text = "'Payment Begin Date: " + BeginDate.ToString("MM/dd/yyyy") + "'";

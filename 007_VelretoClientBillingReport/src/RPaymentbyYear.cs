@@ -4,9 +4,6 @@ using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using Velreto.Server;
 using Velreto.ServerProxy;
-using ApplicationCache;
-using Common;
-using SecurityContext;
 using System.Xml;
 
 namespace Velreto.Client.BillingReport
@@ -55,7 +52,7 @@ namespace Velreto.Client.BillingReport
             int TransCode = int.Parse(srcDoc.SelectSingleNode("/Report/Parameter[@name='Transaction Code']/@value").Value.ToString());
 
             RptPaymentbyYear rpt = new RptPaymentbyYear();
-            DataSet ds = br.GetPaymentbyYear(BeginDate, EndDate, PayorID, TransCode, FacilityID, MasterID, ((SecurityContext.SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            DataSet ds = br.GetPaymentbyYear(BeginDate, EndDate, PayorID, TransCode, FacilityID, MasterID, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
             this.dsData = ds;
             // The whole DataSet is bound at once, so its table names must match the tables the
@@ -65,7 +62,7 @@ namespace Velreto.Client.BillingReport
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + srcDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'Payments by Year'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'FIN317'";
-            ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUserName"]).DataSource).Text = "'" + ((SecurityContext.SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUserName"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Transaction Begin Date: " + BeginDate.ToString("MM/dd/yyyy") + "'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Transaction End Date: " + EndDate.ToString("MM/dd/yyyy") + "'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'Payor: " + MasterText + " - " + PayorText + "'";

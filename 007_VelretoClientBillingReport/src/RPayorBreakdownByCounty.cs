@@ -4,9 +4,6 @@ using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using Velreto.Server;
 using Velreto.ServerProxy;
-using ApplicationCache;
-using Common;
-using SecurityContext;
 using System.Xml;
 
 namespace Velreto.Client.BillingReport
@@ -40,7 +37,7 @@ namespace Velreto.Client.BillingReport
             int OrgUnitID = int.Parse(srcDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitID").Value.ToString());
 
             RptPayorBreakdownByCounty rpt = new RptPayorBreakdownByCounty();
-            DataSet ds = br.GetPayorBreakdownByCounty(OrgUnitID, FacilityID, AsOfDate, ((SecurityContext.SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            DataSet ds = br.GetPayorBreakdownByCounty(OrgUnitID, FacilityID, AsOfDate, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
             this.dsData = ds;
             // The DataSet table names must match the tables the report expects.
@@ -49,7 +46,7 @@ namespace Velreto.Client.BillingReport
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + srcDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'Payor Breakdown by County'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'CEN147'";
-            ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((SecurityContext.SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'" + srcDoc.SelectSingleNode("/Report/Parameter[@name='As of Date']/@value").Value + "'";
             ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'" + srcDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
         

@@ -4,8 +4,6 @@ using System.Xml;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using Velreto.ServerProxy;
-using SecurityContext;
-using ApplicationCache;
 
 namespace Velreto.Client.BillingReport
 {
@@ -46,7 +44,7 @@ namespace Velreto.Client.BillingReport
             // This report allows 600000 ms, ten minutes, which is twice the timeout of the other
             // billing reports.
             s.Timeout = 600000;
-            this.dsData = s.RptPayorSummary(intUnitId, dtBeginDate, dtEndDate, intFacilityID, intBillingStatus, intLevelOfCare, ((SecurityContext.SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            this.dsData = s.RptPayorSummary(intUnitId, dtBeginDate, dtEndDate, intFacilityID, intBillingStatus, intLevelOfCare, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
 
             RptPayorSummary rpt = new RptPayorSummary();

@@ -4,8 +4,6 @@ using System.Data;
 using Velreto.ServerProxy;
 using Velreto.Client.Common;
 using CrystalDecisions.CrystalReports.Engine;
-using Velreto.Client.ApplicationCache;
-using Velreto.Client.SecurityContext;
 
 namespace Velreto.Client.BillingReport
 {

@@ -3,8 +3,6 @@ using System.Xml;
 using System.Data;
 using Velreto.ServerProxy;
 using CrystalDecisions.CrystalReports.Engine;
-using Velreto.Client.ApplicationCache;
-using Velreto.Client.SecurityContext;
 
 namespace Velreto.Client.BillingReport
 {

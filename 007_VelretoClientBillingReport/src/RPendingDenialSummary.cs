@@ -52,7 +52,7 @@ namespace Velreto.Client.BillingReport {
             // The raw Params string is passed along as well as the parsed values. The security key
             // comes from the cached SecurityContext, which must already be in the cache or the
             // cast result is null and this line throws.
-            DataSet ds = billing.GetPendingDenialSummary(nOrgUnitID, nPayorID, nPrimaryPayorOnly, dtAsOfDate, nFacilityID, Params, sCode1Value1, sCode2Value1, sCode3Value1, sCode4Value1, sCode5Value1, nShowAllCodes, sCode1Value2, sCode2Value2, sCode3Value2, sCode4Value2, sCode5Value2, ((Velreto.Client.BillingReport.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).GenerateKey());
+            DataSet ds = billing.GetPendingDenialSummary(nOrgUnitID, nPayorID, nPrimaryPayorOnly, dtAsOfDate, nFacilityID, Params, sCode1Value1, sCode2Value1, sCode3Value1, sCode4Value1, sCode5Value1, nShowAllCodes, sCode1Value2, sCode2Value2, sCode3Value2, sCode4Value2, sCode5Value2, ((Velreto.Client.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).GenerateKey());
             // Kept public so a caller can reach the rows behind the report after it is built.
             dsData = ds;
             rpt1.SetDataSource(ds);
@@ -61,7 +61,7 @@ namespace Velreto.Client.BillingReport {
             ((FormulaFieldDefinition)(((FieldObject)(rpt1.ReportDefinition.ReportObjects["fldReportTitle"])).DataSource)).Text = "\'Billed Pending/Denial Summary\'";
             ((FormulaFieldDefinition)(((FieldObject)(rpt1.ReportDefinition.ReportObjects["fldReportNumber"])).DataSource)).Text = "\'FIN372\'";
             ((FormulaFieldDefinition)(((FieldObject)(rpt1.ReportDefinition.ReportObjects["fldUser"])).DataSource)).Text = ("\'" 
-                        + (((Velreto.Client.BillingReport.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).UserName.ToString() + "\'"));
+                        + (((Velreto.Client.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).UserName.ToString() + "\'"));
             ((FormulaFieldDefinition)(((FieldObject)(rpt1.ReportDefinition.ReportObjects["fldParameter1"])).DataSource)).Text = ("\'Unit Selected: " 
                         + (paramDoc.SelectSingleNode("/Report/Parameter[@name=\'Unit Selection\']/@OrgUnitName").Value + "\'"));
             ((FormulaFieldDefinition)(((FieldObject)(rpt1.ReportDefinition.ReportObjects["fldParameter2"])).DataSource)).Text = ("\'As of Date: " 

@@ -34,7 +34,7 @@ namespace Velreto.Client.BillingReport {
             // down.
             int nReadmit = int.Parse(paramDoc.SelectSingleNode("/Report/Parameter[@name=\'Readmit\']/@value").Value.ToString());
             RptPrimaryPayorOnAdmission rpt1 = new RptPrimaryPayorOnAdmission();
-            DataSet ds = billing.GetPrimaryPayorOnAdmission(nOrgUnitID, dtBeginDate, dtEndDate, nFacilityID, nReadmit, ((Velreto.Client.BillingReport.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).GenerateKey());
+            DataSet ds = billing.GetPrimaryPayorOnAdmission(nOrgUnitID, dtBeginDate, dtEndDate, nFacilityID, nReadmit, ((Velreto.Client.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).GenerateKey());
             dsData = ds;
             rpt1.SetDataSource(ds);
             ((FormulaFieldDefinition)(((FieldObject)(rpt1.ReportDefinition.ReportObjects["fldFacilityName"])).DataSource)).Text = ("\'" 
@@ -42,7 +42,7 @@ namespace Velreto.Client.BillingReport {
             ((FormulaFieldDefinition)(((FieldObject)(rpt1.ReportDefinition.ReportObjects["fldReportName"])).DataSource)).Text = "\'Primary Payor On Admission\'";
             ((FormulaFieldDefinition)(((FieldObject)(rpt1.ReportDefinition.ReportObjects["fldReportNumber"])).DataSource)).Text = "\'FIN225\'";
             ((FormulaFieldDefinition)(((FieldObject)(rpt1.ReportDefinition.ReportObjects["fldUser"])).DataSource)).Text = ("\'" 
-                        + (((Velreto.Client.BillingReport.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).UserName.ToString() + "\'"));
+                        + (((Velreto.Client.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).UserName.ToString() + "\'"));
             ((FormulaFieldDefinition)(((FieldObject)(rpt1.ReportDefinition.ReportObjects["fldParameter2"])).DataSource)).Text = ("\'Begin Date: " 
                         + (paramDoc.SelectSingleNode("/Report/Parameter[@name=\'Begin Date\']/@value").Value + "\'"));
             ((FormulaFieldDefinition)(((FieldObject)(rpt1.ReportDefinition.ReportObjects["fldParameter3"])).DataSource)).Text = ("\'End Date: " 

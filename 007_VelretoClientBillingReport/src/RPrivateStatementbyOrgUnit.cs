@@ -51,7 +51,7 @@ namespace Velreto.Client.BillingReport {
 
             // An empty string is passed where the resident version passes Params, so the selection
             // here runs by unit and status alone.
-            return objBillingProxy.RptPrivateStatementSelect(dtAsOfDate, nFacilityID, nStatementFormat, nOrgUnitID, dtBeginDate, dtEndDate, "", nInHouse, nHospital, nLOA, nDischarged, dtDischargedBeginDate, dtDischargedEndDate, nZeroBalance, ((Velreto.Client.BillingReport.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).GenerateKey());
+            return objBillingProxy.RptPrivateStatementSelect(dtAsOfDate, nFacilityID, nStatementFormat, nOrgUnitID, dtBeginDate, dtEndDate, "", nInHouse, nHospital, nLOA, nDischarged, dtDischargedBeginDate, dtDischargedEndDate, nZeroBalance, ((Velreto.Client.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).GenerateKey());
         }
         
         /// <summary>
@@ -61,7 +61,7 @@ namespace Velreto.Client.BillingReport {
             Velreto.Server.BillingReport objBillingProxy;
             objBillingProxy = new Velreto.Server.BillingReport();
 
-            return objBillingProxy.RptPrivateStatementParamSelect(((Velreto.Client.BillingReport.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).GenerateKey());
+            return objBillingProxy.RptPrivateStatementParamSelect(((Velreto.Client.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).GenerateKey());
         }
     }
 }

@@ -41,7 +41,7 @@ namespace Velreto.Client.BillingReport {
             objBillingProxy.Timeout = 900000;  // Set proxy timeout to 15 minutes
 
             // Params is passed whole so the server can read the resident choice from it.
-            return objBillingProxy.RptPrivateStatementSelect(dtAsOfDate, nFacilityID, nStatementFormat, nOrgUnitID, dtBeginDate, dtEndDate, Params, nInHouse, nHospital, nLOA, nDischarged, dtDischargedBeginDate, dtDischargedEndDate, nZeroBalance, ((Velreto.Client.BillingReport.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).GenerateKey());
+            return objBillingProxy.RptPrivateStatementSelect(dtAsOfDate, nFacilityID, nStatementFormat, nOrgUnitID, dtBeginDate, dtEndDate, Params, nInHouse, nHospital, nLOA, nDischarged, dtDischargedBeginDate, dtDischargedEndDate, nZeroBalance, ((Velreto.Client.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).GenerateKey());
         }
     }
 }

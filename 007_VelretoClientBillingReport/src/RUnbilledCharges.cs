@@ -6,8 +6,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using System.Data;
 
-using Common;
-using SecurityContext = Common.SecurityContext;
 
 namespace Velreto.Client.BillingReport
 {

@@ -9,9 +9,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using Client = Velreto.ServerProxy;
 
-using Task = Velreto.TaskObjects;
-using Admin = Velreto.Common;
-using WindowsApplication;
 
 using Velreto;
 
