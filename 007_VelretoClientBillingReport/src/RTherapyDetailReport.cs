@@ -111,7 +111,7 @@ namespace Velreto.Client.BillingReport
                                                             BillStatus,
                                                             Restorative,
                                                             NonTherapy,
-                                                            ((Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()
+                                                            ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()
                                                             );
 
             // The report binds two tables, so the first result table is copied. The original is

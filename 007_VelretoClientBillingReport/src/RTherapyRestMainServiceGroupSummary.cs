@@ -88,7 +88,7 @@ namespace Velreto.Client.BillingReport
                                                                                 ServiceGroupID4,
                                                                                 ServiceGroupID5,
                                                                                 NonTherapy,
-                                                                                ((Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()
+                                                                                ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()
                                                                                 );
 
             RptTherapyRestMainServiceGroupSummary report1 = new RptTherapyRestMainServiceGroupSummary();

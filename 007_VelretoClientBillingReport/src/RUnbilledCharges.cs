@@ -72,7 +72,7 @@ namespace Velreto.Client.BillingReport
                                                      ServiceID,
                                                      SortOrder,
                                                      FacilityID,
-                                                     ((Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()
+                                                     ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()
                                                      );
 
             // The first table is duplicated so the report can bind it twice. The original is

@@ -1328,7 +1328,7 @@ namespace Velreto.Client.Census
 			else
 				ExSec2 = true;
 
-			myfrmComments.Initialize(Velreto.Client.Common.CommonFunctions.AdmitID, (ClientContext)Cache.GetCacheObject("ClientContext"), ExSec2);
+			myfrmComments.Initialize((int)CommentType.Admission, (ClientContext)Cache.GetCacheObject("ClientContext"), ExSec2);
 			myfrmComments.StartPosition = FormStartPosition.CenterParent;
 			myfrmComments.ShowDialog((IWin32Window)this.ParentForm);
 		}

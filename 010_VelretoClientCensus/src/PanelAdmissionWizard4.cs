@@ -1311,7 +1311,8 @@ namespace Velreto.Client.Census
 
 			System.Globalization.DateTimeFormatInfo dtfi;
 			dtfi = (System.Globalization.DateTimeFormatInfo)System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.Clone();
-			dtfi.Calendar = new System.Globalization.GregorianCalendar(System.Globalization.GregorianCalendarTypes.USEnglish);
+			// The plain Gregorian calendar: Mono accepts no US English variant for any culture.
+			dtfi.Calendar = new System.Globalization.GregorianCalendar();
 			
 
 			// A two-digit year is placed in 1900–1999, so "1/2/45" parses as 1945 and "1/2/05" as

@@ -2006,11 +2006,12 @@ namespace Velreto.Client.Census
                 }
 
 				// The current culture's format is cloned because the live DateTimeFormat can be
-				// read-only. With a US English Gregorian calendar and TwoDigitYearMax 1999,
+				// read-only. With a Gregorian calendar (the plain one: Mono accepts no US English
+				// variant for any culture) and TwoDigitYearMax 1999,
 				// two-digit years fall in 1900-1999. For example, "01/02/45" becomes 1945 and
 				// "01/02/05" becomes 1905. An unparseable date is stored as DBNull.
 				DateTimeFormatInfo tdate = (DateTimeFormatInfo)System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.Clone();
-				tdate.Calendar = new GregorianCalendar(GregorianCalendarTypes.USEnglish);
+				tdate.Calendar = new GregorianCalendar();
 				tdate.Calendar.TwoDigitYearMax = 1999;
 				try
 				{

@@ -1716,7 +1716,7 @@ namespace Velreto.Client.Census
 		private void btnNotes_Click(object sender, System.EventArgs e)
 		{
 			Velreto.Client.CarePlan.frmComments f = new Velreto.Client.CarePlan.frmComments();
-			f.Initialize((int)CarePlan.enumCarePlanItem.Diagnosis,CurrentClient,!(sContext.CheckAccess("Diagnosis","Progress Note",0,false) == 2));
+			f.Initialize((int)Velreto.Client.EMR.Common.DocumentType.Diagnosis,CurrentClient,!(sContext.CheckAccess("Diagnosis","Progress Note",0,false) == 2));
 			f.StartPosition = FormStartPosition.CenterParent;
 			f.ShowDialog(this.ParentForm);
 		}

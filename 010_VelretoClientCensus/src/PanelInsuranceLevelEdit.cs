@@ -654,6 +654,12 @@ namespace Velreto.Client.Census
             Cursor.Current = Cursors.Default;
         }
 
+        /// <summary>Whether the panel's controls are locked (as SetReadOnly last set them).</summary>
+        public bool ReadOnly
+        {
+            get { return txtDescription.ReadOnly; }
+        }
+
         public void SetReadOnly(bool bIsReadOnly)
         {
             SetReadOnly(null, bIsReadOnly);

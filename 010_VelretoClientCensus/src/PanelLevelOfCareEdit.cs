@@ -695,7 +695,7 @@ namespace Velreto.Client.Census {
 		{
 			CarePlan.frmComments frmCom = new Velreto.Client.CarePlan.frmComments();
 			bool bNewFlag = (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Level Of Care","Progress Note",0,false) == (int)
-				SecurityContext.Actions.View)?false:true;
+				AccessLevel.READ_ONLY)?false:true;
 			frmCom.Initialize((int)UtilityFunctions.EventNames.LevelofCare,(ClientContext)Cache.GetCacheObject("ClientContext"), bNewFlag);
 			frmCom.StartPosition =FormStartPosition.CenterParent;
 			frmCom.ShowDialog(this.ParentForm);

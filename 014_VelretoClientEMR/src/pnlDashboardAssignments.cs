@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Velreto;
 using Velreto.Server;
 using Velreto.Client;
-using Velreto.Common;
 using Velreto.Client.Common;
 using Velreto.Client.Dashboard;
 
@@ -483,10 +482,10 @@ namespace Velreto.Client.EMR {
             if (!IsValid())
                 return;
 
-            if (currentAction == EditAction.None)
+            if (currentAction == EditAction.NoChange)
                 return;
 
-            if (currentAction == EditAction.Add || currentAction == EditAction.Edit)
+            if (currentAction == EditAction.Add || currentAction == EditAction.Update)
             {
                 // The Contains check keeps an entry from being added twice if the dashboard picker
                 // already put it in the list.
@@ -548,7 +547,7 @@ namespace Velreto.Client.EMR {
                 // Accepting here means a later Cancel's RejectChanges keeps the saved Definition
                 // rather than rolling it back.
                 currentAssignmentRow.AcceptChanges();
-                currentAction = EditAction.None;
+                currentAction = EditAction.NoChange;
 
                 // Remove the Dashboard Assignments from the cache (we have new data!):
                 if (Cache.CheckCacheExists("xEMRDashboardAssignments"))
@@ -789,7 +788,7 @@ namespace Velreto.Client.EMR {
             if (dgAssignments.SelectedRows.Count > 0)
                 currentAssignment = (DashboardAssignment)dgAssignments.SelectedRows[0].DataBoundItem;
 
-            currentAction = EditAction.Edit;
+            currentAction = EditAction.Update;
             EnableEdit(currentAssignment, true);
         }
 

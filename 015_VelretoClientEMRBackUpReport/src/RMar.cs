@@ -4,6 +4,7 @@ using System.Data;
 using Velreto.Client.EMRReport;
 using Velreto.Client.ClientCaller;
 using Velreto.Client.EMR;
+using Velreto.Client.EMROrders;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Linq;
 using System.Text;

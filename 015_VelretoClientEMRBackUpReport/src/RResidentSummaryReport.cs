@@ -3,7 +3,6 @@ using System.Data;
 using System.Xml;
 using CrystalDecisions.CrystalReports.Engine;
 using Velreto.Client.ClientCaller;
-using ApplicationCache;
 
 namespace Velreto.Client.EMRBackUpReport
 {

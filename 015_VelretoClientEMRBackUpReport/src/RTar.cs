@@ -90,8 +90,8 @@ namespace Velreto.Client.EMRBackUpReport
 
             ((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldTitle"]).DataSource).Text = "'Treatment Administration Record (TAR)'";
             ((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'Report #: EMRBU107'";
-            ((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.ToString().Replace("'", "''") + "'";
-            ((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'Username: " + ((Velreto.Client.SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
+            ((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.ToString().Replace("'", "''") + "'";
+            ((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'Username: " + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldParam1"]).DataSource).Text = "'Unit Selected:  " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldParam2"]).DataSource).Text = "'Status:  In-House, LOA, Hospital'";
             ((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldParam3"]).DataSource).Text = "'Begin Date:  " + BeginDate.ToString("MM/dd/yyyy") + "'";

@@ -71,7 +71,7 @@ namespace EMRBackUpViewer
 		private string FacilityName = "";
 		private string Password = "";
 		private XmlDocument xdMenu = new XmlDocument();
-		private string MenuXML = "<Menu><MenuItem Name=\"Reports\" Icon=\"11\" SelectedIcon=\"11\" SecurityName=\"Census\" HideClient=\"1\"><MenuItem Name=\"On-Demand Reports\" Icon=\"10\" SelectedIcon=\"10\" SecurityName=\"Census Reports\" ModuleName=\"dlls\\Report.dll\" ClassName=\"Velreto.Client.Report.PanelSelectReport\" Action=\"Initialize\" HideClient=\"1\"><ActionParm Type=\"System.Int32\" Value=\"1\" /></MenuItem></MenuItem><MenuItem Name=\"EMR\" Icon=\"104\" SelectedIcon=\"104\" SecurityName=\"EMR\" ModuleName=\"\" ClassName=\"\" Action=\"\"><MenuItem Name=\"Resident Chart\" Icon=\"105\" SelectedIcon=\"105\" SecurityName=\"Resident Chart\" ModuleName=\"dlls\\emr.dll\" ClassName=\"Velreto.Client.EMR.PanelChart\" Action=\"Initialize\" RequiresClient=\"1\" /></MenuItem></Menu>";
+		private string MenuXML = "<Menu><MenuItem Name=\"Reports\" Icon=\"11\" SelectedIcon=\"11\" SecurityName=\"Census\" HideClient=\"1\"><MenuItem Name=\"On-Demand Reports\" Icon=\"10\" SelectedIcon=\"10\" SecurityName=\"Census Reports\" ModuleName=\"dlls\\Velreto.Client.dll\" ClassName=\"Velreto.Client.Report.PanelSelectReport\" Action=\"Initialize\" HideClient=\"1\"><ActionParm Type=\"System.Int32\" Value=\"1\" /></MenuItem></MenuItem><MenuItem Name=\"EMR\" Icon=\"104\" SelectedIcon=\"104\" SecurityName=\"EMR\" ModuleName=\"\" ClassName=\"\" Action=\"\"><MenuItem Name=\"Resident Chart\" Icon=\"105\" SelectedIcon=\"105\" SecurityName=\"Resident Chart\" ModuleName=\"dlls\\Velreto.Client.dll\" ClassName=\"Velreto.Client.EMR.PanelChart\" Action=\"Initialize\" RequiresClient=\"1\" /></MenuItem></Menu>";
 
         #endregion
 
@@ -1349,7 +1349,7 @@ namespace EMRBackUpViewer
 			if (frm.EpisodeID > 0)
 			{
 				int EpisodeID = frm.EpisodeID;
-				((ClientContext) Velreto.Client.Cache.GetCacheObject("ClientContext")).Set(0, "", EpisodeID, "", DateTime.Now, DateTime.Now, DateTime.Now, "", "", "", "",DateTime.Now , "", "", "", "", 0);
+				((ClientContext) Velreto.Client.Cache.GetCacheObject("ClientContext")).Set(0, "", EpisodeID, "", DateTime.Now, DateTime.Now, DateTime.Now, "", "", "", "",DateTime.Now , "", "", "", "", 0, "");
 			}
 		}
 	}

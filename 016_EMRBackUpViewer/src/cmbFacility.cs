@@ -61,7 +61,7 @@ namespace EMRBackUpViewer
             {
                 if ((info.Name != "co") && (info.Name != "EMRTemplate") && (info.Name != "trace"))
                 {
-                    if (System.IO.File.Exists(info.FullName + @"\aa\a\6nsf.6ns") && System.IO.File.Exists(info.FullName + @"\aa\a\6nsf.6ne"))
+                    if (System.IO.File.Exists(info.FullName + "/aa/a/6nsf.6ns") && System.IO.File.Exists(info.FullName + "/aa/a/6nsf.6ne"))
                     {
                         dr = BUSet.NewRow();
                         dr["ID"] = i;
@@ -90,7 +90,8 @@ namespace EMRBackUpViewer
             {
                 cmbBackUpSets.SelectedIndex = -1;
             }
-            Visible = true;
+            // Not shown here: the caller shows the form with ShowDialog (under Mono a form made
+            // visible before ShowDialog takes no input in the modal loop).
         }
 
         private string StringAsDate(string String)
@@ -143,7 +144,7 @@ namespace EMRBackUpViewer
                     Facility.Columns.Add(dc);
 
                     System.IO.DirectoryInfo dInfo = new System.IO.DirectoryInfo(BaseStoragePath + "/" + drvBackUpDir["BackUpDir"].ToString());
-                    string FacID = BaseStoragePath.Substring(BaseStoragePath.LastIndexOf(@"\") + 1);
+                    string FacID = BaseStoragePath.Substring(BaseStoragePath.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
                     DataRow dr = Facility.NewRow();
                     dr["ID"] = Convert.ToInt32(FacID);
                     dr["Name"] = "";

@@ -25,11 +25,15 @@ namespace Velreto.Client.EMR
             DocumentUnlock = 4
         }
 
+        /// <summary>
+        /// The level EMRChartData compares EMR functional security with: a chart category or
+        /// document type above ReadOnly is hidden. The EMR security screens store 1 read-only,
+        /// 2 read/write, 3 no access, and the document tree hides the same document types only
+        /// above 2, so every level up to 2 still shows.
+        /// </summary>
         public enum SecurityLevels
         {
-            ReadWrite = 2,
-            ReadOnly = 1,
-            NoAccess = 3
+            ReadOnly = 2
         }
 
         public enum QueueEventType

@@ -121,7 +121,7 @@ namespace Velreto.Client.EMR {
         private void LoadMDSGrid(string strDocIDCol)
         {
             SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
-            DataSet ds = (new MDS()).GetMDSMain(EpisodeID, sc.GenerateKey());
+            DataSet ds = (new Velreto.Server.MDS()).GetMDSMain(EpisodeID, sc.GenerateKey());
 
             // Sorted by MDSDate ascending, so row 0 is the earliest assessment. Grid positions
             // index this sorted view.

@@ -16,7 +16,7 @@ namespace Velreto.Client.EMRData
         string mstrFormat = "#0.0000";
 
 
-        private SummaryFunctionTypes mSummaryFunctionType = SummaryFunctionTypes.NotSet;
+        private SummaryFunctionTypes mSummaryFunctionType = SummaryFunctionTypes.None;
         /// <summary>
         /// Gets or Sets the summary function for this column if it has one.
         /// </summary>
@@ -262,7 +262,7 @@ namespace Velreto.Client.EMRData
             }
             catch
             {
-                mSummaryFunctionType = SummaryFunctionTypes.NotSet;
+                mSummaryFunctionType = SummaryFunctionTypes.None;
             }
             mblnIsVisible = false;
             mintWidth = 0;

@@ -417,11 +417,11 @@ namespace Velreto.Client.EMRData
             // The response control fills the space from the Value label to 10 pixels short of
             // cmbJoin, or of btnDelete in a singleton row. With the designer layout: 487 - 249 -
             // 10 = 228. In a singleton row after the shift: 593 - 355 - 10 = 228, the same width.
-            this.objResponse.Width = _RightPoint - this.lblValue.Left-10;
-            this.objResponse.Location = new Point(lblValue.Left, this.cmbField.Top);
+            ((Control)this.objResponse).Width = _RightPoint - this.lblValue.Left-10;
+            ((Control)this.objResponse).Location = new Point(lblValue.Left, this.cmbField.Top);
             // Anchored like the other right-hand controls, so it keeps its place when the row is
             // resized.
-            this.objResponse.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
+            ((Control)this.objResponse).Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
             // Keeps the label behind the response control where the two overlap.
             this.lblValue.SendToBack();
             this.grpCondition.Refresh();

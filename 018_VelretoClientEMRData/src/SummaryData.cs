@@ -212,7 +212,7 @@ namespace Velreto.Client.EMRData
 				dtCache.Columns.Add(new DataColumn("Extra",typeof(string)));
 				dtCache.Columns.Add(new DataColumn("Created",typeof(DateTime)));
 				//who cares if we leak ... no events are helpful to resolve this ...
-				((Velreto.Client.Security.SecurityContext)Cache.GetCacheObject("SecurityContext")).OnSecurityContextChange += new EventHandler(DetailData_OnSecurityContextChange);
+				((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OnSecurityContextChange += new EventHandler(DetailData_OnSecurityContextChange);
 			}
 
 			//flush it if there
@@ -259,11 +259,11 @@ namespace Velreto.Client.EMRData
 
 			if(!bfinished)//get from server
 			{
-				EMR emr = new EMR();
+				Velreto.Server.EMR emr = new Velreto.Server.EMR();
 				// Timeout is in milliseconds: 1,200,000 ms is 20 minutes.
 				emr.Timeout = 1200000;
 
-				ds = emr.EMRDataSummarySelectData(SummaryID,ResidentID,UnitID,FacilityID,FlushCacheData,EffectiveDate,((Velreto.Client.Security.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+				ds = emr.EMRDataSummarySelectData(SummaryID,ResidentID,UnitID,FacilityID,FlushCacheData,EffectiveDate,((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 			
 				if(ds != null)  //don't save if it is null
 				{
@@ -528,7 +528,7 @@ namespace Velreto.Client.EMRData
 		{
 			// Only the first row of the first table is used. When no rows come back the method
 			// returns an empty string.
-			DataSet ds = (new Velreto.Server.EMR()).EMRDataSummaryDetailRelation(SummaryID,((Velreto.Client.Security.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			DataSet ds = (new Velreto.Server.EMR()).EMRDataSummaryDetailRelation(SummaryID,((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 			if(ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
 			{
 				return Convert.ToString(ds.Tables[0].Rows[0]["StandardRelationString"]);

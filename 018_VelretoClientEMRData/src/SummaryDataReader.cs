@@ -515,7 +515,7 @@ namespace Velreto.Client.EMRData
 				return null;
 			}
 
-			Velreto.Client.Security.SecurityContext sc = (Velreto.Client.Security.SecurityContext)Cache.GetCacheObject("SecurityContext");
+			Velreto.Client.SecurityContext sc = (Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext");
 			ClientContext cc = (ClientContext)Cache.GetCacheObject("ClientContext");
 
 			// Goes through the summary cache, using the current client's resident and unit and the

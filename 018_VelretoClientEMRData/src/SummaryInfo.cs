@@ -402,11 +402,17 @@ namespace Velreto.Client.EMRData
 
     public enum SummaryFunctionTypes
     {
-        NotSet = 0,
+        None = 0,
         Count = 1,
-        DistinctCount = 2,
+        CountDistinct = 2,
         Sum = 3,
         Average = 4,
-        Percent = 5
+        Percent = 5,
+        CountAll = 6,
+        Today = 7,
+        List = 8,
+        Field = 9,
+        Resource = 10,
+        Columns = 11
     }
 }

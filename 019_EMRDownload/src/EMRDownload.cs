@@ -58,6 +58,8 @@ namespace EMRDownload
                 }
             }
            
+            if (Properties.Settings.Default.URL.Length > 0)
+                Velreto.Client.Cache.URL = Properties.Settings.Default.URL;
 
             Login();
             if (LoggedIn)
@@ -130,8 +132,17 @@ namespace EMRDownload
 
         private static void Login()
         {
-            System.Management.ManagementObject objDisk = new System.Management.ManagementObject(@"win32_logicaldisk.deviceid=""" + AppDomain.CurrentDomain.BaseDirectory.Substring(0, 1) + @":""");
-            String sSN = objDisk["VolumeSerialNumber"].ToString();
+            String sSN;
+            try
+            {
+                System.Management.ManagementObject objDisk = new System.Management.ManagementObject(@"win32_logicaldisk.deviceid=""" + AppDomain.CurrentDomain.BaseDirectory.Substring(0, 1) + @":""");
+                sSN = objDisk["VolumeSerialNumber"].ToString();
+            }
+            catch (NotImplementedException)
+            {
+                // Mono's System.Management has no WMI, so the drive's serial is not known there.
+                sSN = "0";
+            }
             WorkStationID = WorkStationID + ":" + sSN;
             String sKey = GenerateKey();
             Velreto.Server.UserSecurity DownLoadService = new Velreto.Server.UserSecurity();
@@ -172,7 +183,8 @@ namespace EMRDownload
         private static void SetUpDirectories(string BaseStoragePath, string FacilityID) 
         {
 
-            BackUpDir = BaseStoragePath + "/" + FacilityID + "/" + dtDownload.Year + "/" + dtDownload.Month.ToString().PadLeft(2, '0') + "/" + dtDownload.Day.ToString().PadLeft(2, '0') + "/" + dtDownload.Hour.ToString().PadLeft(2, '0') + "/" + dtDownload.Minute.ToString().PadLeft(2, '0') + "/" + dtDownload.Second.ToString().PadLeft(2, '0');
+            // One folder per set, named by the download time (yyyyMMddHHmmss), as the viewer lists the sets.
+            BackUpDir = BaseStoragePath + "/" + FacilityID + "/" + dtDownload.Year + dtDownload.Month.ToString().PadLeft(2, '0') + dtDownload.Day.ToString().PadLeft(2, '0') + dtDownload.Hour.ToString().PadLeft(2, '0') + dtDownload.Minute.ToString().PadLeft(2, '0') + dtDownload.Second.ToString().PadLeft(2, '0');
             CacheDir = BaseStoragePath + "/" + FacilityID + "/" + "co";
 
             if (!Directory.Exists(BaseStoragePath))
@@ -281,7 +293,7 @@ namespace EMRDownload
                 }
                 else
                 {
-                    if (!File.Exists(BackUpDir + @"/al/info/" + dsDocInfo.Tables[0].Rows[0]["xEMRDocumentGroupTypeID"].ToString() + ".6np"))
+                    if (!File.Exists(BackUpDir + @"/al/info/" + dsDocInfo.Tables[0].Rows[0]["xEMRDocumentGroupTypeID"].ToString() + "_g.6np"))
                     {
                         dv = new DataView(dsDocInfo.Tables[1]);
                         WriteFile(BackUpDir + @"/al/info/" + dsDocInfo.Tables[0].Rows[0]["xEMRDocumentGroupTypeID"].ToString() + "_g.6np", dsDocInfo);
@@ -332,7 +344,7 @@ namespace EMRDownload
                 //Read Info File Directly to get Document Types in the Group
                 DataSet dsFile = new DataSet();
                 XmlDocument xmlFile = new XmlDocument();
-                xmlFile.LoadXml(ReadFile(BackUpDir + @"/al/info/" + grRow["DocumentGroupTypeID"].ToString() + "_g.6np"));
+                xmlFile.LoadXml(ReadEncryptedFile(BackUpDir + @"/al/info/" + grRow["DocumentGroupTypeID"].ToString() + "_g.6np"));
                 MemoryStream readStream = new MemoryStream();
                 xmlFile.Save(readStream);
                 readStream.Seek(0, SeekOrigin.Begin);
@@ -480,7 +492,7 @@ namespace EMRDownload
                 DataSet ds = AptService.GetAppointmentsbyClinician(
                   System.DateTime.Now.AddDays(-1),
                   System.DateTime.Now.AddDays(3),
-                  FacilityID, 1, 0, WorkStationID + ",," + sKey);
+                  FacilityID, 1, 0, 0, 0, WorkStationID + ",," + sKey);
                 WriteFile(BackUpDir + @"/ao/abcde.6nd", ds);
                 Log(" - RptClinicianAppointments Complete");
             }

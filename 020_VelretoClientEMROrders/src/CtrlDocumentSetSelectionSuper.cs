@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Web;
-using Velreto.Data.Utilities;
 
 using Velreto.Client.Common;
 using Velreto.Client.EMR;

@@ -9,7 +9,6 @@ using Velreto.Client.EMROrders.Properties;
 using Velreto.Client.Common;
 using Velreto.ServerProxy;
 using Velreto.Server;
-using Velreto.Data;
 using Telerik.WinControls;
 
 #endregion

@@ -7,12 +7,10 @@ using System.Collections;
 using Velreto.Client.Common;
 using Velreto.Client.EMR;
 using Velreto.Client.EMRSecurity;
-using EMR.Orders;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Data;
 using Telerik.WinControls;
 using Telerik.WinControls.Layouts;
-using Telerik.WinControls.Localization;
 using Telerik.WinControls.Primitives;
 
 namespace Velreto.Client.EMROrders

@@ -26,7 +26,7 @@ namespace Velreto.Client.EMROrders {
 		private bool isDirty;
 		private int ServiceIDHold;
 		private int FreqID;
-		private Velreto.SecurityContext sContext;
+		private Velreto.Client.SecurityContext sContext;
 
 		DataSet dsTask;
 		private int SelectedTaskID;
@@ -82,7 +82,7 @@ namespace Velreto.Client.EMROrders {
 		public void Initialize(int EMROrderLibraryItemID, int OrderType) {
 			Cursor.Current = Cursors.WaitCursor;
 
-			sContext = (Velreto.SecurityContext)Cache.GetCacheObject("SecurityContext");
+			sContext = (Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext");
 
 			inInit = true;
 			this.OrderType = OrderType;
@@ -331,7 +331,7 @@ namespace Velreto.Client.EMROrders {
 			// If Clinic Orgunit, show Services and Procedures
 			// If Inpatient Orgunit, show only Services since most Procedures
 			// are automatically added by the system
-			if ( ( (Velreto.SecurityContext)Cache.GetCacheObject( "SecurityContext" ) ).OrgUnitType == (int)Cache.OrgUnitType.Clinic ) {
+			if ( ( (Velreto.Client.SecurityContext)Cache.GetCacheObject( "SecurityContext" ) ).OrgUnitType == (int)Cache.OrgUnitType.Clinic ) {
 				// Example: for a clinic with group 12 the filter is "((xServiceID = 1 OR
 				// xServiceID = 6) AND ParentID = 12 AND ListPriceCount > 0) OR ServiceID = 0".
 				filter = "((xServiceID = 1 OR xServiceID = 6) AND ParentID = " + selectedIndexOfCmbGroup.ToString() + " AND ListPriceCount > 0) OR ServiceID = 0";
@@ -440,7 +440,7 @@ namespace Velreto.Client.EMROrders {
 				dr["Instructions"] = txtInstructions.Text;
 				// The facility comes from the current security context, not from the loaded
 				// record.
-				dr["FacilityID"] = ( (Velreto.SecurityContext)Cache.GetCacheObject( "SecurityContext" ) ).OrgUnitID;
+				dr["FacilityID"] = ( (Velreto.Client.SecurityContext)Cache.GetCacheObject( "SecurityContext" ) ).OrgUnitID;
 				dr["RecordStatus"] = 0;
 				dr["DiagnosisRequired"] = chkDiagRequired.Checked ? 1 : 0;
 
@@ -465,7 +465,7 @@ namespace Velreto.Client.EMROrders {
 				dsUpdate.AcceptChanges();
 
 				EMROrder serviceEMR = new EMROrder();
-				serviceEMR.EMROrderLibraryItem_Update(dsUpdate, ( (Velreto.SecurityContext)Cache.GetCacheObject( "SecurityContext" ) ).GenerateKey());
+				serviceEMR.EMROrderLibraryItem_Update(dsUpdate, ( (Velreto.Client.SecurityContext)Cache.GetCacheObject( "SecurityContext" ) ).GenerateKey());
 				DialogResult = DialogResult.OK;
 				this.Close();
 			}
@@ -537,7 +537,7 @@ namespace Velreto.Client.EMROrders {
 				// If Clinic Orgunit, show Services and Procedures
 				// If Inpatient Orgunit, show only Services since most Procedures
 				// are automatically added by the system
-				if ( ( (Velreto.SecurityContext)Cache.GetCacheObject( "SecurityContext" ) ).OrgUnitType == (int)Cache.OrgUnitType.Clinic ) {
+				if ( ( (Velreto.Client.SecurityContext)Cache.GetCacheObject( "SecurityContext" ) ).OrgUnitType == (int)Cache.OrgUnitType.Clinic ) {
 					filter = "((xServiceID = 1 OR xServiceID = 6) AND ParentID = " + selectedIndexOfCmbGroup.ToString() + " AND ListPriceCount > 0) OR ServiceID = 0";
 				} else {
 					filter = "(xServiceID = 1 AND ParentID = " + selectedIndexOfCmbGroup.ToString() + " AND ListPriceCount > 0) OR ServiceID = 0";

@@ -7,9 +7,6 @@ using System.Windows.Forms;
 
 using Velreto.Server;
 using Velreto.ServerProxy;
-using Velreto.BusinessObject.EMR;
-using Velreto.BusinessObject.EMROrder;
-using Velreto.BusinessObject.EMRData;
 using Velreto.Client.Common;
 using Velreto.Client.EMR;
 

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using Velreto.Client.Common;
-using Velreto.Common.Security;
 
 
 namespace Velreto.Client.EMROrders

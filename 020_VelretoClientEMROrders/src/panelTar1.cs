@@ -6,10 +6,8 @@ using CrystalDecisions.CrystalReports.Engine;
 using System.Data;
 using Velreto.Client;
 using Velreto.Client.Common;
-using Velreto.Client.Reports;
 using Velreto.Server;
 using System.Collections.Generic;
-using EMRCommon;
 
 namespace Velreto.Client.EMROrders
 {

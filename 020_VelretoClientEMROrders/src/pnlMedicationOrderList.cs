@@ -10,7 +10,6 @@ namespace Velreto.Client.EMROrders {
     using System.Xml.Xsl;
     using Velreto.Server;
     using Velreto.Common;
-    using Velreto.Security;
     using Velreto.Client.Common;
     using Velreto.Client.EMR;
     using Velreto.ServerProxy;

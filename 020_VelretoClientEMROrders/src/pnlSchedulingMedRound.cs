@@ -34,8 +34,8 @@ namespace Velreto.Client.EMROrders
 
         private System.ComponentModel.IContainer components = null;
         private Panel panel1;
-        private VelretoFieldLabel lblDate;
-        private VelretoFieldLabel velretoFieldLabel1;
+        private Velreto.Client.Common.VelretoFieldLabel lblDate;
+        private Velreto.Client.Common.VelretoFieldLabel velretoFieldLabel1;
         private DateTimePickerCustom dtpcEndDate;
         private NumericUpDown numOccurences;
         private CustomComboBox cmbTime;
@@ -43,7 +43,7 @@ namespace Velreto.Client.EMROrders
         private NumericUpDown numDoses;
         private VelretoButton btnCalc;
         private WrapVelretoTouchList lstEndOptions;
-        private VelretoFieldLabel velretoFieldLabel2;
+        private Velreto.Client.Common.VelretoFieldLabel velretoFieldLabel2;
         private Label lblRound;
         private Label label4;
 
@@ -233,8 +233,8 @@ namespace Velreto.Client.EMROrders
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(pnlSchedulingMedRound));
             this.panel1 = new Panel();
-            this.lblDate = new VelretoFieldLabel();
-            this.velretoFieldLabel1 = new VelretoFieldLabel();
+            this.lblDate = new Velreto.Client.Common.VelretoFieldLabel();
+            this.velretoFieldLabel1 = new Velreto.Client.Common.VelretoFieldLabel();
             this.dtpcEndDate = new DateTimePickerCustom();
             this.numOccurences = new NumericUpDown();
             this.cmbTime = new CustomComboBox();
@@ -242,7 +242,7 @@ namespace Velreto.Client.EMROrders
             this.numDoses = new NumericUpDown();
             this.btnCalc = new VelretoButton();
             this.lstEndOptions = new WrapVelretoTouchList();
-            this.velretoFieldLabel2 = new VelretoFieldLabel();
+            this.velretoFieldLabel2 = new Velreto.Client.Common.VelretoFieldLabel();
             this.lblRound = new Label();
             this.label4 = new Label();
             this.panel1.SuspendLayout();

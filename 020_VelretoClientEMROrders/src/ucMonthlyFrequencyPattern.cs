@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
+using Velreto.Client.EMR;
 
 namespace Velreto.Client.EMROrders
 {

@@ -7,6 +7,17 @@ public class Common
 {
 #region Constants
 public const string STD_DATE_FORMAT = "M/d/yy h:mm t";
+// xEMRScheduleStatusID of a task occurrence, and the workflow message status of a
+// transfer-cancelled task (the task completion reports test the same numbers).
+public const int TASK_SCHED_STATUS_MISSED = 0;
+public const int TASK_SCHED_STATUS_AUTOCANCELLED = 80;
+public const int TASK_SCHED_STATUS_CANCELLED = 99;
+public const int TASK_SCHED_STATUS_CANCELLEDXFER1 = -900;
+// The "Task Completion" report parameter.
+public const int TASK_COMPLETION_ALL = 0;
+public const int TASK_COMPLETION_COMPLETE = 1;
+public const int TASK_COMPLETION_INCOMPLETE = 2;
+public const int TASK_COMPLETION_CANCEL = 3;
 #endregion Constants
 
 

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Velreto.Server;
-using Velreto.Common;
 using System.Xml;
 using Velreto.Client.EMR;
 
@@ -45,7 +44,7 @@ namespace Velreto.Client.EMRReport
 
             Velreto.Server.EMRReport oLab = new Velreto.Server.EMRReport();
 
-			DataSet dsTemp = oLab.RptEMRBloodAdministrationByResident(dtBeginDate, dtEndDate, intFacilityID, intOrgUnit, intSortOrder, ((SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			DataSet dsTemp = oLab.RptEMRBloodAdministrationByResident(dtBeginDate, dtEndDate, intFacilityID, intOrgUnit, intSortOrder, ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 			
 			// Setup some stuff
 			mtblAdmin = dsTemp.Tables[1];
@@ -107,9 +106,9 @@ namespace Velreto.Client.EMRReport
 
 			CrystalDecisions.CrystalReports.Engine.FieldDefinition fldTemp;
 			fldTemp = ((CrystalDecisions.CrystalReports.Engine.FieldObject)oRpt.ReportDefinition.ReportObjects["fldFacility"]).DataSource;
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fldTemp).Text = "'" + ((SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fldTemp).Text = "'" + ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
 			fldTemp = ((CrystalDecisions.CrystalReports.Engine.FieldObject)oRpt.ReportDefinition.ReportObjects["fldUser"]).DataSource;
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fldTemp).Text = "'Username: " + ((SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).UserName + "'";
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fldTemp).Text = "'Username: " + ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName + "'";
 			fldTemp = ((CrystalDecisions.CrystalReports.Engine.FieldObject)oRpt.ReportDefinition.ReportObjects["fldOrgUnit"]).DataSource;
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fldTemp).Text = "'Unit Selected:  " + oXML.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
             fldTemp = ((CrystalDecisions.CrystalReports.Engine.FieldObject)oRpt.ReportDefinition.ReportObjects["fldCompletion"]).DataSource;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Xml;
 using Velreto.Server;
-using Velreto.Common;
 
 namespace Velreto.Client.EMRReport
 {
@@ -63,15 +62,15 @@ namespace Velreto.Client.EMRReport
 
             Velreto.Server.EMRReport oLab = new Velreto.Server.EMRReport();
 
-            DataSet ds = oLab.RptEMRLabTest(intFacilityID, intOrgUnit, dtBeginDate, dtEndDate, blnInHouse, blnHospital, blnLOA, blnDischarged, dtDischargeBeginDate, dtDischargeEndDate, intResultsReceived, ((SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            DataSet ds = oLab.RptEMRLabTest(intFacilityID, intOrgUnit, dtBeginDate, dtEndDate, blnInHouse, blnHospital, blnLOA, blnDischarged, dtDischargeBeginDate, dtDischargeEndDate, intResultsReceived, ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 			dsData = ds;
 
 			CrystalDecisions.CrystalReports.Engine.FieldDefinition fldTemp;
 			// Header
 			fldTemp = ((CrystalDecisions.CrystalReports.Engine.FieldObject)oRpt.ReportDefinition.ReportObjects["fldFacility"]).DataSource;
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fldTemp).Text = "'" + ((SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fldTemp).Text = "'" + ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
 			fldTemp = ((CrystalDecisions.CrystalReports.Engine.FieldObject)oRpt.ReportDefinition.ReportObjects["fldUser"]).DataSource;
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fldTemp).Text = "'Username: " + ((SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).UserName + "'";
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fldTemp).Text = "'Username: " + ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName + "'";
 			fldTemp = ((CrystalDecisions.CrystalReports.Engine.FieldObject)oRpt.ReportDefinition.ReportObjects["fldPrmOrgUnit"]).DataSource;
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fldTemp).Text = "'Unit Selected:  " + oXML.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
 			fldTemp = ((CrystalDecisions.CrystalReports.Engine.FieldObject)oRpt.ReportDefinition.ReportObjects["fldPrmBeginDate"]).DataSource;

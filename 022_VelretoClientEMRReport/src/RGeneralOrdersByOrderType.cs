@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Xml;
 using Velreto.Server;
-using Velreto.Common;
 
 namespace Velreto.Client.EMRReport
 {
@@ -62,16 +61,16 @@ namespace Velreto.Client.EMRReport
 			try{dtDischargeEndDate = DateTime.Parse(xmlParams.SelectSingleNode("/Report/Parameter[@name='Status']/@DischargeEndDate").Value);}catch{}
 		
 			Velreto.Server.EMRReport orders = new Velreto.Server.EMRReport();
-			DataSet dstTemp = orders.RptGeneralOrdersByOrderType(intFacilityID, intOrgUnit, dtAsOfDate, blnTypeConsult, blnTypeDietary, blnTypeLab, blnTypeRadiology, blnTypeOther, blnInHouse, blnHospital, blnLOA, blnReferral, blnPreadmit, blnDischarged, dtDischargeBeginDate, dtDischargeEndDate, blnOrderStatusActive, blnOrderStatusDiscontinued, blnOrderStatusExpired, dtOrderStatusBeginDate, blnIncludeInstructions, intSortOrder, ((SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			DataSet dstTemp = orders.RptGeneralOrdersByOrderType(intFacilityID, intOrgUnit, dtAsOfDate, blnTypeConsult, blnTypeDietary, blnTypeLab, blnTypeRadiology, blnTypeOther, blnInHouse, blnHospital, blnLOA, blnReferral, blnPreadmit, blnDischarged, dtDischargeBeginDate, dtDischargeEndDate, blnOrderStatusActive, blnOrderStatusDiscontinued, blnOrderStatusExpired, dtOrderStatusBeginDate, blnIncludeInstructions, intSortOrder, ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 			
 			dsData = dstTemp;
 			oRpt.SetDataSource(dstTemp);
 
 			CrystalDecisions.CrystalReports.Engine.FieldDefinition fldTemp;
 			fldTemp = ((CrystalDecisions.CrystalReports.Engine.FieldObject)oRpt.ReportDefinition.ReportObjects["fldFacility"]).DataSource;
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fldTemp).Text = "'" + ((SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fldTemp).Text = "'" + ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
 			fldTemp = ((CrystalDecisions.CrystalReports.Engine.FieldObject)oRpt.ReportDefinition.ReportObjects["fldUser"]).DataSource;
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fldTemp).Text = "'Username: " + ((SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).UserName + "'";
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fldTemp).Text = "'Username: " + ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName + "'";
 			fldTemp = ((CrystalDecisions.CrystalReports.Engine.FieldObject)oRpt.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource;
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fldTemp).Text = "'Report #: " + strReportTitleNumber + "'";
 			fldTemp = ((CrystalDecisions.CrystalReports.Engine.FieldObject)oRpt.ReportDefinition.ReportObjects["fldReportName"]).DataSource;

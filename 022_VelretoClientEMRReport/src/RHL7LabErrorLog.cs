@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Xml;
 using Velreto.Server;
-using Velreto.Common;
 
 namespace Velreto.Client.EMRReport
 {
@@ -25,13 +24,13 @@ namespace Velreto.Client.EMRReport
 			try{dtEndDate = DateTime.Parse(oParams.SelectSingleNode("/Report/Parameter[@name='End Date']/@value").Value);}catch{}
 
 			Velreto.Server.EMRReport log = new Velreto.Server.EMRReport();
-			DataSet dstTemp = log.RptHL7LabErrorLog(dtBeginDate, dtEndDate, ((SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			DataSet dstTemp = log.RptHL7LabErrorLog(dtBeginDate, dtEndDate, ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 			dsData = dstTemp;
 			CrystalDecisions.CrystalReports.Engine.FieldDefinition fldTemp;
 			fldTemp = ((CrystalDecisions.CrystalReports.Engine.FieldObject)report.ReportDefinition.ReportObjects["fldFacility"]).DataSource;
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fldTemp).Text = "'" + ((SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fldTemp).Text = "'" + ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
 			fldTemp = ((CrystalDecisions.CrystalReports.Engine.FieldObject)report.ReportDefinition.ReportObjects["fldUser"]).DataSource;
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fldTemp).Text = "'Username: " + ((SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).UserName + "'";
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fldTemp).Text = "'Username: " + ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName + "'";
 			fldTemp = ((CrystalDecisions.CrystalReports.Engine.FieldObject)report.ReportDefinition.ReportObjects["fldDateRange"]).DataSource;
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fldTemp).Text = "'Begin Date:  " + dtBeginDate.ToString("M/d/yyyy") + "    End Date:  " + dtEndDate.ToString("M/d/yyyy") + "'";
 			report.Database.Tables[0].SetDataSource(dstTemp.Tables[0]);

@@ -5,6 +5,7 @@ using System.Text;
 using System.Data;
 using System.Xml;
 using Velreto.Client.EMR;
+using Velreto.Client.EMROrders;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using Velreto.Server;

@@ -6,7 +6,6 @@ using Velreto.Client.EMR;
 using Velreto.Server;
 using CrystalDecisions;
 using CrystalDecisions.Shared;
-using Common;
 
 namespace Velreto.Client.EMRReport
 {

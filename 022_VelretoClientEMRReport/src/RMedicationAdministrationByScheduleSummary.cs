@@ -69,7 +69,7 @@ namespace Velreto.Client.EMRReport
             Velreto.Server.EMRReport svrEMRReport = new Velreto.Server.EMRReport();
             DataSet dsTemp = svrEMRReport.RptEMRMedicationAdministrationBySchedule(lngFacilityID, lngOrgUnitID, dtBeginDate
                 , dtEndDate, strMedicationRounds, blnIncludeRounds, blnIncludeTreatments, blnIncludePRN, 1,
-                ((SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
             
             // Incomplete occurrences during a transfer are always excluded from this report.
             mblnIncludeIncompleteDuringTransfer = false;
@@ -117,9 +117,9 @@ namespace Velreto.Client.EMRReport
             FormulaFieldDefinition myField;
             myField = ((FormulaFieldDefinition)((FieldObject)objRpt.ReportDefinition.ReportObjects["fldFacility"]).DataSource);
             // Each formula is written as a quoted Crystal string literal.
-            myField.Text = "'" + ((SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+            myField.Text = "'" + ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
             myField = ((FormulaFieldDefinition)((FieldObject)objRpt.ReportDefinition.ReportObjects["fldUser"]).DataSource);
-            myField.Text = "'Username: " + ((SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).UserName + "'";
+            myField.Text = "'Username: " + ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName + "'";
 
             myField = ((FormulaFieldDefinition)((FieldObject)objRpt.ReportDefinition.ReportObjects["fldPrmOrgUnit"]).DataSource);
             myField.Text = "'Unit Selected:  " + objXML.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";

@@ -3,12 +3,7 @@ using System.Data;
 using System.Xml;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using Common;
 using Velreto.Server;
-using Velreto.Client.Utilities;
-using Velreto.Client.Interface;
-using Velreto.Client.EMRCommon;
-using Velreto.Client.Utilities.GridDataExport;
 
 namespace Velreto.Client.EMRReport
 {

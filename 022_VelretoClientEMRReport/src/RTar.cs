@@ -86,7 +86,7 @@ namespace Velreto.Client.EMRReport
             // The server call returns every table used below: BaseInfo, Schedules, Admins, Orders,
             // Docs and ShowDetail. It is authorised with a key generated from the cached security
             // context.
-            ds = rest.RptResidentTARbyOrgUnit(UnitID, BeginDate, EndDate, tGeneral, tNursing, tMedication, tTherapy, tScheduled, tPRN, inHouse, Hospital, LOA, Discharged, minDate, maxDate, FacilityID, SortOrder, ((Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            ds = rest.RptResidentTARbyOrgUnit(UnitID, BeginDate, EndDate, tGeneral, tNursing, tMedication, tTherapy, tScheduled, tPRN, inHouse, Hospital, LOA, Discharged, minDate, maxDate, FacilityID, SortOrder, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
             // ShowMARTARDetail comes from the server result and must be an int in the first row of
             // the ShowDetail table. It decides whether undocumented rows are split into past and
@@ -139,10 +139,10 @@ namespace Velreto.Client.EMRReport
                 ((FormulaFieldDefinition)fldName).Text = ("'Report #: EMR400'");
 
                 fldName = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacility"]).DataSource;
-                ((FormulaFieldDefinition)fldName).Text = ("'" + ((Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.ToString() + "'");
+                ((FormulaFieldDefinition)fldName).Text = ("'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.ToString() + "'");
 
                 fldName = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource;
-                ((FormulaFieldDefinition)fldName).Text = ("'Username: " + ((Common.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString()  + "'");
+                ((FormulaFieldDefinition)fldName).Text = ("'Username: " + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString()  + "'");
 
                 fldName = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParam1"]).DataSource;
                 ((FormulaFieldDefinition)fldName).Text = ("'Unit Selected:  " + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'");

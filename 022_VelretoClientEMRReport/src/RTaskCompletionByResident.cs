@@ -61,7 +61,7 @@ namespace Velreto.Client.EMRReport
             int SortOrder = Convert.ToInt32(doc.SelectSingleNode("/Report/Parameter[@name='Sort Order']/@value").Value);
             
             ds = new Velreto.Server.EMRReport().RptEMRTaskCompletionByResident(FacilityID, UnitID, BeginDate, EndDate, CommonActivity, UncommonActivity, Documentation, IncludeOrders
-                , TaskCategory, xmlroles.DocumentElement, SortOrder, ((Velreto.Client.ApplicationCache.SecurityContext)Velreto.Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                , TaskCategory, xmlroles.DocumentElement, SortOrder, ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
             
             // With both flags set, status 80 is always shown as a cancelled row rather than
             // excluded.
@@ -145,13 +145,13 @@ namespace Velreto.Client.EMRReport
             //Add the facility and username
             CrystalDecisions.CrystalReports.Engine.FieldDefinition def = ((CrystalDecisions.CrystalReports.Engine.FieldObject)report.ReportDefinition.ReportObjects["fldFacility"]).DataSource;
 
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)def).Text = "'" + ((Velreto.Client.ApplicationCache.SecurityContext)Velreto.Common.Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)def).Text = "'" + ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
 
             // Formula text must be a Crystal string literal, hence the single quotes around each
             // value.
             def = ((CrystalDecisions.CrystalReports.Engine.FieldObject)report.ReportDefinition.ReportObjects["fldUser"]).DataSource;
 
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)def).Text = "'Username: " + ((Velreto.Client.ApplicationCache.SecurityContext)Velreto.Common.Cache.GetCacheObject("SecurityContext")).UserName + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)def).Text = "'Username: " + ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName + "'";
 
             def = ((CrystalDecisions.CrystalReports.Engine.FieldObject)report.ReportDefinition.ReportObjects["fldPrmOrgUnit"]).DataSource;
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)def).Text = "'Unit Selected:  " + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";

@@ -84,7 +84,7 @@ namespace Velreto.Client.EMRReport {
 			mtblSchedule = dsReport.Tables[1];
 			this.SetupKey(mtblSchedule);
 
-			marrShifts = Velreto.Client.EMR.Common.GetFilteredShifts(xmlDoc, dsReport.Tables[2], out mblnAllShifts);
+			marrShifts = Common.GetFilteredShifts(xmlDoc, dsReport.Tables[2], out mblnAllShifts);
 			
 			// Clone copies only the schema. Rows are added one occurrence at a time.
 			DataTable dtTarget = dsReport.Tables[0].Clone();
@@ -273,7 +273,7 @@ namespace Velreto.Client.EMRReport {
 			DataRow[] rows;
 
 			// Exclude tasks not in shifts.
-			if(!Velreto.Client.EMR.Common.IsTaskInShiftFilter(mblnAllShifts, marrShifts, pdtScheduled, pintFacilityID)) {
+			if(!Common.IsTaskInShiftFilter(mblnAllShifts, marrShifts, pdtScheduled, pintFacilityID)) {
 				return false;
 			}
 
@@ -290,7 +290,7 @@ namespace Velreto.Client.EMRReport {
 
 				// A recurring occurrence with no status that falls during a transfer is dropped,
 				// whatever completion filter is chosen.
-				if(pIsRecurring && rows.Length == 0 && Velreto.Client.EMR.Common.IsTaskOccurrenceDuringTransfer(prowTarget, pdtScheduled, mtblSchedule, pstrFilter, mblnIncludeIncompleteDuringTransfer)) {
+				if(pIsRecurring && rows.Length == 0 && Common.IsTaskOccurrenceDuringTransfer(prowTarget, pdtScheduled, mtblSchedule, pstrFilter, mblnIncludeIncompleteDuringTransfer)) {
 					return false;
 				}
 
@@ -302,13 +302,13 @@ namespace Velreto.Client.EMRReport {
 
 					switch(intStatus) {
 
-						case Velreto.Client.EMR.Common.TASK_SCHED_STATUS_MISSED:
+						case Common.TASK_SCHED_STATUS_MISSED:
 							blnIsComplete = false;
 							break;
 
-						case Velreto.Client.EMR.Common.TASK_SCHED_STATUS_AUTOCANCELLED:
-						case Velreto.Client.EMR.Common.TASK_SCHED_STATUS_CANCELLED:
-							if(intStatus == Velreto.Client.EMR.Common.TASK_SCHED_STATUS_AUTOCANCELLED
+						case Common.TASK_SCHED_STATUS_AUTOCANCELLED:
+						case Common.TASK_SCHED_STATUS_CANCELLED:
+							if(intStatus == Common.TASK_SCHED_STATUS_AUTOCANCELLED
 								&& !mblnIncludeAutoCancelled) {
 								// Don't include auto-cancelled tasks; bypass them.
 								intTaskCompletionValue = -1;
@@ -326,11 +326,11 @@ namespace Velreto.Client.EMRReport {
                 switch (System.Convert.ToInt32(prowTarget["WFMessageStatus"]))
                 {
 
-                    case Velreto.Client.EMR.Common.TASK_SCHED_STATUS_CANCELLEDXFER1:       //has not been worked on since the transfer was cancelled...  in neither the new nor the old environment
+                    case Common.TASK_SCHED_STATUS_CANCELLEDXFER1:       //has not been worked on since the transfer was cancelled...  in neither the new nor the old environment
                         prowTarget["IsCancelled"] = 1;
                         blnIsComplete = false;
                         break;
-                    case Velreto.Client.EMR.Common.TASK_SCHED_STATUS_MISSED:
+                    case Common.TASK_SCHED_STATUS_MISSED:
                         blnIsComplete = false;
                         break;
                 }
@@ -340,10 +340,10 @@ namespace Velreto.Client.EMRReport {
 			// Incomplete excludes cancelled rows, so each occurrence matches at most one of
 			// complete, incomplete or cancel.
 			return (
-				(intTaskCompletionValue == Velreto.Client.EMR.Common.TASK_COMPLETION_ALL)
-				|| (intTaskCompletionValue == Velreto.Client.EMR.Common.TASK_COMPLETION_COMPLETE && blnIsComplete)
-				|| (intTaskCompletionValue == Velreto.Client.EMR.Common.TASK_COMPLETION_INCOMPLETE && !blnIsComplete && Convert.ToInt16(prowTarget["IsCancelled"]) != 1)
-				|| (intTaskCompletionValue == Velreto.Client.EMR.Common.TASK_COMPLETION_CANCEL && Convert.ToInt16(prowTarget["IsCancelled"]) == 1)
+				(intTaskCompletionValue == Common.TASK_COMPLETION_ALL)
+				|| (intTaskCompletionValue == Common.TASK_COMPLETION_COMPLETE && blnIsComplete)
+				|| (intTaskCompletionValue == Common.TASK_COMPLETION_INCOMPLETE && !blnIsComplete && Convert.ToInt16(prowTarget["IsCancelled"]) != 1)
+				|| (intTaskCompletionValue == Common.TASK_COMPLETION_CANCEL && Convert.ToInt16(prowTarget["IsCancelled"]) == 1)
 				);
 		}
 		#endregion IncludeTask

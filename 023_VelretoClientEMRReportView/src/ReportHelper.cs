@@ -381,7 +381,7 @@ namespace Velreto.Client.EMRReportView
                 {
                     bool isSum = columnSettings.FunctionType != SummaryFunctionTypes.None;
                     // Counts always show as whole numbers whatever precision is set.
-                    int precision = (columnSettings.FunctionType == SummaryFunctionTypes.Count || columnSettings.FunctionType == SummaryFunctionTypes.DistinctCount ? 0 : columnSettings.Precision);
+                    int precision = (columnSettings.FunctionType == SummaryFunctionTypes.Count || columnSettings.FunctionType == SummaryFunctionTypes.CountDistinct ? 0 : columnSettings.Precision);
 
                     // Summary-type values that are not numeric print as a blank instead of raising
                     // a script error.

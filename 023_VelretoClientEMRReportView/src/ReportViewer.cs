@@ -10,7 +10,7 @@ namespace Velreto.Client.EMRReportView
         public static frmReportPreview GetReportPreview(ReportView view, int clientID, int unitID, int facilityID)
         {
             // The wait notice runs on its own thread while the preview is built on this one.
-            Thread pleasewaitThread = new Thread(new ThreadStart(Velreto.Client.Report.StatusClass.ShowPleaseWait));
+            Thread pleasewaitThread = new Thread(new ThreadStart(Velreto.Client.Report.StatusClassMulti.ShowPleaseWait));
             pleasewaitThread.Start();
 
             frmReportPreview preview = null;
@@ -25,7 +25,7 @@ namespace Velreto.Client.EMRReportView
                 //if this is thrown we need to
                 //tell the other thread to stop, then rethrow exc
                 //to be handled by the UI.
-                Velreto.Client.Report.StatusClass.StopThread = 1;
+                Velreto.Client.Report.StatusClassMulti.StopThread = 1;
                 Thread.Sleep(250);
                 pleasewaitThread.Abort();
                 throw exc;
@@ -33,10 +33,10 @@ namespace Velreto.Client.EMRReportView
 
             // StopThread 1 asks the wait thread to close; it sets 2 when done. After about 5
             // seconds (20 x 250 ms) the thread is aborted anyway.
-            Velreto.Client.Report.StatusClass.StopThread = 1;
+            Velreto.Client.Report.StatusClassMulti.StopThread = 1;
 
             int count = 0;
-            while (Velreto.Client.Report.StatusClass.StopThread < 2)
+            while (Velreto.Client.Report.StatusClassMulti.StopThread < 2)
             {
                 Thread.Sleep(250);
                 count++;

@@ -203,7 +203,7 @@ namespace Velreto.Client.EMRReportView
                         functionClip = string.Format(@"""{0}: "" + FormatNumber(Sum({2}, [{1}])), 4)", this.DisplayText, this.DataMember, wrappedDateMember);
                     }
                     break;
-                case SummaryFunctionTypes.Percents:
+                case SummaryFunctionTypes.Percent:
                     // Percents always uses the filter, even when filterClip is empty. The
                     // denominator is Count over the data member, with no filter applied.
                     functionClip = string.Format(@"""{0}: "" + FormatPercent(ReportScriptHelper.CountConditional(""{1}"")/Count([{2}]), 4)",

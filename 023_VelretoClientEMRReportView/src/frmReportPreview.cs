@@ -20,7 +20,7 @@ namespace Velreto.Client.EMRReportView
 		private DataTable mdtRptData;
 		private ReportView mobjView;
 		private FilterConditions mFilters;
-        private Velreto.Client.EMRSecurity.SecurityContext securityContext;
+        private Velreto.Client.SecurityContext securityContext;
 		private bool mblnIsRefreshing;
 		private bool bSetPage;
 		#endregion
@@ -98,7 +98,7 @@ namespace Velreto.Client.EMRReportView
 		/// </summary>
 		public void Initialize(ReportView pView)
 		{
-            securityContext = (Velreto.Client.EMRSecurity.SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext");
+            securityContext = (Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext");
 
 			DataSet ds = SummaryData.GetSummaryData(mintSummaryID, mintClientID, mintUnitID, mintFacilityID);
             // The reader is built only when the view has none, but the summary data set is always

@@ -10,10 +10,7 @@ using C1.C1Report;
 using C1.Win.C1ReportDesigner;
 
 using Velreto.Client.EMRData;
-using Velreto.Client.EMRReportView.Properties;
-using Velreto.Interface.EMRReports;
 using Velreto.Client.Common;
-using Velreto.Client.SecurityContext;
 namespace Velreto.Client.EMRReportView
 {
 	partial class frmReportViewer

@@ -9,13 +9,10 @@ using C1.C1Report;
 using C1.Win.C1ReportDesigner;
 
 using Velreto.Client.EMRData;
-using Velreto.Client.EMRReportView.Properties;
-using Velreto.Interface.EMRReports;
 using Velreto.Client.Common;
 using System.Xml;
 using System.IO;
 using System.Drawing.Design;
-using Velreto.Client.SecurityContext;
 
 namespace Velreto.Client.EMRReportView
 {
@@ -974,7 +971,7 @@ namespace Velreto.Client.EMRReportView
             // of selection.
             Section selected = designer.SelectedSection;
 
-            ReportViewer viewer = ReportViewer.GetReportPreview(mdvReport, cid, uid, sContext.OrgUnitID);
+            frmReportPreview viewer = ReportViewer.GetReportPreview(mdvReport, cid, uid, sContext.OrgUnitID);
             viewer.ShowDialog(this);
             //Refocus the form
             this.Focus();

@@ -11,5 +11,14 @@ namespace Velreto.Client.MDS
         { 
 
         }
+
+        /// <summary>
+        /// Item range checks run before an assessment is scored (PanelTabScoring): the CMS item
+        /// ranges of the record, as a table (Type, Description) of the errors found.
+        /// </summary>
+        public static System.Data.DataTable CheckItemRanges_Scoring(int MDSID)
+        {
+            return CheckItemRanges_Submission(MDSID);
+        }
     }
 }

@@ -241,7 +241,7 @@ namespace Velreto.Client.MDS
             // 
             this.dtpDOB.AccessibleName = "AA3";
             this.dtpDOB.Location = new System.Drawing.Point(8, 24);
-            this.dtpDOB.LowCalendar = Velreto.Client.Common.DateTimePickerCustom.LowCalendars.Default;
+            this.dtpDOB.LowCalendar = 0;
             this.dtpDOB.MonthOnly = false;
             this.dtpDOB.Name = "dtpDOB";
             this.dtpDOB.Size = new System.Drawing.Size(104, 24);
@@ -534,7 +534,7 @@ namespace Velreto.Client.MDS
             this.dtpAB1.AccessibleName = "AB1";
             this.dtpAB1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dtpAB1.Location = new System.Drawing.Point(16, 24);
-            this.dtpAB1.LowCalendar = Velreto.Client.Common.DateTimePickerCustom.LowCalendars.Default;
+            this.dtpAB1.LowCalendar = 0;
             this.dtpAB1.MonthOnly = false;
             this.dtpAB1.Name = "dtpAB1";
             this.dtpAB1.Size = new System.Drawing.Size(120, 24);
@@ -671,7 +671,7 @@ namespace Velreto.Client.MDS
             // 
             this.dtpR4.AccessibleName = "R4";
             this.dtpR4.Location = new System.Drawing.Point(8, 24);
-            this.dtpR4.LowCalendar = Velreto.Client.Common.DateTimePickerCustom.LowCalendars.Default;
+            this.dtpR4.LowCalendar = 0;
             this.dtpR4.MonthOnly = false;
             this.dtpR4.Name = "dtpR4";
             this.dtpR4.Size = new System.Drawing.Size(136, 24);

@@ -27,6 +27,10 @@ namespace Velreto.Client.MDS
         protected Velreto.Client.Common.VelretoButton btnNotes;
         protected Velreto.Client.Common.VelretoButton btnMain;
         protected Velreto.Client.Common.VelretoButton btnCompare;
+        private System.Windows.Forms.TabControl tabControl1;
+        private Velreto.Client.Common.VelretoButton velretoButton1;
+        private Velreto.Client.Common.VelretoButton velretoButton2;
+        private Velreto.Client.Common.VelretoButton velretoButton4;
 
         private System.Windows.Forms.Label lblHeading;
         private System.Windows.Forms.TabPage tabPrior;
@@ -85,6 +89,10 @@ namespace Velreto.Client.MDS
             // Field aliases are set before InitializeComponent so the designer code, which uses
             // the tabControl1 and velretoButton names, and the rest of this class refer to the
             // same controls.
+            this.tabControl1 = base.tabMDSSections;
+            this.velretoButton4 = base.btnMain;
+            this.velretoButton2 = base.btnNotes;
+            this.velretoButton1 = base.btnCompare;
             this.tabMDSSections = this.tabControl1;
             this.btnMain = this.velretoButton4;
             this.btnNotes = this.velretoButton2;

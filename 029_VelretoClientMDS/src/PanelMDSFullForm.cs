@@ -70,10 +70,10 @@ namespace Velreto.Client.MDS
 		public PanelMDSFullForm(int iShowRAPS, int iShowABAC, string strRecordType, DateTime dtARD, string strR2Bdate)
 		{
 			// This call is required by the Windows.Forms Designer.
-            tabMDSSections = MDSTabControl;
-            btnMain = MDSBtnBack;
-            btnNotes = MDSBtnInfo;
-            btnCompare = MDSBtnMask;
+            tabMDSSections = base.tabMDSSections;
+            btnMain = base.btnMain;
+            btnNotes = base.btnNotes;
+            btnCompare = base.btnCompare;
             InitializeComponent();
 
             this.ResetForm(iShowRAPS, iShowABAC, strRecordType, dtARD, strR2Bdate);

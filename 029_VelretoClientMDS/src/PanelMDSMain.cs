@@ -28,12 +28,12 @@ namespace Velreto.Client.MDS
 			this.dgMDS.CaptionText = "MDS Assessments";
 			this.dgMDS.DoubleClick += new EventHandler(btnOpen_Click);
 			DataGridTableStyle ts = new DataGridTableStyle();
-			ts.MappingName = "MDSMain";
+			ts.MappingName = "MDS";
 			ts.RowHeadersVisible = false;
 			AddColumn(ts, "MDSDate", "Date", 90);
-			AddColumn(ts, "PDesc", "Primary Reason", 200);
-			AddColumn(ts, "FDesc", "Form Type", 200);
-			AddColumn(ts, "SubmissionDate", "Processing Date", 110);
+			AddColumn(ts, "PrimaryReasonDesc", "Primary Reason", 200);
+			AddColumn(ts, "AssessmentDesc", "Assessment", 200);
+			AddColumn(ts, "RecordType", "Record Type", 80);
 			this.dgMDS.TableStyles.Add(ts);
 			Panel pnlButtons = new Panel();
 			pnlButtons.Dock = DockStyle.Bottom;
@@ -84,27 +84,47 @@ namespace Velreto.Client.MDS
 			SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
 			ClientContext cc = (ClientContext)Cache.GetCacheObject("ClientContext");
 			DataSet ds = new Velreto.Server.MDS().GetMDSMain(cc.EpisodeID, sc.GenerateKey());
-			dvMDS = new DataView(ds.Tables["MDSMain"], "", "MDSDate", DataViewRowState.CurrentRows);
+			dvMDS = new DataView(ds.Tables[0], "", "MDSDate", DataViewRowState.CurrentRows);
 			dgMDS.DataSource = dvMDS;
 			btnOpen.Enabled = dvMDS.Count > 0;
 			Visible = true;
 			return true;
 		}
 
-		/// <summary>The form an assessment opens in, from its form type text.</summary>
-		public static MDSFormBase CreateForm(string strFormType)
+		private static string Text(DataRowView drv, string column)
 		{
-			string s = (strFormType == null ? "" : strFormType).ToUpper();
-			bool bCorrection = s.IndexOf("CORRECTION") >= 0;
+			return drv.DataView.Table.Columns.Contains(column) && drv[column] != DBNull.Value ? drv[column].ToString() : "";
+		}
+
+		private static int Flag(DataRowView drv, string column)
+		{
+			string s = Text(drv, column);
+			return s == "" ? 0 : Convert.ToInt32(s);
+		}
+
+		/// <summary>
+		/// The form an assessment opens in, from its assessment text (quarterly, PPS/Medicare,
+		/// discharge, reentry, else the full form; a correction opens the correction request form),
+		/// given the row's RAPS and AB/AC flags, record type, reference date (MDSDate) and R2B date.
+		/// </summary>
+		public static MDSFormBase CreateForm(DataRowView drv)
+		{
+			string s = (Text(drv, "AssessmentDesc") + " " + Text(drv, "PrimaryReasonDesc")).ToUpper();
+			bool bCorrection = Flag(drv, "Correction") != 0 || s.IndexOf("CORRECTION") >= 0;
+			int iShowRAPS = Flag(drv, "ShowRAPS");
+			int iShowABAC = Flag(drv, "ShowABAC");
+			string strRecordType = Text(drv, "RecordType");
+			DateTime dtARD = drv["MDSDate"] == DBNull.Value ? DateTime.Today : Convert.ToDateTime(drv["MDSDate"]);
+			string strR2B = Text(drv, "R2B");
 			if (s.IndexOf("QUARTERLY") >= 0)
-				return bCorrection ? (MDSFormBase)new PanelMDSQuarterlyCorrectionRequestForm() : new PanelMDSQuarterlyForm();
+				return bCorrection ? (MDSFormBase)new PanelMDSQuarterlyCorrectionRequestForm(iShowRAPS, iShowABAC, strRecordType, dtARD, strR2B) : new PanelMDSQuarterlyForm(iShowRAPS, iShowABAC, strRecordType, dtARD, strR2B);
 			if (s.IndexOf("PPS") >= 0 || s.IndexOf("MEDICARE") >= 0)
-				return bCorrection ? (MDSFormBase)new PanelMDSPPSCorrectionRequestForm() : new PanelMDSPPSForm();
+				return bCorrection ? (MDSFormBase)new PanelMDSPPSCorrectionRequestForm(iShowRAPS, iShowABAC, strRecordType, dtARD, strR2B) : new PanelMDSPPSForm(iShowRAPS, iShowABAC, strRecordType, dtARD, strR2B);
 			if (s.IndexOf("DISCHARGE") >= 0)
-				return bCorrection ? (MDSFormBase)new PanelMDSDischargeCorrectionRequestForm() : new PanelMDSDischargeForm();
+				return bCorrection ? (MDSFormBase)new PanelMDSDischargeCorrectionRequestForm(dtARD) : new PanelMDSDischargeForm(dtARD);
 			if (s.IndexOf("REENTRY") >= 0 || s.IndexOf("RE-ENTRY") >= 0)
-				return bCorrection ? (MDSFormBase)new PanelMDSReentryCorrectionRequestForm() : new PanelMDSReentryForm();
-			return bCorrection ? (MDSFormBase)new PanelMDSFullCorrectionRequestForm() : new PanelMDSFullForm();
+				return bCorrection ? (MDSFormBase)new PanelMDSReentryCorrectionRequestForm(dtARD) : new PanelMDSReentryForm(dtARD);
+			return bCorrection ? (MDSFormBase)new PanelMDSFullCorrectionRequestForm(iShowRAPS, iShowABAC, strRecordType, dtARD, strR2B) : new PanelMDSFullForm(iShowRAPS, iShowABAC, strRecordType, dtARD, strR2B);
 		}
 
 		private void btnOpen_Click(object sender, EventArgs e)
@@ -113,7 +133,7 @@ namespace Velreto.Client.MDS
 				return;
 			DataRowView drv = dvMDS[((CurrencyManager)BindingContext[dvMDS]).Position];
 
-			MDSFormBase form = CreateForm(drv["FDesc"].ToString());
+			MDSFormBase form = CreateForm(drv);
 			form.Parent = Parent;
 			form.Dock = DockStyle.Fill;
 			Visible = false;

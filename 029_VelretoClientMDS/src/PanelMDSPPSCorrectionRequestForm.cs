@@ -71,10 +71,10 @@ namespace Velreto.Client.MDS
             // The base class's controls are adopted into this form's fields before
             // InitializeComponent, which sets their properties and click handlers and adds them to
             // the form. Moving this below InitializeComponent would hand it unassigned fields.
-            tabMDSSections = n;
-            btnMain = k;
-            btnNotes = l;
-            btnCompare = m;
+            tabMDSSections = base.tabMDSSections;
+            btnMain = base.btnMain;
+            btnNotes = base.btnNotes;
+            btnCompare = base.btnCompare;
 
             InitializeComponent();
 

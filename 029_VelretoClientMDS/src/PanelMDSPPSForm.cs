@@ -63,10 +63,10 @@ namespace Velreto.Client.MDS
 		{
 			// These fields take the base class controls before InitializeComponent runs, because
 			// InitializeComponent configures them through these fields.
-			tabMDSSections = this.tabURI;
-			btnMain = this.btnReturnToMainPanel;
-			btnNotes = this.btnProgressNote;
-			btnCompare = this.btnShowMDSCompare;
+			tabMDSSections = base.tabMDSSections;
+			btnMain = base.btnMain;
+			btnNotes = base.btnNotes;
+			btnCompare = base.btnCompare;
 			
 			InitializeComponent();
 			// The record type, RAPS flag and dates are set here and read later by Initialize, so

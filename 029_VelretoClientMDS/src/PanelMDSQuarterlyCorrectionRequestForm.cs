@@ -72,10 +72,10 @@ namespace Velreto.Client.MDS
 			// These fields must point at the base class controls before InitializeComponent runs,
 			// because it configures them through these names. Swapping the order would dereference
 			// null fields.
-			this.tabMDSSections = this.tab1;
-			this.btnMain = this.btnReturn;
-			this.btnNotes = this.btnNote;
-			this.btnCompare = btnExpand;
+			this.tabMDSSections = base.tabMDSSections;
+			this.btnMain = base.btnMain;
+			this.btnNotes = base.btnNotes;
+			this.btnCompare = base.btnCompare;
 
 			InitializeComponent();
             
@@ -815,7 +815,7 @@ namespace Velreto.Client.MDS
 
 		public override void TabVisited(object sender, System.EventArgs e)
 		{
-			dsVisited = wsMDS.GetMDSQuarterlyCorrectionFormVisited(MDSID, ((SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			dsVisited = wsMDS.GetMDSQuarterlyCorrectionFormVisited(MDSID, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
 			for (int i=0; i<tabMDSSections.TabCount; i++)  
 			{
@@ -857,8 +857,8 @@ namespace Velreto.Client.MDS
 		{
 			Velreto.Client.CarePlan.frmComments frmAddComments = new Velreto.Client.CarePlan.frmComments();
 			// The last argument is true unless CheckAccess returns 2 for Progress Note.
-			frmAddComments.Initialize(1, (ClientContext.ClientContext)Common.Cache.GetCacheObject("ClientContext"),
-				(((SecurityContext)Common.Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Entry", "Progress Note", 0,false) == 2?0:1) == 1);
+			frmAddComments.Initialize(1, (ClientContext)Cache.GetCacheObject("ClientContext"),
+				(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Entry", "Progress Note", 0,false) == 2?0:1) == 1);
 			frmAddComments.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			frmAddComments.ShowDialog(this.ParentForm);
 		}

@@ -143,7 +143,7 @@ namespace Velreto.Client.MDS
 			SecurityContext sec = (SecurityContext) Cache.GetCacheObject("SecurityContext");
 			// Any access response ordered after GoodNotAuthorized hides the panel and returns
 			// false before the pickers are touched, so callers must check the result.
-			if (sec.CheckAccess("MDS Reprocessing", "", SecurityContext.AccessType.MinorRead, true) > SecurityContext.AccessResponse.GoodNotAuthorized) 
+			if (sec.CheckAccess("MDS Reprocessing", "", 0, true) > (int)SecurityContext.Access.ViewOnly) 
 			{
 				// Insufficient security - hide control
 				this.Visible = false;

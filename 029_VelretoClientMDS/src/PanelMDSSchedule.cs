@@ -524,7 +524,7 @@ namespace Velreto.Client.MDS
 
 			// Permission values above ReadOnly mean no access, so the panel is hidden and stays
 			// unloaded.
-			if (securitycontext.CheckAccess("MDS Schedule", "", clientcontext.EpisodeID, true) > Permission.ReadOnly) 
+			if (securitycontext.CheckAccess("MDS Schedule", "", clientcontext.EpisodeID, true) > (int)SecurityContext.Access.ViewOnly) 
 			{
                 //security check
 				this.Visible = false;
@@ -1454,7 +1454,7 @@ namespace Velreto.Client.MDS
                 {
                     // A permission value below DisplayOnly shows the value; anything else shows a
                     // mask.
-                    if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Schedule", "VELLABEX Type", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) < Permission.DisplayOnly)
+                    if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Schedule", "VELLABEX Type", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) < (int)SecurityContext.Access.Disable)
                     {
                         lblVELLABEXType.Text = dt.Rows[0]["AssessmentType"].ToString();
                     }
@@ -1463,7 +1463,7 @@ namespace Velreto.Client.MDS
                         lblVELLABEXType.Text = "********";
                     }
 
-                    if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Schedule", "VELLABEX Submit By", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) < Permission.DisplayOnly)
+                    if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Schedule", "VELLABEX Submit By", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) < (int)SecurityContext.Access.Disable)
                     {
                         lblVELLABEXSubmitBy.Text = ((DateTime)dt.Rows[0]["SubmissionDate"]).ToString("MM/dd/yyyy");
                     }
@@ -1472,7 +1472,7 @@ namespace Velreto.Client.MDS
                         lblVELLABEXSubmitBy.Text = "********";
                     }
 
-                    if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Schedule", "VELLABEX Complete By", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) < Permission.DisplayOnly)
+                    if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Schedule", "VELLABEX Complete By", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) < (int)SecurityContext.Access.Disable)
                     {
                         lblVELLABEXCompleteBy.Text = ((DateTime)dt.Rows[0]["R2B"]).ToString("MM/dd/yyyy");
                     }
@@ -1964,7 +1964,7 @@ namespace Velreto.Client.MDS
 
                 if (dt.Rows.Count > iLastIndex)
                 {
-                    if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Schedule", "OBRA Type", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) < Permission.DisplayOnly)
+                    if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Schedule", "OBRA Type", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) < (int)SecurityContext.Access.Disable)
                     {
                         lblOBRAType.Text = dt.Rows[iLastIndex]["AssessmentType"].ToString();
                     }
@@ -1973,7 +1973,7 @@ namespace Velreto.Client.MDS
                         lblOBRAType.Text = "********";
                     }
 
-                    if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Schedule", "OBRA Submit By", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) < Permission.DisplayOnly)
+                    if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Schedule", "OBRA Submit By", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) < (int)SecurityContext.Access.Disable)
                     {
                         lblOBRASubmitBy.Text = ((DateTime)dt.Rows[iLastIndex]["SubmissionDate"]).ToString("MM/dd/yyyy");
                     }
@@ -1982,7 +1982,7 @@ namespace Velreto.Client.MDS
                         lblOBRASubmitBy.Text = "********";
                     }
 
-                    if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Schedule", "OBRA Complete By", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) < Permission.DisplayOnly)
+                    if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Schedule", "OBRA Complete By", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) < (int)SecurityContext.Access.Disable)
                     {
                         lblOBRACompleteBy.Text = ((DateTime)dt.Rows[iLastIndex]["R2B"]).ToString("MM/dd/yyyy");
                     }

@@ -8,9 +8,14 @@ namespace Velreto.Client.MDS
 	/// </summary>
 	public class PanelQTabA : MDSTabBase, iMDSTab
 	{
+		public Velreto.Client.Common.DateTimePickerCustom dtpReferenceDate;
 
 		public PanelQTabA()
 		{
+			this.dtpReferenceDate = new Velreto.Client.Common.DateTimePickerCustom();
+			this.dtpReferenceDate.Name = "dtpReferenceDate";
+			this.dtpReferenceDate.AccessibleName = "A3A";
+			this.Controls.Add(this.dtpReferenceDate);
 			this.Name = "PanelQTabA";
 		}
 

@@ -383,7 +383,7 @@ using Velreto.Client.Dashboard;
 			// 
 			this.dtpDOB.AccessibleName = "AA3";
 			this.dtpDOB.Location = new System.Drawing.Point(8, 27);
-			this.dtpDOB.LowCalendar = System.Windows.Forms.ScrollBars.None;
+			this.dtpDOB.LowCalendar = 0;
 			this.dtpDOB.MonthOnly = false;
 			this.dtpDOB.Name = "dtpDOB";
 			this.dtpDOB.Size = new System.Drawing.Size(104, 24);
@@ -626,7 +626,7 @@ using Velreto.Client.Dashboard;
 			this.dtpReentry.AccessibleName = "A4A";
 			this.dtpReentry.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.dtpReentry.Location = new System.Drawing.Point(16, 27);
-			this.dtpReentry.LowCalendar = System.Windows.Forms.ScrollBars.None;
+			this.dtpReentry.LowCalendar = 0;
 			this.dtpReentry.MonthOnly = false;
 			this.dtpReentry.Name = "dtpReentry";
 			this.dtpReentry.Size = new System.Drawing.Size(120, 24);

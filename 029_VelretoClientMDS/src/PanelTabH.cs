@@ -13,6 +13,8 @@ namespace Velreto.Client.MDS
 {
 	public class PanelTabH : MDSTabBase, iMDSTab
 	{
+		private SecurityContext secCtx;
+		private ClientContext cltCtx;
 		private System.Windows.Forms.GroupBox groupBox4;
 		private System.Windows.Forms.Label label15;
 		private System.Windows.Forms.Label label18;
@@ -830,6 +832,8 @@ namespace Velreto.Client.MDS
 		public override bool Initialize(int pMDSID)
 		{
 			base.Initialize(pMDSID);
+			secCtx = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+			cltCtx = (ClientContext)Cache.GetCacheObject("ClientContext");
 
 			// Access levels above 2 hide the whole page, and Initialize returns false so the
 			// caller can skip it.

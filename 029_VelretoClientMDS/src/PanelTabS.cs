@@ -811,7 +811,7 @@ namespace Velreto.Client.MDS
                 if (grpW.Visible) dashTypes.Add(25);
                 // The dashboard button is enabled only if a dashboard exists for one of the
                 // visible sections.
-                btnDashboard.Enabled = Velreto.Client.Dashboard.MDSDashboardHelper.HasDashboards(dashTypes);
+                btnDashboard.Enabled = MDSDashboardHelper.HasDashboards(dashTypes);
             }
 
 			ds = wsMDS.GetMDSSectionS(MDSID, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
@@ -1511,7 +1511,7 @@ namespace Velreto.Client.MDS
             if (grpW.Visible) dashTypes.Add(25);
             // The same section-to-type mapping is used as in Initialize, so the dashboard shown
             // matches the one that was checked.
-            Velreto.Client.Dashboard.MDSDashboardHelper.ShowMDSDashboard(dashTypes, pnlParentForm.AssessmentReferenceDate);
+            MDSDashboardHelper.ShowMDSDashboard(dashTypes, pnlParentForm.AssessmentReferenceDate);
         }
 
 		private void OnMDSFieldFocus(object sender, EventArgs e)

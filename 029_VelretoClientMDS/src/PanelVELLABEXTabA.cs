@@ -8,9 +8,14 @@ namespace Velreto.Client.MDS
 	/// </summary>
 	public class PanelVELLABEXTabA : MDSTabBase, iMDSTab
 	{
+		public Velreto.Client.Common.DateTimePickerCustom dtpReferenceDate;
 
 		public PanelVELLABEXTabA()
 		{
+			this.dtpReferenceDate = new Velreto.Client.Common.DateTimePickerCustom();
+			this.dtpReferenceDate.Name = "dtpReferenceDate";
+			this.dtpReferenceDate.AccessibleName = "A3A";
+			this.Controls.Add(this.dtpReferenceDate);
 			this.Name = "PanelVELLABEXTabA";
 		}
 

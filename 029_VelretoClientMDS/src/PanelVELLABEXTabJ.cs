@@ -647,7 +647,7 @@ namespace Velreto.Client.MDS
 
 			// Rights above Read on "MDS VELLABEX J" hide the whole tab and stop loading; returning
 			// false tells the caller the tab is not shown.
-			if (((SecurityContext)(Cache.GetCacheObject("SecurityContext"))).CheckAccess("MDS VELLABEX J", "", ((ClientContext)(Cache.GetCacheObject("ClientContext"))).EpisodeID, true) > AccessRights.Read)
+			if (((SecurityContext)(Cache.GetCacheObject("SecurityContext"))).CheckAccess("MDS VELLABEX J", "", ((ClientContext)(Cache.GetCacheObject("ClientContext"))).EpisodeID, true) > (int)SecurityContext.Access.ViewOnly)
 			{
 				Visible = false;
 				return false;
@@ -657,16 +657,16 @@ namespace Velreto.Client.MDS
 				Visible = true;
 			}
 
-			if (((SecurityContext)(Cache.GetCacheObject("SecurityContext"))).EnableCareChart == (int)FacilityAttribute.CareChartType.MDS)
+			if (((SecurityContext)(Cache.GetCacheObject("SecurityContext"))).EnableCareChart == 1)
 			{
 				// The dashboard button is enabled only if a dashboard exists for at least one of
 				// the visible sections.
 				btnDashboard.Visible = true;
 				List<int> carePlanModuleIDs = new List<int>();
 				if (grpJ.Visible)
-					carePlanModuleIDs.Add((int)DashboardHelper.MDSEventType.SectionJPPSPage);
+					carePlanModuleIDs.Add((int)MDSSectionIndex.J);
 				if (grpK.Visible)
-					carePlanModuleIDs.Add((int)DashboardHelper.MDSEventType.SectionKPPSPage);
+					carePlanModuleIDs.Add((int)MDSSectionIndex.K);
 		
 				btnDashboard.Enabled = MDSDashboardHelper.HasDashboards(carePlanModuleIDs);
 			}
@@ -900,14 +900,14 @@ namespace Velreto.Client.MDS
 			}
 
 			// Significant Change
-			if (ds.Tables["MDS"].Rows[0]["AT2"] != DBNull.Value && (int)ds.Tables["MDS"].Rows[0]["AT2"] == (int)MDS.MDSAssessmentType.SignificantCorrection)
+			if (ds.Tables["MDS"].Rows[0]["AT2"] != DBNull.Value && (int)ds.Tables["MDS"].Rows[0]["AT2"] == 2)
 			{
 				btnEdit.Enabled = false;
 			}
 
 			// Locking Enabled
 			if (ds.Tables["MDS"].Rows[0]["SubmissionStatus"] != DBNull.Value && 
-				(int)ds.Tables["MDS"].Rows[0]["SubmissionStatus"] == (int)MDSHelper.SubmissionStatus.Locked && 
+				(int)ds.Tables["MDS"].Rows[0]["SubmissionStatus"] == 3 && 
 				((int)ds.Tables["FacilityAttribute"].Rows[0]["MDSEnableLocking"] == 1))
 			{
 				btnEdit.Enabled = false;
@@ -1435,9 +1435,9 @@ namespace Velreto.Client.MDS
 		{
 			List<int> carePlanModuleIDs = new List<int>();
 			if (grpJ.Visible)
-				carePlanModuleIDs.Add((int)DashboardHelper.MDSEventType.SectionJPPSPage);
+				carePlanModuleIDs.Add((int)MDSSectionIndex.J);
 			if (grpK.Visible)
-				carePlanModuleIDs.Add((int)DashboardHelper.MDSEventType.SectionKPPSPage);
+				carePlanModuleIDs.Add((int)MDSSectionIndex.K);
 			MDSDashboardHelper.ShowMDSDashboard(carePlanModuleIDs, pnlParentForm.AssessmentReferenceDate);
 		}
 

@@ -82,7 +82,10 @@ namespace Velreto.Client.MDS
 		protected VelretoButton btnNext;
 		protected VelretoButton btnFinalize;
 		protected VelretoButton btnHome;
-		protected TabControl tcMDS = new TabControl();
+		protected VelretoButton btnMain;
+		protected VelretoButton btnNotes;
+		protected VelretoButton btnCompare;
+		protected TabControl tabMDSSections = new TabControl();
 		protected PanelMDSMain pnlMDSMain = null;
 		protected SecurityContext sContext = null;
 		protected bool mblnIsNavigationVisible = false;
@@ -99,6 +102,9 @@ namespace Velreto.Client.MDS
 			btnNext = new VelretoButton();
 			btnFinalize = new VelretoButton();
 			btnHome = new VelretoButton();
+			btnMain = new VelretoButton();
+			btnNotes = new VelretoButton();
+			btnCompare = new VelretoButton();
 			this.DoubleBuffered = true;
 		}
 
@@ -170,18 +176,18 @@ namespace Velreto.Client.MDS
 				{
 					case "NY":
 						panelTabS_NY ts = new panelTabS_NY();
-						this.tcMDS.TabPages["tabSState"].Controls.Clear();
-						this.tcMDS.TabPages["tabSState"].Controls.Add(ts);
+						this.tabMDSSections.TabPages["tabSState"].Controls.Clear();
+						this.tabMDSSections.TabPages["tabSState"].Controls.Add(ts);
 						break;
 					case "CT":
 						panelTabS_CT tc = new panelTabS_CT();
-						this.tcMDS.TabPages["tabSState"].Controls.Clear();
-						this.tcMDS.TabPages["tabSState"].Controls.Add(tc);
+						this.tabMDSSections.TabPages["tabSState"].Controls.Clear();
+						this.tabMDSSections.TabPages["tabSState"].Controls.Add(tc);
 						break;
 					default:
 						PanelTabS_Default ta = new PanelTabS_Default();
-						this.tcMDS.TabPages["tabSState"].Controls.Clear();
-						this.tcMDS.TabPages["tabSState"].Controls.Add(ta);
+						this.tabMDSSections.TabPages["tabSState"].Controls.Clear();
+						this.tabMDSSections.TabPages["tabSState"].Controls.Add(ta);
 						break;
 				}
 			}
@@ -189,22 +195,22 @@ namespace Velreto.Client.MDS
 
 			((iMDSForm)this).TabVisited(this, new EventArgs());
 
-			foreach (TabPage this_tp in tcMDS.TabPages)
+			foreach (TabPage this_tp in tabMDSSections.TabPages)
 			{
 				((MDSTabBase)this_tp.Controls[0]).Visit += new EventHandler(this.TabVisited);
 			}
-			tcMDS.TabPages[0].Controls[0].Visible = true;
+			tabMDSSections.TabPages[0].Controls[0].Visible = true;
 			iTabIndex = 0;
 
 			if (pInitFirstTab == true)
 			{
-				((iMDSTab)tcMDS.TabPages[0].Controls[0]).Initialize(this.MDSID);
-				tcMDS.SelectedIndex = 0;
+				((iMDSTab)tabMDSSections.TabPages[0].Controls[0]).Initialize(this.MDSID);
+				tabMDSSections.SelectedIndex = 0;
 			}
 
 			// Finalize stays disabled only when the access check returns Unknown; any other access
 			// level enables it.
-			btnFinalize.Enabled = !(sContext.CheckAccess("MDS Entry", "Progress Note", 0, false) == Access.AccessTypes.Unknown);
+			btnFinalize.Enabled = !(sContext.CheckAccess("MDS Entry", "Progress Note", 0, false) == (int)SecurityContext.Access.Hidden);
 
 			Parent.Text = "MDS Detail";
 			return true;
@@ -215,7 +221,7 @@ namespace Velreto.Client.MDS
 			// Only the tab at iTabIndex is checked, so unsaved edits on other tabs do not trigger
 			// the discard prompt.
 			return 
-				((MDSTabBase)tcMDS.TabPages[iTabIndex].Controls[0]).EditMode;
+				((MDSTabBase)tabMDSSections.TabPages[iTabIndex].Controls[0]).EditMode;
 		}
 
 		protected void ReturnToMDSMain()

@@ -58,6 +58,13 @@ namespace Velreto.Client.Report
 
 		public void Initialize(int ReportType, int ReportID, string Params, PanelCriteriaMulti ParentPanel, string TypeSecurity, string ReportSecurity)
 		{
+			// Kept for Back (the criteria again, with these parameters) and Cancel (report selection).
+			this.ReportType = ReportType;
+			this.ReportID = ReportID;
+			this.Params = Params;
+			this.ParentPanel = ParentPanel;
+			this.TypeSecurity = TypeSecurity;
+			this.ReportSecurity = ReportSecurity;
 			this.ReportType = ReportType;
 			this.ReportID = ReportID;
 			this.Params = Params;

@@ -1097,10 +1097,10 @@ namespace Velreto.Client.Charting
                 catch
                 { }
 
-                System.Drawing.Drawing2D.DashStyle borderStyle = System.Drawing.Drawing2D.DashStyle.Solid;
+                ChartDashStyle borderStyle = ChartDashStyle.Solid;
                 try
                 {
-                    borderStyle = (System.Drawing.Drawing2D.DashStyle)Enum.Parse(typeof(System.Drawing.Drawing2D.DashStyle),
+                    borderStyle = (ChartDashStyle)Enum.Parse(typeof(ChartDashStyle),
                                                         styles.SelectSingleNode("/style/borderstyle/@value").Value, true);
                 }
                 catch

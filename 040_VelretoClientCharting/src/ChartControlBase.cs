@@ -68,7 +68,7 @@ namespace Velreto.Client.Charting
             get
             {
                 if (mSContext == null)
-                    mSContext = (SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext");
+                    mSContext = (SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext");
 
                 return mSContext;
             }
@@ -82,7 +82,7 @@ namespace Velreto.Client.Charting
             get
             {
                 if (mobjEMRSecurity == null)
-                    mobjEMRSecurity = (EMRSecurityContext)ApplicationCache.Cache.GetCacheObject("EMRSecurityContext");
+                    mobjEMRSecurity = (EMRSecurityContext)Velreto.Client.Cache.GetCacheObject("EMRSecurityContext");
 
                 return mobjEMRSecurity;
             }
@@ -452,10 +452,10 @@ namespace Velreto.Client.Charting
 
             // A cached "EMRChart" DataSet is used whatever the id is. An id that is not in it
             // returns null below rather than being fetched from the server.
-            if (ApplicationCache.Cache.CheckCacheExists("EMRChart"))
-                data = (DataSet)ApplicationCache.Cache.GetCacheObject("EMRChart");
+            if (Velreto.Client.Cache.CheckCacheExists("EMRChart"))
+                data = (DataSet)Velreto.Client.Cache.GetCacheObject("EMRChart");
             else
-                data = EMRWeb.GetEMRChart(id, ((SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                data = EMRWeb.GetEMRChart(id, ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
             dsChart dataSet = new dsChart();
 
@@ -527,7 +527,7 @@ namespace Velreto.Client.Charting
                     return;
 
                 // The hand cursor is shown only where DrillDown would actually proceed.
-                if (src.Parameters == null || !src.Parameters.AllowDrilldown || src.Parameters.Type == SummaryDataType.Detail)
+                if (src.Parameters == null || !src.Parameters.AllowDrilldown || src.Parameters.Type == SummaryDataType.FilteredDetail)
                     return;
 
                 this.Cursor = Cursors.Hand;
@@ -651,7 +651,7 @@ namespace Velreto.Client.Charting
                 // An empty or non-numeric report ID throws here and is caught, which leaves
                 // parameters null.
                 int id = Convert.ToInt32(reportID);
-                DataSet result = EMRWeb.EMRDataSummarySelect(id, ((SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                DataSet result = EMRWeb.EMRDataSummarySelect(id, ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
                 if (result != null && result.Tables.Contains("SummaryInfo"))
                 {
@@ -682,7 +682,7 @@ namespace Velreto.Client.Charting
                         // Report fields are read only for detail summaries. Other types pass an
                         // empty XmlDocument. A detail summary whose fields fail to parse passes
                         // null.
-                        if (summaryType == SummaryDataType.Detail)
+                        if (summaryType == SummaryDataType.FilteredDetail)
                         {
                             try
                             {
@@ -798,7 +798,7 @@ namespace Velreto.Client.Charting
                 {
                     temp = GetSourceData(pSource, "SummaryTab2", data);
                 }
-                else if (pSource.Parameters != null && pSource.Parameters.Type == SummaryDataType.Detail)
+                else if (pSource.Parameters != null && pSource.Parameters.Type == SummaryDataType.FilteredDetail)
                 {
                     temp = this.GetSourceData(pSource, "DetailTab", data);
                 }
@@ -833,7 +833,7 @@ namespace Velreto.Client.Charting
             else if (this is ListingContainer)
             {
                 ListingContainer container = this as ListingContainer;
-                if (container.ListType == ListingContainerType.FieldDefault)
+                if (container.ListType == ListingTypes.Default)
                 {
                     string sort = "";
                     if (pSource.Parameters != null)
@@ -846,7 +846,7 @@ namespace Velreto.Client.Charting
                             if (pSource.HasGroup1)
                             {
                                 if (pSource.Parameters.Type == SummaryDataType.Summary
-                                        || pSource.Parameters.Type == SummaryDataType.Aggregate)
+                                        || pSource.Parameters.Type == SummaryDataType.CombinedSummary)
                                 {
                                     sort = "Group1Sort";
 
@@ -1031,7 +1031,7 @@ namespace Velreto.Client.Charting
                 return;
 
             // Detail summaries are already the lowest level, so they cannot drill further.
-            if (source.Parameters == null || source.Parameters.Type == SummaryDataType.Detail)
+            if (source.Parameters == null || source.Parameters.Type == SummaryDataType.FilteredDetail)
                 return;
 
             // All three switches must allow drilldown: the widget (from security), the source, and
@@ -1053,7 +1053,7 @@ namespace Velreto.Client.Charting
                 this.IsDrilling = true;
 
                 // The detail data is fetched for summaryID, not for the source's own report ID.
-                DataSet data = EMRWeb.EMRDataSummarySelect(summaryID, ((SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                DataSet data = EMRWeb.EMRDataSummarySelect(summaryID, ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
                 if (!data.Tables.Contains("SummaryInfo"))
                 {
@@ -1078,7 +1078,7 @@ namespace Velreto.Client.Charting
                 }
                 catch { }
 
-                DataSource pSource = new DataSource(name, summaryID.ToString(), tableName, source.xValue, source.yValue, "", "", new SummaryDataReader(name, SummaryDataType.Detail, info, documentID));
+                DataSource pSource = new DataSource(name, summaryID.ToString(), tableName, source.xValue, source.yValue, "", "", new SummaryDataReader(name, SummaryDataType.FilteredDetail, info, documentID));
 
                 ListingContainer newContainer = new ListingContainer();
                 newContainer.BackColor = this.BackColor;
@@ -1113,7 +1113,7 @@ namespace Velreto.Client.Charting
         {
             // Document fields, and lists of any type other than field default, count as special.
             return this.Type == ChartType.DocumentField
-                || (this.Type == ChartType.List && ((ListingContainer)this).ListType != ListingContainerType.FieldDefault);
+                || (this.Type == ChartType.List && ((ListingContainer)this).ListType != ListingTypes.Default);
         }
 
         protected string GetTableName(SummaryDataReader parameters)

@@ -65,7 +65,7 @@ namespace Velreto.Client.Charting {
         }
 
         /// <summary>
-        /// chartTemplateRow.ChartType must be Chart, Gauge, Listing or Field; any other value
+        /// chartTemplateRow.ChartType must be Chart, Gauge, List or DocumentField; any other value
         /// leaves returnValue null and the calls below throw.
         /// </summary>
         public static ChartControlBase GetChartFromTemplate(dsChartTemplate.ChartTemplateRow chartTemplateRow) {
@@ -77,10 +77,10 @@ namespace Velreto.Client.Charting {
                 case ( int )ChartType.Gauge:
                     returnValue = new GaugeContainer();
                     break;
-                case ( int )ChartType.Listing:
+                case ( int )ChartType.List:
                     returnValue = ListingContainer.GetListContainerByListType(( ListingTypes )chartTemplateRow.DisplayType);
                     break;
-                case ( int )ChartType.Field:
+                case ( int )ChartType.DocumentField:
                     returnValue = new FieldContainer();
                     break;
             }
@@ -117,7 +117,7 @@ namespace Velreto.Client.Charting {
         /// keeps the first linear gauge and drops the circular ones.
         /// </summary>
         public static void RedrawLabelledGauges(GaugeContainer gauge , List<LabelledRange> ranges) {
-            if( gauge.currentType == GaugeType.Degree22 || 
+            if( gauge.currentType == GaugeType.Circular || 
                 gauge.currentType == GaugeType.Degree45 || 
                 gauge.currentType == GaugeType.Meter 
             ) {

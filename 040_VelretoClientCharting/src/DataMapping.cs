@@ -255,7 +255,7 @@ namespace Velreto.Client.Charting
                     if (!ContainsData(source.ReportID))
                     {
                         // In the special list case, this will pull the data for a user-configured special list.
-                        if (_chart is Velreto.Client.Charting.Controls.ListingContainer && ((Velreto.Client.Charting.Controls.ListingContainer)_chart).ListType != SummaryDataType.Standard)
+                        if (_chart is Velreto.Client.Charting.ListingContainer && ((Velreto.Client.Charting.ListingContainer)_chart).ListType != ListingTypes.Default)
                         {
                             // A null result means the special list selected no columns, which
                             // falls through to the standard summary load.
@@ -320,8 +320,8 @@ namespace Velreto.Client.Charting
                 string[] arrCharatSeries = source.xValue.Split(new char[] { ' ', '-' }, StringSplitOptions.RemoveEmptyEntries);
                 if (arrCharatSeries.Length >= 2)
                 {
-                    ClientContext ctx = (ClientContext)Velreto.Client.Common.Cache.GetCacheObject("ClientContext");
-                    SecurityContext sec = (SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext");
+                    ClientContext ctx = (ClientContext)Velreto.Client.Cache.GetCacheObject("ClientContext");
+                    SecurityContext sec = (SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext");
                     // Unlike Map, this does not guard against a missing client context, so it
                     // needs a selected resident.
                     data = SummaryData.GetSummaryData(Convert.ToInt32(arrCharatSeries[0].Trim()), ctx.ID, ctx.UnitID, sec.OrgUnitID);
@@ -331,7 +331,7 @@ namespace Velreto.Client.Charting
 
             // List sources return the raw selected value after any summary data is loaded, so that
             // data is unused for them.
-            if (source.Parameters.Type == SummaryDataType.List)
+            if (source.Parameters.Type == SummaryDataType.FilteredDetail)
             {
                 // LIST type always uses the selected value as the filter.
                 return TAB;

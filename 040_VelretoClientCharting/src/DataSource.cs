@@ -280,7 +280,7 @@ namespace Velreto.Client.Charting
                     mstrReportSetRelationLabel = string.Empty;
                     // A combined set gets a fixed label with its ID; otherwise a label is looked
                     // up only for a non-empty ID other than "0".
-                    if (parameters.Type == SummaryDataType.Combined)
+                    if (parameters.Type == SummaryDataType.CombinedSummary)
                         mstrReportSetRelationLabel = "Combined Summary Set (ID #" + _reportId + ")";
                     else if (_reportId.Length > 0 && _reportId != "0")
                         mstrReportSetRelationLabel = SummaryData.GetSummaryStandardRelationString(Convert.ToInt32(_reportId));

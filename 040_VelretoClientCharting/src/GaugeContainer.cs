@@ -154,7 +154,7 @@ namespace Velreto.Client.Charting
 		/// <param name="type">the type of gauge</param>
 		public void AddGauge(string name, GaugeType type)
 		{
-			if (type == GaugeType.Degree271 || type == GaugeType.Degree45 || type == GaugeType.Meter)
+			if (type == GaugeType.Circular || type == GaugeType.Degree45 || type == GaugeType.Meter)
 			{
 				if (name != "Default")
 				{
@@ -180,7 +180,7 @@ namespace Velreto.Client.Charting
 
 		private void ClearUnusedGaugeTypes()
 		{
-			if (this.currentType == GaugeType.Degree271 || this.currentType == GaugeType.Degree45 || this.currentType == GaugeType.Meter)
+			if (this.currentType == GaugeType.Circular || this.currentType == GaugeType.Degree45 || this.currentType == GaugeType.Meter)
 			{
 				this.dundasGauge.LinearGauges.Clear();
 			}
@@ -209,7 +209,7 @@ namespace Velreto.Client.Charting
 		public void SetValue(string name, double value, object pointerIndex, GaugeType type)
 		{
 			
-			if (type == GaugeType.Degree271 || type == GaugeType.Degree45 || type == GaugeType.Meter)
+			if (type == GaugeType.Circular || type == GaugeType.Degree45 || type == GaugeType.Meter)
 			{
 				this.dundasGauge.CircularGauges[name].Pointers[pointerIndex].Value = value;
 			}
@@ -229,7 +229,7 @@ namespace Velreto.Client.Charting
 		public System.Collections.Generic.List<LabelledRange> GetRanges()
 		{
 			var ranges = new System.Collections.Generic.List<LabelledRange>();
-			if (currentType == GaugeType.Meter || currentType == GaugeType.Degree45 || currentType == GaugeType.Degree271)
+			if (currentType == GaugeType.Meter || currentType == GaugeType.Degree45 || currentType == GaugeType.Circular)
 			{
 				for (int i = 0; i < dundasGauge.CircularGauges[0].Ranges.Count; i++)
 				{
@@ -317,12 +317,12 @@ namespace Velreto.Client.Charting
 
 			settings.BackColor = this.BackColor;
 			settings.BackGradientEndColor = this.BackGradientEndColor;
-			settings.BackGradientType = this.BackGradientType;
+			settings.BackGradientType = (Dundas.Charting.WinControl.GradientType)this.BackGradientType;
 			settings.BorderLineColor = this.BorderLineColor;
 			settings.BorderLineWidth = this.BorderLineWidth;
 			settings.BorderLineStyle = this.BorderLineStyle;
 
-			if (currentType == GaugeType.Meter || currentType == GaugeType.Degree45 || currentType == GaugeType.Degree271)
+			if (currentType == GaugeType.Meter || currentType == GaugeType.Degree45 || currentType == GaugeType.Circular)
 			{
 				CircularScale scale = dundasGauge.CircularGauges[0].Scales[0];
 				settings.MajorTick = (double.IsNaN(scale.MajorTickMark.Interval) ? "" : Convert.ToString(scale.MajorTickMark.Interval));
@@ -410,7 +410,7 @@ namespace Velreto.Client.Charting
 			GaugeLocation location = new GaugeLocation();
 			location.X = 2.0f;
 			location.Y = 2.0f;
-			if (this.currentType != GaugeType.Degree271 && this.currentType != GaugeType.Degree45)
+			if (this.currentType != GaugeType.Circular && this.currentType != GaugeType.Degree45)
 			{
 				if (this.currentType == GaugeType.Meter || this.currentType == GaugeType.Horizontal)
 				{
@@ -544,14 +544,14 @@ namespace Velreto.Client.Charting
 				//Apply styles
 				this.BackColor = settings.BackColor;
 				this.BackGradientEndColor = settings.BackGradientEndColor;
-				this.BackGradientType = settings.BackGradientType;
+				this.BackGradientType = (Dundas.Gauges.WinControl.GradientType)settings.BackGradientType;
 				this.BorderLineColor = settings.BorderLineColor;
 				this.BorderLineStyle = settings.BorderLineStyle;
 				this.BorderLineWidth = settings.BorderLineWidth;
 
 				//apply scale values
 				this.dundasGauge.Labels.Clear();
-				if (this.currentType == GaugeType.Degree271 || this.currentType == GaugeType.Degree45 || this.currentType == GaugeType.Meter)
+				if (this.currentType == GaugeType.Circular || this.currentType == GaugeType.Degree45 || this.currentType == GaugeType.Meter)
 				{
 					CircularScale scale = dundasGauge.CircularGauges[0].Scales[0];
 					scale.MajorTickMark.Interval = (settings.MajorTick.Length > 0 ? Convert.ToDouble(settings.MajorTick) : 20);
@@ -674,8 +674,8 @@ namespace Velreto.Client.Charting
 				try { backgradientType = (GradientType)Enum.Parse(typeof(GradientType), styles.SelectSingleNode("/style/backgradientstyle/@value").Value, true); }
 				catch { }
 
-				var borderstyle = System.Drawing.Drawing2D.DashStyle.Solid;
-				try { borderstyle = (System.Drawing.Drawing2D.DashStyle)Enum.Parse(typeof(System.Drawing.Drawing2D.DashStyle), styles.SelectSingleNode("/style/borderstyle/@value").Value, true); }
+				var borderstyle = GaugeDashStyle.Solid;
+				try { borderstyle = (GaugeDashStyle)Enum.Parse(typeof(GaugeDashStyle), styles.SelectSingleNode("/style/borderstyle/@value").Value, true); }
 				catch { }
 
 				var bordercolor = Color.Transparent;
@@ -709,7 +709,7 @@ namespace Velreto.Client.Charting
 				}
 				catch { }
 
-				if (currentType == GaugeType.Degree271 || currentType == GaugeType.Degree45 || currentType == GaugeType.Meter)
+				if (currentType == GaugeType.Circular || currentType == GaugeType.Degree45 || currentType == GaugeType.Meter)
 				{
 					foreach (CircularGauge gauge in this.dundasGauge.CircularGauges)
 					{

@@ -206,7 +206,7 @@ namespace Velreto.Client.Charting
         {
           // An empty mapping throws here, which leaves the columns empty.
           DataSource ds = this.Mapping.DataSources[0];
-          if (ds.Parameters != null && ds.Parameters.Type == SummaryDataType.ReportBased && ds.Parameters.ReportFields.Count > 0)
+          if (ds.Parameters != null && ds.Parameters.Type == SummaryDataType.FilteredDetail && ds.Parameters.ReportFields.Count > 0)
           {
             foreach (DataField field in ds.Parameters.ReportFields)
             {
@@ -827,13 +827,13 @@ namespace Velreto.Client.Charting
         }
         // For summary-based readers, group columns always pass the check, because they are not
         // backed by a single secured field.
-        if (reader.Type == SummaryDataType.SummaryBased && pColumnSettings.DataMember.StartsWith("Group"))
+        if (reader.Type == SummaryDataType.Summary && pColumnSettings.DataMember.StartsWith("Group"))
         {
           return true;
         }
         Int32 sectionID = reader.GetDocID(reader.GetSummaryID(pColumnSettings.DataMember));
 
-        if (reader.Type == SummaryDataType.ReportBased)
+        if (reader.Type == SummaryDataType.FilteredDetail)
         {
           // A report-based field needs both a field security level below 3 and a summary security
           // level of exactly 1. Any exception denies access.
@@ -922,7 +922,7 @@ namespace Velreto.Client.Charting
               {
                 if (tbl.Columns[col.DataMember].DataType == typeof(DateTime))
                 {
-                  col.SetColumnType(ColumnDataType.Date);
+                  col.SetColumnType(ColumnDataType.DateTime);
                 }
                 AddGridColumn(col);
               }
@@ -1108,7 +1108,7 @@ namespace Velreto.Client.Charting
           dgList.Columns.Clear();
           dgList.AutoGenerateColumns = false;
 
-          if (summaryDataReader.Type == SummaryDataType.ReportBased)
+          if (summaryDataReader.Type == SummaryDataType.FilteredDetail)
           {
             if (summaryDataReader.ReportFields.Count > 0)
             {
@@ -1221,7 +1221,7 @@ namespace Velreto.Client.Charting
       // Pivots the rows into one row per group when a summary function other than None or List is
       // set and the source is not report based; otherwise a filtered, sorted view of the table is
       // returned as is.
-      if (settings != null && settings.SummaryFunction != SummaryFunctionTypes.None && settings.SummaryFunction != SummaryFunctionTypes.List && Mapping.DataSources[0].Parameters.Type != SummaryDataType.ReportBased)
+      if (settings != null && settings.SummaryFunction != SummaryFunctionTypes.None && settings.SummaryFunction != SummaryFunctionTypes.List && Mapping.DataSources[0].Parameters.Type != SummaryDataType.FilteredDetail)
       {
         DataTable summaryTable = new DataTable(pTable.TableName);
         DataRow newRow = null;
@@ -1470,10 +1470,10 @@ namespace Velreto.Client.Charting
               // A decimal column is formatted unless its precision is 4.
               if (tbl.Columns[dataName].DataType == typeof(decimal) && colSetting.Precision != 4)
               {
-                colSetting.SetColumnType(ColumnDataType.Decimal);
+                colSetting.SetColumnType(ColumnDataType.Numeric);
                 _formattedColumnIndexes.Add(e.ColumnIndex);
               }
-              else if (colSetting.Type == ColumnDataType.Date)
+              else if (colSetting.Type == ColumnDataType.DateTime)
               {
                 // If the column is a date, try parsing it
                 try
@@ -1556,7 +1556,7 @@ namespace Velreto.Client.Charting
       if (!IsSampleData && AllowDrilldown && Mapping != null && Mapping.DataSources.Count > 0 && dgList.SelectedRows.Count > 0)
       {
         DataSource dataSource = Mapping.DataSources[0];
-        if (dataSource.Parameters == null || dataSource.Parameters.Type == SummaryDataType.ReportBased)
+        if (dataSource.Parameters == null || dataSource.Parameters.Type == SummaryDataType.FilteredDetail)
           return;
 
         int categoryID = -1;

@@ -140,7 +140,7 @@ namespace Velreto.Client.Charting
 
                 // GetDemoChart returns null for any type other than Chart or Gauge; only those two
                 // are produced here.
-                cc.Mapping.AddDataSource(name, tableName, dataSource, "Steps", "Value");
+                cc.Mapping.AddDataSource(name, tableName, dataSource, "Steps", "Value", string.Empty, string.Empty, string.Empty, null, System.Drawing.Color.Empty, false, SummaryFunctionTypes.None);
 
                 // template
                 ds.EMRChart.AddEMRChartRow(i, name, name, type, 1, "Demo " + dataSource, cc.GetTemplate());

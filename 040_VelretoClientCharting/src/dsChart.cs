@@ -173,7 +173,7 @@ namespace Velreto.Client.Charting {
             
             private System.Data.DataColumn columnSecurityName;
             
-            private System.Data.DataColumn columnChartType;
+            private System.Data.DataColumn columnxEMRChartTypeID;
             
             private System.Data.DataColumn columnRecordStatus;
             
@@ -232,9 +232,9 @@ namespace Velreto.Client.Charting {
                 }
             }
             
-            internal System.Data.DataColumn ChartTypeColumn {
+            internal System.Data.DataColumn xEMRChartTypeIDColumn {
                 get {
-                    return this.columnChartType;
+                    return this.columnxEMRChartTypeID;
                 }
             }
             
@@ -274,13 +274,13 @@ namespace Velreto.Client.Charting {
                 this.Rows.Add(row);
             }
             
-            public EMRChartRow AddEMRChartRow(int EMRChartID, string DisplayName, string SecurityName, int ChartType, int RecordStatus, string Description, string ChartDefinitions) {
+            public EMRChartRow AddEMRChartRow(int EMRChartID, string DisplayName, string SecurityName, int xEMRChartTypeID, int RecordStatus, string Description, string ChartDefinitions) {
                 EMRChartRow rowEMRChartRow = ((EMRChartRow)(this.NewRow()));
                 rowEMRChartRow.ItemArray = new object[] {
                         EMRChartID,
                         DisplayName,
                         SecurityName,
-                        ChartType,
+                        xEMRChartTypeID,
                         RecordStatus,
                         Description,
                         ChartDefinitions};
@@ -306,7 +306,7 @@ namespace Velreto.Client.Charting {
                 this.columnEMRChartID = this.Columns["EMRChartID"];
                 this.columnDisplayName = this.Columns["DisplayName"];
                 this.columnSecurityName = this.Columns["SecurityName"];
-                this.columnChartType = this.Columns["ChartType"];
+                this.columnxEMRChartTypeID = this.Columns["xEMRChartTypeID"];
                 this.columnRecordStatus = this.Columns["RecordStatus"];
                 this.columnDescription = this.Columns["Description"];
                 this.columnChartDefinitions = this.Columns["ChartDefinitions"];
@@ -319,8 +319,8 @@ namespace Velreto.Client.Charting {
                 this.Columns.Add(this.columnDisplayName);
                 this.columnSecurityName = new System.Data.DataColumn("SecurityName", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnSecurityName);
-                this.columnChartType = new System.Data.DataColumn("ChartType", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnChartType);
+                this.columnxEMRChartTypeID = new System.Data.DataColumn("xEMRChartTypeID", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnxEMRChartTypeID);
                 this.columnRecordStatus = new System.Data.DataColumn("RecordStatus", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnRecordStatus);
                 this.columnDescription = new System.Data.DataColumn("Description", typeof(string), null, System.Data.MappingType.Element);
@@ -426,17 +426,17 @@ namespace Velreto.Client.Charting {
                 }
             }
             
-            public int ChartType {
+            public int xEMRChartTypeID {
                 get {
                     try {
-                        return ((int)(this[this.tableEMRChart.ChartTypeColumn]));
+                        return ((int)(this[this.tableEMRChart.xEMRChartTypeIDColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableEMRChart.ChartTypeColumn] = value;
+                    this[this.tableEMRChart.xEMRChartTypeIDColumn] = value;
                 }
             }
             
@@ -506,12 +506,12 @@ namespace Velreto.Client.Charting {
                 this[this.tableEMRChart.SecurityNameColumn] = System.Convert.DBNull;
             }
             
-            public bool IsChartTypeNull() {
-                return this.IsNull(this.tableEMRChart.ChartTypeColumn);
+            public bool IsxEMRChartTypeIDNull() {
+                return this.IsNull(this.tableEMRChart.xEMRChartTypeIDColumn);
             }
             
-            public void SetChartTypeNull() {
-                this[this.tableEMRChart.ChartTypeColumn] = System.Convert.DBNull;
+            public void SetxEMRChartTypeIDNull() {
+                this[this.tableEMRChart.xEMRChartTypeIDColumn] = System.Convert.DBNull;
             }
             
             public bool IsRecordStatusNull() {

@@ -860,7 +860,7 @@ namespace Velreto.Client.Dashboard
                 if (chart != null)
                 {
                     // (For the "doc" cabinet).
-                    if (chart.Type == ChartType.Documents)
+                    if (chart.Type == ChartType.DocumentField)
                     {
                         if (!mdicPageAreas["doc"].Contains(page.PageAreas[pageAreaID]))
                             mdicPageAreas["doc"].Add(page.PageAreas[pageAreaID]);
@@ -868,7 +868,7 @@ namespace Velreto.Client.Dashboard
                     else
                     {
                         // (For the "special" list charts).
-                        if (chart.Type == ChartType.List && ((ListingContainer)chart).ListType != ListingTypes.Report)
+                        if (chart.Type == ChartType.List && ((ListingContainer)chart).ListType != ListingTypes.Default)
                         {
                             if (!mdicPageAreas["special"].Contains(page.PageAreas[pageAreaID]))
                                 mdicPageAreas["special"].Add(page.PageAreas[pageAreaID]);

@@ -291,7 +291,10 @@ namespace Velreto.Client
 
 			// When iValue is 0, the row at the remembered position iIndex is reselected. Otherwise
 			// iValue holds the ID returned by a save, and that row is found by ID.
-			if(iValue == 0)
+			// A resident without reservations has no row to select: Mono's DataGrid throws when
+			// CurrentRowIndex is set on an empty list (.NET ignored it), and ClearUI above has
+			// already emptied the fields.
+			if(iValue == 0 && ((DataTable)dgAmbulette.DataSource).Rows.Count > 0)
 			{
 				dgAmbulette.CurrentRowIndex = iIndex;
 				dgAmbulette_OnCurrentCellChanged(this, new System.EventArgs());

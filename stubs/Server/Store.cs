@@ -205,7 +205,9 @@ namespace Velreto.ServerStandIn
             {
                 DataTable source = given.Tables[i];
                 if (source.Columns.Count == 0) continue;
-                string name = Data.Tables.Contains(source.TableName) || writes.Length != given.Tables.Count ? source.TableName : writes[i];
+                // a table the rule lists keeps its name; else the rule's table at its position (the
+                // import's DetailInfo -> FundDetail, though another part's DetailInfo is stored too)
+                string name = writes.Contains(source.TableName) || writes.Length != given.Tables.Count ? source.TableName : writes[i];
                 // a table the store lacks is made from the DataSet's columns; a stored table keeps its
                 // own columns (the client's added display columns are not stored)
                 DataTable target = Data.Tables.Contains(name) ? Data.Tables[name] : Data.Tables.Add(name);

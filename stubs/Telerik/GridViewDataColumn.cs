@@ -4,7 +4,7 @@ using System;
 namespace Telerik.WinControls.UI
 {
     /// <summary>A grid column bound to one field of the data.</summary>
-    public partial class GridViewDataColumn
+    public partial class GridViewDataColumn : GridViewColumn
     {
         public GridViewDataColumn()
         {
@@ -17,10 +17,5 @@ namespace Telerik.WinControls.UI
             Name = fieldName;
             HeaderText = fieldName;
         }
-
-        public string Name { get; set; }
-        public string FieldName { get; set; }
-        public string HeaderText { get; set; }
-        public int Width { get; set; }
     }
 }

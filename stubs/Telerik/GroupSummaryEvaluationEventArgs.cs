@@ -9,5 +9,5 @@ namespace Telerik.WinControls.UI
         public Telerik.WinControls.Data.DataGroup Group { get; set; }
     }
 
-    public delegate void GroupSummaryEvaluationEventHandler(object sender, GroupSummaryEvaluationEventArgs e);
+    public delegate void GroupSummaryEvaluateEventHandler(object sender, GroupSummaryEvaluationEventArgs e);
 }

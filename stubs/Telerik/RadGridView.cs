@@ -28,12 +28,17 @@ namespace Telerik.WinControls.UI
 
         internal void ShowColumn(int index, GridViewDataColumn column)
         {
-            DataGridViewTextBoxColumn shown = new DataGridViewTextBoxColumn();
+            DataGridViewColumn shown = column.CreateShown();
             shown.Name = column.Name;
             shown.HeaderText = column.HeaderText;
             shown.DataPropertyName = column.FieldName;
             shown.Width = column.Width;
             base.Columns.Insert(index, shown);
+            column.Shown = shown;
+            shown.Visible = column.IsVisible;
+            shown.SortMode = enableSorting ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+            GridViewDataColumn data = column as GridViewDataColumn;
+            if (data != null) shown.DefaultCellStyle.Format = CellFormat(data.FormatString);
         }
 
         internal void HideColumn(int index)

@@ -34,9 +34,13 @@ namespace Velreto.Client.Tests
             Cache.SetCacheObject("SecurityContext", context);
         }
 
+        /// <summary>A control field of the screen, or of the base panel it derives from.</summary>
         private static T Field<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+            Type type = owner.GetType();
+            while (type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic) == null)
+                type = type.BaseType;
+            return (T)type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
         private static void Click(object owner, string button)
@@ -73,7 +77,7 @@ namespace Velreto.Client.Tests
                 host.Controls.Add(panel);
                 Assert.True(panel.Initialize());
                 Field<ComboBox>(panel, "cmbGroups").SelectedValue = 1;
-                CheckedListBox users = Field<CheckedListBox>(panel, "lstUsers");
+                CheckedListBox users = Field<CheckedListBox>(panel, "lstMembers");
                 Assert.Equal(new[] { "User: Admin, Ada" }, CheckedItems(users));
 
                 users.SetItemChecked(users.Items.IndexOf("User: Access, Report"), true);
@@ -85,7 +89,7 @@ namespace Velreto.Client.Tests
                 host.Controls.Add(panel);
                 panel.Initialize();
                 Field<ComboBox>(panel, "cmbGroups").SelectedValue = 1;
-                Assert.Equal(new[] { "User: Access, Report", "User: Admin, Ada" }, CheckedItems(Field<CheckedListBox>(panel, "lstUsers")));
+                Assert.Equal(new[] { "User: Access, Report", "User: Admin, Ada" }, CheckedItems(Field<CheckedListBox>(panel, "lstMembers")));
             }
         }
 
@@ -94,7 +98,7 @@ namespace Velreto.Client.Tests
             panel = new PanelFacilityCounties();
             host.Controls.Add(panel);
             Assert.True(panel.Initialize());
-            return (DataTable)Field<DataGridView>(panel, "dgvCounty").DataSource;
+            return (DataTable)Field<DataGridView>(panel, "dgvGrid").DataSource;
         }
 
         [Fact]
@@ -267,7 +271,7 @@ namespace Velreto.Client.Tests
             tabs.SelectedTab = Field<TabPage>(services, "tabGroup");
             page = (PanelSummarizationGroup)tabs.SelectedTab.Controls[0];
             Assert.True(page.Visible);
-            return (DataTable)Field<DataGridView>(page, "dgvGroup").DataSource;
+            return (DataTable)Field<DataGridView>(page, "dgvGrid").DataSource;
         }
 
         /// <summary>
@@ -351,6 +355,96 @@ namespace Velreto.Client.Tests
                 page = OpenResidentFlags(host);
                 Assert.Contains("Wanderer", Flags(page));
             }
+        }
+
+        private static DataTable UserMatches()
+        {
+            DataTable match = new DataTable("UserMatch");
+            foreach (string column in new[] { "Username", "FirstName", "LastName", "CUsername", "CFirstName", "CLastName", "CGroup", "MatchStrength" })
+                match.Columns.Add(column, typeof(string));
+            match.Columns.Add("UserID", typeof(int));
+            match.Columns.Add("CUserID", typeof(int));
+            match.Columns.Add("AcceptMatch", typeof(bool));
+            match.Columns.Add("Dismiss", typeof(bool));
+            match.Columns.Add("Confirm", typeof(bool));
+            match.Rows.Add("abaker", "Alice", "Baker", "alice.b", "Alice", "Baker", "Nursing", "Strong", 1, 11, false, false, false);
+            match.Rows.Add("ccole", "Carl", "Cole", "", "", "", "", "", 2, 0, false, false, false);
+            match.Rows.Add("", "", "", "carl.c", "Carl", "Cole", "Therapy", "", 0, 13, false, false, false);
+            return match;
+        }
+
+        private static void SelectMatchRow(frmUserMatching form, string finUser, string clinUser)
+        {
+            Telerik.WinControls.UI.RadGridView grid = Field<Telerik.WinControls.UI.RadGridView>(form, "rgvData");
+            grid.Rows.Single(r => ((DataRowView)r.DataBoundItem)["Username"].ToString() == finUser && ((DataRowView)r.DataBoundItem)["CUsername"].ToString() == clinUser).IsSelected = true;
+        }
+
+        /// <summary>
+        /// User matching: a financial user with no clinical partner is matched by hand to the
+        /// clinical-only user (one "Manual" row takes the place of the two), and removing that
+        /// match gives the clinical user back its own row.
+        /// </summary>
+        [Fact]
+        public void FinancialUserMatchedByHandToAClinicalUserAndUnmatchedAgain()
+        {
+            using (frmUserMatching form = new frmUserMatching())
+            {
+                form.Show();
+                form.Initialize(UserMatches());
+                SelectMatchRow(form, "ccole", "");
+                Assert.True(Field<Button>(form, "btnMatch").Visible);
+                Click(form, "btnMatch");
+                Assert.True(Field<GroupBox>(form, "groupBox1").Visible);
+                Assert.True(Field<Button>(form, "btnSelect").Enabled);
+                Click(form, "btnSelect");
+
+                DataRow matched = form.dtMatch.Select("Username = 'ccole'").Single();
+                Assert.Equal(new object[] { "carl.c", 13, "Therapy", "Manual" }, new[] { matched["CUsername"], matched["CUserID"], matched["CGroup"], matched["MatchStrength"] });
+                Assert.Equal(2, form.dtMatch.Rows.Count);
+
+                SelectMatchRow(form, "ccole", "carl.c");
+                Assert.True(Field<Button>(form, "btnRemoveMatch").Visible);
+                Click(form, "btnRemoveMatch");
+                Assert.Equal(3, form.dtMatch.Rows.Count);
+                Assert.Equal("", form.dtMatch.Select("Username = 'ccole'").Single()["CUsername"]);
+                Assert.Equal(13, form.dtMatch.Select("CUsername = 'carl.c' AND Username = ''").Single()["CUserID"]);
+            }
+        }
+
+        private static DataTable OpenStateRates(out frmMedicaidStateRate dialog)
+        {
+            dialog = new frmMedicaidStateRate();
+            dialog.Initialize(1);
+            dialog.Show();
+            return (DataTable)Field<DataGridView>(dialog, "dgvGrid").DataSource;
+        }
+
+        /// <summary>
+        /// Medicaid billing setup, the state's average rates: two new rates are saved for the state
+        /// and come back; a rate without an amount is refused.
+        /// </summary>
+        [Fact]
+        public void StateAverageRatesAreSavedAndOneWithoutAnAmountIsRefused()
+        {
+            frmMedicaidStateRate dialog;
+            DataTable rates = OpenStateRates(out dialog);
+            rates.Rows.Add(null, null, new DateTime(2025, 7, 1), 228.10m);
+            rates.Rows.Add(null, null, new DateTime(2026, 1, 1), 231.75m);
+            Click(dialog, "btnSave");
+            dialog.Close();
+
+            rates = OpenStateRates(out dialog);
+            Assert.Equal(1, rates.Select("Rate = 231.75")[0]["xStateID"]);
+            Assert.Single(rates.Select("EffectiveDate = #2025-07-01#"));
+            int count = rates.Rows.Count;
+            rates.Rows.Add(null, null, new DateTime(2026, 7, 1), DBNull.Value);
+            using (Timer closer = CloseMessageBoxes())
+                Click(dialog, "btnSave");
+            dialog.Close();
+
+            rates = OpenStateRates(out dialog);
+            Assert.Equal(count, rates.Rows.Count);
+            dialog.Close();
         }
     }
 }

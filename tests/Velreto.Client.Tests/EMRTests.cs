@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections;
 using System.Data;
 using System.Linq;
@@ -25,10 +26,13 @@ namespace Velreto.Client.Tests
                 Cache.AddtoCache("SecurityContext", "", -1);
             if (!Cache.CheckCacheExists("ClientContext"))
                 Cache.AddtoCache("ClientContext", "", -1);
+            if (!Cache.CheckCacheExists("EMRSecurityContext"))
+                Cache.AddtoCache("EMRSecurityContext", "", -1);
             SecurityContext context = new SecurityContext();
             Assert.Equal(SecurityContext.LoginReturnCodes.LOGIN_SUCCESS, context.Login("admin", "admin123", 1));
             Cache.SetCacheObject("SecurityContext", context);
             Cache.SetCacheObject("ClientContext", new ClientContext());
+            Cache.SetCacheObject("EMRSecurityContext", new Velreto.Client.EMRSecurity.EMRSecurityContext());
         }
 
         private static T Field<T>(object owner, string name)
@@ -42,8 +46,11 @@ namespace Velreto.Client.Tests
             closer.Interval = 300;
             closer.Tick += delegate
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                List<Form> boxes = Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList();
+                foreach (Form f in boxes)
                     f.Close();
+                if (boxes.Count > 0)
+                    closer.Dispose();
             };
             closer.Start();
         }
@@ -55,6 +62,221 @@ namespace Velreto.Client.Tests
             panel.Initialize();
             Assert.True(panel.Visible, "the administrator may open Document Groups");
             return Field<DataView>(panel, "dvGridData");
+        }
+
+        /// <summary>The resident chart as the menu opens it: PanelChart.Initialize for the chosen resident.</summary>
+        private static PanelChart Chart(Form host, int EpisodeID)
+        {
+            ClientContext cc = new ClientContext();
+            cc.Set(EpisodeID, 0);
+            Cache.SetCacheObject("ClientContext", cc);
+            PanelChart chart = new PanelChart();
+            chart.Dock = DockStyle.Fill;
+            host.Controls.Add(chart);
+            chart.Initialize();
+            return chart;
+        }
+
+        private static string[] TabTexts(PanelChart chart)
+        {
+            return Field<TabControl>(chart, "tabControl1").TabPages.Cast<TabPage>().Select(t => t.Text).ToArray();
+        }
+
+        [Fact]
+        public void ResidentChartShowsItsTabsAndACategoryListsTheResidentsDocuments()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelChart chart = Chart(host, 1);
+                Assert.True(chart.Visible);
+                Assert.Equal(new[] { "Resident", "Orders", "MAR", "TAR", "Assessments", "Vitals", "Packets" }, TabTexts(chart));
+
+                TabControl tabs = Field<TabControl>(chart, "tabControl1");
+                tabs.SelectedTab = tabs.TabPages["2"];
+                PanelInsideChart inside = Field<PanelInsideChart>(chart, "objPC");
+                Assert.Same(tabs.TabPages["2"], inside.Parent);
+                TreeView docs = Field<TreeView>(Field<ctlDocumentTree>(inside, "tree"), "tvDocs");
+                Assert.Equal("Weekly Weight", docs.Nodes.Cast<TreeNode>().Single().Text);
+                Assert.Equal(new[] { "12/08/2026 08:10AM", "12/01/2026 08:15AM" }, docs.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+
+                chart.AdvanceLink("1:::1:::0");
+                Assert.Equal("Assessments", tabs.SelectedTab.Text);
+                Assert.Equal(1, ((NodeChart)docs.SelectedNode).DocumentID);
+            }
+        }
+
+        [Fact]
+        public void CategoryWithoutDocumentsGetsATabOnlyWhileEmptyTypesAreShown()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelChart chart = Chart(host, 2);
+                Assert.Equal(new[] { "Resident", "Orders", "MAR", "TAR", "Vitals" }, TabTexts(chart));
+                CheckBox showEmpty = Field<CheckBox>(Field<PanelResidentChart>(chart, "objRC"), "chkShowEmpty");
+                try
+                {
+                    showEmpty.Checked = true;
+                    Assert.Equal(new[] { "Resident", "Orders", "MAR", "TAR", "Assessments", "Vitals", "Packets" }, TabTexts(chart));
+                }
+                finally
+                {
+                    showEmpty.Checked = false;
+                }
+                Assert.Equal(new[] { "Resident", "Orders", "MAR", "TAR", "Vitals" }, TabTexts(chart));
+            }
+        }
+
+        private static Control Find(Control parent, string name)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c.Name == name) return c;
+                Control inner = Find(c, name);
+                if (inner != null) return inner;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void ChartDocumentOpensWithItsStoredValuesAndItsHistoryListsTheEarlierVersion()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelChart chart = Chart(host, 1);
+                EMRChartData data = Field<EMRChartData>(chart, "objChartData");
+                using (frmDocView view = new frmDocView())
+                {
+                    view.Initialize(2, 3, 0, 0, true, 0, data, 0);
+                    Assert.Equal("Weekly Weight", view.Text);
+                    Assert.Equal("152", Find(view, "Weight").Text);
+                    Assert.Equal("After breakfast", Find(view, "Notes").Text);
+                }
+                using (FormDocumentHistory history = new FormDocumentHistory())
+                {
+                    history.Initialize(3, 0, data);
+                    DataView versions = Field<DataView>(history, "dvGridData");
+                    Assert.Equal(new[] { 2, 1 }, versions.Cast<DataRowView>().Select(r => Convert.ToInt32(r["Version"])).ToArray());
+                }
+                using (frmDocView earlier = new frmDocView())
+                {
+                    earlier.Initialize(2, 3, 0, 1, true, 0, data, 0);
+                    Assert.Equal("125", Find(earlier, "Weight").Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void WorkflowAddedToAnEventIsListedUnderThatEvent()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelWorkflowEdit panel = new PanelWorkflowEdit();
+                host.Controls.Add(panel);
+                panel.Initialize();
+                Field<ComboBox>(panel, "cmbEvent").SelectedValue = 1;
+                Assert.Equal(new[] { "Weight alert" }, Field<DataView>(panel, "dvGridData").Cast<DataRowView>().Select(r => r["Name"].ToString()).ToArray());
+                Field<ComboBox>(panel, "cmbEvent").SelectedValue = 2;
+                Assert.Equal(0, Field<DataView>(panel, "dvGridData").Count);
+
+                frmEMRWFWorkFlowItem item = new frmEMRWFWorkFlowItem();
+                item.Initialize(2, 0, Field<DataSet>(panel, "dsEvents"));
+                Field<TextBox>(item, "tbxWFName").Text = "Admission welcome";
+                Field<TextBox>(item, "tbxWFDescription").Text = "Message the social worker on admission";
+                Field<Velreto.Client.Common.VelretoButton>(item, "btnSave").PerformClick();
+                Assert.True(item.EMRWFWorkflowID > 1);
+                item.Dispose();
+
+                frmEMRWFWorkFlowItem edit = new frmEMRWFWorkFlowItem();
+                edit.Initialize(2, item.EMRWFWorkflowID, Field<DataSet>(panel, "dsEvents"));
+                Assert.Equal("Admission welcome", Field<TextBox>(edit, "tbxWFName").Text);
+                edit.Dispose();
+
+                panel.RefreshData();
+                DataRowView added = Field<DataView>(panel, "dvGridData").Cast<DataRowView>().Single();
+                Assert.Equal("Admission welcome", added["Name"].ToString());
+                Assert.Equal("Next", added["Action"].ToString());
+            }
+        }
+
+        [Fact]
+        public void WorkflowWithoutANameIsNotSaved()
+        {
+            DataSet events = new Velreto.Server.EMR().EMRWFEventsSelect(((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            using (frmEMRWFWorkFlowItem item = new frmEMRWFWorkFlowItem())
+            {
+                item.Initialize(2, 0, events);
+                Field<TextBox>(item, "tbxWFDescription").Text = "No name given";
+                CloseModalsSoon();
+                Field<Velreto.Client.Common.VelretoButton>(item, "btnSave").PerformClick();
+                Assert.Equal(0, item.EMRWFWorkflowID);
+            }
+        }
+
+        [Fact]
+        public void ReadOnlyFieldMappedFromAnotherFormComesBackWhenTheDialogOpensAgain()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelEMRGlobalRequirements panel = new PanelEMRGlobalRequirements();
+                host.Controls.Add(panel);
+                Assert.True(panel.Initialize());
+                TabControl tabs = Field<TabControl>(panel, "tabMain");
+                Assert.Equal(new[] { "Global Field Setup", "Upload Documents", "Document Groups", "Read-Only Field Mapping", "Link-Label Document Mapping" },
+                    tabs.TabPages.Cast<TabPage>().Select(t => t.Text).ToArray());
+                tabs.SelectedIndex = 3;
+                PanelReadOnlyFieldMapping mapping = Field<PanelReadOnlyFieldMapping>(panel, "panelReadOnlyFieldMapping1");
+                ListBox types = Field<ListBox>(mapping, "lstDocumentTypes");
+                DataRowView summary = types.Items.Cast<DataRowView>().Single();
+                Assert.Equal("Monthly Nursing Summary", summary["Description"].ToString());
+                DataView forms = new DataView(Field<DataTable>(mapping, "dtTypes"), "", "Description", DataViewRowState.CurrentRows);
+
+                using (frmEMRReadOnlyFieldAssign assign = new frmEMRReadOnlyFieldAssign())
+                {
+                    assign.Initialize(3, summary, forms, null);
+                    Field<ListBox>(assign, "lstROFields").SelectedItem = "txtLastWeight";
+                    Field<Velreto.Client.Common.CustomComboBox>(assign, "cmbForm").SelectedValue = 2;
+                    Field<Velreto.Client.Common.CustomComboBox>(assign, "cmbField").SelectedItem = "Weight";
+                    Field<Velreto.Client.Common.CustomComboBox>(assign, "cmbMinimumStatus").SelectedValue = 20;
+                    typeof(frmEMRReadOnlyFieldAssign).GetField("RuleID", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(assign, 1);
+                    typeof(frmEMRReadOnlyFieldAssign).GetField("RuleN", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(assign, 1);
+                    Field<TextBox>(assign, "tbxRule").Text = "Most recent value";
+                    Field<Velreto.Client.Common.VelretoButton>(assign, "btnSave").PerformClick();
+                    Assert.Equal(1, assign.Saves);
+                }
+                using (frmEMRReadOnlyFieldAssign again = new frmEMRReadOnlyFieldAssign())
+                {
+                    again.Initialize(3, summary, forms, null);
+                    DataRow stored = Field<DataTable>(again, "dtReadOnlyFields").Rows.Cast<DataRow>().Single();
+                    Assert.Equal("txtLastWeight", stored["ROFieldName"].ToString());
+                    Assert.Equal(2, Convert.ToInt32(stored["SourceDocumentTypeID"]));
+                    Assert.Equal("Weight", stored["SourceFieldName"].ToString());
+                    Assert.Equal(20, Convert.ToInt32(stored["StatusID"]));
+                }
+            }
+        }
+
+        [Fact]
+        public void DashboardAssignmentsShowTheFacilitySectionsAndTheDashboardAssignedThere()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                pnlDashboardAssignments panel = new pnlDashboardAssignments();
+                host.Controls.Add(panel);
+                panel.Initialize();
+                Assert.True(panel.Visible, "the administrator may open Dashboard Assignments");
+                Field<ComboBox>(panel, "cboSystemArea").SelectedItem = "Facility";
+                Assert.True(Field<Velreto.Client.Common.VelretoButton>(panel, "btnAdd").Enabled);
+                Assert.Equal(1, Field<Velreto.Client.Common.DataGridViewCustom>(panel, "dgAssignments").Rows.Count);
+                Assert.Equal(new[] { "Clinical Overview", "Census Overview" },
+                    Field<ComboBox>(panel, "cboSection").Items.Cast<DataRowView>().Select(r => r["Description"].ToString()).ToArray());
+                Assert.Equal("Clinical Overview", Field<TextBox>(panel, "txtDashboard").Text);
+            }
         }
 
         [Fact]

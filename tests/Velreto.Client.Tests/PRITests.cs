@@ -36,6 +36,8 @@ namespace Velreto.Client.Tests
             Cache.SetCacheObject("ClientContext", resident);
             if (!Cache.CheckCacheExists("MDSPRISupport"))
                 Cache.AddtoCache("MDSPRISupport", "GetMDSPRISupport", 0);
+            if (!Cache.CheckCacheExists("OrgUnitSupport"))
+                Cache.AddtoCache("OrgUnitSupport", "GetOrgUnitSupport", 0);
             if (!Cache.CheckCacheExists("PanelList"))
                 Cache.AddtoCache("PanelList", "", -1);
             Cache.SetCacheObject("PanelList", new ArrayList());
@@ -152,6 +154,40 @@ namespace Velreto.Client.Tests
 
                 Click(post, "btnFinish");
                 Assert.True(panel.Visible);
+            }
+        }
+
+        [Fact]
+        public void MainScreenOpensTheResidentsDischargePRIAndItsEditIsSavedAndReopened()
+        {
+            using (Form host = new Form())
+            {
+                Panel workArea = new Panel();
+                host.Controls.Add(workArea);
+                PanelPRIMain main = new PanelPRIMain();
+                workArea.Controls.Add(main);
+                host.Show();
+                ((ArrayList)Cache.GetCacheObject("PanelList")).Add(main);
+                Assert.True(main.Initialize());
+                DataGridView grid = Field<DataGridView>(main, "dgPRIMain");
+                Assert.Equal(2, grid.Rows.Count);
+
+                DataGridViewRow dischargeRow = grid.Rows.Cast<DataGridViewRow>().Single(r => (int)((DataRowView)r.DataBoundItem)["xPRIAssessmentTypeID"] == 2);
+                grid.ClearSelection();
+                grid.CurrentCell = dischargeRow.Cells[0];
+                dischargeRow.Selected = true;
+                Click(main, "btnDetail");
+                PanelDischargeEdit discharge = workArea.Controls.OfType<PanelDischargeEdit>().Single();
+                Assert.False(main.Visible);
+                Click(discharge, "btnEdit");
+                Field<TextBox>(discharge, "txtRoomNum").Text = "214";
+                Field<TextBox>(discharge, "txtUnitNum").Text = "2";
+                Click(discharge, "btnSave");
+
+                PanelDischargeEdit reopened = new PanelDischargeEdit();
+                workArea.Controls.Add(reopened);
+                reopened.Initialize(false, 2, main);
+                Assert.Equal("214", Field<TextBox>(reopened, "txtRoomNum").Text);
             }
         }
 

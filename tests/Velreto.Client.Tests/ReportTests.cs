@@ -2,7 +2,10 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using CrystalDecisions.CrystalReports.Engine;
@@ -54,56 +57,129 @@ namespace Velreto.Client.Tests
             box.SelectedIndex = box.Items.Cast<DataRowView>().ToList().FindIndex(r => r["Name"].ToString() == name);
         }
 
-        /// <summary>The criteria controls of a definition, by the type names PanelCriteria maps.</summary>
-        static List<iReportParm> Criteria(XmlDocument definition)
+        static T Field<T>(object owner, string name)
         {
-            var controls = new List<iReportParm>();
-            foreach (XmlNode node in definition.SelectNodes("/Report/ReportParameters/Parameter"))
-            {
-                string type = node.SelectSingleNode("@type").Value;
-                iReportParm control = type == "OrgUnit" ? new OrgUnitSelect()
-                    : type == "Dropdown" ? new CtrlDropDown()
-                    : (iReportParm)Activator.CreateInstance(typeof(iReportParm).Assembly.GetType("Velreto.Client.Report.Ctrl" + type));
-                control.Initialize(node);
-                controls.Add(control);
-            }
-            return controls;
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
-        static string Request(XmlDocument definition, IEnumerable<iReportParm> criteria)
+        static void Click(object owner, string button)
         {
-            SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
-            XmlElement report = definition.DocumentElement;
-            return "<Report DisplayName=\"" + report.GetAttribute("DisplayName") + "\" ModuleName=\"" + report.GetAttribute("ModuleName") + "\" ClassName=\"" + report.GetAttribute("ClassName") + "\""
-                + " FacilityName=\"" + sc.OrgUnitName + "\" UserName=\"" + sc.UserName + "\" FacilityID=\"" + sc.OrgUnitID + "\" TimeZone=\"" + sc.TimeZone + "\">"
-                + string.Concat(criteria.Select(c => c.GetResult())) + "</Report>";
+            Button b = Field<Button>(owner, button);
+            Assert.True(b.Enabled, button + " is not enabled");
+            b.PerformClick();
+        }
+
+        /// <summary>Clicks a button that loads the report's module (dlls\Velreto.Client.dll) from the program folder, as the program runs.</summary>
+        static void ClickInProgramFolder(object owner, string button)
+        {
+            string before = Environment.CurrentDirectory;
+            // the program's layout in the tests' folder: the module the report list names (dlls\Velreto.Client.dll)
+            Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dlls"));
+            File.Copy(typeof(Cache).Assembly.Location, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dlls", "Velreto.Client.dll"), true);
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            try { Click(owner, button); }
+            finally { Environment.CurrentDirectory = before; }
+        }
+
+        /// <summary>The viewer of a report panel once its background build has handed it the report.</summary>
+        static CrystalReportViewer Viewer(Control view)
+        {
+            CrystalReportViewer viewer = Field<CrystalReportViewer>(view, "crystalReportViewer1");
+            DateTime end = DateTime.Now.AddSeconds(60);
+            while (viewer.ReportSource == null && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.NotNull(viewer.ReportSource);
+            return viewer;
+        }
+
+        static string[] Column(CrystalReportViewer viewer, string column)
+        {
+            DataGridView grid = Find<DataGridView>(viewer);
+            return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[column].Value.ToString()).OrderBy(n => n).ToArray();
+        }
+
+        static string Formula(object report, string field)
+        {
+            return ((FormulaFieldDefinition)((FieldObject)((ReportClass)report).ReportDefinition.ReportObjects[field]).DataSource).Text;
+        }
+
+        static Form Host(Control screen)
+        {
+            Form host = new Form();
+            host.Size = new System.Drawing.Size(820, 640);
+            host.Show();
+            screen.Dock = DockStyle.Fill;
+            host.Controls.Add(screen);
+            if (!Cache.CheckCacheExists("PanelList")) Cache.AddtoCache("PanelList", "", -1);
+            Cache.SetCacheObject("PanelList", new ArrayList { screen });
+            return host;
         }
 
         [Fact]
-        public void ChosenCriteriaRunTheReportAndTheViewerShowsItsRows()
+        public void ReportChosenOnTheSelectionScreenRunsFromItsCriteriaIntoTheViewerAndBackKeepsThem()
         {
-            SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
-            XmlDocument definition = new XmlDocument();
-            definition.LoadXml(new Velreto.Server.Report().GetReportParms(1, sc.GenerateKey()));
-            List<iReportParm> criteria = Criteria(definition);
-            Choose(criteria.OfType<CtrlReligion>().Single(), "Catholic");
-            Assert.All(criteria, c => Assert.Equal("", c.IsValid()));
+            PanelSelectReport select = new PanelSelectReport();
+            using (Form host = Host(select))
+            {
+                select.Initialize(1);
+                Field<ComboBox>(select, "cmbCategory").SelectedValue = 1;
+                ListBox reports = Field<ListBox>(select, "lstReport");
+                Assert.DoesNotContain("Civil Rights", reports.Items.Cast<DataRowView>().Select(r => r["DisplayName"].ToString()));
+                reports.SelectedIndex = reports.Items.Cast<DataRowView>().ToList().FindIndex(r => r["DisplayName"].ToString() == "Resident Listing By Religion");
+                Assert.Contains("CEN143", Field<Label>(select, "lblReportDescription").Text);
+                Click(select, "btnNext");
 
-            // The report class the definition names, as PanelViewReport loads it.
-            object reportMaker = typeof(iReportParm).Assembly.CreateInstance(definition.DocumentElement.GetAttribute("ClassName"));
-            ReportClass report = (ReportClass)reportMaker.GetType().GetMethod("GetReport").Invoke(reportMaker, new object[] { 1, 1, Request(definition, criteria) });
+                PanelCriteria criteria = host.Controls.OfType<PanelCriteria>().Single();
+                Assert.False(select.Visible);
+                Choose((Control)Field<Hashtable>(criteria, "htControls")["Religion"], "Catholic");
+                ClickInProgramFolder(criteria, "btnNext");
 
-            Form form = new Form();
-            CrystalReportViewer viewer = new CrystalReportViewer();
-            form.Controls.Add(viewer);
-            form.Show();
-            viewer.ReportSource = report;
-            DataGridView grid = Find<DataGridView>(viewer);
-            Assert.Equal(new[] { "Baker, Alice", "Diaz, Carmen" },
-                grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["ResidentName"].Value.ToString()).OrderBy(n => n));
-            Assert.Equal("'Religion: Catholic'", ((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldParameter5"]).DataSource).Text);
-            Assert.Equal("'Unit Selected: Maple Grove Care Center'", ((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text);
-            form.Dispose();
+                PanelViewReport view = host.Controls.OfType<PanelViewReport>().Single();
+                CrystalReportViewer viewer = Viewer(view);
+                Assert.Equal(new[] { "Baker, Alice", "Diaz, Carmen" }, Column(viewer, "ResidentName"));
+                Assert.Equal("'Religion: Catholic'", Formula(viewer.ReportSource, "fldParameter5"));
+                Assert.Equal("'Unit Selected: Maple Grove Care Center'", Formula(viewer.ReportSource, "fldParameter1"));
+
+                // Back: the criteria again, holding what was chosen, for a rerun.
+                Application.DoEvents();
+                Click(view, "btnBack");
+                Assert.True(criteria.Visible);
+                CtrlReligion religion = (CtrlReligion)Field<Hashtable>(criteria, "htControls")["Religion"];
+                Assert.Contains("textvalue=\"Catholic\"", religion.GetResult());
+            }
+        }
+
+        [Fact]
+        public void MultiFacilityReportRunsForTheChosenFacilityGroupAndBackKeepsTheGroup()
+        {
+            PanelSelectReportMulti select = new PanelSelectReportMulti();
+            using (Form host = Host(select))
+            {
+                select.Initialize(17);
+                ListBox reports = Field<ListBox>(select, "lstReport");
+                reports.SelectedIndex = 0;
+                Click(select, "btnNext");
+
+                PanelCriteriaMulti criteria = host.Controls.OfType<PanelCriteriaMulti>().Single();
+                Hashtable controls = Field<Hashtable>(criteria, "htControls");
+                CtrlFacilityGroup group = (CtrlFacilityGroup)controls["Facility Group"];
+                Assert.Equal("<Parameter name=\"Facility Group\" FacilityGroupID=\"0\" FacilityGroupName=\"All Facilities\"/>", group.GetResult());
+                // What the group dialog (frmFacilityGroupSelect) gives back, set as a rerun sets it.
+                group.SetResult("<Parameter name=\"Facility Group\" FacilityGroupID=\"1\" FacilityGroupName=\"North Region\"/>");
+                ClickInProgramFolder(criteria, "btnNext");
+
+                PanelViewReportMulti view = host.Controls.OfType<PanelViewReportMulti>().Single();
+                CrystalReportViewer viewer = Viewer(view);
+                Assert.Equal(3, Column(viewer, "ResidentName").Length);
+                Assert.Contains("FacilityGroupName=\"North Region\"", Field<string>(view, "Params"));
+
+                Click(view, "btnBack");
+                Assert.True(criteria.Visible);
+                Assert.Contains("North Region", ((CtrlFacilityGroup)Field<Hashtable>(criteria, "htControls")["Facility Group"]).GetResult());
+            }
         }
 
         [Fact]
@@ -117,6 +193,26 @@ namespace Velreto.Client.Tests
             Choose(religion, "Jewish");
             Assert.Equal("", religion.IsValid());
             Assert.Contains("value=\"3\" textvalue=\"Jewish\"", religion.GetResult());
+        }
+
+        [Fact]
+        public void DiagnosisTypesAndVersionsAreRequiredAndGivenAsFlags()
+        {
+            XmlDocument definition = new XmlDocument();
+            definition.LoadXml("<ReportParameters><Parameter type=\"DiagnosisTypeMultiSelect\" name=\"Diagnosis Type\" required=\"1\" /><Parameter type=\"DiagnosisVersion\" name=\"Diagnosis Version\" required=\"1\" /></ReportParameters>");
+            CtrlDiagnosisTypeMultiSelect types = new CtrlDiagnosisTypeMultiSelect();
+            types.Initialize(definition.DocumentElement.ChildNodes[0]);
+            CtrlDiagnosisVersion version = new CtrlDiagnosisVersion();
+            version.Initialize(definition.DocumentElement.ChildNodes[1]);
+
+            foreach (CheckBox type in types.Controls[0].Controls) type.Checked = type.Text == "Primary" || type.Text == "Medicare";
+            Assert.Equal("<Parameter name=\"Diagnosis Type\" isAdmission=\"0\" isPrimary=\"1\" isInterim=\"0\" isHistorical=\"0\" isDischarge=\"0\" isMedicare=\"1\" textvalue=\"Primary, Medicare\"/>", types.GetResult());
+            foreach (CheckBox type in types.Controls[0].Controls) type.Checked = false;
+            Assert.Equal("Diagnosis Type: At least one Diagnosis Type is required", types.IsValid());
+
+            Assert.Equal("<Parameter name=\"Diagnosis Version\" ICD-9=\"0\" ICD-10=\"1\" textvalue=\"ICD-10\"/>", version.GetResult());
+            foreach (CheckBox code in version.Controls[0].Controls) code.Checked = false;
+            Assert.Equal("Diagnosis Version: ICD-9 or ICD-10 is required", version.IsValid());
         }
 
         [Fact]

@@ -157,6 +157,10 @@ namespace Velreto.Client.Tests
                 Assert.Contains("ResidentFund.GetResidentFund_Post", server.Log);
                 Assert.Contains("SetResidentFund_Post", server.Log);
                 Assert.Contains(batchID.ToString(), string.Join(",", Rows(report, "FundBatch").Rows.Cast<DataRow>().Select(r => r["FundBatchID"].ToString())));
+                // The post is stored: the batch's lines come back posted.
+                DataTable posted = new Velreto.Server.ResidentFund().GetResidentFund_Post(batchID, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()).Tables["FundDetail"];
+                Assert.Equal(2, posted.Rows.Count);
+                Assert.All(posted.Rows.Cast<DataRow>(), r => Assert.Equal((int)FundTransPostStatus.Posted, Convert.ToInt32(r["PostStatus"])));
             }
         }
 
@@ -342,6 +346,59 @@ namespace Velreto.Client.Tests
             Assert.Equal(2, batch["TotalItems"]);
             Assert.Equal(-20.00M, batch["TotalAmount"]);
             Assert.Equal(1, ds.Tables["DetailInfo"].Rows[0]["FundID"]);
+        }
+
+        [Fact]
+        public void FundReportIsChosenOnTheReportScreenByFundAndTransactionType()
+        {
+            if (!Cache.CheckCacheExists("OrgUnitSupport"))
+                Cache.AddtoCache("OrgUnitSupport", "GetOrgUnitSupport", 0);
+            using (Form host = new Form())
+            {
+                host.Show();
+                Velreto.Client.Report.PanelSelectReport select = new Velreto.Client.Report.PanelSelectReport();
+                host.Controls.Add(select);
+                Cache.SetCacheObject("PanelList", new ArrayList { select });
+                select.Initialize(11);
+                Field<ComboBox>(select, "cmbCategory").SelectedValue = 11;
+                ListBox reports = Field<ListBox>(select, "lstReport");
+                reports.SelectedIndex = reports.Items.Cast<DataRowView>().ToList().FindIndex(r => r["DisplayName"].ToString() == "Resident Fund Transaction Summary");
+                Click(select, "btnNext");
+
+                Velreto.Client.Report.PanelCriteria criteria = Shown<Velreto.Client.Report.PanelCriteria>(host);
+                Velreto.Client.Report.CtrlTransactionType fundOrType = (Velreto.Client.Report.CtrlTransactionType)Field<Hashtable>(criteria, "htControls")["Fund or Transaction Type"];
+                ComboBox fund = Field<ComboBox>(fundOrType, "cmbFund");
+                ComboBox type = Field<ComboBox>(fundOrType, "cmbTransaction");
+                Func<string[]> offered = () => type.Items.Cast<DataRowView>().Select(r => r["FullDesc"].ToString()).ToArray();
+                Assert.Equal(new[] { "All" }, offered());
+                // The transaction types offered are those of the fund chosen.
+                fund.SelectedValue = 2;
+                Assert.Equal(new[] { "All", "Trust Deposit" }, offered());
+                fund.SelectedValue = 1;
+                Assert.Equal(new[] { "All", "PNA Deposit", "PNA Withdrawal" }, offered());
+                type.SelectedValue = 1;
+
+                string before = Environment.CurrentDirectory;
+                // the program's layout in the tests' folder: the module the report list names (dlls\Velreto.Client.dll)
+                Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dlls"));
+                File.Copy(typeof(Cache).Assembly.Location, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dlls", "Velreto.Client.dll"), true);
+                Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+                try { Click(criteria, "btnNext"); }
+                finally { Environment.CurrentDirectory = before; }
+
+                CrystalReportViewer viewer = Field<CrystalReportViewer>(Shown<Velreto.Client.Report.PanelViewReport>(host), "crystalReportViewer1");
+                DateTime end = DateTime.Now.AddSeconds(60);
+                while (viewer.ReportSource == null && DateTime.Now < end)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                ReportDocument report = (ReportDocument)viewer.ReportSource;
+                Assert.IsType<RptResidentFundTransactionSummary>(report);
+                Assert.Equal("'Fund Code/Transaction Type: Personal Needs-PNA Deposit'", Formula(report, "fldParameter2"));
+                Assert.Contains(server.Log.Split('\n'), l => l.Contains("GetResidentFundTransactionSummary(") && l.Contains("FundID=1,") && l.Contains("TransactionID=1,"));
+                Assert.Equal(2, Rows(report, "ResidentFundTransactionSummary").Rows.Count);
+            }
         }
 
         private static string Params(string parameters)

@@ -32,6 +32,10 @@ namespace Velreto.Client.Tests
             string dlls = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dlls");
             Directory.CreateDirectory(dlls);
             File.Copy(typeof(Cache).Assembly.Location, Path.Combine(dlls, "Velreto.Client.dll"), true);
+            // FormStart adds its own cache entries: those the other test classes of this run
+            // added before it are removed first, as in a fresh process.
+            foreach (System.Data.DataRow entry in Cache.GetCacheInfo().Rows)
+                Cache.RemovefromCache((string)entry["Name"]);
             var ready = new ManualResetEventSlim();
             FormStart form = null;
             ui = new Thread(() =>

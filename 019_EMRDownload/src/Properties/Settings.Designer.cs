@@ -12,5 +12,14 @@ namespace EMRDownload.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string URL {
+            get {
+                return ((string)(this["URL"]));
+            }
+        }
     }
 }

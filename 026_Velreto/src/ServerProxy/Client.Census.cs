@@ -657,5 +657,54 @@ namespace Velreto.ServerProxy {
                         key});
             return ((int)(results[0]));
         }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetClinicalBedHolds", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet GetClinicalBedHolds(int EpisodeID, string key) {
+            object[] results = this.Invoke("GetClinicalBedHolds", new object[] {
+                        EpisodeID,
+                        key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/CheckActivityState_Discharge", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int CheckActivityState_Discharge(int TypeID, int SubTypeID, int SpanID, System.DateTime ActivityDate, int ClientID, int FacilityID, int EpisodeID, System.DateTime AdmitDate, string key) {
+            object[] results = this.Invoke("CheckActivityState_Discharge", new object[] {
+                        TypeID,
+                        SubTypeID,
+                        SpanID,
+                        ActivityDate,
+                        ClientID,
+                        FacilityID,
+                        EpisodeID,
+                        AdmitDate,
+                        key});
+            return ((int)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetUnseededEpisodes", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet GetUnseededEpisodes(int ClientID, long ClinicalID, string Linking_ID, int FacilityID, string key) {
+            object[] results = this.Invoke("GetUnseededEpisodes", new object[] {
+                        ClientID,
+                        ClinicalID,
+                        Linking_ID,
+                        FacilityID,
+                        key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/SeedEpisode", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int SeedEpisode(long ClinicalPatientID, int ClientID, long ClinicalEpisodeID, int FacilityID, string key) {
+            object[] results = this.Invoke("SeedEpisode", new object[] {
+                        ClinicalPatientID,
+                        ClientID,
+                        ClinicalEpisodeID,
+                        FacilityID,
+                        key});
+            return ((int)(results[0]));
+        }
     }
 }

@@ -68,5 +68,42 @@ namespace Velreto.ServerProxy {
                         Key});
             return ((System.Data.DataSet)(results[0]));
         }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRChartSave", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int EMRChartSave(int EMRChartID, string DisplayName, string SecurityName, int xEMRChartTypeID, int RecordStatus, string Description, string ChartDefinitions, string Key) {
+            object[] results = this.Invoke("EMRChartSave", new object[] {
+                        EMRChartID,
+                        DisplayName,
+                        SecurityName,
+                        xEMRChartTypeID,
+                        RecordStatus,
+                        Description,
+                        ChartDefinitions,
+                        Key});
+            return ((int)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRGetDashboardCountByChart", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int EMRGetDashboardCountByChart(int EMRChartID, string Key) {
+            object[] results = this.Invoke("EMRGetDashboardCountByChart", new object[] {
+                        EMRChartID,
+                        Key});
+            return ((int)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRChartReadOnlyFieldUpdate", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void EMRChartReadOnlyFieldUpdate(int EMRChartID, int DocumentTypeID, string FieldName, int Status, int FunctionType, int Count, string Key) {
+            this.Invoke("EMRChartReadOnlyFieldUpdate", new object[] {
+                        EMRChartID,
+                        DocumentTypeID,
+                        FieldName,
+                        Status,
+                        FunctionType,
+                        Count,
+                        Key});
+        }
     }
 }

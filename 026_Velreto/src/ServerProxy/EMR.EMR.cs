@@ -615,5 +615,25 @@ namespace Velreto.ServerProxy {
                         EMRWFActionID,
                         Key});
         }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetDashboardAssignmentSections", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet GetDashboardAssignmentSections(string Key) {
+            object[] results = this.Invoke("GetDashboardAssignmentSections", new object[] {
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/SetEMRDashboardAssignment", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void SetEMRDashboardAssignment(int EMRDashboardID, int SectionID, int FacilityID, int RecordStatus, string Definition, string Key) {
+            this.Invoke("SetEMRDashboardAssignment", new object[] {
+                        EMRDashboardID,
+                        SectionID,
+                        FacilityID,
+                        RecordStatus,
+                        Definition,
+                        Key});
+        }
     }
 }

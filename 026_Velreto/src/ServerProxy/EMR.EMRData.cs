@@ -25,5 +25,45 @@ namespace Velreto.ServerProxy {
                         DetailID,
                         Key});
         }
+        
+        /// <remarks/>
+        [System.Web.Services.WebMethodAttribute(MessageName="EMRDataSummarySelectData1")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRDataSummarySelectData1", RequestElementName="EMRDataSummarySelectData1", RequestNamespace="http://tempuri.org/", ResponseElementName="EMRDataSummarySelectData1Response", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute("EMRDataSummarySelectData1Result")]
+        public System.Data.DataSet EMRDataSummarySelectData(int SummaryID, int ResidentID, int UnitID, int FacilityID, bool FlushCache, System.DateTime EffectiveDate, string Key) {
+            object[] results = this.Invoke("EMRDataSummarySelectData1", new object[] {
+                        SummaryID,
+                        ResidentID,
+                        UnitID,
+                        FacilityID,
+                        FlushCache,
+                        EffectiveDate,
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRDataDetailAdminUpdate", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void EMRDataDetailAdminUpdate(int EMRDataDetailID, int DocumentTypeID, int DetailType, string DetailName, string Description, string ReportFields, int AgeType, int AgeAmount, int MinStatus, int EndAgeType, int EndAgeAmount, int ParentType, int ParentMinStatus, int ParentAgeType, int ParentAgeAmount, int ParentEndAgeType, int ParentEndAgeAmount, string Key) {
+            this.Invoke("EMRDataDetailAdminUpdate", new object[] {
+                        EMRDataDetailID,
+                        DocumentTypeID,
+                        DetailType,
+                        DetailName,
+                        Description,
+                        ReportFields,
+                        AgeType,
+                        AgeAmount,
+                        MinStatus,
+                        EndAgeType,
+                        EndAgeAmount,
+                        ParentType,
+                        ParentMinStatus,
+                        ParentAgeType,
+                        ParentAgeAmount,
+                        ParentEndAgeType,
+                        ParentEndAgeAmount,
+                        Key});
+        }
     }
 }

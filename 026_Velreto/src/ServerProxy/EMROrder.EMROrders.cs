@@ -55,5 +55,28 @@ namespace Velreto.ServerProxy {
                         Key});
             return ((System.Data.DataSet)(results[0]));
         }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRRecurrenceSelectList", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet EMRRecurrenceSelectList(int FacilityID, string Key) {
+            object[] results = this.Invoke("EMRRecurrenceSelectList", new object[] {
+                        FacilityID,
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRRecurrenceSave", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int EMRRecurrenceSave(int EMRRecurrenceID, string Name, int FREQ_INT_ID, int FacilityID, string Recurrence, int RecordStatus, string Key) {
+            object[] results = this.Invoke("EMRRecurrenceSave", new object[] {
+                        EMRRecurrenceID,
+                        Name,
+                        FREQ_INT_ID,
+                        FacilityID,
+                        Recurrence,
+                        RecordStatus,
+                        Key});
+            return ((int)(results[0]));
+        }
     }
 }

@@ -116,5 +116,14 @@ namespace Velreto.ServerProxy {
                         Key});
         }
         
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/UnitySaveUserMatch", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet UnitySaveUserMatch(System.Data.DataSet ds, string Key) {
+            object[] results = this.Invoke("UnitySaveUserMatch", new object[] {
+                        ds,
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
     }
 }

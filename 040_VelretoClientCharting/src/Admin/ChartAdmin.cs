@@ -131,7 +131,7 @@ namespace Velreto.Client.Charting.Admin
         {
             SecurityContext securityContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
 
-            EMR server = new EMR();
+            Velreto.Server.EMR server = new Velreto.Server.EMR();
             DataSet ds = server.GetEMRChartList( securityContext.GenerateKey() );
 
             // Cleared before merging so charts removed on the server do not linger locally.
@@ -166,7 +166,7 @@ namespace Velreto.Client.Charting.Admin
         {
             SecurityContext securityContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
 
-            EMR server = new EMR();
+            Velreto.Server.EMR server = new Velreto.Server.EMR();
             return server.EMRGetDashboardCountByChart( chartId, securityContext.GenerateKey() );
         }
 		#endregion
@@ -275,7 +275,7 @@ namespace Velreto.Client.Charting.Admin
             {
                 // Create Security Key
                 SecurityContext securityContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
-                EMR server = new EMR();
+                Velreto.Server.EMR server = new Velreto.Server.EMR();
                 server.EMRChartReadOnlyFieldUpdate(chartID, fieldContainer.Field.DocumentType, fieldContainer.Field.Field, (int)fieldContainer.Field.Rule.Status, 
                     (int)fieldContainer.Field.Rule.FunctionType, fieldContainer.Field.Rule.Count, securityContext.GenerateKey());
             }
@@ -290,7 +290,7 @@ namespace Velreto.Client.Charting.Admin
             SecurityContext securityContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
 
             // Save to db
-            EMR server = new EMR();
+            Velreto.Server.EMR server = new Velreto.Server.EMR();
             int newId = server.EMRChartSave(chartRow.EMRChartID, chartRow.DisplayName, chartRow.SecurityName, chartRow.xEMRChartTypeID,
                 chartRow.RecordStatus, chartRow.Description, chartRow.ChartDefinitions, securityContext.GenerateKey());
 
@@ -362,7 +362,7 @@ namespace Velreto.Client.Charting.Admin
                 {
                     // The flag passed to the list editor is true for every list type except
                     // Narrative.
-                    form = new frmListDetails(((ListingContainer)chart).ListType != ListTypeItem.Narrative);
+                    form = new frmListDetails(((ListingContainer)chart).ListType != ListingTypes.Default);
                     ((frmListDetails)form).Initialize((ListingContainer)chart, charts);
                     ((frmListDetails)form).ListUpdated += new EventHandler<ListContainerEventArgs>(details_ListUpdated);
                 }

@@ -34,6 +34,7 @@ namespace Velreto.Client.Charting.Admin
     [System.Flags]
     public enum DiagnosisStatus
     {
+        None = 0,
         Admission = 1,
         Discharge = 2,
         Interim = 4,

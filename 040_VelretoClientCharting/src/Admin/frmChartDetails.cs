@@ -41,8 +41,8 @@ namespace Velreto.Client.Charting.Admin
 
         internal void Initialize(ChartControlBase pChart, dsChart pCharts, bool pblnLoadSampleData, DataSet pData)
         {
-            SecurityContext.SecurityContext SecurityInfo = (SecurityContext.SecurityContext)ApplicationCache.Cache.GetCacheObject("SecurityContext");
-            ClientContext.ClientContext ClientInfo = (ClientContext.ClientContext)ApplicationCache.Cache.GetCacheObject("ClientContext");
+            Velreto.Client.SecurityContext SecurityInfo = (Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext");
+            Velreto.Client.ClientContext ClientInfo = (Velreto.Client.ClientContext)Velreto.Client.Cache.GetCacheObject("ClientContext");
 
             mobjChart = pChart;
             mdsCharts = pCharts;
@@ -207,7 +207,7 @@ namespace Velreto.Client.Charting.Admin
                     {
                         strSummaryValues = "SummaryTab1";
                     }
-                    else if (dts.Parameters.Type == SummaryDataType.Detail)
+                    else if (dts.Parameters.Type == SummaryDataType.FilteredDetail)
                     {
                         strSummaryValues = "DetailTab";
                     }

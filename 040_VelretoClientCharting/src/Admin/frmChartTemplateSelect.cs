@@ -233,7 +233,7 @@ namespace Velreto.Client.Charting.Admin
 
                 if (chart is ListingContainer)
                 {
-                    frmListDetails frmListDetails = new frmListDetails(((ListingContainer)chart).ListType != ListType.Generic);
+                    frmListDetails frmListDetails = new frmListDetails(((ListingContainer)chart).ListType != ListingTypes.Default);
 
                     frmListDetails.Initialize((ListingContainer)chart, charts);
 

@@ -131,7 +131,7 @@ namespace Velreto.Client.Charting.Admin
 			{
 				// In this mode sample data is always built here, so pData is non-null and the
 				// fetch further down is skipped.
-				pData = Admin.SampleDataLibrary.GetSampleDataSet(mobjList.GetDataTableName(), 10, 100, mobjList.GetSettings().Columns);
+				pData = SampleDataLibrary.GetSampleDataSet(mobjList.GetDataTableName(), 10, 100, mobjList.GetSettings().Columns);
 
 				if (mobjList.Mapping.DataSources.Count == 0)
 				{
@@ -169,7 +169,7 @@ namespace Velreto.Client.Charting.Admin
 						if (pstrQuery.Length == 0)
 							pstrQuery = "SummaryTab1";
 
-                        pobjData = Admin.SampleDataLibrary.GetSampleDataSet(pstrQuery, 10, 100, p.Parameters);
+                        pobjData = SampleDataLibrary.GetSampleDataSet(pstrQuery, 10, 100, p.Parameters);
 					}
 					else
 					{
@@ -177,7 +177,7 @@ namespace Velreto.Client.Charting.Admin
 
                         // Summary lists load by report ID. Other types load the special list for
                         // the current episode.
-                        if (mobjList.ListType == ListContainerType.Summary)
+                        if (mobjList.ListType == ListingTypes.Default)
                             pobjData = Velreto.Client.EMRData.SummaryData.GetSummaryData(Convert.ToInt32(p.ReportID), pobjClientContext.ID, pobjClientContext.UnitID, pobjSecurityContext.OrgUnitID, true);
                         else
                             pobjData = ((Velreto.ServerProxy.EMR)new Velreto.Server.EMR()).EMRChartSpecialListSelect(pobjClientContext.EpisodeID, pobjClientContext.ID, pobjSecurityContext.GenerateKey());
@@ -300,15 +300,15 @@ namespace Velreto.Client.Charting.Admin
                 // and IsValid decides whether saving goes on.
                 switch (this.mobjList.ListType)
                 {
-                    case ListContainerType.Allergy:
+                    case ListingTypes.AllergyList:
                         mobjList.SetSettings((AllergyListingSettings)propListContainer.SelectedObject);
                         break;
 
-                    case ListContainerType.Approach:
+                    case ListingTypes.ApproachList:
                         mobjList.SetSettings((ApproachListingSettings)propListContainer.SelectedObject);
                         break;
 
-					case ListContainerType.Diagnosis:
+					case ListingTypes.DiagnosisList:
 					    mobjList.SetSettings((DiagnosisListingSettings)propListContainer.SelectedObject);
 					    break;
 
@@ -417,7 +417,7 @@ namespace Velreto.Client.Charting.Admin
 			if (pstrTableName.Length == 0)
 				pstrTableName = "SummaryTab1";
 
-            System.Data.DataSet pobjData = Admin.SampleDataLibrary.GetSampleDataSet(pstrTableName, 10, 100, pobjDataSource.Parameters);
+            System.Data.DataSet pobjData = SampleDataLibrary.GetSampleDataSet(pstrTableName, 10, 100, pobjDataSource.Parameters);
 
 			mobjList.Mapping.ClearDataSources();
 

@@ -12,6 +12,7 @@ namespace Velreto.Client.Charting.Admin
     public class ucSeriesSelector : UserControl
     {
         public DataSource dataSource;
+        private int index;
 
         private Label lblReport;
         private Button btnReport;
@@ -41,10 +42,24 @@ namespace Velreto.Client.Charting.Admin
             txtLegend.Leave += new EventHandler(Value_Changed);
             btnUp.Click += delegate { if (MoveUp != null) MoveUp(this, EventArgs.Empty); };
             btnDown.Click += delegate { if (MoveDown != null) MoveDown(this, EventArgs.Empty); };
-            btnDelete.Click += delegate { if (SeriesDeleted != null) SeriesDeleted(this, new DataSourceEventArgs(0, dataSource)); };
+            btnDelete.Click += delegate { if (SeriesDeleted != null) SeriesDeleted(this, new DataSourceEventArgs(index, dataSource)); };
             this.Controls.AddRange(new Control[] { lblReport, btnReport, cboValue, txtLegend, btnUp, btnDown, btnDelete });
             this.Size = new Size(320, 56);
             this.BorderStyle = BorderStyle.FixedSingle;
+        }
+
+        /// <summary>Shows the chart's series at that index: its report, value field and legend text.</summary>
+        public void Initialize(int index, DataSource source, ChartControlBase chart)
+        {
+            this.index = index;
+            dataSource = source;
+            lblReport.Text = string.IsNullOrEmpty(source.LegendText) ? source.Name : source.LegendText;
+            cboValue.Items.Clear();
+            if (source.Parameters != null && source.Parameters.Fields != null)
+                foreach (SummaryField field in source.Parameters.Fields) cboValue.Items.Add(field.SummaryName);
+            if (!string.IsNullOrEmpty(source.yValue) && !cboValue.Items.Contains(source.yValue)) cboValue.Items.Add(source.yValue);
+            cboValue.SelectedItem = source.yValue;
+            txtLegend.Text = source.LegendText;
         }
 
         public bool IsValid()
@@ -71,7 +86,7 @@ namespace Velreto.Client.Charting.Admin
             dataSource = new DataSource(name, e.Report.ID.ToString(), "SummaryTab1", "", "", e.Report.Name, "", "", e.Report.Reader, Color.Empty, e.Report.Reader.AllowDrilldown, SummaryFunctionTypes.Count);
             cboValue.Items.Clear();
             if (e.Report.Reader.Fields != null)
-                foreach (SummaryField field in e.Report.Reader.Fields) cboValue.Items.Add(field.Name);
+                foreach (SummaryField field in e.Report.Reader.Fields) cboValue.Items.Add(field.SummaryName);
             txtLegend.Text = e.Report.Name;
         }
 
@@ -80,7 +95,7 @@ namespace Velreto.Client.Charting.Admin
             if (dataSource == null) return;
             if (cboValue.SelectedItem != null) dataSource.yValue = cboValue.SelectedItem.ToString();
             dataSource.LegendText = txtLegend.Text;
-            if (SeriesUpdated != null) SeriesUpdated(this, new DataSourceEventArgs(0, dataSource));
+            if (SeriesUpdated != null) SeriesUpdated(this, new DataSourceEventArgs(index, dataSource));
         }
     }
 }

@@ -176,8 +176,8 @@ namespace Velreto.Client.Dashboard.Admin
             foreach (PageArea area in mdicPageAreas.Values)
             {
                 ChartControlBase chart = area.Chart as ChartControlBase;
-                if (chart == null || chart.Type == ChartType.Documents) continue;
-                if (chart.Type == ChartType.List && ((ListingContainer)chart).ListType != ListingTypes.Report) continue;
+                if (chart == null || chart.Type == ChartType.DocumentField) continue;
+                if (chart.Type == ChartType.List && ((ListingContainer)chart).ListType != ListingTypes.Default) continue;
                 foreach (string id in chart.Mapping.GetReportIds())
                     if (!ids.Contains(id)) ids.Add(id);
             }
@@ -189,7 +189,7 @@ namespace Velreto.Client.Dashboard.Admin
             foreach (PageArea area in mdicPageAreas.Values)
             {
                 ChartControlBase chart = area.Chart as ChartControlBase;
-                if (chart != null && chart.Type == ChartType.List && ((ListingContainer)chart).ListType != ListingTypes.Report)
+                if (chart != null && chart.Type == ChartType.List && ((ListingContainer)chart).ListType != ListingTypes.Default)
                     return true;
             }
             return false;
@@ -201,7 +201,7 @@ namespace Velreto.Client.Dashboard.Admin
             foreach (PageArea area in mdicPageAreas.Values)
             {
                 ChartControlBase chart = area.Chart as ChartControlBase;
-                if (chart != null && chart.Type == ChartType.Documents) ids.Add(chart.ID.ToString());
+                if (chart != null && chart.Type == ChartType.DocumentField) ids.Add(chart.ID.ToString());
             }
             return ids;
         }

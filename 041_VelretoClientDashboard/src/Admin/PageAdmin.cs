@@ -162,7 +162,7 @@ namespace Velreto.Client.Dashboard.Admin
                     //If its a chart and there is no chart then create a sample chart.
                     if (area.AreaType == AreaType.Chart && area.Chart == null)
                     {
-                        area.Chart = SampleDataLibrary.GetDemoChart(ChartType.Bar, (patientId));
+                        area.Chart = SampleDataLibrary.GetDemoChart(ChartType.Chart, (patientId));
                         DataSource source = new DataSource("Default",
                             "chart_sample",
                             "SummaryTab1",

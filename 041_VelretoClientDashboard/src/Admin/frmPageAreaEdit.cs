@@ -344,7 +344,7 @@ namespace Velreto.Client.Dashboard.Admin {
                     case ChartType.Gauge:
                         mArea.Chart = new GaugeContainer();
                         break;
-                    case ChartType.Listing:
+                    case ChartType.List:
                         mArea.Chart = new ListingContainer();
                         break;
                 }

@@ -137,7 +137,7 @@ namespace Velreto.Client.Dashboard.Admin
 			else if(chartControl is ListingContainer)
 			{
 				ListingContainer lc = (ListingContainer)chartControl;
-				if(lc.ListType == ListingTypes.Report)
+				if(lc.ListType == ListingTypes.Default)
 				{
 					// Report listings preview only their first data source.
 					DataSource ds = lc.Mapping.DataSources[0];

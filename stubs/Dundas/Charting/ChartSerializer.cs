@@ -29,7 +29,17 @@ namespace Dundas.Charting.WinControl
         public class TitleState { public string Name; public string Text; }
         public class SeriesState { public string Name; public SeriesChartType Type; public string ChartArea; public string Legend; public string LegendText; public string CustomAttributes; public bool ShowLabelAsValue; public bool Enabled; }
 
-        private static readonly XmlSerializer serializer = new XmlSerializer(typeof(State), new XmlAttributeOverrides(), new Type[0], null, null);
+        private static readonly XmlSerializer serializer = new XmlSerializer(typeof(State), Overrides(), new Type[0], null, null);
+
+        /// <summary>The root is named Chart; fonts are not part of the saved appearance (a Font cannot be written as XML).</summary>
+        private static XmlAttributeOverrides Overrides()
+        {
+            XmlAttributeOverrides overrides = new XmlAttributeOverrides();
+            overrides.Add(typeof(Legend), "Font", new XmlAttributes { XmlIgnore = true });
+            // The saved appearance is a Chart element, as the templates that hold it expect.
+            overrides.Add(typeof(State), new XmlAttributes { XmlRoot = new XmlRootAttribute("Chart") });
+            return overrides;
+        }
 
         public void Save(Stream stream) { Save(new StreamWriter(stream)); }
         public void Save(TextWriter writer) { serializer.Serialize(writer, Capture()); writer.Flush(); }

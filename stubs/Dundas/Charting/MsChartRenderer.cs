@@ -1,5 +1,5 @@
 // Stand-in for Dundas Charting for WinForms (Dundas.Charting.WinControl; not served by any registry):
-// draws a stand-in Chart by building the same chart with System.Windows.Forms.DataVisualization.
+// draws a stand-in Chart by building the same chart with System.Windows.Forms.DataVisualization (PlainChartRenderer where that cannot draw).
 using System;
 using System.Drawing;
 using Ms = System.Windows.Forms.DataVisualization.Charting;
@@ -22,17 +22,17 @@ namespace Dundas.Charting.WinControl
             if (Enum.TryParse(chart.Palette.ToString(), out palette)) ms.Palette = palette;
             foreach (ChartArea a in chart.ChartAreas)
             {
-                Ms.ChartArea m = ms.ChartAreas.Add(a.Name ?? "Default");
+                Ms.ChartArea m = new Ms.ChartArea(a.Name ?? "Default"); ms.ChartAreas.Add(m);
                 m.BackColor = a.BackColor;
                 m.Area3DStyle.Enable3D = a.Area3DStyle.Enable3D;
                 m.Area3DStyle.IsRightAngleAxes = a.Area3DStyle.RightAngleAxes;
                 CopyAxis(a.AxisX, m.AxisX);
                 CopyAxis(a.AxisY, m.AxisY);
             }
-            if (ms.ChartAreas.Count == 0) ms.ChartAreas.Add("Default");
+            if (ms.ChartAreas.Count == 0) ms.ChartAreas.Add(new Ms.ChartArea("Default"));
             foreach (Legend l in chart.Legends)
             {
-                Ms.Legend m = ms.Legends.Add(l.Name ?? "Default");
+                Ms.Legend m = new Ms.Legend(l.Name ?? "Default"); ms.Legends.Add(m);
                 m.Enabled = l.Enabled;
                 m.Title = l.Title;
                 m.Font = l.Font;
@@ -42,13 +42,13 @@ namespace Dundas.Charting.WinControl
             }
             foreach (Title t in chart.Titles)
             {
-                Ms.Title m = ms.Titles.Add(t.Text ?? "");
+                Ms.Title m = new Ms.Title(t.Text ?? ""); ms.Titles.Add(m);
                 m.Font = t.Font;
                 m.ForeColor = t.Color;
             }
             foreach (Series s in chart.Series)
             {
-                Ms.Series m = ms.Series.Add(s.Name ?? ("Series" + ms.Series.Count));
+                Ms.Series m = new Ms.Series(s.Name ?? ("Series" + ms.Series.Count)); ms.Series.Add(m);
                 Ms.SeriesChartType type;
                 m.ChartType = Enum.TryParse(s.Type.ToString(), out type) ? type : Ms.SeriesChartType.Column;
                 m.ChartArea = ms.ChartAreas.IndexOf(s.ChartArea ?? "") >= 0 ? s.ChartArea : ms.ChartAreas[0].Name;
@@ -61,7 +61,7 @@ namespace Dundas.Charting.WinControl
                 foreach (DataPoint p in s.Points)
                 {
                     Ms.DataPoint mp = new Ms.DataPoint(p.XValue, p.YValues);
-                    mp.AxisLabel = p.AxisLabel ?? "";
+                    mp.AxisLabel = string.IsNullOrEmpty(p.AxisLabel) ? (s.AxisLabel ?? "") : p.AxisLabel;
                     if (p.Label != null) mp.Label = p.Label;
                     if (p.LegendText != null) mp.LegendText = p.LegendText;
                     mp.IsEmpty = p.Empty;
@@ -91,10 +91,10 @@ namespace Dundas.Charting.WinControl
                 using (Ms.Chart ms = Build(chart, bounds.Size))
                     ms.Printing.PrintPaint(g, bounds);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                g.Clear(chart.BackColor);
-                g.DrawString(ex.Message, SystemFonts.DefaultFont, Brushes.Red, bounds);
+                // DataVisualization cannot draw here (Mono's is not implemented): draw plainly.
+                PlainChartRenderer.Paint(chart, g, bounds);
             }
         }
 
@@ -114,7 +114,10 @@ namespace Dundas.Charting.WinControl
                     result.Object = r.Object;
                 }
             }
-            catch { }
+            catch
+            {
+                return PlainChartRenderer.HitTest(chart, x, y);
+            }
             return result;
         }
     }

@@ -6,6 +6,7 @@ namespace Dundas.Gauges.WinControl
     {
         None,
         Simple,
-        Edge
+        Edge,
+        Edged
     }
 }

@@ -13,7 +13,15 @@ namespace Dundas.Gauges.WinControl
     {
         public T this[string name]
         {
-            get { int i = GetIndex(name); return i < 0 ? null : this[i]; }
+            get { int i = GetIndex(name); return i < 0 ? null : base[i]; }
+            set { int i = GetIndex(name); if (i < 0) Add(value); else base[i] = value; }
+        }
+
+        /// <summary>By position (an int) or by name (a string).</summary>
+        public T this[object index]
+        {
+            get { return index is string ? this[(string)index] : base[System.Convert.ToInt32(index)]; }
+            set { if (index is string) this[(string)index] = value; else base[System.Convert.ToInt32(index)] = value; }
         }
 
         public int GetIndex(string name)

@@ -5,6 +5,7 @@ namespace Dundas.Gauges.WinControl
     public enum ResizeMode
     {
         AutoFit,
-        None
+        None,
+        AutoResize
     }
 }

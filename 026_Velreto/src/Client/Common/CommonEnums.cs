@@ -14,7 +14,33 @@ namespace Velreto.Client.Common
         SingleColSortByKey,
         SingleColSortByValue,
         OnlyThese,
-        CheckList
+        CheckList,
+        // The names the MDS 2.0 sections (029) give these kinds: items with an NA choice are
+        // TriState, one-choice lists Exclusive, plain multi-choice lists Standard.
+        NA = TriState,
+        NoNA = Standard,
+        StandardOld = Standard,
+        Checkbox = Standard,
+        CheckButtons = Standard,
+        CheckGroup = Standard,
+        MultiSelect = Standard,
+        MultipleItems = Standard,
+        MultipleSelections = Standard,
+        SingleSelect = Exclusive,
+        SingleItem = Exclusive,
+        SingleReason = Exclusive,
+        Boolean = Exclusive,
+        Radio = Exclusive,
+        RadioButtons = Exclusive,
+        RADIOBUTTON = Exclusive,
+        RadioButtonStacked = Exclusive,
+        // Further MDS 2.0 layouts the list draws as a plain check list.
+        BottomLineCheckbox,
+        List,
+        Matrix,
+        Text,
+        SingleLabelWithTextBox,
+        MultipleLabelWithTextBox
     }
 
     /// <summary>

@@ -35,10 +35,12 @@ namespace Velreto.Client.Common
             Initialize(SecurityContext.OrgUnitID);
         }
 
+        /// <summary>The facility's active residents through GetData: from the server, or offline (the
+        /// back-up viewer) from the back-up set's resident file.</summary>
         public void Initialize(int FacilityID)
         {
             episodeID = 0;
-            DataSet dsResidents = new Velreto.Server.EMR().BUActiveResidentSelect(FacilityID, SecurityContext.GenerateKey());
+            DataSet dsResidents = new Velreto.Client.ClientCaller.GetData().GetResidents(FacilityID);
             pnlSearch.Initialize(dsResidents);
         }
 

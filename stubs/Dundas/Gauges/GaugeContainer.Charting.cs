@@ -1,0 +1,10 @@
+// Stand-in for Dundas Gauges for WinForms (Dundas.Gauges.WinControl; not served by any registry):
+// called members only; the container draws its gauges plainly with GDI+.
+namespace Dundas.Gauges.WinControl
+{
+    public partial class GaugeContainer : System.ComponentModel.ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { Invalidate(); }
+    }
+}

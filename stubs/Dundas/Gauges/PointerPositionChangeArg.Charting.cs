@@ -1,0 +1,10 @@
+// Stand-in for Dundas Gauges for WinForms (Dundas.Gauges.WinControl; not served by any registry):
+// called members only; the container draws its gauges plainly with GDI+.
+namespace Dundas.Gauges.WinControl
+{
+    public partial class PointerPositionChangeArg
+    {
+        /// <summary>The name of the pointer that moved.</summary>
+        public string SenderName { get { return Pointer == null ? null : Pointer.Name; } }
+    }
+}

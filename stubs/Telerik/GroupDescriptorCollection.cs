@@ -1,0 +1,7 @@
+// Stand-in for Telerik WinControls (Telerik.WinControls.Data): only the members this project calls; see README.
+namespace Telerik.WinControls.Data
+{
+    public partial class GroupDescriptorCollection : RangeCollection<GroupDescriptor>
+    {
+    }
+}

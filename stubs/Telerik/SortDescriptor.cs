@@ -1,0 +1,8 @@
+// Stand-in for Telerik WinControls (Telerik.WinControls.Data): only the members this project calls; see README.
+namespace Telerik.WinControls.Data
+{
+    public partial class SortDescriptor
+    {
+        public string PropertyName { get; set; }
+    }
+}

@@ -1,0 +1,359 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Velreto.Client.CarePlan;
+using Xunit;
+
+namespace Velreto.Client.Tests
+{
+    /// <summary>
+    /// The care plan screens (008) against the server stand-in: an appointment added from the
+    /// resident's calendar comes back, one without a clinician is refused; then the rule the
+    /// rule editor's date criteria rest on (the datediff expression).
+    /// </summary>
+    [Collection("ServerStandIn")]
+    public class CarePlanTests
+    {
+        public CarePlanTests(ServerStandInFixture server)
+        {
+            Cache.URL = server.Url;
+            if (!Cache.CheckCacheExists("SecurityContext"))
+                Cache.AddtoCache("SecurityContext", "", -1);
+            if (!Cache.CheckCacheExists("ClientContext"))
+                Cache.AddtoCache("ClientContext", "", -1);
+            SecurityContext context = new SecurityContext();
+            Assert.Equal(SecurityContext.LoginReturnCodes.LOGIN_SUCCESS, context.Login("admin", "admin123", 1));
+            Cache.SetCacheObject("SecurityContext", context);
+            ClientContext resident = new ClientContext();
+            resident.Set(1, 0);
+            Cache.SetCacheObject("ClientContext", resident);
+            if (!Cache.CheckCacheExists("ClinicianSupport"))
+                Cache.AddtoCache("ClinicianSupport", "GetClinicianSupport", 0);
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        private static string[] AppointmentNotes(PanelAppointments panel)
+        {
+            DataSet dsData = Field<DataSet>(panel, "dsData");
+            return dsData.Tables["ResidentAppointment"].Rows.Cast<DataRow>().Select(r => r["Notes"].ToString()).ToArray();
+        }
+
+        [Fact]
+        public void AppointmentAddedFromTheResidentCalendarComesBack()
+        {
+            using (Form host = new Form())
+            {
+                PanelAppointments panel = new PanelAppointments();
+                host.Controls.Add(panel);
+                host.Show();
+                panel.Initialize();
+                Assert.Contains("Gait assessment", AppointmentNotes(panel));
+
+                frmAddAppointment add = new frmAddAppointment();
+                add.Initialize(0, new DateTime(2026, 12, 18), 0, 0, 0, 0, "", "", "", DateTime.MinValue, DateTime.MinValue);
+                add.Show();
+                Field<ComboBox>(add, "cmbDiscipline").SelectedValue = 1;
+                Field<ComboBox>(add, "cmbClinician").SelectedValue = 2;
+                Field<TextBox>(add, "txtNotes").Text = "Weekly weigh-in";
+                Field<Button>(add, "btnSave").PerformClick();
+                Assert.True(add.ResidentAppointmentID > 1);
+
+                add.Close();
+
+                panel.Initialize();
+                Assert.Contains("Weekly weigh-in", AppointmentNotes(panel));
+                Assert.Contains("Gait assessment", AppointmentNotes(panel));
+            }
+        }
+
+        [Fact]
+        public void AppointmentWithoutAClinicianIsNotSaved()
+        {
+            frmAddAppointment add = new frmAddAppointment();
+            add.Initialize(0, new DateTime(2026, 12, 19), 30, 0, 0, 1, "No clinician", "", "", DateTime.MinValue, DateTime.MinValue);
+            add.Show();
+            Timer closer = new Timer();
+            closer.Interval = 300;
+            closer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    f.Close();
+            };
+            closer.Start();
+            Field<Button>(add, "btnSave").PerformClick();
+            closer.Stop();
+            Assert.Equal(0, add.ResidentAppointmentID);
+            add.Close();
+        }
+
+        [Fact]
+        public void DateFunctionWritesTheDatediffExpressionTheRuleCriteriaRead()
+        {
+            frmFunctions functions = new frmFunctions();
+            functions.Initialize("", null);
+            functions.Show();
+            Field<NumericUpDown>(functions, "numNumber").Value = 3;
+            Field<ComboBox>(functions, "cmbInterval").SelectedIndex = 3;
+            Field<ComboBox>(functions, "cmbField").Text = "Admission Date";
+            Field<Button>(functions, "btnOK").PerformClick();
+            Assert.Equal("datefx:datediff,Admission Date,mm,3", functions.FunctionText);
+            Assert.Equal("date difference: 3 Months from Admission Date", functions.FunctionDisplay);
+
+            frmFunctions reopened = new frmFunctions();
+            reopened.Initialize(functions.FunctionText, null);
+            Assert.Equal(functions.FunctionDisplay, reopened.FunctionDisplay);
+            Assert.Equal(3m, Field<NumericUpDown>(reopened, "numNumber").Value);
+            functions.Close();
+            reopened.Dispose();
+        }
+
+        [Fact]
+        public void CommentsListTheResidentsProgressNotes()
+        {
+            frmComments comments = new frmComments();
+            comments.Initialize(0, (ClientContext)Cache.GetCacheObject("ClientContext"), true);
+            comments.Show();
+            FlowLayoutPanel notes = Field<FlowLayoutPanel>(comments, "pnlComments");
+            Assert.Single(notes.Controls.OfType<CommentControl>());
+            Assert.Contains("Baker", comments.Text);
+            comments.Close();
+        }
+
+        private static TreeNode Node(TreeNodeCollection nodes, string startsWith)
+        {
+            return nodes.Cast<TreeNode>().FirstOrDefault(n => n.Text.StartsWith(startsWith));
+        }
+
+        private static string[] ListedResidents(PanelResidentSelection panel)
+        {
+            return Field<Panel>(panel, "panel1").Controls.OfType<ControlResidentSelection>()
+                .Select(c => c.Controls["lblResidentName"].Text).ToArray();
+        }
+
+        [Fact]
+        public void ResidentSelectionListsTheFacilityThenOneUnitAndKeepsTheTicks()
+        {
+            if (!Cache.CheckCacheExists("OrgUnitSupport"))
+                Cache.AddtoCache("OrgUnitSupport", "GetOrgUnitSupport", 0);
+            using (Form host = new Form())
+            {
+                PanelResidentSelection panel = new PanelResidentSelection();
+                host.Controls.Add(panel);
+                host.Show();
+                panel.Initialize();
+                Field<Button>(panel, "btnOrgUnitGo").PerformClick();
+                Assert.Equal(new[] { "Baker, Alice", "Cole, Bernard" }, ListedResidents(panel));
+
+                // no meeting: nobody starts ticked; a tick lands in the list's Checked column
+                DataSet ds = Field<DataSet>(panel, "ds");
+                Assert.All(ds.Tables["CPResidents"].Rows.Cast<DataRow>(), r => Assert.Equal(0, (int)r["Checked"]));
+                ControlResidentSelection cole = Field<Panel>(panel, "panel1").Controls.OfType<ControlResidentSelection>().Last();
+                ((CheckBox)cole.Controls["chkSelect"]).Checked = true;
+                Assert.Equal(1, (int)ds.Tables["CPResidents"].Rows.Find(2)["Checked"]);
+
+                // the South unit (102), as FormUnitSelect returns it
+                using (FormUnitSelect units = new FormUnitSelect(102))
+                {
+                    units.Show();
+                    Assert.Equal("South", ((ListBox)units.Controls["lstUnit"]).Text);
+                    Field<Button>(units, "btnOK").PerformClick();
+                    Assert.Equal(102, units.UnitID);
+                }
+                typeof(PanelResidentSelection).GetField("mUnitID", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(panel, 102);
+                Field<Button>(panel, "btnOrgUnitGo").PerformClick();
+                Assert.Equal(new[] { "Cole, Bernard" }, ListedResidents(panel));
+
+                // with a meeting chosen, every resident listed starts ticked
+                typeof(PanelResidentSelection).GetField("CPMeetingID", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(panel, 1);
+                Field<Button>(panel, "btnOrgUnitGo").PerformClick();
+                Assert.All(Field<DataSet>(panel, "ds").Tables["CPResidents"].Rows.Cast<DataRow>(), r => Assert.Equal(1, (int)r["Checked"]));
+            }
+        }
+
+        [Fact]
+        public void LibraryShowsProblemsGoalsApproachesAndARuleSetAddedComesBack()
+        {
+            using (Form host = new Form())
+            {
+                PanelLibrary panel = new PanelLibrary();
+                host.Controls.Add(panel);
+                host.Show();
+                panel.Initialize();
+                TreeView tree = Field<TreeView>(panel, "treeView1");
+                TreeNode falls = Node(tree.Nodes, "Risk for falls");
+                Assert.NotNull(Node(tree.Nodes, "Weight loss"));
+                TreeNode goal = Node(falls.Nodes, "No falls with injury");
+                Assert.NotNull(Node(goal.Nodes, "Bed in low position"));
+
+                // the rule sets of the problem selected
+                tree.SelectedNode = falls;
+                Field<Button>(panel, "btnRulesExpand").PerformClick();
+                TreeView rules = Field<TreeView>(panel, "tvRules");
+                Assert.Equal("Recent fall, elderly", rules.Nodes[0].Text);
+                Assert.Equal(new[] { "Age 80 or over AND", "Fall in the last 30 days" }, rules.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+
+                DataSet dsLibrary = Field<DataSet>(panel, "dsLibrary");
+                using (frmRuleSetAddEdit add = new frmRuleSetAddEdit())
+                {
+                    add.Initialize(dsLibrary.Tables["RuleSetsRules"].Copy(), dsLibrary.Tables["Rules"].Copy(), 1, "Risk for falls", 0);
+                    add.Show();
+                    ComboBox rule = Field<ComboBox>(add, "cmbRule");
+                    rule.SelectedIndex = rule.FindStringExact("Weight down 5 percent in 30 days");
+                    Field<Button>(add, "btnAdd").PerformClick();
+                    Field<Button>(add, "btnAdd").PerformClick();
+                    Assert.Equal(1, Field<ListBox>(add, "lstRules").Items.Count);
+                    Field<Button>(add, "btnSave").PerformClick();
+                    Assert.Equal(1, add.ReturnVal);
+                }
+
+                panel.Initialize();
+                DataTable saved = Field<DataSet>(panel, "dsLibrary").Tables["RuleSetsRules"];
+                Assert.Contains(saved.Rows.Cast<DataRow>(), r => r["RuleName"].ToString() == "Weight down 5 percent in 30 days"
+                    && (int)r["CPProblemLibraryID"] == 1 && (int)r["CPRuleSetID"] > 1);
+            }
+        }
+
+        /// <summary>A worksheet of one problem, two goals with an approach each (RTF in Base64, as stored).</summary>
+        private static DataSet Worksheet()
+        {
+            Func<string, string> rtf = t => Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes(@"{\rtf1\ansi " + t + @"\par}"));
+            DataSet ds = new DataSet();
+            foreach (string name in new[] { "CPProblem", "CPGoal", "CPApproach" })
+            {
+                DataTable t = ds.Tables.Add(name);
+                t.Columns.Add("CPSetID", typeof(int));
+                t.Columns.Add("CPParentID", typeof(int));
+                t.Columns.Add("Version", typeof(int));
+                t.Columns.Add("CreateDate", typeof(DateTime));
+                t.Columns.Add("xCPStatusID", typeof(int));
+                t.Columns.Add("DescriptionRTF", typeof(string));
+            }
+            ds.Tables["CPProblem"].Rows.Add(10, 0, 9999, new DateTime(2026, 12, 1), 1, rtf("Risk for falls"));
+            ds.Tables["CPGoal"].Rows.Add(20, 10, 9999, new DateTime(2026, 12, 1), 1, rtf("No falls with injury"));
+            ds.Tables["CPGoal"].Rows.Add(21, 10, 9999, new DateTime(2026, 12, 2), 2, rtf("Walks with a walker"));
+            ds.Tables["CPGoal"].Rows.Add(21, 10, 1, new DateTime(2026, 11, 2), 2, rtf("Old revision"));
+            ds.Tables["CPApproach"].Rows.Add(30, 20, 9999, new DateTime(2026, 12, 1), 1, rtf("Bed in low position"));
+            ds.Tables["CPApproach"].Rows.Add(31, 21, 9999, new DateTime(2026, 12, 2), 99, rtf("Physical therapy twice a week"));
+            return ds;
+        }
+
+        private static string[] Items(Panel panel)
+        {
+            return panel.Controls.OfType<CtrlOutlineItem>().Select(c => c.CPSetID.ToString()).ToArray();
+        }
+
+        [Fact]
+        public void OutlineShowsTheCurrentGoalsAndTheApproachesOfTheGoalSelected()
+        {
+            using (Form host = new Form())
+            {
+                PanelCPOutline outline = new PanelCPOutline();
+                host.Controls.Add(outline);
+                host.Show();
+                outline.LoadProblem(10, 20, Worksheet(), null);
+                Panel goals = Field<Panel>(outline, "pnlGoal"), approaches = Field<Panel>(outline, "pnlApproach");
+                Assert.Equal(new[] { "20", "21" }, Items(goals));   // the old revision of 21 is not shown
+                Assert.Equal(new[] { "30" }, Items(approaches));
+
+                int selected = 0;
+                outline.OnSelectGoal += (s, e) => selected = e.CPSetID;
+                goals.Controls.OfType<CtrlOutlineItem>().Last().SelectItem(false);
+                typeof(PanelCPOutline).GetMethod("cNew_OnSelect", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(outline, new object[] { goals.Controls.OfType<CtrlOutlineItem>().Last(), EventArgs.Empty });
+                Assert.Equal(21, selected);
+                Assert.Equal(new[] { "31" }, Items(approaches));
+
+                Field<CheckBox>(outline, "chkShowAll").Checked = true;
+                Assert.Equal(new[] { "30", "31" }, Items(approaches));
+            }
+        }
+
+        [Fact]
+        public void AppointmentsByUnitReportRunsFromItsDefinitionAndShowsTheAppointmentsInTheDates()
+        {
+            foreach (string name in new[] { "OrgUnitSupport" })
+                if (!Cache.CheckCacheExists(name)) Cache.AddtoCache(name, "Get" + name, 0);
+            SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+            System.Xml.XmlDocument definition = new System.Xml.XmlDocument();
+            definition.LoadXml(new Velreto.Server.Report().GetReportParms(91, sc.GenerateKey()));
+
+            // the criteria controls the report selection screen builds from the definition
+            var criteria = new System.Collections.Generic.List<Velreto.Client.Report.iReportParm>();
+            foreach (System.Xml.XmlNode node in definition.SelectNodes("/Report/ReportParameters/Parameter"))
+            {
+                string type = node.SelectSingleNode("@type").Value;
+                Velreto.Client.Report.iReportParm control = type == "OrgUnit" ? new Velreto.Client.Report.OrgUnitSelect()
+                    : type == "Dropdown" ? (Velreto.Client.Report.iReportParm)new Velreto.Client.Report.CtrlDropDown() : new Velreto.Client.Report.CtrlDate();
+                control.Initialize(node);
+                criteria.Add(control);
+            }
+            criteria[1].SetResult("<Parameter name=\"Begin Date\" value=\"12/01/2026\"/>");
+            criteria[2].SetResult("<Parameter name=\"End Date\" value=\"12/31/2026\"/>");
+            Assert.All(criteria, c => Assert.Equal("", c.IsValid()));
+            string request = "<Report FacilityName=\"" + sc.OrgUnitName + "\" FacilityID=\"" + sc.OrgUnitID + "\" TimeZone=\"" + sc.TimeZone + "\">"
+                + string.Concat(criteria.Select(c => c.GetResult())) + "</Report>";
+
+            // the report class the definition names, as the report viewer loads it
+            object maker = typeof(PanelAppointments).Assembly.CreateInstance(definition.DocumentElement.GetAttribute("ClassName"));
+            CrystalDecisions.CrystalReports.Engine.ReportClass report = (CrystalDecisions.CrystalReports.Engine.ReportClass)maker.GetType().GetMethod("GetReport").Invoke(maker, new object[] { 1, 91, request });
+            DataSet shown = (DataSet)maker.GetType().GetField("dsData").GetValue(maker);
+            DataRow gait = shown.Tables[0].Rows.Cast<DataRow>().Single(r => r["Notes"].ToString() == "Gait assessment");
+            Assert.Equal("Baker, Alice", gait["ResidentName"]);
+            Assert.Equal("'12/01/2026'", ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)report.ReportDefinition.ReportObjects["fldBeginDate"]).DataSource).Text);
+
+            // outside the dates the appointment is left out
+            criteria[2].SetResult("<Parameter name=\"End Date\" value=\"12/02/2026\"/>");
+            request = request.Replace("12/31/2026", "12/02/2026");
+            maker.GetType().GetMethod("GetReport").Invoke(maker, new object[] { 1, 91, request });
+            Assert.Empty(((DataSet)maker.GetType().GetField("dsData").GetValue(maker)).Tables[0].Rows);
+        }
+
+        private static DataTable Printed(CrystalDecisions.CrystalReports.Engine.ReportClass report, string table)
+        {
+            CrystalDecisions.CrystalReports.Engine.Table t = report.Database.Tables[table];
+            return (DataTable)t.GetType().GetProperty("Data", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(t, null);
+        }
+
+        [Fact]
+        public void CarePlanPrintedFromTheWorksheetNamesWhoClosedAnApproachAndWhy()
+        {
+            SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+            if (!Cache.CheckCacheExists("CPMeeting"))
+            {
+                Cache.AddtoCache("CPMeeting", "", -1);
+                DataSet meeting = new DataSet();
+                DataTable m = meeting.Tables.Add("CPMeeting");
+                m.Columns.Add("CPMeetingID", typeof(int)); m.Columns.Add("Description"); m.Columns.Add("MeetingDate", typeof(DateTime)); m.Columns.Add("Location");
+                m.Rows.Add(0, "NO MEETING", DBNull.Value, "");
+                Cache.SetCacheObject("CPMeeting", meeting);
+            }
+            // the worksheet as the resident selection's print loads it (meeting, revisions, closed, episode)
+            StatusClass.Stopped = 0;
+            StatusClass.WorksheetSelectMany(new int[] { 0, 1, 0, 1 });
+            Assert.Equal(1, StatusClass.Stopped);
+            DataSet worksheet = StatusClass.dsReturn;
+            DataSet lookup = new Velreto.Server.Careplan().LookupSelect(sc.OrgUnitID, sc.GenerateKey());
+            worksheet.Tables.Add(lookup.Tables["xCPDiscipline"].Copy());
+            worksheet.Tables.Add(lookup.Tables["Clinician"].Copy());
+
+            CrystalDecisions.CrystalReports.Engine.ReportClass report = new RCPMain().GetReport(worksheet, 1, 0, 0, 1, 0, "Comprehensive Plan of Care", 1);
+            Assert.IsType<RptCPMain>(report);
+            DataTable approaches = Printed(report, "CPApproach");
+            DataRow closed = approaches.Select("CPApproachID = 302")[0];
+            Assert.Equal("Nora Nurse", closed["ClosingClinician"]);
+            Assert.Equal("Goal met", closed["ClosingReason"]);
+            DataRow open = approaches.Select("CPApproachID = 301")[0];
+            Assert.Equal(DBNull.Value, open["ClosingClinician"]);
+            Assert.Equal("Nursing", open["Disciplines"]);
+            Assert.Contains("call light in reach", open["DescriptionRTF2"].ToString());
+            // the helper columns are taken off the caller's worksheet again
+            Assert.False(worksheet.Tables["CPApproach"].Columns.Contains("Disciplines"));
+        }
+    }
+}

@@ -1,0 +1,272 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml;
+using Velreto.Client.ClientCaller;
+using Velreto.Client.EMR;
+using Xunit;
+
+namespace Velreto.Client.Tests
+{
+    /// <summary>
+    /// The standalone programs (issue 14): EMRDownload.exe (019) downloads facility 1's back-up set
+    /// from the server stand-in; EMRBackUpViewer.exe (016) opens that set offline, the facility is
+    /// chosen with the set's password and a resident's chart opens from its menu. Then the rules
+    /// the jobs rest on: which set folders the viewer offers, and that only the set's password
+    /// reads it.
+    /// </summary>
+    [Collection("ServerStandIn")]
+    public class StandaloneTests
+    {
+        // What the stand-in's EMRBUDownLoadBegin answers (stubs/Server/data/store.xml, EMRBUDownLoad).
+        const string Password = "Maple2026";
+        const string SetName = "20261213160000";
+
+        static string workDir;
+        readonly ServerStandInFixture server;
+
+        public StandaloneTests(ServerStandInFixture server)
+        {
+            this.server = server;
+            Cache.URL = server.Url;
+        }
+
+        private static object Call(object owner, string method, params object[] args)
+        {
+            return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Runs EMRDownload.exe's Main once (in a folder of its own: the stand-in names the storage
+        /// folder EMRBackUp, which the share must already hold) and gives that folder.
+        /// </summary>
+        private static string Download()
+        {
+            if (workDir != null) return workDir;
+            string dir = Path.Combine(Path.GetTempPath(), "standalone-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "EMRBackUp"));
+            string before = Environment.CurrentDirectory;
+            try
+            {
+                Environment.CurrentDirectory = dir;
+                Type program = Type.GetType("EMRDownload.EMRDownload, EMRDownload", true);
+                program.GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).Invoke(null, new object[] { new string[0] });
+            }
+            finally
+            {
+                Environment.CurrentDirectory = before;
+            }
+            workDir = dir;
+            return dir;
+        }
+
+        private static string Share { get { return Path.Combine(Download(), "EMRBackUp", "1"); } }
+
+        private static string Key(string password)
+        {
+            GetData keys = new GetData();
+            SecurityContext sc = new SecurityContext();
+            sc.BackUpPassword = password;
+            sc.BackUpShare = "";
+            sc.BackUpDir = "";
+            object before = Cache.CheckCacheExists("SecurityContext") ? Cache.GetCacheObject("SecurityContext") : null;
+            if (!Cache.CheckCacheExists("SecurityContext")) Cache.AddtoCache("SecurityContext", "", -1);
+            Cache.SetCacheObject("SecurityContext", sc);
+            try
+            {
+                keys.GetKeys();
+                return Field<string>(keys, "en_key");
+            }
+            finally
+            {
+                Cache.SetCacheObject("SecurityContext", before);
+            }
+        }
+
+        [Fact]
+        public void DownloadWritesTheFacilitysSetWithBothResidentsCharts()
+        {
+            string set = Path.Combine(Share, SetName);
+            foreach (string file in new[] { "aa/a/6nsf.6ns", "aa/a/6nsf.6ne", "ab/a.6neml", "ac/1.6np", "ac/2.6np", "aj/1/1.6np", "aj/1/1_g.6np", "aj/2/4.6np", "al/info/1_g.6np", "al/schema/2.6np", "ai/1.6nd" })
+                Assert.True(File.Exists(Path.Combine(set, file)), file + " is in the set");
+            Assert.True(File.Exists(Path.Combine(Share, "co", "dsOU.6neml")), "the facility's cache files");
+            Assert.DoesNotContain("Error", File.ReadAllText(Path.Combine(Download(), "EMRBackUp", "6NEMRBackup.log")));
+
+            // The set reads back with the key of the facility's password, as the viewer reads it.
+            DataSet residents = new DataSet();
+            residents.ReadXml(new XmlNodeReader(new GetData().ReadFile(Path.Combine(set, "ab/a.6neml"), Key(Password))));
+            Assert.Equal(new[] { "Baker, Alice", "Cole, Bernard" }, residents.Tables["ResidentInfo"].Rows.Cast<DataRow>().Select(r => r["ResidentName"].ToString()).OrderBy(n => n).ToArray());
+
+            // The download is recorded on the server: a new request, then the same request finished.
+            Assert.Contains("EMRBUDownloadProgressUpdate(EMRDownloadRequestID=0", server.Log);
+            Assert.Matches(@"EMRBUDownloadProgressUpdate\(EMRDownloadRequestID=[1-9]", server.Log);
+        }
+
+        /// <summary>Runs the viewer on a thread of its own, as its Main would (its own message loop:
+        /// timers other tests left running on the test thread do not touch its dialogs).</summary>
+        private static void OnViewerThread(Action job)
+        {
+            Exception failure = null;
+            Thread ui = new Thread(() =>
+            {
+                try { job(); }
+                catch (Exception e) { failure = e; }
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+            Assert.True(ui.Join(TimeSpan.FromSeconds(120)), "the viewer did not finish");
+            if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
+        }
+
+        [Fact]
+        public void ViewerOpensTheSetForTheFacilityAndAResidentsChart()
+        {
+            OnViewerThread(ViewerJob);
+        }
+
+        private void ViewerJob()
+        {
+            string share = Share;
+            // Menu pages load from dlls\Velreto.Client.dll beside the program (the viewer's MenuXML).
+            string dlls = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dlls");
+            Directory.CreateDirectory(dlls);
+            File.Copy(typeof(Cache).Assembly.Location, Path.Combine(dlls, "Velreto.Client.dll"), true);
+
+            // The viewer's FormStart keeps its own cache slots; the ones other tests made are set aside.
+            string[] slots = { "ClientContext", "SecurityContext", "PanelList", "OrgUnitSupport", "ClinicianSupport", "EMRSecurityContext" };
+            Hashtable saved = new Hashtable();
+            foreach (string slot in slots)
+                if (Cache.CheckCacheExists(slot))
+                {
+                    saved[slot] = Cache.GetCacheObject(slot);
+                    Cache.RemovefromCache(slot);
+                }
+            Form mainForm = Cache.FormStart;
+            string before = Environment.CurrentDirectory;
+            try
+            {
+                Environment.CurrentDirectory = Download();
+                File.WriteAllText("EMRBackUpViewer.Info", "* the facility's back-up share\nNORRITRABackUpShare=" + share + "\n");
+                using (EMRBackUpViewer.FormStart viewer = new EMRBackUpViewer.FormStart())
+                {
+                    viewer.Show();
+                    Assert.Equal(0, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).AppOnline);
+
+                    // Select Back-Up Set: the set is chosen in the selector and opened with its password
+                    // (as soon as the selector's modal loop is idle).
+                    EventHandler choose = null;
+                    choose = delegate
+                    {
+                        EMRBackUpViewer.cmbFacility selector = Application.OpenForms.OfType<EMRBackUpViewer.cmbFacility>().FirstOrDefault(f => f.Modal);
+                        if (selector == null) return;
+                        Application.Idle -= choose;
+                        ComboBox sets = Field<ComboBox>(selector, "cmbBackUpSets");
+                        sets.SelectedIndex = sets.Items.Cast<DataRowView>().ToList().FindIndex(r => r["BackUpDir"].ToString() == SetName);
+                        Field<TextBox>(selector, "txtPassword").Text = Password;
+                        // Go only with a set chosen (no box can stop the run); otherwise Cancel, and the asserts below fail.
+                        if (selector.drvBackUpDir != null)
+                            Call(selector, "btnGo_Click", selector, EventArgs.Empty);
+                        else
+                            selector.Close();
+                    };
+                    Application.Idle += choose;
+                    Call(viewer, "btnSelectSet_Click", viewer, EventArgs.Empty);
+                    Application.Idle -= choose;
+
+                    SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+                    Assert.Equal(1, sc.OrgUnitID);
+                    Assert.Equal(SetName, sc.BackUpDir);
+                    Assert.Equal("Maple Grove", Field<Label>(viewer, "lblFacilityName").Text);
+                    TreeView menu = Field<TreeView>(viewer, "treeNavigate");
+                    Assert.Equal(new[] { "Reports", "EMR" }, menu.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+
+                    // Reports > On-Demand Reports: the report selection lists the back-up reports of the share.
+                    foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BackUpShare")))
+                        File.Copy(file, Path.Combine(share, Path.GetFileName(file)), true);
+                    Assert.True(viewer.SetMenu("Reports\\On-Demand Reports", ""));
+                    Velreto.Client.Report.PanelSelectReport reports = (Velreto.Client.Report.PanelSelectReport)((ArrayList)Cache.GetCacheObject("PanelList"))[0];
+                    Assert.Equal(new[] { "Medication Administration Record", "Resident Summary" }, Field<DataView>(reports, "dvReportList").Cast<DataRowView>().Select(r => r["DisplayName"].ToString()).ToArray());
+
+                    // Active: the resident chosen (Alice Baker, episode 1) comes from the set.
+                    ((ClientContext)Cache.GetCacheObject("ClientContext")).Set(0, "", 1, "", DateTime.Now, DateTime.Now, DateTime.Now, "", "", "", "", DateTime.Now, "", "", "", "", 0, "");
+                    Assert.Equal("Baker, Alice M", Field<Label>(viewer, "lblName").Text);
+
+                    Assert.True(viewer.SetMenu("EMR\\Resident Chart", ""));
+                    PanelChart chart = (PanelChart)((ArrayList)Cache.GetCacheObject("PanelList"))[0];
+                    Assert.True(chart.Visible);
+                    Assert.Equal(new[] { "Resident", "Assessments", "Vitals", "Packets" }, Field<TabControl>(chart, "tabControl1").TabPages.Cast<TabPage>().Select(t => t.Text).ToArray());
+                    TreeView docs = Field<TreeView>(Field<ctlDocumentTree>(Field<PanelResidentChart>(chart, "objRC"), "tree"), "tvDocs");
+                    Assert.Equal(new[] { "Nursing Admission Assessment", "Weekly Weight" }, docs.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+                    Assert.Equal(2, docs.Nodes[1].Nodes.Count);
+                }
+            }
+            finally
+            {
+                Environment.CurrentDirectory = before;
+                Cache.FormStart = mainForm;
+                foreach (string slot in slots)
+                {
+                    if (Cache.CheckCacheExists(slot)) Cache.RemovefromCache(slot);
+                    if (saved.ContainsKey(slot))
+                    {
+                        Cache.AddtoCache(slot, "", -1);
+                        Cache.SetCacheObject(slot, saved[slot]);
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void SelectorOffersOnlyFinishedSetsNewestFirst()
+        {
+            string share = Path.Combine(Download(), "share-" + Guid.NewGuid().ToString("N"), "1");
+            // A finished set holds both marker files; a download that stopped half way lacks the time file.
+            foreach (string set in new[] { "20261101080000", "20261201080000", "20261210080000" })
+            {
+                Directory.CreateDirectory(Path.Combine(share, set, "aa", "a"));
+                File.WriteAllText(Path.Combine(share, set, "aa", "a", "6nsf.6ns"), "x");
+                if (set != "20261210080000")
+                    File.WriteAllText(Path.Combine(share, set, "aa", "a", "6nsf.6ne"), "x");
+            }
+            Directory.CreateDirectory(Path.Combine(share, "co"));
+
+            using (EMRBackUpViewer.cmbFacility selector = new EMRBackUpViewer.cmbFacility())
+            {
+                selector.Initialize(share, "");
+                DataView sets = (DataView)Field<ComboBox>(selector, "cmbBackUpSets").DataSource;
+                Assert.Equal(new[] { "20261201080000", "20261101080000", "" }, sets.Cast<DataRowView>().Select(r => r["BackUpDir"].ToString()).ToArray());
+                Assert.Equal("12/01/2026 08:00:00 AM", sets[0]["Date"]);
+            }
+        }
+
+        [Fact]
+        public void OnlyTheSetsPasswordOpensIt()
+        {
+            string share = Share;
+            foreach (string password in new[] { "Wrong2026", Password })
+            {
+                using (EMRBackUpViewer.cmbFacility selector = new EMRBackUpViewer.cmbFacility())
+                {
+                    selector.Initialize(share, SetName);
+                    selector.drvBackUpDir = ((DataView)Field<ComboBox>(selector, "cmbBackUpSets").DataSource).Cast<DataRowView>().First(r => r["BackUpDir"].ToString() == SetName);
+                    Field<TextBox>(selector, "txtPassword").Text = password;
+                    Assert.Equal(password == Password, (bool)Call(selector, "CheckPass"));
+                    // The key is the password repeated to 23 characters, as the download made it.
+                    Assert.Equal(Key(password), selector.key);
+                }
+            }
+        }
+    }
+}
