@@ -61,7 +61,7 @@ namespace Velreto.Client.Billing
 			lblOpeningBalance.Text = "$0.00";
 			// With no access the panel hides and returns before any control is set up, so
 			// dvGridData stays null.
-			if (sContext.CheckAccess("Resident Ledger", "", cContext.EpisodeID, true) == Access.Deny)
+			if (sContext.CheckAccess("Resident Ledger", "", cContext.EpisodeID, true) == (int)SecurityContext.Access.Hidden)
 			{
 				this.Visible = false;
 				return;

@@ -45,7 +45,7 @@ namespace Velreto.Client.BillingReport
             Velreto.Server.BillingReport RptSrv = new Velreto.Server.BillingReport();
             // The timeout is in milliseconds, so 300000 is five minutes for the select call.
             RptSrv.Timeout = 300000;
-            Velreto.SecurityContext SecurityContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+            Velreto.Client.SecurityContext SecurityContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
 
             // The returned DataSet must hold an "AR" table; BuildSummary sorts and reads it by
             // column name.

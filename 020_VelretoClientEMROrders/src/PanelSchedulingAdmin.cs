@@ -46,7 +46,7 @@ namespace Velreto.Client.EMROrders
 		{
 			// The cached security context supplies both the facility filter and the key passed on
 			// every server call.
-			context = (EMRSecurity.SecurityContext)Cache.GetCacheObject("SecurityContext");
+			context = (SecurityContext)Cache.GetCacheObject("SecurityContext");
 			facilityID = context.OrgUnitID;
 
 			// get the data for this facility
@@ -62,6 +62,9 @@ namespace Velreto.Client.EMROrders
 
 			schedulingGrid.Initialize(recurrenceData);
 			SetUIValues(schedulingGrid.SelectedRow);
+			// As a menu page the main window hides the panel when the user leaves it and reuses
+			// the same instance on the next visit, so the page shows itself again here.
+			this.Visible = true;
 		}
 
 		private void emrRecurrence_Cancelled(object sender, System.EventArgs e)
@@ -217,6 +220,15 @@ namespace Velreto.Client.EMROrders
 			get { return editing; }
 		}
 		#endregion
+
+		/// <summary>
+		/// Asked by the main window before it leaves the page (its facility-requirements host, which
+		/// would answer for it, is not in the build, so the menu opens this panel as a page itself).
+		/// </summary>
+		public bool CheckEditMode()
+		{
+			return EditMode;
+		}
 
 		/// <summary>
 		/// While editing, moving to another row asks first. Declining cancels the move and also

@@ -20,7 +20,7 @@ namespace Velreto.Client.EMROrders {
     [System.ComponentModel.ToolboxItem(true)]
     [System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedDataSetSchema")]
     [System.Xml.Serialization.XmlRootAttribute("dsOrderDetails")]
-    public class dsOrderDetails : System.Data.DataSet {
+    public partial class dsOrderDetails : System.Data.DataSet {
         
         private OrderDataTable tableOrder;
         
@@ -179,6 +179,8 @@ namespace Velreto.Client.EMROrders {
             
             private System.Data.DataColumn columnModifyUserFull;
             
+            private System.Data.DataColumn columnOrderInfo;
+            
             internal OrderDataTable() : 
                     base("Order") {
                 this.InitClass();
@@ -248,6 +250,12 @@ namespace Velreto.Client.EMROrders {
                 }
             }
             
+            internal System.Data.DataColumn OrderInfoColumn {
+                get {
+                    return this.columnOrderInfo;
+                }
+            }
+            
             public OrderRow this[int index] {
                 get {
                     return ((OrderRow)(this.Rows[index]));
@@ -266,7 +274,7 @@ namespace Velreto.Client.EMROrders {
                 this.Rows.Add(row);
             }
             
-            public OrderRow AddOrderRow(int EMROrderID, string Description, System.DateTime DiscontinueRecordDate, string DiscontinueUser, System.DateTime ModifyDate, string ModifyUserFull) {
+            public OrderRow AddOrderRow(int EMROrderID, string Description, System.DateTime DiscontinueRecordDate, string DiscontinueUser, System.DateTime ModifyDate, string ModifyUserFull, string OrderInfo) {
                 OrderRow rowOrderRow = ((OrderRow)(this.NewRow()));
                 rowOrderRow.ItemArray = new object[] {
                         EMROrderID,
@@ -274,7 +282,8 @@ namespace Velreto.Client.EMROrders {
                         DiscontinueRecordDate,
                         DiscontinueUser,
                         ModifyDate,
-                        ModifyUserFull};
+                        ModifyUserFull,
+                        OrderInfo};
                 this.Rows.Add(rowOrderRow);
                 return rowOrderRow;
             }
@@ -300,6 +309,7 @@ namespace Velreto.Client.EMROrders {
                 this.columnDiscontinueUser = this.Columns["DiscontinueUser"];
                 this.columnModifyDate = this.Columns["ModifyDate"];
                 this.columnModifyUserFull = this.Columns["ModifyUserFull"];
+                this.columnOrderInfo = this.Columns["OrderInfo"];
             }
             
             private void InitClass() {
@@ -315,6 +325,8 @@ namespace Velreto.Client.EMROrders {
                 this.Columns.Add(this.columnModifyDate);
                 this.columnModifyUserFull = new System.Data.DataColumn("ModifyUserFull", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnModifyUserFull);
+                this.columnOrderInfo = new System.Data.DataColumn("OrderInfo", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOrderInfo);
             }
             
             public OrderRow NewOrderRow() {
@@ -456,6 +468,20 @@ namespace Velreto.Client.EMROrders {
                 }
             }
             
+            public string OrderInfo {
+                get {
+                    try {
+                        return ((string)(this[this.tableOrder.OrderInfoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableOrder.OrderInfoColumn] = value;
+                }
+            }
+            
             public bool IsEMROrderIDNull() {
                 return this.IsNull(this.tableOrder.EMROrderIDColumn);
             }
@@ -502,6 +528,14 @@ namespace Velreto.Client.EMROrders {
             
             public void SetModifyUserFullNull() {
                 this[this.tableOrder.ModifyUserFullColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOrderInfoNull() {
+                return this.IsNull(this.tableOrder.OrderInfoColumn);
+            }
+            
+            public void SetOrderInfoNull() {
+                this[this.tableOrder.OrderInfoColumn] = System.Convert.DBNull;
             }
         }
         

@@ -362,7 +362,7 @@ namespace Velreto.Client.EMROrders
             this.lstEndOptions.DisplayMember = "";
             this.lstEndOptions.Items = ((List<object>)(resources.GetObject("lstEndOptions.Items")));
             this.lstEndOptions.KeyMember = "";
-            this.lstEndOptions.ListStyle = VelretoCheckedListStyle.RadioButton;
+            this.lstEndOptions.ListStyle = VelretoCheckedListStyle.Radio;
             this.lstEndOptions.Location = new Point(14, 54);
             this.lstEndOptions.Name = "lstEndOptions";
             this.lstEndOptions.SelectedIndex = -1;

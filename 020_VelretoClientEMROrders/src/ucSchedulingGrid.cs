@@ -33,8 +33,8 @@ namespace Velreto.Client.EMROrders
 			btnEdit = new Button();
 			btnDelete = new Button();
 			grid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-			grid.Location = new System.Drawing.Point(0, 0);
-			grid.Size = new System.Drawing.Size(680, 241);
+			grid.Location = new System.Drawing.Point(0, 32);
+			grid.Size = new System.Drawing.Size(780, 209);
 			grid.Name = "grid";
 			grid.ReadOnly = true;
 			grid.AllowUserToAddRows = false;
@@ -49,12 +49,12 @@ namespace Velreto.Client.EMROrders
 			grid.SelectionChanged += grid_SelectionChanged;
 			foreach (Button b in new Button[] { btnAdd, btnEdit, btnDelete })
 			{
-				b.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+				b.Anchor = AnchorStyles.Top | AnchorStyles.Left;
 				b.Size = new System.Drawing.Size(90, 26);
 			}
-			btnAdd.Text = "Add"; btnAdd.Name = "btnAdd"; btnAdd.Location = new System.Drawing.Point(688, 0);
-			btnEdit.Text = "Edit"; btnEdit.Name = "btnEdit"; btnEdit.Location = new System.Drawing.Point(688, 32);
-			btnDelete.Text = "Delete"; btnDelete.Name = "btnDelete"; btnDelete.Location = new System.Drawing.Point(688, 64);
+			btnAdd.Text = "Add"; btnAdd.Name = "btnAdd"; btnAdd.Location = new System.Drawing.Point(0, 0);
+			btnEdit.Text = "Edit"; btnEdit.Name = "btnEdit"; btnEdit.Location = new System.Drawing.Point(96, 0);
+			btnDelete.Text = "Delete"; btnDelete.Name = "btnDelete"; btnDelete.Location = new System.Drawing.Point(192, 0);
 			btnAdd.Click += (s, e) => { if (Adding != null) Adding(this, EventArgs.Empty); };
 			btnEdit.Click += (s, e) => { if (Editing != null) Editing(this, EventArgs.Empty); };
 			btnDelete.Click += (s, e) => { if (Deleting != null) Deleting(this, EventArgs.Empty); };

@@ -266,7 +266,7 @@ namespace Velreto.Client.EMROrders
             this.lstYearlyOptions.DisplayMember = "";
             this.lstYearlyOptions.Items = ((System.Collections.Generic.List<object>)(resources.GetObject("lstYearlyOptions.Items")));
             this.lstYearlyOptions.KeyMember = "";
-            this.lstYearlyOptions.ListStyle = Velreto.Client.WpfCommon.VelretoCheckedListStyle.RadioList;
+            this.lstYearlyOptions.ListStyle = Velreto.Client.WpfCommon.VelretoCheckedListStyle.Radio;
             this.lstYearlyOptions.Location = new System.Drawing.Point(0, 0);
             this.lstYearlyOptions.Name = "lstYearlyOptions";
             this.lstYearlyOptions.SelectedIndex = -1;

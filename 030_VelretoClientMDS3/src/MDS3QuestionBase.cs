@@ -15,6 +15,17 @@ namespace Velreto.Client.MDS3
 
     public class MDS3QuestionBase : Velreto.Client.Common.CustomUserControl
     {
+        /// <summary>
+        /// Section ids (xMDS3SectionID) that the new-assessment wizard writes directly.
+        /// </summary>
+        public enum SectionTypes
+        {
+            Section_A = 1,
+            SectionS = 19,
+            SectionX_Document = 21,
+            SectionZ = 22
+        }
+
         #region Properties
         public Color VELRETO_BLUE = Color.FromArgb(73, 109, 161);
         protected Padding ANSWER_HEADING_PADDING = new Padding(10, 5, 0, 3);

@@ -447,7 +447,7 @@ namespace Velreto.Client.MDS3
                 return;
 
             DataSet dsSectionInfo =
-               ((MDS)this.wsMDS).MDS3_AssessmentSection_Select(MDSID, SectionID, SecurityContext.GenerateKey());
+               this.wsMDS.MDS3_AssessmentSection_Select(MDSID, SectionID, SecurityContext.GenerateKey());
 
             CommonFunctions.TZProcessDataSet(dsSectionInfo, "server", "facility");
             mdocAnswers = new XmlDocument();
@@ -709,7 +709,7 @@ namespace Velreto.Client.MDS3
 
             sb.AppendLine(@"</Document>");
 
-            int intResult = ((MDS)this.wsMDS).MDS3_AssessmentSection_Update
+            int intResult = this.wsMDS.MDS3_AssessmentSection_Update
                 (MDSID, SectionID, sb.ToString(), SecurityContext.UserID, SecurityContext.GenerateKey());
 
             // Result should be 2 if the section was updated
@@ -736,7 +736,7 @@ namespace Velreto.Client.MDS3
             switch (SectionName)
             {
                 case "A":
-                    ((MDS)this.wsMDS).MDS3_Assessment_UpdateReferenceFields
+                    this.wsMDS.MDS3_Assessment_UpdateReferenceFields
                   (MDSID, CommonFunctions.TZConvertDate(DateTime.MinValue, "local", "server"), int.MinValue, SecurityContext.GenerateKey());
                     ((pnlFormBase)MDS3Form).ARD_Label = string.Empty;
                     DateTime dtTest;
@@ -745,7 +745,7 @@ namespace Velreto.Client.MDS3
                     break;
 
                 case "V":
-                    ((MDS)this.wsMDS).MDS3_Assessment_UpdateReferenceFields
+                    this.wsMDS.MDS3_Assessment_UpdateReferenceFields
                   (MDSID, CommonFunctions.TZConvertDate(DateTime.MinValue, "local", "server"), int.MinValue, SecurityContext.GenerateKey());
                     if (FindQuestion("V0200B1") != null && !((Questions.V0200)FindQuestion("V0200B1")).bHasSignature && FindQuestion("V0200B1").GetAnswer("V0200B1").Length > 0)
                     {
@@ -756,12 +756,12 @@ namespace Velreto.Client.MDS3
                     break;
 
                 case "O":
-                    ((MDS)this.wsMDS).MDS3_Assessment_UpdateReferenceFields
+                    this.wsMDS.MDS3_Assessment_UpdateReferenceFields
                   (MDSID, CommonFunctions.TZConvertDate(DateTime.MinValue, "local", "server"), int.MinValue, SecurityContext.GenerateKey());
                     break;
 
                 case "Z":
-                    ((MDS)this.wsMDS).MDS3_Assessment_UpdateReferenceFields
+                    this.wsMDS.MDS3_Assessment_UpdateReferenceFields
                   (MDSID, CommonFunctions.TZConvertDate(DateTime.MinValue, "local", "server"), int.MinValue, SecurityContext.GenerateKey());
                     if (FindQuestion("Z0500A") != null && !((Questions.Z0500)FindQuestion("Z0500A")).bHasSignature && FindQuestion("Z0500A").GetAnswer("Z0500A").Length > 0)
                     {
@@ -861,7 +861,7 @@ namespace Velreto.Client.MDS3
             if (!SecurityContext.LoggedIn)
                 return false;
 
-            DataTable dt = ((MDS)this.wsMDS).MDS3_SectionLockForEdit
+            DataTable dt = this.wsMDS.MDS3_SectionLockForEdit
                 (MDSID, SectionID, SecurityContext.UserID, pForceLock, SecurityContext.GenerateKey());
 
             // The lock service is expected to return at least one row. An empty EditingUser, or
@@ -878,7 +878,7 @@ namespace Velreto.Client.MDS3
         public void EditLockRelease()
         {
             if (SecurityContext.LoggedIn)
-                ((MDS)this.wsMDS).MDS3_SectionLockRelease(MDSID, SectionID, SecurityContext.GenerateKey());
+                this.wsMDS.MDS3_SectionLockRelease(MDSID, SectionID, SecurityContext.GenerateKey());
         }
 
         #endregion

@@ -123,6 +123,7 @@ namespace Velreto.ServerStandIn
                 DataTable copy = table.Clone();
                 foreach (DataRow row in Matching(op, rule, table, args))
                     copy.ImportRow(row);
+                LookUp(rule, copy);
                 result.Tables.Add(copy);
             }
             result.AcceptChanges();
@@ -152,15 +153,24 @@ namespace Velreto.ServerStandIn
         {
             var named = Named(op, args);
             var filters = new List<KeyValuePair<DataColumn, object>>();
+            var ranges = new List<Tuple<DataColumn, object, int>>();
             if (rule != null && rule.HasAttribute("Filter"))
             {
                 foreach (string pair in rule.GetAttribute("Filter").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
                 {
                     string[] kv = pair.Split('=');
                     string column = kv[kv.Length - 1].Trim();
-                    foreach (var a in named.Where(a => string.Equals(a.Key, kv[0].Trim(), StringComparison.OrdinalIgnoreCase)))
+                    // Argument<=Column / Argument>=Column: a range bound (BeginDate<=ServiceDate)
+                    string argument = kv[0].Trim().TrimEnd('<', '>');
+                    int bound = kv[0].Trim().EndsWith("<") ? 1 : kv[0].Trim().EndsWith(">") ? -1 : 0;
+                    foreach (var a in named.Where(a => string.Equals(a.Key, argument, StringComparison.OrdinalIgnoreCase)))
                         if (table.Columns.Contains(column) && Filters(a.Value))
-                            filters.Add(new KeyValuePair<DataColumn, object>(table.Columns[column], a.Value));
+                        {
+                            if (bound == 0)
+                                filters.Add(new KeyValuePair<DataColumn, object>(table.Columns[column], a.Value));
+                            else
+                                ranges.Add(Tuple.Create(table.Columns[column], a.Value, bound));
+                        }
                 }
             }
             else
@@ -169,12 +179,31 @@ namespace Velreto.ServerStandIn
                     if (table.Columns.Contains(a.Key) && Filters(a.Value))
                         filters.Add(new KeyValuePair<DataColumn, object>(table.Columns[a.Key], a.Value));
             }
-            var rows = table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && filters.All(f => Same(r[f.Key], f.Value))).ToList();
+            var rows = table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && filters.All(f => Same(r[f.Key], f.Value))
+                && ranges.All(b => r[b.Item1] is IComparable && Math.Sign(((IComparable)r[b.Item1]).CompareTo(ToType(b.Item2, b.Item1.DataType))) != -b.Item3)).ToList();
             // AllWithSame="EntityID": every row sharing that column's value with a matching row
             string same = rule != null ? rule.GetAttribute("AllWithSame") : "";
             if (same.Length == 0 || !table.Columns.Contains(same)) return rows;
             var values = rows.Select(r => r[same]).ToList();
             return table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && values.Any(v => Same(r[same], v)));
+        }
+
+        // Lookup="PDesc=xPickupSite.Description(xPickupSiteID=xPickupSiteID)": a read fills the column from the
+        // row of another table whose key (left) equals the row's column (right), as the server's joins do.
+        void LookUp(XmlElement rule, DataTable rows)
+        {
+            if (rule == null || !rule.HasAttribute("Lookup")) return;
+            foreach (string entry in rule.GetAttribute("Lookup").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] parts = entry.Split(new[] { '=', '.', '(', ')' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()).ToArray();
+                string target = parts[0], table = parts[1], source = parts[2], key = parts[3], column = parts[4];
+                if (!rows.Columns.Contains(target) || !rows.Columns.Contains(column) || !Data.Tables.Contains(table)) continue;
+                foreach (DataRow row in rows.Rows)
+                {
+                    DataRow found = Data.Tables[table].Rows.Cast<DataRow>().FirstOrDefault(r => r.RowState != DataRowState.Deleted && Same(r[key], row[column]));
+                    if (found != null) row[target] = found[source];
+                }
+            }
         }
 
         // No value given: null, empty text, int.MinValue, DateTime.MinValue (the client's "none").

@@ -5,6 +5,19 @@ namespace Telerik.WinControls.UI
     {
         private RootRadElement rootElement;
 
+        /// <summary>The grid scrolls its rows itself; the setting is kept.</summary>
+        public bool AutoScroll { get; set; }
+
+        public void BeginInit()
+        {
+            ((System.ComponentModel.ISupportInitialize)this).BeginInit();
+        }
+
+        public void EndInit()
+        {
+            ((System.ComponentModel.ISupportInitialize)this).EndInit();
+        }
+
         /// <summary>The theme the grid is drawn in (kept; the grid draws as a Windows Forms grid).</summary>
         public string ThemeName { get; set; }
 

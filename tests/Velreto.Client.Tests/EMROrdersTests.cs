@@ -204,5 +204,104 @@ namespace Velreto.Client.Tests
             Assert.Equal(today, next.Rows[0]["NextAdministration"]);
             Assert.Equal(new DateTime(2025, 6, 20), next.Rows[1]["NextAdministration"]);
         }
+
+        /// <summary>Scheduling admin as the menu opens it (Initialize on a fresh panel).</summary>
+        private static PanelSchedulingAdmin SchedulingAdmin(Form host)
+        {
+            PanelSchedulingAdmin panel = new PanelSchedulingAdmin();
+            host.Controls.Add(panel);
+            panel.Initialize();
+            return panel;
+        }
+
+        private static dsEMRRecurrence.EMRRecurrenceRow[] Schedules(PanelSchedulingAdmin panel, string name)
+        {
+            return (dsEMRRecurrence.EMRRecurrenceRow[])Field<dsEMRRecurrence>(panel, "recurrenceData").EMRRecurrence.Select("Name = '" + name + "'");
+        }
+
+        [Fact]
+        public void ScheduleAddedInSchedulingAdminComesBackWhenTheScreenOpensAgain()
+        {
+            using (Form host = new Form())
+            {
+                PanelSchedulingAdmin panel = SchedulingAdmin(host);
+                Assert.Single(Schedules(panel, "Every morning"));
+                Call(panel, "schedulingGrid_Adding", panel, EventArgs.Empty);
+                ucEMRRecurrence editor = Field<ucEMRRecurrence>(panel, "emrRecurrence");
+                Assert.True(editor.Enabled);
+                Field<TextBox>(editor, "txtName").Text = "Tuesdays and Fridays, every 2 weeks";
+                Field<ComboBox>(editor, "cboType").SelectedIndex = 4;
+                Field<NumericUpDown>(editor, "numInterval").Value = 2;
+                CheckBox[] days = Field<CheckBox[]>(editor, "chkDays");
+                days[2].Checked = true;
+                days[5].Checked = true;
+                Call(editor, "btnSave_Click", editor, EventArgs.Empty);
+                Assert.False(editor.Enabled);
+                Assert.False(panel.EditMode);
+            }
+            using (Form host = new Form())
+            {
+                dsEMRRecurrence.EMRRecurrenceRow saved = Assert.Single(Schedules(SchedulingAdmin(host), "Tuesdays and Fridays, every 2 weeks"));
+                Assert.True(saved.EMRRecurrenceID > 2);
+                Assert.Equal(1, saved.FacilityID);
+                TaskRecurrence pattern = new TaskRecurrence();
+                pattern.LoadRecurrence(saved.Recurrence);
+                Assert.Equal(4, pattern.RecurrenceType);
+                Assert.Equal(2, pattern.Interval);
+                Assert.Equal(4 | 32, pattern.DayOfWeekMask);
+                Assert.StartsWith("Occurs every 2 weeks on Tue, Fri", pattern.GetDescription());
+            }
+        }
+
+        [Fact]
+        public void DeletedScheduleIsSavedWithStatusMinusOneAndNoLongerListed()
+        {
+            using (Form host = new Form())
+            {
+                PanelSchedulingAdmin panel = SchedulingAdmin(host);
+                dsEMRRecurrence.EMRRecurrenceRow row = Schedules(panel, "Mondays and Thursdays")[0];
+                // The Delete button asks first (a modal box); past the Yes the panel saves the row with
+                // RecordStatus -1, which is what this drives.
+                row.RecordStatus = -1;
+                Call(panel, "SaveRecurrence", row);
+                DataGridView grid = Field<DataGridView>(Field<ucSchedulingGrid>(panel, "schedulingGrid"), "grid");
+                foreach (DataGridViewRow r in grid.Rows)
+                    Assert.NotEqual("Mondays and Thursdays", r.Cells[0].Value);
+            }
+            using (Form host = new Form())
+            {
+                PanelSchedulingAdmin panel = SchedulingAdmin(host);
+                Assert.Equal(-1, Schedules(panel, "Mondays and Thursdays")[0].RecordStatus);
+                Assert.Single(Schedules(panel, "Every morning"));
+            }
+        }
+
+        [Fact]
+        public void TarReportNamesTheChosenTreatmentTypesInTheirFixedOrder()
+        {
+            DataSet tar = new DataSet();
+            tar.Tables.Add("TAR").Columns.Add("Description");
+            tar.Tables.Add("Detail").Columns.Add("Instructions");
+            DataTable diagnosis = tar.Tables.Add("Diagnosis");
+            diagnosis.Columns.Add("Diagnosis");
+            diagnosis.Rows.Add("Crohn's disease");
+            diagnosis.Rows.Add("Hypertension");
+            AdminHistoryFilterEventArgs filter = new AdminHistoryFilterEventArgs();
+            filter.Appointment = true;
+            filter.PRN = true;
+            filter.Scheduled = true;
+            filter.BeginDate = new DateTime(2025, 3, 1);
+            filter.EndDate = new DateTime(2025, 3, 31);
+            using (panelTar1 panel = new panelTar1())
+            {
+                panel.Initialize(tar, 1, filter);
+                CrystalDecisions.Windows.Forms.CrystalReportViewer viewer = Field<CrystalDecisions.Windows.Forms.CrystalReportViewer>(panel, "crystalReportViewer1");
+                CrystalDecisions.CrystalReports.Engine.ReportDocument report = (CrystalDecisions.CrystalReports.Engine.ReportDocument)viewer.ReportSource;
+                Func<string, string> formula = name => ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)report.ReportDefinition.ReportObjects[name]).DataSource).Text;
+                Assert.Equal("'Scheduled, PRNs, Treatment-Therapy'", formula("fldTreatmentTypes"));
+                Assert.Equal("'Crohns disease, Hypertension'", formula("fldDiagnosis"));
+                Assert.Equal("'" + new DateTime(2025, 3, 1).ToShortDateString() + "'", formula("fldBeginDate"));
+            }
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -48,8 +49,11 @@ namespace Velreto.Client.Tests
             closer.Interval = 200;
             closer.Tick += delegate
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                List<Form> boxes = Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList();
+                foreach (Form f in boxes)
                     f.Close();
+                if (boxes.Count > 0)
+                    closer.Dispose();
             };
             closer.Start();
         }

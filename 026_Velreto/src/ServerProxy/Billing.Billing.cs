@@ -142,5 +142,14 @@ namespace Velreto.ServerProxy {
                         Key});
             return ((System.Data.DataSet)(results[0]));
         }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetResidentLedger", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet GetResidentLedger(System.Data.DataSet dsFetch, string Key) {
+            object[] results = this.Invoke("GetResidentLedger", new object[] {
+                        dsFetch,
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
     }
 }

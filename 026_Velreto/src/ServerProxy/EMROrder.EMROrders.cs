@@ -78,5 +78,30 @@ namespace Velreto.ServerProxy {
                         Key});
             return ((int)(results[0]));
         }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/OrderSelectSingle", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet OrderSelectSingle(int EMROrderID, string Key) {
+            object[] results = this.Invoke("OrderSelectSingle", new object[] {
+                        EMROrderID,
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/xEMROrderNotAdministeredReasonSelect", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet xEMROrderNotAdministeredReasonSelect(string Key) {
+            object[] results = this.Invoke("xEMROrderNotAdministeredReasonSelect", new object[] {
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/xEMRLabOrderNotAdministeredReasonSelect", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet xEMRLabOrderNotAdministeredReasonSelect(string Key) {
+            object[] results = this.Invoke("xEMRLabOrderNotAdministeredReasonSelect", new object[] {
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
     }
 }

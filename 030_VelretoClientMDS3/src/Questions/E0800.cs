@@ -50,7 +50,7 @@ namespace Velreto.Client.MDS3.Questions
 
 			// Answers start at the heading label's bottom edge so they do not overlap it. The
 			// heading text comes from the resource file, not AnswerHeading.
-			BuildQuestionInterface(this.pnlQuestion, questionOne, lblAnswerHeading.Bottom);
+			BuildQuestionInterface(this.pnlThis, questionOne, lblAnswerHeading.Bottom);
 		}
 
 		protected override void Dispose(bool disposing)

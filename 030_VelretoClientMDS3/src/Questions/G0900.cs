@@ -113,8 +113,8 @@ namespace Velreto.Client.MDS3.Questions
             this.pnlTitleColor.Controls.Add(this.label1);
             this.pnlTitleColor.Size = new Size(725, 41);
             this.pnlTitleColor.Controls.SetChildIndex(this.label1, 0);
-            this.pnlTitleColor.Controls.SetChildIndex(this.lblTitle, 0);
-            this.pnlTitleColor.Controls.SetChildIndex(this.lblID, 0);
+            this.pnlTitleColor.Controls.SetChildIndex(this.lblQuestionTitle, 0);
+            this.pnlTitleColor.Controls.SetChildIndex(this.lblQuestionID, 0);
             this.pnlG0900B.AccessibleName = "G0900B";
             this.pnlG0900B.Location = new Point(0, 120);
             this.pnlG0900B.Name = "pnlG0900B";

@@ -85,7 +85,7 @@ namespace Velreto.Client.MDS3.Questions
 
             // Controls are built only from the parent's answers, positioned from the title line's
             // top. Answers added after this call would not appear.
-            BuildQuestionInterface(pnlThis, question, CtlTitleLine1.Top);
+            BuildQuestionInterface(pnlThis, question, ctlTitleLine.Top);
         }
 
         protected override void Dispose(bool disposing)

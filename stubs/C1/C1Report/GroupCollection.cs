@@ -34,6 +34,11 @@ namespace C1.C1Report
             get { return groups.First(g => string.Equals(g.Name, name, StringComparison.OrdinalIgnoreCase)); }
         }
 
+        public void Remove(string name)
+        {
+            groups.Remove(this[name]);
+        }
+
         internal void MoveTo(Group group, int position)
         {
             groups.Remove(group);

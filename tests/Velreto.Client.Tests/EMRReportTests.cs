@@ -1,0 +1,302 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Windows.Forms;
+using Velreto.Client.Report;
+using Xunit;
+
+namespace Velreto.Client.Tests
+{
+    /// <summary>
+    /// EMR reports (022) against the server stand-in, logged in as the administrator at Maple Grove:
+    /// a report of the EMR Reports list (menu Reports > EMR Reports, report type 8) run from its own
+    /// criteria controls as the report selection screen runs it, the MAR built from the stand-in's
+    /// unit data, and the shift rule the task completion reports filter by.
+    /// </summary>
+    [Collection("ServerStandIn")]
+    public class EMRReportTests
+    {
+        public EMRReportTests(ServerStandInFixture server)
+        {
+            Cache.URL = server.Url;
+            foreach (string name in new[] { "OrgUnitSupport", "ClientSupport", "StatusSupport", "ResidentActivitySupport" })
+                if (!Cache.CheckCacheExists(name)) Cache.AddtoCache(name, "Get" + name, 0);
+            if (!Cache.CheckCacheExists("SecurityContext"))
+                Cache.AddtoCache("SecurityContext", "", -1);
+            SecurityContext context = new SecurityContext();
+            Assert.Equal(SecurityContext.LoginReturnCodes.LOGIN_SUCCESS, context.Login("admin", "admin123", -1));
+            Cache.SetCacheObject("SecurityContext", context);
+        }
+
+        static T Find<T>(Control root) where T : Control
+        {
+            foreach (Control c in root.Controls)
+            {
+                if (c is T) return (T)c;
+                T inner = Find<T>(c);
+                if (inner != null) return inner;
+            }
+            return null;
+        }
+
+        /// <summary>The request the report selection screen sends: its criteria controls' results.</summary>
+        static string RequestFromCriteria(int reportID, out string className)
+        {
+            SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+            XmlDocument definition = new XmlDocument();
+            definition.LoadXml(new Velreto.Server.Report().GetReportParms(reportID, sc.GenerateKey()));
+            var criteria = new List<iReportParm>();
+            foreach (XmlNode node in definition.SelectNodes("/Report/ReportParameters/Parameter"))
+            {
+                string type = node.SelectSingleNode("@type").Value;
+                iReportParm control = type == "OrgUnit" ? new OrgUnitSelect()
+                    : type == "Dropdown" ? new CtrlDropDown()
+                    : (iReportParm)Activator.CreateInstance(typeof(iReportParm).Assembly.GetType("Velreto.Client.Report.Ctrl" + type));
+                control.Initialize(node);
+                criteria.Add(control);
+            }
+            Assert.All(criteria, c => Assert.Equal("", c.IsValid()));
+            XmlElement report = definition.DocumentElement;
+            className = report.GetAttribute("ClassName");
+            return "<Report DisplayName=\"" + report.GetAttribute("DisplayName") + "\" FacilityName=\"" + sc.OrgUnitName + "\" UserName=\"" + sc.UserName
+                + "\" FacilityID=\"" + sc.OrgUnitID + "\" TimeZone=\"" + sc.TimeZone + "\">" + string.Concat(criteria.Select(c => c.GetResult())) + "</Report>";
+        }
+
+        static ReportClass Run(string className, int reportID, string request)
+        {
+            object maker = typeof(Velreto.Client.EMRReport.RMar).Assembly.CreateInstance(className);
+            return (ReportClass)maker.GetType().GetMethod("GetReport", new[] { typeof(int), typeof(int), typeof(string) }).Invoke(maker, new object[] { 8, reportID, request });
+        }
+
+        [Fact]
+        public void LabAdministrationReportRunsFromItsCriteriaAndShowsEachScheduledDraw()
+        {
+            SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+            DataSet list = new Velreto.Server.Report().GetReportList(8, sc.OrgUnitID, sc.GenerateKey());
+            Assert.Contains("Lab Administration By Resident", list.Tables["ReportList"].Rows.Cast<DataRow>().Select(r => r["DisplayName"].ToString()));
+
+            string className;
+            string request = RequestFromCriteria(160, out className);
+            ReportClass rpt = Run(className, 160, request);
+
+            Form form = new Form();
+            CrystalReportViewer viewer = new CrystalReportViewer();
+            form.Controls.Add(viewer);
+            form.Show();
+            viewer.ReportSource = rpt;
+            DataGridView grid = Find<DataGridView>(viewer);
+            var shown = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                .Select(r => r.Cells["ResidentName"].Value + " " + r.Cells["IsCompleteText"].Value).ToArray();
+            // Completion "All" (the default): Alice's draw was done, Bernard's was not.
+            Assert.Equal(new[] { "Baker, Alice Yes", "Cole, Bernard No" }, shown);
+            Assert.Equal("'Completion:  All'", ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldCompletion"]).DataSource).Text);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void LabAdministrationCompletionFilterKeepsOnlyTheDrawsInThatState()
+        {
+            string className;
+            string request = RequestFromCriteria(160, out className);
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(request);
+            XmlElement completion = (XmlElement)doc.SelectSingleNode("/Report/Parameter[@name='Completion']");
+
+            completion.SetAttribute("value", "2");
+            var lab = new Velreto.Client.EMRReport.RLabAdministrationByResident();
+            lab.GetReport(8, 160, doc.OuterXml);
+            Assert.Equal(new[] { "Cole, Bernard" }, lab.dsData.Tables[0].Rows.Cast<DataRow>().Select(r => r["ResidentName"].ToString()).ToArray());
+
+            completion.SetAttribute("value", "1");
+            lab = new Velreto.Client.EMRReport.RLabAdministrationByResident();
+            lab.GetReport(8, 160, doc.OuterXml);
+            DataRow done = lab.dsData.Tables[0].Rows.Cast<DataRow>().Single();
+            Assert.Equal("Baker, Alice", done["ResidentName"]);
+            Assert.Equal("12/3/26 8:20 A", done["StatusDate"]);
+
+            completion.SetAttribute("value", "3");
+            lab = new Velreto.Client.EMRReport.RLabAdministrationByResident();
+            lab.GetReport(8, 160, doc.OuterXml);
+            Assert.Empty(lab.dsData.Tables[0].Rows);
+        }
+
+        [Fact]
+        public void MarGivesEachResidentTheirDosesAndA31DayGrid()
+        {
+            SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+            string request = "<Report DisplayName=\"Medication Administration Record\" FacilityID=\"" + sc.OrgUnitID + "\">"
+                + "<Parameter name=\"Unit Selection\" OrgUnitID=\"101\" OrgUnitName=\"North\" />"
+                + "<Parameter name=\"Begin Date\" value=\"12/01/2026\" /><Parameter name=\"End Date\" value=\"12/07/2026\" />"
+                + "<Parameter name=\"Status\" InHouse=\"1\" Hospital=\"1\" LOA=\"1\" Discharged=\"0\" textvalue=\"In-House, Hospital, LOA\" />"
+                + "<Parameter name=\"Medication Order Type\" Scheduled-Medication=\"1\" Treatment-Medication=\"0\" PRNs=\"1\" />"
+                + "<Parameter name=\"Show Dispensable Detail\" IncludeDispensable=\"0\" />"
+                + "<Parameter name=\"Sort Order\" value=\"1\" textvalue=\"Resident Name\" /></Report>";
+            var mar = new Velreto.Client.EMRReport.RMar();
+            ReportClass rpt = mar.GetReport(8, 0, request);
+
+            DataTable rows = mar.dsData.Tables["MAR"];
+            DataRow given = rows.Select("EpisodeID = 1 AND EMROrderID = 701").Single();
+            Assert.Equal("JN", given["Clinician"]);
+            Assert.Equal(10, given["xEMRScheduleStatusID"]);
+            // A past dose with no administration shows as incomplete (the facility shows MAR detail).
+            DataRow missed = rows.Select("EpisodeID = 2 AND EMROrderID = 703").Single();
+            Assert.Equal((int)Velreto.Client.EMRReport.OrderStatus.TaskIncomplete, missed["xEMRScheduleStatusID"]);
+            Assert.Equal("PRN", rows.Select("EpisodeID = 1 AND EMROrderID = 702").Single()["SchedHour"]);
+            // Every resident has a row for each of the grid's 31 days.
+            foreach (int episode in new[] { 1, 2 })
+                Assert.Equal(31, rows.Select("EpisodeID = " + episode).Select(r => (DateTime)r["ColumnDate"]).Distinct().Count());
+            Assert.Equal("'Medication Order Types: Scheduled-Medication, PRN'", rpt.ReportDefinition.ReportObjects["fldParam5"].DataSource.Text);
+        }
+
+        [Fact]
+        public void ShiftFilterFollowsTheChosenShiftsAcrossMidnight()
+        {
+            DataTable shifts = new DataTable();
+            shifts.Columns.Add("FacilityShiftID", typeof(int));
+            shifts.Columns.Add("StartTime", typeof(DateTime));
+            shifts.Rows.Add(1, new DateTime(2000, 1, 1, 7, 0, 0));
+            shifts.Rows.Add(2, new DateTime(2000, 1, 1, 15, 0, 0));
+            shifts.Rows.Add(3, new DateTime(2000, 1, 1, 23, 0, 0));
+            XmlDocument filter = new XmlDocument();
+            filter.LoadXml("<Report><Parameter name=\"Shift\" textvalue=\"Night\" shift1=\"0\" shift2=\"0\" shift3=\"1\" /></Report>");
+
+            bool all;
+            var chosen = Velreto.Client.EMRReport.Common.GetFilteredShifts(filter, shifts, out all);
+            Assert.False(all);
+            // The night shift runs from 23:00 until the day shift begins at 07:00.
+            Assert.True(Velreto.Client.EMRReport.Common.IsTaskInShiftFilter(all, chosen, new DateTime(2026, 12, 3, 2, 30, 0)));
+            Assert.True(Velreto.Client.EMRReport.Common.IsTaskInShiftFilter(all, chosen, new DateTime(2026, 12, 3, 23, 0, 0)));
+            Assert.False(Velreto.Client.EMRReport.Common.IsTaskInShiftFilter(all, chosen, new DateTime(2026, 12, 3, 7, 0, 0)));
+            Assert.False(Velreto.Client.EMRReport.Common.IsTaskInShiftFilter(all, chosen, new DateTime(2026, 12, 3, 12, 0, 0)));
+
+            filter.LoadXml("<Report><Parameter name=\"Shift\" textvalue=\"All\" /></Report>");
+            chosen = Velreto.Client.EMRReport.Common.GetFilteredShifts(filter, shifts, out all);
+            Assert.True(Velreto.Client.EMRReport.Common.IsTaskInShiftFilter(all, chosen, new DateTime(2026, 12, 3, 12, 0, 0)));
+        }
+
+        /// <summary>
+        /// A facility's back-up set as EMRDownload.exe writes it against the stand-in (once per run),
+        /// and the share folder (its last part is the facility id).
+        /// </summary>
+        static string backUpShare;
+        static string BackUpShare()
+        {
+            if (backUpShare != null) return backUpShare;
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "emrrep-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(dir, "EMRBackUp"));
+            string before = Environment.CurrentDirectory;
+            try
+            {
+                Environment.CurrentDirectory = dir;
+                Type program = Type.GetType("EMRDownload.EMRDownload, EMRDownload", true);
+                program.GetMethod("Main", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Invoke(null, new object[] { new string[0] });
+            }
+            finally
+            {
+                Environment.CurrentDirectory = before;
+            }
+            backUpShare = System.IO.Path.Combine(dir, "EMRBackUp", "1");
+            return backUpShare;
+        }
+
+        [Fact]
+        public void BackUpResidentSummaryListsTheSetsResidentsOffline()
+        {
+            string share = BackUpShare();
+            SecurityContext online = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+            // As the back-up viewer leaves it once a set is opened (cmbFacility): offline, the set and its password.
+            SecurityContext offline = new SecurityContext();
+            offline.AppOnline = 0;
+            offline.OrgUnitID = 1;
+            offline.OrgUnitName = "Maple Grove";
+            offline.BackUpShare = share;
+            offline.BackUpDir = "20261213160000";
+            offline.BackUpPassword = "Maple2026";
+            Cache.SetCacheObject("SecurityContext", offline);
+            try
+            {
+                var summary = new Velreto.Client.EMRBackUpReport.RResidentSummaryReport();
+                ReportClass rpt = summary.GetReport(1, 1, "<Report DisplayName=\"Resident Summary\" FacilityID=\"1\" FacilityName=\"Maple Grove\">"
+                    + "<Parameter name=\"Unit Selection\" OrgUnitID=\"0\" OrgUnitName=\"Maple Grove\" /></Report>");
+                Form form = new Form();
+                CrystalReportViewer viewer = new CrystalReportViewer();
+                form.Controls.Add(viewer);
+                form.Show();
+                viewer.ReportSource = rpt;
+                DataGridView grid = Find<DataGridView>(viewer);
+                Assert.Equal(new[] { "Baker, Alice", "Cole, Bernard" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                    .Select(r => r.Cells["ResidentName"].Value.ToString()).OrderBy(n => n).ToArray());
+                form.Dispose();
+            }
+            finally
+            {
+                Cache.SetCacheObject("SecurityContext", online);
+            }
+        }
+
+        static Velreto.Client.EMRReportView.ReportView WeightsView()
+        {
+            var view = new Velreto.Client.EMRReportView.ReportView();
+            view.Title = "Weekly Weights";
+            XmlDocument columns = new XmlDocument();
+            columns.LoadXml("<columns><column datamember=\"ResidentName\" displayText=\"Resident\" visible=\"true\" width=\"144\" />"
+                + "<column datamember=\"Weight\" displayText=\"Weight (lb)\" visible=\"true\" width=\"72\" />"
+                + "<column datamember=\"Scale\" displayText=\"Scale\" visible=\"false\" /></columns>");
+            view.Columns.Initialize(columns.DocumentElement);
+            return view;
+        }
+
+        [Fact]
+        public void ReportViewLayoutIsSavedAndReopenedWithItsColumnsAndShowsTheRows()
+        {
+            var view = WeightsView();
+            // A view without a definition gets the standard layout from its columns (frmReportViewer.Initialize).
+            var report = new C1.C1Report.C1Report();
+            report.Layout.Orientation = C1.C1Report.OrientationEnum.Landscape;
+            report = Velreto.Client.EMRReportView.ReportHelper.AddHeaderAndFooter(report, "Maple Grove Care Center", view.Title, string.Empty, "admin");
+            report = Velreto.Client.EMRReportView.ReportHelper.SetSummaryData(report, null, view);
+            view.ReportDefinition = report.ReportDefinition;
+
+            // Reopened from the saved definition (frmReportPreview.Initialize), with the summary's rows.
+            var reopened = new C1.C1Report.C1Report();
+            reopened.ReportDefinition = view.ReportDefinition;
+            Assert.Equal("Resident", reopened.Fields["fldHdrResidentName"].Text);
+            Assert.Equal("[Weight]", reopened.Fields["fldWeight"].Text);
+            // A hidden column gets no field.
+            Assert.False(reopened.Fields.Contains("fldScale"));
+            DataTable rows = new DataTable("SummaryTab1");
+            rows.Columns.Add("ResidentName");
+            rows.Columns.Add("Weight", typeof(int));
+            rows.Rows.Add("Baker, Alice", 142);
+            rows.Rows.Add("Cole, Bernard", 171);
+            reopened.DataSource.Recordset = rows.DefaultView;
+            reopened.Render();
+            Assert.Contains("Weekly Weights", reopened.C1Document.Lines);
+            Assert.Equal(new[] { "Baker, Alice 142", "Cole, Bernard 171" },
+                reopened.C1Document.Rows.Rows.Cast<DataRow>().Select(r => r["fldResidentName"] + " " + r["fldWeight"]).ToArray());
+        }
+
+        [Fact]
+        public void RemovedSummaryColumnsLeaveTheReport()
+        {
+            var view = WeightsView();
+            var count = new Velreto.Client.EMRReportView.SummaryColumnSettings();
+            count.SetValues("ResidentName", "Resident");
+            count.FunctionType = Velreto.Client.EMRData.SummaryFunctionTypes.Count;
+            view.SummaryColumns.Add(count);
+            var report = Velreto.Client.EMRReportView.ReportHelper.SetSummaryData(new C1.C1Report.C1Report(), null, view);
+            string field = Velreto.Client.EMRReportView.ReportHelper.GetSummaryColFieldName(count, 0);
+            Assert.True(report.Fields.Contains(field));
+            Assert.True(report.Groups.Contains("grpSummary"));
+
+            // The summaries editor removed it: the report drops its field.
+            view.SummaryColumns = new Velreto.Client.EMRReportView.SummaryColumnList();
+            Velreto.Client.EMRReportView.ReportHelper.UpdateSummaries(report, view, null, new List<string> { field });
+            Assert.False(report.Fields.Contains(field));
+        }
+    }
+}

@@ -1,0 +1,131 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Velreto.Client.Common;
+using Velreto.Client.MDS;
+using Xunit;
+
+namespace Velreto.Client.Tests
+{
+    /// <summary>
+    /// MDS 2.0 assessments (029) against the server stand-in, logged in as the administrator with
+    /// Baker, J (episode 2) as the current resident: the MDS main page (menu MDS > MDS Assessments)
+    /// lists the resident's assessments and opens one in its form, whose section tabs load and save.
+    /// </summary>
+    [Collection("ServerStandIn")]
+    public class MDSTests
+    {
+        public MDSTests(ServerStandInFixture server)
+        {
+            Cache.URL = server.Url;
+            if (!Cache.CheckCacheExists("SecurityContext"))
+                Cache.AddtoCache("SecurityContext", "", -1);
+            SecurityContext context = new SecurityContext();
+            Assert.Equal(SecurityContext.LoginReturnCodes.LOGIN_SUCCESS, context.Login("admin", "admin123", 1));
+            Cache.SetCacheObject("SecurityContext", context);
+            if (!Cache.CheckCacheExists("ClientContext"))
+                Cache.AddtoCache("ClientContext", "", -1);
+            ClientContext resident = new ClientContext();
+            resident.Set(2, 0);
+            Cache.SetCacheObject("ClientContext", resident);
+            foreach (string name in new[] { "MDSPRISupport", "ClientSupport" })
+                if (!Cache.CheckCacheExists(name)) Cache.AddtoCache(name, "Get" + name, 0);
+            if (!Cache.CheckCacheExists("PanelList"))
+                Cache.AddtoCache("PanelList", "", -1);
+            Cache.SetCacheObject("PanelList", new ArrayList());
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        private static void Click(object owner, string button)
+        {
+            Button b = Field<Button>(owner, button);
+            Assert.True(b.Enabled, button + " is not enabled");
+            b.PerformClick();
+        }
+
+        // The main page in a host window, as the menu loads it, then its one assessment opened.
+        private static PanelMDSFullForm OpenAssessment(Form host)
+        {
+            PanelMDSMain main = new PanelMDSMain();
+            main.Dock = DockStyle.Fill;
+            host.Controls.Add(main);
+            host.Show();
+            ((ArrayList)Cache.GetCacheObject("PanelList")).Add(main);
+            Assert.True(main.Initialize());
+            Assert.Equal(1, main.Assessments.Count);
+            Click(main, "btnOpen");
+            Assert.False(main.Visible);
+            return host.Controls.OfType<PanelMDSFullForm>().Single();
+        }
+
+        [Fact]
+        public void FullAssessmentOpensFromTheMainPageWithItsSectionTabs()
+        {
+            using (Form host = new Form())
+            {
+                PanelMDSFullForm form = OpenAssessment(host);
+                TabControl tabs = Field<TabControl>(form, "tabMDSSections");
+                string[] names = tabs.TabPages.Cast<TabPage>().Select(p => p.Name).ToArray();
+                Assert.Contains("tabAA9", names);
+                Assert.Contains("tabH", names);
+                // The facility is in New York, so the state section page holds the NY section S.
+                Assert.IsType<panelTabS_NY>(tabs.TabPages["tabSState"].Controls[0]);
+                Assert.Same(form, ((ArrayList)Cache.GetCacheObject("PanelList"))[0]);
+            }
+        }
+
+        [Fact]
+        public void SectionHAnswersSavedComeBackWhenTheAssessmentIsReopened()
+        {
+            using (Form host = new Form())
+            {
+                PanelMDSFullForm form = OpenAssessment(host);
+                TabControl tabs = Field<TabControl>(form, "tabMDSSections");
+                tabs.SelectedTab = tabs.TabPages["tabH"];
+                PanelTabH h = (PanelTabH)tabs.TabPages["tabH"].Controls[0];
+                Click(h, "btnEdit");
+                Field<ComboBox>(h, "cmbH1A").SelectedValue = 3;
+                Field<ComboBox>(h, "cmbH4").SelectedValue = 1;
+                Click(h, "btnSave");
+                Assert.False(h.EditMode);
+            }
+            using (Form host = new Form())
+            {
+                PanelMDSFullForm form = OpenAssessment(host);
+                TabControl tabs = Field<TabControl>(form, "tabMDSSections");
+                tabs.SelectedTab = tabs.TabPages["tabH"];
+                PanelTabH h = (PanelTabH)tabs.TabPages["tabH"].Controls[0];
+                Assert.Equal(3, Field<ComboBox>(h, "cmbH1A").SelectedValue);
+                Assert.Equal(1, Field<ComboBox>(h, "cmbH4").SelectedValue);
+            }
+        }
+            [Fact]
+        public void ProbeTabs()
+        {
+            using (Form host = new Form())
+            {
+                PanelMDSFullForm form = OpenAssessment(host);
+                TabControl tabs = Field<TabControl>(form, "tabMDSSections");
+                var log = new System.Text.StringBuilder();
+                foreach (TabPage p in tabs.TabPages)
+                {
+                    try { ((iMDSTab)p.Controls[0]).Initialize(2); log.AppendLine(p.Name + " ok"); }
+                    catch (Exception e) { log.AppendLine(p.Name + " " + e.GetType().Name + " " + e.Message + " " + e.StackTrace.Split('\n')[0]); }
+                }
+                System.IO.File.WriteAllText("/tmp/mds/probe.txt", log.ToString());
+            }
+        }
+    }
+}
