@@ -1,5 +1,3 @@
-using System;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace Velreto.Client.Main
@@ -9,18 +7,13 @@ namespace Velreto.Client.Main
     /// (UserSecurity.ChangePIN): the current PIN, the new one twice, digits only. On OK, NewPIN
     /// holds the new PIN.
     /// </summary>
-    public class FormPINChange : Form
+    public class FormPINChange : FormSecretChange
     {
-        private Label lblMessage;
-        private TextBox txtOldPIN;
-        private TextBox txtNewPIN;
-        private TextBox txtConfirmPIN;
         private int mintUserID = int.MinValue;
         private int mintNewPIN = int.MinValue;
 
-        public FormPINChange()
+        public FormPINChange() : base("FormPINChange", "PIN", "Change PIN", 110, 120)
         {
-            InitializeComponent();
         }
 
         public int NewPIN
@@ -34,76 +27,26 @@ namespace Velreto.Client.Main
             mintUserID = pintUserID;
         }
 
-        private TextBox AddField(string pstrLabel, int pintTop)
-        {
-            Label lbl = new Label();
-            lbl.Text = pstrLabel;
-            lbl.Location = new Point(12, pintTop + 3);
-            lbl.Size = new Size(110, 20);
-            this.Controls.Add(lbl);
-            TextBox txt = new TextBox();
-            txt.Location = new Point(126, pintTop);
-            txt.Size = new Size(120, 20);
-            txt.UseSystemPasswordChar = true;
-            this.Controls.Add(txt);
-            return txt;
-        }
-
-        private void InitializeComponent()
-        {
-            this.SuspendLayout();
-            lblMessage = new Label();
-            lblMessage.Location = new Point(12, 10);
-            lblMessage.Size = new Size(240, 30);
-            this.Controls.Add(lblMessage);
-            txtOldPIN = AddField("Current PIN:", 44);
-            txtNewPIN = AddField("New PIN:", 74);
-            txtConfirmPIN = AddField("Confirm PIN:", 104);
-
-            Button btnOK = new Button();
-            btnOK.Text = "OK";
-            btnOK.Location = new Point(90, 140);
-            btnOK.Click += new EventHandler(btnOK_Click);
-            this.Controls.Add(btnOK);
-
-            Button btnCancel = new Button();
-            btnCancel.Text = "Cancel";
-            btnCancel.Location = new Point(171, 140);
-            btnCancel.DialogResult = DialogResult.Cancel;
-            this.Controls.Add(btnCancel);
-
-            this.AcceptButton = btnOK;
-            this.CancelButton = btnCancel;
-            this.ClientSize = new Size(260, 176);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.Name = "FormPINChange";
-            this.Text = "Change PIN";
-            this.ResumeLayout(false);
-        }
-
-        private void btnOK_Click(object sender, EventArgs e)
+        protected override bool Change()
         {
             int intOldPIN, intNewPIN;
-            if (!int.TryParse(txtNewPIN.Text, out intNewPIN) || intNewPIN < 0)
+            if (!int.TryParse(txtNew.Text, out intNewPIN) || intNewPIN < 0)
             {
                 MessageBox.Show("The new PIN must be a number.", "Change PIN");
-                txtNewPIN.Focus();
-                return;
+                txtNew.Focus();
+                return false;
             }
-            if (txtNewPIN.Text != txtConfirmPIN.Text)
+            if (txtNew.Text != txtConfirm.Text)
             {
                 MessageBox.Show("The new PIN and its confirmation do not match.", "Change PIN");
-                txtConfirmPIN.Focus();
-                return;
+                txtConfirm.Focus();
+                return false;
             }
-            if (!int.TryParse(txtOldPIN.Text, out intOldPIN))
+            if (!int.TryParse(txtOld.Text, out intOldPIN))
             {
                 MessageBox.Show("The current PIN is incorrect.", "Change PIN");
-                txtOldPIN.Focus();
-                return;
+                txtOld.Focus();
+                return false;
             }
 
             SecurityContext sContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
@@ -114,11 +57,10 @@ namespace Velreto.Client.Main
                 MessageBox.Show(enmResult == SecurityContext.LoginReturnCodes.INVALID_PIN
                     ? "The current PIN is incorrect."
                     : "The PIN could not be changed (" + enmResult.ToString() + ").", "Change PIN");
-                return;
+                return false;
             }
             mintNewPIN = intNewPIN;
-            MessageBox.Show("Your PIN has been changed.", "Change PIN");
-            this.DialogResult = DialogResult.OK;
+            return true;
         }
     }
 }

@@ -160,9 +160,10 @@ namespace Velreto.ServerStandIn
                 {
                     string[] kv = pair.Split('=');
                     string column = kv[kv.Length - 1].Trim();
-                    // Argument<=Column / Argument>=Column: a range bound (BeginDate<=ServiceDate)
-                    string argument = kv[0].Trim().TrimEnd('<', '>');
-                    int bound = kv[0].Trim().EndsWith("<") ? 1 : kv[0].Trim().EndsWith(">") ? -1 : 0;
+                    // Argument<=Column / Argument>=Column: a range bound (BeginDate<=ServiceDate); Argument*=Column:
+                    // the argument is an XML list that holds the row's value as an element's text
+                    string argument = kv[0].Trim().TrimEnd('<', '>', '*');
+                    int bound = kv[0].Trim().EndsWith("<") ? 1 : kv[0].Trim().EndsWith(">") ? -1 : kv[0].Trim().EndsWith("*") ? 2 : 0;
                     foreach (var a in named.Where(a => string.Equals(a.Key, argument, StringComparison.OrdinalIgnoreCase)))
                         if (table.Columns.Contains(column) && Filters(a.Value))
                         {
@@ -180,7 +181,8 @@ namespace Velreto.ServerStandIn
                         filters.Add(new KeyValuePair<DataColumn, object>(table.Columns[a.Key], a.Value));
             }
             var rows = table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && filters.All(f => Same(r[f.Key], f.Value))
-                && ranges.All(b => r[b.Item1] is IComparable && Math.Sign(((IComparable)r[b.Item1]).CompareTo(ToType(b.Item2, b.Item1.DataType))) != -b.Item3)).ToList();
+                && ranges.All(b => b.Item3 == 2 ? Convert.ToString(b.Item2).Contains(">" + Convert.ToString(r[b.Item1], CultureInfo.InvariantCulture) + "<")
+                    : r[b.Item1] is IComparable && Math.Sign(((IComparable)r[b.Item1]).CompareTo(ToType(b.Item2, b.Item1.DataType))) != -b.Item3)).ToList();
             // AllWithSame="EntityID": every row sharing that column's value with a matching row
             string same = rule != null ? rule.GetAttribute("AllWithSame") : "";
             if (same.Length == 0 || !table.Columns.Contains(same)) return rows;

@@ -149,18 +149,55 @@ namespace Velreto.Client.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
+        private static PanelResidentLedger OpenLedger(Form host)
+        {
+            PanelResidentLedger ledger = new PanelResidentLedger();
+            host.Controls.Add(ledger);
+            host.Show();
+            ledger.Initialize();
+            Field<Control>(ledger, "dtpcBeginDate").Text = "06/01/2024";
+            Field<Control>(ledger, "dtpcEndDate").Text = "06/30/2024";
+            return ledger;
+        }
+
+        [Fact]
+        public void ResidentLedgerFetchesTheEpisodeAndStartsFromItsOpeningBalance()
+        {
+            using (Form host = new Form())
+            {
+                PanelResidentLedger ledger = OpenLedger(host);
+                Field<Button>(ledger, "btnGo").PerformClick();
+                Assert.Equal(0, Field<DataView>(ledger, "dvGridData").Count);
+                Assert.Equal(100m.ToString("C"), Field<Label>(ledger, "lblOpeningBalance").Text);
+                Assert.Equal(100m.ToString("C"), Field<Label>(ledger, "lblBalance").Text);
+            }
+        }
+
         [Fact]
         public void ResidentLedgerJoinsConsecutiveDaysAndRunsTheBalanceFromTheOpeningBalance()
         {
             using (Form host = new Form())
             {
-                PanelResidentLedger ledger = new PanelResidentLedger();
-                host.Controls.Add(ledger);
-                host.Show();
-                ledger.Initialize();
-                Field<Control>(ledger, "dtpcBeginDate").Text = "06/01/2024";
-                Field<Control>(ledger, "dtpcEndDate").Text = "06/30/2024";
-                Field<Button>(ledger, "btnGo").PerformClick();
+                PanelResidentLedger ledger = OpenLedger(host);
+                // The rows GetResidentLedger returns: two room-and-board days and a payment.
+                DataSet data = new DataSet();
+                DataTable detail = data.Tables.Add("DetailInfo");
+                detail.Columns.Add("EpisodeNumber", typeof(string));
+                detail.Columns.Add("Type", typeof(int));
+                detail.Columns.Add("ServiceID", typeof(int));
+                detail.Columns.Add("ServiceDate", typeof(DateTime));
+                detail.Columns.Add("ServiceName", typeof(string));
+                detail.Columns.Add("Amount", typeof(decimal));
+                detail.Columns.Add("Quantity", typeof(int));
+                detail.Columns.Add("UnitPrice", typeof(decimal));
+                detail.Rows.Add("1", 1, 1, new DateTime(2024, 6, 1), "Room and Board", 250m, 1, 250m);
+                detail.Rows.Add("1", 1, 1, new DateTime(2024, 6, 2), "Room and Board", 250m, 1, 250m);
+                detail.Rows.Add("1", 2, 0, new DateTime(2024, 6, 5), "Payment - Medicaid", 200m, 0, 0m);
+                data.Tables.Add("BalanceInfo").Columns.Add("OpeningBalance", typeof(decimal));
+                data.Tables["BalanceInfo"].Rows.Add(100m);
+                ledger.GetType().GetField("dsData", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ledger, data);
+                ledger.BuildDataSet();
+                ledger.SetDataView();
 
                 DataView rows = Field<DataView>(ledger, "dvGridData");
                 Assert.Equal(2, rows.Count);
@@ -171,7 +208,6 @@ namespace Velreto.Client.Tests
                 Assert.Equal(500m, (decimal)stay["Amount"]);
                 Assert.Equal(2, (int)stay["Quantity"]);
                 // Opening 100.00 + charges 500.00 - payment 200.00.
-                Assert.Equal(100m.ToString("C"), Field<Label>(ledger, "lblOpeningBalance").Text);
                 Assert.Equal(400m.ToString("C"), Field<Label>(ledger, "lblBalance").Text);
             }
         }

@@ -73,7 +73,8 @@ namespace Velreto.Client.Tests
                 {
                     // The message text is kept by the message box form itself (not in a control).
                     texts.Add(f.Text + " " + string.Join(" ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(f))));
+                        .Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(f)))
+                        + " " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
                     f.Close();
                 }
             };
@@ -81,7 +82,7 @@ namespace Velreto.Client.Tests
             return closer;
         }
 
-        [Fact(Skip = "blocked: DataGridViewNotesColumn (026 Common) reads the embedded icon Velreto.Client.Common.CHECKMRK.ICO, which the build does not embed yet")]
+        [Fact]
         public void ProgramAddedToAResidentComesBackWhenTheScreenOpensAgain()
         {
             AtCedarHillWithFrankEvans();
@@ -114,7 +115,7 @@ namespace Velreto.Client.Tests
             }
         }
 
-        [Fact(Skip = "blocked: DataGridViewNotesColumn (026 Common) reads the embedded icon Velreto.Client.Common.CHECKMRK.ICO, which the build does not embed yet")]
+        [Fact]
         public void ProgramWithoutAProgramChosenIsNotSaved()
         {
             AtCedarHillWithFrankEvans();
@@ -129,9 +130,12 @@ namespace Velreto.Client.Tests
                 Field<DateTimePickerCustom>(panel, "dtpcBeginDate").Text = "10/01/2024";
                 var messages = new System.Collections.Generic.List<string>();
                 using (Timer closer = CloseMessageBoxes(messages))
+                {
                     Click(panel, "btnSave_Click");
+                    // Cancel asks whether to discard the entry; the closer answers that box too.
+                    Click(panel, "btnCancel_Click");
+                }
                 Assert.Contains(messages, m => m.Contains("Program Required"));
-                Click(panel, "btnCancel_Click");
                 Assert.Equal(before, ProgramsShown(panel).Length);
             }
         }
@@ -144,6 +148,255 @@ namespace Velreto.Client.Tests
             ClientContext resident = new ClientContext();
             resident.Set(1, 0);
             Cache.SetCacheObject("ClientContext", resident);
+        }
+
+        private static void WithActivitySupport()
+        {
+            foreach (string support in new[] { "ClinicianSupport", "ResidentActivitySupport" })
+                if (!Cache.CheckCacheExists(support))
+                    Cache.AddtoCache(support, "Get" + support, 0);
+        }
+
+        [Fact]
+        public void ResidentActivityListsTheEpisodeAndShowsTheAdmission()
+        {
+            WithAliceBaker();
+            WithActivitySupport();
+            using (Form host = new Form())
+            {
+                PanelResActivity panel = new PanelResActivity();
+                host.Controls.Add(panel);
+                host.Show();
+                Assert.True(panel.Initialize());
+                DataView rows = (DataView)Field<DataGridViewCustom>(panel, "dgActivity").DataSource;
+                Assert.Equal(new[] { "Admission", "Level of Care" }, rows.Cast<DataRowView>().Select(r => (string)r["Type"]).ToArray());
+                // The episode's own row is selected and its admission is shown below the list.
+                PanelAdmissionResActivity admission = Assert.IsType<PanelAdmissionResActivity>(Field<UserControl>(panel, "currPanel"));
+                Assert.Equal("1001", Field<TextBox>(admission, "txtResidentID").Text);
+                Assert.Equal("Admitted after hip surgery", Field<TextBox>(admission, "txtNotes").Text);
+            }
+        }
+
+        [Fact]
+        public void ResidentActivityShowsTheLevelOfCareOfTheChosenRow()
+        {
+            WithAliceBaker();
+            WithActivitySupport();
+            using (Form host = new Form())
+            {
+                PanelResActivity panel = new PanelResActivity();
+                host.Controls.Add(panel);
+                host.Show();
+                Assert.True(panel.Initialize());
+                Field<DataGridViewCustom>(panel, "dgActivity").SelectGridRowByIndex(1);
+                PanelLevelOfCareEdit care = Assert.IsType<PanelLevelOfCareEdit>(Field<UserControl>(panel, "currPanel"));
+                Assert.Equal(1, Field<CustomComboBox>(care, "cmbType").SelectedValue);
+                Assert.Equal("01/15/2024", Field<DateTimePickerCustom>(care, "dtpBeginDate").Text);
+            }
+        }
+
+        [Fact]
+        public void HospitalStayIsCountedUpToTheReturn()
+        {
+            // Bernard Cole (episode 2) went to Springfield General on 04/10/2024 and came back on 04/14.
+            ClientContext resident = new ClientContext();
+            resident.Set(2, 0);
+            if (!Cache.CheckCacheExists("ClientContext"))
+                Cache.AddtoCache("ClientContext", "", -1);
+            Cache.SetCacheObject("ClientContext", resident);
+            WithActivitySupport();
+            using (Form host = new Form())
+            {
+                PanelResActivity panel = new PanelResActivity();
+                host.Controls.Add(panel);
+                host.Show();
+                Assert.True(panel.Initialize());
+                DataView rows = (DataView)Field<DataGridViewCustom>(panel, "dgActivity").DataSource;
+                int transfer = rows.Cast<DataRowView>().ToList().FindIndex(r => (string)r["Type"] == "Transfer To");
+                Field<DataGridViewCustom>(panel, "dgActivity").SelectGridRowByIndex(transfer);
+                PanelTransferToHospital stay = Assert.IsType<PanelTransferToHospital>(Field<UserControl>(panel, "currPanel"));
+                Assert.Equal("04/10/2024", Field<DateTimePickerCustom>(stay, "dtpBeginDate").Text);
+                Assert.Equal("4", Field<TextBox>(stay, "txtXferDays").Text);
+            }
+        }
+
+        [Fact]
+        public void AdvanceDirectivesListTheResidentsDirectives()
+        {
+            WithAliceBaker();
+            if (!Cache.CheckCacheExists("AdvanceDirectiveSupport"))
+                Cache.AddtoCache("AdvanceDirectiveSupport", "GetAdvanceDirectiveSupport", 0);
+            using (Form host = new Form())
+            {
+                PanelAdvanceDirectiveEdit panel = new PanelAdvanceDirectiveEdit();
+                host.Controls.Add(panel);
+                host.Show();
+                Assert.True(panel.Initialize());
+                DataRowView directive = Assert.Single(Field<DataView>(panel, "dvAD").Cast<DataRowView>());
+                Assert.Equal("Do Not Resuscitate", directive["xDescription"]);
+            }
+        }
+
+        /// <summary>The ICD-9 page of the Diagnoses screen as the menu opens it (the ICD-10 page needs icd10Tabular.xml beside the program).</summary>
+        private static PanelDiagnosisICD9 OpenDiagnoses(Form host)
+        {
+            PanelDiagnosis screen = new PanelDiagnosis();
+            host.Controls.Add(screen);
+            host.Show();
+            Assert.True(screen.Initialize());
+            return Field<PanelDiagnosisICD9>(screen, "panelDiagnosisICD91");
+        }
+
+        private static string[] DiagnosisCodesShown(PanelDiagnosisICD9 page)
+        {
+            return Field<DataView>(page, "dvDiagnosis").Cast<DataRowView>().Select(r => (string)r["Code"]).ToArray();
+        }
+
+        [Fact(Skip = "blocked under Mono: DataGridViewCustom_CellFormatting (026 Common) turns a 0 in a notes/do-not-bill column into DBNull, which Mono cannot convert to the column's Image (InvalidCastException while the grid paints)")]
+        public void DiagnosisAddedComesBackWhenTheScreenOpensAgain()
+        {
+            WithAliceBaker();
+            WithActivitySupport();
+            using (Form host = new Form())
+            {
+                PanelDiagnosisICD9 page = OpenDiagnoses(host);
+                Assert.Equal(new[] { "715.95" }, DiagnosisCodesShown(page));
+                Click(page, "btnAdd_Click");
+                Field<DateTimePickerCustom>(page, "dtpBeginDate").Text = "02/01/2024";
+                Field<CustomComboBox>(page, "cmbClinician").SelectedValue = 3;
+                // What the code search hands back when a code is chosen.
+                page.GetType().GetMethod("OnSetDiagnosis", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(object), typeof(DiagnosisEventArgs) }, null)
+                    .Invoke(page, new object[] { page, new DiagnosisEventArgs(250, "250.00", "Diabetes mellitus without complication") });
+                Field<CheckBox>(page, "chkAdmission").Checked = true;
+                Click(page, "btnSave_Click");
+            }
+            using (Form host = new Form())
+            {
+                PanelDiagnosisICD9 page = OpenDiagnoses(host);
+                Assert.Equal(new[] { "250.00", "715.95" }, DiagnosisCodesShown(page).OrderBy(c => c).ToArray());
+                DataRowView added = Field<DataView>(page, "dvDiagnosis").Cast<DataRowView>().Single(r => (string)r["Code"] == "250.00");
+                Assert.Equal("Diabetes mellitus without complication", added["DiagnosisDescription"]);
+                Assert.Equal(new DateTime(2024, 2, 1), ((DateTime)added["OnsetDate"]).Date);
+            }
+        }
+
+        [Fact(Skip = "blocked under Mono: DataGridViewCustom_CellFormatting (026 Common) turns a 0 in a notes/do-not-bill column into DBNull, which Mono cannot convert to the column's Image (InvalidCastException while the grid paints)")]
+        public void DiagnosisWithoutACodeIsNotSaved()
+        {
+            WithAliceBaker();
+            WithActivitySupport();
+            using (Form host = new Form())
+            {
+                PanelDiagnosisICD9 page = OpenDiagnoses(host);
+                int before = DiagnosisCodesShown(page).Length;
+                Click(page, "btnAdd_Click");
+                Field<DateTimePickerCustom>(page, "dtpBeginDate").Text = "02/01/2024";
+                var messages = new System.Collections.Generic.List<string>();
+                using (Timer closer = CloseMessageBoxes(messages))
+                {
+                    Click(page, "btnSave_Click");
+                    Click(page, "btnCancel_Click");
+                }
+                Assert.Contains(messages, m => m.Contains("Code Required"));
+                Assert.Equal(before, DiagnosisCodesShown(page).Length);
+            }
+        }
+
+        private static iWizardPanel[] WizardPages(PanelAdmission wizard)
+        {
+            return Field<iWizardPanel[]>(wizard, "arrAdmission");
+        }
+
+        private static PanelAdmission OpenAdmission(Form host)
+        {
+            foreach (string support in new[] { "ClinicianSupport", "ResidentActivitySupport" })
+                if (!Cache.CheckCacheExists(support))
+                    Cache.AddtoCache(support, "Get" + support, 0);
+            // No resident is chosen while a new one is admitted.
+            if (!Cache.CheckCacheExists("ClientContext"))
+                Cache.AddtoCache("ClientContext", "", -1);
+            Cache.SetCacheObject("ClientContext", new ClientContext());
+            PanelAdmission wizard = new PanelAdmission();
+            host.Controls.Add(wizard);
+            host.Show();
+            wizard.Initialize();
+            return wizard;
+        }
+
+        [Fact]
+        public void NewResidentAdmittedThroughTheWizardIsStored()
+        {
+            var messages = new System.Collections.Generic.List<string>();
+            using (Timer closer = CloseMessageBoxes(messages))
+            using (Form host = new Form())
+            {
+                PanelAdmission wizard = OpenAdmission(host);
+                iWizardPanel[] pages = WizardPages(wizard);
+
+                PanelAdmissionWizard1 who = (PanelAdmissionWizard1)pages[0];
+                Field<TextBox>(who, "txtLastName").Text = "Hughes";
+                Field<TextBox>(who, "txtFirstName").Text = "Grace";
+                Field<TextBox>(who, "txtSSN").Text = "567-89-0123";
+                Field<DateTimePickerCustom>(who, "dtpDOB").Text = "05/06/1940";
+                Field<CustomComboBox>(who, "cmbGender").SelectedValue = 1;
+                Click(who, "btnNext_Click");
+
+                PanelAdmissionWizard2 type = (PanelAdmissionWizard2)pages[1];
+                Field<CustomComboBox>(type, "cmbType").SelectedValue = 1;
+                Field<DateTimePickerCustom>(type, "dtpBeginDate").Text = "06/01/2024";
+                Field<TextBox>(type, "txtTime").Text = "09:00";
+                Field<CustomComboBox>(type, "cmbAMPM").Text = "AM";
+                Click(type, "btnNext_Click");
+
+                PanelAdmissionWizard3 referral = (PanelAdmissionWizard3)pages[2];
+                Field<TextBox>(referral, "txtResidentID").Text = "1005";
+                Click(referral, "btnNext_Click");
+
+                // A new resident's name, birth date and SSN come from the first step and are locked here.
+                PanelAdmissionWizard4 demographics = (PanelAdmissionWizard4)pages[3];
+                Assert.Equal("Hughes", Field<TextBox>(demographics, "txtLastName").Text);
+                Assert.True(Field<TextBox>(demographics, "txtSSN").ReadOnly);
+                Click(demographics, "btnNext_Click");
+
+                PanelAdmissionWizard5 care = (PanelAdmissionWizard5)pages[4];
+                Field<CustomComboBox>(care, "cmbType").SelectedValue = 1;
+                Click(care, "btnNext_Click");
+
+                PanelAdmissionWizard6 bed = (PanelAdmissionWizard6)pages[5];
+                NodeLocation chosen = new NodeLocation();
+                chosen.OrgUnitID = 136;
+                chosen.Text = "B";
+                bed.GetType().GetMethod("OrgUnitSelected", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bed, new object[] { bed, new OrgUnitEventArgs(chosen) });
+                Assert.Empty(messages);
+                // The stand-in stores the tables as sent but makes no episode, so the read-back of
+                // the new episode that follows the save finds none (that error box is closed).
+                Click(bed, "btnSave_Click");
+            }
+            // Read back from the stand-in's store (any facility: the wizard's resident row carries none).
+            SecurityContext context = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+            DataTable found = new Velreto.Server.Client().GetClientSearchResults("", "Hughes", "Grace", "", "", "", 0, "", "", "", "", int.MinValue, 0, context.GenerateKey()).Tables["Client"];
+            DataRow stored = Assert.Single(found.Rows.Cast<DataRow>());
+            Assert.Equal("567890123", stored["SSN"]);
+            Assert.Equal(new DateTime(1940, 5, 6), ((DateTime)stored["DOB"]).Date);
+        }
+
+        [Fact]
+        public void AdmissionOfANewResidentWithoutALastNameStaysOnTheFirstStep()
+        {
+            var messages = new System.Collections.Generic.List<string>();
+            using (Timer closer = CloseMessageBoxes(messages))
+            using (Form host = new Form())
+            {
+                PanelAdmission wizard = OpenAdmission(host);
+                PanelAdmissionWizard1 who = (PanelAdmissionWizard1)WizardPages(wizard)[0];
+                Field<TextBox>(who, "txtFirstName").Text = "Grace";
+                Field<CheckBox>(who, "chkSSNNA").Checked = true;
+                Field<DateTimePickerCustom>(who, "dtpDOB").Text = "05/06/1940";
+                Field<CustomComboBox>(who, "cmbGender").SelectedValue = 1;
+                Click(who, "btnNext_Click");
+                Assert.Contains(messages, m => m.Contains("Last Name Required"));
+                Assert.Equal(0, Field<int>(wizard, "CurrentPanel"));
+            }
         }
 
         private static DataRowView[] RequirementsShown(PanelGroupAttendanceRequirements panel)

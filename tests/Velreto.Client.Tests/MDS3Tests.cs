@@ -88,6 +88,35 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
+        public void AnAssessmentOpensFromTheHistoryAndASectionsAnswersAreSavedAndComeBackOnReopen()
+        {
+            using (Form host = new Form())
+            {
+                pnlResidentMDSHistory history = new pnlResidentMDSHistory();
+                history.Dock = DockStyle.Fill;
+                host.Controls.Add(history);
+                host.Show();
+                history.Initialize();
+
+                pnlFormBase form = history.OpenAssessment(0);
+                Assert.Equal(new[] { "Z" }, form.Sections.Select(s => s.SectionName).ToArray());
+                MDS3SectionBase z = form.CurrentSection;
+                Assert.Equal("Z", z.SectionName);
+                MDS3QuestionBase signature = z.FindQuestion("Z0500A");
+                Assert.NotNull(signature);
+                Find<TextBox>(signature, "Z0500A").Text = "R. Nurse, RN";
+                Assert.True(z.EditLock(false));
+                Assert.True(z.SaveSection());
+                history.CloseScreen();
+
+                form = history.OpenAssessment(0);
+                Assert.Equal("R. Nurse, RN", form.CurrentSection.FindQuestion("Z0500A").GetAnswer("Z0500A"));
+                Assert.Equal("R. Nurse, RN", Find<TextBox>(form.CurrentSection.FindQuestion("Z0500A"), "Z0500A").Text);
+                history.CloseScreen();
+            }
+        }
+
+        [Fact]
         public void ADischargeReasonEnablesTheDischargeTypeQuestion()
         {
             using (Form host = new Form())

@@ -71,22 +71,6 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
-        public void FullAssessmentOpensFromTheMainPageWithItsSectionTabs()
-        {
-            using (Form host = new Form())
-            {
-                PanelMDSFullForm form = OpenAssessment(host);
-                TabControl tabs = Field<TabControl>(form, "tabMDSSections");
-                string[] names = tabs.TabPages.Cast<TabPage>().Select(p => p.Name).ToArray();
-                Assert.Contains("tabAA9", names);
-                Assert.Contains("tabH", names);
-                // The facility is in New York, so the state section page holds the NY section S.
-                Assert.IsType<panelTabS_NY>(tabs.TabPages["tabSState"].Controls[0]);
-                Assert.Same(form, ((ArrayList)Cache.GetCacheObject("PanelList"))[0]);
-            }
-        }
-
-        [Fact]
         public void SectionHAnswersSavedComeBackWhenTheAssessmentIsReopened()
         {
             using (Form host = new Form())
@@ -111,20 +95,45 @@ namespace Velreto.Client.Tests
                 Assert.Equal(1, Field<ComboBox>(h, "cmbH4").SelectedValue);
             }
         }
-            [Fact]
-        public void ProbeTabs()
+        [Fact]
+        public void AssessmentOpensFromTheMainPageInTheFullFormAndEverySectionTabLoadsIt()
         {
             using (Form host = new Form())
             {
                 PanelMDSFullForm form = OpenAssessment(host);
                 TabControl tabs = Field<TabControl>(form, "tabMDSSections");
-                var log = new System.Text.StringBuilder();
-                foreach (TabPage p in tabs.TabPages)
-                {
-                    try { ((iMDSTab)p.Controls[0]).Initialize(2); log.AppendLine(p.Name + " ok"); }
-                    catch (Exception e) { log.AppendLine(p.Name + " " + e.GetType().Name + " " + e.Message + " " + e.StackTrace.Split('\n')[0]); }
-                }
-                System.IO.File.WriteAllText("/tmp/mds/probe.txt", log.ToString());
+                // Each page loads as the form loads it when the user selects it.
+                foreach (TabPage page in tabs.TabPages)
+                    Assert.True(((iMDSTab)page.Controls[0]).Initialize(2), page.Name);
+                Assert.Equal("No", Field<DataGrid>(tabs.TabPages["tabAA9"].Controls[0], "dgSignatures")[0, 2].ToString());
+                // The facility is in New York, so the state section page holds the NY section S.
+                Assert.IsType<panelTabS_NY>(tabs.TabPages["tabSState"].Controls[0]);
+                Assert.Same(form, ((ArrayList)Cache.GetCacheObject("PanelList"))[0]);
+            }
+        }
+
+        [Fact]
+        public void EntryDateBeforeTheBirthDateIsReportedOnTheValidationTab()
+        {
+            using (Form host = new Form())
+            {
+                PanelMDSFullForm form = OpenAssessment(host);
+                TabControl tabs = Field<TabControl>(form, "tabMDSSections");
+                PanelTabValidate validate = (PanelTabValidate)tabs.TabPages["tabValidate"].Controls[0];
+                tabs.SelectedTab = tabs.TabPages["tabValidate"];
+                Assert.DoesNotContain("Birth Date later than Date of Entry", validate.Errors.Rows.Cast<DataRow>().Select(r => r["Description"].ToString()));
+
+                tabs.SelectedTab = tabs.TabPages["tabAB"];
+                PanelTabAB ab = (PanelTabAB)tabs.TabPages["tabAB"].Controls[0];
+                Click(ab, "btnEdit");
+                Field<DateTimePickerCustom>(ab, "dtpDateOfEntry").Text = "01/01/1940";
+                Field<TextBox>(ab, "txtZIP").Text = "12201";
+                Click(ab, "btnSave");
+                Assert.False(ab.EditMode);
+
+                tabs.SelectedTab = tabs.TabPages["tabValidate"];
+                DataRow error = validate.Errors.Rows.Cast<DataRow>().Single(r => r["Description"].ToString() == "Birth Date later than Date of Entry");
+                Assert.Equal("Fatal Error", error["Type"]);
             }
         }
     }

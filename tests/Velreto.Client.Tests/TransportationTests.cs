@@ -337,23 +337,23 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
-        public void ResidentReportAsksForEachChosenResidentWithAllCompanies()
+        public void ResidentReportListsOnlyTheChosenResidentsWithAllCompanies()
         {
             ReportClass report;
             List<DataGridView> grids = Run(71, criteria =>
             {
                 criteria.OfType<CtrlMultipleEpisodeSearch>().Single().SetResult("<Parameter name=\"Episodes\">"
-                    + "<Episode ResidentNumber=\"1001\" EpisodeNumber=\"1\" EpisodeName=\"Baker, Alice\" EpisodeID=\"1\"/>"
                     + "<Episode ResidentNumber=\"1002\" EpisodeNumber=\"1\" EpisodeName=\"Cole, Bernard\" EpisodeID=\"2\"/></Parameter>");
                 Choose(Controls((Control)criteria.OfType<CtrlTransportationCompany>().Single()).OfType<ComboBox>().Single(), "All");
             }, out report);
             // the chosen residents reach the server as one episode list, "All" as company 0
             string call = server.Log.Split('\n').Last(l => l.Contains("Transportation.GetReservationReportByEpisode("));
             // (the log shortens a long argument after 77 characters)
-            Assert.Contains("Episodes=\"<episodes><episode><episodeid>1</episodeid></episode><episode><episodeid>2", call);
+            Assert.Contains("Episodes=\"<episodes><episode><episodeid>2</episodeid></episode></episodes>", call);
             Assert.Contains("xTransportationCompanyID=0,", call);
             DataGridView rows = grids.Single(g => ((DataTable)g.DataSource).TableName == "AmbuletteReservation");
-            Assert.Contains("Cole, Bernard", rows.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ResidentName"].Value.ToString()));
+            Assert.NotEmpty(rows.Rows.Cast<DataGridViewRow>());
+            Assert.All(rows.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("Cole, Bernard", r.Cells["ResidentName"].Value));
             Assert.Equal("'TRAN101'", Formula(report, "fldNumber"));
             Assert.Equal("'All'", Formula(report, "fldTransportationCompany"));
         }

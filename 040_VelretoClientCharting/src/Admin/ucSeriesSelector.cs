@@ -13,6 +13,7 @@ namespace Velreto.Client.Charting.Admin
     {
         public DataSource dataSource;
         private int index;
+        private bool initializing;
 
         private Label lblReport;
         private Button btnReport;
@@ -52,6 +53,7 @@ namespace Velreto.Client.Charting.Admin
         public void Initialize(int index, DataSource source, ChartControlBase chart)
         {
             this.index = index;
+            initializing = true;
             dataSource = source;
             lblReport.Text = string.IsNullOrEmpty(source.LegendText) ? source.Name : source.LegendText;
             cboValue.Items.Clear();
@@ -60,6 +62,8 @@ namespace Velreto.Client.Charting.Admin
             if (!string.IsNullOrEmpty(source.yValue) && !cboValue.Items.Contains(source.yValue)) cboValue.Items.Add(source.yValue);
             cboValue.SelectedItem = source.yValue;
             txtLegend.Text = source.LegendText;
+            // Showing the series is not a change to it, so no SeriesUpdated is raised.
+            initializing = false;
         }
 
         public bool IsValid()
@@ -92,7 +96,7 @@ namespace Velreto.Client.Charting.Admin
 
         private void Value_Changed(object sender, EventArgs e)
         {
-            if (dataSource == null) return;
+            if (dataSource == null || initializing) return;
             if (cboValue.SelectedItem != null) dataSource.yValue = cboValue.SelectedItem.ToString();
             dataSource.LegendText = txtLegend.Text;
             if (SeriesUpdated != null) SeriesUpdated(this, new DataSourceEventArgs(index, dataSource));

@@ -1,5 +1,4 @@
-// Stand-in for ComponentOne's preview tool bars (C1.Win.C1Preview tool bar groups File, Navigation,
-// Page, Text, Zoom): plain tool strip items on one tool strip; see README.
+// Stand-in for ComponentOne's preview tool bars (C1.Win.C1Preview, PreviewToolBars): the preview's tool bar groups, plain tool strip items on one tool strip; see README.
 using System.Windows.Forms;
 
 namespace C1.Win.C1Preview
@@ -20,53 +19,5 @@ namespace C1.Win.C1Preview
         public PageToolBar Page { get; private set; }
         public TextToolBar Text { get; private set; }
         public ZoomToolBar Zoom { get; private set; }
-    }
-
-    public partial class FileToolBar
-    {
-        public ToolStripButton Open { get; } = new ToolStripButton();
-        public ToolStripButton PageSetup { get; } = new ToolStripButton();
-        public ToolStripButton Print { get; } = new ToolStripButton();
-        public ToolStripButton Reflow { get; } = new ToolStripButton();
-        public ToolStripButton Save { get; } = new ToolStripButton();
-    }
-
-    public partial class NavigationToolBar
-    {
-        public ToolStripButton GoFirst { get; } = new ToolStripButton();
-        public ToolStripButton GoLast { get; } = new ToolStripButton();
-        public ToolStripButton GoNext { get; } = new ToolStripButton();
-        public ToolStripButton GoPrev { get; } = new ToolStripButton();
-        public ToolStripButton HistoryNext { get; } = new ToolStripButton();
-        public ToolStripButton HistoryPrev { get; } = new ToolStripButton();
-        public ToolStripLabel LblOfPages { get; } = new ToolStripLabel();
-        public ToolStripLabel LblPage { get; } = new ToolStripLabel();
-        public string ToolTipPageNo { get; set; }
-    }
-
-    public partial class PageToolBar
-    {
-        public ToolStripButton Continuous { get; } = new ToolStripButton();
-        public ToolStripButton Facing { get; } = new ToolStripButton();
-        public ToolStripButton FacingContinuous { get; } = new ToolStripButton();
-        public ToolStripButton Single { get; } = new ToolStripButton();
-    }
-
-    public partial class TextToolBar
-    {
-        public ToolStripButton Find { get; } = new ToolStripButton();
-        public ToolStripButton Hand { get; } = new ToolStripButton();
-        public ToolStripButton SelectText { get; } = new ToolStripButton();
-    }
-
-    public partial class ZoomToolBar
-    {
-        public ToolStripDropDownButton DropZoomFactor { get; } = new ToolStripDropDownButton();
-        public string ToolTipZoomFactor { get; set; }
-        public ToolStripButton ZoomIn { get; } = new ToolStripButton();
-        public ToolStripButton ZoomOut { get; } = new ToolStripButton();
-        public ToolStripMenuItem ZoomInTool { get; } = new ToolStripMenuItem();
-        public ToolStripMenuItem ZoomOutTool { get; } = new ToolStripMenuItem();
-        public ToolStripSplitButton ZoomTool { get; } = new ToolStripSplitButton();
     }
 }

@@ -1,0 +1,5 @@
+// Stand-in for ComponentOne Reports (C1.C1Report.ForcePageBreakEnum): the values the EMR report view (023) names; see README.
+namespace C1.C1Report
+{
+    public enum ForcePageBreakEnum { None, Before, After, BeforeAndAfter }
+}

@@ -1,0 +1,416 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Velreto.Client.Charting;
+using Velreto.Client.Dashboard;
+using Velreto.Client.Dashboard.Admin;
+using Velreto.Client.EMRData;
+using Xunit;
+
+namespace Velreto.Client.Tests
+{
+    /// <summary>
+    /// Dashboards, charts and EMR report data (018/040/041) against the server stand-in: the main
+    /// window's Dashboards menu opens the facility dashboard with its charts drawn from summary
+    /// data; then the rules the jobs rest on.
+    /// </summary>
+    [Collection("ServerStandIn")]
+    public class DashboardTests
+    {
+        public DashboardTests(ServerStandInFixture server)
+        {
+            Cache.URL = server.Url;
+            foreach (string name in new[] { "SecurityContext", "ClientContext", "EMRSecurityContext" })
+                if (!Cache.CheckCacheExists(name))
+                    Cache.AddtoCache(name, "", -1);
+            SecurityContext context = new SecurityContext();
+            Assert.Equal(SecurityContext.LoginReturnCodes.LOGIN_SUCCESS, context.Login("admin", "admin123", 1));
+            Cache.SetCacheObject("SecurityContext", context);
+            Cache.SetCacheObject("ClientContext", new ClientContext());
+            Cache.SetCacheObject("EMRSecurityContext", new Velreto.Client.EMRSecurity.EMRSecurityContext());
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>The facility dashboard as the main window's Dashboards menu opens it (FormStart.mnuDashboards_Click).</summary>
+        [Fact]
+        public void DashboardsMenu_OpensFacilityDashboard_WithChartsFromSummaryData()
+        {
+            DashboardHelper.VerifyDashboardCache();
+            DataSet assignments = (DataSet)Cache.GetCacheObject("xEMRDashboardAssignments");
+            DataRow facility = assignments.Tables[0].Select("(SectionID=5) AND (RecordStatus >= 0)").Single();
+            System.Xml.XmlDocument definition = new System.Xml.XmlDocument();
+            definition.LoadXml(facility["Definition"].ToString());
+            System.Xml.XmlNode item = definition.SelectSingleNode("assignments/assignment");
+            int subsection = Convert.ToInt32(item.Attributes["subsectionid"].Value);
+
+            frmDashboard form = new frmDashboard();
+            try
+            {
+                form.Show();
+                form.Initialize(DashboardAssignmentSection.Facility, subsection, item.Attributes["subsectionname"].Value);
+                Application.DoEvents();
+
+                Assert.Equal("Clinical Overview", form.Text);
+                DashboardPanel panel = Field<DashboardPanel>(form, "pnlDashboard");
+                Assert.True(panel.Visible, "the dashboard panel hides itself when nothing may be shown");
+                Dashboard.Dashboard dashboard = Field<Dashboard.Dashboard>(panel, "CurrentDashboard");
+                Page page = dashboard.Pages.Single();
+                // The facility dashboard loads its data when the user presses the refresh button.
+                Field<Button>(dashboard, "btnGo").PerformClick();
+                ChartContainer falls = null;
+                for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end; System.Threading.Thread.Sleep(50))
+                {
+                    Application.DoEvents();
+                    falls = page.PageAreas["area1"].Chart as ChartContainer;
+                    if (falls != null && falls.DundasChart.Series.Count > 0 && falls.DundasChart.Series[0].Points.Count > 0)
+                        break;
+                }
+                Dundas.Charting.WinControl.Series series = falls.DundasChart.Series[0];
+                Assert.True(falls.Visible && falls.DundasChart.Visible, "the chart is shown once its data is mapped");
+                Assert.Equal(new[] { "North", "South", "East" }, series.Points.Cast<Dundas.Charting.WinControl.DataPoint>().Select(p => p.AxisLabel).ToArray());
+                Assert.Equal(new[] { 4.0, 7.0, 2.0 }, series.Points.Cast<Dundas.Charting.WinControl.DataPoint>().Select(p => p.YValues[0]).ToArray());
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        /// <summary>
+        /// Runs the given step on the UI thread after the current event, so a step that opens a
+        /// modal dialog does not hold up the driver that answers that dialog.
+        /// </summary>
+        private static void Later(Control on, Action step)
+        {
+            on.BeginInvoke(step);
+        }
+
+        /// <summary>
+        /// Chart admin as the EMR menu opens it: Add, pick the column template, name the chart,
+        /// add a series reading the "Falls by Unit" report's count, save; the chart comes back
+        /// when the screen is opened again.
+        /// </summary>
+        [Fact]
+        public void ChartAdmin_DefineChart_SavedAndListedOnReopen()
+        {
+            string name = "Falls per Unit " + DateTime.Now.Ticks;
+            List<string> unexpected = new List<string>();
+            Form host = new Form();
+            host.Show();
+            Velreto.Client.Charting.Admin.ChartAdmin admin = new Velreto.Client.Charting.Admin.ChartAdmin();
+            host.Controls.Add(admin);
+            admin.Initialize();
+            Assert.True(admin.Visible);
+
+            bool nextDone = false, nameDone = false, reportAsked = false, saved = false;
+            Timer driver = new Timer();
+            driver.Interval = 200;
+            DateTime deadline = DateTime.Now.AddSeconds(60);
+            driver.Tick += delegate
+            {
+                if (DateTime.Now > deadline)
+                {
+                    unexpected.Add("the dialogs did not finish");
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                        f.Close();
+                    return;
+                }
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                {
+                    if (f is Velreto.Client.Charting.Admin.frmSelectReport)
+                    {
+                        ListBox reports = Field<ListBox>(f, "lstReports");
+                        reports.SelectedIndex = reports.FindStringExact("Falls by Unit");
+                        Later(f, delegate { Field<Button>(f, "btnOK").PerformClick(); });
+                        return;
+                    }
+                }
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                {
+                    if (f is Velreto.Client.Charting.Admin.frmChartDetails && !saved)
+                    {
+                        Panel series = Field<Panel>(f, "pnlSeries");
+                        if (!nameDone)
+                        {
+                            nameDone = true;
+                            Field<TextBox>(f, "txtChartName").Text = name;
+                            Later(f, delegate { Field<Button>(f, "btnSeriesAdd").PerformClick(); });
+                            return;
+                        }
+                        Velreto.Client.Charting.Admin.ucSeriesSelector selector = series.Controls.OfType<Velreto.Client.Charting.Admin.ucSeriesSelector>().FirstOrDefault();
+                        if (selector == null) return;
+                        if (selector.dataSource == null)
+                        {
+                            if (!reportAsked)
+                            {
+                                reportAsked = true;
+                                Later(f, delegate { Field<Button>(selector, "btnReport").PerformClick(); });
+                            }
+                            return;
+                        }
+                        Field<ComboBox>(selector, "cboValue").SelectedItem = "Count";
+                        saved = true;
+                        Later(f, delegate { Field<Button>(f, "btnSave").PerformClick(); });
+                        return;
+                    }
+                    if (f is Velreto.Client.Charting.Admin.frmChartTemplateSelect && !nextDone)
+                    {
+                        nextDone = true;
+                        Later(f, delegate { Field<Button>(f, "btnNextStep").PerformClick(); });
+                        return;
+                    }
+                    if (f.Modal && !(f is Velreto.Client.Charting.Admin.frmChartTemplateSelect) && !(f is Velreto.Client.Charting.Admin.frmChartDetails))
+                    {
+                        unexpected.Add(f.GetType().Name + ": " + f.Text);
+                        f.Close();
+                    }
+                }
+            };
+            driver.Start();
+            try
+            {
+                Field<Button>(admin, "btnAddChart").PerformClick();
+            }
+            finally
+            {
+                driver.Stop();
+                host.Close();
+            }
+            Assert.Empty(unexpected);
+
+            Form again = new Form();
+            again.Show();
+            try
+            {
+                Velreto.Client.Charting.Admin.ChartAdmin reopened = new Velreto.Client.Charting.Admin.ChartAdmin();
+                again.Controls.Add(reopened);
+                reopened.Initialize();
+                dsChart charts = Field<dsChart>(reopened, "charts");
+                dsChart.EMRChartRow row = charts.EMRChart.Cast<dsChart.EMRChartRow>().Single(r => r.DisplayName == name);
+                Assert.True(row.EMRChartID > 0, "the server gave the new chart its id");
+                Assert.Equal((int)ChartType.Chart, row.xEMRChartTypeID);
+                // The saved definition maps the chosen report's count, so the chart can be drawn from it.
+                ChartControlBase chart = ChartControlBase.GetChartFromRow(row);
+                DataSource source = chart.Mapping.DataSources.Single();
+                Assert.Equal("1", source.ReportID);
+                Assert.Equal("Count", source.yValue);
+            }
+            finally
+            {
+                again.Close();
+            }
+        }
+
+        /// <summary>
+        /// Answers the dialogs of a job in turn: each tick finds the topmost visible form a step
+        /// is given for and runs that step once it is posted; a form no step knows ends the job
+        /// (it is closed and reported), as does a job that takes over a minute.
+        /// </summary>
+        private static List<string> Drive(Action start, Dictionary<Type, Func<Form, bool>> steps)
+        {
+            List<string> unexpected = new List<string>();
+            DateTime deadline = DateTime.Now.AddSeconds(60);
+            bool busy = false;
+            Timer driver = new Timer();
+            driver.Interval = 200;
+            driver.Tick += delegate
+            {
+                if (busy) return;
+                List<Form> open = Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList();
+                if (open.Count == 0) return;
+                Form top = open[open.Count - 1];
+                if (DateTime.Now > deadline || !steps.ContainsKey(top.GetType()))
+                {
+                    unexpected.Add(top.GetType().Name + ": " + top.Text);
+                    top.Close();
+                    return;
+                }
+                busy = true;
+                top.BeginInvoke((Action)delegate { busy = false; steps[top.GetType()](top); });
+            };
+            driver.Start();
+            try { start(); }
+            finally { driver.Stop(); }
+            return unexpected;
+        }
+
+        /// <summary>
+        /// Report data as the EMR menu opens it: add a detail set on a document type's fields, then
+        /// a summary set counting its rows by one field where another field meets a condition;
+        /// both come back when the screen is opened again, and the saved definition reads back as
+        /// the summary the charts use.
+        /// </summary>
+        [Fact]
+        public void ReportData_AddDetailAndSummarySet_ComeBackOnReopen()
+        {
+            string detailName = "Diet orders " + DateTime.Now.Ticks;
+            string summaryName = "Diet by code status " + DateTime.Now.Ticks;
+            Form host = new Form();
+            host.Show();
+            try
+            {
+                PanelReportDataMain panel = new PanelReportDataMain();
+                host.Controls.Add(panel);
+                panel.Initialize();
+
+                List<string> unexpected = Drive(() => Field<Button>(panel, "btnAddDetail").PerformClick(), new Dictionary<Type, Func<Form, bool>>
+                {
+                    { typeof(frmAddDetailType), f => { Field<ComboBox>(f, "cboDocumentType").SelectedValue = 1; Field<Button>(f, "btnNext").PerformClick(); return true; } },
+                    { typeof(frmAddEditDetailData), f =>
+                        {
+                            Field<TextBox>(f, "txtName").Text = detailName;
+                            CheckedListBox fields = Field<CheckedListBox>(f, "lstFields");
+                            for (int i = 0; i < fields.Items.Count; i++)
+                                fields.SetItemChecked(i, ((DataRowView)fields.Items[i])["FieldName"].ToString() != "txtAllergies");
+                            Field<Button>(f, "btnSave").PerformClick();
+                            return true;
+                        } },
+                });
+                Assert.Empty(unexpected);
+
+                unexpected = Drive(() => Field<Button>(panel, "btnAddSummary").PerformClick(), new Dictionary<Type, Func<Form, bool>>
+                {
+                    { typeof(frmAddSummary), f => { Field<Button>(f, "btnNext").PerformClick(); return true; } },
+                    { typeof(frmAddEditSummarySet), f =>
+                        {
+                            Field<TextBox>(f, "txtName").Text = summaryName;
+                            Field<ComboBox>(f, "cboGroup").SelectedValue = "txtDiet";
+                            Field<ComboBox>(f, "cboConditionField").SelectedValue = "txtCodeStatus";
+                            Field<Button>(f, "btnAddCondition").PerformClick();
+                            CtrlSummaryCondition condition = Field<FlowLayoutPanel>(f, "pnlConditions").Controls.OfType<CtrlSummaryCondition>().Single();
+                            Field<ComboBox>(condition, "cmbOperator").SelectedValue = 1;
+                            Field<iConditionValueControl>(condition, "objResponse").SetResponse("Full Code", "Full Code", "Value");
+                            Field<Button>(f, "btnSave").PerformClick();
+                            return true;
+                        } },
+                });
+                Assert.Empty(unexpected);
+            }
+            finally
+            {
+                host.Close();
+            }
+
+            Form again = new Form();
+            again.Show();
+            try
+            {
+                PanelReportDataMain reopened = new PanelReportDataMain();
+                again.Controls.Add(reopened);
+                reopened.Initialize();
+                DataSet data = Field<DataSet>(reopened, "dsData");
+                DataRow detail = data.Tables["DetailInfo"].Select("DetailName='" + detailName + "'").Single();
+                Assert.Contains("Name=\"txtDiet\"", detail["ReportFields"].ToString());
+                Assert.DoesNotContain("txtAllergies", detail["ReportFields"].ToString());
+                DataRow summary = data.Tables["SummaryInfo"].Select("SummaryName='" + summaryName + "'").Single();
+                Assert.Equal(detail["EMRDataDetailID"], summary["EMRDataDetailID"]);
+
+                System.Xml.XmlDocument info = new System.Xml.XmlDocument();
+                info.LoadXml(summary["SummaryInfo"].ToString());
+                SummaryDataReader reader = SummaryDataReader.GetReader(summaryName, (SummaryDataType)Convert.ToInt32(summary["SummaryType"]), info);
+                Assert.Equal(SummaryDataType.Summary, reader.Type);
+                Assert.Equal("txtDiet", reader.Group1.Field.Name);
+                System.Xml.XmlElement condition = (System.Xml.XmlElement)info.SelectSingleNode("//Conditions/Condition");
+                Assert.Equal("txtCodeStatus", condition.GetAttribute("FieldName"));
+                Assert.Equal("Full Code", condition.GetAttribute("ResponseValue"));
+            }
+            finally
+            {
+                again.Close();
+            }
+        }
+
+        /// <summary>A detail set saved without a name is refused with a message and nothing is stored.</summary>
+        [Fact]
+        public void ReportData_DetailWithoutName_IsRefusedAndNotSaved()
+        {
+            Form host = new Form();
+            host.Show();
+            try
+            {
+                PanelReportDataMain panel = new PanelReportDataMain();
+                host.Controls.Add(panel);
+                panel.Initialize();
+                int before = Field<DataSet>(panel, "dsData").Tables["DetailInfo"].Rows.Count;
+                int visits = 0;
+                List<string> boxes = Drive(() => Field<Button>(panel, "btnAddDetail").PerformClick(), new Dictionary<Type, Func<Form, bool>>
+                {
+                    { typeof(frmAddDetailType), f => { Field<ComboBox>(f, "cboDocumentType").SelectedValue = 2; Field<Button>(f, "btnNext").PerformClick(); return true; } },
+                    { typeof(frmAddEditDetailData), f =>
+                        {
+                            if (visits++ == 0)
+                            {
+                                CheckedListBox fields = Field<CheckedListBox>(f, "lstFields");
+                                fields.SetItemChecked(0, true);
+                                Field<Button>(f, "btnSave").PerformClick();
+                            }
+                            else
+                            {
+                                f.Close();
+                            }
+                            return true;
+                        } },
+                });
+                Assert.Equal(1, boxes.Count(b => b.StartsWith("MessageBoxForm")));
+                Assert.Equal(2, visits);
+
+                panel.Initialize();
+                Assert.Equal(before, Field<DataSet>(panel, "dsData").Tables["DetailInfo"].Rows.Count);
+            }
+            finally
+            {
+                host.Close();
+            }
+        }
+
+        /// <summary>
+        /// Which dashboards a section shows: a subsection's own assignment wins over the section's
+        /// undefined (-1) ones, which are used only when the subsection has none; a deleted
+        /// dashboard is left out.
+        /// </summary>
+        [Fact]
+        public void DashboardIds_SubsectionWinsOverUndefined_DeletedLeftOut()
+        {
+            DashboardHelper.VerifyDashboardCache();
+            object assignments = Cache.GetCacheObject("xEMRDashboardAssignments");
+            object dashboards = Cache.GetCacheObject("EMRDashboard");
+            try
+            {
+                DataSet a = new DataSet();
+                DataTable t = a.Tables.Add("xEMRDashboardAssignments");
+                t.Columns.Add("SectionID", typeof(int));
+                t.Columns.Add("RecordStatus", typeof(int));
+                t.Columns.Add("Definition", typeof(string));
+                t.Rows.Add((int)DashboardAssignmentSection.MDS, 0, "<assignments>" +
+                    "<assignment emrdashboardid='1' subsectionid='-1' /><assignment emrdashboardid='2' subsectionid='7' />" +
+                    "<assignment emrdashboardid='3' subsectionid='8' /></assignments>");
+                DataSet d = new DataSet();
+                DataTable dt = d.Tables.Add("EMRDashboard");
+                dt.Columns.Add("EMRDashboardID", typeof(int));
+                dt.Columns.Add("RecordStatus", typeof(int));
+                dt.Rows.Add(1, 0);
+                dt.Rows.Add(2, 0);
+                dt.Rows.Add(3, -1);
+                Cache.SetCacheObject("xEMRDashboardAssignments", a);
+                Cache.SetCacheObject("EMRDashboard", d);
+
+                Assert.Equal(new[] { "2" }, DashboardHelper.GetDashboardIds(DashboardAssignmentSection.MDS, new[] { 7, -1 }).ToArray());
+                Assert.Equal(new[] { "1" }, DashboardHelper.GetDashboardIds(DashboardAssignmentSection.MDS, new[] { 9, -1 }).ToArray());
+                // subsection 8's dashboard is deleted, so the undefined one stands in for it
+                Assert.Equal(new[] { "1" }, DashboardHelper.GetDashboardIds(DashboardAssignmentSection.MDS, new[] { 8, -1 }).ToArray());
+            }
+            finally
+            {
+                Cache.SetCacheObject("xEMRDashboardAssignments", assignments);
+                Cache.SetCacheObject("EMRDashboard", dashboards);
+            }
+        }
+    }
+}
