@@ -125,7 +125,9 @@ namespace Velreto.Client.EMRData
     {
         Summary = 0,
         FilteredDetail = 1,
-        CombinedSummary = 2
+        CombinedSummary = 2,
+        PatientListing = 3,
+        ProviderListing = 4
     }
 
     /// <summary>

@@ -15,6 +15,9 @@ namespace Velreto.Client.MDS3
         private Panel pnlHeader;
         private Label lblARD;
         private Label lblCompletion;
+        private Button btnEdit;
+        private Button btnSave;
+        private Button btnClose;
         protected pnlResidentMDSHistory mHistory;
 
         public pnlFormBase()
@@ -25,13 +28,59 @@ namespace Velreto.Client.MDS3
             lblCompletion = new Label();
             lblCompletion.AutoSize = true;
             lblCompletion.Dock = DockStyle.Left;
+            btnEdit = NewButton("btnEdit", "Edit", new EventHandler(btnEdit_Click));
+            btnSave = NewButton("btnSave", "Save", new EventHandler(btnSave_Click));
+            btnSave.Enabled = false;
+            btnClose = NewButton("btnClose", "Close", new EventHandler(btnClose_Click));
             pnlHeader = new Panel();
-            pnlHeader.Height = 20;
+            pnlHeader.Height = 24;
             pnlHeader.Dock = DockStyle.Top;
             pnlHeader.Controls.Add(lblCompletion);
             pnlHeader.Controls.Add(lblARD);
+            pnlHeader.Controls.Add(btnEdit);
+            pnlHeader.Controls.Add(btnSave);
+            pnlHeader.Controls.Add(btnClose);
             this.Controls.Add(pnlHeader);
             this.Controls.Add(m);
+        }
+
+        private static Button NewButton(string pName, string pText, EventHandler pClick)
+        {
+            Button b = new Button();
+            b.Name = pName;
+            b.Text = pText;
+            b.AutoSize = true;
+            b.Dock = DockStyle.Right;
+            b.Click += pClick;
+            return b;
+        }
+
+        // Edit takes the current section's lock (Section_Lock asks before taking another user's)
+        // and opens its pages; Save stores the section, releases the lock and closes the pages.
+        private void btnEdit_Click(object sender, EventArgs e)
+        {
+            if (CurrentSection == null || !Section_Lock())
+                return;
+            CurrentSection.EnablePages(true);
+            btnEdit.Enabled = false;
+            btnSave.Enabled = true;
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            if (CurrentSection == null || !CurrentSection.SaveSection())
+                return;
+            Section_LockRelease();
+            CurrentSection.EnablePages(false);
+            btnEdit.Enabled = true;
+            btnSave.Enabled = false;
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            Section_LockRelease();
+            if (mHistory != null)
+                mHistory.CloseScreen();
         }
 
         public string ARD_Label

@@ -52,6 +52,8 @@ namespace Velreto.ServerStandIn
             XmlElement rule = FindRule(op, args);
             Type result = op.Method.ReturnType;
             List<DataSet> sets = args.Select(AsDataSet).Where(d => d != null).ToList();
+            arguments = Named(op, args);
+            written = null;
             if (rule != null && rule.HasAttribute("Result"))
             {
                 // Writes + Result: the DataSet is written, then the fixed result answers (0 = saved)
@@ -65,13 +67,39 @@ namespace Velreto.ServerStandIn
                 return Delete(op, rule, args, out outcome);
             if (kind == "read")
                 return Read(op, rule, args, out outcome);
-            List<DataTable> written = Tables(op, rule, "Writes");
-            if (written.Count > 0 && (kind == "write" || rule != null && rule.HasAttribute("Writes"))
-                && Enumerable.Range(0, args.Length).Any(p => AsDataSet(args[p]) == null && written[0].Columns.Contains(op.Parameters[p].Name)))
-                return WriteArguments(op, written[0], args, sets, out outcome);
+            List<DataTable> targets = Tables(op, rule, "Writes");
+            if (targets.Count > 0 && (kind == "write" || rule != null && rule.HasAttribute("Writes"))
+                && Enumerable.Range(0, args.Length).Any(p => AsDataSet(args[p]) == null && targets[0].Columns.Contains(op.Parameters[p].Name)))
+                return Answer(op, rule, WriteArguments(op, rule, targets[0], args, sets, out outcome));
             if (sets.Count > 0)
-                return WriteDataSet(op, rule, sets[0], out outcome);
+                return Answer(op, rule, WriteDataSet(op, rule, sets[0], out outcome));
             return Read(op, rule, args, out outcome);
+        }
+
+        // the call's arguments by name, and the last row it wrote (calls come one at a time)
+        List<KeyValuePair<string, object>> arguments;
+        DataRow written, owner;
+
+        // Answer="StatusInfo(Status=DocumentID)": a write answers with a one-row table of that name whose
+        // columns hold the written row's columns ("written": true, the row was stored)
+        object Answer(Operation op, XmlElement rule, object result)
+        {
+            if (rule == null || !rule.HasAttribute("Answer") || written == null) return result;
+            string[] parts = rule.GetAttribute("Answer").Split(new[] { '(', ')' }, StringSplitOptions.RemoveEmptyEntries);
+            var answer = new DataTable(parts[0].Trim());
+            DataRow row = answer.NewRow();
+            foreach (string[] kv in Names(parts[1]).Select(x => x.Split('=')))
+            {
+                string source = kv[kv.Length - 1].Trim();
+                object value = source == "written" ? (object)true : written.Table.Columns.Contains(source) ? written[source] : DBNull.Value;
+                answer.Columns.Add(kv[0].Trim(), value == DBNull.Value ? typeof(string) : value.GetType());
+                row[kv[0].Trim()] = value;
+            }
+            answer.Rows.Add(row);
+            var set = new DataSet("NewDataSet");
+            set.Tables.Add(answer);
+            set.AcceptChanges();
+            return WriteResult(op.Method.ReturnType, null, set);
         }
 
         static DataSet AsDataSet(object value)
@@ -105,9 +133,10 @@ namespace Velreto.ServerStandIn
                 if (when.Length == 0) return e;
                 string[] kv = when.Split('=');
                 string value = kv[kv.Length - 1].Trim();
-                for (int p = 0; p < args.Length; p++)
-                    if ((kv.Length == 1 || string.Equals(op.Parameters[p].Name, kv[0].Trim(), StringComparison.OrdinalIgnoreCase))
-                        && string.Equals(Convert.ToString(args[p], CultureInfo.InvariantCulture), value, StringComparison.OrdinalIgnoreCase))
+                // a DataSet argument's first row counts as arguments (SetActivity's TypeID)
+                foreach (var a in Named(op, args))
+                    if ((kv.Length == 1 || string.Equals(a.Key, kv[0].Trim(), StringComparison.OrdinalIgnoreCase))
+                        && string.Equals(Convert.ToString(a.Value, CultureInfo.InvariantCulture), value, StringComparison.OrdinalIgnoreCase))
                         return e;
             }
             return null;
@@ -124,6 +153,10 @@ namespace Velreto.ServerStandIn
                 foreach (DataRow row in Matching(op, rule, table, args))
                     copy.ImportRow(row);
                 LookUp(rule, copy);
+                // Tables="DetailInfo=LedgerDetail": the stored table answered under the name the client reads
+                string shown = rule == null ? null : Names(rule.GetAttribute("Tables")).Select(n => n.Split('='))
+                    .Where(kv => kv.Length == 2 && kv[1].Trim() == table.TableName).Select(kv => kv[0].Trim()).FirstOrDefault();
+                if (shown != null) copy.TableName = shown;
                 result.Tables.Add(copy);
             }
             result.AcceptChanges();
@@ -226,9 +259,10 @@ namespace Velreto.ServerStandIn
 
         // ---- writes ----
 
-        object WriteDataSet(Operation op, XmlElement rule, DataSet given, out string outcome)
+        object WriteDataSet(Operation op, XmlElement rule, DataSet given, out string outcome, int skip = 0)
         {
-            var writes = rule != null && rule.HasAttribute("Writes") ? Names(rule.GetAttribute("Writes")) : new string[0];
+            // skip: the rule's first tables took the plain arguments (WriteArguments)
+            var writes = rule != null && rule.HasAttribute("Writes") ? Names(rule.GetAttribute("Writes")).Skip(skip).ToArray() : new string[0];
             bool changedOnly = given.HasChanges();
             object id = null;
             var counts = new List<string>();
@@ -259,19 +293,27 @@ namespace Velreto.ServerStandIn
                             target.Rows.Remove(r);
                         continue;
                     }
-                    DataRow stored = source.Columns.Contains(key.ColumnName) ? Find(target, key, row[key.ColumnName]) : null;
+                    DataRow stored = Locate(rule, target, key, c => source.Columns.Contains(c) ? row[c] : null);
                     if (stored == null)
                     {
                         stored = target.NewRow();
-                        stored[key] = NextId(target, key);
+                        // a row WriteArguments gave its row's id (the same key column) is stored under that id
+                        bool owned = owner != null && Key(owner.Table).ColumnName == key.ColumnName && source.Columns.Contains(key.ColumnName)
+                            && Same(owner[key.ColumnName], row[key.ColumnName]);
+                        stored[key] = owned ? ToType(row[key.ColumnName], key.DataType) : NextId(target, key);
                         if (source.Columns.Contains(key.ColumnName) && !source.Columns[key.ColumnName].ReadOnly)
                             row[key.ColumnName] = ToType(stored[key], source.Columns[key.ColumnName].DataType);
                         Copy(row, stored, key);
+                        Fill(rule, stored);
                         target.Rows.Add(stored);
                     }
                     else
+                    {
                         Copy(row, stored, key);
+                        Fill(rule, stored);
+                    }
                     id = stored[key];
+                    written = stored;
                 }
                 counts.Add(target.TableName + ":" + n);
             }
@@ -281,11 +323,12 @@ namespace Velreto.ServerStandIn
             return WriteResult(op.Method.ReturnType, id, given);
         }
 
-        object WriteArguments(Operation op, DataTable target, object[] args, List<DataSet> sets, out string outcome)
+        object WriteArguments(Operation op, XmlElement rule, DataTable target, object[] args, List<DataSet> sets, out string outcome)
         {
             DataColumn key = Key(target);
             int k = Array.FindIndex(op.Parameters, x => string.Equals(x.Name, key.ColumnName, StringComparison.OrdinalIgnoreCase));
-            DataRow stored = k >= 0 ? Find(target, key, args[k]) : null;
+            DataRow stored = Locate(rule, target, key, c => Enumerable.Range(0, args.Length).Where(p => AsDataSet(args[p]) == null
+                && string.Equals(op.Parameters[p].Name, c, StringComparison.OrdinalIgnoreCase)).Select(p => args[p]).FirstOrDefault());
             if (stored == null)
             {
                 stored = target.NewRow();
@@ -295,7 +338,9 @@ namespace Velreto.ServerStandIn
             for (int p = 0; p < args.Length; p++)
                 if (p != k && target.Columns.Contains(op.Parameters[p].Name) && AsDataSet(args[p]) == null)
                     stored[op.Parameters[p].Name] = args[p] == null ? DBNull.Value : ToType(args[p], target.Columns[op.Parameters[p].Name].DataType);
+            Fill(rule, stored);
             Data.AcceptChanges();
+            written = stored;
             outcome = "wrote " + target.TableName + ":1, id " + stored[key];
             // the rows of a DataSet argument belong to this row: new ones get its id, then are written
             foreach (DataSet ds in sets)
@@ -305,7 +350,10 @@ namespace Velreto.ServerStandIn
                         foreach (DataRow r in t.Rows)
                             if (r.RowState == DataRowState.Added) r[key.ColumnName] = ToType(stored[key], t.Columns[key.ColumnName].DataType);
                 string more;
-                WriteDataSet(op, null, ds, out more);
+                owner = stored;
+                WriteDataSet(op, rule, ds, out more, 1);   // the rule's later tables take the DataSet's, by position
+                owner = null;
+                written = stored;
                 outcome += "; " + more;
             }
             DataTable copy = target.Clone();
@@ -353,6 +401,38 @@ namespace Velreto.ServerStandIn
                     catch (Exception e) when (e is FormatException || e is InvalidCastException || e is OverflowException) { }   // a value the column cannot hold
         }
 
+        // Key="FacilityID,SectionID" / Key="LevelOfCareID=SpanID": the stored row a write updates is the one whose
+        // columns (left) equal the written row's or arguments' (right), not the one with the same table key
+        DataRow Locate(XmlElement rule, DataTable target, DataColumn key, Func<string, object> value)
+        {
+            var pairs = (rule != null && rule.HasAttribute("Key") ? Names(rule.GetAttribute("Key")) : new string[0])
+                .Select(x => x.Split('=')).Where(kv => target.Columns.Contains(kv[0].Trim())).Select(kv => new[] { kv[0].Trim(), kv[kv.Length - 1].Trim() }).ToList();
+            if (pairs.Count == 0) return Find(target, key, value(key.ColumnName));
+            var values = pairs.Select(p => value(p[1])).ToList();
+            if (values.Any(v => v == null || v == DBNull.Value)) return null;
+            return target.Rows.Cast<DataRow>().FirstOrDefault(r => pairs.Select((p, i) => Same(r[p[0]], values[i])).All(b => b));
+        }
+
+        // Columns="ModifyDate=EntryDate,xEMRDocumentStatusID=Complete(0:10;1:20)": a written row's column takes the
+        // argument of another name, its value translated where a list follows
+        void Fill(XmlElement rule, DataRow stored)
+        {
+            if (rule == null || !rule.HasAttribute("Columns")) return;
+            foreach (string entry in Names(rule.GetAttribute("Columns")))
+            {
+                string[] parts = entry.Split(new[] { '=', '(', ')' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()).ToArray();
+                if (!stored.Table.Columns.Contains(parts[0])) continue;
+                foreach (var a in arguments.Where(a => string.Equals(a.Key, parts[1], StringComparison.OrdinalIgnoreCase)))
+                {
+                    object value = a.Value;
+                    if (parts.Length > 2)
+                        value = parts[2].Split(';').Select(x => x.Split(':')).Where(x => x[0].Trim() == Convert.ToString(value, CultureInfo.InvariantCulture))
+                            .Select(x => (object)x[1].Trim()).FirstOrDefault() ?? value;
+                    stored[parts[0]] = value == null ? DBNull.Value : ToType(value, stored.Table.Columns[parts[0]].DataType);
+                }
+            }
+        }
+
         static DataRow Find(DataTable table, DataColumn key, object value)
         {
             if (value == null || value == DBNull.Value) return null;
@@ -380,7 +460,7 @@ namespace Velreto.ServerStandIn
         public List<DataTable> Tables(Operation op, XmlElement rule, string attribute)
         {
             if (rule != null && rule.HasAttribute(attribute))
-                return Names(rule.GetAttribute(attribute)).Where(Data.Tables.Contains).Select(n => Data.Tables[n]).ToList();
+                return Names(rule.GetAttribute(attribute)).Select(n => n.Split('=').Last().Trim()).Where(Data.Tables.Contains).Select(n => Data.Tables[n]).ToList();
             string name = Strip(op.Name);
             foreach (string candidate in new[] { name, name.TrimEnd('s'), name + "s" })
                 if (candidate.Length > 0 && Data.Tables.Contains(candidate))

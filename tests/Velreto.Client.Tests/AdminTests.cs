@@ -446,5 +446,123 @@ namespace Velreto.Client.Tests
             Assert.Equal(count, rates.Rows.Count);
             dialog.Close();
         }
+
+        /// <summary>Opens a Facility Administration tab's panel as the tab control does (Initialize).</summary>
+        private static T OpenTab<T>(Form host) where T : Control, iFacilitySetup, new()
+        {
+            T panel = new T();
+            host.Controls.Add(panel);
+            Assert.True(panel.Initialize());
+            return panel;
+        }
+
+        /// <summary>Level Of Care tab: a level of care ticked for the facility is kept after Save.</summary>
+        [Fact]
+        public void LevelOfCareTickedForTheFacilityIsKeptAfterSave()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelLevelOfCare panel = OpenTab<PanelLevelOfCare>(host);
+                Velreto.Client.Common.CheckBoxList levels = Field<Velreto.Client.Common.CheckBoxList>(panel, "lstLC");
+                Assert.True(levels.IsChecked("1"));
+                Assert.False(levels.IsChecked("3"));
+                Click(panel, "btnEdit");
+                levels.SetChecked("3", true);
+                Click(panel, "btnSave");
+
+                panel = OpenTab<PanelLevelOfCare>(host);
+                levels = Field<Velreto.Client.Common.CheckBoxList>(panel, "lstLC");
+                Assert.True(levels.IsChecked("1"));
+                Assert.True(levels.IsChecked("3"));
+            }
+        }
+
+        /// <summary>Private tab: the private bills' sort order is saved for the facility.</summary>
+        [Fact]
+        public void PrivateBillSortOrderIsSavedForTheFacility()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelPrivate panel = OpenTab<PanelPrivate>(host);
+                Assert.Equal(1, Field<ComboBox>(panel, "cmbSortOrder").SelectedValue);
+                Click(panel, "btnEdit");
+                Field<ComboBox>(panel, "cmbSortOrder").SelectedValue = 3;
+                Click(panel, "btnSave");
+
+                panel = OpenTab<PanelPrivate>(host);
+                Assert.Equal(3, Field<ComboBox>(panel, "cmbSortOrder").SelectedValue);
+                Assert.Equal(1, Field<ComboBox>(panel, "cmbAdvanceBilling").SelectedValue);
+            }
+        }
+
+        /// <summary>Medicare tab: the receiver ID is saved and shown again.</summary>
+        [Fact]
+        public void MedicareReceiverIDIsSavedForTheFacility()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelMedicareBilling panel = OpenTab<PanelMedicareBilling>(host);
+                Assert.Equal("12345", Field<TextBox>(panel, "txtMcrReceiverID").Text);
+                Click(panel, "btnEdit");
+                Field<TextBox>(panel, "txtMcrReceiverID").Text = "54321";
+                Click(panel, "btnSave");
+
+                panel = OpenTab<PanelMedicareBilling>(host);
+                Assert.Equal("54321", Field<TextBox>(panel, "txtMcrReceiverID").Text);
+                Assert.Equal("SUB0042", Field<TextBox>(panel, "txtSubmitterID").Text);
+            }
+        }
+
+        /// <summary>MDS tab: the MDS contact and the quarterly schedule are saved for the facility.</summary>
+        [Fact]
+        public void MDSContactAndQuarterlyScheduleAreSavedForTheFacility()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelMDS panel = OpenTab<PanelMDS>(host);
+                Assert.Equal("Nora Reyes", Field<TextBox>(panel, "txtContactName").Text);
+                Assert.Equal(92, Field<ComboBox>(panel, "cmbQuarterly").SelectedValue);
+                Click(panel, "btnEdit");
+                Field<TextBox>(panel, "txtContactName").Text = "Omar Diaz";
+                Field<ComboBox>(panel, "cmbQuarterly").SelectedValue = 90;
+                Click(panel, "btnSave");
+
+                panel = OpenTab<PanelMDS>(host);
+                Assert.Equal("Omar Diaz", Field<TextBox>(panel, "txtContactName").Text);
+                Assert.Equal(90, Field<ComboBox>(panel, "cmbQuarterly").SelectedValue);
+            }
+        }
+
+        /// <summary>
+        /// Fund Codes tab: a transaction's code is edited (Edit, then its Transaction item) and saved;
+        /// it comes back under its fund.
+        /// </summary>
+        [Fact]
+        public void FundTransactionCodeEditedOnTheFundCodesTabComesBack()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelFundCodes panel = OpenTab<PanelFundCodes>(host);
+                Field<ListBox>(panel, "lstFund").SelectedIndex = 1;
+                Field<ListBox>(panel, "lstTransaction").SelectedIndex = 0;
+                Assert.Equal("TDEP", Field<TextBox>(panel, "txtTransactionCode").Text);
+                // the Edit button's handler (its drop-down menu is not opened here), then the menu's Transaction item
+                typeof(PanelFundCodes).GetMethod("btnEdit_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { panel, EventArgs.Empty });
+                Field<MenuItem>(panel, "mnuTransaction").PerformClick();
+                Field<TextBox>(panel, "txtTransactionCode").Text = "TD01";
+                Click(panel, "btnSave");
+
+                panel = OpenTab<PanelFundCodes>(host);
+                Field<ListBox>(panel, "lstFund").SelectedIndex = 1;
+                Field<ListBox>(panel, "lstTransaction").SelectedIndex = 0;
+                Assert.Equal("Trust Deposit", Field<TextBox>(panel, "txtTransactionDescription").Text);
+                Assert.Equal("TD01", Field<TextBox>(panel, "txtTransactionCode").Text);
+            }
+        }
     }
 }

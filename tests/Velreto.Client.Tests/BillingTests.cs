@@ -161,15 +161,18 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
-        public void ResidentLedgerFetchesTheEpisodeAndStartsFromItsOpeningBalance()
+        public void ResidentLedgerFetchesTheEpisodesChargesAndStartsFromItsOpeningBalance()
         {
             using (Form host = new Form())
             {
                 PanelResidentLedger ledger = OpenLedger(host);
                 Field<Button>(ledger, "btnGo").PerformClick();
-                Assert.Equal(0, Field<DataView>(ledger, "dvGridData").Count);
+                // The stand-in's charges of episode 1 (not episode 2's): two room-and-board days joined, and a payment.
+                DataView rows = Field<DataView>(ledger, "dvGridData");
+                Assert.Equal(new[] { "Payment - Medicaid", "Room and Board" }, rows.Cast<DataRowView>().Select(r => r["Description"].ToString().Trim()).OrderBy(d => d).ToArray());
+                Assert.Equal(500m, rows.Cast<DataRowView>().Where(r => (int)r["Type"] == 1).Sum(r => (decimal)r["Amount"]));
                 Assert.Equal(100m.ToString("C"), Field<Label>(ledger, "lblOpeningBalance").Text);
-                Assert.Equal(100m.ToString("C"), Field<Label>(ledger, "lblBalance").Text);
+                Assert.Equal(400m.ToString("C"), Field<Label>(ledger, "lblBalance").Text);
             }
         }
 

@@ -195,7 +195,8 @@ namespace Velreto.Client.Tests
                 tree.SelectedNode = falls;
                 Field<Button>(panel, "btnRulesExpand").PerformClick();
                 TreeView rules = Field<TreeView>(panel, "tvRules");
-                Assert.Equal("Recent fall, elderly", rules.Nodes[0].Text);
+                // a set's name is the server's (the stand-in names it for its first rule)
+                Assert.Equal("Fall in the last 30 days", rules.Nodes[0].Text);
                 Assert.Equal(new[] { "Age 80 or over AND", "Fall in the last 30 days" }, rules.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
 
                 DataSet dsLibrary = Field<DataSet>(panel, "dsLibrary");
@@ -216,6 +217,46 @@ namespace Velreto.Client.Tests
                 DataTable saved = Field<DataSet>(panel, "dsLibrary").Tables["RuleSetsRules"];
                 Assert.Contains(saved.Rows.Cast<DataRow>(), r => r["RuleName"].ToString() == "Weight down 5 percent in 30 days"
                     && (int)r["CPProblemLibraryID"] == 1 && (int)r["CPRuleSetID"] > 1);
+                tree.SelectedNode = Node(tree.Nodes, "Risk for falls");
+                Field<Button>(panel, "btnRulesExpand").PerformClick();
+                Assert.Contains(rules.Nodes.Cast<TreeNode>(), n => n.Text == "Weight down 5 percent in 30 days");
+            }
+        }
+
+        [Fact]
+        public void GoalPickedFromTheLibraryForAProblemIsLinkedAndListedUnderIt()
+        {
+            using (Form host = new Form())
+            {
+                PanelLibrary panel = new PanelLibrary();
+                host.Controls.Add(panel);
+                host.Show();
+                panel.Initialize();
+                TreeView tree = Field<TreeView>(panel, "treeView1");
+                tree.SelectedNode = Node(tree.Nodes, "Weight loss");
+                Assert.Empty(tree.SelectedNode.Nodes);
+
+                // the goal library opens modal: pick "Weight stable" there
+                string[] listed = null;
+                Timer picker = new Timer();
+                picker.Interval = 300;
+                picker.Tick += delegate
+                {
+                    frmLibrarySelectAdmin pick = Application.OpenForms.OfType<frmLibrarySelectAdmin>().FirstOrDefault(f => f.Modal);
+                    if (pick == null) return;
+                    picker.Stop();
+                    DataTable library = Field<DataSet>(pick, "ds").Tables["Library"];
+                    listed = library.Rows.Cast<DataRow>().Select(r => r["Title"].ToString()).ToArray();
+                    pick.SelectLibraryItem(2);
+                    Field<Button>(pick, "btnSelect").PerformClick();
+                };
+                picker.Start();
+                typeof(PanelLibrary).GetMethod("menuItem1_Click_1", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { null, EventArgs.Empty });
+                picker.Stop();
+
+                Assert.Equal(new[] { "No falls with injury", "Weight stable" }, listed);
+                TreeNode weight = Node(tree.Nodes, "Weight loss");
+                Assert.Equal(new[] { "Weight stable" }, weight.Nodes.Cast<TreeNode>().Select(n => n.Text.Trim()).ToArray());
             }
         }
 

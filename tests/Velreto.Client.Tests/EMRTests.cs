@@ -169,6 +169,40 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
+        public void ChartDocumentSavedComesBackWhenTheChartOpensAgain()
+        {
+            int saved;
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelChart chart = Chart(host, 2);
+                using (frmDocView view = new frmDocView())
+                {
+                    view.Initialize(2, 0, 0, 0, false, 0, Field<EMRChartData>(chart, "objChartData"), 0);
+                    Find(view, "Weight").Text = "171";
+                    CloseModalsSoon();   // an error box would otherwise block the run
+                    view.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { view, EventArgs.Empty });
+                    Assert.Equal(DialogResult.OK, view.DialogResult);
+                    saved = view.DocumentID;
+                }
+            }
+            Assert.True(saved > 4);
+            using (Form host = new Form())
+            {
+                host.Show();
+                EMRChartData data = Field<EMRChartData>(Chart(host, 2), "objChartData");
+                DataRow row = data.dsData.Tables["EMRDocument"].Select("DocumentID=" + saved).Single();
+                Assert.Equal(2, Convert.ToInt32(row["DocumentTypeID"]));
+                Assert.Equal(10, Convert.ToInt32(row["xEMRDocumentStatusID"]));   // saved without Complete: in progress
+                using (frmDocView view = new frmDocView())
+                {
+                    view.Initialize(2, saved, 0, 0, true, 0, data, 0);
+                    Assert.Equal("171", Find(view, "Weight").Text);
+                }
+            }
+        }
+
+        [Fact]
         public void WorkflowAddedToAnEventIsListedUnderThatEvent()
         {
             using (Form host = new Form())

@@ -104,10 +104,14 @@ namespace Velreto.Client.Tests
                 Assert.Equal("Z", z.SectionName);
                 MDS3QuestionBase signature = z.FindQuestion("Z0500A");
                 Assert.NotNull(signature);
+                Find<Button>(form, "btnEdit").PerformClick();
+                Assert.True(z.IsEditing);
+                Assert.True(Find<TextBox>(signature, "Z0500A").Enabled && !Find<TextBox>(signature, "Z0500A").ReadOnly);
                 Find<TextBox>(signature, "Z0500A").Text = "R. Nurse, RN";
-                Assert.True(z.EditLock(false));
-                Assert.True(z.SaveSection());
-                history.CloseScreen();
+                Find<Button>(form, "btnSave").PerformClick();
+                Assert.False(z.IsEditing);
+                Find<Button>(form, "btnClose").PerformClick();
+                Assert.Null(history.ActiveScreen);
 
                 form = history.OpenAssessment(0);
                 Assert.Equal("R. Nurse, RN", form.CurrentSection.FindQuestion("Z0500A").GetAnswer("Z0500A"));

@@ -136,5 +136,55 @@ namespace Velreto.Client.Tests
                 Assert.Equal("Fatal Error", error["Type"]);
             }
         }
+
+        [Fact]
+        public void ProcessingPostsTheAssessmentsReadyInThePeriodAndFinishesWithTheBatchReport()
+        {
+            using (Form host = new Form())
+            {
+                System.IO.Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "temp");
+                PanelMDSSubmission period = new PanelMDSSubmission();
+                period.Dock = DockStyle.Fill;
+                host.Controls.Add(period);
+                host.Show();
+                ((ArrayList)Cache.GetCacheObject("PanelList")).Add(period);
+                Assert.True(period.Initialize());
+                Field<DateTimePickerCustom>(period, "dtpBeginDate").Text = "01/01/2024";
+                Field<DateTimePickerCustom>(period, "dtpEndDate").Text = "12/31/2024";
+                Click(period, "btnNext");
+
+                // Of the two assessments in 2024 only the one without validation errors is ready.
+                PanelMDSSubmissionStatus status = host.Controls.OfType<PanelMDSSubmissionStatus>().Single();
+                Assert.Equal("1 of 2 assessment(s) ready to process", Field<Label>(status, "lblCount").Text);
+                Click(status, "btnNext");
+
+                PanelMDSSubmissionPost post = host.Controls.OfType<PanelMDSSubmissionPost>().Single();
+                Click(post, "btnPost");
+                PanelMDSSubmissionFinish finish = host.Controls.OfType<PanelMDSSubmissionFinish>().Single();
+                Assert.True(finish.Visible);
+                Assert.Same(finish, ((ArrayList)Cache.GetCacheObject("PanelList"))[0]);
+            }
+        }
+
+        [Fact]
+        public void MedicareAssessmentOpensInThePPSForm()
+        {
+            ClientContext resident = new ClientContext();
+            resident.Set(1, 0);
+            Cache.SetCacheObject("ClientContext", resident);
+            using (Form host = new Form())
+            {
+                PanelMDSMain main = new PanelMDSMain();
+                host.Controls.Add(main);
+                host.Show();
+                ((ArrayList)Cache.GetCacheObject("PanelList")).Add(main);
+                Assert.True(main.Initialize());
+                Click(main, "btnOpen");
+                PanelMDSPPSForm form = host.Controls.OfType<PanelMDSPPSForm>().Single();
+                TabControl tabs = Field<TabControl>(form, "tabMDSSections");
+                foreach (TabPage page in tabs.TabPages)
+                    Assert.True(((iMDSTab)page.Controls[0]).Initialize(1), page.Name);
+            }
+        }
     }
 }

@@ -178,6 +178,15 @@ namespace Velreto.Client.Common
             this.Columns.Add(col);
             col.ApplySecurity();
         }
+        /// <summary>An empty notes cell is handed to the image cell as a blank image: Mono's image
+        /// cell neither maps null/DBNull to the style's NullValue (it casts DBNull to Image and
+        /// fails) nor paints nothing for null (it paints a missing-image icon).</summary>
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            base.OnCellFormatting(e);
+            if (e.ColumnIndex >= 0 && Columns[e.ColumnIndex] is DataGridViewNotesColumn && string.IsNullOrEmpty(Convert.ToString(e.Value))) e.Value = mobjBlankImage;
+        }
+        static readonly Image mobjBlankImage = new Bitmap(1, 1);
         #endregion
         #region Event Handlers
         /// <summary>Event handler for click; sets the row selection from the selection.</summary>
