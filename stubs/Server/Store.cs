@@ -223,7 +223,7 @@ namespace Velreto.ServerStandIn
             return table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && values.Any(v => Same(r[same], v)));
         }
 
-        // Lookup="PDesc=xPickupSite.Description(xPickupSiteID=xPickupSiteID)": a read fills the column from the
+        // Lookup="PDesc=xPickupSite.Description(xPickupSiteID=xPickupSiteID)": a read fills the column (added if missing) from the
         // row of another table whose key (left) equals the row's column (right), as the server's joins do.
         void LookUp(XmlElement rule, DataTable rows)
         {
@@ -232,7 +232,9 @@ namespace Velreto.ServerStandIn
             {
                 string[] parts = entry.Split(new[] { '=', '.', '(', ')' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()).ToArray();
                 string target = parts[0], table = parts[1], source = parts[2], key = parts[3], column = parts[4];
-                if (!rows.Columns.Contains(target) || !rows.Columns.Contains(column) || !Data.Tables.Contains(table)) continue;
+                if (!rows.Columns.Contains(column) || !Data.Tables.Contains(table) || !Data.Tables[table].Columns.Contains(source)) continue;
+                if (!rows.Columns.Contains(target))   // a column the stored table lacks is added (the server's join gives it)
+                    rows.Columns.Add(target, Data.Tables[table].Columns[source].DataType);
                 foreach (DataRow row in rows.Rows)
                 {
                     DataRow found = Data.Tables[table].Rows.Cast<DataRow>().FirstOrDefault(r => r.RowState != DataRowState.Deleted && Same(r[key], row[column]));

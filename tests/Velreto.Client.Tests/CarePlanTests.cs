@@ -260,6 +260,33 @@ namespace Velreto.Client.Tests
             }
         }
 
+        [Fact]
+        public void GoalEditedInTheLibraryKeepsItsRowAndShowsTheNewTitle()
+        {
+            using (Form host = new Form())
+            {
+                PanelLibrary panel = new PanelLibrary();
+                host.Controls.Add(panel);
+                host.Show();
+                panel.Initialize();
+                DataRow goal = Field<DataSet>(panel, "dsLibrary").Tables["CPGoal"].Select("CPGoalLibraryID = 1")[0];
+                using (frmAddEditLibrary edit = new frmAddEditLibrary())
+                {
+                    edit.Initialize(1, goal["Title"].ToString(), 2, goal["DescriptionRTF"].ToString(), false, Field<DataSet>(panel, "dsLookup"), null, 0);
+                    edit.Show();
+                    Field<TextBox>(edit, "txtTitle").Text = "No falls with injury this quarter";
+                    Field<Button>(edit, "btnSave").PerformClick();
+                }
+
+                panel.Initialize();
+                DataTable goals = Field<DataSet>(panel, "dsLibrary").Tables["CPGoal"];
+                Assert.Equal(new[] { "No falls with injury this quarter" }, goals.Select("CPGoalLibraryID = 1").Select(r => r["Title"].ToString()).ToArray());
+                Assert.Empty(goals.Select("CPGoalLibraryID IS NULL"));
+                TreeView tree = Field<TreeView>(panel, "treeView1");
+                Assert.NotNull(Node(Node(tree.Nodes, "Risk for falls").Nodes, "No falls with injury this quarter"));
+            }
+        }
+
         /// <summary>A worksheet of one problem, two goals with an approach each (RTF in Base64, as stored).</summary>
         private static DataSet Worksheet()
         {

@@ -196,6 +196,38 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
+        public void LevelOfCareAddedIsStoredAndChosenWhenTheActivityReloads()
+        {
+            WithAliceBaker();
+            WithActivitySupport();
+            using (Form host = new Form())
+            {
+                PanelResActivity panel = new PanelResActivity();
+                host.Controls.Add(panel);
+                host.Show();
+                Assert.True(panel.Initialize());
+                Click(panel, "mnuLC_Click");
+                PanelLevelOfCareEdit care = Assert.IsType<PanelLevelOfCareEdit>(Field<UserControl>(panel, "currPanel"));
+                Field<DateTimePickerCustom>(care, "dtpBeginDate").Text = "03/01/2024";
+                Field<TextBox>(care, "txtTime").Text = "09:00";
+                Field<CustomComboBox>(care, "cmbType").SelectedValue = 2;
+                var texts = new System.Collections.Generic.List<string>();
+                Timer closer = CloseMessageBoxes(texts);
+                try { Click(care, "btnSave_Click"); }
+                finally { closer.Dispose(); }
+                Assert.Empty(texts);
+                // The server's ReturnValue (the new row's id) names the row the reloaded activity holds
+                // (the main window reloads the panel when OnDataChanged sets the resident again).
+                int saved = panel.iCurrentID;
+                Assert.True(saved > 11);
+                Assert.True(panel.Initialize());
+                DataRow stored = panel.dsActivity.Tables["LevelOfCare"].Select("LevelOfCareID=" + saved).Single();
+                Assert.Equal(2, Convert.ToInt32(stored["xLevelOfCareID"]));
+                Assert.Equal(new DateTime(2024, 3, 1), ((DateTime)stored["BeginDate"]).Date);
+            }
+        }
+
+        [Fact]
         public void HospitalStayIsCountedUpToTheReturn()
         {
             // Bernard Cole (episode 2) went to Springfield General on 04/10/2024 and came back on 04/14.
@@ -252,7 +284,7 @@ namespace Velreto.Client.Tests
             return Field<DataView>(page, "dvDiagnosis").Cast<DataRowView>().Select(r => (string)r["Code"]).ToArray();
         }
 
-        [Fact(Skip = "blocked under Mono: DataGridViewCustom_CellFormatting (026 Common) turns a 0 in a notes/do-not-bill column into DBNull, which Mono cannot convert to the column's Image (InvalidCastException while the grid paints)")]
+        [Fact]
         public void DiagnosisAddedComesBackWhenTheScreenOpensAgain()
         {
             WithAliceBaker();
@@ -280,7 +312,7 @@ namespace Velreto.Client.Tests
             }
         }
 
-        [Fact(Skip = "blocked under Mono: DataGridViewCustom_CellFormatting (026 Common) turns a 0 in a notes/do-not-bill column into DBNull, which Mono cannot convert to the column's Image (InvalidCastException while the grid paints)")]
+        [Fact]
         public void DiagnosisWithoutACodeIsNotSaved()
         {
             WithAliceBaker();

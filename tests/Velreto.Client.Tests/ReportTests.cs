@@ -183,6 +183,36 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
+        public void EmrRoleAndShiftCriteriaAreBuiltByTypeNameAndRunTheResidentAssignment()
+        {
+            PanelSelectReport select = new PanelSelectReport();
+            using (Form host = Host(select))
+            {
+                select.Initialize(8);
+                Field<ComboBox>(select, "cmbCategory").SelectedValue = 82;
+                ListBox reports = Field<ListBox>(select, "lstReport");
+                reports.SelectedIndex = reports.Items.Cast<DataRowView>().ToList().FindIndex(r => r["DisplayName"].ToString() == "Resident Assignment");
+                Click(select, "btnNext");
+
+                // RoleSelect / ShiftSelect have no case of their own: PanelCriteria finds CtrlRoleSelect / CtrlShiftSelect by name.
+                PanelCriteria criteria = host.Controls.OfType<PanelCriteria>().Single();
+                Hashtable controls = Field<Hashtable>(criteria, "htControls");
+                Assert.IsType<CtrlRoleSelect>(controls["Role"]);
+                Assert.Contains("value=\"0\" textvalue=\"All\"", ((iReportParm)controls["Shift"]).GetResult());
+                Choose((Control)controls["Role"], "Nurse Aide");
+                Choose((Control)controls["Shift"], "Night");
+                Assert.Contains("value=\"B2\"", ((iReportParm)controls["Role"]).GetResult());
+                ClickInProgramFolder(criteria, "btnNext");
+
+                // the report takes the role's "B" off (RoleID 2) and names the role and shift chosen
+                CrystalReportViewer viewer = Viewer(host.Controls.OfType<PanelViewReport>().Single());
+                Assert.Equal(new[] { "Baker, Alice", "Diaz, Carmen" }, Column(viewer, "ResidentName"));
+                Assert.Equal("'Nurse Aide'", Formula(viewer.ReportSource, "fldRole"));
+                Assert.Equal("'Night'", Formula(viewer.ReportSource, "fldShift"));
+            }
+        }
+
+        [Fact]
         public void RequiredCriterionLeftEmptyIsNamedUntilChosen()
         {
             XmlDocument definition = new XmlDocument();

@@ -48,6 +48,17 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
+        public void SavingASectionsDashboardAssignmentAgainUpdatesItsRow()
+        {
+            // The stand-in's Key="FacilityID,SectionID" rule: the assignment has no id argument of its own.
+            var emr = new Velreto.Server.EMR();
+            emr.SetEMRDashboardAssignment(-1, 7, 2, 1, "<assignments>first</assignments>", "");
+            emr.SetEMRDashboardAssignment(-1, 7, 2, 1, "<assignments>second</assignments>", "");
+            DataRow[] rows = emr.GetEMRDashboardAssignmentList(2, "").Tables["xEMRDashboardAssignments"].Select("SectionID=7");
+            Assert.Equal("<assignments>second</assignments>", Assert.Single(rows)["Definition"]);
+        }
+
+        [Fact]
         public void ClientContextLoadsTheResidentsEpisodes()
         {
             var context = new ClientContext();
