@@ -70,9 +70,9 @@ namespace Velreto.ServerStandIn
             List<DataTable> targets = Tables(op, rule, "Writes");
             if (targets.Count > 0 && (kind == "write" || rule != null && rule.HasAttribute("Writes"))
                 && Enumerable.Range(0, args.Length).Any(p => AsDataSet(args[p]) == null && targets[0].Columns.Contains(op.Parameters[p].Name)))
-                return Answer(op, rule, WriteArguments(op, rule, targets[0], args, sets, out outcome));
+                return Answer(op, rule, args, WriteArguments(op, rule, targets[0], args, sets, out outcome));
             if (sets.Count > 0)
-                return Answer(op, rule, WriteDataSet(op, rule, sets[0], out outcome));
+                return Answer(op, rule, args, WriteDataSet(op, rule, sets[0], out outcome));
             return Read(op, rule, args, out outcome);
         }
 
@@ -81,8 +81,9 @@ namespace Velreto.ServerStandIn
         DataRow written, owner;
 
         // Answer="StatusInfo(Status=DocumentID)": a write answers with a one-row table of that name whose
-        // columns hold the written row's columns ("written": true, the row was stored)
-        object Answer(Operation op, XmlElement rule, object result)
+        // columns hold the written row's columns ("written": true, the row was stored); Lookup fills its other columns,
+        // and the rule's Tables are read (by its Filter) into the same answer (MDS3_Assessment_Create's Demographics, Facility)
+        object Answer(Operation op, XmlElement rule, object[] args, object result)
         {
             if (rule == null || !rule.HasAttribute("Answer") || written == null) return result;
             string[] parts = rule.GetAttribute("Answer").Split(new[] { '(', ')' }, StringSplitOptions.RemoveEmptyEntries);
@@ -96,8 +97,15 @@ namespace Velreto.ServerStandIn
                 row[kv[0].Trim()] = value;
             }
             answer.Rows.Add(row);
+            LookUp(rule, answer);
             var set = new DataSet("NewDataSet");
             set.Tables.Add(answer);
+            if (rule.HasAttribute("Tables") && op.Method.ReturnType == typeof(DataSet))
+            {
+                string read;
+                var tables = (DataSet)Read(op, rule, args, out read);
+                foreach (DataTable t in tables.Tables.Cast<DataTable>().ToList()) { tables.Tables.Remove(t); set.Tables.Add(t); }
+            }
             set.AcceptChanges();
             return WriteResult(op.Method.ReturnType, null, set);
         }

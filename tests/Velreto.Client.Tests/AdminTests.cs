@@ -469,7 +469,8 @@ namespace Velreto.Client.Tests
                 Assert.False(levels.IsChecked("3"));
                 Click(panel, "btnEdit");
                 levels.SetChecked("3", true);
-                Click(panel, "btnSave");
+                using (Timer closer = CloseMessageBoxes())
+                    Click(panel, "btnSave");
 
                 panel = OpenTab<PanelLevelOfCare>(host);
                 levels = Field<Velreto.Client.Common.CheckBoxList>(panel, "lstLC");
@@ -489,7 +490,8 @@ namespace Velreto.Client.Tests
                 Assert.Equal(1, Field<ComboBox>(panel, "cmbSortOrder").SelectedValue);
                 Click(panel, "btnEdit");
                 Field<ComboBox>(panel, "cmbSortOrder").SelectedValue = 3;
-                Click(panel, "btnSave");
+                using (Timer closer = CloseMessageBoxes())
+                    Click(panel, "btnSave");
 
                 panel = OpenTab<PanelPrivate>(host);
                 Assert.Equal(3, Field<ComboBox>(panel, "cmbSortOrder").SelectedValue);
@@ -508,7 +510,8 @@ namespace Velreto.Client.Tests
                 Assert.Equal("12345", Field<TextBox>(panel, "txtMcrReceiverID").Text);
                 Click(panel, "btnEdit");
                 Field<TextBox>(panel, "txtMcrReceiverID").Text = "54321";
-                Click(panel, "btnSave");
+                using (Timer closer = CloseMessageBoxes())
+                    Click(panel, "btnSave");
 
                 panel = OpenTab<PanelMedicareBilling>(host);
                 Assert.Equal("54321", Field<TextBox>(panel, "txtMcrReceiverID").Text);
@@ -529,7 +532,8 @@ namespace Velreto.Client.Tests
                 Click(panel, "btnEdit");
                 Field<TextBox>(panel, "txtContactName").Text = "Omar Diaz";
                 Field<ComboBox>(panel, "cmbQuarterly").SelectedValue = 90;
-                Click(panel, "btnSave");
+                using (Timer closer = CloseMessageBoxes())
+                    Click(panel, "btnSave");
 
                 panel = OpenTab<PanelMDS>(host);
                 Assert.Equal("Omar Diaz", Field<TextBox>(panel, "txtContactName").Text);
@@ -555,13 +559,78 @@ namespace Velreto.Client.Tests
                 typeof(PanelFundCodes).GetMethod("btnEdit_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { panel, EventArgs.Empty });
                 Field<MenuItem>(panel, "mnuTransaction").PerformClick();
                 Field<TextBox>(panel, "txtTransactionCode").Text = "TD01";
-                Click(panel, "btnSave");
+                using (Timer closer = CloseMessageBoxes())
+                    Click(panel, "btnSave");
 
                 panel = OpenTab<PanelFundCodes>(host);
                 Field<ListBox>(panel, "lstFund").SelectedIndex = 1;
                 Field<ListBox>(panel, "lstTransaction").SelectedIndex = 0;
                 Assert.Equal("Trust Deposit", Field<TextBox>(panel, "txtTransactionDescription").Text);
                 Assert.Equal("TD01", Field<TextBox>(panel, "txtTransactionCode").Text);
+            }
+        }
+
+        /// <summary>
+        /// Fund Limits tab: a new limit for a fund and payor is saved and listed; a second limit for
+        /// the same fund and payor is refused.
+        /// </summary>
+        [Fact]
+        public void FundLimitIsAddedOnceForAFundAndPayor()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelFundLimits panel = OpenTab<PanelFundLimits>(host);
+                Click(panel, "btnAdd");
+                Field<ComboBox>(panel, "cmbFundType").SelectedValue = 2;
+                Field<ComboBox>(panel, "cmbPayor").SelectedValue = 3;
+                Field<TextBox>(panel, "txtLimit").Text = "$1,500.00";
+                using (Timer closer = CloseMessageBoxes())
+                    Click(panel, "btnSave");
+
+                panel = OpenTab<PanelFundLimits>(host);
+                DataTable limits = (DataTable)Field<DataGrid>(panel, "dgFundLimit").DataSource;
+                DataRow added = limits.Select("FundID = 2 AND InsuranceID = 3").Single();
+                Assert.Equal(1500m, added["Limit"]);
+                Assert.Equal("Trust", added["Description"]);
+                Assert.Equal("Private Pay", added["Name"]);
+                int count = limits.Rows.Count;
+
+                Click(panel, "btnAdd");
+                Field<ComboBox>(panel, "cmbFundType").SelectedValue = 2;
+                Field<ComboBox>(panel, "cmbPayor").SelectedValue = 3;
+                Field<TextBox>(panel, "txtLimit").Text = "900";
+                using (Timer closer = CloseMessageBoxes())
+                    Assert.False(panel.SaveChanges());
+
+                panel = OpenTab<PanelFundLimits>(host);
+                Assert.Equal(count, ((DataTable)Field<DataGrid>(panel, "dgFundLimit").DataSource).Rows.Count);
+            }
+        }
+
+        /// <summary>
+        /// Medicaid tab: the locator code is saved for the facility and the NAMI claim form list
+        /// offers the private bill forms.
+        /// </summary>
+        [Fact]
+        public void MedicaidLocatorCodeIsSavedForTheFacility()
+        {
+            if (!Cache.CheckCacheExists("InsuranceSupport"))
+                Cache.AddtoCache("InsuranceSupport", "GetInsuranceSupport", 0);
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelMedicaidBilling panel = OpenTab<PanelMedicaidBilling>(host);
+                Assert.Equal("045", Field<TextBox>(panel, "txtLocatorCode").Text);
+                Assert.Equal(11, Field<ComboBox>(panel, "cmbNAMIClaimForm").SelectedValue);
+                Click(panel, "btnEdit");
+                Field<TextBox>(panel, "txtLocatorCode").Text = "046";
+                using (Timer closer = CloseMessageBoxes())
+                    Click(panel, "btnSave");
+
+                panel = OpenTab<PanelMedicaidBilling>(host);
+                Assert.Equal("046", Field<TextBox>(panel, "txtLocatorCode").Text);
+                Assert.Equal("TS100", Field<TextBox>(panel, "txtTapeSupplier").Text);
             }
         }
     }

@@ -273,9 +273,12 @@ namespace Velreto.Client.Tests
                 using (frmAddEditLibrary edit = new frmAddEditLibrary())
                 {
                     edit.Initialize(1, goal["Title"].ToString(), 2, goal["DescriptionRTF"].ToString(), false, Field<DataSet>(panel, "dsLookup"), null, 0);
+                    bool readOnly = false;
+                    edit.OnSetWSReadonly += delegate { readOnly = true; };
                     edit.Show();
                     Field<TextBox>(edit, "txtTitle").Text = "No falls with injury this quarter";
                     Field<Button>(edit, "btnSave").PerformClick();
+                    Assert.False(readOnly);   // the save answers the goal's id, not 0
                 }
 
                 panel.Initialize();
@@ -284,6 +287,40 @@ namespace Velreto.Client.Tests
                 Assert.Empty(goals.Select("CPGoalLibraryID IS NULL"));
                 TreeView tree = Field<TreeView>(panel, "treeView1");
                 Assert.NotNull(Node(Node(tree.Nodes, "Risk for falls").Nodes, "No falls with injury this quarter"));
+            }
+        }
+
+        [Fact]
+        public void ProblemAddedToTheLibraryGetsItsOwnIdAndIsListedWithoutTurningTheLibraryReadOnly()
+        {
+            using (Form host = new Form())
+            {
+                PanelLibrary panel = new PanelLibrary();
+                host.Controls.Add(panel);
+                host.Show();
+                panel.Initialize();
+                int added = 0;
+                Timer saver = new Timer();
+                saver.Interval = 300;
+                saver.Tick += delegate
+                {
+                    frmAddEditLibrary add = Application.OpenForms.OfType<frmAddEditLibrary>().FirstOrDefault(f => f.Modal);
+                    if (add == null) return;
+                    saver.Stop();
+                    Field<TextBox>(add, "txtTitle").Text = "Impaired skin integrity";
+                    Field<Button>(add, "btnSave").PerformClick();
+                    added = add.LibraryID;
+                };
+                saver.Start();
+                typeof(PanelLibrary).GetMethod("btnAddProblem_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { null, EventArgs.Empty });
+                saver.Stop();
+
+                Assert.True(added > 2, "new problem's library id: " + added);
+                Assert.False(Field<bool>(panel, "bReadOnly"));
+                panel.Initialize();
+                DataTable problems = Field<DataSet>(panel, "dsLibrary").Tables["CPProblem"];
+                Assert.Equal(new[] { "Impaired skin integrity" }, problems.Select("CPProblemLibraryID = " + added).Select(r => r["Title"].ToString()).ToArray());
+                Assert.NotNull(Node(Field<TreeView>(panel, "treeView1").Nodes, "Impaired skin integrity"));
             }
         }
 
