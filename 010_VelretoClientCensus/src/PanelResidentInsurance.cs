@@ -91,7 +91,7 @@ namespace Velreto.Client.Census
                 PanelList.RemoveAt(0);
             }
 
-            System.Reflection.Assembly billing = System.Reflection.Assembly.LoadFrom("dlls/billing.dll");
+            System.Reflection.Assembly billing = System.Reflection.Assembly.LoadFrom("dlls/Velreto.Client.dll");
             object PanelCollections = billing.CreateInstance("Velreto.Client.Billing.PanelCollectionsAcctView");
             
             // The collections view is added to this panel's parent and tracked in PanelList, so

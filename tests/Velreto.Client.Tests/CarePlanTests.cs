@@ -324,6 +324,36 @@ namespace Velreto.Client.Tests
             }
         }
 
+        [Fact]
+        public void RuleEditedInTheRuleEditorIsUpdatedAndOpensAgainWithItsTitleAndParameter()
+        {
+            int saved;
+            using (frmEditRule edit = new frmEditRule())
+            {
+                edit.Initialize(1, 2, 0);
+                edit.Show();
+                ControlDocParm unit = (ControlDocParm)Field<System.Collections.Hashtable>(edit, "htParms")["Unit"];
+                Assert.Equal("Weight down 5 percent in 30 days", Field<TextBox>(edit, "txtTitle").Text);
+                Assert.Equal("1", unit.GetValue());
+                Field<TextBox>(edit, "txtTitle").Text = "Weight down 5 percent in 30 days, South";
+                Field<ComboBox>(unit, "cmbValue").SelectedIndex = 2;   // blank, All units, South
+                Field<ComboBox>(Field<ControlDocParm>(edit, "cAgeParm"), "cmbValue").SelectedIndex = 1;   // 30 days, 90 days
+                Field<Button>(edit, "btnSave").PerformClick();
+                saved = edit.RefreshData;
+            }
+
+            Assert.Equal(1, saved);
+            using (frmEditRule again = new frmEditRule())
+            {
+                again.Initialize(saved, 2, 0);
+                again.Show();
+                Assert.Equal("Weight down 5 percent in 30 days, South", Field<TextBox>(again, "txtTitle").Text);
+                Assert.Equal("102", ((ControlDocParm)Field<System.Collections.Hashtable>(again, "htParms")["Unit"]).GetValue());
+                Assert.Single(Field<DataSet>(again, "dsPage").Tables["CPRuleParm"].Rows.Cast<DataRow>());
+                again.Close();
+            }
+        }
+
         /// <summary>A worksheet of one problem, two goals with an approach each (RTF in Base64, as stored).</summary>
         private static DataSet Worksheet()
         {

@@ -128,6 +128,23 @@ namespace Velreto.Client.Tests
             }
         }
 
+        [Fact]
+        public void ReadWriteDocumentTypeOffersAddInTheChartsDocumentTree()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelChart chart = Chart(host, 1);
+                TabControl tabs = Field<TabControl>(chart, "tabControl1");
+                tabs.SelectedTab = tabs.TabPages["2"];
+                ctlDocumentTree tree = Field<ctlDocumentTree>(Field<PanelInsideChart>(chart, "objPC"), "tree");
+                TreeView docs = Field<TreeView>(tree, "tvDocs");
+                docs.SelectedNode = docs.Nodes.Cast<TreeNode>().Single(n => n.Text == "Weekly Weight");
+                // Baker's "Weekly Weight" type is read/write, so its "Add Document" option takes DefaultReadWrite (1)
+                Assert.True(Field<ToolStripMenuItem>(tree, "addToolStripMenuItem").Enabled);
+            }
+        }
+
         private static Control Find(Control parent, string name)
         {
             foreach (Control c in parent.Controls)

@@ -121,6 +121,60 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
+        public void WizardFinishCreatesTheAssessmentWithItsSectionsAndTheNewAssessmentsSectionIsSavedApartFromThem()
+        {
+            // Cole, Bernard (episode 2) has no MDS 3.0 assessment yet, so no copy-from-prior question is asked.
+            ClientContext resident = new ClientContext();
+            resident.Set(2, 0);
+            Cache.SetCacheObject("ClientContext", resident);
+            using (Form host = new Form())
+            {
+                pnlResidentMDSHistory history = new pnlResidentMDSHistory();
+                history.Dock = DockStyle.Fill;
+                host.Controls.Add(history);
+                host.Show();
+                history.Initialize();
+                Assert.Equal(0, ((DataTable)history.HistoryGrid.DataSource).Rows.Count);
+
+                Field<Button>(history, "btnNew").PerformClick();
+                pnlNewAssessmentWizard wizard = Assert.IsType<pnlNewAssessmentWizard>(history.ActiveScreen);
+                Find<RadioButton>(wizard, "A0310A_02").Checked = true;
+                Field<RadioButton>(wizard, "A0310B_99").Checked = true;
+                Find<RadioButton>(wizard, "A0310C_0").Checked = true;
+                Field<RadioButton>(wizard, "A0310F_99").Checked = true;
+                Find<RadioButton>(wizard, "A0310H_0").Checked = true;
+                Field<Button>(wizard, "btnNext").PerformClick();
+                Field<Control>(wizard, "A2300").Text = "04/15/2024";
+                Field<Button>(wizard, "btnFinish").PerformClick();
+
+                // Finish returns to the history, which lists the new quarterly assessment.
+                Assert.Null(history.ActiveScreen);
+                DataRow created = Assert.Single(((DataTable)history.HistoryGrid.DataSource).Rows.Cast<DataRow>());
+                Assert.Equal("NQ", created["ISC"]);
+                int id = (int)created["MDS3AssessmentID"];
+                SecurityContext sContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+                Velreto.Server.MDS mds = new Velreto.Server.MDS();
+                string sectionA = (string)mds.MDS3_AssessmentSection_Select(id, (int)MDS3QuestionBase.SectionTypes.Section_A, sContext.GenerateKey()).Tables[0].Rows[0]["AnswerDocument"];
+                Assert.Contains("Name=\"A0500A\" Value=\"Bernard\"", sectionA);
+                Assert.Contains("Name=\"A0100A\" Value=\"1234567890\"", sectionA);
+
+                pnlFormBase form = history.OpenAssessment(0);
+                TextBox z0500a = Find<TextBox>(form.CurrentSection.FindQuestion("Z0500A"), "Z0500A");
+                Assert.Equal("", z0500a.Text);
+                Find<Button>(form, "btnEdit").PerformClick();
+                z0500a.Text = "B. Signer, RN";
+                Find<Button>(form, "btnSave").PerformClick();
+                Find<Button>(form, "btnClose").PerformClick();
+
+                form = history.OpenAssessment(0);
+                Assert.Equal("B. Signer, RN", form.CurrentSection.FindQuestion("Z0500A").GetAnswer("Z0500A"));
+                // Section A is its own row: saving Z left it as the wizard wrote it.
+                Assert.Equal(sectionA, mds.MDS3_AssessmentSection_Select(id, (int)MDS3QuestionBase.SectionTypes.Section_A, sContext.GenerateKey()).Tables[0].Rows[0]["AnswerDocument"]);
+                history.CloseScreen();
+            }
+        }
+
+        [Fact]
         public void ADischargeReasonEnablesTheDischargeTypeQuestion()
         {
             using (Form host = new Form())
