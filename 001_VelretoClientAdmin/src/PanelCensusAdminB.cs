@@ -103,6 +103,9 @@ namespace Velreto.Client.Admin
         {
             get{return m_bEditMode;}
         }
+
+        // FormStart asks the shown panel by reflection before another screen opens.
+        public bool CheckEditMode() { return m_bEditMode; }
         #endregion
         #region Click Events
 

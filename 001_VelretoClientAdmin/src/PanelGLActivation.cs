@@ -175,6 +175,9 @@ namespace Velreto.Client.Admin
 			get { return this.editmode; }
 		}
 
+		// FormStart asks the shown panel by reflection before another screen opens.
+		public bool CheckEditMode() { return this.editmode; }
+
 		private void btnProceed_Click(object sender, System.EventArgs e)
 		{
 			if (MessageBox.Show("You are about to upgrade your GL System, this action may slow down the system for several hours, Proceed?",

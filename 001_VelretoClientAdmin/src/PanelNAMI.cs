@@ -43,6 +43,9 @@ namespace Velreto.Client.Admin
             get { return editmode; }
         }
 
+        // FormStart asks the shown panel by reflection before another screen opens.
+        public bool CheckEditMode() { return editmode; }
+
         protected override void Dispose( bool disposing )
         {
             if (disposing) 

@@ -74,8 +74,10 @@ namespace Velreto.Client.Admin
             Velreto.Server.Maintenance mnt = new Velreto.Server.Maintenance();
             dsClaimForm = mnt.CFT_GetData(sc.OrgUnitID, sc.GenerateKey());
              DataView dv = new DataView(dsClaimForm.Tables["xClaimForm"]);
-            dgvClaim.DataSource = dv;
+            // Fill is set before binding: under Mono, AllCells sizing while the bound columns are
+            // added reads cells the rows do not have yet.
             dgvClaim.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            dgvClaim.DataSource = dv;
             dgvClaim.AutoResizeColumns();
 
             cmbFacility.ValueMember = "FacilityID";
@@ -1681,6 +1683,10 @@ namespace Velreto.Client.Admin
                 this.txtRuleType.Enabled = value;
             }
         }
+
+        // FormStart asks the shown panel by reflection before another screen opens; a disabled
+        // Edit button means an edit or add is in progress.
+        public bool CheckEditMode() { return !btnEdit.Enabled; }
 
         /// <summary>
         /// A disabled Edit button means an edit or add is in progress, so switching rows first asks

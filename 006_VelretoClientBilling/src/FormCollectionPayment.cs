@@ -93,7 +93,7 @@ namespace Velreto.Client.Billing
 
             // Lock-edit rights are granted only by an Editable result. Any other result leaves
             // locked rows closed.
-            if (sc.CheckAccess("Payment Detail", "Locked Payment Edit", 0, false) == (int)SecurityContext.AccessResults.Editable)
+            if (sc.CheckAccess("Payment Detail", "Locked Payment Edit", 0, false) == (int)AccessLevel.READ_WRITE)
                 LockEditor = true;
 
             Velreto.Server.Billing b = new Velreto.Server.Billing();
@@ -208,7 +208,7 @@ namespace Velreto.Client.Billing
         {
             // The header text doubles as the permission name. Renaming a header changes which
             // permission hides that column.
-            if (sc.CheckAccess("Payment Detail", cs.HeaderText, 0, false) < (int)SecurityContext.AccessResults.Hidden)
+            if (sc.CheckAccess("Payment Detail", cs.HeaderText, 0, false) < (int)AccessLevel.NO_ACCESS)
                 ts.GridColumnStyles.Add(cs);
         }
 

@@ -31,7 +31,7 @@ namespace Velreto.Client.Billing
 		
 		public void Initialize(int ProcessNAMILogID,System.Data.DataSet dsData,PanelProcessNAMI ParentPanel,System.DateTime NAMIDate)
 		{
-			Velreto.Client.SecurityContext.SecurityContext sc = (Velreto.Client.SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext");			
+			Velreto.Client.SecurityContext sc = (Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext");			
 			
 			dsNAMI = dsData;
 			this.ProcessNAMILogID = ProcessNAMILogID;

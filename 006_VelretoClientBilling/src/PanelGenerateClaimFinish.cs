@@ -52,7 +52,7 @@ namespace Velreto.Client.Billing
 		public void Initialize(DataSet dsData, PanelGenerateClaim ParentPanel)
 		{
 			// check if user has access to this panel
-			if (((SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Claim Generation Finish", "", 0, true) > 2)
+			if (((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Claim Generation Finish", "", 0, true) > 2)
 			{
 				// hide this panel
 				this.Visible = false;
@@ -60,7 +60,7 @@ namespace Velreto.Client.Billing
 			}
 
 			// set security if available
-			((SecurityContext.SecurityContext) Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(
+			((Velreto.Client.SecurityContext) Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(
 				this.Controls, "Claim Generation Finish");
 
 			this.ParentPanel = ParentPanel;
@@ -69,7 +69,7 @@ namespace Velreto.Client.Billing
 			
 			objReport.SetDataSource(dsData);
 			((FormulaFieldDefinition) ((FieldObject) objReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text=
-				"'" + ((SecurityContext.SecurityContext) Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'","''") + "'";
+				"'" + ((Velreto.Client.SecurityContext) Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'","''") + "'";
 			( (FormulaFieldDefinition) ((FieldObject) objReport.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text=
 				"'" + "Generate Claim Post" + "'";
 			( (FormulaFieldDefinition) ((FieldObject) objReport.ReportDefinition.ReportObjects["fldBatchDate"]).DataSource).Text=
@@ -80,7 +80,7 @@ namespace Velreto.Client.Billing
 			( (FormulaFieldDefinition) ((FieldObject) objReport.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text =
 				"'FIN267'";
 			( (FormulaFieldDefinition) ((FieldObject) objReport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text =
-				"'" + ((SecurityContext.SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName.Replace("'","''") + "'";
+				"'" + ((Velreto.Client.SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName.Replace("'","''") + "'";
 			
 			string ResidentName=dsData.Tables["BatchInfo"].Rows[0]["ResidentName"].ToString();
 			// When the resident name is empty the field keeps whatever formula the report defines.
@@ -147,7 +147,7 @@ namespace Velreto.Client.Billing
 			sbMetadata.AppendLine("Notes: " + dsData.Tables["BatchInfo"].Rows[0]["Notes"].ToString());
 			frmFileUpload.UploadFile(strSaveDir, "AutoSaving Report File. Please wait.",
 				37, sbMetadata.ToString(), true, "pdf",
-				((SecurityContext.SecurityContext) Cache.GetCacheObject("SecurityContext")).UserID);
+				((Velreto.Client.SecurityContext) Cache.GetCacheObject("SecurityContext")).UserID);
 
 			// show the report
 			this.objEditReport = objReport;

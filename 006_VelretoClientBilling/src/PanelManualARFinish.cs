@@ -49,7 +49,7 @@ namespace Velreto.Client.Billing
 			this.strExtra = "***REGENERATION***";
 
 			Velreto.Server.Billing Billing = new Server.Billing();
-			DataSet dsData = Billing.ProcessManualARDetailSelect(BatchID, ((Velreto.Client.SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			DataSet dsData = Billing.ProcessManualARDetailSelect(BatchID, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
 			// Passing null for the parent panel means btnFinish_Click would fail on this instance,
 			// so this path is only for producing the file.
@@ -67,7 +67,7 @@ namespace Velreto.Client.Billing
 
 			// With hidden access nothing is built or saved and an empty path is returned, so
 			// callers must allow an empty string.
-			if (((Velreto.Client.SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("AR Manual Entry Finish") == AccessType.Hidden)
+			if (((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("AR Manual Entry Finish") == (int)Velreto.Client.Common.AccessLevel.NO_ACCESS)
 			{
 				this.Visible = false;
 				return string.Empty;
@@ -144,8 +144,8 @@ namespace Velreto.Client.Billing
 
 			((FormulaFieldDefinition)(((FieldObject)rptTemp.ReportDefinition.ReportObjects["fldBatchDate"]).DataSource)).Text = "'" + ((DateTime)dsData.Tables["BaseInfo"].Rows[0]["BatchDate"]).ToString("MM/dd/yyyy")  + "'";
 
-			((FormulaFieldDefinition)(((FieldObject)rptTemp.ReportDefinition.ReportObjects["fldUsername"]).DataSource)).Text = "'" + ((Velreto.Client.SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
-			((FormulaFieldDefinition)(((FieldObject)rptTemp.ReportDefinition.ReportObjects["fldFacility"]).DataSource)).Text = "'" + ((Velreto.Client.SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+			((FormulaFieldDefinition)(((FieldObject)rptTemp.ReportDefinition.ReportObjects["fldUsername"]).DataSource)).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+			((FormulaFieldDefinition)(((FieldObject)rptTemp.ReportDefinition.ReportObjects["fldFacility"]).DataSource)).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
 
 			((FormulaFieldDefinition)(((FieldObject)rptTemp.ReportDefinition.ReportObjects["fldReportName"]).DataSource)).Text = "'A/R Manual Entry Post'";
 			((FormulaFieldDefinition)(((FieldObject)rptTemp.ReportDefinition.ReportObjects["fldReportNum"]).DataSource)).Text = "'FIN366'";
@@ -215,14 +215,14 @@ namespace Velreto.Client.Billing
 				Notes.AppendLine("Batch #: " + BatchID.ToString());
 				Notes.AppendLine("Notes: " + dsData.Tables["BaseInfo"].Rows[0]["Notes"].ToString());
 
-				UploadForm.UploadFile(SaveFile, "AutoSaving Report File. Please wait.", 0x22, Notes.ToString(), true, "pdf", ((Velreto.Client.SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserID);
+				UploadForm.UploadFile(SaveFile, "AutoSaving Report File. Please wait.", 0x22, Notes.ToString(), true, "pdf", ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserID);
 			}
 
 			// Kept so the VisibleChanged handler can dispose the report when the panel is hidden.
 			objEditReport = rptTemp;
 			crystalReportViewer1.ReportSource = objEditReport;
 
-			((Velreto.Client.SecurityContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(Controls, "AR Manual Entry Finish");
+			((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(Controls, "AR Manual Entry Finish");
 			// Made visible only after security is applied so restricted controls are never shown.
 			this.Visible = true;
 			Cursor.Current = Cursors.Default;

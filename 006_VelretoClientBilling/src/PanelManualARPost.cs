@@ -33,9 +33,9 @@ namespace Velreto.Client.Billing
             // Users whose access to "AR Manual Entry Post" is Hidden get a hidden panel and no
             // data is loaded. objEditReport then stays null, and the VisibleChanged handler's
             // catch covers that.
-            if (((Velreto.Client.Common.SecurityContext)
-                    Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).
-                        CheckAccess("AR Manual Entry Post", "", 0, true) == SecurityAccessType.Hidden)
+            if (((Velreto.Client.SecurityContext)
+                    Velreto.Client.Cache.GetCacheObject("SecurityContext")).
+                        CheckAccess("AR Manual Entry Post", "", 0, true) == (int)Velreto.Client.Common.AccessLevel.NO_ACCESS)
             {
                 Visible = false;
                 return;
@@ -51,8 +51,8 @@ namespace Velreto.Client.Billing
 
             dsData = objVelreto.
                 ProcessManualARDetailSelect(ProcessManualARID, 
-                    ((Velreto.Client.Common.SecurityContext)
-                    Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).
+                    ((Velreto.Client.SecurityContext)
+                    Velreto.Client.Cache.GetCacheObject("SecurityContext")).
                         GenerateKey());
 
             int iAutoUnits = 0, iAutoQuantity = 0;
@@ -183,11 +183,11 @@ namespace Velreto.Client.Billing
             ((FormulaFieldDefinition)((FieldObject)objReport.ReportDefinition.ReportObjects["fldBatchDate"]).DataSource).Text = "'" +
                 ((DateTime)dsData.Tables["BaseInfo"].Rows[0]["BatchDate"]).ToString("MM/dd/yyyy") + "'";
             ((FormulaFieldDefinition)((FieldObject)objReport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" +
-                (((Velreto.Client.Common.SecurityContext)
-                    Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).UserName ?? "").Replace("'", "''") + "'";
+                (((Velreto.Client.SecurityContext)
+                    Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName ?? "").Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)objReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" +
-                (((Velreto.Client.Common.SecurityContext)
-                    Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).OrgUnitName ?? "").Replace("'", "''") + "'";
+                (((Velreto.Client.SecurityContext)
+                    Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitName ?? "").Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)objReport.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'A/R Manual Entry Batch'";
             ((FormulaFieldDefinition)((FieldObject)objReport.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'FIN365'";
             
@@ -197,8 +197,8 @@ namespace Velreto.Client.Billing
 
             crystalReportViewer1.ReportSource = objReport;
             
-            ((Velreto.Client.Common.SecurityContext)
-                Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).
+            ((Velreto.Client.SecurityContext)
+                Velreto.Client.Cache.GetCacheObject("SecurityContext")).
                 SetPanelSecurity(Controls, "AR Manual Entry Post");
 
             // This is set again because the access check above may have hidden the panel during an
@@ -212,7 +212,7 @@ namespace Velreto.Client.Billing
         {
             // The cached PanelList treats index 0 as the panel on screen. It is hidden and removed
             // before the next panel is added and initialized.
-            ArrayList objPanelList = (ArrayList)Velreto.Client.Common.Cache.GetCacheObject("PanelList");
+            ArrayList objPanelList = (ArrayList)Velreto.Client.Cache.GetCacheObject("PanelList");
             if (objPanelList.Count > 0)
             {
                 ((Control)objPanelList[0]).Visible = false;
@@ -232,7 +232,7 @@ namespace Velreto.Client.Billing
             // so the screen is never left empty.
             this.Parent.Controls.Add(objPanel);
 
-            ArrayList objPanelList = (ArrayList)Velreto.Client.Common.Cache.GetCacheObject("PanelList");
+            ArrayList objPanelList = (ArrayList)Velreto.Client.Cache.GetCacheObject("PanelList");
             if (objPanelList.Count > 0)
             {
                 ((Control)objPanelList[0]).Visible = false;
@@ -255,13 +255,13 @@ namespace Velreto.Client.Billing
             // control of the batch. Any negative return means the post did not happen.
             int ReturnCode = objVelreto.
                 ProcessManualARPost(ProcessManualARID, 
-                ((Velreto.Client.Common.SecurityContext)
-                Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).UserName,
-                ((Velreto.Client.Common.SecurityContext)
-                    Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).UserID,
+                ((Velreto.Client.SecurityContext)
+                Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName,
+                ((Velreto.Client.SecurityContext)
+                    Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserID,
                 0,
-                    ((Velreto.Client.Common.SecurityContext)
-                    Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).
+                    ((Velreto.Client.SecurityContext)
+                    Velreto.Client.Cache.GetCacheObject("SecurityContext")).
                         GenerateKey());
 
             Cursor.Current = Cursors.Default;
@@ -286,13 +286,13 @@ namespace Velreto.Client.Billing
                         // it fails again, the user is sent back by the same path as Cancel.
                         ReturnCode = objVelreto.
                             ProcessManualARPost(ProcessManualARID,
-                            ((Velreto.Client.Common.SecurityContext)
-                            Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).UserName,
-                            ((Velreto.Client.Common.SecurityContext)
-                    Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).UserID,
+                            ((Velreto.Client.SecurityContext)
+                            Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName,
+                            ((Velreto.Client.SecurityContext)
+                    Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserID,
                             1,
-                            ((Velreto.Client.Common.SecurityContext)
-                    Velreto.Client.Common.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                            ((Velreto.Client.SecurityContext)
+                    Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
                         Cursor.Current = Cursors.Default;
 
@@ -321,7 +321,7 @@ namespace Velreto.Client.Billing
         
         private void btnBack_Click(object sender, EventArgs e)
         {
-            ArrayList objPanelList = (ArrayList)Velreto.Client.Common.Cache.GetCacheObject("PanelList");
+            ArrayList objPanelList = (ArrayList)Velreto.Client.Cache.GetCacheObject("PanelList");
             if (objPanelList.Count > 0)
             {
                 ((Control)objPanelList[0]).Visible = false;

@@ -64,7 +64,7 @@ namespace Velreto.Client.Billing
 		{
 			// When the user's access is Hidden, no report is built and no file is written, and the
 			// caller gets an empty string.
-			if (((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Manual Adjustment Finish", "", 0, true) == AccessType.Hidden)
+			if (((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Manual Adjustment Finish", "", 0, true) == (int)Velreto.Client.Common.AccessLevel.NO_ACCESS)
 			{
                 this.Visible = false;
 				return string.Empty;

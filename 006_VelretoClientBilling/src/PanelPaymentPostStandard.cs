@@ -82,8 +82,8 @@ namespace Velreto.Client.Billing
 			Velreto.Server.Billing objDataService = new Velreto.Server.Billing();
 			// 600000 ms is a ten-minute web service timeout, which allows for large batches.
 			objDataService.Timeout = 600000;
-			dsPayments = objDataService.GetPaymentDetailPost(ProcessPaymentLogID, ((Velreto.Client.SecurityContext.SecurityContext)
-				Velreto.ObjectCacheEngine.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			dsPayments = objDataService.GetPaymentDetailPost(ProcessPaymentLogID, ((Velreto.Client.SecurityContext)
+				Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
 			// At least one PaymentLog row is required. Row 0 is read here and throughout the
 			// panel.
@@ -115,8 +115,8 @@ namespace Velreto.Client.Billing
 		public void Initialize(int ProcessPaymentLogID, System.Windows.Forms.UserControl ParentPanel, int PaymentMode)
 		{
 			// An access level above 2 hides the panel and loads nothing.
-			if (((Velreto.Client.SecurityContext.SecurityContext)
-				Velreto.ObjectCacheEngine.Cache.GetCacheObject("SecurityContext")).CheckAccess("Process Payment Post Standard", "", 0, true) > 2)
+			if (((Velreto.Client.SecurityContext)
+				Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess("Process Payment Post Standard", "", 0, true) > 2)
 			{
 				this.Visible = false;
 			}
@@ -225,8 +225,8 @@ namespace Velreto.Client.Billing
 				rpt.Subreports[0].Database.Tables["PaymentGLDetail"].SetDataSource(this.dsSummary.Tables["PaymentGLDetail"]);
 
 				((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldPayor"]).DataSource).Text = "'" + PayorName.Replace("'", "''") + "'";
-				((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext.SecurityContext)
-					Velreto.ObjectCacheEngine.Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
+				((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)
+					Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 						
 				((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldManualItems"]).DataSource).Text = "'" + ManualItems.ToString() + "'";
 				((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldManualAmount"]).DataSource).Text = "'" + ManualTotal.ToString("C") + "'";
@@ -242,14 +242,14 @@ namespace Velreto.Client.Billing
 				((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldTransDate"]).DataSource).Text = "'" + ((DateTime)dsPayments.Tables["PaymentLog"].Rows[0]["TransDate"]).ToString("MM/dd/yyyy") + "'";
 				((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldEndDate"]).DataSource).Text = "'" + ((DateTime)dsPayments.Tables["PaymentLog"].Rows[0]["EndDate"]).ToString("MM/dd/yyyy") + "'";
 				((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldPaymentType"]).DataSource).Text = "'" + dsPayments.Tables["PaymentLog"].Rows[0]["Transtype"].ToString().Replace("'", "''") + "'";
-				((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext.SecurityContext)
-					Velreto.ObjectCacheEngine.Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
+				((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)
+					Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 
 				// The report is kept so it can be disposed when the panel is hidden.
 				this.objEditReport = rpt;
 				this.crystalReportViewer1.ReportSource = rpt;
 
-				((Velreto.Client.SecurityContext.SecurityContext)Velreto.ObjectCacheEngine.Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(this.Controls, "Process Payment Post Standard");
+				((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(this.Controls, "Process Payment Post Standard");
 
                 Cursor.Current = Cursors.Default;
 
@@ -767,7 +767,7 @@ namespace Velreto.Client.Billing
 		{
 			// The cached panel list holds the panel that is currently shown at index 0. It is
 			// hidden and replaced by the panel being returned to.
-			System.Collections.ArrayList alPanelList = (System.Collections.ArrayList)Velreto.ObjectCacheEngine.Cache.
+			System.Collections.ArrayList alPanelList = (System.Collections.ArrayList)Velreto.Client.Cache.
 				GetCacheObject("PanelList");
 
 			if(alPanelList.Count > 0)
@@ -799,7 +799,7 @@ namespace Velreto.Client.Billing
 
 		private void btnCancel_Click(object sender, System.EventArgs e)
 		{
-			System.Collections.ArrayList alPanelList = (System.Collections.ArrayList)Velreto.ObjectCacheEngine.Cache.
+			System.Collections.ArrayList alPanelList = (System.Collections.ArrayList)Velreto.Client.Cache.
 				GetCacheObject("PanelList");
 
 			if(alPanelList.Count > 0)
@@ -843,11 +843,11 @@ namespace Velreto.Client.Billing
 				// The fourth argument is 0 on the first attempt, and 1 when the user agrees to
 				// take control of a batch held by another user.
 				int Amount = objDataService.
-					PostProcessPayment(ProcessPaymentLogID, ((Velreto.Client.SecurityContext.SecurityContext)
-					Velreto.ObjectCacheEngine.Cache.GetCacheObject("SecurityContext")).UserName,
-					((Velreto.Client.SecurityContext.SecurityContext)
-					Velreto.ObjectCacheEngine.Cache.GetCacheObject("SecurityContext")).UserID, 0, ((Velreto.Client.SecurityContext.SecurityContext)
-					Velreto.ObjectCacheEngine.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+					PostProcessPayment(ProcessPaymentLogID, ((Velreto.Client.SecurityContext)
+					Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName,
+					((Velreto.Client.SecurityContext)
+					Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserID, 0, ((Velreto.Client.SecurityContext)
+					Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
                 Cursor.Current = Cursors.Default;
 
@@ -871,11 +871,11 @@ namespace Velreto.Client.Billing
                             Cursor.Current = Cursors.WaitCursor;
 
 							Amount = objDataService.
-								PostProcessPayment(ProcessPaymentLogID, ((Velreto.Client.SecurityContext.SecurityContext)
-								Velreto.ObjectCacheEngine.Cache.GetCacheObject("SecurityContext")).UserName,
-								((Velreto.Client.SecurityContext.SecurityContext)
-								Velreto.ObjectCacheEngine.Cache.GetCacheObject("SecurityContext")).UserID, 1, ((Velreto.Client.SecurityContext.SecurityContext)
-								Velreto.ObjectCacheEngine.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+								PostProcessPayment(ProcessPaymentLogID, ((Velreto.Client.SecurityContext)
+								Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName,
+								((Velreto.Client.SecurityContext)
+								Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserID, 1, ((Velreto.Client.SecurityContext)
+								Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
                             Cursor.Current = Cursors.Default;
 
@@ -940,7 +940,7 @@ namespace Velreto.Client.Billing
 			panelPayment.Dock = DockStyle.Fill; 
 			Parent.Controls.Add(panelPayment);
 
-			System.Collections.ArrayList alPanelList = (System.Collections.ArrayList)Velreto.ObjectCacheEngine.Cache.
+			System.Collections.ArrayList alPanelList = (System.Collections.ArrayList)Velreto.Client.Cache.
 				GetCacheObject("PanelList");
 
 			if(alPanelList.Count > 0)

@@ -34,7 +34,7 @@ namespace Velreto.Client.Billing
             SecurityContext objSecurity = (SecurityContext)Cache.GetCacheObject("SecurityContext");
             // Without any access the panel hides and returns before any report is built or file is
             // saved.
-            if (objSecurity.CheckAccess("Rate Adjustment Finish", "", 0, true) == SecurityAccessLevel.None)
+            if (objSecurity.CheckAccess("Rate Adjustment Finish", "", 0, true) == (int)Velreto.Client.Common.AccessLevel.NO_ACCESS)
             {
                 this.Visible = false;
                 return;
@@ -273,7 +273,7 @@ namespace Velreto.Client.Billing
         {
             //Check User Security
             SecurityContext objSecurity = (SecurityContext)Cache.GetCacheObject("SecurityContext");
-            if (objSecurity.CheckAccess("Rate Adjustment Post", "", 0, true) == SecurityAccessLevel.None)
+            if (objSecurity.CheckAccess("Rate Adjustment Post", "", 0, true) == (int)Velreto.Client.Common.AccessLevel.NO_ACCESS)
             {
                 this.Visible = false;
                 return;

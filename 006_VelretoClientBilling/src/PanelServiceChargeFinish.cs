@@ -38,7 +38,7 @@ namespace Velreto.Client.Billing
 
 			// A Hidden result returns before the datasets are stored, so no report is built,
 			// exported or archived and objEditReport stays null.
-			if(((Velreto.Client.SecurityContext.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).CheckAccess("Service Charge Finish", "")==SecurityAccess.Hidden) 
+			if(((Velreto.Client.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).CheckAccess("Service Charge Finish", "")==SecurityAccess.Hidden) 
 			{
 				//-- Make panel invisible if no read access--
 				this.Visible = false;
@@ -99,9 +99,9 @@ namespace Velreto.Client.Billing
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)rptSCPost.ReportDefinition.ReportObjects ["fldCalcAmount"].DataSource).Text = "\'" + calcAmount.ToString("C") + "\'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)rptSCPost.ReportDefinition.ReportObjects ["fldDiffAmount"].DataSource).Text = "\'" + diffAmount.ToString("C") + "\'";
 
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)rptSCPost.ReportDefinition.ReportObjects ["fldUsername"].DataSource).Text = "\'" + ((Velreto.Client.SecurityContext.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).UserName + "\'";
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)rptSCPost.ReportDefinition.ReportObjects ["fldUsername"].DataSource).Text = "\'" + ((Velreto.Client.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).UserName + "\'";
 			
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)rptSCPost.ReportDefinition.ReportObjects ["fldFacility"].DataSource).Text = "\'" + ((Velreto.Client.SecurityContext.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).OrgUnitName + "\'";
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)rptSCPost.ReportDefinition.ReportObjects ["fldFacility"].DataSource).Text = "\'" + ((Velreto.Client.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).OrgUnitName + "\'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)rptSCPost.ReportDefinition.ReportObjects ["fldReportName"].DataSource).Text = "\'Ancillary Charge Entry Post\'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)rptSCPost.ReportDefinition.ReportObjects ["fldReportNumber"].DataSource).Text = "\'FIN154\'";
 
@@ -165,14 +165,14 @@ namespace Velreto.Client.Billing
 			reportNote.AppendLine("Notes: " + dsBatch.Tables["ServiceChargeBatchSingle"].Rows[0]["DefaultNotes"].ToString());
 
 			//-- Get report into archive --
-			formFileUpload.UploadFile(ReportFileName,"AutoSaving Report File. Please wait.",7, reportNote.ToString(),true,"pdf", ((Velreto.Client.SecurityContext.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).UserID);
+			formFileUpload.UploadFile(ReportFileName,"AutoSaving Report File. Please wait.",7, reportNote.ToString(),true,"pdf", ((Velreto.Client.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).UserID);
 
 			// Kept so the report can be disposed when this panel is hidden.
 			objEditReport = rptSCPost;
 
 			//-- Open report to display --
 			crystalReportViewer1.ReportSource = rptSCPost;
-			((Velreto.Client.SecurityContext.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).SetPanelSecurity(this.Controls, "Service Charge Finish");
+			((Velreto.Client.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).SetPanelSecurity(this.Controls, "Service Charge Finish");
 			// Shown only after the export, the upload and the panel security have all finished.
 			this.Visible = true;
 			Cursor.Current = Cursors.Default;

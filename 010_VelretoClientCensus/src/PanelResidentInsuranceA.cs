@@ -148,13 +148,13 @@ namespace Velreto.Client.Census
 
             EpisodeID = cContext.EpisodeID;
             // Without access the panel hides itself and returns false before any data is loaded.
-            if (sContext.CheckAccess("Resident Insurance", "", EpisodeID, true) == AccessLevel.badaccess_level)
+            if (sContext.CheckAccess("Resident Insurance", "", EpisodeID, true) == (int)AccessLevel.NO_ACCESS)
             {
                 base.Visible = false;
                 return false;
             }
 
-            if (sContext.CheckAccess("Collections Acct View", "", EpisodeID, false) == AccessLevel.badaccess_level)
+            if (sContext.CheckAccess("Collections Acct View", "", EpisodeID, false) == (int)AccessLevel.NO_ACCESS)
             {
                 btnCollections.Visible = false;
             }
@@ -636,13 +636,13 @@ namespace Velreto.Client.Census
 
             // SetPanelSecurity runs first, and these checks can then only disable a button, never
             // enable one. Up and Down share the "Rank" name and so share one access check.
-            this.btnAdd.Enabled &= !(sContext.CheckAccess("Resident Insurance", this.btnAdd.AccessibleName, 0, false) == AccessLevel.readonly_level);
-            this.btnEdit.Enabled &= !(sContext.CheckAccess("Resident Insurance", this.btnEdit.AccessibleName, 0, false) == AccessLevel.readonly_level);
-            this.btnDelete.Enabled &= !(sContext.CheckAccess("Resident Insurance", this.btnDelete.AccessibleName, 0, false) == AccessLevel.readonly_level);
-            this.btnUp.Enabled &= !(sContext.CheckAccess("Resident Insurance", this.btnUp.AccessibleName, 0, false) == AccessLevel.readonly_level);
-            this.btnDown.Enabled &= !(sContext.CheckAccess("Resident Insurance", this.btnDown.AccessibleName, 0, false) == AccessLevel.readonly_level);
+            this.btnAdd.Enabled &= !(sContext.CheckAccess("Resident Insurance", this.btnAdd.AccessibleName, 0, false) == (int)AccessLevel.READ_ONLY);
+            this.btnEdit.Enabled &= !(sContext.CheckAccess("Resident Insurance", this.btnEdit.AccessibleName, 0, false) == (int)AccessLevel.READ_ONLY);
+            this.btnDelete.Enabled &= !(sContext.CheckAccess("Resident Insurance", this.btnDelete.AccessibleName, 0, false) == (int)AccessLevel.READ_ONLY);
+            this.btnUp.Enabled &= !(sContext.CheckAccess("Resident Insurance", this.btnUp.AccessibleName, 0, false) == (int)AccessLevel.READ_ONLY);
+            this.btnDown.Enabled &= !(sContext.CheckAccess("Resident Insurance", this.btnDown.AccessibleName, 0, false) == (int)AccessLevel.READ_ONLY);
 
-            this.btnPrivateStatement.Enabled &= !(sContext.CheckAccess("Resident Insurance", this.btnPrivateStatement.AccessibleName, 0, false) == AccessLevel.readonly_level);
+            this.btnPrivateStatement.Enabled &= !(sContext.CheckAccess("Resident Insurance", this.btnPrivateStatement.AccessibleName, 0, false) == (int)AccessLevel.READ_ONLY);
 
             // With no spans, Edit and Delete stay disabled whatever the access level.
             if (dsResIns.Tables["XREFInsuranceSpan"].Rows.Count == 0)
@@ -707,11 +707,11 @@ namespace Velreto.Client.Census
                         }
                         else if (nodMDSDate.Attributes["completionDate"] != null && nodMDSDate.Attributes["completionDate"].Value.Length > 0)
                         {
-                            status = MDSEvent.AssessmentStatus.Completed;
+                            status = MDSEvent.AssessmentStatus.Complete;
                         }
                         else if (nodMDSDate.Attributes["MDS3AssessmentID"] != null && nodMDSDate.Attributes["MDS3AssessmentID"].Value.Length > 0)
                         {
-                            status = MDSEvent.AssessmentStatus.Started;
+                            status = MDSEvent.AssessmentStatus.InProgress;
                         }
 
                         iGantt.MDSEvents.Add(new MDSEvent(
@@ -1116,8 +1116,8 @@ namespace Velreto.Client.Census
             this.btnUp.Enabled = pRowIndex > 0;
             this.btnDown.Enabled = pRowIndex < dvResIns.Count - 1;
 
-            this.btnUp.Enabled &= !(sContext.CheckAccess("Resident Insurance", this.btnUp.AccessibleName, 0, false) == AccessLevel.readonly_level);
-            this.btnDown.Enabled &= !(sContext.CheckAccess("Resident Insurance", this.btnDown.AccessibleName, 0, false) == AccessLevel.readonly_level);
+            this.btnUp.Enabled &= !(sContext.CheckAccess("Resident Insurance", this.btnUp.AccessibleName, 0, false) == (int)AccessLevel.READ_ONLY);
+            this.btnDown.Enabled &= !(sContext.CheckAccess("Resident Insurance", this.btnDown.AccessibleName, 0, false) == (int)AccessLevel.READ_ONLY);
         }
 
         private void btnOverride_Click(object sender, System.EventArgs e)
@@ -1549,7 +1549,7 @@ namespace Velreto.Client.Census
                 dgResInsEdit.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
 
                 // Drag reordering is allowed only with full access to "Priority".
-                dgResInsEdit.AllowDrop = (sContext.CheckAccess("Resident Insurance", "Priority", 0, false) == AccessLevel.fullaccess_level);
+                dgResInsEdit.AllowDrop = (sContext.CheckAccess("Resident Insurance", "Priority", 0, false) == (int)AccessLevel.READ_WRITE);
 
 
                 DataGridViewColumnCustom priorityColumn = new DataGridViewColumnCustom();
@@ -1918,7 +1918,7 @@ namespace Velreto.Client.Census
             frmComments frm = new frmComments();
             // The comments form opens read-only unless the user has full access to "Progress
             // Note".
-            frm.Initialize(4, (ClientContext)Cache.GetCacheObject("ClientContext"), (sContext.CheckAccess("Resident Insurance", "Progress Note", 0, false) != AccessLevel.fullaccess_level));
+            frm.Initialize(4, (ClientContext)Cache.GetCacheObject("ClientContext"), (sContext.CheckAccess("Resident Insurance", "Progress Note", 0, false) != (int)AccessLevel.READ_WRITE));
 
             Cursor.Current = Cursors.Default;
             frm.StartPosition = FormStartPosition.CenterParent;

@@ -43,7 +43,7 @@ namespace Velreto.Client.EMRBackUpReport
             xml.LoadXml(Params);
 
             // A missing attribute makes SelectSingleNode return null, and .Value then throws. An
-            // OrgUnitID of zero or less means no unit filter is applied.
+            // OrgUnitID of zero or less, or the facility itself, means no unit filter is applied.
             int OrgUnitID = int.Parse(xml.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitID").Value.ToString());
             String OrgUnitName = xml.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.ToString();
             int FacilityID = System.Convert.ToInt32(xml.SelectSingleNode("/Report/@FacilityID").Value.ToString());
@@ -53,7 +53,7 @@ namespace Velreto.Client.EMRBackUpReport
             // missing row or a non-int value throws here.
             ShowDetail = (int)ds.Tables["ShowDetail"].Rows[0]["ShowMARTARDetail"];
             DataView dv = new DataView();
-            if (OrgUnitID > 0)
+            if (OrgUnitID > 0 && OrgUnitID != FacilityID)
             {
                 // Keeps only the BaseInfo rows of the selected unit. The stored UnitName carries
                 // the "Unit: " prefix, so the filter must add it too. Quotes are doubled because

@@ -43,8 +43,9 @@ namespace Velreto.Client.EMRBackUpReport
             DataSet dsResident = oGetData.GetResidents(FacilityID);
 
             DataView oDataView = new DataView();
-            // An OrgUnitID of 0 means all units.
-            if (OrgUnitID == 0)
+            // An OrgUnitID of 0 means all units; so does the facility itself (the unit selection's first
+            // entry), as no resident's UnitID is the facility's.
+            if (OrgUnitID == 0 || OrgUnitID == FacilityID)
             {
                 //If OrgUnitID is 0 Get All Residents
                 dtResident = dsResident.Tables["ResidentInfo"].Copy();

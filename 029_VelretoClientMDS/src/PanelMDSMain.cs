@@ -34,6 +34,7 @@ namespace Velreto.Client.MDS
 			AddColumn(ts, "PrimaryReasonDesc", "Primary Reason", 200);
 			AddColumn(ts, "AssessmentDesc", "Assessment", 200);
 			AddColumn(ts, "RecordType", "Record Type", 80);
+			AddColumn(ts, "AT2Desc", "Correction", 100);
 			this.dgMDS.TableStyles.Add(ts);
 			Panel pnlButtons = new Panel();
 			pnlButtons.Dock = DockStyle.Bottom;
@@ -141,6 +142,13 @@ namespace Velreto.Client.MDS
 			if (pa.Count > 0) pa.RemoveAt(0);
 			pa.Add(form);
 			((iMDSForm)form).Initialize(Convert.ToInt32(drv["MDSID"]), this);
+
+			// The form's Compare button shows the episode's assessments beside it (ShowMDSCompare);
+			// the tree of the assessment's form is loaded before the list is bound.
+			ctlMDSStructure compare = new ctlMDSStructure();
+			compare.Initialize(Flag(drv, "xMDSFormID"), false);
+			compare.AssessmentData = dvMDS;
+			form.PreviousAssessmentControl = compare;
 		}
 	}
 }

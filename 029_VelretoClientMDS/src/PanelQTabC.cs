@@ -4,9 +4,9 @@ using System.Windows.Forms;
 namespace Velreto.Client.MDS
 {
 	/// <summary>
-	/// Section tab C of the MDS form (sections "C", "D", "E").
+	/// Section tab C of the quarterly form (tab "C/E": sections "C", "E").
 	/// </summary>
-	public class PanelQTabC : MDSTabBase, iMDSTab
+	public class PanelQTabC : MDSQuestionTab, iMDSTab
 	{
 
 		public PanelQTabC()
@@ -16,7 +16,7 @@ namespace Velreto.Client.MDS
 
 		public string[] MDSSections
 		{
-			get { return new string[] { "C", "D", "E" }; }
+			get { return new string[] { "C", "E" }; }
 		}
 
 		public string VisitedName

@@ -4,9 +4,9 @@ using System.Windows.Forms;
 namespace Velreto.Client.MDS
 {
 	/// <summary>
-	/// Section tab F of the MDS form (sections "F", "G").
+	/// Section tab F of the quarterly form (tab "G": section "G").
 	/// </summary>
-	public class PanelQTabF : MDSTabBase, iMDSTab
+	public class PanelQTabF : MDSQuestionTab, iMDSTab
 	{
 
 		public PanelQTabF()
@@ -16,7 +16,7 @@ namespace Velreto.Client.MDS
 
 		public string[] MDSSections
 		{
-			get { return new string[] { "F", "G" }; }
+			get { return new string[] { "G" }; }
 		}
 
 		public string VisitedName

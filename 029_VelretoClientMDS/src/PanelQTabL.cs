@@ -4,9 +4,9 @@ using System.Windows.Forms;
 namespace Velreto.Client.MDS
 {
 	/// <summary>
-	/// Section tab L of the MDS form (sections "L", "M").
+	/// Section tab L of the quarterly form (tab "M": section "M").
 	/// </summary>
-	public class PanelQTabL : MDSTabBase, iMDSTab
+	public class PanelQTabL : MDSQuestionTab, iMDSTab
 	{
 
 		public PanelQTabL()
@@ -16,7 +16,7 @@ namespace Velreto.Client.MDS
 
 		public string[] MDSSections
 		{
-			get { return new string[] { "L", "M" }; }
+			get { return new string[] { "M" }; }
 		}
 
 		public string VisitedName

@@ -6,7 +6,7 @@ namespace Velreto.Client.MDS
 	/// <summary>
 	/// Section tab N of the MDS form (sections "N", "O").
 	/// </summary>
-	public class PanelQTabN : MDSTabBase, iMDSTab
+	public class PanelQTabN : MDSQuestionTab, iMDSTab
 	{
 
 		public PanelQTabN()

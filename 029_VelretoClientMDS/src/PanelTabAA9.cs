@@ -610,7 +610,8 @@ namespace Velreto.Client.MDS
 
 				// Only the row matching the user's own MDSSignatureID can be edited or deleted.
 				// Add stays disabled once the user has a signature, so each user has at most one.
-				if (this.dgSignatures.CurrentRowIndex > -1 && (int)((DataTable)this.dgSignatures.DataSource).Rows[this.dgSignatures.CurrentRowIndex]["MDSSignatureID"] == iCurrentID)
+				// Mono's DataGrid reports row 0 as current on an empty list, so the row count is checked too.
+				if (this.dgSignatures.CurrentRowIndex > -1 && this.dgSignatures.CurrentRowIndex < ((DataTable)this.dgSignatures.DataSource).Rows.Count && (int)((DataTable)this.dgSignatures.DataSource).Rows[this.dgSignatures.CurrentRowIndex]["MDSSignatureID"] == iCurrentID)
 				{
 					this.btnAdd.Enabled = false;
 					this.btnEdit.Enabled = true;

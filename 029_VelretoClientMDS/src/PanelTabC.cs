@@ -6,7 +6,7 @@ namespace Velreto.Client.MDS
 	/// <summary>
 	/// Section tab C of the MDS form (sections "C", "D", "E").
 	/// </summary>
-	public class PanelTabC : MDSTabBase, iMDSTab
+	public class PanelTabC : MDSQuestionTab, iMDSTab
 	{
 
 		public PanelTabC()

@@ -6,7 +6,7 @@ namespace Velreto.Client.MDS
 	/// <summary>
 	/// Section tab F of the MDS form (sections "F", "G").
 	/// </summary>
-	public class PanelTabF : MDSTabBase, iMDSTab
+	public class PanelTabF : MDSQuestionTab, iMDSTab
 	{
 
 		public PanelTabF()

@@ -6,7 +6,7 @@ namespace Velreto.Client.MDS
 	/// <summary>
 	/// Section tab L of the MDS form (sections "L", "M").
 	/// </summary>
-	public class PanelTabL : MDSTabBase, iMDSTab
+	public class PanelTabL : MDSQuestionTab, iMDSTab
 	{
 
 		public PanelTabL()

@@ -6,7 +6,7 @@ namespace Velreto.Client.MDS
 	/// <summary>
 	/// Section tab N of the MDS form (sections "N", "O").
 	/// </summary>
-	public class PanelTabN : MDSTabBase, iMDSTab
+	public class PanelTabN : MDSQuestionTab, iMDSTab
 	{
 
 		public PanelTabN()

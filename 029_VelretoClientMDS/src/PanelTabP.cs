@@ -6,7 +6,7 @@ namespace Velreto.Client.MDS
 	/// <summary>
 	/// Section tab P of the MDS form (sections "P", "Q").
 	/// </summary>
-	public class PanelTabP : MDSTabBase, iMDSTab
+	public class PanelTabP : MDSQuestionTab, iMDSTab
 	{
 		public Velreto.Client.Common.DateTimePickerCustom dtpR2B;
 		public PanelTabP()
@@ -14,6 +14,7 @@ namespace Velreto.Client.MDS
 			this.Name = "PanelTabP";
 			this.dtpR2B = new Velreto.Client.Common.DateTimePickerCustom();
 			this.dtpR2B.Name = "dtpR2B";
+			this.dtpR2B.Location = new System.Drawing.Point(280, 10);
 			this.Controls.Add(this.dtpR2B);
 		}
 

@@ -6,7 +6,7 @@ namespace Velreto.Client.MDS
 	/// <summary>
 	/// Section tab C of the MDS form (sections "C", "D", "E").
 	/// </summary>
-	public class PanelVELLABEXTabC : MDSTabBase, iMDSTab
+	public class PanelVELLABEXTabC : MDSQuestionTab, iMDSTab
 	{
 
 		public PanelVELLABEXTabC()

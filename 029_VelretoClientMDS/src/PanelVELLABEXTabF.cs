@@ -6,7 +6,7 @@ namespace Velreto.Client.MDS
 	/// <summary>
 	/// Section tab F of the MDS form (sections "F", "G").
 	/// </summary>
-	public class PanelVELLABEXTabF : MDSTabBase, iMDSTab
+	public class PanelVELLABEXTabF : MDSQuestionTab, iMDSTab
 	{
 
 		public PanelVELLABEXTabF()

@@ -6,7 +6,7 @@ namespace Velreto.Client.MDS
 	/// <summary>
 	/// Section tab L of the MDS form (sections "L", "M").
 	/// </summary>
-	public class PanelVELLABEXTabL : MDSTabBase, iMDSTab
+	public class PanelVELLABEXTabL : MDSQuestionTab, iMDSTab
 	{
 
 		public PanelVELLABEXTabL()

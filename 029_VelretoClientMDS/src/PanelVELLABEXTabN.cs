@@ -6,7 +6,7 @@ namespace Velreto.Client.MDS
 	/// <summary>
 	/// Section tab N of the MDS form (sections "N", "O").
 	/// </summary>
-	public class PanelVELLABEXTabN : MDSTabBase, iMDSTab
+	public class PanelVELLABEXTabN : MDSQuestionTab, iMDSTab
 	{
 
 		public PanelVELLABEXTabN()

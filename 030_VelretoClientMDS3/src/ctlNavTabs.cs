@@ -6,10 +6,13 @@ namespace Velreto.Client.MDS3
 {
     /// <summary>
     /// The row of section tabs of an MDS 3.0 form: LoadTabs lays out one tab per section name,
-    /// TabSelect marks the named section's tab as the current one.
+    /// TabSelect marks the named section's tab as the current one. A click on a tab raises
+    /// SectionChanging with that section's name.
     /// </summary>
     public class ctlNavTabs : FlowLayoutPanel
     {
+        public event SectionChangeEventHandler SectionChanging;
+
         public ctlNavTabs()
         {
             this.Height = 24;
@@ -27,8 +30,15 @@ namespace Velreto.Client.MDS3
                 tab.Text = name;
                 tab.AutoSize = true;
                 tab.BorderStyle = BorderStyle.FixedSingle;
+                tab.Click += new System.EventHandler(tab_Click);
                 this.Controls.Add(tab);
             }
+        }
+
+        private void tab_Click(object sender, System.EventArgs e)
+        {
+            if (SectionChanging != null)
+                SectionChanging(this, new SectionChangeEventArgs(((Control)sender).Name));
         }
 
         public void TabSelect(string pSection)

@@ -42,6 +42,7 @@ namespace Velreto.Client.MDS3
             pnlHeader.Controls.Add(btnClose);
             this.Controls.Add(pnlHeader);
             this.Controls.Add(m);
+            m.SectionChanging += new SectionChangeEventHandler(Section_LoadSpecific);
         }
 
         private static Button NewButton(string pName, string pText, EventHandler pClick)
@@ -121,8 +122,14 @@ namespace Velreto.Client.MDS3
                 SelectSection(Sections[i - 1].SectionName, 0);
         }
 
+        // A section being edited is saved (or closed) before another is opened.
         protected override void Section_LoadSpecific(object sender, SectionChangeEventArgs e)
         {
+            if (CheckEditMode())
+            {
+                e.Cancel = true;
+                return;
+            }
             SelectSection(e.SectionName, 0);
         }
     }

@@ -66,6 +66,8 @@ namespace Velreto.Client.MDS3
         public void Initialize()
         {
             LoadHistory();
+            // The main window hides the shown page before it reuses its cached instance (another episode).
+            Visible = true;
         }
 
         public bool CheckEditMode()

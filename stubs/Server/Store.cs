@@ -14,6 +14,10 @@
 //    that row and are written after it;
 //  - any other DataSet argument is written: its changed rows are upserted into the tables of the
 //    same name (a new row gets the next id, which is returned), its deleted rows removed;
+//  - Replace="CPRuleParm,CPRuleCriteria": those tables of a DataSet are lists of the row written
+//    first (the client sends the whole list): their stored rows of it are replaced by the rows
+//    given, which take its id (CPRuleID 0 -> the new rule's; a new approach's disciplines), and the
+//    write answers its id;
 //  - other results are the type's plain default ("" for text, an empty DataSet).
 // A table's key is the column <Table>ID, else its first column. Changes stay in this working copy
 // in memory; the data files are never written.
@@ -56,9 +60,13 @@ namespace Velreto.ServerStandIn
             written = null;
             if (rule != null && rule.HasAttribute("Result"))
             {
-                // Writes + Result: the DataSet is written, then the fixed result answers (0 = saved)
+                // Writes + Result: the DataSet (else the arguments) is written, then the fixed result answers (0 = saved)
                 if (rule.HasAttribute("Writes") && sets.Count > 0)
                     WriteDataSet(op, rule, sets[0], out outcome);
+                // or, with no DataSet, the arguments named like the first Writes table's columns
+                else if (rule.HasAttribute("Writes") && Tables(op, rule, "Writes").Count > 0
+                    && Enumerable.Range(0, args.Length).Any(p => Tables(op, rule, "Writes")[0].Columns.Contains(op.Parameters[p].Name)))
+                    WriteArguments(op, rule, Tables(op, rule, "Writes")[0], args, sets, out outcome);
                 outcome = "result " + rule.GetAttribute("Result");
                 return Constant(rule.GetAttribute("Result"), result);
             }
@@ -69,10 +77,21 @@ namespace Velreto.ServerStandIn
                 return Read(op, rule, args, out outcome);
             List<DataTable> targets = Tables(op, rule, "Writes");
             if (targets.Count > 0 && (kind == "write" || rule != null && rule.HasAttribute("Writes"))
-                && Enumerable.Range(0, args.Length).Any(p => AsDataSet(args[p]) == null && targets[0].Columns.Contains(op.Parameters[p].Name)))
-                return Answer(op, rule, args, WriteArguments(op, rule, targets[0], args, sets, out outcome));
+                && (Enumerable.Range(0, args.Length).Any(p => AsDataSet(args[p]) == null && targets[0].Columns.Contains(op.Parameters[p].Name))
+                    // or its Key finds the row by an argument (LibraryInactivate: CPProblemLibraryID=CPLibraryID)
+                    || rule != null && Names(rule.GetAttribute("Key")).Select(x => x.Split('=')).Any(kv => kv.Length == 2 && targets[0].Columns.Contains(kv[0].Trim())
+                        && op.Parameters.Any(x => string.Equals(x.Name, kv[1].Trim(), StringComparison.OrdinalIgnoreCase)))))
+            {
+                object stored = WriteArguments(op, rule, targets[0], args, sets, out outcome);
+                outcome += Also(rule);
+                return Answer(op, rule, args, stored);
+            }
             if (sets.Count > 0)
-                return Answer(op, rule, args, WriteDataSet(op, rule, sets[0], out outcome));
+            {
+                object stored = WriteDataSet(op, rule, sets[0], out outcome);
+                outcome += Also(rule);
+                return Answer(op, rule, args, stored);
+            }
             return Read(op, rule, args, out outcome);
         }
 
@@ -110,6 +129,57 @@ namespace Velreto.ServerStandIn
             return WriteResult(op.Method.ReturnType, null, set);
         }
 
+        // Also="Activity(SpanID=LevelOfCareID,TypeID,Type='Level of Care',Description=xLevelOfCare.Description(xLevelOfCareID=xLevelOfCareID))":
+        // a write also upserts one row of another table built from the written row, as the server's joins keep such lists: a
+        // column takes the written row's column of the source name, else the argument's ('text' a constant, Table.Column(Key=RowColumn)
+        // that table's column from its row whose Key holds the source's value); the stored row whose first two listed columns hold
+        // the same values is updated, else a new row (the next id) is added
+        string Also(XmlElement rule)
+        {
+            if (rule == null || !rule.HasAttribute("Also") || written == null) return "";
+            string spec = rule.GetAttribute("Also");
+            int open = spec.IndexOf('(');
+            string name = spec.Substring(0, open).Trim();
+            if (!Data.Tables.Contains(name)) return "";
+            DataTable target = Data.Tables[name];
+            var pairs = new List<KeyValuePair<string, object>>();
+            foreach (string entry in Names(spec.Substring(open + 1, spec.LastIndexOf(')') - open - 1)))
+            {
+                int eq = entry.IndexOf('=');
+                string column = (eq < 0 ? entry : entry.Substring(0, eq)).Trim(), source = (eq < 0 ? entry : entry.Substring(eq + 1)).Trim();
+                if (target.Columns.Contains(column)) pairs.Add(new KeyValuePair<string, object>(column, AlsoValue(source)));
+            }
+            var find = pairs.Take(2).ToList();
+            DataRow row = target.Rows.Cast<DataRow>().FirstOrDefault(r => find.All(f => Same(r[f.Key], f.Value)));
+            if (row == null)
+            {
+                row = target.NewRow();
+                DataColumn key = Key(target);
+                row[key] = NextId(target, key);
+                target.Rows.Add(row);
+            }
+            foreach (var p in pairs)
+                row[p.Key] = p.Value == null || p.Value == DBNull.Value ? DBNull.Value : ToType(p.Value, target.Columns[p.Key].DataType);
+            Data.AcceptChanges();
+            return "; " + name + " row " + row[Key(target)];
+        }
+
+        object AlsoValue(string source)
+        {
+            if (source.StartsWith("'")) return source.Trim('\'');
+            string[] parts = source.Split(new[] { '.', '(', '=', ')' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()).ToArray();
+            if (parts.Length == 4)
+            {
+                object value = AlsoValue(parts[3]);
+                if (value == null || !Data.Tables.Contains(parts[0]) || !Data.Tables[parts[0]].Columns.Contains(parts[2])
+                    || !Data.Tables[parts[0]].Columns.Contains(parts[1])) return null;
+                DataRow found = Data.Tables[parts[0]].Rows.Cast<DataRow>().FirstOrDefault(r => Same(r[parts[2]], value));
+                return found == null ? null : found[parts[1]];
+            }
+            if (written.Table.Columns.Contains(source) && written[source] != DBNull.Value) return written[source];
+            return arguments.Where(a => string.Equals(a.Key, source, StringComparison.OrdinalIgnoreCase)).Select(a => a.Value).FirstOrDefault();
+        }
+
         static DataSet AsDataSet(object value)
         {
             var table = value as DataTable;
@@ -125,9 +195,14 @@ namespace Velreto.ServerStandIn
                 DataSet ds = AsDataSet(args[p]);
                 if (ds == null)
                     named.Add(new KeyValuePair<string, object>(op.Parameters[p].Name, args[p]));
-                else if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
-                    foreach (DataColumn c in ds.Tables[0].Columns)
-                        named.Add(new KeyValuePair<string, object>(c.ColumnName, ds.Tables[0].Rows[0][c] == DBNull.Value ? null : ds.Tables[0].Rows[0][c]));
+                else if (ds.Tables.Count > 0)
+                {
+                    // the first row still there (a DataSet of deleted rows only gives no arguments)
+                    DataRow first = ds.Tables[0].Rows.Cast<DataRow>().FirstOrDefault(r => r.RowState != DataRowState.Deleted);
+                    if (first != null)
+                        foreach (DataColumn c in ds.Tables[0].Columns)
+                            named.Add(new KeyValuePair<string, object>(c.ColumnName, first[c] == DBNull.Value ? null : first[c]));
+                }
             }
             return named;
         }
@@ -202,8 +277,11 @@ namespace Velreto.ServerStandIn
                     string[] kv = pair.Split('=');
                     string column = kv[kv.Length - 1].Trim();
                     // Argument<=Column / Argument>=Column: a range bound (BeginDate<=ServiceDate); Argument*=Column:
-                    // the argument is an XML list that holds the row's value as an element's text
+                    // the argument is an XML list that holds the row's value as an element's text, or (an XML node
+                    // argument) as an attribute named like the column (<Episode EpisodeID="2" />)
                     string argument = kv[0].Trim().TrimEnd('<', '>', '*');
+                    if (argument.StartsWith("'") && table.Columns.Contains(column))   // '1'=RecordStatus: a constant
+                        filters.Add(new KeyValuePair<DataColumn, object>(table.Columns[column], argument.Trim('\'')));
                     int bound = kv[0].Trim().EndsWith("<") ? 1 : kv[0].Trim().EndsWith(">") ? -1 : kv[0].Trim().EndsWith("*") ? 2 : 0;
                     foreach (var a in named.Where(a => string.Equals(a.Key, argument, StringComparison.OrdinalIgnoreCase)))
                         if (table.Columns.Contains(column) && Filters(a.Value))
@@ -222,7 +300,8 @@ namespace Velreto.ServerStandIn
                         filters.Add(new KeyValuePair<DataColumn, object>(table.Columns[a.Key], a.Value));
             }
             var rows = table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && filters.All(f => Same(r[f.Key], f.Value))
-                && ranges.All(b => b.Item3 == 2 ? Convert.ToString(b.Item2).Contains(">" + Convert.ToString(r[b.Item1], CultureInfo.InvariantCulture) + "<")
+                && ranges.All(b => b.Item3 == 2 ? (b.Item2 is XmlNode ? ((XmlNode)b.Item2).SelectNodes("descendant-or-self::*/@" + b.Item1.ColumnName).Cast<XmlNode>().Any(x => x.Value == Convert.ToString(r[b.Item1], CultureInfo.InvariantCulture))
+                        : Convert.ToString(b.Item2).Contains(">" + Convert.ToString(r[b.Item1], CultureInfo.InvariantCulture) + "<"))
                     : r[b.Item1] is IComparable && Math.Sign(((IComparable)r[b.Item1]).CompareTo(ToType(b.Item2, b.Item1.DataType))) != -b.Item3)).ToList();
             // AllWithSame="EntityID": every row sharing that column's value with a matching row
             string same = rule != null ? rule.GetAttribute("AllWithSame") : "";
@@ -276,13 +355,22 @@ namespace Velreto.ServerStandIn
             bool changedOnly = given.HasChanges();
             object id = null;
             var counts = new List<string>();
+            var replace = rule != null && rule.HasAttribute("Replace") ? Names(rule.GetAttribute("Replace")) : new string[0];
+            DataRow parent = owner;
             for (int i = 0; i < given.Tables.Count; i++)
             {
                 DataTable source = given.Tables[i];
                 if (source.Columns.Count == 0) continue;
                 // a table the rule lists keeps its name; else the rule's table at its position (the
                 // import's DetailInfo -> FundDetail, though another part's DetailInfo is stored too)
-                string name = writes.Contains(source.TableName) || writes.Length != given.Tables.Count ? source.TableName : writes[i];
+                string name = writes.Contains(source.TableName) || writes.Length != given.Tables.Count ? source.TableName : writes[i].Split('=').Last().Trim();
+                // a Writes entry Client=Stored writes the client's table into the stored one (as Tables answers it)
+                string[] renamed = writes.Select(w => w.Split('=')).FirstOrDefault(kv => kv.Length == 2 && kv[0].Trim() == source.TableName);
+                if (renamed != null) name = renamed[1].Trim();
+                // Removes="Unticked=Link": the DataSet table Unticked's rows remove the stored Link rows they match (Key), whatever their state
+                string[] removes = (rule != null && rule.HasAttribute("Removes") ? Names(rule.GetAttribute("Removes")) : new string[0])
+                    .Select(w => w.Split('=')).FirstOrDefault(kv => kv.Length == 2 && kv[0].Trim() == source.TableName);
+                if (removes != null) name = removes[1].Trim();
                 // a table the store lacks is made from the DataSet's columns; a stored table keeps its
                 // own columns (the client's added display columns are not stored)
                 DataTable target = Data.Tables.Contains(name) ? Data.Tables[name] : Data.Tables.Add(name);
@@ -290,11 +378,29 @@ namespace Velreto.ServerStandIn
                     foreach (DataColumn c in source.Columns)
                         target.Columns.Add(c.ColumnName, c.DataType);
                 DataColumn key = Key(target);
+                string list = parent != null ? Key(parent.Table).ColumnName : null;
+                bool replacing = replace.Contains(target.TableName) && list != null && list != key.ColumnName && target.Columns.Contains(list)
+                    && !(source.Columns.Contains(list) && source.Columns[list].ReadOnly);
+                if (replacing)
+                {
+                    if (!source.Columns.Contains(list)) source.Columns.Add(list, target.Columns[list].DataType);
+                    foreach (DataRow r in target.Rows.Cast<DataRow>().Where(r => Same(r[list], parent[list])).ToList())
+                        target.Rows.Remove(r);
+                    foreach (DataRow r in source.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted))
+                        r[list] = ToType(parent[list], source.Columns[list].DataType);
+                }
                 int n = 0;
                 foreach (DataRow row in source.Rows.Cast<DataRow>().ToList())
                 {
-                    if (changedOnly && row.RowState == DataRowState.Unchanged) continue;
+                    if (changedOnly && !replacing && row.RowState == DataRowState.Unchanged) continue;
+                    if (replacing && row.RowState == DataRowState.Deleted) continue;
                     n++;
+                    if (removes != null && row.RowState != DataRowState.Deleted)
+                    {
+                        DataRow gone = Locate(rule, target, key, c => source.Columns.Contains(c) ? row[c] : null);
+                        if (gone != null) target.Rows.Remove(gone);
+                        continue;
+                    }
                     if (row.RowState == DataRowState.Deleted)
                     {
                         if (!source.Columns.Contains(key.ColumnName)) continue;
@@ -303,7 +409,15 @@ namespace Velreto.ServerStandIn
                             target.Rows.Remove(r);
                         continue;
                     }
-                    DataRow stored = Locate(rule, target, key, c => source.Columns.Contains(c) ? row[c] : null);
+                    // Drop="mode=0": a row holding that value removes the stored row it names; New="EditMode=3": it is
+                    // stored as a new row (a copy) whatever id it carries
+                    if (Marked(rule, "Drop", row))
+                    {
+                        DataRow dropped = Locate(rule, target, key, c => source.Columns.Contains(c) ? row[c] : null);
+                        if (dropped != null) target.Rows.Remove(dropped);
+                        continue;
+                    }
+                    DataRow stored = replacing || Marked(rule, "New", row) ? null : Locate(rule, target, key, c => source.Columns.Contains(c) ? row[c] : null);
                     if (stored == null)
                     {
                         stored = target.NewRow();
@@ -324,13 +438,22 @@ namespace Velreto.ServerStandIn
                     }
                     id = stored[key];
                     written = stored;
+                    if (parent == null) parent = stored;
                 }
                 counts.Add(target.TableName + ":" + n);
             }
+            if (replace.Length > 0 && parent != null) id = parent[Key(parent.Table)];
             Data.AcceptChanges();
             given.AcceptChanges();
             outcome = "wrote " + string.Join(" ", counts) + (id != null ? ", id " + id : "");
             return WriteResult(op.Method.ReturnType, id, given);
+        }
+
+        static bool Marked(XmlElement rule, string attribute, DataRow row)
+        {
+            if (rule == null || !rule.HasAttribute(attribute)) return false;
+            string[] kv = rule.GetAttribute(attribute).Split('=');
+            return kv.Length == 2 && row.Table.Columns.Contains(kv[0].Trim()) && Same(row[kv[0].Trim()], kv[1].Trim());
         }
 
         object WriteArguments(Operation op, XmlElement rule, DataTable target, object[] args, List<DataSet> sets, out string outcome)
@@ -432,6 +555,8 @@ namespace Velreto.ServerStandIn
             {
                 string[] parts = entry.Split(new[] { '=', '(', ')' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()).ToArray();
                 if (!stored.Table.Columns.Contains(parts[0])) continue;
+                if (parts[1].StartsWith("'"))   // RecordStatus='0': a constant
+                    stored[parts[0]] = ToType(parts[1].Trim('\''), stored.Table.Columns[parts[0]].DataType);
                 foreach (var a in arguments.Where(a => string.Equals(a.Key, parts[1], StringComparison.OrdinalIgnoreCase)))
                 {
                     object value = a.Value;
@@ -531,7 +656,25 @@ namespace Velreto.ServerStandIn
         static object Constant(string text, Type type)
         {
             if (type == typeof(DateTime) && text == "now") return DateTime.Now;
+            if (type == typeof(DateTime) && text.StartsWith("now ")) return NowIn(text.Substring(4));
             return ToType(text, type);
+        }
+
+        /// <summary>
+        /// "now Zone|OtherId": the current time as read on that zone's clock (the server's), the
+        /// first id this machine knows; none known: the machine's own clock.
+        /// </summary>
+        static DateTime NowIn(string zones)
+        {
+            foreach (string id in zones.Split('|'))
+            {
+                try
+                {
+                    return DateTime.SpecifyKind(TimeZoneInfo.ConvertTime(DateTime.Now, TimeZoneInfo.FindSystemTimeZoneById(id.Trim())), DateTimeKind.Unspecified);
+                }
+                catch (Exception) { }
+            }
+            return DateTime.Now;
         }
 
         /// <summary>The type's plain default: "" for text, an empty DataSet/array, else default(T).</summary>

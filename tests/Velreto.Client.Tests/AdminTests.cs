@@ -571,8 +571,8 @@ namespace Velreto.Client.Tests
         }
 
         /// <summary>
-        /// Fund Limits tab: a new limit for a fund and payor is saved and listed; a second limit for
-        /// the same fund and payor is refused.
+        /// Fund Limits tab: a new limit for a fund and the first payor listed (after the blank "none"
+        /// entry) is saved and listed; a second limit for the same fund and payor is refused.
         /// </summary>
         [Fact]
         public void FundLimitIsAddedOnceForAFundAndPayor()
@@ -581,24 +581,25 @@ namespace Velreto.Client.Tests
             {
                 host.Show();
                 PanelFundLimits panel = OpenTab<PanelFundLimits>(host);
+                Assert.Equal("", Field<ComboBox>(panel, "cmbPayor").GetItemText(Field<ComboBox>(panel, "cmbPayor").Items[0]));
                 Click(panel, "btnAdd");
                 Field<ComboBox>(panel, "cmbFundType").SelectedValue = 2;
-                Field<ComboBox>(panel, "cmbPayor").SelectedValue = 3;
+                Field<ComboBox>(panel, "cmbPayor").SelectedValue = 1;
                 Field<TextBox>(panel, "txtLimit").Text = "$1,500.00";
                 using (Timer closer = CloseMessageBoxes())
                     Click(panel, "btnSave");
 
                 panel = OpenTab<PanelFundLimits>(host);
                 DataTable limits = (DataTable)Field<DataGrid>(panel, "dgFundLimit").DataSource;
-                DataRow added = limits.Select("FundID = 2 AND InsuranceID = 3").Single();
+                DataRow added = limits.Select("FundID = 2 AND InsuranceID = 1").Single();
                 Assert.Equal(1500m, added["Limit"]);
                 Assert.Equal("Trust", added["Description"]);
-                Assert.Equal("Private Pay", added["Name"]);
+                Assert.Equal("Medicare A", added["Name"]);
                 int count = limits.Rows.Count;
 
                 Click(panel, "btnAdd");
                 Field<ComboBox>(panel, "cmbFundType").SelectedValue = 2;
-                Field<ComboBox>(panel, "cmbPayor").SelectedValue = 3;
+                Field<ComboBox>(panel, "cmbPayor").SelectedValue = 1;
                 Field<TextBox>(panel, "txtLimit").Text = "900";
                 using (Timer closer = CloseMessageBoxes())
                     Assert.False(panel.SaveChanges());
@@ -631,6 +632,280 @@ namespace Velreto.Client.Tests
                 panel = OpenTab<PanelMedicaidBilling>(host);
                 Assert.Equal("046", Field<TextBox>(panel, "txtLocatorCode").Text);
                 Assert.Equal("TS100", Field<TextBox>(panel, "txtTapeSupplier").Text);
+            }
+        }
+
+        /// <summary>MDS RAPS tab: a trigger rule moved to another RAP is saved and listed with the RAP's name.</summary>
+        [Fact]
+        public void RAPTriggerRuleMovedToAnotherRAPIsSaved()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelMDSRAPS panel = OpenTab<PanelMDSRAPS>(host);
+                DataTable rules = Field<DataSet>(panel, "ds").Tables["xRAPSTrigger"];
+                Assert.Equal("D1 Vision", rules.Rows[0]["Q1Desc"]);
+                Assert.Equal("Visual function", rules.Rows[0]["RDesc"]);
+                Click(panel, "btnEdit");
+                Velreto.Client.Common.CheckBoxList raps = Field<Velreto.Client.Common.CheckBoxList>(panel, "lstRAPS");
+                raps.ClearChecked();
+                raps.SetChecked("4", true);
+                using (Timer closer = CloseMessageBoxes())
+                    Click(panel, "btnSave");
+
+                panel = OpenTab<PanelMDSRAPS>(host);
+                rules = Field<DataSet>(panel, "ds").Tables["xRAPSTrigger"];
+                Assert.Equal(1, rules.Rows.Count);
+                Assert.Equal(4, rules.Rows[0]["xRAPSID"]);
+                Assert.Equal("Communication", rules.Rows[0]["RDesc"]);
+                Assert.Equal(13, rules.Rows[0]["xMDSAnswerID1"]);
+            }
+        }
+
+        /// <summary>Print Private Bills tab: the caption printed for a bill line is saved.</summary>
+        [Fact]
+        public void PrivateBillCaptionOverrideIsSaved()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelPrintBills panel = OpenTab<PanelPrintBills>(host);
+                DataGrid grid = Field<DataGrid>(panel, "dgOverride");
+                grid.CurrentRowIndex = 3;
+                Assert.Equal("Daily Room Charges", Field<TextBox>(panel, "txtOverride").Text);
+                Click(panel, "btnEdit");
+                Field<TextBox>(panel, "txtOverride").Text = "Room and Board - Private Room";
+                using (Timer closer = CloseMessageBoxes())
+                    Assert.True(panel.SaveChanges());
+
+                panel = OpenTab<PanelPrintBills>(host);
+                DataTable lines = (DataTable)Field<DataGrid>(panel, "dgOverride").DataSource;
+                Assert.Equal("Room and Board - Private Room", lines.Select("ListOrder = 4").Single()["Override"]);
+                Assert.Equal("Balance Forward", lines.Select("ListOrder = 1").Single()["Override"]);
+            }
+        }
+
+        /// <summary>Reporting tab: an aging range added under the others is saved; one after a gap is refused.</summary>
+        [Fact]
+        public void AgingRangeAddedForTheFacilityIsSaved()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelReport panel = OpenTab<PanelReport>(host);
+                Assert.Equal("65", Field<TextBox>(panel, "txtR2F").Text);
+                Click(panel, "btnEdit");
+                Field<TextBox>(panel, "txtR2T").Text = "90";
+                Field<TextBox>(panel, "txtR3F").Text = "91";
+                using (Timer closer = CloseMessageBoxes())
+                    Click(panel, "btnSave");
+
+                panel = OpenTab<PanelReport>(host);
+                Assert.Equal("90", Field<TextBox>(panel, "txtR2T").Text);
+                Assert.Equal("91", Field<TextBox>(panel, "txtR3F").Text);
+                Assert.Equal("", Field<TextBox>(panel, "txtR3T").Text);
+
+                Click(panel, "btnEdit");
+                Field<TextBox>(panel, "txtR5F").Text = "200";
+                using (Timer closer = CloseMessageBoxes())
+                    Click(panel, "btnSave");
+                panel = OpenTab<PanelReport>(host);
+                Assert.Equal("", Field<TextBox>(panel, "txtR5F").Text);
+
+                // Back to the facility's seeded ranges, which the report criteria tests read.
+                Click(panel, "btnEdit");
+                Field<TextBox>(panel, "txtR2T").Text = "";
+                Field<TextBox>(panel, "txtR3F").Text = "";
+                using (Timer closer = CloseMessageBoxes())
+                    Click(panel, "btnSave");
+            }
+        }
+
+        /// <summary>Auto Adjustments tab: the retro look-back period and billed-advance option are saved.</summary>
+        [Fact]
+        public void RetroLookbackPeriodIsSavedForTheFacility()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelAutoBill panel = OpenTab<PanelAutoBill>(host);
+                Assert.Equal(3, Field<ComboBox>(panel, "cmbRetroLookbackPeriod").SelectedIndex);
+                Assert.False(Field<CheckBox>(panel, "chkBilledAdvanced").Checked);
+                Click(panel, "btnEdit");
+                Field<ComboBox>(panel, "cmbRetroLookbackPeriod").SelectedIndex = 6;
+                Field<CheckBox>(panel, "chkBilledAdvanced").Checked = true;
+                using (Timer closer = CloseMessageBoxes())
+                    Click(panel, "btnSave");
+
+                panel = OpenTab<PanelAutoBill>(host);
+                Assert.Equal(6, Field<ComboBox>(panel, "cmbRetroLookbackPeriod").SelectedIndex);
+                Assert.True(Field<CheckBox>(panel, "chkBilledAdvanced").Checked);
+                Assert.Equal(2, Field<ComboBox>(panel, "cmbRetroProcess").SelectedIndex);
+            }
+        }
+
+        /// <summary>Collections tab: a new account status is saved and selected; a second one with its code is refused.</summary>
+        [Fact]
+        public void CollectionAccountStatusIsAddedOnce()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelCollections panel = OpenTab<PanelCollections>(host);
+                Click(panel, "btnAddStatus");
+                Field<TextBox>(panel, "txtStatusCode").Text = "PD90";
+                Field<TextBox>(panel, "txtStatusDescription").Text = "90 Days Past Due";
+                Field<TextBox>(panel, "txtAgingDays").Text = "90";
+                Field<CheckBox>(panel, "chkADTActive").Checked = true;
+                using (Timer closer = CloseMessageBoxes())
+                    Click(panel, "btnSave");
+
+                DataTable statuses = Field<DataSet>(panel, "ds").Tables["Accounts"];
+                DataRow added = statuses.Select("Code = 'PD90'").Single();
+                Assert.Equal(90, added["AgingDays"]);
+                Assert.Equal(added["xCollectionAccountStatusID"], Field<ListBox>(panel, "lstStatus").SelectedValue);
+                int count = statuses.Rows.Count;
+
+                Click(panel, "btnAddStatus");
+                Field<TextBox>(panel, "txtStatusCode").Text = "PD90";
+                Field<TextBox>(panel, "txtStatusDescription").Text = "Ninety Days";
+                Field<TextBox>(panel, "txtAgingDays").Text = "95";
+                Field<CheckBox>(panel, "chkADTActive").Checked = true;
+                using (Timer closer = CloseMessageBoxes())
+                    Click(panel, "btnSave");
+                panel = OpenTab<PanelCollections>(host);
+                Assert.Equal(count, Field<DataSet>(panel, "ds").Tables["Accounts"].Rows.Count);
+            }
+        }
+
+        /// <summary>Accounting tab: a hard close date after the last one is saved and listed as the newest period.</summary>
+        [Fact]
+        public void HardCloseDateIsAddedAsTheNewestPeriod()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelHardClose panel = OpenTab<PanelHardClose>(host);
+                ListBox periods = Field<ListBox>(panel, "lstDates");
+                Assert.Equal(2, periods.Items.Count);
+                // the Edit button's menu item "Hard Close" (its drop-down menu is not opened here)
+                typeof(PanelHardClose).GetMethod("cmnuEdit_ItemClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(panel, new object[] { panel, new ToolStripItemClickedEventArgs(Field<ToolStripMenuItem>(panel, "miHardClose")) });
+                Click(panel, "btnAdd");
+                panel.dtpcCloseDate.Text = "12/31/2026";
+                using (Timer closer = CloseMessageBoxes())
+                    Click(panel, "btnSave");
+
+                panel = OpenTab<PanelHardClose>(host);
+                periods = Field<ListBox>(panel, "lstDates");
+                Assert.Equal(3, periods.Items.Count);
+                Assert.Equal("10/01/2026 - 12/31/2026", periods.GetItemText(periods.Items[0]));
+            }
+        }
+
+        /// <summary>Facility Contacts tab: a clinician ticked as the facility's contact stays ticked, one unticked is let go.</summary>
+        [Fact]
+        public void ClinicianTickedAsFacilityContactIsKept()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelSystemSetupFacilityContacts panel = OpenTab<PanelSystemSetupFacilityContacts>(host);
+                CheckedListBox contacts = Field<CheckedListBox>(panel, "lstContact");
+                Assert.Equal(new[] { "Dr. Paul Physician" }, CheckedItems(contacts).Select(s => s.Split(',')[1].Trim(' ', ']')).ToArray());
+                Click(panel, "btnEdit");
+                List<KeyValuePair<int, string>> items = contacts.Items.Cast<KeyValuePair<int, string>>().ToList();
+                contacts.SetItemChecked(items.FindIndex(k => k.Key == 2), true);
+                contacts.SetItemChecked(items.FindIndex(k => k.Key == 3), false);
+                using (Timer closer = CloseMessageBoxes())
+                    Click(panel, "btnSave");
+
+                panel = OpenTab<PanelSystemSetupFacilityContacts>(host);
+                contacts = Field<CheckedListBox>(panel, "lstContact");
+                Assert.Equal(new[] { 2 }, contacts.CheckedItems.Cast<KeyValuePair<int, string>>().Select(k => k.Key).ToArray());
+            }
+        }
+
+        /// <summary>Census Administration, Pending/Denial Codes: a denial code added for a payor is listed under it.</summary>
+        [Fact]
+        public void DenialCodeAddedForAPayorIsListedUnderIt()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelCensusAdminC panel = new PanelCensusAdminC();
+                host.Controls.Add(panel);
+                Assert.True(panel.Initialize());
+                Velreto.Client.Common.ctlInsuranceDisplay payor = Field<Velreto.Client.Common.ctlInsuranceDisplay>(panel, "ctlInsuranceDisplay1");
+                MethodInfo selected = typeof(PanelCensusAdminC).GetMethod("ctlInsuranceDisplay1_InsuranceSelected", BindingFlags.Instance | BindingFlags.NonPublic);
+                payor.InsuranceID = 2;
+                selected.Invoke(panel, new object[] { payor, new Velreto.Client.Common.IntegerValueEventArgs(2) });
+                Assert.Equal(2, Field<DataView>(panel, "dv").Count);
+                Click(panel, "btnAdd");
+                Field<TextBox>(panel, "txtCode").Text = "D11";
+                Field<TextBox>(panel, "txtDescription").Text = "Late filing";
+                Field<ComboBox>(panel, "cmbType").SelectedValue = 1;
+                Field<ComboBox>(panel, "cmbStatus").SelectedValue = 0;
+                using (Timer closer = CloseMessageBoxes())
+                    Click(panel, "btnSave");
+
+                payor.InsuranceID = 2;
+                selected.Invoke(panel, new object[] { payor, new Velreto.Client.Common.IntegerValueEventArgs(2) });
+                DataView codes = Field<DataView>(panel, "dv");
+                Assert.Equal(3, codes.Count);
+                DataRowView added = codes.Cast<DataRowView>().Single(r => (string)r["Code"] == "D11");
+                Assert.Equal("Denial", added["TypeDesc"]);
+                Assert.Equal("Active", added["StatusDesc"]);
+            }
+        }
+
+        /// <summary>Claim Form Tool: a private bill form's template and balance-forward option are saved.</summary>
+        [Fact]
+        public void PrivateBillFormTemplateIsSavedInTheClaimFormTool()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                pnlClaimFormTool tool = new pnlClaimFormTool();
+                host.Controls.Add(tool);
+                tool.Initialize();
+                MethodInfo rowClick = typeof(pnlClaimFormTool).GetMethod("dgvClaim_CellClick", BindingFlags.Instance | BindingFlags.NonPublic);
+                rowClick.Invoke(tool, new object[] { tool, new DataGridViewCellEventArgs(0, 2) });
+                Assert.Equal("11", Field<TextBox>(tool, "txtClaimFormID").Text);
+                Click(tool, "btnEdit");
+                Field<TextBox>(tool, "txtTemplate").Text = "NAMI-STD";
+                Field<CheckBox>(tool, "chkIncludeBalanceForward").Checked = true;
+                using (Timer closer = CloseMessageBoxes())
+                    Click(tool, "btnSave");
+
+                tool = new pnlClaimFormTool();
+                host.Controls.Add(tool);
+                tool.Initialize();
+                rowClick.Invoke(tool, new object[] { tool, new DataGridViewCellEventArgs(0, 2) });
+                Assert.Equal("NAMI-STD", Field<TextBox>(tool, "txtTemplate").Text);
+                Assert.True(Field<CheckBox>(tool, "chkIncludeBalanceForward").Checked);
+            }
+        }
+
+        /// <summary>Facility Contacts screen: a clinician chosen in the list is shown with its numbers and address.</summary>
+        [Fact]
+        public void ClinicianChosenOnTheFacilityContactsScreenShowsItsDetails()
+        {
+            foreach (string cache in new[] { "ClientSupport", "ClinicianSupport", "OrgUnitSupport" })
+                if (!Cache.CheckCacheExists(cache))
+                    Cache.AddtoCache(cache, "Get" + cache, 0);
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelFacilityContact screen = new PanelFacilityContact();
+                host.Controls.Add(screen);
+                Assert.True(screen.Initialize());
+                Field<Velreto.Client.Common.DataGridViewCustom>(screen, "dgContacts").SelectGridRowByIndex(2);
+                PanelClinicianAdmin detail = screen.Controls.OfType<PanelClinicianAdmin>().Single();
+                Assert.True(detail.Visible);
+                Assert.Equal("Physician", Field<TextBox>(detail, "txtLastName").Text);
+                Assert.Equal("1487654321", Field<TextBox>(detail, "txtNationalProviderID").Text);
+                Assert.Equal("40 Elm Street", Field<TextBox>(detail, "txtAddress1").Text);
             }
         }
     }

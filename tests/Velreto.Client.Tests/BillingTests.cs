@@ -120,6 +120,18 @@ namespace Velreto.Client.Tests
             Assert.Equal("'Begin Date: 06/01/2024'", Formula(report, "Parm1"));
             Assert.Equal("'admin'", Formula(report, "fldUsername"));
         }
+
+        [Fact]
+        public void UnsubmittedClaimsShowsTheChosenClaimFormsChargesJoinedPerStay()
+        {
+            ReportClass report = new RUnsubmittedClaims().GetReport(2, 204, Params("<Parameter name=\"Claim Form\" value=\"1\" textvalue=\"UB-04\" />"));
+            DataTable summary = Rows(report, "ARSummary");
+            // UB-04 only (the therapy charge is on CMS-1500): Baker's three days and Cole's two, one line each.
+            Assert.Equal(new[] { "Baker, Alice", "Cole, Bernard" }, summary.Rows.Cast<DataRow>().Select(r => r["ResidentName"].ToString()).OrderBy(n => n).ToArray());
+            Assert.Equal(3, Convert.ToInt32(summary.Select("ResidentName='Baker, Alice'").Single()["ChargeDays"]));
+            Assert.Equal("UB-04", summary.Rows[0]["ClaimFormName"].ToString());
+            Assert.Equal("'FIN221'", Formula(report, "fldReportNum"));
+        }
     }
 
     /// <summary>
@@ -173,6 +185,303 @@ namespace Velreto.Client.Tests
                 Assert.Equal(500m, rows.Cast<DataRowView>().Where(r => (int)r["Type"] == 1).Sum(r => (decimal)r["Amount"]));
                 Assert.Equal(100m.ToString("C"), Field<Label>(ledger, "lblOpeningBalance").Text);
                 Assert.Equal(400m.ToString("C"), Field<Label>(ledger, "lblBalance").Text);
+            }
+        }
+
+        [Fact]
+        public void ProcessBillingBuildsARunForThePayorAndItsEditJoinsEachStaysConsecutiveDays()
+        {
+            if (!Cache.CheckCacheExists("PanelList"))
+                Cache.AddtoCache("PanelList", "", -1);
+            Cache.SetCacheObject("PanelList", new System.Collections.ArrayList());
+            using (Form host = new Form())
+            {
+                PanelProcessBilling start = new PanelProcessBilling();
+                host.Controls.Add(start);
+                host.Show();
+                System.Collections.ArrayList panels = (System.Collections.ArrayList)Cache.GetCacheObject("PanelList");
+                panels.Add(start);
+                start.Initialize();
+                ComboBox payor = Field<ComboBox>(start, "cmbPayor");
+                payor.SelectedIndex = payor.FindStringExact("Ohio Medicaid");
+                Field<Control>(start, "dtpcBillDate").Text = "07/01/2024";
+                Field<Control>(start, "dtpcCycleStartDate").Text = "06/01/2024";
+                Field<Control>(start, "dtpcServiceEndDate").Text = "06/30/2024";
+                Field<Button>(start, "btnNext").PerformClick();
+
+                // The run's post step took the start panel's place, with the stand-in's charges summed:
+                // Baker's three room-and-board days are one line, Cole's two another, the therapy its own.
+                PanelProcessBillingPost post = Assert.IsType<PanelProcessBillingPost>(Assert.Single(panels.Cast<object>()));
+                Assert.True(Field<int>(post, "ProcessBillingID") > 0);
+                Assert.Equal("Ohio Medicaid", Field<string>(post, "InsuranceName"));
+                DataTable summary = Field<DataSet>(post, "dsBillingEditReport").Tables["BillingEditSummary"];
+                DataRow baker = summary.Select("ResidentName='Baker, Alice' AND ServiceName='Room and Board'").Single();
+                Assert.Equal(new DateTime(2024, 6, 1), (DateTime)baker["ServiceStartDate"]);
+                Assert.Equal(new DateTime(2024, 6, 3), (DateTime)baker["ServiceEndDate"]);
+                Assert.Equal(3, (int)baker["ChargeDays"]);
+                Assert.Equal(750m, (decimal)baker["ListPrice"]);
+                Assert.Equal(500m, (decimal)summary.Select("ResidentName='Cole, Bernard'").Single()["ListPrice"]);
+                Assert.Equal(3, summary.Rows.Count);
+
+                // The run stays open until it is posted: the start screen lists it.
+                start.Initialize();
+                DataGridView open = Field<DataGridView>(start, "dgOpenBatches");
+                Assert.Contains(open.Rows.Cast<DataGridViewRow>(), r => (int)r.Cells["ProcessBillingID"].Value == Field<int>(post, "ProcessBillingID"));
+            }
+        }
+
+        [Fact]
+        public void ClaimGenerationBuildsABatchForTheClaimFormAndPostingClosesIt()
+        {
+            if (!Cache.CheckCacheExists("InsuranceSupport"))
+                Cache.AddtoCache("InsuranceSupport", "GetInsuranceSupport", 0);
+            if (!Cache.CheckCacheExists("PanelList"))
+                Cache.AddtoCache("PanelList", "", -1);
+            Cache.SetCacheObject("PanelList", new System.Collections.ArrayList());
+            // The finish step exports its report to temp\ beside the program before filing it.
+            System.IO.Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "temp");
+            using (Form host = new Form())
+            {
+                PanelGenerateClaim start = new PanelGenerateClaim();
+                host.Controls.Add(start);
+                host.Show();
+                System.Collections.ArrayList panels = (System.Collections.ArrayList)Cache.GetCacheObject("PanelList");
+                panels.Add(start);
+                start.Initialize();
+                ComboBox form = Field<ComboBox>(start, "cmbClaimForm");
+                form.SelectedIndex = form.FindStringExact("UB-04");
+                Field<Control>(start, "dtpcBatchDate").Text = "07/05/2024";
+                Field<TextBox>(start, "txtNotes").Text = "June claims";
+                Field<Button>(start, "btnNext").PerformClick();
+
+                // The post step shows the batch (its claim form named) and the AR summed per stay.
+                PanelGenerateClaimPost post = Assert.IsType<PanelGenerateClaimPost>(Assert.Single(panels.Cast<object>()));
+                DataSet data = Field<DataSet>(post, "dsData");
+                Assert.Equal("UB-04", data.Tables["BatchInfo"].Rows[0]["ClaimFormName"].ToString());
+                Assert.Equal("June claims", data.Tables["BatchInfo"].Rows[0]["Notes"].ToString());
+                DataRow baker = data.Tables["ARSummary"].Select("ResidentName='Baker, Alice' AND ServiceName='Room and Board'").Single();
+                Assert.Equal(3, (int)baker["ChargeDays"]);
+                Assert.Equal(new DateTime(2024, 6, 3), (DateTime)baker["ServiceEndDate"]);
+
+                // Posting moves on to the finish step; the batch is no longer open.
+                Field<Button>(post, "btnPost").PerformClick();
+                Assert.IsType<PanelGenerateClaimFinish>(Assert.Single(panels.Cast<object>()));
+                start.Initialize();
+                Assert.DoesNotContain(Field<DataGridView>(start, "dgOpenBatches").Rows.Cast<DataGridViewRow>(),
+                    r => (int)r.Cells["ProcessGenerateClaimID"].Value == post.ProcessGenerateClaimID);
+            }
+        }
+
+        [Fact]
+        public void ClaimOmissionKeepsTheTickedChargesOfTheBatchAndPostsThem()
+        {
+            if (!Cache.CheckCacheExists("InsuranceSupport"))
+                Cache.AddtoCache("InsuranceSupport", "GetInsuranceSupport", 0);
+            if (!Cache.CheckCacheExists("PanelList"))
+                Cache.AddtoCache("PanelList", "", -1);
+            Cache.SetCacheObject("PanelList", new System.Collections.ArrayList());
+            System.IO.Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "temp");
+            using (Form host = new Form())
+            {
+                PanelClaimOmission start = new PanelClaimOmission();
+                host.Controls.Add(start);
+                host.Show();
+                System.Collections.ArrayList panels = (System.Collections.ArrayList)Cache.GetCacheObject("PanelList");
+                panels.Add(start);
+                start.Initialize();
+                ComboBox form = Field<ComboBox>(start, "cmbClaimForm");
+                form.SelectedIndex = form.FindStringExact("UB-04");
+                Field<Control>(start, "dtpcBatchDate").Text = "07/10/2024";
+                Field<Control>(start, "dtpcStartDate").Text = "06/01/2024";
+                Field<Control>(start, "dtpcEndDate").Text = "06/30/2024";
+                Field<Button>(start, "btnNext").PerformClick();
+
+                // One row a charge; tick Cole's two days and go on: the post step's batch holds those two.
+                PanelClaimOmissionDetail detail = Assert.IsType<PanelClaimOmissionDetail>(Assert.Single(panels.Cast<object>()));
+                int batch = Field<int>(detail, "BatchID");
+                Control rows = Field<Control>(detail, "pnlRows");
+                DataTable ar = Field<DataSet>(detail, "dsDetail").Tables["AR"];
+                int[] cole = ar.Select("ResidentName='Cole, Bernard'").Select(r => (int)r["ClaimARID"]).ToArray();
+                foreach (ClaimOmissionControl row in rows.Controls)
+                    row.SetChecked(cole.Contains((int)row.Tag));
+                Assert.Equal("2 of " + ar.Rows.Count + " charges omitted", Field<Label>(detail, "lblCount").Text);
+                Field<Button>(detail, "btnNext").PerformClick();
+
+                Assert.IsType<PanelClaimOmissionPost>(Assert.Single(panels.Cast<object>()));
+                DataSet posted = new Velreto.Server.Billing().ProcessClaimOmissionBatchSelect(batch, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                Assert.Equal(cole.OrderBy(i => i), posted.Tables["DetailInfo"].Rows.Cast<DataRow>().Select(r => (int)r["ARID"]).OrderBy(i => i));
+                Assert.All(posted.Tables["DetailInfo"].Rows.Cast<DataRow>(), r => Assert.Equal("Cole, Bernard", r["ResidentName"].ToString()));
+            }
+        }
+
+        [Fact]
+        public void ClaimResubmissionSendsTheTickedClaimsOfTheBatchWithItsBalanceRange()
+        {
+            if (!Cache.CheckCacheExists("InsuranceSupport"))
+                Cache.AddtoCache("InsuranceSupport", "GetInsuranceSupport", 0);
+            if (!Cache.CheckCacheExists("PanelList"))
+                Cache.AddtoCache("PanelList", "", -1);
+            Cache.SetCacheObject("PanelList", new System.Collections.ArrayList());
+            using (Form host = new Form())
+            {
+                PanelClaimResub start = new PanelClaimResub();
+                host.Controls.Add(start);
+                host.Show();
+                System.Collections.ArrayList panels = (System.Collections.ArrayList)Cache.GetCacheObject("PanelList");
+                panels.Add(start);
+                start.Initialize();
+                ComboBox form = Field<ComboBox>(start, "cmbClaimForm");
+                form.SelectedIndex = form.FindStringExact("UB-04");
+                Field<Control>(start, "dtpcBatchDate").Text = "07/12/2024";
+                Field<Control>(start, "dtpcStartDate").Text = "06/01/2024";
+                Field<Control>(start, "dtpcEndDate").Text = "06/30/2024";
+                Field<TextBox>(start, "txtFromBalance").Text = "0";
+                Field<TextBox>(start, "txtToBalance").Text = "500";
+                Field<Button>(start, "btnNext").PerformClick();
+
+                PanelClaimResubDetail detail = Assert.IsType<PanelClaimResubDetail>(Assert.Single(panels.Cast<object>()));
+                int batch = Field<int>(detail, "BatchID");
+                int[] baker = Field<DataSet>(detail, "dsDetail").Tables["AR"].Select("ResidentName='Baker, Alice' AND ServiceName='Room and Board'").Select(r => (int)r["ClaimARID"]).ToArray();
+                foreach (ClaimResubControl row in Field<Control>(detail, "pnlRows").Controls)
+                    row.SetChecked(baker.Contains((int)row.Tag));
+                Field<Button>(detail, "btnNext").PerformClick();
+
+                Assert.IsType<PanelClaimResubPost>(Assert.Single(panels.Cast<object>()));
+                DataSet posted = new Velreto.Server.Billing().ProcessClaimResubBatchSelect(batch, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                Assert.Equal(500m, Convert.ToDecimal(posted.Tables["BaseInfo"].Rows[0]["ToBalance"]));
+                Assert.Equal(baker.OrderBy(i => i), posted.Tables["DetailInfo"].Rows.Cast<DataRow>().Select(r => (int)r["ARID"]).OrderBy(i => i));
+            }
+        }
+
+        [Fact]
+        public void MedicaidVoidPostsTheTickedClaimsAndClosesTheBatch()
+        {
+            if (!Cache.CheckCacheExists("InsuranceSupport"))
+                Cache.AddtoCache("InsuranceSupport", "GetInsuranceSupport", 0);
+            if (!Cache.CheckCacheExists("PanelList"))
+                Cache.AddtoCache("PanelList", "", -1);
+            Cache.SetCacheObject("PanelList", new System.Collections.ArrayList());
+            System.IO.Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "temp");
+            using (Form host = new Form())
+            {
+                PanelMedicaidVoid start = new PanelMedicaidVoid();
+                host.Controls.Add(start);
+                host.Show();
+                System.Collections.ArrayList panels = (System.Collections.ArrayList)Cache.GetCacheObject("PanelList");
+                panels.Add(start);
+                start.Initialize();
+                ComboBox form = Field<ComboBox>(start, "cmbClaimForm");
+                form.SelectedIndex = form.FindStringExact("UB-04");
+                Field<Control>(start, "dtpcBatchDate").Text = "07/15/2024";
+                Field<Control>(start, "dtpcStartDate").Text = "06/01/2024";
+                Field<Control>(start, "dtpcEndDate").Text = "06/30/2024";
+                Field<TextBox>(start, "txtFromBalance").Text = "0";
+                Field<TextBox>(start, "txtToBalance").Text = "1000";
+                Field<Button>(start, "btnNext").PerformClick();
+
+                PanelMedicaidVoidDetail detail = Assert.IsType<PanelMedicaidVoidDetail>(Assert.Single(panels.Cast<object>()));
+                int batch = Field<int>(detail, "BatchID");
+                int cole = (int)Field<DataSet>(detail, "dsDetail").Tables["AR"].Select("ResidentName='Cole, Bernard'").First()["ClaimARID"];
+                foreach (ClaimResubControl row in Field<Control>(detail, "pnlRows").Controls)
+                    row.SetChecked((int)row.Tag == cole);
+                Field<Button>(detail, "btnNext").PerformClick();
+
+                // The post step reads the batch back with the one claim to void; posting finishes and closes it.
+                PanelMedicaidVoidPost post = Assert.IsType<PanelMedicaidVoidPost>(Assert.Single(panels.Cast<object>()));
+                DataSet data = Field<DataSet>(post, "dsDetail");
+                Assert.Equal(new[] { cole }, data.Tables["VoidDetail"].Rows.Cast<DataRow>().Select(r => (int)r["ARID"]).ToArray());
+                Assert.Equal(1000m, Convert.ToDecimal(data.Tables["VoidBase"].Rows[0]["ToBalance"]));
+                Field<Button>(post, "btnPost").PerformClick();
+                Assert.IsType<PanelMedicaidVoidFinish>(Assert.Single(panels.Cast<object>()));
+                start.Initialize();
+                Assert.DoesNotContain(Field<DataGridView>(start, "dgOpenBatches").Rows.Cast<DataGridViewRow>(),
+                    r => (int)r.Cells["ProcessMedicaidVoidID"].Value == batch);
+            }
+        }
+
+        [Fact]
+        public void GroupAttendanceChargesPostOnlyWhenTheTickedChargesMatchTheCountEntered()
+        {
+            if (!Cache.CheckCacheExists("PanelList"))
+                Cache.AddtoCache("PanelList", "", -1);
+            Cache.SetCacheObject("PanelList", new System.Collections.ArrayList());
+            using (Form host = new Form())
+            {
+                PanelGroupAttendanceCharge start = new PanelGroupAttendanceCharge();
+                host.Controls.Add(start);
+                host.Show();
+                System.Collections.ArrayList panels = (System.Collections.ArrayList)Cache.GetCacheObject("PanelList");
+                panels.Add(start);
+                start.Initialize();
+                Field<TextBox>(start, "txtNumTrans").Text = "2";
+                Field<Control>(start, "dtpcBatchDate").Text = "07/20/2024";
+                Field<Control>(start, "dtpcServiceDate").Text = "07/18/2024";
+                Field<TextBox>(start, "txtNotes").Text = "Music group";
+                Field<Button>(start, "btnNext").PerformClick();
+
+                // Baker a half charge, Cole a full one: two charges as counted, so the post step allows Post.
+                PanelGroupAttendanceChargeDetail detail = Assert.IsType<PanelGroupAttendanceChargeDetail>(Assert.Single(panels.Cast<object>()));
+                int batch = Field<int>(detail, "BatchID");
+                foreach (GroupChargeControl row in Field<Control>(detail, "pnlRows").Controls)
+                {
+                    string name = Field<Label>(row, "lblResidentName").Text;
+                    if (name == "Baker, Alice") Field<CheckBox>(row, "chkHalf").Checked = true;
+                    if (name == "Cole, Bernard") Field<CheckBox>(row, "chkFull").Checked = true;
+                }
+                Field<Button>(detail, "btnNext").PerformClick();
+                PanelGroupAttendanceChargePost post = Assert.IsType<PanelGroupAttendanceChargePost>(Assert.Single(panels.Cast<object>()));
+                Assert.Equal("0", Field<Label>(post, "lblDifference").Text);
+                Assert.True(Field<Button>(post, "btnPost").Enabled);
+                DataSet data = new Velreto.Server.Billing().ProcessGroupChargePostSelect(batch, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                Assert.Equal(new[] { "Baker:1", "Cole:2" }, data.Tables["DetailInfo"].Rows.Cast<DataRow>().Select(r => r["LastName"] + ":" + r["ChargeType"]).OrderBy(s => s).ToArray());
+
+                // Back, clear Cole: one charge against two counted holds the batch at the post step.
+                Field<Button>(post, "btnBack").PerformClick();
+                detail = Assert.IsType<PanelGroupAttendanceChargeDetail>(Assert.Single(panels.Cast<object>()));
+                foreach (GroupChargeControl row in Field<Control>(detail, "pnlRows").Controls)
+                    if (Field<Label>(row, "lblResidentName").Text == "Cole, Bernard") Field<CheckBox>(row, "chkFull").Checked = false;
+                Field<Button>(detail, "btnNext").PerformClick();
+                post = Assert.IsType<PanelGroupAttendanceChargePost>(Assert.Single(panels.Cast<object>()));
+                Assert.Equal("1", Field<Label>(post, "lblDifference").Text);
+                Assert.False(Field<Button>(post, "btnPost").Enabled);
+            }
+        }
+
+        [Fact]
+        public void RetroRateChangeBuildsTheBatchForThePayorAndPostingClosesIt()
+        {
+            if (!Cache.CheckCacheExists("PanelList"))
+                Cache.AddtoCache("PanelList", "", -1);
+            Cache.SetCacheObject("PanelList", new System.Collections.ArrayList());
+            System.IO.Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "temp");
+            using (Form host = new Form())
+            {
+                PanelRateAdjustmentBatch start = new PanelRateAdjustmentBatch();
+                host.Controls.Add(start);
+                host.Show();
+                System.Collections.ArrayList panels = (System.Collections.ArrayList)Cache.GetCacheObject("PanelList");
+                panels.Add(start);
+                start.Initialize();
+                ComboBox payor = Field<ComboBox>(start, "cmbPayor");
+                payor.SelectedIndex = payor.FindStringExact("Ohio Medicaid");
+                Field<Control>(start, "dtpcTransDate").Text = "07/25/2024";
+                Field<Control>(start, "dtpcBeginDate").Text = "06/01/2024";
+                Field<Control>(start, "dtpcEndDate").Text = "06/30/2024";
+                Field<TextBox>(start, "txtAmount").Text = "265.00";
+                Field<TextBox>(start, "txtNotes").Text = "June rate";
+                Field<Button>(start, "btnNext").PerformClick();
+
+                PanelRateAdjustmentPost post = Assert.IsType<PanelRateAdjustmentPost>(Assert.Single(panels.Cast<object>()));
+                DataRow batch = Field<DataSet>(post, "dsDetail").Tables["RateAdjustmentBatch"].Rows[0];
+                Assert.Equal("Ohio Medicaid", batch["InsuranceName"].ToString());
+                Assert.Equal(265m, Convert.ToDecimal(batch["Amount"]));
+                int id = (int)batch["RateAdjustmentBatchID"];
+
+                Field<Button>(post, "btnPost").PerformClick();
+                Assert.IsType<PanelRateAdjustmentFinish>(Assert.Single(panels.Cast<object>()));
+                start.Initialize();
+                Assert.DoesNotContain(Field<DataGridView>(start, "dgOpenBatches").Rows.Cast<DataGridViewRow>(),
+                    r => (int)r.Cells["RateAdjustmentBatchID"].Value == id);
             }
         }
 

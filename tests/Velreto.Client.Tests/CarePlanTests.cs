@@ -254,7 +254,8 @@ namespace Velreto.Client.Tests
                 typeof(PanelLibrary).GetMethod("menuItem1_Click_1", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { null, EventArgs.Empty });
                 picker.Stop();
 
-                Assert.Equal(new[] { "No falls with injury", "Weight stable" }, listed);
+                Assert.Equal(2, listed.Length);   // the goal library (another test may rename its first goal)
+                Assert.Contains("Weight stable", listed);
                 TreeNode weight = Node(tree.Nodes, "Weight loss");
                 Assert.Equal(new[] { "Weight stable" }, weight.Nodes.Cast<TreeNode>().Select(n => n.Text.Trim()).ToArray());
             }
@@ -321,6 +322,70 @@ namespace Velreto.Client.Tests
                 DataTable problems = Field<DataSet>(panel, "dsLibrary").Tables["CPProblem"];
                 Assert.Equal(new[] { "Impaired skin integrity" }, problems.Select("CPProblemLibraryID = " + added).Select(r => r["Title"].ToString()).ToArray());
                 Assert.NotNull(Node(Field<TreeView>(panel, "treeView1").Nodes, "Impaired skin integrity"));
+
+                // the problem pick list reads the same library
+                using (frmLibrarySelectAdmin pick = new frmLibrarySelectAdmin())
+                {
+                    pick.Intialize(1, Field<DataSet>(panel, "dsLookup"), 1);
+                    DataTable library = Field<DataSet>(pick, "ds").Tables["Library"];
+                    Assert.Equal(new[] { "Impaired skin integrity" }, library.Select("LibraryID = " + added).Select(r => r["Title"].ToString()).ToArray());
+                }
+            }
+        }
+
+        /// <summary>The approach pick list's row of that library id: its disciplines, and the tables its Edit hands on.</summary>
+        private static string ApproachDisciplines(DataSet lookup, int id, out DataSet lists)
+        {
+            using (frmLibrarySelectAdmin pick = new frmLibrarySelectAdmin())
+            {
+                pick.Intialize(3, lookup, 1);
+                DataSet ds = Field<DataSet>(pick, "ds");
+                lists = new DataSet();
+                DataTable disciplines = ds.Tables["Disciplines"].Copy();
+                disciplines.TableName = "CPApproachDiscipline";
+                lists.Tables.Add(disciplines);
+                lists.Tables.Add(ds.Tables["XREFCPApproachLibraryxEMRDocumentType"].Copy());
+                return ds.Tables["Library"].Select("LibraryID = " + id)[0]["Disciplines"].ToString();
+            }
+        }
+
+        [Fact]
+        public void ApproachAddedToTheLibraryListsItsDisciplinesAnEditDroppingOneKeepsTheOtherAndADeleteTakesItOff()
+        {
+            DataSet lookup = new Velreto.Server.Careplan().LookupSelect(1, "test");
+            int id;
+            using (frmAddEditLibrary add = new frmAddEditLibrary())
+            {
+                add.Initialize(0, "", 3, "", false, lookup, null, 0);
+                add.Show();
+                Field<TextBox>(add, "txtTitle").Text = "Turn and reposition every 2 hours";
+                Field<Velreto.Client.Common.CheckBoxList>(add, "cblDisciplines").SetChecked("1", true);   // Nursing
+                Field<Velreto.Client.Common.CheckBoxList>(add, "cblDisciplines").SetChecked("2", true);   // Physical Therapy
+                Field<Button>(add, "btnSave").PerformClick();
+                id = add.LibraryID;
+            }
+
+            Assert.True(id > 2, "new approach's library id: " + id);
+            DataSet lists;
+            Assert.Equal("Nursing, Physical Therapy", ApproachDisciplines(lookup, id, out lists));
+            using (frmAddEditLibrary edit = new frmAddEditLibrary())
+            {
+                edit.Initialize(id, "Turn and reposition every 2 hours", 3, "", false, lookup, lists, 0);
+                edit.Show();
+                Assert.True(Field<Velreto.Client.Common.CheckBoxList>(edit, "cblDisciplines").IsChecked("2"));
+                Field<Velreto.Client.Common.CheckBoxList>(edit, "cblDisciplines").SetChecked("2", false);
+                Field<Button>(edit, "btnSave").PerformClick();
+                Assert.Equal(id, edit.LibraryID);
+            }
+            Assert.Equal("Nursing", ApproachDisciplines(lookup, id, out lists));
+
+            // Delete in the pick list (after its Yes box) inactivates it: no longer offered
+            Assert.True(new Velreto.Server.Careplan().LibraryInactivate(3, id, "test") > 0);
+            using (frmLibrarySelectAdmin pick = new frmLibrarySelectAdmin())
+            {
+                pick.Intialize(3, lookup, 1);
+                Assert.Empty(Field<DataSet>(pick, "ds").Tables["Library"].Select("LibraryID = " + id));
+                Assert.Equal(2, Field<DataSet>(pick, "ds").Tables["Library"].Rows.Count);
             }
         }
 
@@ -351,6 +416,62 @@ namespace Velreto.Client.Tests
                 Assert.Equal("102", ((ControlDocParm)Field<System.Collections.Hashtable>(again, "htParms")["Unit"]).GetValue());
                 Assert.Single(Field<DataSet>(again, "dsPage").Tables["CPRuleParm"].Rows.Cast<DataRow>());
                 again.Close();
+            }
+        }
+
+        private static ControlFieldCriteria[] Criteria(frmEditRule edit)
+        {
+            return Field<Panel>(edit, "panel2").Controls.OfType<ControlFieldCriteria>().ToArray();
+        }
+
+        [Fact]
+        public void RuleAddedInTheRuleEditorKeepsItsParameterAndCriteriaAndACriterionRemovedIsGone()
+        {
+            int saved;
+            using (frmEditRule add = new frmEditRule())
+            {
+                add.Initialize(0, 2, 0);
+                add.Show();
+                Field<TextBox>(add, "txtTitle").Text = "Weight up 3 lbs in a week";
+                Field<ComboBox>(Field<ControlDocParm>(add, "cAgeParm"), "cmbValue").SelectedIndex = 0;   // 30 days
+                Field<ComboBox>((ControlDocParm)Field<System.Collections.Hashtable>(add, "htParms")["Unit"], "cmbValue").SelectedIndex = 2;   // South
+                MethodInfo addField = typeof(frmEditRule).GetMethod("btnAddField_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                string[] responses = { "3", "150" };
+                for (int i = 0; i < 2; i++)
+                {
+                    addField.Invoke(add, new object[] { null, EventArgs.Empty });
+                    ControlFieldCriteria criterion = Criteria(add)[i];
+                    Field<ComboBox>(criterion, "cmbField").SelectedIndex = i;   // Weight (lbs), Weight change (%)
+                    Field<ComboBox>(criterion, "cmbOperator").SelectedIndex = 2;
+                    Field<TextBox>(criterion, "txtResponse").Text = responses[i];
+                }
+                Field<Button>(add, "btnSave").PerformClick();
+                saved = add.RefreshData;
+            }
+
+            Assert.True(saved > 1, "new rule's id: " + saved);
+            using (frmEditRule again = new frmEditRule())
+            {
+                again.Initialize(saved, 2, 0);
+                again.Show();
+                Assert.Equal("Weight up 3 lbs in a week", Field<TextBox>(again, "txtTitle").Text);
+                Assert.Equal("102", ((ControlDocParm)Field<System.Collections.Hashtable>(again, "htParms")["Unit"]).GetValue());
+                Assert.Equal(new[] { "3", "150" }, Criteria(again).Select(c => Field<TextBox>(c, "txtResponse").Text).ToArray());
+
+                // drop the first criterion and save
+                typeof(ControlFieldCriteria).GetMethod("btnDelete_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Criteria(again)[0], new object[] { null, EventArgs.Empty });
+                Field<ComboBox>(Field<ControlDocParm>(again, "cAgeParm"), "cmbValue").SelectedIndex = 0;   // Mono leaves the age blank on reopen
+                Field<Button>(again, "btnSave").PerformClick();
+                Assert.Equal(saved, again.RefreshData);
+            }
+
+            using (frmEditRule third = new frmEditRule())
+            {
+                third.Initialize(saved, 2, 0);
+                third.Show();
+                Assert.Equal(new[] { "150" }, Criteria(third).Select(c => Field<TextBox>(c, "txtResponse").Text).ToArray());
+                Assert.Single(Field<DataSet>(third, "dsPage").Tables["CPRuleParm"].Rows.Cast<DataRow>());
+                third.Close();
             }
         }
 

@@ -169,7 +169,8 @@ namespace Velreto.Client.Tests
                 host.Show();
                 Assert.True(panel.Initialize());
                 DataView rows = (DataView)Field<DataGridViewCustom>(panel, "dgActivity").DataSource;
-                Assert.Equal(new[] { "Admission", "Level of Care" }, rows.Cast<DataRowView>().Select(r => (string)r["Type"]).ToArray());
+                // (a level of care saved by another test adds a later line)
+                Assert.Equal(new[] { "Admission", "Level of Care" }, rows.Cast<DataRowView>().Select(r => (string)r["Type"]).Take(2).ToArray());
                 // The episode's own row is selected and its admission is shown below the list.
                 PanelAdmissionResActivity admission = Assert.IsType<PanelAdmissionResActivity>(Field<UserControl>(panel, "currPanel"));
                 Assert.Equal("1001", Field<TextBox>(admission, "txtResidentID").Text);
@@ -224,6 +225,152 @@ namespace Velreto.Client.Tests
                 DataRow stored = panel.dsActivity.Tables["LevelOfCare"].Select("LevelOfCareID=" + saved).Single();
                 Assert.Equal(2, Convert.ToInt32(stored["xLevelOfCareID"]));
                 Assert.Equal(new DateTime(2024, 3, 1), ((DateTime)stored["BeginDate"]).Date);
+            }
+        }
+
+        /// <summary>Bernard Cole (episode 2) is the current resident at Maple Grove.</summary>
+        private static void WithBernardCole()
+        {
+            if (!Cache.CheckCacheExists("ClientContext"))
+                Cache.AddtoCache("ClientContext", "", -1);
+            ClientContext resident = new ClientContext();
+            resident.Set(2, 0);
+            Cache.SetCacheObject("ClientContext", resident);
+        }
+
+        [Fact]
+        public void LeaveOfAbsenceSavedShowsAsANewLineOfTheEpisode()
+        {
+            WithAliceBaker();
+            WithActivitySupport();
+            using (Form host = new Form())
+            {
+                PanelResActivity panel = new PanelResActivity();
+                host.Controls.Add(panel);
+                host.Show();
+                Assert.True(panel.Initialize());
+                Click(panel, "mnuLOA_OnClick");
+                PanelTransferToLOA leave = Assert.IsType<PanelTransferToLOA>(Field<UserControl>(panel, "currPanel"));
+                Field<DateTimePickerCustom>(leave, "dtpBeginDate").Text = "05/03/2024";
+                Field<TextBox>(leave, "txtTime").Text = "10:00";
+                Field<DateTimePickerCustom>(leave, "dtpExpectedReturn").Text = "05/05/2024";
+                Field<CustomComboBox>(leave, "cmbReason").SelectedValue = 1;
+                Field<CustomComboBox>(leave, "cmbAuthorizingClinician").SelectedValue = 2;
+                Field<TextBox>(leave, "txtNotes").Text = "Weekend with her son";
+                var texts = new System.Collections.Generic.List<string>();
+                using (Timer closer = CloseMessageBoxes(texts))
+                    Click(leave, "btnSave_Click");
+                Assert.Empty(texts);
+                int saved = panel.iCurrentID;
+                Assert.True(panel.Initialize());
+                DataRow stored = panel.dsActivity.Tables["TransferTo"].Select("TransferID=" + saved).Single();
+                Assert.Equal(2, Convert.ToInt32(stored["xTransferID"]));
+                Assert.Equal(1, Convert.ToInt32(stored["xAbsenceCodeID"]));
+                // the episode's activity list has the leave as a line of its own, on its date
+                DataRow line = panel.dsActivity.Tables["Activity"].Select("TypeID=4 AND SpanID=" + saved).Single();
+                Assert.Equal(new DateTime(2024, 5, 3), ((DateTime)line["Date"]).Date);
+                Assert.Equal("Leave of Absence", line["Description"]);
+                Assert.Equal(1, Convert.ToInt32(line["Parent"]));
+            }
+        }
+
+        [Fact]
+        public void ReturnFromLeaveOfAbsenceIsStoredAndShowsAsALineOfTheEpisode()
+        {
+            WithAliceBaker();
+            WithActivitySupport();
+            using (Form host = new Form())
+            {
+                PanelResActivity panel = new PanelResActivity();
+                host.Controls.Add(panel);
+                host.Show();
+                Assert.True(panel.Initialize());
+                Click(panel, "mnuFromLOA_OnClick");
+                PanelTransferFrom back = Assert.IsType<PanelTransferFrom>(Field<UserControl>(panel, "currPanel"));
+                Field<DateTimePickerCustom>(back, "dtpBeginDate").Text = "05/05/2024";
+                Field<TextBox>(back, "txtTime").Text = "06:00";
+                Field<CustomComboBox>(back, "cmbAMPM").Text = "PM";
+                Field<CustomComboBox>(back, "cmbAuthorizingClinician").SelectedValue = 2;
+                Field<TextBox>(back, "txtNotes").Text = "Back from her son's";
+                var texts = new System.Collections.Generic.List<string>();
+                using (Timer closer = CloseMessageBoxes(texts))
+                    Click(back, "btnSave_Click");
+                Assert.Empty(texts);
+                Assert.True(panel.Initialize());
+                DataRow stored = panel.dsActivity.Tables["TransferFrom"].Select("Description='Back from her son''s'").Single();
+                Assert.Equal(3, Convert.ToInt32(stored["xClientBedID"]));
+                Assert.Equal(new DateTime(2024, 5, 5, 18, 0, 0), (DateTime)stored["BeginDate"]);
+                DataRow line = panel.dsActivity.Tables["Activity"].Select("TypeID=9 AND SpanID=" + stored["ClientBedID"]).Single();
+                Assert.Equal("Transfer From", line["Type"]);
+                Assert.Equal(3, Convert.ToInt32(line["xClientBedID"]));
+            }
+        }
+
+        [Fact]
+        public void BedChangeIsStoredWithItsBedAndReasonAndShowsAsALine()
+        {
+            WithAliceBaker();
+            WithActivitySupport();
+            using (Form host = new Form())
+            {
+                PanelResActivity panel = new PanelResActivity();
+                host.Controls.Add(panel);
+                host.Show();
+                Assert.True(panel.Initialize());
+                Click(panel, "mnuLocation_Click");
+                PanelLocationEdit move = Assert.IsType<PanelLocationEdit>(Field<UserControl>(panel, "currPanel"));
+                Field<DateTimePickerCustom>(move, "dtpBeginDate").Text = "05/20/2024";
+                Field<TextBox>(move, "txtTime").Text = "10:00";
+                Field<CustomComboBox>(move, "cmbAMPM").Text = "AM";
+                Field<CustomComboBox>(move, "cmbReason").SelectedValue = 2;
+                Field<CustomComboBox>(move, "cmbClinician").SelectedValue = 2;
+                Field<TextBox>(move, "txtDescription").Text = "Closer to the nurses' station";
+                // the bed the bed picker hands back: South / 201 / B
+                move.GetType().GetField("OrgUnitID", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(move, 136);
+                var texts = new System.Collections.Generic.List<string>();
+                using (Timer closer = CloseMessageBoxes(texts))
+                    Click(move, "btnSave_OnClick");
+                Assert.Empty(texts);
+                Assert.True(panel.Initialize());
+                DataRow stored = panel.dsActivity.Tables["ClientBed"].Select("OrgUnitID=136").Single();
+                Assert.Equal(2, Convert.ToInt32(stored["xClientBedReasonID"]));
+                DataRow line = panel.dsActivity.Tables["Activity"].Select("TypeID=9 AND SpanID=" + stored["ClientBedID"]).Single();
+                Assert.Equal("Bed Change", line["Type"]);
+                Assert.Equal(1, Convert.ToInt32(line["xClientBedID"]));
+            }
+        }
+
+        [Fact]
+        public void DischargeSavedEndsTheEpisodeAndShowsAsItsLastLine()
+        {
+            WithBernardCole();
+            WithActivitySupport();
+            using (Form host = new Form())
+            {
+                PanelResActivity panel = new PanelResActivity();
+                host.Controls.Add(panel);
+                host.Show();
+                Assert.True(panel.Initialize());
+                Click(panel, "mnuDischarge_Click");
+                PanelClientDischarge discharge = Assert.IsType<PanelClientDischarge>(Field<UserControl>(panel, "currPanel"));
+                Field<DateTimePickerCustom>(discharge, "dtpEndDate").Text = "06/01/2024";
+                Field<TextBox>(discharge, "txtTime").Text = "10:00";
+                Field<CustomComboBox>(discharge, "cmbAMPM").Text = "AM";
+                Field<CustomComboBox>(discharge, "cmbReason").SelectedValue = 2;
+                Field<CustomComboBox>(discharge, "cmbClinician").SelectedValue = 3;
+                Field<TextBox>(discharge, "txtDescription").Text = "Moved to his daughter's home";
+                var texts = new System.Collections.Generic.List<string>();
+                using (Timer closer = CloseMessageBoxes(texts))
+                    Click(discharge, "btnSave_Click");
+                Assert.Empty(texts);
+                Assert.Equal(100, panel.iType);
+                Assert.True(panel.Initialize());
+                DataRow episode = panel.dsActivity.Tables["Episode"].Select("EpisodeID=2").Single();
+                Assert.Equal(new DateTime(2024, 6, 1, 10, 0, 0), (DateTime)episode["EndDate"]);
+                Assert.Equal(2, Convert.ToInt32(episode["xDischargeReasonID"]));
+                DataRow line = panel.dsActivity.Tables["Activity"].Select("TypeID=100 AND SpanID=2").Single();
+                Assert.Equal("Discharge", line["Type"]);
+                Assert.Equal("Transferred to another facility", line["Description"]);
             }
         }
 

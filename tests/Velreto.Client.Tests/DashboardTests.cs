@@ -412,5 +412,108 @@ namespace Velreto.Client.Tests
                 Cache.SetCacheObject("EMRDashboard", dashboards);
             }
         }
+
+        private static void Click(object owner, string handler)
+        {
+            owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { null, EventArgs.Empty });
+        }
+
+        private static void Select(ListBox selector, string text)
+        {
+            selector.SelectedIndex = selector.FindStringExact(text);
+        }
+
+        /// <summary>
+        /// A screen as the main window's Reports menu opens it (created, shown, Initialize called).
+        /// </summary>
+        private static Form Host(Control panel, Action initialize)
+        {
+            Form host = new Form();
+            host.Size = new System.Drawing.Size(1200, 800);
+            panel.Dock = DockStyle.Fill;
+            host.Controls.Add(panel);
+            host.Show();
+            initialize();
+            Application.DoEvents();
+            return host;
+        }
+
+        /// <summary>Reports > Executive Dashboard, Executive Compare for a facility group: each facility's census, AR and payments.</summary>
+        [Fact]
+        public void ExecutiveDashboard_GroupCompare_ShowsEachFacilitysCensusArAndPayments()
+        {
+            Velreto.Client.XFacilityReports.PanelExecutiveDashboard panel = new Velreto.Client.XFacilityReports.PanelExecutiveDashboard();
+            using (Form host = Host(panel, panel.Initialize))
+            {
+                Field<C1.Win.C1Command.C1NavBar>(panel, "c1NavBar1").SelectedPanel = Field<C1.Win.C1Command.C1NavBarPanel>(panel, "pnlExecutiveCompare");
+                Select(Field<ListBox>(panel, "ExecFacilitySelector"), "Group - North Region");
+                Click(panel, "btnExecRefresh_Click");
+                Application.DoEvents();
+
+                DataTable compare = (DataTable)Field<DataGridView>(Field<Velreto.Client.XFacilityReports.PanelExecutiveSummary>(panel, "pExec"), "dgvCompare").DataSource;
+                Assert.Equal(new[] { "Maple Grove Care Center|67|70700|63500", "Cedar Hill Care Center|48|24000|24000" },
+                    compare.Rows.Cast<DataRow>().Select(r => r["Facility"] + "|" + r["Census"] + "|" + Convert.ToInt32(r["AR Balance"]) + "|" + Convert.ToInt32(r["Payments"])).ToArray());
+            }
+        }
+
+        /// <summary>Reports > Executive Dashboard, Billing Summary for all facilities: the facility list switches the charts to that facility's days.</summary>
+        [Fact]
+        public void ExecutiveDashboard_BillingSummaryAllFacilities_ShowsChosenFacilitysDays()
+        {
+            Velreto.Client.XFacilityReports.PanelExecutiveDashboard panel = new Velreto.Client.XFacilityReports.PanelExecutiveDashboard();
+            using (Form host = Host(panel, panel.Initialize))
+            {
+                Field<C1.Win.C1Command.C1NavBar>(panel, "c1NavBar1").SelectedPanel = Field<C1.Win.C1Command.C1NavBarPanel>(panel, "pnlBillingSummary");
+                Select(Field<ListBox>(panel, "BillFacilitySelector"), "Group - All Facilities");
+                Click(panel, "btnBillRefresh_Click");
+                ComboBox facility = Field<ComboBox>(panel, "cboFacility");
+                Assert.Equal(new[] { "Maple Grove Care Center", "Cedar Hill Care Center" }, facility.Items.Cast<object>().Select(i => i.ToString()).ToArray());
+                facility.SelectedIndex = 1;
+                Application.DoEvents();
+
+                Telerik.WinControls.UI.RadChartView days = Field<Telerik.WinControls.UI.RadChartView>(Field<Velreto.Client.XFacilityReports.PanelBillingSummaryNew>(panel, "pBill"), "radChartDaysSummary");
+                Func<int, string> points = i => string.Join(",", days.GetSeries<Telerik.WinControls.UI.BarSeries>(i).DataPoints.Select(p => p.Category + "=" + p.Value));
+                Assert.Equal("Medicaid=880,Medicare A=200,Private=0", points(0));
+                Assert.Equal("Medicaid=0,Medicare A=0,Private=60", points(1));
+            }
+        }
+
+        /// <summary>Reports > Financial Dashboard, Accounts Receivable aged by service date: aging and payments of the user's facility by payor.</summary>
+        [Fact]
+        public void FinancialDashboard_AccountsReceivableByServiceDate_ChartsAgingAndPayments()
+        {
+            Velreto.Client.XFacilityReports.PanelFinancialDashboard panel = new Velreto.Client.XFacilityReports.PanelFinancialDashboard();
+            using (Form host = Host(panel, panel.Initialize))
+            {
+                Field<Velreto.Client.Common.VelretoPageView>(panel, "velretoPageView").SelectedPage = Field<Telerik.WinControls.UI.RadPageViewPage>(panel, "pgAccountsReceivable");
+                Field<ComboBox>(panel, "cboARAgingDate").SelectedIndex = 1;
+                Click(panel, "btnARRefresh_Click");
+                Application.DoEvents();
+
+                Velreto.Client.XFacilityReports.PanelFinancialSummary ar = Field<Velreto.Client.XFacilityReports.PanelFinancialSummary>(panel, "pAR");
+                Dundas.Charting.WinControl.Series medicareA = Field<Dundas.Charting.WinControl.Chart>(ar, "chtPayorAging").Series["Medicare A"];
+                Assert.Equal(new[] { "30=12000", "60=7200" }, medicareA.Points.Select(p => p.XValue + "=" + p.YValues[0]).ToArray());
+                Assert.Equal(new[] { "Medicare A", "Medicaid", "Private" }, Field<Dundas.Charting.WinControl.Chart>(ar, "chtBilledCounts").Series["Default"].Points.Select(p => p.LegendText).ToArray());
+                Assert.Equal(63500, Field<Dundas.Charting.WinControl.Chart>(ar, "chtTotalPayments").Series["Default"].Points.Sum(p => p.YValues[0]));
+            }
+        }
+
+        /// <summary>Reports > Financial Dashboard, Census Summary: the user's facility's residents by payor and their total.</summary>
+        [Fact]
+        public void FinancialDashboard_CensusSummary_ShowsResidentsByPayorAndTotal()
+        {
+            Velreto.Client.XFacilityReports.PanelFinancialDashboard panel = new Velreto.Client.XFacilityReports.PanelFinancialDashboard();
+            using (Form host = Host(panel, panel.Initialize))
+            {
+                Assert.Equal("pgCensus", Field<Velreto.Client.Common.VelretoPageView>(panel, "velretoPageView").SelectedPage.Name);
+                Click(panel, "btnCenRefresh_Click");
+                Application.DoEvents();
+
+                Velreto.Client.XFacilityReports.PanelCensusSummaryNew census = Field<Velreto.Client.XFacilityReports.PanelCensusSummaryNew>(panel, "pCen");
+                Telerik.WinControls.UI.RadChartView chart = Field<Telerik.WinControls.UI.RadChartView>(census, "radChartCensus");
+                Assert.Equal("Medicare A=12,Medicaid=40,Private=15", string.Join(",", chart.GetSeries<Telerik.WinControls.UI.BarSeries>(0).DataPoints.Select(p => p.Category + "=" + p.Value)));
+                Assert.Equal("Total census: 67", Field<Label>(census, "lblTotal").Text);
+            }
+        }
     }
 }

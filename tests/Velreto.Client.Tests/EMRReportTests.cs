@@ -23,7 +23,7 @@ namespace Velreto.Client.Tests
         public EMRReportTests(ServerStandInFixture server)
         {
             Cache.URL = server.Url;
-            foreach (string name in new[] { "OrgUnitSupport", "ClientSupport", "StatusSupport", "ResidentActivitySupport" })
+            foreach (string name in new[] { "OrgUnitSupport", "ClientSupport", "StatusSupport", "ResidentActivitySupport", "ClinicianSupport" })
                 if (!Cache.CheckCacheExists(name)) Cache.AddtoCache(name, "Get" + name, 0);
             if (!Cache.CheckCacheExists("SecurityContext"))
                 Cache.AddtoCache("SecurityContext", "", -1);
@@ -44,7 +44,7 @@ namespace Velreto.Client.Tests
         }
 
         /// <summary>The request the report selection screen sends: its criteria controls' results.</summary>
-        static string RequestFromCriteria(int reportID, out string className)
+        static string RequestFromCriteria(int reportID, out string className, Action<iReportParm> choose = null)
         {
             SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
             XmlDocument definition = new XmlDocument();
@@ -57,6 +57,7 @@ namespace Velreto.Client.Tests
                     : type == "Dropdown" ? new CtrlDropDown()
                     : (iReportParm)Activator.CreateInstance(typeof(iReportParm).Assembly.GetType("Velreto.Client.Report.Ctrl" + type));
                 control.Initialize(node);
+                if (choose != null) choose(control);
                 criteria.Add(control);
             }
             Assert.All(criteria, c => Assert.Equal("", c.IsValid()));
@@ -203,6 +204,7 @@ namespace Velreto.Client.Tests
             return backUpShare;
         }
 
+        /// <summary>Whole facility: the unit selection's first entry sends the facility's own id (OrgUnitSelect).</summary>
         [Fact]
         public void BackUpResidentSummaryListsTheSetsResidentsOffline()
         {
@@ -221,7 +223,7 @@ namespace Velreto.Client.Tests
             {
                 var summary = new Velreto.Client.EMRBackUpReport.RResidentSummaryReport();
                 ReportClass rpt = summary.GetReport(1, 1, "<Report DisplayName=\"Resident Summary\" FacilityID=\"1\" FacilityName=\"Maple Grove\">"
-                    + "<Parameter name=\"Unit Selection\" OrgUnitID=\"0\" OrgUnitName=\"Maple Grove\" /></Report>");
+                    + "<Parameter name=\"Unit Selection\" OrgUnitID=\"1\" OrgUnitName=\"Maple Grove\" /></Report>");
                 Form form = new Form();
                 CrystalReportViewer viewer = new CrystalReportViewer();
                 form.Controls.Add(viewer);
@@ -236,6 +238,202 @@ namespace Velreto.Client.Tests
             {
                 Cache.SetCacheObject("SecurityContext", online);
             }
+        }
+
+        [Fact]
+        public void BackUpMarForTheWholeFacilityShowsEachResidentsDoses()
+        {
+            string share = BackUpShare();
+            SecurityContext online = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+            SecurityContext offline = new SecurityContext();
+            offline.AppOnline = 0;
+            offline.OrgUnitID = 1;
+            offline.OrgUnitName = "Maple Grove";
+            offline.BackUpShare = share;
+            offline.BackUpDir = "20261213160000";
+            offline.BackUpPassword = "Maple2026";
+            Cache.SetCacheObject("SecurityContext", offline);
+            try
+            {
+                ReportClass rpt = new Velreto.Client.EMRBackUpReport.RMar().GetReport(1, 2, "<Report DisplayName=\"Medication Administration Record\" FacilityID=\"1\" FacilityName=\"Maple Grove\">"
+                    + "<Parameter name=\"Unit Selection\" OrgUnitID=\"1\" OrgUnitName=\"Maple Grove\" /></Report>");
+                Form form = new Form();
+                CrystalReportViewer viewer = new CrystalReportViewer();
+                form.Controls.Add(viewer);
+                form.Show();
+                viewer.ReportSource = rpt;
+                var shown = Find<DataGridView>(viewer).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.Equal(new[] { "Baker, Alice", "Cole, Bernard" }, shown.Select(r => r.Cells["ResidentName"].Value.ToString()).Distinct().OrderBy(n => n).ToArray());
+                // Alice's 8:00 lisinopril of 12/03 was given (the set's administration).
+                Assert.Contains(shown, r => r.Cells["EMROrderID"].Value.ToString() == "701" && r.Cells["Clinician"].Value.ToString() == "JN");
+                form.Dispose();
+            }
+            finally
+            {
+                Cache.SetCacheObject("SecurityContext", online);
+            }
+        }
+
+        [Fact]
+        public void TarFromTheEmrReportsListShowsEachTreatmentWithWhoDidIt()
+        {
+            string className;
+            string request = RequestFromCriteria(181, out className);
+            Assert.Equal("Velreto.Client.EMRReport.RTar", className);
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(request);
+            ((XmlElement)doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']")).SetAttribute("OrgUnitID", "101");
+            ((XmlElement)doc.SelectSingleNode("/Report/Parameter[@name='Begin Date']")).SetAttribute("value", "12/01/2026");
+            ((XmlElement)doc.SelectSingleNode("/Report/Parameter[@name='Type']")).SetAttribute("PRN", "0");
+
+            var tar = new Velreto.Client.EMRReport.RTar();
+            ReportClass rpt = tar.GetReport(8, 181, doc.OuterXml);
+            DataTable rows = tar.dsData.Tables["TAR"];
+            DataRow done = rows.Select("EMRScheduleID = 811").Single();
+            Assert.Equal("Baker, Alice", done["ResidentName"]);
+            Assert.Equal("Nora Nurse", done["ClinicianName"]);
+            Assert.Equal(10, done["EMROrderAdministrationStatusID"]);
+            // Bernard's 12/06 therapy was not done: past and undocumented (the facility shows MAR/TAR detail).
+            DataRow missed = rows.Select("EMRScheduleID = 812").Single();
+            Assert.Equal("Cole, Bernard", missed["ResidentName"]);
+            Assert.Equal(5, missed["EMROrderAdministrationStatusID"]);
+            Assert.Equal("'Treatment Order Types:  General, Treatment-Nursing, Treatment-Medication, Treatment-Therapy, Scheduled'", rpt.ReportDefinition.ReportObjects["fldParam5"].DataSource.Text);
+        }
+
+        [Fact]
+        public void TaskCompletionByResidentKeepsTheChosenShiftsAndNamesWhoDidOrOwesEachTask()
+        {
+            Func<string, DataRow[]> run = shifts =>
+            {
+                string className;
+                string request = RequestFromCriteria(191, out className, c => { if (c is CtrlShiftMultiSelect) c.SetResult("<Parameter name=\"Shift\" " + shifts + " />"); });
+                var report = new Velreto.Client.EMRReport.RTaskCompletionByResident();
+                report.GetReport(8, 191, request);
+                return report.dsData.Tables[0].Rows.Cast<DataRow>().ToArray();
+            };
+            // Evening (15:00-23:00): Bernard's 16:00 glucose check, not done, owed by whom the evening assignment names.
+            DataRow owed = run("shift1=\"0\" shift2=\"1\" shift3=\"0\"").Single();
+            Assert.Equal("Cole, Bernard", owed["ResidentName"]);
+            Assert.Equal("No", owed["IsCompleteText"]);
+            Assert.Equal("Ada Admin", owed["RecipientName"].ToString().Trim());
+            // Day (07:00-15:00): Alice's 7:30 weight, done by who recorded it.
+            DataRow done = run("shift1=\"1\" shift2=\"0\" shift3=\"0\"").Single();
+            Assert.Equal("Baker, Alice", done["ResidentName"]);
+            Assert.Equal("Yes", done["IsCompleteText"]);
+            Assert.Equal("Nora Nurse", done["RecipientName"].ToString().Trim());
+        }
+
+        [Fact]
+        public void EveryReportOnTheEmrReportsListRunsFromItsCriteriaAndGivesRows()
+        {
+            SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+            DataSet list = new Velreto.Server.Report().GetReportList(8, sc.OrgUnitID, sc.GenerateKey());
+            int[] ids = list.Tables["ReportList"].Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["ReportID"])).OrderBy(i => i).ToArray();
+            Assert.True(ids.Length >= 15);
+            var empty = new List<string>();
+            foreach (int id in ids)
+            {
+                string className;
+                // Order Status, Shift and Resident Search start empty: fill them, as a user must.
+                string request = RequestFromCriteria(id, out className, c =>
+                {
+                    if (c is CtrlOrderStatusMultiSelect) c.SetResult("<Parameter Active=\"1\" Discontinued=\"0\" Expired=\"0\" />");
+                    if (c is CtrlShiftMultiSelect) c.SetResult("<Parameter name=\"Shift\" shift1=\"1\" shift2=\"1\" shift3=\"1\" />");
+                    if (c is CtrlMultipleEpisodeSearch) c.SetResult(Residents(1, "Baker, Alice") + Residents(2, "Cole, Bernard"));
+                });
+                // Unit North: the MAR and TAR read one unit's residents.
+                request = request.Replace("OrgUnitID=\"" + sc.OrgUnitID + "\"", "OrgUnitID=\"101\"");
+                // As PanelViewReport runs it: GetReport(type, id, request), then the class's dsData.
+                object maker = typeof(Velreto.Client.EMRReport.RMar).Assembly.CreateInstance(className);
+                Assert.NotNull(maker.GetType().GetMethod("GetReport", new[] { typeof(int), typeof(int), typeof(string) }).Invoke(maker, new object[] { 8, id, request }));
+                DataSet data = (DataSet)maker.GetType().GetField("dsData").GetValue(maker);
+                if (data.Tables[0].Rows.Count == 0) empty.Add(id + " " + className);
+            }
+            Assert.Empty(empty);
+        }
+
+        /// <summary>A resident as the Resident Search control keeps one (CtrlMultipleEpisodeSearch.GetResult).</summary>
+        static string Residents(int episodeID, string name)
+        {
+            return "<Parameter name=\"Resident Search\"><Episode ResidentNumber=\"100" + episodeID + "\" EpisodeNumber=\"" + episodeID
+                + "\" EpisodeName=\"" + name + "\" EpisodeID=\"" + episodeID + "\" /></Parameter>";
+        }
+
+        [Fact]
+        public void OrderHistoryGivesOnlyTheResidentsChosenInTheResidentSearchAndNamesThem()
+        {
+            string className;
+            // Nothing chosen: the search is required.
+            SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+            XmlDocument definition = new XmlDocument();
+            definition.LoadXml(new Velreto.Server.Report().GetReportParms(195, sc.GenerateKey()));
+            var search = new CtrlMultipleEpisodeSearch();
+            search.Initialize(definition.SelectSingleNode("/Report/ReportParameters/Parameter[@type='MultipleEpisodeSearch']"));
+            Assert.Equal("Resident Search required", search.IsValid());
+
+            // Bernard only (as of today): his therapy order, not Alice's orders.
+            string request = RequestFromCriteria(195, out className, c =>
+            {
+                if (c is CtrlMultipleEpisodeSearch) c.SetResult(Residents(2, "Cole, Bernard"));
+            });
+            // The class is internal: made and run as PanelViewReport does, by its name.
+            object history = typeof(Velreto.Client.EMRReport.RMar).Assembly.CreateInstance(className);
+            ReportClass rpt = (ReportClass)history.GetType().GetMethod("GetReport").Invoke(history, new object[] { 8, 195, request });
+            Func<DataTable> rows = () => ((DataSet)history.GetType().GetField("dsData").GetValue(history)).Tables[0];
+            Assert.Equal(new[] { "Cole, Bernard Physical therapy 3x weekly" },
+                rows().Rows.Cast<DataRow>().Select(r => r["ResidentName"] + " " + r["Description"]).ToArray());
+            Assert.Equal("'Cole, Bernard'", ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldResident"]).DataSource).Text);
+
+            // Both residents, orders written in 2024: each one's 2024 orders (not Alice's 2026 one), both names in the header.
+            request = RequestFromCriteria(195, out className, c =>
+            {
+                if (c is CtrlMultipleEpisodeSearch) c.SetResult(Residents(1, "Baker, Alice") + Residents(2, "Cole, Bernard"));
+                if (c is CtrlAsOfDateOrRange) c.SetResult("<Parameter name=\"Date Filter\" BeginDate=\"01/01/2024\" EndDate=\"12/31/2024\" AsOfDate=\"\" />");
+            });
+            rpt = (ReportClass)history.GetType().GetMethod("GetReport").Invoke(history, new object[] { 8, 195, request });
+            Assert.Equal(new[] { "Baker, Alice Lisinopril 10 mg tablet, once daily", "Baker, Alice Weekly weight", "Cole, Bernard Physical therapy 3x weekly" },
+                rows().Rows.Cast<DataRow>().Select(r => r["ResidentName"] + " " + r["Description"]).OrderBy(x => x).ToArray());
+            Assert.Equal("'Baker, Alice; Cole, Bernard'", ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldResident"]).DataSource).Text);
+            Assert.Equal("'Date Range: 01/01/2024 to 12/31/2024'", ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldPrmAsOfDate"]).DataSource).Text);
+        }
+
+        [Fact]
+        public void MedicationAdministrationByScheduleShowsEachRoundDoseWithItsOutcomeAndTheChosenRounds()
+        {
+            string className;
+            // 12/09-12/12, rounds 8 AM, noon, 5 PM and 9 PM (the MedRounds list of hours).
+            Action<iReportParm> choose = c =>
+            {
+                if (c is CtrlDate && c.GetResult().Contains("Begin Date")) c.SetResult("<Parameter value=\"12/09/2026\" />");
+                if (c is CtrlDate && c.GetResult().Contains("End Date")) c.SetResult("<Parameter value=\"12/12/2026\" />");
+                if (c is CtrlDropDown && c.GetResult().Contains("MedRounds")) c.SetResult("<Parameter value=\"8,12,17,21\" />");
+            };
+            string request = RequestFromCriteria(198, out className, choose);
+            object report = typeof(Velreto.Client.EMRReport.RMar).Assembly.CreateInstance(className);
+            ReportClass rpt = (ReportClass)report.GetType().GetMethod("GetReport").Invoke(report, new object[] { 8, 198, request });
+            Assert.Equal("'Rounds:  8:00 AM, 12:00 PM, 5:00 PM, 9:00 PM'", ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldPrmRounds"]).DataSource).Text);
+            DataTable rows = ((DataSet)report.GetType().GetField("dsData").GetValue(report)).Tables[0];
+            // The daily 10 AM Lisinopril gives one dose a day: given on 12/12, not given on the others (12/11 names the
+            // nurse assigned on that shift); Bernard's two single doses keep their own outcome.
+            Assert.Equal(new[] {
+                    "Baker, Alice 12/10/26 10:00 A No Administration ",
+                    "Baker, Alice 12/11/26 10:00 A No Administration Nora Nurse",
+                    "Baker, Alice 12/12/26 10:00 A Administered Nora Nurse",
+                    "Baker, Alice 12/9/26 10:00 A No Administration ",
+                    "Cole, Bernard 12/10/26 6:00 P Resident refused Nora Nurse",
+                    "Cole, Bernard 12/9/26 2:00 P Administered Nora Nurse" },
+                rows.Rows.Cast<DataRow>().Select(r => r["ResidentName"] + " " + r["TaskDate"] + " " + r["IncompleteReason"] + " " + r["AdministeredBy"]).OrderBy(x => x, StringComparer.Ordinal).ToArray());
+
+            // Without "No administration" only the doses that have an outcome stay.
+            request = RequestFromCriteria(198, out className, c =>
+            {
+                choose(c);
+                if (c is CtrlGenericMultiSelect && c.GetResult().Contains("NoAdministration")) c.SetResult("<Parameter NoAdministration=\"0\" />");
+            });
+            report.GetType().GetMethod("GetReport").Invoke(report, new object[] { 8, 198, request });
+            rows = ((DataSet)report.GetType().GetField("dsData").GetValue(report)).Tables[0];
+            Assert.Equal(3, rows.Rows.Count);
+            Assert.DoesNotContain(rows.Rows.Cast<DataRow>(), r => r["IncompleteReason"].ToString() == "No Administration");
         }
 
         static Velreto.Client.EMRReportView.ReportView WeightsView()

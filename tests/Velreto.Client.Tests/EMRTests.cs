@@ -40,7 +40,8 @@ namespace Velreto.Client.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
-        private static void CloseModalsSoon()
+        /// <summary>Closes the modal boxes the next statement shows; dispose it after that statement.</summary>
+        private static Timer CloseModalsSoon()
         {
             Timer closer = new Timer();
             closer.Interval = 300;
@@ -53,6 +54,7 @@ namespace Velreto.Client.Tests
                     closer.Dispose();
             };
             closer.Start();
+            return closer;
         }
 
         private static DataView Groups(Form host)
@@ -197,8 +199,8 @@ namespace Velreto.Client.Tests
                 {
                     view.Initialize(2, 0, 0, 0, false, 0, Field<EMRChartData>(chart, "objChartData"), 0);
                     Find(view, "Weight").Text = "171";
-                    CloseModalsSoon();   // an error box would otherwise block the run
-                    view.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { view, EventArgs.Empty });
+                    using (CloseModalsSoon())   // an error box would otherwise block the run
+                        view.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { view, EventArgs.Empty });
                     Assert.Equal(DialogResult.OK, view.DialogResult);
                     saved = view.DocumentID;
                 }
@@ -261,8 +263,8 @@ namespace Velreto.Client.Tests
             {
                 item.Initialize(2, 0, events);
                 Field<TextBox>(item, "tbxWFDescription").Text = "No name given";
-                CloseModalsSoon();
-                Field<Velreto.Client.Common.VelretoButton>(item, "btnSave").PerformClick();
+                using (CloseModalsSoon())
+                    Field<Velreto.Client.Common.VelretoButton>(item, "btnSave").PerformClick();
                 Assert.Equal(0, item.EMRWFWorkflowID);
             }
         }
@@ -374,8 +376,8 @@ namespace Velreto.Client.Tests
                 edit.Initialize(groups.Table.DataSet, 0);
                 edit.Show();
                 Field<TextBox>(edit, "txtDescription").Text = "   ";
-                CloseModalsSoon();
-                Field<Button>(edit, "btnSave").PerformClick();
+                using (CloseModalsSoon())
+                    Field<Button>(edit, "btnSave").PerformClick();
                 Assert.NotEqual(DialogResult.OK, edit.DialogResult);
                 Assert.Equal(before, Groups(host).Count);
             }
@@ -571,6 +573,164 @@ namespace Velreto.Client.Tests
             Assert.Contains("subject", errors);
             message.Recipients.Rows.Add("U2", "Nora Nurse");
             Assert.Equal("", message.Validate("Lunch", "Menu changed"));
+        }
+
+        /// <summary>The care groups screen as the EMR menu opens it (unit North, shift Day, role Charge Nurse come first).</summary>
+        private static PanelCareGroups CareGroups(Form host)
+        {
+            if (!Cache.CheckCacheExists("OrgUnitSupport"))
+                Cache.AddtoCache("OrgUnitSupport", "GetOrgUnitSupport", 0);
+            PanelCareGroups panel = new PanelCareGroups();
+            host.Controls.Add(panel);
+            panel.Initialize();
+            return panel;
+        }
+
+        private static List<CtrlCareGroup> GroupControls(PanelCareGroups panel)
+        {
+            Panel groups = Field<Panel>(Field<PanelCareGroupAssignment>(panel, "panelCareGroupAssignment1"), "panelGroups");
+            return groups.Controls.Cast<CtrlCareGroup>().ToList();
+        }
+
+        [Fact]
+        public void CareGroupAddedToTheActiveTemplateComesBackWithItsUserWhenTheScreenOpensAgain()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelCareGroups panel = CareGroups(host);
+                Assert.Equal("Active template: Weekday halls", Field<Label>(panel, "lblTemplate").Text);
+                Assert.Contains("Hall A", GroupControls(panel).Select(g => g.txtGroupName.Text));
+                PanelCareGroupAssignment assignment = Field<PanelCareGroupAssignment>(panel, "panelCareGroupAssignment1");
+                Field<Velreto.Client.Common.VelretoButton>(assignment, "btnAddGroup").PerformClick();
+                CtrlCareGroup added = GroupControls(panel).Single(g => g.EMRCareGroupID == 0);
+                added.txtGroupName.Text = "Garden wing";
+                added.cmbUser.SelectedValue = 2;
+                Assert.True(assignment.btnSave.Enabled);
+                assignment.btnSave.PerformClick();
+
+                CtrlCareGroup back = GroupControls(CareGroups(host)).Single(g => g.txtGroupName.Text == "Garden wing");
+                Assert.True(back.EMRCareGroupID > 0);
+                Assert.Equal("Nora Nurse", back.cmbUser.Text);
+            }
+        }
+
+        [Fact]
+        public void CareGroupWithoutAUserIsNotSaved()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelCareGroups panel = CareGroups(host);
+                PanelCareGroupAssignment assignment = Field<PanelCareGroupAssignment>(panel, "panelCareGroupAssignment1");
+                Field<Velreto.Client.Common.VelretoButton>(assignment, "btnAddGroup").PerformClick();
+                GroupControls(panel).Single(g => g.EMRCareGroupID == 0).txtGroupName.Text = "No nurse hall";
+                using (CloseModalsSoon())
+                    assignment.btnSave.PerformClick();
+                Assert.True(assignment.btnSave.Enabled, "the unsaved group stays to be corrected");
+                Assert.DoesNotContain("No nurse hall", GroupControls(CareGroups(host)).Select(g => g.txtGroupName.Text));
+            }
+        }
+
+        [Fact]
+        public void CareGroupTemplateAddedIsListedForItsUnitShiftAndRoleOnly()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelCareGroups panel = CareGroups(host);
+                DataSet ds = Field<DataSet>(panel, "dsResidentManager");
+                using (frmCareGroupTemplateAdmin admin = new frmCareGroupTemplateAdmin())
+                {
+                    admin.Initialize(ds, ds.Tables["Roles"], ds.Tables["Shifts"], 1, 1, 101);
+                    admin.Show();
+                    Field<Velreto.Client.Common.VelretoButton>(admin, "btnTemplateAdd").PerformClick();
+                    Field<TextBox>(admin, "txtTemplateName").Text = "Holiday cover";
+                    Field<TextBox>(admin, "txtDescription").Text = "Short staffed days";
+                    Field<Velreto.Client.Common.VelretoButton>(admin, "btnTemplateSave").PerformClick();
+                    Velreto.Client.Common.VelretoListView list = Field<Velreto.Client.Common.VelretoListView>(admin, "lstTemplates");
+                    Assert.Contains("Holiday cover", list.Items.Cast<Telerik.WinControls.UI.ListViewDataItem>().Select(i => i.Text));
+                    Assert.True(Field<PanelCareGroupAssignment>(admin, "panelCareGroupAssignment1").Visible);
+                }
+                SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+                DataSet other = new Velreto.Server.EMR().EMRCareGroupsAssignment_Select(sc.OrgUnitID, 101, 2, 1, sc.GenerateKey());
+                Assert.DoesNotContain("Holiday cover", other.Tables["Templates"].Rows.Cast<DataRow>().Select(r => r["TemplateName"].ToString()));
+            }
+        }
+
+        [Fact]
+        public void ResidentAssignedToAGroupComesBackThereAndARemovedMemberReturnsToTheList()
+        {
+            using (FormCareGroupManager manager = new FormCareGroupManager())
+            {
+                manager.Initialize(101, 1, 1, 1);
+                manager.Show();
+                Panel assignees = Field<Panel>(manager, "panelAssignees");
+                CtrlCareGroupAssignee cole = assignees.Controls.Cast<CtrlCareGroupAssignee>().Single();
+                Assert.Equal("Cole, Bernard", cole.ResidentName);
+                cole.RaiseOnAssign(12, "Hall B");
+                Assert.Empty(assignees.Controls);
+                Panel groups = Field<Panel>(manager, "panelGroups");
+                CtrlCareGroupGroup hallB = groups.Controls.Cast<CtrlCareGroupGroup>().Single(g => g.EMRCareGroupID == 12);
+                Assert.Equal(new[] { 2 }, hallB.dt.Rows.Cast<DataRow>().Select(r => (int)r["ResidentID"]).ToArray());
+                Assert.True(Field<Velreto.Client.Common.VelretoButton>(manager, "btnSave").Enabled);
+
+                // Baker's delete button in Hall A sends her back to the list to be assigned
+                CtrlCareGroupGroup hallA = groups.Controls.Cast<CtrlCareGroupGroup>().Single(g => g.EMRCareGroupID == 11);
+                Panel members = Field<Panel>(hallA, "panelMembers");
+                members.Controls.Cast<CtrlCareGroupMember>().Single().RaiseOnDelete();
+                Assert.Equal(0, hallA.dt.Rows.Count);
+                Assert.Equal("Baker, Alice", assignees.Controls.Cast<CtrlCareGroupAssignee>().Single().ResidentName);
+                Field<Velreto.Client.Common.VelretoButton>(manager, "btnSave").PerformClick();
+            }
+            using (FormCareGroupManager again = new FormCareGroupManager())
+            {
+                again.Initialize(101, 1, 1, 1);
+                CtrlCareGroupGroup hallB = Field<Panel>(again, "panelGroups").Controls.Cast<CtrlCareGroupGroup>().Single(g => g.EMRCareGroupID == 12);
+                Assert.Equal(new[] { 2 }, hallB.dt.Rows.Cast<DataRow>().Select(r => (int)r["ResidentID"]).ToArray());
+            }
+        }
+
+        [Fact]
+        public void ServerClockReadInTheServersZoneLeavesNoOffsetSoEntryDatesAreTheMachinesTime()
+        {
+            TimeSpan before = Cache.tsOffset;
+            try
+            {
+                Cache.SetOffset();
+                // a new chart document's entry date is DateTime.Now + tsOffset (frmDocView)
+                Assert.True(Math.Abs(Cache.tsOffset.TotalMinutes) < 2, "offset " + Cache.tsOffset);
+            }
+            finally
+            {
+                Cache.tsOffset = before;
+            }
+        }
+
+        [Fact]
+        public void CareGroupDeletedIsGoneWhenTheScreenOpensAgain()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelCareGroups panel = CareGroups(host);
+                int before = GroupControls(panel).Count;
+                PanelCareGroupAssignment assignment = Field<PanelCareGroupAssignment>(panel, "panelCareGroupAssignment1");
+                Field<Velreto.Client.Common.VelretoButton>(assignment, "btnAddGroup").PerformClick();
+                CtrlCareGroup added = GroupControls(panel).Single(g => g.EMRCareGroupID == 0);
+                added.txtGroupName.Text = "Short stay";
+                added.cmbUser.SelectedValue = 1;
+                assignment.btnSave.PerformClick();
+
+                CtrlCareGroup saved = GroupControls(panel).Single(g => g.txtGroupName.Text == "Short stay");
+                // the group's delete button, once its "Delete Care Group?" box is answered Yes
+                typeof(PanelCareGroupAssignment).GetMethod("group_OnDelete", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(assignment, new object[] { saved, EventArgs.Empty });
+                assignment.btnSave.PerformClick();
+                List<string> names = GroupControls(CareGroups(host)).Select(g => g.txtGroupName.Text).ToList();
+                Assert.DoesNotContain("Short stay", names);
+                Assert.Contains("Hall A", names);
+                Assert.Equal(before, names.Count);
+            }
         }
     }
 }

@@ -99,7 +99,7 @@ namespace Velreto.Client.Tests
                 history.Initialize();
 
                 pnlFormBase form = history.OpenAssessment(0);
-                Assert.Equal(new[] { "Z" }, form.Sections.Select(s => s.SectionName).ToArray());
+                ClickTab(form, "Z");
                 MDS3SectionBase z = form.CurrentSection;
                 Assert.Equal("Z", z.SectionName);
                 MDS3QuestionBase signature = z.FindQuestion("Z0500A");
@@ -114,6 +114,7 @@ namespace Velreto.Client.Tests
                 Assert.Null(history.ActiveScreen);
 
                 form = history.OpenAssessment(0);
+                ClickTab(form, "Z");
                 Assert.Equal("R. Nurse, RN", form.CurrentSection.FindQuestion("Z0500A").GetAnswer("Z0500A"));
                 Assert.Equal("R. Nurse, RN", Find<TextBox>(form.CurrentSection.FindQuestion("Z0500A"), "Z0500A").Text);
                 history.CloseScreen();
@@ -159,6 +160,10 @@ namespace Velreto.Client.Tests
                 Assert.Contains("Name=\"A0100A\" Value=\"1234567890\"", sectionA);
 
                 pnlFormBase form = history.OpenAssessment(0);
+                // It opens on section A, which shows the wizard's reasons for assessment.
+                Assert.Equal("A", form.CurrentSection.SectionName);
+                Assert.True(Find<RadioButton>(form.CurrentSection.FindQuestion("A0310A"), "A0310A_02").Checked);
+                ClickTab(form, "Z");
                 TextBox z0500a = Find<TextBox>(form.CurrentSection.FindQuestion("Z0500A"), "Z0500A");
                 Assert.Equal("", z0500a.Text);
                 Find<Button>(form, "btnEdit").PerformClick();
@@ -167,10 +172,205 @@ namespace Velreto.Client.Tests
                 Find<Button>(form, "btnClose").PerformClick();
 
                 form = history.OpenAssessment(0);
+                ClickTab(form, "Z");
                 Assert.Equal("B. Signer, RN", form.CurrentSection.FindQuestion("Z0500A").GetAnswer("Z0500A"));
                 // Section A is its own row: saving Z left it as the wizard wrote it.
                 Assert.Equal(sectionA, mds.MDS3_AssessmentSection_Select(id, (int)MDS3QuestionBase.SectionTypes.Section_A, sContext.GenerateKey()).Tables[0].Rows[0]["AnswerDocument"]);
                 history.CloseScreen();
+            }
+        }
+
+        /// <summary>Clicks the tab of the given section on the assessment screen.</summary>
+        private static void ClickTab(pnlFormBase form, string section)
+        {
+            Control tab = Field<ctlNavTabs>(form, "m").Controls[section];
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tab, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Closes any message box the screen opens (a modal form) and keeps its text.</summary>
+        private static Timer CloseMessageBoxes(System.Collections.Generic.List<string> texts)
+        {
+            Timer closer = new Timer();
+            closer.Interval = 200;
+            closer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    texts.Add(f.Text + " " + string.Join(" ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(f)))
+                        + " " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                    f.Close();
+                }
+            };
+            closer.Start();
+            return closer;
+        }
+
+        private static pnlFormBase OpenBakersAssessment(Form host, out pnlResidentMDSHistory history)
+        {
+            history = new pnlResidentMDSHistory();
+            history.Dock = DockStyle.Fill;
+            host.Controls.Add(history);
+            host.Show();
+            history.Initialize();
+            return history.OpenAssessment(0);
+        }
+
+        [Fact]
+        public void EverySectionOpensFromItsTabAndAnswersSavedInThreeSectionsComeBackOnReopen()
+        {
+            System.Collections.Generic.List<string> boxes = new System.Collections.Generic.List<string>();
+            using (Form host = new Form())
+            using (Timer closer = CloseMessageBoxes(boxes))
+            {
+                pnlResidentMDSHistory history;
+                pnlFormBase form = OpenBakersAssessment(host, out history);
+                string[] names = form.Sections.Select(s => s.SectionName).ToArray();
+                Assert.Equal(new[] { "A", "B", "C", "D", "E", "F", "G", "H", "I", "J", "K", "L", "M", "N", "O", "P", "Q", "V", "Z" }, names);
+                foreach (string name in names)
+                {
+                    ClickTab(form, name);
+                    Assert.Equal(name, form.CurrentSection.SectionName);
+                    Assert.NotEmpty(form.CurrentSection.Pages[0].Questions);
+                }
+
+                // B0200 is built from its answer list; K0200 is a question with its own layout.
+                ClickTab(form, "B");
+                Find<Button>(form, "btnEdit").PerformClick();
+                Find<RadioButton>(form.CurrentSection.FindQuestion("B0200"), "B0200_2").Checked = true;
+                Find<Button>(form, "btnSave").PerformClick();
+                Assert.False(form.CurrentSection.IsEditing);
+                ClickTab(form, "K");
+                Find<Button>(form, "btnEdit").PerformClick();
+                Find<TextBox>(form.CurrentSection.FindQuestion("K0200A"), "K0200A").Text = "66";
+                Find<TextBox>(form.CurrentSection.FindQuestion("K0200A"), "K0200B").Text = "148";
+                Find<Button>(form, "btnSave").PerformClick();
+                Assert.False(form.CurrentSection.IsEditing);
+                // V0200: the CAA coordinator's signature.
+                ClickTab(form, "V");
+                Find<Button>(form, "btnEdit").PerformClick();
+                Find<TextBox>(form.CurrentSection.FindQuestion("V0200B1"), "V0200B1").Text = "V. Coordinator, RN";
+                Find<Button>(form, "btnSave").PerformClick();
+                Assert.False(form.CurrentSection.IsEditing);
+                Assert.Empty(boxes);
+                Find<Button>(form, "btnClose").PerformClick();
+
+                form = history.OpenAssessment(0);
+                ClickTab(form, "B");
+                Assert.Equal("2", form.CurrentSection.FindQuestion("B0200").GetAnswer("B0200"));
+                Assert.True(Find<RadioButton>(form.CurrentSection.FindQuestion("B0200"), "B0200_2").Checked);
+                ClickTab(form, "K");
+                Assert.Equal("66", form.CurrentSection.FindQuestion("K0200A").GetAnswer("K0200A"));
+                Assert.Equal("148", Find<TextBox>(form.CurrentSection.FindQuestion("K0200A"), "K0200B").Text);
+                ClickTab(form, "V");
+                Assert.Equal("V. Coordinator, RN", Find<TextBox>(form.CurrentSection.FindQuestion("V0200B1"), "V0200B1").Text);
+                history.CloseScreen();
+            }
+        }
+
+        [Fact]
+        public void AnInvalidAnswerKeepsTheSectionOpenAndUnsavedUntilItIsMended()
+        {
+            System.Collections.Generic.List<string> boxes = new System.Collections.Generic.List<string>();
+            using (Form host = new Form())
+            {
+                pnlResidentMDSHistory history;
+                pnlFormBase form = OpenBakersAssessment(host, out history);
+                ClickTab(form, "K");
+                MDS3SectionBase k = form.CurrentSection;
+                Find<Button>(form, "btnEdit").PerformClick();
+                Find<TextBox>(k.FindQuestion("K0200A"), "K0200A").Text = "5.5";
+                Find<TextBox>(k.FindQuestion("K0200A"), "K0200B").Text = "150";
+                using (Timer closer = CloseMessageBoxes(boxes))
+                    Find<Button>(form, "btnSave").PerformClick();
+                Assert.Contains(boxes, b => b.Contains("K0200A:  'Height' is not a valid number"));
+                Assert.True(k.IsEditing);
+                // While the section is being edited another section's tab does not open.
+                ClickTab(form, "B");
+                Assert.Same(k, form.CurrentSection);
+
+                Find<TextBox>(k.FindQuestion("K0200A"), "K0200A").Text = "65";
+                Find<Button>(form, "btnSave").PerformClick();
+                Assert.False(k.IsEditing);
+                SecurityContext sContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+                string stored = (string)new Velreto.Server.MDS().MDS3_AssessmentSection_Select(1, k.SectionID, sContext.GenerateKey()).Tables[0].Rows[0]["AnswerDocument"];
+                Assert.Contains("Name=\"K0200A\" Value=\"65\"", stored);
+                history.CloseScreen();
+            }
+        }
+
+        [Fact]
+        public void ANewAssessmentCopiedFromAPriorOneTakesItsSectionAAnswers()
+        {
+            System.Collections.Generic.List<string> asked = new System.Collections.Generic.List<string>();
+            using (Form host = new Form())
+            using (Timer answer = new Timer())
+            {
+                // "copy data from a prior assessment?" Yes, then the prior assessment offered is picked.
+                answer.Interval = 200;
+                answer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        if (f is frmAssessmentSelect)
+                        {
+                            asked.Add("select");
+                            Find<Button>(f, "btnOK").PerformClick();
+                            continue;
+                        }
+                        asked.Add(f.Text);
+                        Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                        if (yes != null) yes.PerformClick(); else f.Close();
+                    }
+                };
+                answer.Start();
+                // Dunn, Clara (episode 4) has one prior quarterly, whose Section A says an interpreter is needed.
+                ClientContext resident = new ClientContext();
+                resident.Set(4, 0);
+                Cache.SetCacheObject("ClientContext", resident);
+                pnlResidentMDSHistory history = new pnlResidentMDSHistory();
+                history.Dock = DockStyle.Fill;
+                host.Controls.Add(history);
+                host.Show();
+                history.Initialize();
+                Field<Button>(history, "btnNew").PerformClick();
+                pnlNewAssessmentWizard wizard = Assert.IsType<pnlNewAssessmentWizard>(history.ActiveScreen);
+                Find<RadioButton>(wizard, "A0310A_02").Checked = true;
+                Field<RadioButton>(wizard, "A0310B_99").Checked = true;
+                Find<RadioButton>(wizard, "A0310C_0").Checked = true;
+                Field<RadioButton>(wizard, "A0310F_99").Checked = true;
+                Find<RadioButton>(wizard, "A0310H_0").Checked = true;
+                Field<Button>(wizard, "btnNext").PerformClick();
+                Field<Control>(wizard, "A2300").Text = "07/15/2024";
+                Field<Button>(wizard, "btnFinish").PerformClick();
+
+                Assert.Equal(new[] { "Copy data?", "select" }, asked.ToArray());
+                DataRow created = ((DataTable)history.HistoryGrid.DataSource).Rows.Cast<DataRow>().Single(r => (int)r["MDS3AssessmentID"] != 3);
+                SecurityContext sContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+                string sectionA = (string)new Velreto.Server.MDS().MDS3_AssessmentSection_Select((int)created["MDS3AssessmentID"], (int)MDS3QuestionBase.SectionTypes.Section_A, sContext.GenerateKey()).Tables[0].Rows[0]["AnswerDocument"];
+                // A1100A (interpreter) comes from the prior assessment; the facility's numbers from the wizard.
+                Assert.Contains("Name=\"A1100A\" Value=\"1\"", sectionA);
+                Assert.Contains("Name=\"A0100A\" Value=\"1234567890\"", sectionA);
+            }
+        }
+
+        [Fact]
+        public void TherapyMinutesCalculatorWeighsTheResidentsMinutesForTheSevenDaysEndingOnTheARD()
+        {
+            // Baker's physical therapy (accumulator 1): 04/09 60 minutes, 04/10 45 of which 10 concurrent.
+            using (frmTherapyMinutesCalc calc = new frmTherapyMinutesCalc())
+            {
+                calc.Initialize(new DateTime(2024, 4, 15));
+                Control ard = Field<GroupBox>(calc, "AccumulatorGroupC").Controls["pnlC2"];
+                Assert.Equal("04/15/2024", ard.Controls["lblC20"].Text);
+                Assert.Equal("95", ard.Controls["lblC21"].Text);
+                Assert.Equal("10", ard.Controls["lblC22"].Text);
+                Assert.Equal("100", ard.Controls["lblC25"].Text);
+                Assert.Equal("2", ard.Controls["lblC26"].Text);
+                // The window ending two days after the ARD starts after both days.
+                Control last = Field<GroupBox>(calc, "AccumulatorGroupC").Controls["pnlC4"];
+                Assert.Equal("04/17/2024", last.Controls["lblC40"].Text);
+                Assert.Equal("0", last.Controls["lblC44"].Text);
             }
         }
 
@@ -188,6 +388,62 @@ namespace Velreto.Client.Tests
                 Assert.True(g.Enabled);
                 Field<RadioButton>(wizard, "A0310F_01").Checked = true;
                 Assert.False(g.Enabled);
+            }
+        }
+
+        [Fact]
+        public void AnImportedFileShowsItsEditAndErrorReportsAndPostingPutsItsAssessmentInTheResidentsHistory()
+        {
+            if (!Cache.CheckCacheExists("PanelList"))
+                Cache.AddtoCache("PanelList", "", -1);
+            ArrayList panels = new ArrayList();
+            Cache.SetCacheObject("PanelList", panels);
+            System.IO.Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "temp");
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "mds3-import-dunn.xml");
+            System.IO.File.WriteAllText(file, "<ASSESSMENT><ITM_SBST_CD>NC</ITM_SBST_CD><A0310A>01</A0310A><A0500C>DUNN</A0500C><A2300>20230623</A2300></ASSESSMENT>");
+            using (Form host = new Form())
+            {
+                pnlImportSelect select = new pnlImportSelect();
+                host.Controls.Add(select);
+                host.Show();
+                panels.Add(select);
+                select.Initialize();
+                Button upload = Field<Button>(select, "btnUpload");
+                Assert.False(upload.Enabled);
+                // What the file picker leaves behind (its dialog is modal): the path, its extension, Upload enabled.
+                Field<TextBox>(select, "txtFile").Text = file;
+                typeof(pnlImportSelect).GetField("extension", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(select, "xml");
+                upload.Enabled = true;
+                upload.PerformClick();
+
+                pnlImportPost post = Assert.IsType<pnlImportPost>(panels.Cast<object>().Single());
+                DataSet checkedFile = Field<DataSet>(post, "dsResults");
+                Assert.Equal("Dunn, Clara", checkedFile.Tables["MDS3ImportEdit"].Rows.Cast<DataRow>().Single()["ResidentName"]);
+                Assert.Equal("Resident not found in this facility", checkedFile.Tables["MDS3ImportError"].Rows.Cast<DataRow>().Single()["ErrorMessage"]);
+                ComboBox reports = Field<ComboBox>(post, "cmbReportType");
+                Assert.Equal(new[] { "Edit Report", "Error Report" }, reports.Items.Cast<string>().ToArray());
+                Assert.IsType<rptMDS3ImportEdit>(Field<CrystalDecisions.Windows.Forms.CrystalReportViewer>(post, "viewer1").ReportSource);
+                reports.SelectedIndex = 1;
+                Assert.IsType<rptMDS3ImportError>(Field<CrystalDecisions.Windows.Forms.CrystalReportViewer>(post, "viewer1").ReportSource);
+
+                Field<Button>(post, "btnPost").PerformClick();
+                Assert.IsType<pnlImportSelect>(panels.Cast<object>().Single());
+            }
+            using (Form host = new Form())
+            {
+                // Dunn, Clara's 2023 stay (episode 3) now holds the imported admission assessment.
+                ClientContext resident = new ClientContext();
+                resident.Set(3, 0);
+                Cache.SetCacheObject("ClientContext", resident);
+                pnlResidentMDSHistory history = new pnlResidentMDSHistory();
+                history.Dock = DockStyle.Fill;
+                host.Controls.Add(history);
+                host.Show();
+                history.Initialize();
+                DataRow imported = ((DataTable)history.HistoryGrid.DataSource).Rows.Cast<DataRow>().Single();
+                Assert.Equal(new DateTime(2023, 6, 23), (DateTime)imported["A2300_ARD"]);
+                Assert.Equal("01", imported["A0310A"]);
+                Assert.Equal("Imported", imported["Status"]);
             }
         }
 

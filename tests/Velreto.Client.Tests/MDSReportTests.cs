@@ -63,6 +63,9 @@ namespace Velreto.Client.Tests
                 criteria.Add(control);
             }
             Assert.All(criteria, c => Assert.Equal("", c.IsValid()));
+            // The assessments are picked by their date: the period the two 2024 assessments fall in.
+            criteria[1].SetResult("<Parameter name=\"Assessment Begin Date\" value=\"01/01/2024\"/>");
+            criteria[2].SetResult("<Parameter name=\"Assessment End Date\" value=\"04/30/2024\"/>");
             XmlElement report = definition.DocumentElement;
             string request = "<Report DisplayName=\"" + report.GetAttribute("DisplayName") + "\" FacilityName=\"" + sc.OrgUnitName + "\" UserName=\"" + sc.UserName
                 + "\" FacilityID=\"" + sc.OrgUnitID + "\" TimeZone=\"" + sc.TimeZone + "\">" + string.Concat(criteria.Select(c => c.GetResult())) + "</Report>";

@@ -8,6 +8,15 @@ namespace Velreto.ServerProxy {
     public partial class EMR {
         
         /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRCareGroupTemplate_Update", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int EMRCareGroupTemplate_Update(System.Data.DataSet dsUpdate, string Key) {
+            object[] results = this.Invoke("EMRCareGroupTemplate_Update", new object[] {
+                        dsUpdate,
+                        Key});
+            return ((int)(results[0]));
+        }
+        
+        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRWFInsertQueue", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void EMRWFInsertQueue(int QueueType, string EventData, string Key) {
             this.Invoke("EMRWFInsertQueue", new object[] {

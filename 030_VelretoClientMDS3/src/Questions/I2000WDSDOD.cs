@@ -27,9 +27,17 @@ namespace Velreto.Client.MDS3.Questions
 
         private System.ComponentModel.IContainer components;
         
+        // The names the layout code below gives the base class's controls.
+        private Velreto.Client.Common.PanelNotification pnlMain;
+        private System.Windows.Forms.Panel pnlSection;
+        private Velreto.Client.Common.ctlLine ctlLine1;
+
         public I2000WDSDOD(MDS3PageBase pageOwner)
             : base(pageOwner)
         {
+            pnlMain = base.pnlThis;
+            pnlSection = base.pnlTitleColor;
+            ctlLine1 = base.ctlTitleLine;
             // These protected fields point at the base class's own controls. They must be set
             // before anything below uses them.
             pnlThis = base.pnlThis;

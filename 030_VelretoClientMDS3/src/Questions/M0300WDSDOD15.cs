@@ -86,9 +86,21 @@ namespace Velreto.Client.MDS3.Questions
         /// InitializeComponent, which sets ctlTitleLine.LineDirection and would otherwise hit a
         /// null reference.
         /// </summary>
+        // The names the layout code below gives the base class's controls.
+        private PanelNotification pnlWrapper;
+        private Panel pnlBGColor;
+        private Label lblTitle;
+        private Label lblCaption;
+        private ctlLine ctlLine1;
+
         public M0300WDSDOD15(MDS3PageBase pageOwner)
             : base(pageOwner)
         {
+            pnlWrapper = base.pnlThis;
+            pnlBGColor = base.pnlTitleColor;
+            lblTitle = base.lblQuestionTitle;
+            lblCaption = base.lblQuestionID;
+            ctlLine1 = base.ctlTitleLine;
             pnlThis = base.pnlThis;
             lblQuestionID = base.lblQuestionID;
             lblQuestionTitle = base.lblQuestionTitle;

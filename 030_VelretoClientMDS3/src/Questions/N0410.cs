@@ -41,9 +41,21 @@ namespace Velreto.Client.MDS3.Questions
 		private Velreto.Client.Common.ctlHTMLLabel ctlHTMLLabel2;
 		private Velreto.Client.Common.ctlHTMLLabel ctlHTMLLabel1;
 
+		// The names the layout code below gives the base class's controls.
+		private Velreto.Client.Common.PanelNotification panelNotification1;
+		private System.Windows.Forms.Label lblQuestionID2;
+		private System.Windows.Forms.Label lblQuestionTitle2;
+		private System.Windows.Forms.Panel pnlTitleColor2;
+		private Velreto.Client.Common.ctlLine ctlTitleLine2;
+
 		public MedicationsReceivedQuestion2(MDS3PageBase pageOwner)
 		: base(pageOwner)
 		{
+			panelNotification1 = base.pnlThis;
+			lblQuestionID2 = base.lblQuestionID;
+			lblQuestionTitle2 = base.lblQuestionTitle;
+			pnlTitleColor2 = base.pnlTitleColor;
+			ctlTitleLine2 = base.ctlTitleLine;
 			// These controls come from the base class, because InitializeComponent uses them
 			// without creating them. The aliases must be set before the designer code runs.
 			pnlThis = panelNotification1;

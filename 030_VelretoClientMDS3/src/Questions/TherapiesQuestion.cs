@@ -58,18 +58,18 @@ namespace Velreto.Client.MDS3.Questions
             {
                 this.mlstQuestions = new List<MDS3Question>( capacity: 9 );
 
-                this.AddQuestion( new MDS3Question( questionID: "O0400A4", questionText: "Speech-language pathology/audiology services days", answerStyle: AnswerListStyle.Dropdown ) );
-                this.AddQuestion( new MDS3Question( questionID: "O0400B4", questionText: "Occupational therapy days", answerStyle: AnswerListStyle.Dropdown ) );
-                this.AddQuestion( new MDS3Question( questionID: "O0400C4", questionText: "Physical therapy days", answerStyle: AnswerListStyle.Dropdown ) );
+                this.AddQuestion( new MDS3Question( "O0400A4", "Speech-language pathology/audiology services days", AnswerListStyle.Dropdown ) );
+                this.AddQuestion( new MDS3Question( "O0400B4", "Occupational therapy days", AnswerListStyle.Dropdown ) );
+                this.AddQuestion( new MDS3Question( "O0400C4", "Physical therapy days", AnswerListStyle.Dropdown ) );
 
             }
 
-            this.AddQuestion( new MDS3Question( questionID: "O0400A5", questionText: "Speech-language pathology/audiology services therapy start date", answerStyle: AnswerListStyle.Date ) );
-            this.AddQuestion( new MDS3Question( questionID: "O0400A6", questionText: "Speech-language pathology/audiology services therapy end date", answerStyle: AnswerListStyle.Date ) );
-            this.AddQuestion( new MDS3Question( questionID: "O0400B5", questionText: "Occupational therapy start date", answerStyle: AnswerListStyle.Date ) );
-            this.AddQuestion( new MDS3Question( questionID: "O0400B6", questionText: "Occupational therapy end date", answerStyle: AnswerListStyle.Date ) );
-            this.AddQuestion( new MDS3Question( questionID: "O0400C5", questionText: "Physical therapy start date", answerStyle: AnswerListStyle.Date ) );
-            this.AddQuestion( new MDS3Question( questionID: "O0400C6", questionText: "Physical therapy end date", answerStyle: AnswerListStyle.Date ) );
+            this.AddQuestion( new MDS3Question( "O0400A5", "Speech-language pathology/audiology services therapy start date", AnswerListStyle.Date ) );
+            this.AddQuestion( new MDS3Question( "O0400A6", "Speech-language pathology/audiology services therapy end date", AnswerListStyle.Date ) );
+            this.AddQuestion( new MDS3Question( "O0400B5", "Occupational therapy start date", AnswerListStyle.Date ) );
+            this.AddQuestion( new MDS3Question( "O0400B6", "Occupational therapy end date", AnswerListStyle.Date ) );
+            this.AddQuestion( new MDS3Question( "O0400C5", "Physical therapy start date", AnswerListStyle.Date ) );
+            this.AddQuestion( new MDS3Question( "O0400C6", "Physical therapy end date", AnswerListStyle.Date ) );
 
             // Answer lists are built only when the days questions exist, so FindQuestion below is
             // only reached when O0400A4 is in the list.
@@ -87,16 +87,16 @@ namespace Velreto.Client.MDS3.Questions
                                 // Each days question offers a blank first entry, then 0 through 7,
                                 // then a dash: ten choices. The three questions get identical
                                 // lists.
-                                question.AvailableAnswers.Add( new MDS3Answer( answerCode: "", answerText: "" ) );
-                                question.AvailableAnswers.Add( new MDS3Answer( answerCode: "0", answerText: "0" ) );
-                                question.AvailableAnswers.Add( new MDS3Answer( answerCode: "1", answerText: "1" ) );
-                                question.AvailableAnswers.Add( new MDS3Answer( answerCode: "2", answerText: "2" ) );
-                                question.AvailableAnswers.Add( new MDS3Answer( answerCode: "3", answerText: "3" ) );
-                                question.AvailableAnswers.Add( new MDS3Answer( answerCode: "4", answerText: "4" ) );
-                                question.AvailableAnswers.Add( new MDS3Answer( answerCode: "5", answerText: "5" ) );
-                                question.AvailableAnswers.Add( new MDS3Answer( answerCode: "6", answerText: "6" ) );
-                                question.AvailableAnswers.Add( new MDS3Answer( answerCode: "7", answerText: "7" ) );
-                                question.AvailableAnswers.Add( new MDS3Answer( answerCode: "-", answerText: "-" ) );
+                                question.AvailableAnswers.Add( new MDS3Answer( "", "" ) );
+                                question.AvailableAnswers.Add( new MDS3Answer( "0", "0" ) );
+                                question.AvailableAnswers.Add( new MDS3Answer( "1", "1" ) );
+                                question.AvailableAnswers.Add( new MDS3Answer( "2", "2" ) );
+                                question.AvailableAnswers.Add( new MDS3Answer( "3", "3" ) );
+                                question.AvailableAnswers.Add( new MDS3Answer( "4", "4" ) );
+                                question.AvailableAnswers.Add( new MDS3Answer( "5", "5" ) );
+                                question.AvailableAnswers.Add( new MDS3Answer( "6", "6" ) );
+                                question.AvailableAnswers.Add( new MDS3Answer( "7", "7" ) );
+                                question.AvailableAnswers.Add( new MDS3Answer( "-", "-" ) );
                                 break;
                             }
                     }
@@ -104,7 +104,7 @@ namespace Velreto.Client.MDS3.Questions
 
                 // Because the three lists match, O0400A4's answers fill all three dropdowns. Each
                 // item is the answer code, so the selected text is the stored code.
-                foreach( var answerLoopVariable in this.FindQuestion( questionID: "O0400A4" ).AvailableAnswers )
+                foreach( var answerLoopVariable in this.FindQuestion( "O0400A4" ).AvailableAnswers )
                 {
                     var answer = answerLoopVariable;
                     this.O0400A4.Items.Add( answer.AnswerCode );
@@ -116,7 +116,7 @@ namespace Velreto.Client.MDS3.Questions
 
             // This must come after every question and answer is added, because the base receives
             // the finished list.
-            base.Initialize( mdsQuestions: this.mlstQuestions, questionGroup: "O0400", questionGroupName: "Therapies" );
+            base.Initialize( this.mlstQuestions, "O0400", "Therapies" );
 		}
 
         /// <summary>
@@ -197,7 +197,7 @@ namespace Velreto.Client.MDS3.Questions
             this.TestForDate( pDtp: ref O0400C5, pSB: ref valMsg );
             this.TestForDate( pDtp: ref O0400C6, pSB: ref valMsg );
 
-            return this.ProcessValidationMessage( pVal: ref valMsg );
+            return this.ProcessValidationMessage( ref valMsg );
         }
         #endregion Base Class Overrides
 
@@ -209,7 +209,7 @@ namespace Velreto.Client.MDS3.Questions
         {
             // The all-dash text is accepted even though it is not a date. The end date labels ask
             // for dashes when therapy is ongoing.
-            if( MDS3Functions.IsValidDate( pDate: pDtp.Text) == false && ( pDtp.Text != "--------" ) )
+            if( MDS3Functions.IsValidDate( pDtp.Text) == false && ( pDtp.Text != "--------" ) )
                 pSB.AppendLine( pDtp.Name + ":  This question must contain a valid date." );
         }
 

@@ -78,7 +78,7 @@ namespace Dundas.Charting.WinControl
                     DataPoint p = pie.Points[i];
                     float sweep = p.Empty ? 0 : (float)(p.YValues[0] / total * 360);
                     using (Brush b = new SolidBrush(Colors[i % Colors.Length])) g.FillPie(b, circle, start, sweep);
-                    legend.Add(new KeyValuePair<string, Color>((string.IsNullOrEmpty(p.AxisLabel) ? Convert.ToString(p.XValue) : p.AxisLabel) + " (" + p.YValues[0] + ")", Colors[i % Colors.Length]));
+                    legend.Add(new KeyValuePair<string, Color>(!string.IsNullOrEmpty(p.LegendText) ? p.LegendText : (string.IsNullOrEmpty(p.AxisLabel) ? Convert.ToString(p.XValue) : p.AxisLabel) + " (" + p.YValues[0] + ")", Colors[i % Colors.Length]));
                     start += sweep;
                 }
             }

@@ -15,7 +15,7 @@ namespace Dundas.Charting.WinControl
         public string Name { get; set; }
         public DataPointCollection Points { get; private set; }
         public SeriesChartType Type { get; set; }
-        public SeriesChartType ChartType { get { return Type; } set { Type = value; } }
+        public string ChartType { get { return Type.ToString(); } set { Type = (SeriesChartType)System.Enum.Parse(typeof(SeriesChartType), value, true); } }
         public bool Enabled { get; set; }
         public bool ShowLabelAsValue { get; set; }
         public string LabelFormat { get; set; }

@@ -11,6 +11,8 @@ namespace Dundas.Charting.WinControl
             {
                 Series s = base[name];
                 if (s == null) throw new System.ArgumentException("A series named '" + name + "' could not be found.");
+                // a series looked up by name is about to get its points: the chart redraws after it
+                if (chart != null) chart.Invalidate();
                 return s;
             }
         }

@@ -558,8 +558,11 @@ namespace Velreto.Client.Common
 			ButtonWidth = 75;
 			ButtonHeight = 23;
 			ImageWidth = 0;
-			System.Drawing.Graphics B = this.CreateGraphics();
-			TextWidth = B.MeasureString(this.Text, this.Font).ToSize().Width;
+			// Measured on a bitmap: this.CreateGraphics() made the button's window before the button
+			// had a parent (so it could stay unparented and unseen) and was never disposed.
+			using (System.Drawing.Bitmap M = new System.Drawing.Bitmap(1, 1))
+			using (System.Drawing.Graphics B = System.Drawing.Graphics.FromImage(M))
+				TextWidth = B.MeasureString(this.Text, this.Font).ToSize().Width;
 
 			if (!string.IsNullOrEmpty(mstrIcon))
 			{

@@ -92,6 +92,8 @@ namespace Velreto.Client.Common {
                 DrawMode = DrawMode.OwnerDrawFixed;
             }
             m_Suspend = false;
+            // A repaint that ran while drawing was suppressed left the box blank: paint it again.
+            Invalidate();
         }
 
 

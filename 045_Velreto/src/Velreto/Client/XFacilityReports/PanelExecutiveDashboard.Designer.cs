@@ -730,9 +730,9 @@ namespace Velreto.Client.XFacilityReports
         private System.Windows.Forms.Label label15;
         private System.Windows.Forms.Label label16;
         private System.Windows.Forms.ComboBox cboExecAgingDate;
-        private PanelBillingSummary pBill;
-        private PanelAccountsReceivable pAR;
-        private PanelCensusSummary pCen;
+        private PanelBillingSummaryNew pBill;
+        private PanelFinancialSummary pAR;
+        private PanelCensusSummaryNew pCen;
         private System.Data.DataSet dsCensus;
         private System.Data.DataSet dsBilling;
         private C1.Win.C1Command.C1NavBarPanel pnlAccountsReceivable;

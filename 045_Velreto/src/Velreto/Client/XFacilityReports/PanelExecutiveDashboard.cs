@@ -179,7 +179,7 @@ namespace Velreto.Client.XFacilityReports
             // c1NavBar1_SelectedPanelChanged also treats a non-null pCen as "census has been
             // loaded". The panel itself is rebuilt again when cboFacility's index changes.
             if (pCen != null) { pCen.Dispose(); }
-            this.pCen = new PanelCensusSummary();
+            this.pCen = new PanelCensusSummaryNew();
 
             this.cboFacility.Enabled = true;
             if (cboFacility.Items.Count > 0)
@@ -279,7 +279,7 @@ namespace Velreto.Client.XFacilityReports
             }
 
             if (pBill != null) { this.pBill.Dispose(); }
-            this.pBill = new PanelBillingSummary();
+            this.pBill = new PanelBillingSummaryNew();
 
             this.cboFacility.Enabled = true;
             if (cboFacility.Items.Count > 0)
@@ -382,7 +382,7 @@ namespace Velreto.Client.XFacilityReports
             }
 
             if (pAR != null) { this.pAR.Dispose(); }
-            this.pAR = new PanelAccountsReceivable();
+            this.pAR = new PanelFinancialSummary();
 
             this.cboFacility.Enabled = true;
             if (cboFacility.Items.Count > 0)
@@ -770,21 +770,21 @@ namespace Velreto.Client.XFacilityReports
             {
                 case "pnlCensusSummary":
                     if (pCen != null) { pCen.Dispose(); }
-                    this.pCen = new PanelCensusSummary();
+                    this.pCen = new PanelCensusSummaryNew();
                     this.pCen.Initialize((DataSet)htCensus[((Item)this.cboFacility.SelectedItem).Value]);
 
                     this.ShowPanel("Census");
                     break;
                 case "pnlBillingSummary":
                     if (pBill != null) { pBill.Dispose(); }
-                    this.pBill = new PanelBillingSummary();
+                    this.pBill = new PanelBillingSummaryNew();
                     this.pBill.Initialize((DataSet)htBilling[((Item)this.cboFacility.SelectedItem).Value]);
 
                     this.ShowPanel("Billing");
                     break;
                 case "pnlAccountsReceivable":
                     if (pAR != null) { pAR.Dispose(); }
-                    this.pAR = new PanelAccountsReceivable();
+                    this.pAR = new PanelFinancialSummary();
                     this.pAR.Initialize((DataSet)htAR[((Item)this.cboFacility.SelectedItem).Value]);
 
                     this.ShowPanel("AR");

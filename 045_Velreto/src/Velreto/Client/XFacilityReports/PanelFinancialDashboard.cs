@@ -14,7 +14,7 @@ namespace Velreto.Client.XFacilityReports
     {
 	
         PanelBillingSummaryNew pBill;
-        PanelAccountsReceivableNew pAR;
+        PanelFinancialSummary pAR;
         PanelCensusSummaryNew pCen;
 
 		SecurityContext sContext;
@@ -98,7 +98,7 @@ namespace Velreto.Client.XFacilityReports
 
             if (PageName == "pgAccountsReceivable")
             {
-                if (pAR == null) { pAR = new PanelAccountsReceivableNew(); }
+                if (pAR == null) { pAR = new PanelFinancialSummary(); }
                 pnlContainer.Controls.Add(pAR);
                 pAR.Location = new Point(0, 0);
                 pAR.Dock = DockStyle.Fill;
