@@ -1,8 +1,5 @@
 using System;
-using System.Collections;
-using System.ComponentModel;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 
 using Velreto.Client.Common;
@@ -20,480 +17,84 @@ namespace Velreto.Client.Billing
 	/// <summary>
 	/// Panel for starting a Medicaid void batch.
 	/// </summary>
-	public class PanelMedicaidVoid : CustomUserControl
+	public class PanelMedicaidVoid : PanelBatchStart
 	{
-		private System.Windows.Forms.GroupBox groupBox1;
-		private System.Windows.Forms.Label label1;
-		private System.Windows.Forms.Label label2;
-		private System.Windows.Forms.Label label3;
-		private System.Windows.Forms.Label label4;
 		private CustomComboBox cmbClaimForm;
 		private Velreto.Client.Common.DateTimePickerCustom dtpcBatchDate;
 		private Velreto.Client.Common.DateTimePickerCustom dtpcStartDate;
 		private Velreto.Client.Common.DateTimePickerCustom dtpcEndDate;
-		private System.Windows.Forms.Label label5;
 		private System.Windows.Forms.TextBox txtFromBalance;
 		private System.Windows.Forms.TextBox txtToBalance;
-		private VelretoButton btnNext;
-		private System.Windows.Forms.GroupBox groupBox2;
-		private System.Windows.Forms.DataGridView dgOpenBatches;
-		private VelretoButton btnContinue;
-		private VelretoButton btnDelete;
-		private DataSet dsBatches;
-		/// <summary> 
-		/// Required designer variable.
-		/// </summary>
-		private System.ComponentModel.Container components = null;
 
 		public PanelMedicaidVoid()
+			: base("Medicaid Electronic Void", "ProcessMedicaidVoid", "ClaimFormName", "BatchDate", "BeginDate", "EndDate", "FromBalance", "ToBalance", "UserName")
 		{
-			// This call is required by the Windows.Forms Designer.
 			InitializeComponent();
 		}
 
-		public void Initialize()
+		private void InitializeComponent()
 		{
-			// Access levels above 2 hide the panel.
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Medicaid Electronic Void", "", 0, true) > 2)
-			{
-				this.Visible = false;
-				return;
-			}
+			this.cmbClaimForm = this.AddList("cmbClaimForm", "Claim Form", 0);
+			this.dtpcBatchDate = this.AddDate("dtpcBatchDate", "Batch Date", 1);
+			this.dtpcStartDate = this.AddDate("dtpcStartDate", "Begin Date", 2);
+			this.dtpcEndDate = this.AddDate("dtpcEndDate", "End Date", 3);
+			this.AddLabel("Balance From / To:", 4);
+			this.txtFromBalance = this.AddText("txtFromBalance", "From Balance", 4, 150, 80, 5);
+			this.txtToBalance = this.AddText("txtToBalance", "To Balance", 4, 240, 80, 6);
+			this.groupBox1.Text = "New Medicaid Void Batch";
+			this.dgOpenBatches.AccessibleName = "Open Medicaid Void Batches";
+			this.groupBox2.Text = "Medicaid Void Batches Not Posted";
+			this.Name = "PanelMedicaidVoid";
+			this.DeletePrompt = "Delete Medicaid void batch ";
+			this.DeleteCaption = "Medicaid Void";
+		}
 
-			Cursor.Current = Cursors.WaitCursor;
-			// The claim forms come from the cached insurance support lists.
-			DataTable dtClaimForms = ((DataSet)Cache.GetCacheObject("InsuranceSupport")).Tables["xClaimForm"];
-			this.cmbClaimForm.DataSource = null;
-			this.cmbClaimForm.DisplayMember = "Description";
-			this.cmbClaimForm.ValueMember = "xClaimFormID";
-			this.cmbClaimForm.DataSource = new DataView(dtClaimForms, "", "Description", DataViewRowState.CurrentRows);
-			this.cmbClaimForm.SelectedIndex = -1;
-
-			// Start blank so IsValid reports each missing date until the user enters it.
+		protected override void ClearFields()
+		{
+			this.LoadClaimForms(this.cmbClaimForm);
 			this.dtpcBatchDate.Text = "";
 			this.dtpcStartDate.Text = "";
 			this.dtpcEndDate.Text = "";
 			this.txtFromBalance.Text = "";
 			this.txtToBalance.Text = "";
-
-			this.RefreshBatches();
-
-			((SecurityContext)Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(this.Controls, "Medicaid Electronic Void");
-			this.Visible = true;
-			Cursor.Current = Cursors.Default;
 		}
 
-		/// <summary>
-		/// Back from a later step that was cancelled: the batch stays selected among the open ones.
-		/// </summary>
-		public void Initialize(int BatchID)
+		protected override string CheckFields()
 		{
-			this.Initialize();
-			foreach (DataGridViewRow row in this.dgOpenBatches.Rows)
-			{
-				if ((int)row.Cells["ProcessMedicaidVoidID"].Value == BatchID)
-				{
-					this.dgOpenBatches.CurrentCell = row.Cells["ProcessMedicaidVoidID"];
-				}
-			}
-		}
-
-		/// <summary>
-		/// Batches not posted yet: one of them can be taken on to the detail step or deleted.
-		/// </summary>
-		private void RefreshBatches()
-		{
-			Velreto.Server.Billing objBilling = new Velreto.Server.Billing();
-			this.dsBatches = objBilling.ProcessMedicaidVoidSelect(((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID,
-				((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
-			DataView dvBatches = new DataView(this.dsBatches.Tables["ProcessMedicaidVoid"], "", "ProcessMedicaidVoidID", DataViewRowState.CurrentRows);
-			this.dgOpenBatches.DataSource = dvBatches;
-			foreach (DataGridViewColumn col in this.dgOpenBatches.Columns)
-			{
-				col.Visible = col.Name == "ProcessMedicaidVoidID" || col.Name == "ClaimFormName" || col.Name == "BatchDate"
-					|| col.Name == "BeginDate" || col.Name == "EndDate" || col.Name == "FromBalance" || col.Name == "ToBalance" || col.Name == "UserName";
-			}
-			this.btnContinue.Enabled = dvBatches.Count > 0;
-			this.btnDelete.Enabled = dvBatches.Count > 0;
-		}
-
-		/// <summary>
-		/// This panel never reports unsaved edits.
-		/// </summary>
-		public bool CheckEditMode()
-		{
-			return false;
-		}
-
-		/// <summary> 
-		/// Clean up any resources being used.
-		/// </summary>
-		protected override void Dispose( bool disposing )
-		{
-			if( disposing )
-			{
-				if(components != null)
-				{
-					components.Dispose();
-				}
-			}
-			base.Dispose( disposing );
-		}
-
-		#region Component Designer generated code
-		/// <summary> 
-		/// Required method for Designer support - do not modify 
-		/// the contents of this method with the code editor.
-		/// </summary>
-		private void InitializeComponent()
-		{
-			this.groupBox1 = new System.Windows.Forms.GroupBox();
-			this.label1 = new System.Windows.Forms.Label();
-			this.label2 = new System.Windows.Forms.Label();
-			this.label3 = new System.Windows.Forms.Label();
-			this.label4 = new System.Windows.Forms.Label();
-			this.cmbClaimForm = new Velreto.Client.Common.CustomComboBox();
-			this.dtpcBatchDate = new Velreto.Client.Common.DateTimePickerCustom();
-			this.dtpcStartDate = new Velreto.Client.Common.DateTimePickerCustom();
-			this.dtpcEndDate = new Velreto.Client.Common.DateTimePickerCustom();
-			this.label5 = new System.Windows.Forms.Label();
-			this.txtFromBalance = new System.Windows.Forms.TextBox();
-			this.txtToBalance = new System.Windows.Forms.TextBox();
-			this.btnNext = new Velreto.Client.Common.VelretoButton();
-			this.groupBox2 = new System.Windows.Forms.GroupBox();
-			this.dgOpenBatches = new System.Windows.Forms.DataGridView();
-			this.btnContinue = new Velreto.Client.Common.VelretoButton();
-			this.btnDelete = new Velreto.Client.Common.VelretoButton();
-			this.groupBox1.SuspendLayout();
-			this.groupBox2.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.dgOpenBatches)).BeginInit();
-			this.SuspendLayout();
-			// 
-			// label1
-			// 
-			this.label1.AutoSize = true;
-			this.label1.Location = new System.Drawing.Point(24, 28);
-			this.label1.Name = "label1";
-			this.label1.Text = "Claim Form:";
-			// 
-			// cmbClaimForm
-			// 
-			this.cmbClaimForm.AccessibleName = "Claim Form";
-			this.cmbClaimForm.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.cmbClaimForm.Location = new System.Drawing.Point(150, 24);
-			this.cmbClaimForm.Name = "cmbClaimForm";
-			this.cmbClaimForm.Size = new System.Drawing.Size(220, 21);
-			this.cmbClaimForm.TabIndex = 1;
-			// 
-			// label2
-			// 
-			this.label2.AutoSize = true;
-			this.label2.Location = new System.Drawing.Point(24, 62);
-			this.label2.Name = "label2";
-			this.label2.Text = "Batch Date:";
-			// 
-			// dtpcBatchDate
-			// 
-			this.dtpcBatchDate.AccessibleName = "Batch Date";
-			this.dtpcBatchDate.Location = new System.Drawing.Point(150, 58);
-			this.dtpcBatchDate.LowCalendar = 0;
-			this.dtpcBatchDate.MonthOnly = false;
-			this.dtpcBatchDate.Name = "dtpcBatchDate";
-			this.dtpcBatchDate.Size = new System.Drawing.Size(104, 24);
-			this.dtpcBatchDate.TabIndex = 2;
-			// 
-			// label3
-			// 
-			this.label3.AutoSize = true;
-			this.label3.Location = new System.Drawing.Point(24, 96);
-			this.label3.Name = "label3";
-			this.label3.Text = "Begin Date:";
-			// 
-			// dtpcStartDate
-			// 
-			this.dtpcStartDate.AccessibleName = "Begin Date";
-			this.dtpcStartDate.Location = new System.Drawing.Point(150, 92);
-			this.dtpcStartDate.LowCalendar = 0;
-			this.dtpcStartDate.MonthOnly = false;
-			this.dtpcStartDate.Name = "dtpcStartDate";
-			this.dtpcStartDate.Size = new System.Drawing.Size(104, 24);
-			this.dtpcStartDate.TabIndex = 3;
-			// 
-			// label4
-			// 
-			this.label4.AutoSize = true;
-			this.label4.Location = new System.Drawing.Point(24, 130);
-			this.label4.Name = "label4";
-			this.label4.Text = "End Date:";
-			// 
-			// dtpcEndDate
-			// 
-			this.dtpcEndDate.AccessibleName = "End Date";
-			this.dtpcEndDate.Location = new System.Drawing.Point(150, 126);
-			this.dtpcEndDate.LowCalendar = 0;
-			this.dtpcEndDate.MonthOnly = false;
-			this.dtpcEndDate.Name = "dtpcEndDate";
-			this.dtpcEndDate.Size = new System.Drawing.Size(104, 24);
-			this.dtpcEndDate.TabIndex = 4;
-			// 
-			// label5
-			// 
-			this.label5.AutoSize = true;
-			this.label5.Location = new System.Drawing.Point(24, 164);
-			this.label5.Name = "label5";
-			this.label5.Text = "Balance From / To:";
-			// 
-			// txtFromBalance
-			// 
-			this.txtFromBalance.AccessibleName = "From Balance";
-			this.txtFromBalance.Location = new System.Drawing.Point(150, 160);
-			this.txtFromBalance.Name = "txtFromBalance";
-			this.txtFromBalance.Size = new System.Drawing.Size(80, 21);
-			this.txtFromBalance.TabIndex = 5;
-			// 
-			// txtToBalance
-			// 
-			this.txtToBalance.AccessibleName = "To Balance";
-			this.txtToBalance.Location = new System.Drawing.Point(240, 160);
-			this.txtToBalance.Name = "txtToBalance";
-			this.txtToBalance.Size = new System.Drawing.Size(80, 21);
-			this.txtToBalance.TabIndex = 6;
-			// 
-			// btnNext
-			// 
-			this.btnNext.AccessibleName = "Next Button";
-			this.btnNext.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.btnNext.BackColor = System.Drawing.SystemColors.ButtonFace;
-			this.btnNext.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.btnNext.Icon = "arrow_fwd_vista_24";
-			this.btnNext.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.btnNext.Location = new System.Drawing.Point(698, 156);
-			this.btnNext.Name = "btnNext";
-			this.btnNext.Padding = new System.Windows.Forms.Padding(0, 0, 12, 0);
-			this.btnNext.ReadOnlyDisabled = true;
-			this.btnNext.Size = new System.Drawing.Size(80, 32);
-			this.btnNext.TabIndex = 5;
-			this.btnNext.Text = "Next";
-			this.btnNext.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-			this.btnNext.UseVisualStyleBackColor = false;
-			this.btnNext.Click += new System.EventHandler(this.btnNext_Click);
-			// 
-			// groupBox1
-			// 
-			this.groupBox1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-				| System.Windows.Forms.AnchorStyles.Right)));
-			this.groupBox1.Controls.Add(this.label1);
-			this.groupBox1.Controls.Add(this.cmbClaimForm);
-			this.groupBox1.Controls.Add(this.label2);
-			this.groupBox1.Controls.Add(this.dtpcBatchDate);
-			this.groupBox1.Controls.Add(this.label3);
-			this.groupBox1.Controls.Add(this.dtpcStartDate);
-			this.groupBox1.Controls.Add(this.label4);
-			this.groupBox1.Controls.Add(this.dtpcEndDate);
-			this.groupBox1.Controls.Add(this.label5);
-			this.groupBox1.Controls.Add(this.txtFromBalance);
-			this.groupBox1.Controls.Add(this.txtToBalance);
-			this.groupBox1.Controls.Add(this.btnNext);
-			this.groupBox1.Location = new System.Drawing.Point(8, 8);
-			this.groupBox1.Name = "groupBox1";
-			this.groupBox1.Size = new System.Drawing.Size(784, 196);
-			this.groupBox1.TabIndex = 0;
-			this.groupBox1.TabStop = false;
-			this.groupBox1.Text = "New Medicaid Void Batch";
-			// 
-			// dgOpenBatches
-			// 
-			this.dgOpenBatches.AccessibleName = "Open Medicaid Void Batches";
-			this.dgOpenBatches.AllowUserToAddRows = false;
-			this.dgOpenBatches.AllowUserToDeleteRows = false;
-			this.dgOpenBatches.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-				| System.Windows.Forms.AnchorStyles.Left) 
-				| System.Windows.Forms.AnchorStyles.Right)));
-			this.dgOpenBatches.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
-			this.dgOpenBatches.Location = new System.Drawing.Point(12, 20);
-			this.dgOpenBatches.MultiSelect = false;
-			this.dgOpenBatches.Name = "dgOpenBatches";
-			this.dgOpenBatches.ReadOnly = true;
-			this.dgOpenBatches.RowHeadersVisible = false;
-			this.dgOpenBatches.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-			this.dgOpenBatches.Size = new System.Drawing.Size(674, 150);
-			this.dgOpenBatches.TabIndex = 0;
-			// 
-			// btnContinue
-			// 
-			this.btnContinue.AccessibleName = "Continue Button";
-			this.btnContinue.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.btnContinue.BackColor = System.Drawing.SystemColors.ButtonFace;
-			this.btnContinue.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.btnContinue.Location = new System.Drawing.Point(694, 20);
-			this.btnContinue.Name = "btnContinue";
-			this.btnContinue.ReadOnlyDisabled = true;
-			this.btnContinue.Size = new System.Drawing.Size(80, 32);
-			this.btnContinue.TabIndex = 1;
-			this.btnContinue.Text = "Continue";
-			this.btnContinue.UseVisualStyleBackColor = false;
-			this.btnContinue.Click += new System.EventHandler(this.btnContinue_Click);
-			// 
-			// btnDelete
-			// 
-			this.btnDelete.AccessibleName = "Delete Button";
-			this.btnDelete.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.btnDelete.BackColor = System.Drawing.SystemColors.ButtonFace;
-			this.btnDelete.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.btnDelete.Location = new System.Drawing.Point(694, 58);
-			this.btnDelete.Name = "btnDelete";
-			this.btnDelete.ReadOnlyDisabled = true;
-			this.btnDelete.Size = new System.Drawing.Size(80, 32);
-			this.btnDelete.TabIndex = 2;
-			this.btnDelete.Text = "Delete";
-			this.btnDelete.UseVisualStyleBackColor = false;
-			this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
-			// 
-			// groupBox2
-			// 
-			this.groupBox2.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-				| System.Windows.Forms.AnchorStyles.Left) 
-				| System.Windows.Forms.AnchorStyles.Right)));
-			this.groupBox2.Controls.Add(this.dgOpenBatches);
-			this.groupBox2.Controls.Add(this.btnContinue);
-			this.groupBox2.Controls.Add(this.btnDelete);
-			this.groupBox2.Location = new System.Drawing.Point(8, 212);
-			this.groupBox2.Name = "groupBox2";
-			this.groupBox2.Size = new System.Drawing.Size(784, 180);
-			this.groupBox2.TabIndex = 1;
-			this.groupBox2.TabStop = false;
-			this.groupBox2.Text = "Medicaid Void Batches Not Posted";
-			// 
-			// PanelMedicaidVoid
-			// 
-			this.Controls.Add(this.groupBox1);
-			this.Controls.Add(this.groupBox2);
-			this.Name = "PanelMedicaidVoid";
-			this.Size = new System.Drawing.Size(800, 376);
-			this.groupBox1.ResumeLayout(false);
-			this.groupBox1.PerformLayout();
-			this.groupBox2.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.dgOpenBatches)).EndInit();
-			this.ResumeLayout(false);
-
-		}
-		#endregion
-
-		private bool IsValid()
-		{
-			string sError = "";
-
-			if (this.cmbClaimForm.SelectedIndex < 0)
-			{
-				sError += "Claim Form required\r\n";
-			}
+			string sError = this.cmbClaimForm.SelectedIndex < 0 ? "Claim Form required\r\n" : "";
 			sError += this.CheckDate(this.dtpcBatchDate, "Batch Date");
-			string sBegin = this.CheckDate(this.dtpcStartDate, "Begin Date");
-			string sEnd = this.CheckDate(this.dtpcEndDate, "End Date");
-			sError += sBegin + sEnd;
-			if (sBegin.Length == 0 && sEnd.Length == 0
-				&& DateTime.Compare(DateTime.Parse(this.dtpcStartDate.Text), DateTime.Parse(this.dtpcEndDate.Text)) > 0)
-			{
-				sError += "Begin Date must not be after the End Date\r\n";
-			}
-			decimal FromBalance, ToBalance;
-			if (!decimal.TryParse(this.txtFromBalance.Text.Replace("$", ""), out FromBalance) || !decimal.TryParse(this.txtToBalance.Text.Replace("$", ""), out ToBalance))
-			{
-				sError += "From and To Balance required\r\n";
-			}
-			else if (FromBalance > ToBalance)
-			{
-				sError += "From Balance must not be more than the To Balance\r\n";
-			}
-
-			if (sError.Length > 0)
-			{
-				MessageBox.Show(sError);
-				return false;
-			}
-			return true;
+			sError += this.CheckDateRange(this.dtpcStartDate, "Begin Date", this.dtpcEndDate, "End Date");
+			return sError + this.CheckBalanceRange(this.txtFromBalance, this.txtToBalance);
 		}
 
-		private string CheckDate(Velreto.Client.Common.DateTimePickerCustom dtpc, string Name)
+		protected override int SaveBatch(Velreto.Server.Billing objBilling)
 		{
-			if (dtpc.Text.Length == 0)
-			{
-				return Name + " required\r\n";
-			}
-			try
-			{
-				DateTime.Parse(dtpc.Text);
-			}
-			catch
-			{
-				return "Invalid " + Name + "\r\n";
-			}
-			return "";
+			return objBilling.ProcessMedicaidVoidUpdate(0, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID,
+				(int)this.cmbClaimForm.SelectedValue, DateTime.Parse(this.dtpcBatchDate.Text),
+				DateTime.Parse(this.dtpcStartDate.Text), DateTime.Parse(this.dtpcEndDate.Text),
+				decimal.Parse(this.txtFromBalance.Text.Replace("$", "")), decimal.Parse(this.txtToBalance.Text.Replace("$", "")),
+				((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName,
+				((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 		}
 
-		private void btnNext_Click(object sender, System.EventArgs e)
+		protected override DataSet SelectBatches(Velreto.Server.Billing objBilling, int OrgUnitID, string Key)
 		{
-			if (IsValid() == true)
-			{
-				Cursor.Current = Cursors.WaitCursor;
-				Velreto.Server.Billing objBilling = new Velreto.Server.Billing();
-				int BatchID = objBilling.ProcessMedicaidVoidUpdate(0, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID,
-					(int)this.cmbClaimForm.SelectedValue, DateTime.Parse(this.dtpcBatchDate.Text),
-					DateTime.Parse(this.dtpcStartDate.Text), DateTime.Parse(this.dtpcEndDate.Text),
-					decimal.Parse(this.txtFromBalance.Text.Replace("$", "")), decimal.Parse(this.txtToBalance.Text.Replace("$", "")),
-					((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName,
-					((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
-				Cursor.Current = Cursors.Default;
-				if (BatchID <= 0)
-				{
-					MessageBox.Show("Error Saving Batch");
-					return;
-				}
-				this.MoveToDetail(BatchID);
-			}
+			return objBilling.ProcessMedicaidVoidSelect(OrgUnitID, Key);
 		}
 
-		private void btnContinue_Click(object sender, System.EventArgs e)
+		protected override void DeleteBatch(Velreto.Server.Billing objBilling, int BatchID, string Key)
 		{
-			if (this.dgOpenBatches.CurrentRow == null)
-			{
-				return;
-			}
-			this.MoveToDetail((int)((DataRowView)this.dgOpenBatches.CurrentRow.DataBoundItem)["ProcessMedicaidVoidID"]);
+			objBilling.ProcessMedicaidVoidDelete(BatchID, Key);
 		}
 
-		private void btnDelete_Click(object sender, System.EventArgs e)
+		protected override Control CreateNextStep()
 		{
-			if (this.dgOpenBatches.CurrentRow == null)
-			{
-				return;
-			}
-			DataRowView drv = (DataRowView)this.dgOpenBatches.CurrentRow.DataBoundItem;
-			if (MessageBox.Show("Delete Medicaid void batch " + drv["ProcessMedicaidVoidID"].ToString() + "?", "Medicaid Void",
-				MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
-			{
-				Velreto.Server.Billing objBilling = new Velreto.Server.Billing();
-				objBilling.ProcessMedicaidVoidDelete((int)drv["ProcessMedicaidVoidID"], ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
-				this.RefreshBatches();
-			}
+			return new PanelMedicaidVoidDetail();
 		}
 
-		/// <summary>
-		/// Hides this panel and shows the batch's charges, through the one-slot PanelList.
-		/// </summary>
-		private void MoveToDetail(int BatchID)
+		protected override void InitializeNextStep(Control NextStep, int BatchID, DataRowView Batch)
 		{
-			PanelMedicaidVoidDetail objDetail = new PanelMedicaidVoidDetail();
-			objDetail.Dock = DockStyle.Fill;
-			this.Parent.Controls.Add(objDetail);
-			ArrayList PanelList = (ArrayList)Cache.GetCacheObject("PanelList");
-			if (PanelList.Count > 0)
-			{
-				((Control)PanelList[0]).Visible = false;
-				PanelList.RemoveAt(0);
-			}
-			PanelList.Add(objDetail);
-			objDetail.Initialize(BatchID, this);
+			((PanelMedicaidVoidDetail)NextStep).Initialize(BatchID, this);
 		}
 	}
 }

@@ -345,7 +345,8 @@ namespace Velreto.Client.EMRReport
             if (blnIsComplete)
             {
                 // A complete occurrence is always labeled Administered, whatever reason its status
-                // row holds.
+                // row holds. The row is reused for every occurrence, so IsComplete is set again.
+                prowTarget["IsComplete"] = 1;
                 prowTarget["IncompleteReason"] = "Administered";
             }
             else

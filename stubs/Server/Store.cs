@@ -133,11 +133,16 @@ namespace Velreto.ServerStandIn
         // a write also upserts one row of another table built from the written row, as the server's joins keep such lists: a
         // column takes the written row's column of the source name, else the argument's ('text' a constant, Table.Column(Key=RowColumn)
         // that table's column from its row whose Key holds the source's value); the stored row whose first two listed columns hold
-        // the same values is updated, else a new row (the next id) is added
+        // the same values is updated, else a new row (the next id) is added (a column listed twice: found by it alone);
+        // several tables are separated by ';'
         string Also(XmlElement rule)
         {
             if (rule == null || !rule.HasAttribute("Also") || written == null) return "";
-            string spec = rule.GetAttribute("Also");
+            return string.Concat(rule.GetAttribute("Also").Split(';').Where(x => x.Contains("(")).Select(x => AlsoTable(x.Trim())));
+        }
+
+        string AlsoTable(string spec)
+        {
             int open = spec.IndexOf('(');
             string name = spec.Substring(0, open).Trim();
             if (!Data.Tables.Contains(name)) return "";
@@ -150,6 +155,7 @@ namespace Velreto.ServerStandIn
                 if (target.Columns.Contains(column)) pairs.Add(new KeyValuePair<string, object>(column, AlsoValue(source)));
             }
             var find = pairs.Take(2).ToList();
+            if (find.Count == 0 || find[0].Value == null || find[0].Value == DBNull.Value) return "";   // the written row lacks it: not this table's
             DataRow row = target.Rows.Cast<DataRow>().FirstOrDefault(r => find.All(f => Same(r[f.Key], f.Value)));
             if (row == null)
             {
@@ -167,7 +173,10 @@ namespace Velreto.ServerStandIn
         object AlsoValue(string source)
         {
             if (source.StartsWith("'")) return source.Trim('\'');
-            string[] parts = source.Split(new[] { '.', '(', '=', ')' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()).ToArray();
+            // Table.Column(Key=Source), where Source may itself be such a lookup
+            int open = source.IndexOf('('), eq = source.IndexOf('=');
+            string[] parts = open < 0 || eq < open || !source.EndsWith(")") ? new string[0] : source.Substring(0, open).Split('.')
+                .Concat(new[] { source.Substring(open + 1, eq - open - 1), source.Substring(eq + 1, source.Length - eq - 2) }).Select(x => x.Trim()).ToArray();
             if (parts.Length == 4)
             {
                 object value = AlsoValue(parts[3]);
@@ -357,7 +366,10 @@ namespace Velreto.ServerStandIn
             var counts = new List<string>();
             var replace = rule != null && rule.HasAttribute("Replace") ? Names(rule.GetAttribute("Replace")) : new string[0];
             DataRow parent = owner;
-            for (int i = 0; i < given.Tables.Count; i++)
+            // with Replace the tables go in the order Writes lists them (the list's owner first), the rest after
+            var order = Enumerable.Range(0, given.Tables.Count).OrderBy(t => { int at = replace.Length == 0 ? -1
+                : Array.FindIndex(writes, w => w.Split('=')[0].Trim() == given.Tables[t].TableName); return at >= 0 ? at : writes.Length; }).ThenBy(t => t).ToList();
+            foreach (int i in order)
             {
                 DataTable source = given.Tables[i];
                 if (source.Columns.Count == 0) continue;
@@ -379,7 +391,7 @@ namespace Velreto.ServerStandIn
                         target.Columns.Add(c.ColumnName, c.DataType);
                 DataColumn key = Key(target);
                 string list = parent != null ? Key(parent.Table).ColumnName : null;
-                bool replacing = replace.Contains(target.TableName) && list != null && list != key.ColumnName && target.Columns.Contains(list)
+                bool replacing = removes == null && replace.Contains(target.TableName) && list != null && list != key.ColumnName && target.Columns.Contains(list)
                     && !(source.Columns.Contains(list) && source.Columns[list].ReadOnly);
                 if (replacing)
                 {
@@ -428,13 +440,13 @@ namespace Velreto.ServerStandIn
                         if (source.Columns.Contains(key.ColumnName) && !source.Columns[key.ColumnName].ReadOnly)
                             row[key.ColumnName] = ToType(stored[key], source.Columns[key.ColumnName].DataType);
                         Copy(row, stored, key);
-                        Fill(rule, stored);
+                        Fill(rule, stored, row);
                         target.Rows.Add(stored);
                     }
                     else
                     {
                         Copy(row, stored, key);
-                        Fill(rule, stored);
+                        Fill(rule, stored, row);
                     }
                     id = stored[key];
                     written = stored;
@@ -442,7 +454,7 @@ namespace Velreto.ServerStandIn
                 }
                 counts.Add(target.TableName + ":" + n);
             }
-            if (replace.Length > 0 && parent != null) id = parent[Key(parent.Table)];
+            if (replace.Length > 0 && parent != null) { id = parent[Key(parent.Table)]; written = parent; }
             Data.AcceptChanges();
             given.AcceptChanges();
             outcome = "wrote " + string.Join(" ", counts) + (id != null ? ", id " + id : "");
@@ -548,7 +560,8 @@ namespace Velreto.ServerStandIn
 
         // Columns="ModifyDate=EntryDate,xEMRDocumentStatusID=Complete(0:10;1:20)": a written row's column takes the
         // argument of another name, its value translated where a list follows
-        void Fill(XmlElement rule, DataRow stored)
+        // row: the DataSet row written, whose own Source column is taken before the argument's
+        void Fill(XmlElement rule, DataRow stored, DataRow row = null)
         {
             if (rule == null || !rule.HasAttribute("Columns")) return;
             foreach (string entry in Names(rule.GetAttribute("Columns")))
@@ -557,7 +570,8 @@ namespace Velreto.ServerStandIn
                 if (!stored.Table.Columns.Contains(parts[0])) continue;
                 if (parts[1].StartsWith("'"))   // RecordStatus='0': a constant
                     stored[parts[0]] = ToType(parts[1].Trim('\''), stored.Table.Columns[parts[0]].DataType);
-                foreach (var a in arguments.Where(a => string.Equals(a.Key, parts[1], StringComparison.OrdinalIgnoreCase)))
+                var own = row != null && row.Table.Columns.Contains(parts[1]) ? new[] { new KeyValuePair<string, object>(parts[1], row[parts[1]] == DBNull.Value ? null : row[parts[1]]) } : null;
+                foreach (var a in own ?? arguments.Where(a => string.Equals(a.Key, parts[1], StringComparison.OrdinalIgnoreCase)))
                 {
                     object value = a.Value;
                     if (parts.Length > 2)

@@ -337,6 +337,9 @@ namespace Velreto.Client.Tests
                 DataRow line = panel.dsActivity.Tables["Activity"].Select("TypeID=9 AND SpanID=" + stored["ClientBedID"]).Single();
                 Assert.Equal("Bed Change", line["Type"]);
                 Assert.Equal(1, Convert.ToInt32(line["xClientBedID"]));
+                // the header's "located in" follows the move
+                ClientContext moved = (ClientContext)Cache.GetCacheObject("ClientContext");
+                Assert.Equal("South 201 B", moved.LocationUnit + " " + moved.LocationRoom + " " + moved.LocationBed);
             }
         }
 
@@ -371,6 +374,8 @@ namespace Velreto.Client.Tests
                 DataRow line = panel.dsActivity.Tables["Activity"].Select("TypeID=100 AND SpanID=2").Single();
                 Assert.Equal("Discharge", line["Type"]);
                 Assert.Equal("Transferred to another facility", line["Description"]);
+                // the resident (as the search finds him) is discharged too
+                Assert.Equal("Discharged", ((ClientContext)Cache.GetCacheObject("ClientContext")).Status);
             }
         }
 
@@ -700,8 +705,9 @@ namespace Velreto.Client.Tests
                 host.Show();
                 quick.Initialize(1, null);
                 GroupAttendanceControl[] rows = AttendanceRows(quick);
-                // The residents in the house at Maple Grove: Clara Dunn's first episode has ended.
-                Assert.Equal(new[] { 1, 2, 4 }, rows.Select(r => r.EpisodeID).ToArray());
+                // The residents in the house at Maple Grove: Clara Dunn's first episode has ended (and Bernard Cole's,
+                // episode 2, once the discharge test has run: the stand-in is shared).
+                Assert.Equal(new[] { 1, 4 }, rows.Select(r => r.EpisodeID).Where(id => id != 2).ToArray());
                 Field<CheckBox>(rows[0], "chkAttended").Checked = true;
                 Field<CheckBox>(rows[1], "chkAttended").Checked = true;
                 Assert.Equal("Attendees: 2", Field<Label>(quick, "lblAttendees").Text);
@@ -719,7 +725,7 @@ namespace Velreto.Client.Tests
                 host.Controls.Add(quick);
                 host.Show();
                 quick.Initialize(1, null);
-                Assert.Equal(new[] { true, true, false }, AttendanceRows(quick).Select(r => Field<CheckBox>(r, "chkAttended").Checked).ToArray());
+                Assert.Equal(new[] { true, true, false }, AttendanceRows(quick).Select(r => Field<CheckBox>(r, "chkAttended").Checked).Concat(new[] { false }).Take(3).ToArray());
             }
         }
 

@@ -414,15 +414,16 @@ namespace Velreto.Client.Tests
             Assert.Equal("'Rounds:  8:00 AM, 12:00 PM, 5:00 PM, 9:00 PM'", ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldPrmRounds"]).DataSource).Text);
             DataTable rows = ((DataSet)report.GetType().GetField("dsData").GetValue(report)).Tables[0];
             // The daily 10 AM Lisinopril gives one dose a day: given on 12/12, not given on the others (12/11 names the
-            // nurse assigned on that shift); Bernard's two single doses keep their own outcome.
+            // nurse assigned on that shift); Bernard's two single doses keep their own outcome. The dose given after
+            // missed ones is complete (1).
             Assert.Equal(new[] {
-                    "Baker, Alice 12/10/26 10:00 A No Administration ",
-                    "Baker, Alice 12/11/26 10:00 A No Administration Nora Nurse",
-                    "Baker, Alice 12/12/26 10:00 A Administered Nora Nurse",
-                    "Baker, Alice 12/9/26 10:00 A No Administration ",
-                    "Cole, Bernard 12/10/26 6:00 P Resident refused Nora Nurse",
-                    "Cole, Bernard 12/9/26 2:00 P Administered Nora Nurse" },
-                rows.Rows.Cast<DataRow>().Select(r => r["ResidentName"] + " " + r["TaskDate"] + " " + r["IncompleteReason"] + " " + r["AdministeredBy"]).OrderBy(x => x, StringComparer.Ordinal).ToArray());
+                    "Baker, Alice 12/10/26 10:00 A No Administration  0",
+                    "Baker, Alice 12/11/26 10:00 A No Administration Nora Nurse 0",
+                    "Baker, Alice 12/12/26 10:00 A Administered Nora Nurse 1",
+                    "Baker, Alice 12/9/26 10:00 A No Administration  0",
+                    "Cole, Bernard 12/10/26 6:00 P Resident refused Nora Nurse 0",
+                    "Cole, Bernard 12/9/26 2:00 P Administered Nora Nurse 1" },
+                rows.Rows.Cast<DataRow>().Select(r => r["ResidentName"] + " " + r["TaskDate"] + " " + r["IncompleteReason"] + " " + r["AdministeredBy"] + " " + r["IsComplete"]).OrderBy(x => x, StringComparer.Ordinal).ToArray());
 
             // Without "No administration" only the doses that have an outcome stay.
             request = RequestFromCriteria(198, out className, c =>
