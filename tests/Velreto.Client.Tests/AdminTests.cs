@@ -908,5 +908,40 @@ namespace Velreto.Client.Tests
                 Assert.Equal("40 Elm Street", Field<TextBox>(detail, "txtAddress1").Text);
             }
         }
+
+        /// <summary>Facility Contacts screen: a clinician added with a phone number is listed and, when the screen opens
+        /// again, comes back with its last name and that number.</summary>
+        [Fact]
+        public void ClinicianAddedOnTheFacilityContactsScreenComesBackWithItsPhone()
+        {
+            foreach (string cache in new[] { "ClientSupport", "ClinicianSupport", "OrgUnitSupport" })
+                if (!Cache.CheckCacheExists(cache))
+                    Cache.AddtoCache(cache, "Get" + cache, 0);
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelFacilityContact screen = new PanelFacilityContact();
+                host.Controls.Add(screen);
+                Assert.True(screen.Initialize());
+                typeof(PanelFacilityContact).GetMethod("cmnuClinician_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(screen, new object[] { null, EventArgs.Empty });
+                PanelClinicianAdmin added = screen.Controls.OfType<PanelClinicianAdmin>().Single(p => p.Visible);
+                Field<TextBox>(added, "txtLastName").Text = "Okafor";
+                Field<TextBox>(added, "txtFirstName").Text = "Ines";
+                Field<ComboBox>(added, "cmbPhone1").SelectedIndex = 1;
+                Field<TextBox>(added, "txtPhone1").Text = "9375550123";
+                Click(added, "btnSave");
+
+                PanelFacilityContact again = new PanelFacilityContact();
+                host.Controls.Add(again);
+                Assert.True(again.Initialize());
+                DataView list = Field<DataView>(again, "dvData");
+                int row = Enumerable.Range(0, list.Count).Single(i => list[i]["Name"].ToString() == "Okafor");
+                Field<Velreto.Client.Common.DataGridViewCustom>(again, "dgContacts").SelectGridRowByIndex(row);
+                PanelClinicianAdmin detail = again.Controls.OfType<PanelClinicianAdmin>().Single(p => p.Visible);
+                Assert.Equal("Okafor", Field<TextBox>(detail, "txtLastName").Text);
+                Assert.Equal("(937) 555-0123", Field<TextBox>(detail, "txtPhone1").Text);
+            }
+        }
     }
 }
