@@ -17,7 +17,7 @@ namespace Velreto.Client
         }
     }
 
-    public class Cache
+    public partial class Cache
     {
         private static Hashtable Hash = new Hashtable();
         private static string mURL = "";

@@ -87,7 +87,7 @@ namespace Velreto.Client.Billing
 
 			// Without read-write access to the detail screen, the panel stays hidden and nothing
 			// is loaded.
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Process Payment Detail Standard", "", SecurityReadWrite.NoAccess, true)> SecurityReadWrite.ReadWrite) 
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Process Payment Detail Standard", "", 0, true)> (int)AccessLevel.READ_WRITE) 
 			{
 				this.Visible = false;
 				return;

@@ -38,7 +38,7 @@ namespace Velreto.Client.Billing
 
 			// A Hidden result returns before the datasets are stored, so no report is built,
 			// exported or archived and objEditReport stays null.
-			if(((Velreto.Client.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).CheckAccess("Service Charge Finish", "")==SecurityAccess.Hidden) 
+			if(((Velreto.Client.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).CheckAccess("Service Charge Finish", "") == (int)Velreto.Client.Common.AccessLevel.NO_ACCESS) 
 			{
 				//-- Make panel invisible if no read access--
 				this.Visible = false;

@@ -254,7 +254,7 @@ namespace Velreto.Client.Billing
 			// dtpcServiceDate
 			// 
 			this.dtpcServiceDate.Location = new System.Drawing.Point(474, 0);
-			this.dtpcServiceDate.LowCalendar = Velreto.Client.Common.LowCalendar.None;
+			this.dtpcServiceDate.LowCalendar = 0;
 			this.dtpcServiceDate.MonthOnly = false;
 			this.dtpcServiceDate.Name = "dtpcServiceDate";
 			this.dtpcServiceDate.Size = new System.Drawing.Size(131, 24);

@@ -13,7 +13,7 @@ namespace Velreto.Client.CarePlan
     /// frmAddEditComments; new notes take the caller's source (SourceContextID, e.g. a census
     /// activity type, 0 for none).
     /// </summary>
-    public class frmComments : Form
+    public partial class frmComments : Form
     {
         private FlowLayoutPanel pnlComments;
         private Button btnAdd;
@@ -84,8 +84,9 @@ namespace Velreto.Client.CarePlan
         private void EditComment(int pintCommentsID, int pintCommentSetID)
         {
             frmAddEditComments frmEdit = new frmAddEditComments();
+            // lock period -1: no time window (0 would refuse every note)
             if (frmEdit.Initialize(pintCommentsID == 0 ? mintSourceContextID : 0, mdsComments, pintCommentsID, pintCommentSetID, mblnReadOnly,
-                mobjClientContext.EpisodeID, mobjClientContext.ID, null, 0))
+                mobjClientContext.EpisodeID, mobjClientContext.ID, null, -1))
             {
                 frmEdit.StartPosition = FormStartPosition.CenterParent;
                 frmEdit.ShowDialog(this);

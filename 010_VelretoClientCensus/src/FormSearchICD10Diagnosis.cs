@@ -63,9 +63,9 @@ namespace Velreto.Client.Census
 					tabMain.TabPages.Remove(p);
 			}
 
-			if(tabMain.TabCount > 0)
-				this.Visible = true;
-			else
+			// The callers show the form with ShowDialog (after Visible = false). Shown here first, Mono
+			// keeps the dialog from taking any input, so only the no-page case touches Visible.
+			if(tabMain.TabCount == 0)
 				this.Visible = false;
 
 			if(tabMain.TabPages.Count > 0)
@@ -212,6 +212,9 @@ namespace Velreto.Client.Census
 			// 
 			// panelTabular1
 			// 
+			// The panel fills its page: under Mono the form scales the page and the panel's controls for its
+			// font but not the panel itself, which then cut off its bottom row (Select, Close).
+			this.panelTabular1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.panelTabular1.Location = new System.Drawing.Point(0, 0);
 			this.panelTabular1.Name = "panelTabular1";
 			this.panelTabular1.Size = new System.Drawing.Size(966, 536);
@@ -231,6 +234,7 @@ namespace Velreto.Client.Census
 			// 
 			// panelAlphabetic1
 			// 
+			this.panelAlphabetic1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.panelAlphabetic1.Location = new System.Drawing.Point(0, 0);
 			this.panelAlphabetic1.Name = "panelAlphabetic1";
 			this.panelAlphabetic1.Size = new System.Drawing.Size(966, 536);
@@ -250,6 +254,7 @@ namespace Velreto.Client.Census
 			// 
 			// panelManual1
 			// 
+			this.panelManual1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.panelManual1.Location = new System.Drawing.Point(0, 0);
 			this.panelManual1.Name = "panelManual1";
 			this.panelManual1.Size = new System.Drawing.Size(966, 536);

@@ -62,6 +62,8 @@ namespace Velreto.Client.EMR
                 Visible = false;
                 return;
             }
+            // The designer leaves Add off and nothing else turns it on: full access (2) adds items.
+            btnAdd.Enabled = ((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Order Library", "", 0, false) == 2;
 
             // Rows must be counted before RefreshServerData, because it ends in PageCalculate,
             // which divides by RECORDS_PER_PAGE.

@@ -466,6 +466,8 @@ namespace Velreto.Client.EMR
             f.Initialize(xEMRWFEventID, 0, dsEvents);
             f.Visible = false;
             f.StartPosition = FormStartPosition.CenterParent;
+            // Mono disables a form whose handle exists when its modal loop starts (Initialize showed it): enable it once shown.
+            f.VisibleChanged += delegate { if (f.Visible) f.Enabled = true; };
             f.ShowDialog(this.ParentForm);
             // The ID returned by the dialog is taken before the refresh, which then rebinds the
             // grid.
@@ -497,6 +499,8 @@ namespace Velreto.Client.EMR
             f.Initialize(xEMRWFEventID, EMRWFWorkflowID, dsEvents);
             f.Visible = false;
             f.StartPosition = FormStartPosition.CenterParent;
+            // Mono disables a form whose handle exists when its modal loop starts (Initialize showed it): enable it once shown.
+            f.VisibleChanged += delegate { if (f.Visible) f.Enabled = true; };
             f.ShowDialog(this.ParentForm);
             RefreshData();
             EnableUI(this.cmbEvent.SelectedIndex, ReadWrite);

@@ -10,7 +10,8 @@ namespace Velreto.Client.EMROrders
 	/// <summary>
 	/// The resident's orders of one type (Medication 1, Therapy 2, General 3, Nursing 4; 100 lists
 	/// every order for signature) with their status. Discontinue ends the selected order today
-	/// (EMROrder.OrderDiscontinue) and raises DataRowRemoved; History opens the order's history;
+	/// (EMROrder.OrderDiscontinue) and raises DataRowRemoved; View shows the order and its history,
+	/// Signatures its signatures, History its administrations, Give PRN records an as-needed one;
 	/// Back asks PanelOrderManagement for the all-active list (ChangePanel "pnlAll").
 	/// </summary>
 	public class PanelOrderDetail : Velreto.Client.Common.CustomUserControl
@@ -125,6 +126,63 @@ namespace Velreto.Client.EMROrders
 			}
 		}
 
+		private int SelectedOrderID
+		{
+			get
+			{
+				if (SelectedOrder == null)
+				{
+					MessageBox.Show(this, "Please select an order.", "Orders", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					return 0;
+				}
+				return Convert.ToInt32(SelectedOrder["EMROrderID"]);
+			}
+		}
+
+		// View: the order and its history (a medication order in the medication view).
+		private void btnView_Click(object sender, EventArgs e)
+		{
+			int id = SelectedOrderID;
+			if (id == 0) return;
+			frmGeneralView f = Convert.ToInt32(SelectedOrder["OrderType"]) == 1 ? new frmMedicationView() : new frmGeneralView();
+			f.Initialize(id);
+			f.StartPosition = FormStartPosition.CenterParent;
+			f.ShowDialog(ParentForm);
+		}
+
+		// Signatures: the order's approval, renewal and discontinue signatures; sign where one is due.
+		private void btnSignatures_Click(object sender, EventArgs e)
+		{
+			int id = SelectedOrderID;
+			if (id == 0) return;
+			frmSignatures f = new frmSignatures();
+			f.Initialize(id);
+			f.StartPosition = FormStartPosition.CenterParent;
+			f.ShowDialog(ParentForm);
+		}
+
+		// History: the order's administrations by schedule (void where allowed).
+		private void btnHistory_Click(object sender, EventArgs e)
+		{
+			int id = SelectedOrderID;
+			if (id == 0) return;
+			frmAdministrationHistory f = new frmAdministrationHistory();
+			f.Initialize(0, DateTime.MinValue, id);
+			f.StartPosition = FormStartPosition.CenterParent;
+			f.ShowDialog(ParentForm);
+		}
+
+		// Give PRN: an as-needed administration of the order now (with notes).
+		private void btnGivePRN_Click(object sender, EventArgs e)
+		{
+			int id = SelectedOrderID;
+			if (id == 0) return;
+			frmTreatmentPRN f = new frmTreatmentPRN();
+			f.Initialize(id, Convert.ToInt32(SelectedOrder["OrderType"]), SelectedOrder["EndDate"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(SelectedOrder["EndDate"]));
+			f.StartPosition = FormStartPosition.CenterParent;
+			f.ShowDialog(ParentForm);
+		}
+
 		private void btnBack_Click(object sender, EventArgs e)
 		{
 			if (ChangePanel != null)
@@ -159,6 +217,10 @@ namespace Velreto.Client.EMROrders
 			AddButton("Back", new EventHandler(this.btnBack_Click));
 			this.pnlButtons.Controls.Add(this.lblTitle);
 			AddButton("Discontinue", new EventHandler(this.btnDiscontinue_Click));
+			AddButton("View", new EventHandler(this.btnView_Click));
+			AddButton("Signatures", new EventHandler(this.btnSignatures_Click));
+			AddButton("History", new EventHandler(this.btnHistory_Click));
+			AddButton("Give PRN", new EventHandler(this.btnGivePRN_Click));
 			this.grdOrders.Dock = DockStyle.Fill;
 			this.grdOrders.Name = "grdOrders";
 			this.grdOrders.ReadOnly = true;

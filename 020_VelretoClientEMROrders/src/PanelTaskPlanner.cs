@@ -94,8 +94,19 @@ namespace Velreto.Client.EMROrders
             dsTaskServerData.Tables["EMRTaskStatus"].PrimaryKey = new DataColumn[] { dsTaskServerData.Tables["EMRTaskStatus"].Columns["EMRTaskScheduleID"], dsTaskServerData.Tables["EMRTaskStatus"].Columns["TaskDate"] };
 
             RefreshLocalTaskData();
+            // Opened from the menu, nothing else builds the current shift's hours; the main window
+            // hides a page when the user leaves it and reuses it on the next visit.
+            RebuildControls();
+            this.Visible = true;
 
             this.Cursor = System.Windows.Forms.Cursors.Default;
+        }
+        /// <summary>
+        /// FormStart asks every page before leaving it; the planner saves each task as it is worked.
+        /// </summary>
+        public bool CheckEditMode()
+        {
+            return false;
         }
         public void ResetShift(int ShiftIndex)
         {

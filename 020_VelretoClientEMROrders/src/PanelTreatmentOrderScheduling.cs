@@ -72,6 +72,16 @@ namespace Velreto.Client.EMROrders
 			RebindData();
 
 			Cursor.Current = Cursors.Default;
+			this.Visible = true;
+		}
+
+		/// <summary>
+		/// Asked by the main window before it leaves the page (the menu opens this panel as a page);
+		/// scheduling saves in its own dialog, so nothing is left unsaved here.
+		/// </summary>
+		public bool CheckEditMode()
+		{
+			return false;
 		}
 		private void ResetData()
 		{
@@ -442,6 +452,13 @@ namespace Velreto.Client.EMROrders
 		{
 		}
 
+		// A double-click on an order schedules it (ScheduleOrder; the host that called it is not in the build).
+		private void dgOrders_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+		{
+			if (e.RowIndex >= 0 && e.ColumnIndex > 0)
+				ScheduleOrder();
+		}
+
 		private void dgOrders_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
 		{
 		}
@@ -516,6 +533,7 @@ namespace Velreto.Client.EMROrders
 			this.dgOrders.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgOrders_ColumnHeaderMouseClick);
 			this.dgOrders.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgOrders_CellFormatting);
 			this.dgOrders.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgOrders_CellContentClick);
+			this.dgOrders.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgOrders_CellDoubleClick);
 			// 
 			// PanelTreatmentOrderScheduling
 			// 

@@ -4,7 +4,7 @@ namespace Velreto.Client.EMROrders
 {
     /// <summary>
     /// Identifies the scheduled task a planner task control asks to update or cancel: the
-    /// resident's episode, the schedule row, the task's date and type, and the control itself.
+    /// resident's episode, the schedule row, the task's date and type, and the task control itself.
     /// </summary>
     public class TaskUpdateEventArgs : EventArgs
     {
@@ -12,6 +12,6 @@ namespace Velreto.Client.EMROrders
         public int EMRTaskScheduleID;
         public DateTime TaskDate;
         public int Tasktype;
-        public object TaskControl;
+        public CtrlTaskPlannerTask TaskControl;
     }
 }

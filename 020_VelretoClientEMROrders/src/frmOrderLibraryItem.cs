@@ -484,8 +484,9 @@ namespace Velreto.Client.EMROrders {
 		}
 
 		private void btnAddDiagnosis_Click(object sender, System.EventArgs e) {
-			FormDiagnosisSearch diagSearch = new FormDiagnosisSearch();
-			diagSearch.Initialize();
+			// The diagnosis search is Velreto.Client.Common.FormDiagCodeSearch (same xDiagnosisID, DiagCode, DiagDesc);
+			// it loads its codes when it is shown.
+			FormDiagCodeSearch diagSearch = new FormDiagCodeSearch();
 			diagSearch.StartPosition = FormStartPosition.CenterParent;
 			diagSearch.ShowDialog(this);
 

@@ -68,7 +68,7 @@ namespace Velreto.Client.EMROrders
             this.EMROrderID = EMROrderID;
             this.mblnAutoSignMode = pSignOrder;
             this.mblnSkipConfirmation = pSkipConfirmation;
-            this.sContext = (Velreto.Client.Common.SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext");
+            this.sContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
             // Only OrderPermission 1 lets this user sign. The sign buttons and auto-sign depend on
             // it.
             bool blnCanSignOrder = (sContext.OrderPermission == 1);

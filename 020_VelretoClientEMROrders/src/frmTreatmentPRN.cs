@@ -26,7 +26,7 @@ namespace Velreto.Client.EMROrders
             this.EMROrderID = EMROrderID;
             this.OrderType = OrderType;
             this.OrderEndDate = OrderEndDate;
-            sContext = (SecurityContext)Velreto.Client.Common.Cache.GetCacheObject("SecurityContext");
+            sContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
             dtComments = new DataTable("CommentTab");
             dtComments.Columns.Add(new DataColumn("CPCommentSetID", typeof(int)));
             dtComments.Columns.Add(new DataColumn("CommentRTF", typeof(string)));
@@ -146,7 +146,7 @@ namespace Velreto.Client.EMROrders
         {
             Cursor.Current = Cursors.WaitCursor;
             ClientContext cContext = (ClientContext)Cache.GetCacheObject("ClientContext");
-            EMR svrEmr = new EMR();
+            Velreto.Server.EMR svrEmr = new Velreto.Server.EMR();
             // Drops the minutes so the schedule slot starts on the hour, e.g. 2:47 PM becomes 2:00
             // PM. The 12-hour "hh" needs the "tt" designator to parse back to the right half of
             // the day.
@@ -276,7 +276,7 @@ namespace Velreto.Client.EMROrders
             {
                 iType = 18;
             }
-            ClientContext cContext = (ClientContext)Velreto.Client.Common.Cache.GetCacheObject("ClientContext");
+            ClientContext cContext = (ClientContext)Cache.GetCacheObject("ClientContext");
             frmComments f = new frmComments();
             f.Initialize(iType, cContext, false, CommentMode.SingleTypeVisit, "");
             Cursor.Current = Cursors.Default;

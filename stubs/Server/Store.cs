@@ -68,9 +68,13 @@ namespace Velreto.ServerStandIn
                     && Enumerable.Range(0, args.Length).Any(p => Tables(op, rule, "Writes")[0].Columns.Contains(op.Parameters[p].Name)))
                     WriteArguments(op, rule, Tables(op, rule, "Writes")[0], args, sets, out outcome);
                 outcome = "result " + rule.GetAttribute("Result");
+                // Result="Argument:Name": the value of the call's argument Name (the status a task update was sent)
+                if (rule.GetAttribute("Result").StartsWith("Argument:"))
+                    return ToType(arguments.Where(a => string.Equals(a.Key, rule.GetAttribute("Result").Substring(9), StringComparison.OrdinalIgnoreCase)).Select(a => a.Value).FirstOrDefault(), result);
                 return Constant(rule.GetAttribute("Result"), result);
             }
-            string kind = Kind(op.Name);
+            // Kind="delete": the rule names the kind where the name does not (a verb mid-name)
+            string kind = rule != null && rule.HasAttribute("Kind") ? rule.GetAttribute("Kind") : Kind(op.Name);
             if (kind == "delete")
                 return Delete(op, rule, args, out outcome);
             if (kind == "read")
@@ -89,6 +93,17 @@ namespace Velreto.ServerStandIn
             if (sets.Count > 0)
             {
                 object stored = WriteDataSet(op, rule, sets[0], out outcome);
+                // later DataSet arguments belong to the row the first one wrote (with Replace their tables are its lists)
+                DataRow first = written;
+                foreach (DataSet more in sets.Skip(1))
+                {
+                    string also;
+                    owner = first;
+                    WriteDataSet(op, rule, more, out also);
+                    owner = null;
+                    written = first;
+                    outcome += "; " + also;
+                }
                 outcome += Also(rule);
                 return Answer(op, rule, args, stored);
             }
@@ -134,11 +149,23 @@ namespace Velreto.ServerStandIn
         // column takes the written row's column of the source name, else the argument's ('text' a constant, Table.Column(Key=RowColumn)
         // that table's column from its row whose Key holds the source's value); the stored row whose first two listed columns hold
         // the same values is updated, else a new row (the next id) is added (a column listed twice: found by it alone);
-        // several tables are separated by ';'
+        // several tables are separated by ';'. Each="Lines(BatchID)": Also is built once from each stored row of Lines whose BatchID
+        // holds the written row's, instead of from the written row alone (a batch's post copies each of its lines)
         string Also(XmlElement rule)
         {
             if (rule == null || !rule.HasAttribute("Also") || written == null) return "";
-            return string.Concat(rule.GetAttribute("Also").Split(';').Where(x => x.Contains("(")).Select(x => AlsoTable(x.Trim())));
+            string[] each = rule.GetAttribute("Each").Split(new[] { '(', ')' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()).ToArray();
+            if (each.Length != 2 || !Data.Tables.Contains(each[0]) || !Data.Tables[each[0]].Columns.Contains(each[1]) || !written.Table.Columns.Contains(each[1]))
+                return string.Concat(rule.GetAttribute("Also").Split(';').Where(x => x.Contains("(")).Select(x => AlsoTable(x.Trim())));
+            DataRow batch = written;
+            string done = "";
+            foreach (DataRow line in Data.Tables[each[0]].Rows.Cast<DataRow>().Where(r => Same(r[each[1]], batch[each[1]])).ToList())
+            {
+                written = line;
+                done += string.Concat(rule.GetAttribute("Also").Split(';').Where(x => x.Contains("(")).Select(x => AlsoTable(x.Trim())));
+            }
+            written = batch;
+            return done;
         }
 
         string AlsoTable(string spec)
@@ -172,6 +199,7 @@ namespace Velreto.ServerStandIn
 
         object AlsoValue(string source)
         {
+            if (source.Contains(" + ")) return Evaluate(written, source);   // an expression over the written row
             if (source.StartsWith("'")) return source.Trim('\'');
             // Table.Column(Key=Source), where Source may itself be such a lookup
             int open = source.IndexOf('('), eq = source.IndexOf('=');
@@ -223,13 +251,16 @@ namespace Velreto.ServerStandIn
                 if (!string.Equals(e.GetAttribute("Name"), op.Service + "." + op.Name, StringComparison.OrdinalIgnoreCase)) continue;
                 string when = e.GetAttribute("When");
                 if (when.Length == 0) return e;
-                string[] kv = when.Split('=');
-                string value = kv[kv.Length - 1].Trim();
-                // a DataSet argument's first row counts as arguments (SetActivity's TypeID)
-                foreach (var a in Named(op, args))
-                    if ((kv.Length == 1 || string.Equals(a.Key, kv[0].Trim(), StringComparison.OrdinalIgnoreCase))
-                        && string.Equals(Convert.ToString(a.Value, CultureInfo.InvariantCulture), value, StringComparison.OrdinalIgnoreCase))
-                        return e;
+                // a DataSet argument's first row counts as arguments (SetActivity's TypeID); When="A=1;B=0": every condition must hold
+                var named = Named(op, args);
+                if (when.Split(';').All(condition =>
+                {
+                    string[] kv = condition.Split('=');
+                    string value = kv[kv.Length - 1].Trim();
+                    return named.Any(a => (kv.Length == 1 || string.Equals(a.Key, kv[0].Trim(), StringComparison.OrdinalIgnoreCase))
+                        && string.Equals(Convert.ToString(a.Value, CultureInfo.InvariantCulture), value, StringComparison.OrdinalIgnoreCase));
+                }))
+                    return e;
             }
             return null;
         }
@@ -326,14 +357,18 @@ namespace Velreto.ServerStandIn
             if (rule == null || !rule.HasAttribute("Lookup")) return;
             foreach (string entry in rule.GetAttribute("Lookup").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
             {
-                string[] parts = entry.Split(new[] { '=', '.', '(', ')' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()).ToArray();
-                string target = parts[0], table = parts[1], source = parts[2], key = parts[3], column = parts[4];
-                if (!rows.Columns.Contains(column) || !Data.Tables.Contains(table) || !Data.Tables[table].Columns.Contains(source)) continue;
+                string[] parts = entry.Substring(0, entry.IndexOf('(')).Split(new[] { '=', '.' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()).ToArray();
+                // Key=Column pairs joined by '&' (ARID=ARID&ProcessPaymentLogID=ProcessPaymentLogID): each is the row's column, else the call's argument
+                var keys = entry.Substring(entry.IndexOf('(') + 1).TrimEnd(')', ' ').Split('&').Select(k => k.Split('=').Select(x => x.Trim()).ToArray()).ToList();
+                string target = parts[0], table = parts[1], source = parts[2], column = keys[0][1];
+                if (!rows.Columns.Contains(column) || !Data.Tables.Contains(table) || !Data.Tables[table].Columns.Contains(source)
+                    || keys.Any(k => !Data.Tables[table].Columns.Contains(k[0]))) continue;
                 if (!rows.Columns.Contains(target))   // a column the stored table lacks is added (the server's join gives it)
                     rows.Columns.Add(target, Data.Tables[table].Columns[source].DataType);
                 foreach (DataRow row in rows.Rows)
                 {
-                    DataRow found = Data.Tables[table].Rows.Cast<DataRow>().FirstOrDefault(r => r.RowState != DataRowState.Deleted && Same(r[key], row[column]));
+                    DataRow found = Data.Tables[table].Rows.Cast<DataRow>().FirstOrDefault(r => r.RowState != DataRowState.Deleted && keys.All(k => Same(r[k[0]],
+                        rows.Columns.Contains(k[1]) ? row[k[1]] : arguments.Where(a => string.Equals(a.Key, k[1], StringComparison.OrdinalIgnoreCase)).Select(a => a.Value).FirstOrDefault())));
                     if (found != null) row[target] = found[source];
                 }
             }
@@ -391,15 +426,20 @@ namespace Velreto.ServerStandIn
                         target.Columns.Add(c.ColumnName, c.DataType);
                 DataColumn key = Key(target);
                 string list = parent != null ? Key(parent.Table).ColumnName : null;
+                object listId = list != null ? parent[list] : null;
+                // Key="ExternalOrgUnitID=MedicalFacilityID": the owner's id stands in its lists under the name on the right
+                if (list != null && !target.Columns.Contains(list) && rule != null)
+                    list = Names(rule.GetAttribute("Key")).Select(x => x.Split('=')).Where(kv => kv.Length == 2 && kv[0].Trim() == list)
+                        .Select(kv => kv[1].Trim()).FirstOrDefault() ?? list;
                 bool replacing = removes == null && replace.Contains(target.TableName) && list != null && list != key.ColumnName && target.Columns.Contains(list)
                     && !(source.Columns.Contains(list) && source.Columns[list].ReadOnly);
                 if (replacing)
                 {
                     if (!source.Columns.Contains(list)) source.Columns.Add(list, target.Columns[list].DataType);
-                    foreach (DataRow r in target.Rows.Cast<DataRow>().Where(r => Same(r[list], parent[list])).ToList())
+                    foreach (DataRow r in target.Rows.Cast<DataRow>().Where(r => Same(r[list], listId)).ToList())
                         target.Rows.Remove(r);
                     foreach (DataRow r in source.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted))
-                        r[list] = ToType(parent[list], source.Columns[list].DataType);
+                        r[list] = ToType(listId, source.Columns[list].DataType);
                 }
                 int n = 0;
                 foreach (DataRow row in source.Rows.Cast<DataRow>().ToList())
@@ -568,8 +608,14 @@ namespace Velreto.ServerStandIn
             {
                 string[] parts = entry.Split(new[] { '=', '(', ')' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()).ToArray();
                 if (!stored.Table.Columns.Contains(parts[0])) continue;
-                if (parts[1].StartsWith("'"))   // RecordStatus='0': a constant
-                    stored[parts[0]] = ToType(parts[1].Trim('\''), stored.Table.Columns[parts[0]].DataType);
+                if (entry.Contains(" + "))   // ClinicianName=FirstName + ' ' + EntityName: an expression over the stored row's columns
+                {
+                    object value = Evaluate(stored, entry.Substring(entry.IndexOf('=') + 1));
+                    if (value != null) stored[parts[0]] = ToType(value, stored.Table.Columns[parts[0]].DataType);
+                    continue;
+                }
+                if (parts[1].StartsWith("'"))   // RecordStatus='0': a constant ('now': the current time, as Result takes it)
+                    stored[parts[0]] = Constant(parts[1].Trim('\''), stored.Table.Columns[parts[0]].DataType);
                 var own = row != null && row.Table.Columns.Contains(parts[1]) ? new[] { new KeyValuePair<string, object>(parts[1], row[parts[1]] == DBNull.Value ? null : row[parts[1]]) } : null;
                 foreach (var a in own ?? arguments.Where(a => string.Equals(a.Key, parts[1], StringComparison.OrdinalIgnoreCase)))
                 {
@@ -580,6 +626,20 @@ namespace Velreto.ServerStandIn
                     stored[parts[0]] = value == null ? DBNull.Value : ToType(value, stored.Table.Columns[parts[0]].DataType);
                 }
             }
+        }
+
+        // a DataColumn expression over a row's columns, as the server's computed columns are; null where it does not apply
+        static object Evaluate(DataRow row, string expression)
+        {
+            var table = new DataTable();
+            foreach (DataColumn c in row.Table.Columns) table.Columns.Add(c.ColumnName, c.DataType);
+            DataRow copy = table.Rows.Add(row.Table.Columns.Cast<DataColumn>().Select(c => row[c]).ToArray());
+            try
+            {
+                table.Columns.Add("Evaluated", typeof(string), expression);
+                return copy["Evaluated"] == DBNull.Value ? null : copy["Evaluated"];
+            }
+            catch (Exception e) when (e is EvaluateException || e is SyntaxErrorException) { return null; }
         }
 
         static DataRow Find(DataTable table, DataColumn key, object value)
@@ -617,9 +677,24 @@ namespace Velreto.ServerStandIn
             return new List<DataTable>();
         }
 
+        // the entries of a comma-separated list; a comma inside quotes or parentheses belongs to its entry (ISNULL(a,''), ', ')
         static string[] Names(string list)
         {
-            return list.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim()).ToArray();
+            var names = new List<string>();
+            int depth = 0, start = 0;
+            bool quoted = false;
+            for (int i = 0; i <= list.Length; i++)
+            {
+                if (i < list.Length && list[i] == '\'') quoted = !quoted;
+                else if (i < list.Length && !quoted && list[i] == '(') depth++;
+                else if (i < list.Length && !quoted && list[i] == ')') depth--;
+                else if (i == list.Length || !quoted && depth == 0 && list[i] == ',')
+                {
+                    if (list.Substring(start, i - start).Trim().Length > 0) names.Add(list.Substring(start, i - start).Trim());
+                    start = i + 1;
+                }
+            }
+            return names.ToArray();
         }
 
         static string Starts(string name, string[] verbs)

@@ -904,7 +904,7 @@ namespace Velreto.Client.Tests
                 PanelClinicianAdmin detail = screen.Controls.OfType<PanelClinicianAdmin>().Single();
                 Assert.True(detail.Visible);
                 Assert.Equal("Physician", Field<TextBox>(detail, "txtLastName").Text);
-                Assert.Equal("1487654321", Field<TextBox>(detail, "txtNationalProviderID").Text);
+                Assert.Equal("1487654323", Field<TextBox>(detail, "txtNationalProviderID").Text);
                 Assert.Equal("40 Elm Street", Field<TextBox>(detail, "txtAddress1").Text);
             }
         }
@@ -936,12 +936,234 @@ namespace Velreto.Client.Tests
                 host.Controls.Add(again);
                 Assert.True(again.Initialize());
                 DataView list = Field<DataView>(again, "dvData");
-                int row = Enumerable.Range(0, list.Count).Single(i => list[i]["Name"].ToString() == "Okafor");
+                int row = Enumerable.Range(0, list.Count).Single(i => list[i]["Name"].ToString() == "Okafor, Ines");
                 Field<Velreto.Client.Common.DataGridViewCustom>(again, "dgContacts").SelectGridRowByIndex(row);
                 PanelClinicianAdmin detail = again.Controls.OfType<PanelClinicianAdmin>().Single(p => p.Visible);
                 Assert.Equal("Okafor", Field<TextBox>(detail, "txtLastName").Text);
                 Assert.Equal("(937) 555-0123", Field<TextBox>(detail, "txtPhone1").Text);
             }
+        }
+
+        /// <summary>Facility Contacts screen: a medical facility added with a mailing address and a phone is listed and,
+        /// when the screen opens again, comes back with them; deleted, it leaves the list.</summary>
+        [Fact]
+        public void MedicalFacilityAddedOnTheFacilityContactsScreenComesBackWithItsAddressAndPhone()
+        {
+            foreach (string cache in new[] { "ClientSupport", "ClinicianSupport", "OrgUnitSupport" })
+                if (!Cache.CheckCacheExists(cache))
+                    Cache.AddtoCache(cache, "Get" + cache, 0);
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelFacilityContact screen = new PanelFacilityContact();
+                host.Controls.Add(screen);
+                Assert.True(screen.Initialize());
+                typeof(PanelFacilityContact).GetMethod("cmnuMedicalFacility_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(screen, new object[] { null, EventArgs.Empty });
+                PanelMedicalFacilityAdmin added = screen.Controls.OfType<PanelMedicalFacilityAdmin>().Single(p => p.Visible);
+                Field<TextBox>(added, "txtName").Text = "Riverside Lab";
+                Field<ComboBox>(added, "cmbType").SelectedValue = 3;
+                Field<ComboBox>(added, "cmbAddressType").SelectedIndex = 1;
+                Field<TextBox>(added, "txtAddress1").Text = "7 River Road";
+                Field<TextBox>(added, "txtCity").Text = "Dayton";
+                foreach (string box in new[] { "txtAddress1", "txtCity" })   // as leaving the box does
+                    Field<TextBox>(added, box).DataBindings[0].WriteValue();
+                Field<ComboBox>(added, "cmbPhone1").SelectedIndex = 1;
+                Field<TextBox>(added, "txtPhone1").Text = "9375550777";
+                Click(added, "btnSave");
+
+                PanelFacilityContact again = new PanelFacilityContact();
+                host.Controls.Add(again);
+                Assert.True(again.Initialize());
+                DataView list = Field<DataView>(again, "dvData");
+                int row = Enumerable.Range(0, list.Count).Single(i => list[i]["Name"].ToString() == "Riverside Lab");
+                Assert.Equal("Laboratory", list[row]["xType"]);
+                Field<Velreto.Client.Common.DataGridViewCustom>(again, "dgContacts").SelectGridRowByIndex(row);
+                PanelMedicalFacilityAdmin detail = again.Controls.OfType<PanelMedicalFacilityAdmin>().Single(p => p.Visible);
+                Assert.Equal("(937) 555-0777", Field<TextBox>(detail, "txtPhone1").Text);
+                Assert.Equal("7 River Road", Field<TextBox>(detail, "txtAddress1").Text);
+
+                using (Timer closer = AnswerYes())
+                    Click(again, "btnDelete");
+                list = Field<DataView>(again, "dvData");
+                Assert.DoesNotContain(list.Cast<DataRowView>(), r => r["Name"].ToString() == "Riverside Lab");
+            }
+        }
+
+        /// <summary>A clinician added on the Facility Contacts screen is offered by its name ("First Last") on the facility's
+        /// Facility Contacts tab, as other screens read it.</summary>
+        [Fact]
+        public void ClinicianAddedOnTheContactsScreenIsOfferedByFirstAndLastName()
+        {
+            foreach (string cache in new[] { "ClientSupport", "ClinicianSupport", "OrgUnitSupport" })
+                if (!Cache.CheckCacheExists(cache))
+                    Cache.AddtoCache(cache, "Get" + cache, 0);
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelFacilityContact screen = new PanelFacilityContact();
+                host.Controls.Add(screen);
+                Assert.True(screen.Initialize());
+                typeof(PanelFacilityContact).GetMethod("cmnuClinician_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(screen, new object[] { null, EventArgs.Empty });
+                PanelClinicianAdmin added = screen.Controls.OfType<PanelClinicianAdmin>().Single(p => p.Visible);
+                Field<TextBox>(added, "txtLastName").Text = "Marsh";
+                Field<TextBox>(added, "txtFirstName").Text = "Tobias";
+                Click(added, "btnSave");
+
+                PanelSystemSetupFacilityContacts tab = OpenTab<PanelSystemSetupFacilityContacts>(host);
+                CheckedListBox contacts = Field<CheckedListBox>(tab, "lstContact");
+                Assert.Contains(contacts.Items.Cast<KeyValuePair<int, string>>(), k => k.Value == "Tobias Marsh");
+            }
+        }
+
+        /// <summary>PRI tab: locking with a lock date and "copy previous: No" are saved for the facility; locking without a
+        /// date is refused.</summary>
+        [Fact]
+        public void PRILockDateIsSavedForTheFacility()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelPRI panel = OpenTab<PanelPRI>(host);
+                Click(panel, "btnEdit");
+                Field<CheckBox>(panel, "chkLock").Checked = true;
+                Field<Velreto.Client.Common.DateTimePickerCustom>(panel, "dtpcLockDate").Text = "";
+                using (Timer closer = CloseMessageBoxes())
+                    Assert.False(panel.SaveChanges());
+                Field<Velreto.Client.Common.DateTimePickerCustom>(panel, "dtpcLockDate").Text = "12/31/2026";
+                Field<ComboBox>(panel, "cmbCopyPrevious").SelectedValue = 0;
+                using (Timer closer = CloseMessageBoxes())
+                    Assert.True(panel.SaveChanges());
+
+                panel = OpenTab<PanelPRI>(host);
+                Assert.True(Field<CheckBox>(panel, "chkLock").Checked);
+                Assert.Equal("12/31/2026", Field<Velreto.Client.Common.DateTimePickerCustom>(panel, "dtpcLockDate").Text);
+                Assert.Equal(0, Field<ComboBox>(panel, "cmbCopyPrevious").SelectedValue);
+            }
+        }
+
+        /// <summary>Group Attendance tab: a new group type and a session under it are saved and listed again.</summary>
+        [Fact]
+        public void GroupTypeAndItsSessionAreAddedOnTheGroupAttendanceTab()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelGroupAttendanceAdmin panel = OpenTab<PanelGroupAttendanceAdmin>(host);
+                MethodInfo menu = typeof(PanelGroupAttendanceAdmin).GetMethod("mnu_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                // Add opens a menu of Group Type / Group Session: its handler, then the menu item's
+                MethodInfo add = typeof(PanelGroupAttendanceAdmin).GetMethod("btnAdd_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                add.Invoke(panel, new object[] { null, EventArgs.Empty });
+                menu.Invoke(panel, new object[] { new MenuItem("Group Type"), EventArgs.Empty });
+                Field<TextBox>(panel, "txtTypeDesc").Text = "Music";
+                using (Timer closer = CloseMessageBoxes())
+                    Click(panel, "btnSave");
+                ListBox types = Field<ListBox>(panel, "lstType");
+                Assert.Equal("Music", ((DataRowView)types.SelectedItem)["ShortDesc"]);
+
+                add.Invoke(panel, new object[] { null, EventArgs.Empty });
+                menu.Invoke(panel, new object[] { new MenuItem("Group Session"), EventArgs.Empty });
+                Field<TextBox>(panel, "txtCode").Text = "SING";
+                Field<TextBox>(panel, "txtSessionDesc").Text = "Sing-along";
+                Field<TextBox>(panel, "txtDefaultTime").Text = "30";
+                using (Timer closer = CloseMessageBoxes())
+                    Click(panel, "btnSave");
+
+                panel = OpenTab<PanelGroupAttendanceAdmin>(host);
+                types = Field<ListBox>(panel, "lstType");
+                types.SelectedIndex = types.Items.Cast<DataRowView>().ToList().FindIndex(r => (string)r["ShortDesc"] == "Music");
+                ListBox sessions = Field<ListBox>(panel, "lstSession");
+                Assert.Equal(new[] { "Sing-along" }, sessions.Items.Cast<DataRowView>().Select(r => (string)r["ShortDesc"]).ToArray());
+            }
+        }
+
+        /// <summary>Workstation authorization: an authorized request leaves the pending list for the authorized one; a
+        /// deauthorized workstation leaves that list.</summary>
+        [Fact]
+        public void AuthorizedWorkstationMovesToTheAuthorizedListAndDeauthorizedLeavesIt()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelWorkstationPending pending = new PanelWorkstationPending();
+                host.Controls.Add(pending);
+                pending.Initialize();
+                DataView requests = Field<DataView>(pending, "dvWS");
+                int therapy = Enumerable.Range(0, requests.Count).Single(i => (string)requests[i]["DisplayWorkstationID"] == "THERAPY-02");
+                ((CurrencyManager)pending.BindingContext[requests]).Position = therapy;
+                Click(pending, "btnAuthorize");
+                Assert.DoesNotContain(Field<DataView>(pending, "dvWS").Cast<DataRowView>(), r => (string)r["DisplayWorkstationID"] == "THERAPY-02");
+
+                PanelWorkstationDeauth authorized = new PanelWorkstationDeauth();
+                host.Controls.Add(authorized);
+                authorized.Initialize();
+                DataView list = Field<DataView>(authorized, "dvWS");
+                Assert.Equal(new[] { "NURSE-01", "THERAPY-02" }, list.Cast<DataRowView>().Select(r => (string)r["DisplayWorkstationID"]).OrderBy(x => x).ToArray());
+                ((CurrencyManager)authorized.BindingContext[list]).Position = list.Find("WS-NURSE-01");
+                using (Timer closer = AnswerYes())
+                    Click(authorized, "btnDeny");
+                Assert.Equal(new[] { "THERAPY-02" }, Field<DataView>(authorized, "dvWS").Cast<DataRowView>().Select(r => (string)r["DisplayWorkstationID"]).ToArray());
+            }
+        }
+
+        /// <summary>Letter Templates: a system template saved for one collection status comes back with it ticked; a
+        /// second template under a name already used is refused.</summary>
+        [Fact]
+        public void LetterTemplateForACollectionStatusComesBackAndANameUsedTwiceIsRefused()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelImportLetter panel = new PanelImportLetter();
+                host.Controls.Add(panel);
+                panel.Initialize();
+                DataSet ds = Field<DataSet>(panel, "ds");
+                MethodInfo save = typeof(frmLetterTemplate).GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                foreach (string name in new[] { "Final notice", "Final notice" })
+                {
+                    DataRow row = ds.Tables["Templates"].NewRow();
+                    row["CollectionLetterTemplateID"] = 0;
+                    using (frmLetterTemplate letter = new frmLetterTemplate())
+                    {
+                        letter.Initialize(0, row, ds.Tables["Templates"], ds.Tables["CollectionAccountStatuses"], ds.Tables["FacilityInfo"]);
+                        Field<TextBox>(letter, "txtTemplateName").Text = name;
+                        Field<ComboBox>(letter, "cmbHeaderType").SelectedIndex = 2;
+                        Telerik.WinControls.UI.RadTreeView tree = Field<Telerik.WinControls.UI.RadTreeView>(letter, "radTreeView1");
+                        tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Text == "PD60").Checked = true;
+                        using (Timer closer = CloseMessageBoxes())
+                            save.Invoke(letter, new object[] { null, EventArgs.Empty });
+                    }
+                    panel.Initialize();
+                    ds = Field<DataSet>(panel, "ds");
+                }
+                DataRow[] saved = ds.Tables["Templates"].Select("Template = 'Final notice'");
+                Assert.Single(saved);
+
+                using (frmLetterTemplate letter = new frmLetterTemplate())
+                {
+                    letter.Initialize(1, saved[0], ds.Tables["Templates"], ds.Tables["CollectionAccountStatuses"], ds.Tables["FacilityInfo"]);
+                    Assert.Equal(new[] { "PD60" }, Field<Telerik.WinControls.UI.RadTreeView>(letter, "radTreeView1").CheckedNodes.Select(n => n.Text).ToArray());
+                    Assert.Equal(2, Field<ComboBox>(letter, "cmbHeaderType").SelectedIndex);
+                }
+            }
+        }
+
+        /// <summary>Answers Yes on the question box a screen shows while the test waits on it.</summary>
+        private static Timer AnswerYes()
+        {
+            Timer closer = new Timer();
+            closer.Interval = 200;
+            closer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                    if (yes != null) yes.PerformClick(); else f.Close();
+                }
+            };
+            closer.Start();
+            return closer;
         }
     }
 }

@@ -169,9 +169,11 @@ namespace Velreto.Client.Tests
                 Field<Button>(panel, "btnOrgUnitGo").PerformClick();
                 Assert.Equal(new[] { "Cole, Bernard" }, ListedResidents(panel));
 
-                // with a meeting chosen, every resident listed starts ticked
+                // with a meeting chosen (the whole facility), its residents are listed and start ticked
+                typeof(PanelResidentSelection).GetField("mUnitID", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(panel, 0);
                 typeof(PanelResidentSelection).GetField("CPMeetingID", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(panel, 1);
                 Field<Button>(panel, "btnOrgUnitGo").PerformClick();
+                Assert.Equal(new[] { "Baker, Alice" }, ListedResidents(panel));
                 Assert.All(Field<DataSet>(panel, "ds").Tables["CPResidents"].Rows.Cast<DataRow>(), r => Assert.Equal(1, (int)r["Checked"]));
             }
         }
@@ -475,6 +477,190 @@ namespace Velreto.Client.Tests
             }
         }
 
+        /// <summary>Answers Yes on the next Yes/No box (Mono's message box is a form with a Yes button).</summary>
+        private static Timer AnswerYesSoon()
+        {
+            Timer answer = new Timer();
+            answer.Interval = 300;
+            answer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                    if (yes != null) yes.PerformClick(); else f.Close();
+                }
+            };
+            answer.Start();
+            return answer;
+        }
+
+        [Fact]
+        public void WorkflowItemOpenedFromTheWorkflowEditorTakesInputSoItsRuleEditorCanBeReached()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                Velreto.Client.EMR.PanelWorkflowEdit panel = new Velreto.Client.EMR.PanelWorkflowEdit();
+                host.Controls.Add(panel);
+                panel.Initialize();
+                Field<ComboBox>(panel, "cmbEvent").SelectedValue = 1;   // Document Saved: "Weight alert"
+                bool? enabled = null;
+                int ticks = 0;
+                Timer look = new Timer();
+                look.Interval = 300;
+                look.Tick += delegate
+                {
+                    Form item = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is Velreto.Client.EMR.frmEMRWFWorkFlowItem && f.Visible);
+                    if (item != null)
+                    {
+                        enabled = item.Enabled;
+                        item.DialogResult = DialogResult.Cancel;   // as its Cancel button does
+                    }
+                    else if (++ticks > 30)
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close();
+                };
+                look.Start();
+                typeof(Velreto.Client.EMR.PanelWorkflowEdit).GetMethod("btnEdit_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(panel, new object[] { null, EventArgs.Empty });
+                look.Dispose();
+                // under Mono the dialog was shown (by its Initialize) before ShowDialog, which then disabled it
+                Assert.True(enabled == true, "the workflow item dialog takes input: " + enabled);
+            }
+        }
+
+        [Fact]
+        public void MeetingAddedWithItsAttendeesComesBackOnItsDateAndAResidentTakenOffIsGone()
+        {
+            using (Form host = new Form())
+            {
+                PanelMeetingSetup panel = new PanelMeetingSetup();
+                host.Controls.Add(panel);
+                host.Show();
+                panel.Initialize();
+                MethodInfo click = typeof(PanelMeetingSetup).GetMethod("ctrlCalendar_CalendarControl_DateClick", BindingFlags.Instance | BindingFlags.NonPublic);
+                Action<string> save = name => typeof(PanelMeetingSetup).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { null, EventArgs.Empty });
+
+                save("btnAdd_Click");
+                Field<TextBox>(panel, "txtTitle").Text = "February Care Conference";
+                Field<Velreto.Client.Common.DateTimePickerCustom>(panel, "dtpcDate").Text = "02/18/2027";
+                Field<TextBox>(panel, "txtTime").Text = "02:30";
+                Field<ComboBox>(panel, "cmbAMPM").SelectedIndex = 2;   // blank, AM, PM
+                Field<TextBox>(panel, "txtLocation").Text = "Chapel";
+                // the attendees as the pickers hand them back
+                Field<DataTable>(panel, "dtClinicians").Rows.Add(DBNull.Value, 1, "Ada Admin");
+                Field<DataTable>(panel, "dtClinicians").Rows.Add(DBNull.Value, 3, "Dr. Paul Physician");
+                Field<DataTable>(panel, "dtResidents").Rows.Add(DBNull.Value, 1, 1, "Baker, Alice");
+                Field<DataTable>(panel, "dtResidents").Rows.Add(DBNull.Value, 2, 2, "Cole, Bernard");
+                save("btnSave_Click");
+
+                click.Invoke(panel, new object[] { null, new Velreto.Client.Common.SelectedDateEventArgs(new DateTime(2027, 2, 18)) });
+                Assert.Equal("February Care Conference", Field<TextBox>(panel, "txtTitle").Text);
+                Assert.Equal("Chapel", Field<TextBox>(panel, "txtLocation").Text);
+                Assert.Equal("02:30", Field<TextBox>(panel, "txtTime").Text);
+                Assert.Contains("Cole, Bernard", Field<TextBox>(panel, "tbxResidents").Text);
+                Assert.Contains("Dr. Paul Physician", Field<TextBox>(panel, "tbxClinicians").Text);
+
+                // edit: Cole is taken off the meeting
+                save("btnEdit_Click");
+                DataTable residents = Field<DataTable>(panel, "dtResidents");
+                residents.Rows.Cast<DataRow>().Single(r => (int)r["ResidentID"] == 2).Delete();
+                residents.AcceptChanges();
+                save("btnSave_Click");
+                click.Invoke(panel, new object[] { null, new Velreto.Client.Common.SelectedDateEventArgs(new DateTime(2027, 2, 18)) });
+                Assert.Equal("February Care Conference", Field<TextBox>(panel, "txtTitle").Text);
+                Assert.DoesNotContain("Cole", Field<TextBox>(panel, "tbxResidents").Text);
+                Assert.Contains("Baker, Alice", Field<TextBox>(panel, "tbxResidents").Text);
+                Assert.Equal(2, Field<DataSet>(panel, "ds").Tables["CPMeetingClinicians"].Select("CPMeetingID = " + panel.GetType().GetField("MeetingID", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(panel)).Length);
+            }
+        }
+
+        [Fact]
+        public void AppointmentIsListedForItsClinicianWithResidentAndDisciplineAndACancelledOneLeavesTheList()
+        {
+            frmAddAppointment add = new frmAddAppointment();
+            add.Initialize(0, new DateTime(2026, 12, 21), 0, 0, 0, 0, "", "", "", DateTime.MinValue, DateTime.MinValue);
+            add.Show();
+            Field<ComboBox>(add, "cmbDiscipline").SelectedValue = 3;   // Social Services
+            Field<ComboBox>(add, "cmbClinician").SelectedValue = 1;    // Ada Admin
+            Field<TextBox>(add, "txtNotes").Text = "Discharge planning talk";
+            Field<Button>(add, "btnSave").PerformClick();
+            int id = add.ResidentAppointmentID;
+            add.Close();
+            Assert.True(id > 1);
+
+            using (Form host = new Form())
+            {
+                PanelClinicianAppointments panel = new PanelClinicianAppointments();
+                host.Controls.Add(panel);
+                host.Show();
+                panel.Initialize();
+                typeof(PanelClinicianAppointments).GetMethod("btnGo_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { null, EventArgs.Empty });
+                Func<DataRow> listed = () => Field<DataSet>(panel, "dsData").Tables["ResidentAppointment"].Rows.Cast<DataRow>()
+                    .SingleOrDefault(r => (int)r["ResidentAppointmentID"] == id);
+                DataRow row = listed();
+                Assert.NotNull(row);
+                Assert.Equal("Baker, Alice", row["ResidentName"]);
+                Assert.Equal("Social Services", row["Discipline"]);
+                Assert.Equal("Ada Admin", row["ClinicianName"]);
+
+                DataView view = Field<DataView>(panel, "dvMain");
+                CurrencyManager cm = (CurrencyManager)panel.BindingContext[view];
+                cm.Position = view.Cast<DataRowView>().ToList().FindIndex(r => (int)r["ResidentAppointmentID"] == id);
+                using (AnswerYesSoon())
+                    typeof(PanelClinicianAppointments).GetMethod("cancelToolStripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(panel, new object[] { null, EventArgs.Empty });
+                Assert.Null(listed());
+            }
+        }
+
+        [Fact]
+        public void ProgressNoteAddedFromTheNotesListComesBackWithItsTypeCliniciansAndTopics()
+        {
+            if (!Cache.CheckCacheExists("EMRSecurityContext"))
+                Cache.AddtoCache("EMRSecurityContext", "", -1);
+            Cache.SetCacheObject("EMRSecurityContext", new Velreto.Client.EMRSecurity.EMRSecurityContext());
+            frmComments comments = new frmComments();
+            comments.Initialize(0, (ClientContext)Cache.GetCacheObject("ClientContext"), false);
+            comments.Show();
+            int before = Field<FlowLayoutPanel>(comments, "pnlComments").Controls.OfType<CommentControl>().Count();
+
+            // Add Note: the dialog frmComments opens is filled in and saved
+            bool filled = false;
+            int ticks = 0;
+            Timer user = new Timer();
+            user.Interval = 300;
+            user.Tick += delegate
+            {
+                frmAddEditComments add = Application.OpenForms.OfType<frmAddEditComments>().FirstOrDefault(f => f.Visible);
+                if (add != null && !filled)
+                {
+                    filled = true;
+                    Field<ComboBox>(add, "cmbType").SelectedValue = 2;   // Disciplinary
+                    Field<Velreto.Client.Common.CustomRTF>(add, "customRTF1").PlainText = "Walked to therapy with a cane";
+                    Field<Velreto.Client.Common.CheckBoxList>(add, "chkTopic").SetChecked("3", true);   // Mobility
+                    Field<Velreto.Client.Common.CheckBoxList>(add, "chkClinician").SetChecked("3", true);   // Dr. Paul Physician
+                    using (AnswerYesSoon())   // a validation box would otherwise block the run
+                        typeof(frmAddEditComments).GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(add, new object[] { null, EventArgs.Empty });
+                }
+                else if (add != null || ++ticks > 40)
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close();   // the save was refused
+            };
+            user.Start();
+            typeof(frmComments).GetMethod("btnAdd_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(comments, new object[] { null, EventArgs.Empty });
+            user.Dispose();
+            Assert.True(filled, "Add Note opened the note dialog");
+
+            Assert.Equal(before + 1, Field<FlowLayoutPanel>(comments, "pnlComments").Controls.OfType<CommentControl>().Count());
+            DataSet notes = Field<DataSet>(comments, "mdsComments");
+            DataRow note = notes.Tables["CPComments"].Select("", "CPCommentsID DESC").First();
+            int id = (int)note["CPCommentsID"];
+            Assert.Equal("Walked to therapy with a cane", note["CommentText"]);
+            Assert.Equal("Disciplinary", note["TypeText"]);
+            Assert.Equal(new[] { "General", "Mobility" }, notes.Tables["XREFCPCommentsTopic"].Select("CPCommentsID = " + id, "Description").Select(r => r["Description"].ToString()).ToArray());
+            Assert.Contains("Physician", notes.Tables["XREFCPCommentsClinician"].Select("CPCommentsID = " + id).Select(r => r["ClinicianLastName"].ToString()));
+            comments.Close();
+        }
+
         /// <summary>A worksheet of one problem, two goals with an approach each (RTF in Base64, as stored).</summary>
         private static DataSet Worksheet()
         {
@@ -568,6 +754,28 @@ namespace Velreto.Client.Tests
             request = request.Replace("12/31/2026", "12/02/2026");
             maker.GetType().GetMethod("GetReport").Invoke(maker, new object[] { 1, 91, request });
             Assert.Empty(((DataSet)maker.GetType().GetField("dsData").GetValue(maker)).Tables[0].Rows);
+        }
+
+        [Fact]
+        public void ResidentMeetingsAndAttendanceReportsListTheMeetingWithItsAttendees()
+        {
+            SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+            string head = "<Report FacilityName=\"" + sc.OrgUnitName + "\" FacilityID=\"" + sc.OrgUnitID + "\" TimeZone=\"" + sc.TimeZone + "\">";
+            // both reports are on the On-Demand list, Care Plan category
+            DataTable list = new Velreto.Server.Report().GetReportList(1, sc.OrgUnitID, sc.GenerateKey()).Tables["ReportList"];
+            Assert.Contains("Resident Meetings", list.Rows.Cast<DataRow>().Select(r => r["DisplayName"].ToString()));
+            Assert.Contains("Attendance Record by Resident", list.Rows.Cast<DataRow>().Select(r => r["DisplayName"].ToString()));
+
+            var meetings = new Velreto.Client.CareplanReport.RCPResidentMeetings();
+            meetings.GetReport(1, 231, head + "<Parameter name=\"Episode\"><Episode ResidentNumber=\"1001\" EpisodeNumber=\"1\" EpisodeName=\"Baker, Alice\" EpisodeID=\"1\"/></Parameter></Report>");
+            DataTable shown = meetings.dsData.Tables[0];
+            Assert.Contains("December Care Conference", shown.Rows.Cast<DataRow>().Select(r => r["Title"].ToString()));
+            Assert.All(shown.Rows.Cast<DataRow>(), r => Assert.Equal(1, (int)r["EpisodeID"]));
+
+            var attendance = new Velreto.Client.CareplanReport.RCPAttendanceRecordbyResident();
+            attendance.GetReport(1, 232, head + "<Parameter name=\"Meeting\" MeetingID=\"1\" MeetingTitle=\"December Care Conference\" MeetingDate=\"12/17/2026 02:00:PM\"/></Report>");
+            Assert.Equal(new[] { "Baker, Alice" }, attendance.dsData.Tables["CPMeetingResidents"].Rows.Cast<DataRow>().Select(r => r["ResidentName"].ToString()).ToArray());
+            Assert.Equal(new[] { "Nora Nurse" }, attendance.dsData.Tables["CPMeetingClinicians"].Rows.Cast<DataRow>().Select(r => r["ClinicianName"].ToString()).ToArray());
         }
 
         private static DataTable Printed(CrystalDecisions.CrystalReports.Engine.ReportClass report, string table)

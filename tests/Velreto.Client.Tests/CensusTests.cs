@@ -827,5 +827,120 @@ namespace Velreto.Client.Tests
             Assert.Equal("'Report #: CEN166'", ((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text);
             Assert.Equal("'Unit Selected: All Units'", ((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldOrgUnitName"]).DataSource).Text);
         }
+
+        /// <summary>The insurance screen of the current resident, opened as the Census > Insurance menu item opens it.</summary>
+        private static PanelResidentInsuranceA OpenInsurance(Form host)
+        {
+            foreach (string support in new[] { "InsuranceSupport", "ClinicianSupport" })
+                if (!Cache.CheckCacheExists(support))
+                    Cache.AddtoCache(support, "Get" + support, 0);
+            PanelResidentInsuranceA panel = new PanelResidentInsuranceA();
+            host.Controls.Add(panel);
+            host.Show();
+            Assert.True(panel.Initialize());
+            return panel;
+        }
+
+        private static DataRowView[] SpansShown(PanelResidentInsuranceA panel)
+        {
+            return Field<DataView>(panel, "dvResIns").Cast<DataRowView>().ToArray();
+        }
+
+        [Fact]
+        public void ResidentInsuranceAddedWithItsNoteComesBackWhenTheScreenOpensAgain()
+        {
+            WithAliceBaker();
+            int saved;
+            using (Form host = new Form())
+            {
+                PanelResidentInsuranceA panel = OpenInsurance(host);
+                Assert.Equal(new[] { "Medicare Part A" }, SpansShown(panel).Select(r => r["InsuranceName"].ToString()));
+                Click(panel, "btnAdd_Click");
+                // the payor picker hands back the plan chosen (Private Pay / Standard Rate)
+                ctlInsuranceDisplay payor = Field<ctlInsuranceDisplay>(panel, "ctlNewPayor");
+                payor.InsuranceID = 32;
+                panel.GetType().GetMethod("ctlNewPayor_InsuranceSelected", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(panel, new object[] { payor, new IntegerValueEventArgs(32) });
+                ResidentInsuranceDetailBase detail = Field<ResidentInsuranceDetailBase>(panel, "mDetailBase");
+                Assert.IsType<pnlResidentInsuranceDetail3rdParty>(detail);
+                detail.IsPending = 2;
+                detail.IsVerified = 1;
+                detail.PolicyNumber = "PP-7781";
+                detail.CoverageStart = new DateTime(2024, 2, 1);
+                // the co-insurance dialog adds the daily co-insurance, saved with the span
+                using (FormCoinsEdit coins = new FormCoinsEdit(panel))
+                {
+                    Field<DateTimePickerCustom>(coins, "dtpcEffectiveDate").Text = "02/01/2024";
+                    Field<TextBox>(coins, "txtAmount").Text = "185.00";
+                    Click(coins, "btnAdd_Click");
+                }
+                var texts = new System.Collections.Generic.List<string>();
+                using (Timer closer = CloseMessageBoxes(texts))
+                    Click(panel, "btnSave_Click");
+                Assert.Empty(texts);
+                saved = panel.InsSpanID;
+                Assert.True(saved > 0);
+
+                // the span's note, written in the notes dialog of the saved span
+                using (FormInsuranceNotes notes = new FormInsuranceNotes())
+                {
+                    notes.Initialize(saved);
+                    Field<TextBox>(notes, "txtNote").Text = "Son pays the private share";
+                    Click(notes, "btnOK_Click");
+                    Assert.Equal("Son pays the private share", notes.FullNote);
+                }
+            }
+            using (Form host = new Form())
+            {
+                PanelResidentInsuranceA panel = OpenInsurance(host);
+                Assert.Equal(2, SpansShown(panel).Length);
+                DataRowView span = SpansShown(panel).Single(r => Convert.ToInt32(r["XREFInsuranceSpanID"]) == saved);
+                Assert.Equal("Standard Rate", span["InsuranceName"]);
+                Assert.Equal("PP-7781", span["IDNumber"]);
+                Assert.Equal(new DateTime(2024, 2, 1), ((DateTime)span["BeginDate"]).Date);
+                Assert.Equal("No", span["PDesc"]);
+                Assert.Equal("Yes", span["VDesc"]);
+                Assert.Equal("Son pays the private share", span["Notes"]);
+                // choosing the span shows its co-insurance in effect
+                panel.GetType().GetMethod("PositionGrid", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { saved });
+                Assert.Equal(185m.ToString("C"), panel.CoinsAmount);
+            }
+        }
+
+        [Fact]
+        public void PrivateClaimOverrideSavedComesBackWhenTheClaimFormOpensAgain()
+        {
+            // Clara Dunn's private pay span (5) of her current episode
+            using (frmInsuranceOverride form = new frmInsuranceOverride())
+            {
+                form.Initialize(5, (int)ResInsType.mstrPrivatePayor, 3, 0, DateTime.MinValue, new DateTime(2024, 5, 5));
+                form.Show();
+                PanelOverridePrivateInsEdit page = Assert.IsType<PanelOverridePrivateInsEdit>(Field<TabControl>(form, "tabControl1").TabPages[0].Controls[0]);
+                Assert.False(page.EditMode);
+                Click(page, "btnEdit_Click");
+                Assert.True(page.EditMode);
+                Field<CustomComboBox>(page, "cmbBillingType").SelectedValue = 2;
+                Field<TextBox>(page, "txtMonthlyList").Text = "6200.00";
+                Field<TextBox>(page, "txtMonthlyReimb").Text = "5800.00";
+                Field<TextBox>(page, "txtDailyList").Text = "210.00";
+                Field<TextBox>(page, "txtDailyReimb").Text = "195.00";
+                Field<CheckBox>(page, "chkALP").Checked = true;
+                var texts = new System.Collections.Generic.List<string>();
+                using (Timer closer = CloseMessageBoxes(texts))
+                    Click(page, "btnSave_Click");
+                Assert.Empty(texts);
+                Assert.False(page.EditMode);
+            }
+            using (frmInsuranceOverride form = new frmInsuranceOverride())
+            {
+                form.Initialize(5, (int)ResInsType.mstrPrivatePayor, 3, 0, DateTime.MinValue, new DateTime(2024, 5, 5));
+                form.Show();
+                PanelOverridePrivateInsEdit page = (PanelOverridePrivateInsEdit)Field<TabControl>(form, "tabControl1").TabPages[0].Controls[0];
+                Assert.Equal(2, Field<CustomComboBox>(page, "cmbBillingType").SelectedValue);
+                Assert.Equal(6200m, decimal.Parse(Field<TextBox>(page, "txtMonthlyList").Text, System.Globalization.NumberStyles.Currency));
+                Assert.Equal(195m, decimal.Parse(Field<TextBox>(page, "txtDailyReimb").Text, System.Globalization.NumberStyles.Currency));
+                Assert.True(Field<CheckBox>(page, "chkALP").Checked);
+            }
+        }
     }
 }

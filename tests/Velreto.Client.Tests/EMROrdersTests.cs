@@ -303,5 +303,465 @@ namespace Velreto.Client.Tests
                 Assert.Equal("'" + new DateTime(2025, 3, 1).ToShortDateString() + "'", formula("fldBeginDate"));
             }
         }
+
+        /// <summary>
+        /// Works the modal dialog of type T the code opens: each tick of a timer hands the open
+        /// dialog to the action (which closes it), so no box waits for a user.
+        /// </summary>
+        private static System.Windows.Forms.Timer AnswerDialog<T>(Action<T> answer) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 200;
+            timer.Tick += delegate
+            {
+                Form[] open = new Form[Application.OpenForms.Count];
+                ((System.Collections.ICollection)Application.OpenForms).CopyTo(open, 0);
+                foreach (Form f in open)
+                    if (f is T && f.Visible)
+                    {
+                        timer.Stop();
+                        answer((T)f);
+                        return;
+                    }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>The planner's task control for a description, its hour expanded.</summary>
+        private static CtrlTaskPlannerTask PlannerTask(PanelTaskPlanner planner, string description, out CtrlTaskPlannerItem hour)
+        {
+            foreach (CtrlTaskPlannerItem item in Field<Panel>(planner, "panel1").Controls)
+            {
+                item.CurrentPageIndex = 0;
+                foreach (Control c in Field<Panel>(item, "panel1").Controls)
+                    if (c is CtrlTaskPlannerTask && Field<LinkLabel>(c, "lnkDescription").Text == description)
+                    {
+                        hour = item;
+                        return (CtrlTaskPlannerTask)c;
+                    }
+            }
+            throw new InvalidOperationException("no task " + description);
+        }
+
+        private static PanelTaskPlanner TaskPlanner(Form host)
+        {
+            Cache.SetCacheObject("ClientContext", new ClientContext());
+            PanelTaskPlanner planner = new PanelTaskPlanner();
+            host.Controls.Add(planner);
+            planner.Initialize(1, 0);
+            return planner;
+        }
+
+        [Fact]
+        public void TaskCompletedInThePlannerIsCompleteWhenThePlannerOpensAgain()
+        {
+            using (Form host = new Form())
+            {
+                PanelTaskPlanner planner = TaskPlanner(host);
+                CtrlTaskPlannerItem hour;
+                CtrlTaskPlannerTask task = PlannerTask(planner, "Reposition resident", out hour);
+                Assert.Equal(0, task.Status);
+                int remaining = hour.IncompleteItems;
+                using (AnswerDialog<frmCompleteTask>(f => Field<Button>(f, "btnOK").PerformClick()))
+                    Call(task, "lnkDescription_LinkClicked", task, null);
+                Assert.Equal(10, task.Status);
+                Assert.Equal(remaining - 1, hour.IncompleteItems);
+            }
+            using (Form host = new Form())
+            {
+                PanelTaskPlanner planner = TaskPlanner(host);
+                CtrlTaskPlannerItem hour;
+                Assert.Equal(10, PlannerTask(planner, "Reposition resident", out hour).Status);
+                Assert.True(planner.CompleteTasks >= 1);
+            }
+        }
+
+        [Fact]
+        public void PlannerTaskCancelledWithAReasonStaysCancelled()
+        {
+            using (Form host = new Form())
+            {
+                PanelTaskPlanner planner = TaskPlanner(host);
+                CtrlTaskPlannerItem hour;
+                CtrlTaskPlannerTask task = PlannerTask(planner, "Evening walk in the hall", out hour);
+                using (AnswerDialog<frmCancelTask>(f =>
+                {
+                    Field<ComboBox>(f, "cboReason").SelectedIndex = 0;
+                    Field<Button>(f, "btnOK").PerformClick();
+                }))
+                    Call(task, "lnkCancel_LinkClicked", task, null);
+                Assert.Equal(99, task.Status);
+                Assert.Equal(0, hour.IncompleteItems);
+            }
+            using (Form host = new Form())
+            {
+                CtrlTaskPlannerItem hour;
+                Assert.Equal(99, PlannerTask(TaskPlanner(host), "Evening walk in the hall", out hour).Status);
+            }
+        }
+
+        [Fact]
+        public void UnfinishedTasksCarryIntoTheNextShiftAsPriorAndLeaveItsTotal()
+        {
+            using (Form host = new Form())
+            {
+                PanelTaskPlanner planner = TaskPlanner(host);
+                int open = planner.TotalTasks - planner.CompleteTasks;
+                Assert.True(open > 0);
+                Assert.Equal(0, planner.PriorTasks);
+                planner.ResetShift(2);
+                // The next shift (11 PM - 7 AM) has no tasks of its own: only the current shift's open
+                // ones come along, shown as "Prior Shift" and not counted in its total.
+                Assert.Equal(0, planner.TotalTasks);
+                Assert.Equal(open, planner.PriorTasks);
+                CtrlTaskPlannerItem hour = (CtrlTaskPlannerItem)Assert.Single(Field<Panel>(planner, "panel1").Controls);
+                Assert.Equal("Prior Shift", Field<Label>(hour, "lblHour").Text);
+            }
+        }
+
+        [Fact]
+        public void LibraryTasksAddedToATaskSetComeBackWithTheirRecurrence()
+        {
+            using (Form host = new Form())
+            {
+                PanelEMRTaskSetTaskAdmin panel = new PanelEMRTaskSetTaskAdmin();
+                host.Controls.Add(panel);
+                // The grids move their current row only once they are on screen.
+                host.Show();
+                panel.Initialize();
+                Assert.Equal("Fall risk", Field<TextBox>(panel, "txtTaskSetName").Text);
+                using (AnswerDialog<frmTaskLibraryMultiSelect>(f =>
+                {
+                    Field<TextBox>(f, "txtFilter").Text = "fluids";
+                    Panel list = Field<Panel>(Field<CtrlTaskLibraryMultiSelectForm>(f, "ctrlLibrary"), "panel1");
+                    Assert.Single(list.Controls);
+                    ((CtrlResidentManagerLibraryItem)list.Controls[0]).Checked = true;
+                    Field<Button>(f, "btnOK").PerformClick();
+                }))
+                    Call(panel, "btnTaskItemAdd_Click", panel, EventArgs.Empty);
+            }
+            using (Form host = new Form())
+            {
+                PanelEMRTaskSetTaskAdmin panel = new PanelEMRTaskSetTaskAdmin();
+                host.Controls.Add(panel);
+                panel.Initialize();
+                DataView items = Field<DataView>(panel, "dvTaskSetItems");
+                DataRowView added = null;
+                foreach (DataRowView row in items)
+                    if (row["TaskDescription"].ToString() == "Offer fluids")
+                        added = row;
+                Assert.NotNull(added);
+                Assert.Equal("Common", added["TaskTypeDesc"]);
+                Assert.StartsWith("Occurs every 1 day", added["RecurrenceText"].ToString());
+            }
+        }
+
+        /// <summary>emr5: documentation set admin as the menu opens it, driven through its own buttons.</summary>
+        private static pnlDocumentationSetAdmin DocumentationSets(Form host)
+        {
+            pnlDocumentationSetAdmin panel = new pnlDocumentationSetAdmin();
+            host.Controls.Add(panel);
+            host.Show();
+            panel.Initialize();
+            return panel;
+        }
+
+        private static void Press(pnlDocumentSetsAdminSuper panel, string handler)
+        {
+            typeof(pnlDocumentSetsAdminSuper).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { panel, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void DocumentationSetSavedWithItsFieldsComesBackWhenTheScreenOpensAgain()
+        {
+            using (Form host = new Form())
+            {
+                pnlDocumentationSetAdmin panel = DocumentationSets(host);
+                Press(panel, "btnNew_Click");
+                Field<TextBox>(panel, "txtDescription").Text = "Weigh-in reminder";
+                Field<ComboBox>(panel, "cboDocType").SelectedValue = 2;
+                Press(panel, "cboDocType_SelectionChangeCommitted");
+                Call(panel, "btnAddCondition_Click", panel, EventArgs.Empty);
+                Call(panel, "btnAddCondition_Click", panel, EventArgs.Empty);
+                Panel fields = Field<Panel>(panel, "pnlConditions");
+                Field<ComboBox>(fields.Controls[0], "cboField").SelectedValue = "Notes";
+                Field<ComboBox>(fields.Controls[1], "cboField").SelectedValue = "Weight";
+                Assert.True(panel.EditMode);
+                Press(panel, "btnSave_Click");
+                Assert.False(panel.EditMode);
+            }
+            using (Form host = new Form())
+            {
+                pnlDocumentationSetAdmin panel = DocumentationSets(host);
+                DataRow saved = Assert.Single(Field<DataTable>(panel, "mtblSets").Select("Description = 'Weigh-in reminder'"));
+                Assert.Equal(2, Convert.ToInt32(saved["DocumentTypeID"]));
+                Assert.True(Convert.ToBoolean(saved["IsRecordActive"]));
+                DataRow[] setFields = Field<DataTable>(panel, "mdtSetFields").Select("EMRDocumentationSetID = " + saved["EMRDocumentationSetID"]);
+                Assert.Equal(new[] { "Notes", "Weight" }, Array.ConvertAll(setFields, f => f["FieldName"].ToString()));
+            }
+        }
+
+        // orders6: treatment order scheduling, a PRN given, administration history, signatures.
+
+        /// <summary>The facility's treatment orders as the Treatment Order Scheduling page lists them.</summary>
+        private static DataRowView TreatmentOrder(Form host, int EMROrderID)
+        {
+            PanelTreatmentOrderScheduling panel = new PanelTreatmentOrderScheduling();
+            host.Controls.Add(panel);
+            panel.Initialize(0, false, true, true, true, true, false, true, true, true, true, true);
+            foreach (DataRowView row in Field<DataView>(panel, "dvOrder"))
+                if ((int)row["EMROrderID"] == EMROrderID)
+                    return row;
+            return null;
+        }
+
+        private static string Weekly(DayOfWeek day, int hour)
+        {
+            TaskRecurrence recurrence = new TaskRecurrence();
+            recurrence.RecurrenceType = 4;
+            recurrence.Interval = 1;
+            recurrence.DayOfWeekMask = 1 << (int)day;
+            recurrence.NoEndDate = true;
+            recurrence.PatternStartDate = DateTime.Today;
+            recurrence.StartTime = DateTime.Today.AddHours(hour);
+            return recurrence.GetRecurrence();
+        }
+
+        [Fact]
+        public void TreatmentOrderScheduledWithARecurrenceIsListedAsScheduled()
+        {
+            using (Form host = new Form())
+                Assert.Equal(0, (int)TreatmentOrder(host, 2)["ScheduledFlag"]);
+            using (frmTreatmentSchedule f = new frmTreatmentSchedule())
+            {
+                f.Initialize(2, "Weekly weight", 4, 0, 1, 1, false);
+                int before = f.TaskCount;
+                f.SaveSchedule("Mondays before breakfast", Weekly(DayOfWeek.Monday, 6));
+                Assert.Equal(before + 1, f.TaskCount);
+            }
+            using (Form host = new Form())
+            {
+                DataRowView order = TreatmentOrder(host, 2);
+                Assert.Equal(1, (int)order["ScheduledFlag"]);
+                Assert.Equal("Scheduled", order["ScheduleStat"]);
+            }
+            using (frmTreatmentSchedule f = new frmTreatmentSchedule())
+            {
+                f.Initialize(2, "Weekly weight", 4, 0, 1, 1, false);
+                DataRow saved = Field<DataTable>(f, "dtSchedules").Select("Description = 'Mondays before breakfast'")[0];
+                Assert.StartsWith("Occurs every Mon", saved["Pattern"].ToString());
+            }
+        }
+
+        [Fact]
+        public void PrnTreatmentGivenIsCompletedInTheAdministrationHistory()
+        {
+            if (!Cache.CheckCacheExists("ClinicianSupport"))
+                Cache.AddtoCache("ClinicianSupport", "GetClinicianSupport", 0);
+            ClientContext cc = new ClientContext();
+            cc.Set(1, 0);
+            Cache.SetCacheObject("ClientContext", cc);
+            using (frmTreatmentPRN prn = new frmTreatmentPRN())
+            {
+                prn.Initialize(4, 4, DateTime.MinValue);
+                Call(prn, "btnSave_Click", prn, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, prn.DialogResult);
+            }
+            using (frmAdministrationHistory history = new frmAdministrationHistory())
+            {
+                history.Initialize(0, DateTime.MinValue, 4);
+                DataRow[] given = Field<DataSet>(history, "ds").Tables["Admins"].Select("Status = 'Completed'");
+                Assert.NotEmpty(given);
+                Assert.Equal("Barrier cream to sacrum as needed", given[0]["OrderDescription"]);
+                Assert.Equal(1, Convert.ToInt32(given[0]["PRN_ID"]));
+            }
+        }
+
+        [Fact]
+        public void VoidedPrnAdministrationIsCancelledWithItsReasonInTheHistory()
+        {
+            if (!Cache.CheckCacheExists("ClinicianSupport"))
+                Cache.AddtoCache("ClinicianSupport", "GetClinicianSupport", 0);
+            SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+            // A PRN given for order 3 at 9:00 today (its one-time slot, then the administration).
+            DateTime slot = DateTime.Today.AddHours(9);
+            int scheduleID = (int)new Velreto.Server.EMR().EMRScheduleInsert(0, 2, slot, slot.AddMinutes(59), sc.OrgUnitID, 2, 2, sc.ClinicianID, "", null, "", 0, 3, 0, sc.UserName, sc.GenerateKey()).Tables[0].Rows[0]["EMRScheduleID"];
+            DataTable given = new DataTable("AdministrationInfo");
+            foreach (string c in new[] { "EMRTaskScheduleID", "xEMRScheduleStatusID", "EMROrderID", "OrderType", "ClinicianID" })
+                given.Columns.Add(c, typeof(int));
+            given.Columns.Add("StatusDate", typeof(DateTime));
+            given.Columns.Add("TaskDate", typeof(DateTime));
+            given.Rows.Add(scheduleID, 10, 3, 2, sc.ClinicianID, slot.AddMinutes(5), slot);
+            DataSet ds = new DataSet();
+            ds.Tables.Add(given);
+            new Velreto.Server.EMROrder().EMRMedicationAdministrationInsert(ds, sc.GenerateKey());
+            using (frmAdministrationHistory history = new frmAdministrationHistory())
+            {
+                history.Show();
+                history.Initialize(0, DateTime.MinValue, 3);
+                DataGridView grid = Field<DataGridView>(history, "dgCAdmin");
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                Call(history, "dgCAdmin_RowEnter", grid, new DataGridViewCellEventArgs(0, 0));
+                using (AnswerDialog<frmPRNCancel>(f =>
+                {
+                    Field<ComboBox>(f, "cmbReason").SelectedIndex = 1;
+                    Field<Button>(f, "btnYes").PerformClick();
+                }))
+                    Call(history, "btnVoid_Click", history, EventArgs.Empty);
+                Assert.True(history.VoidUsed);
+                DataRow[] now = Field<DataSet>(history, "ds").Tables["Admins"].Select("EMRTaskScheduleID = " + scheduleID, "Ranking ASC, StatusDate DESC");
+                Assert.Equal(3, now.Length);
+                Assert.Equal("Cancelled", now[0]["Status"]);
+                Assert.Equal("Not needed", now[0]["Reason"]);
+            }
+        }
+
+        [Fact]
+        public void OrderSignedByTheClinicianNeedsNoFurtherApproval()
+        {
+            using (frmSignatures sign = new frmSignatures())
+            {
+                sign.Show();
+                sign.Initialize(1);
+                Assert.True(Field<Button>(sign, "btnSign").Visible);
+            }
+            using (frmSignatures sign = new frmSignatures())
+            {
+                sign.Initialize(1, true, true);
+                Assert.Equal(1, sign.NeedUpdate);
+            }
+            using (frmSignatures sign = new frmSignatures())
+            {
+                sign.Show();
+                sign.Initialize(1);
+                Assert.Equal("Ada Admin", Field<Label>(sign, "lblSignClinician").Text);
+                Assert.False(Field<Button>(sign, "btnSign").Visible);
+                Assert.False(Field<Button>(sign, "btnRenewalSign").Visible);
+            }
+        }
+
+        [Fact]
+        public void LibraryItemAddedIsListedInTheOrderLibraryWithItsCategory()
+        {
+            foreach (string cache in new[] { "ServiceSupport", "OrgUnitSupport" })
+                if (!Cache.CheckCacheExists(cache))
+                    Cache.AddtoCache(cache, "Get" + cache, 0);
+            using (frmOrderLibraryItem f = new frmOrderLibraryItem())
+            {
+                f.Initialize(0, (int)Cache.OrderType.Therapy);
+                Field<TextBox>(f, "txtDescription").Text = "Range of motion both knees";
+                Field<ComboBox>(f, "cmbCategory").SelectedValue = 2;
+                // A check that fails shows a box: it is closed, and the result below fails.
+                using (AnswerDialog<Form>(box => box.Close()))
+                    Call(f, "btnSave_Click", f, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+            }
+            using (Form host = new Form())
+            {
+                PanelEMROrderLibrary library = new PanelEMROrderLibrary();
+                host.Controls.Add(library);
+                host.Show();
+                library.Initialize();
+                DataRow[] added = Field<DataSet>(library, "ds").Tables["EMROrderLibraryItem"].Select("Description = 'Range of motion both knees'");
+                Assert.Single(added);
+                Assert.Equal("Mobility", added[0]["xEMROrderLibraryCategory"]);
+                Assert.Equal((int)Cache.OrderType.Therapy, (int)added[0]["OrderType"]);
+            }
+        }
+
+        [Fact]
+        public void EndedScheduleNoLongerCountsAndAPrnSlotIsNoSchedule()
+        {
+            using (frmTreatmentSchedule f = new frmTreatmentSchedule())
+            {
+                f.Initialize(3, "Physical therapy 3x weekly", 2, 0, 2, 2, false);
+                int before = f.TaskCount;
+                f.SaveSchedule("Wednesdays", Weekly(DayOfWeek.Wednesday, 14));
+                Assert.Equal(before + 1, f.TaskCount);
+                DataRow added = Field<DataTable>(f, "dtSchedules").Select("Description = 'Wednesdays'")[0];
+                SecurityContext context = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+                new Velreto.Server.EMR().EMRScheduleEndTask((int)added["EMRTaskScheduleID"], DateTime.Now.AddMinutes(-1), added["Recurrence"].ToString(), context.UserName, context.GenerateKey());
+            }
+            using (frmTreatmentSchedule f = new frmTreatmentSchedule())
+            {
+                f.Initialize(3, "Physical therapy 3x weekly", 2, 0, 2, 2, false);
+                Assert.Equal(0, Field<DataTable>(f, "dtSchedules").Select("Description = 'Wednesdays'").Length);
+            }
+            // A PRN's one-time slot (RecurrenceFlag 0) is stored with the order's schedules but is not one.
+            SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+            new Velreto.Server.EMR().EMRScheduleInsert(0, 2, DateTime.Now, DateTime.Now.AddMinutes(59), sc.OrgUnitID, 2, 2, sc.ClinicianID, "", null, "", 0, 3, 0, sc.UserName, sc.GenerateKey());
+            using (frmTreatmentSchedule f = new frmTreatmentSchedule())
+            {
+                f.Initialize(3, "Physical therapy 3x weekly", 2, 0, 2, 2, false);
+                Assert.Equal(0, Field<DataTable>(f, "dtSchedules").Select("RecurrenceFlag = 0").Length);
+            }
+        }
+
+        [Fact]
+        public void InstructionSetSavedWithItsConditionComesBackWhenTheScreenOpensAgain()
+        {
+            using (Form host = new Form())
+            {
+                pnlInstructionSetAdmin panel = new pnlInstructionSetAdmin();
+                host.Controls.Add(panel);
+                host.Show();
+                panel.Initialize();
+                Press(panel, "btnNew_Click");
+                Field<TextBox>(panel, "txtDescription").Text = "Give unless refused";
+                Field<ComboBox>(panel, "cboDocType").SelectedValue = 2;
+                Press(panel, "cboDocType_SelectionChangeCommitted");
+                Field<NumericUpDown>(panel, "numLastXUnits").Value = 3;
+                Field<ComboBox>(panel, "cboLastUnit").SelectedIndex = 1;
+                Call(panel, "btnAddCondition_Click", panel, EventArgs.Empty);
+                Velreto.Client.EMRData.CtrlDocumentCondition condition = (Velreto.Client.EMRData.CtrlDocumentCondition)Field<Panel>(panel, "pnlConditions").Controls[0];
+                Field<ComboBox>(condition, "cmbType").SelectedIndex = 1;
+                Field<ComboBox>(condition, "cmbField").SelectedValue = "Notes";
+                Field<ComboBox>(condition, "cmbOperator").SelectedValue = 2;
+                Field<Velreto.Client.EMRData.iConditionValueControl>(condition, "objResponse").SetResponse("refused", "refused", "Value");
+                Press(panel, "btnSave_Click");
+                Assert.False(panel.EditMode);
+            }
+            using (Form host = new Form())
+            {
+                pnlInstructionSetAdmin panel = new pnlInstructionSetAdmin();
+                host.Controls.Add(panel);
+                host.Show();
+                panel.Initialize();
+                DataRow saved = Assert.Single(Field<DataTable>(panel, "mtblSets").Select("Description = 'Give unless refused'"));
+                Assert.Equal(3, Convert.ToInt32(saved["CriteriaLastXUnits"]));
+                Assert.Equal(1, Convert.ToInt32(saved["CriteriaLastUnit"]));
+                Assert.True(Convert.ToBoolean(saved["IsCriteriaToAdminister"]));
+                DataRow kept = Assert.Single(Field<DataTable>(panel, "mdtSetConditions").Select("EMRInstructionSetID = " + saved["EMRInstructionSetID"]));
+                Assert.Equal("Notes", kept["FieldName"]);
+                Assert.Equal("Notes", kept["FieldDisplay"]);
+                Assert.Equal(2, Convert.ToInt32(kept["xEMRDataOperatorID"]));
+                Assert.Equal("refused", kept["ResponseValue"]);
+            }
+        }
+
+        [Fact]
+        public void ProgressNoteTemplateSavedInTheAdminPageIsTheTextANoteLoads()
+        {
+            using (Form host = new Form())
+            {
+                PanelCPTemplateAdmin panel = new PanelCPTemplateAdmin();
+                host.Controls.Add(panel);
+                host.Show();
+                panel.Initialize();
+                Field<Button>(panel, "btnNew").PerformClick();
+                Field<TextBox>(panel, "txtDescription").Text = "Skin check note";
+                Field<RichTextBox>(panel, "rtfTemplate").Text = "Heels checked, no redness.";
+                Field<Button>(panel, "btnSave").PerformClick();
+                Assert.False(panel.EditMode);
+                DataRowView saved = (DataRowView)Field<ListBox>(panel, "lstTemplates").SelectedItem;
+                Assert.Equal("Skin check note", saved["Description"]);
+                // what the care plan note's Template button reads (frmAddEditComments: CPCommentTemplateGetRTF, Base64 of the ASCII RTF)
+                DataSet data = new Velreto.Server.EMROrder().CPCommentTemplateGetRTF(Convert.ToInt32(saved["CPCommentTemplateID"]), ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                RichTextBox note = new RichTextBox();
+                note.Rtf = System.Text.Encoding.ASCII.GetString(Convert.FromBase64String(data.Tables[0].Rows[0]["TemplateRTF"].ToString()));
+                Assert.Equal("Heels checked, no redness.", note.Text.Trim());
+            }
+        }
     }
 }

@@ -732,5 +732,103 @@ namespace Velreto.Client.Tests
                 Assert.Equal(before, names.Count);
             }
         }
+
+        /// <summary>emr5: a facility settings page (chart filters, permanent record) as the menu opens it.</summary>
+        private static T SettingsPage<T>(Form host) where T : PanelChartFilterAdmin, new()
+        {
+            T panel = new T();
+            host.Controls.Add(panel);
+            host.Show();
+            panel.Initialize();
+            return panel;
+        }
+
+        private static DataRow SettingsOf(PanelChartFilterAdmin panel, int DocumentTypeID)
+        {
+            return Assert.Single(Field<DataTable>(panel, "mdtFilters").Select("DocumentTypeID = " + DocumentTypeID));
+        }
+
+        private static void Choose(PanelChartFilterAdmin panel, int DocumentTypeID)
+        {
+            DataGridView grid = Field<DataGridView>(panel, "dgvTypes");
+            foreach (DataGridViewRow row in grid.Rows)
+                if (Convert.ToInt32(((DataRowView)row.DataBoundItem)["DocumentTypeID"]) == DocumentTypeID)
+                    grid.CurrentCell = row.Cells[0];
+        }
+
+        [Fact]
+        public void ChartFilterSetForADocumentTypeComesBackWhenTheScreenOpensAgain()
+        {
+            using (Form host = new Form())
+            {
+                PanelChartFilterAdmin panel = SettingsPage<PanelChartFilterAdmin>(host);
+                Choose(panel, 1);
+                Field<CheckBox>(panel, "chkFilter").Checked = true;
+                Field<NumericUpDown>(panel, "numCount").Value = 14;
+                Field<ComboBox>(panel, "cboUnit").SelectedIndex = 1;
+                Assert.True(panel.EditMode);
+                Field<Button>(panel, "btnSave").PerformClick();
+                Assert.False(panel.EditMode);
+            }
+            using (Form host = new Form())
+            {
+                DataRow saved = SettingsOf(SettingsPage<PanelChartFilterAdmin>(host), 1);
+                Assert.Equal(new[] { 1, 14, 1 }, new[] { saved["FilterType"], saved["FilterCount"], saved["FilterUnit"] }.Select(Convert.ToInt32));
+            }
+        }
+
+        [Fact]
+        public void PermanentRecordChoicesForADocumentTypeComeBackWhenTheScreenOpensAgain()
+        {
+            using (Form host = new Form())
+            {
+                PanelPermRecordAdmin panel = SettingsPage<PanelPermRecordAdmin>(host);
+                Choose(panel, 2);
+                Field<CheckBox>(panel, "chkInitial").Checked = true;
+                Field<CheckBox>(panel, "chkFilter").Checked = false;
+                Field<Button>(panel, "btnSave").PerformClick();
+            }
+            using (Form host = new Form())
+            {
+                DataRow saved = SettingsOf(SettingsPage<PanelPermRecordAdmin>(host), 2);
+                Assert.Equal(1, Convert.ToInt32(saved["IncludeInitial"]));
+                Assert.Equal(-1, Convert.ToInt32(saved["FilterType"]));
+                Assert.Equal(0, Convert.ToInt32(saved["FilterCount"]));
+            }
+        }
+
+        [Fact]
+        public void BackUpDocumentsTickedAndClearedComeBackWhenTheScreenOpensAgain()
+        {
+            Func<Form, CheckedListBox> open = host =>
+            {
+                PanelEMRBUDocumentFilter panel = new PanelEMRBUDocumentFilter();
+                host.Controls.Add(panel);
+                host.Show();
+                panel.Initialize();
+                return Field<CheckedListBox>(panel, "lstDocuments");
+            };
+            Func<CheckedListBox, string, int> index = (list, text) => list.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf(text);
+            using (Form host = new Form())
+            {
+                CheckedListBox list = open(host);
+                Assert.True(list.GetItemChecked(index(list, "Weekly Weight")));
+                Assert.False(list.GetItemChecked(index(list, "Quarterly Review (group)")));
+                list.SetItemChecked(index(list, "Weekly Weight"), false);
+                list.SetItemChecked(index(list, "Quarterly Review (group)"), true);
+                Field<Button>(list.Parent, "btnSave").PerformClick();
+            }
+            using (Form host = new Form())
+            {
+                CheckedListBox list = open(host);
+                Assert.False(list.GetItemChecked(index(list, "Weekly Weight")));
+                Assert.True(list.GetItemChecked(index(list, "Quarterly Review (group)")));
+                Assert.True(list.GetItemChecked(index(list, "Nursing Admission Assessment")));
+                // the back-up download (StandaloneTests) reads this filter too: put it back
+                list.SetItemChecked(index(list, "Weekly Weight"), true);
+                list.SetItemChecked(index(list, "Quarterly Review (group)"), false);
+                Field<Button>(list.Parent, "btnSave").PerformClick();
+            }
+        }
     }
 }

@@ -226,7 +226,7 @@ namespace Velreto.Client.Tests
                 pnlResidentMDSHistory history;
                 pnlFormBase form = OpenBakersAssessment(host, out history);
                 string[] names = form.Sections.Select(s => s.SectionName).ToArray();
-                Assert.Equal(new[] { "A", "B", "C", "D", "E", "F", "G", "H", "I", "J", "K", "L", "M", "N", "O", "P", "Q", "V", "Z" }, names);
+                Assert.Equal(new[] { "A", "B", "C", "D", "E", "F", "G", "GG", "H", "I", "J", "K", "L", "M", "N", "O", "P", "Q", "V", "Z" }, names);
                 foreach (string name in names)
                 {
                     ClickTab(form, name);
@@ -265,6 +265,75 @@ namespace Velreto.Client.Tests
                 ClickTab(form, "V");
                 Assert.Equal("V. Coordinator, RN", Find<TextBox>(form.CurrentSection.FindQuestion("V0200B1"), "V0200B1").Text);
                 history.CloseScreen();
+            }
+        }
+
+        [Fact]
+        public void SectionGGSelfCareAndMobilityAnswersAreSavedAndComeBackAndTheDischargeClearEmptiesOnlyItsPart()
+        {
+            System.Collections.Generic.List<string> boxes = new System.Collections.Generic.List<string>();
+            using (Form host = new Form())
+            using (Timer closer = CloseMessageBoxes(boxes))
+            {
+                pnlResidentMDSHistory history;
+                pnlFormBase form = OpenBakersAssessment(host, out history);
+                ClickTab(form, "GG");
+                MDS3QuestionBase gg = form.CurrentSection.FindQuestion("GG0130A1");
+                Assert.Equal("GG0130A", gg.GetType().Name);
+                Find<Button>(form, "btnEdit").PerformClick();
+                Find<ComboBox>(gg, "GG0130A1").SelectedItem = "03";
+                Find<ComboBox>(gg, "GG0170D1").SelectedItem = "04";
+                Find<ComboBox>(gg, "GG0130B3").SelectedItem = "05";
+                Find<ComboBox>(gg, "GG0170H3").SelectedIndex = 1;
+                string walks = (string)Find<ComboBox>(gg, "GG0170H3").SelectedItem;
+                // The discharge self-care clear empties B3 and leaves the admission answers.
+                Find<Button>(gg, "btnDGG0130Clear").PerformClick();
+                Assert.Equal("", gg.GetAnswer("GG0130B3"));
+                Find<ComboBox>(gg, "GG0130B3").SelectedItem = "06";
+                Find<Button>(form, "btnSave").PerformClick();
+                Assert.False(form.CurrentSection.IsEditing);
+                Assert.Empty(boxes);
+                Find<Button>(form, "btnClose").PerformClick();
+
+                form = history.OpenAssessment(0);
+                ClickTab(form, "GG");
+                gg = form.CurrentSection.FindQuestion("GG0130A1");
+                Assert.Equal("03", gg.GetAnswer("GG0130A1"));
+                Assert.Equal("04", (string)Find<ComboBox>(gg, "GG0170D1").SelectedItem);
+                Assert.Equal("06", gg.GetAnswer("GG0130B3"));
+                Assert.Equal(walks, gg.GetAnswer("GG0170H3"));
+                Assert.Equal("", gg.GetAnswer("GG0130C1"));
+                history.CloseScreen();
+            }
+        }
+
+        [Fact]
+        public void AcuityConditionsLineUpTheRUGWeightsAndListTheRUGsUnderTheConditions()
+        {
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            doc.LoadXml("<Acuity><SpecialFields/><RUG Code='RUA' Description='Rehab Ultra High' CMI='1.87'><Conditions/></RUG>"
+                + "<RUG Code='RUB' Description='Rehab Ultra High, ADL 11 to 15' CMI='1.92'><Conditions/></RUG></Acuity>");
+            using (Form host = new Form())
+            {
+                ctlAcuityConditions conditions = new ctlAcuityConditions(doc.DocumentElement.FirstChild);
+                conditions.Width = 560;
+                host.Controls.Add(conditions);
+                conditions.HasConditions = false;
+                foreach (System.Xml.XmlNode rug in doc.DocumentElement.SelectNodes("RUG"))
+                    conditions.AddRUG(rug.Attributes["Code"].Value, rug.Attributes["Description"].Value, rug.Attributes["CMI"].Value, rug.FirstChild);
+                host.Show();
+                Control rugs = Field<Panel>(conditions, "pnlRUGS");
+                Control[] items = rugs.Controls.Cast<Control>().Where(c => c.GetType().Name == "ctlAcuityRUGItem").ToArray();
+                Assert.Equal(2, items.Length);
+                Label[] cmi = items.Select(i => i.Controls.Cast<Control>().OfType<Label>().Single(l => l.Text.StartsWith("1."))).ToArray();
+                Assert.Equal(new[] { "1.87", "1.92" }, cmi.Select(l => l.Text));
+                // The longer description pushes both weights to one column right of it.
+                Assert.Equal(cmi[0].Left, cmi[1].Left);
+                Label longer = items[1].Controls.Cast<Control>().OfType<Label>().Single(l => l.Text.StartsWith("Rehab Ultra High,"));
+                Assert.True(cmi[1].Left > longer.Left + longer.PreferredWidth);
+                Assert.True(items[1].Top >= items[0].Bottom);
+                // With no conditions the RUG list moves up to where the conditions label sat.
+                Assert.Equal(Field<Label>(conditions, "lblConditions").Top, rugs.Top);
             }
         }
 

@@ -7,8 +7,9 @@ namespace Velreto.Client.MDS3.Questions
 	{
 		#region Controls
 		/// <summary>
-		/// These protected fields are the ones the constructor points at controls of this panel, so
-		/// subclasses can reach them under shared names. The other controls stay private.
+		/// These protected fields are the ones the constructor points at the base class's own title
+		/// controls and pnlThis, so the layout code can reach them by these names. The other
+		/// controls stay private.
 		/// </summary>
 		protected System.Windows.Forms.Label lblQuestionID;
 		protected System.Windows.Forms.Label lblQuestionTitle;
@@ -31,15 +32,7 @@ namespace Velreto.Client.MDS3.Questions
 		private Velreto.Client.Common.CustomComboBox GG0130A1;
 		private Velreto.Client.Common.ctlLine ctlLine1;
 		private Velreto.Client.Common.ctlHTMLLabel ctlHTMLLabel1;
-		/// <summary>
-		/// Exposed through ctlTitleLine as well. Any change to this line also shows through that
-		/// field.
-		/// </summary>
 		private Velreto.Client.Common.ctlLine ctlLine4;
-		/// <summary>
-		/// Exposed through lblQuestionTitle as well. Any change to this label also shows through
-		/// that field.
-		/// </summary>
 		private System.Windows.Forms.Label label2;
 		private Velreto.Client.Common.ctlHTMLLabel ctlHTMLLabel2;
 		private Velreto.Client.Common.ctlHTMLLabel ctlHTMLLabel3;
@@ -68,18 +61,10 @@ namespace Velreto.Client.MDS3.Questions
 		private System.Windows.Forms.PictureBox pictureBox2;
 		private System.Windows.Forms.Label label11;
 		private System.Windows.Forms.Label label12;
-		/// <summary>
-		/// Holds the answer dropdowns. The constructor also exposes it through pnlThis, so the same
-		/// object can be reached by either name.
-		/// </summary>
 		private Velreto.Client.Common.PanelNotification pnlAnswers;
 		private Velreto.Client.Common.ctlHTMLLabel ctlHTMLLabel23;
 		private Velreto.Client.Common.ctlHTMLLabel ctlHTMLLabel24;
 		private Velreto.Client.Common.ctlLine ctlLine5;
-		/// <summary>
-		/// Exposed through lblQuestionID as well. Any change to this label also shows through that
-		/// field.
-		/// </summary>
 		private System.Windows.Forms.Label label3;
 		private System.Windows.Forms.Panel pnlGG0170;
 		private System.Windows.Forms.Panel pnlGG0130;
@@ -95,10 +80,6 @@ namespace Velreto.Client.MDS3.Questions
 		private Velreto.Client.Common.ctlHTMLLabel ctlHTMLLabel57;
 		private Velreto.Client.Common.ctlHTMLLabel ctlHTMLLabel58;
 		private Velreto.Client.Common.ctlHTMLLabel ctlHTMLLabel59;
-		/// <summary>
-		/// Exposed through pnlTitleColor as well as by its own name. Any styling applied through
-		/// either name affects the same panel.
-		/// </summary>
 		private Velreto.Client.Common.PanelNotification pnlSS1;
 		private Velreto.Client.Common.CustomComboBox GG0170SS1;
 		private Velreto.Client.Common.ctlHTMLLabel ctlHTMLLabel60;
@@ -386,22 +367,20 @@ namespace Velreto.Client.MDS3.Questions
 		#endregion
 		/// <summary>
 		/// The owning page is passed straight to the base constructor. The body then points the
-		/// shared protected fields at particular controls of this panel, so they refer to this
-		/// panel's own answer area, ID label, title label, title colour panel and title line.
+		/// shared protected fields at the base class's pnlThis and title controls, where the
+		/// answer boxes must sit for the base to find them.
 		/// </summary>
 		public GG0130A(MDS3PageBase pageOwner)	: base(pageOwner)
 		{
-			// The order of these assignments does not matter among themselves, since each one only
-			// copies a reference from one field to another.
-			this.pnlThis = this.pnlAnswers;
-			this.lblQuestionID = this.label3;
-			this.lblQuestionTitle = this.label2;
-			this.pnlTitleColor = this.pnlSS1;
+			// The aliases must be set before InitializeComponent runs: it adds the parts of the
+			// page to pnlThis and closes the layout of pnlThis and pnlTitleColor.
+			this.pnlThis = base.pnlThis;
+			this.lblQuestionID = base.lblQuestionID;
+			this.lblQuestionTitle = base.lblQuestionTitle;
+			this.pnlTitleColor = base.pnlTitleColor;
 			
-			this.ctlTitleLine = this.ctlLine4;
+			this.ctlTitleLine = base.ctlTitleLine;
 
-			// This runs after the assignments above. Those assignments read the private fields as
-			// they stand before this call.
 			InitializeComponent();	
 		}
 	}

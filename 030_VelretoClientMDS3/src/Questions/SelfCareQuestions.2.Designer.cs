@@ -3,11 +3,11 @@ using Velreto.Client.Common;
 
 namespace Velreto.Client.MDS3.Questions
 {
-    public partial class SelfCareQuestions
+    public partial class GG0130A
     {
         void InitializeComponentPart2()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager( typeof( SelfCareQuestions ) );
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager( typeof( GG0130A ) );
             this.ctlHTMLLabel1.TabIndex = 1035;
             this.ctlHTMLLabel1.Text = resources.GetString( "ctlHTMLLabel1.Text" );
             this.label3.AutoSize = true;

@@ -1,6 +1,6 @@
 namespace Velreto.Client.MDS3.Questions
 {
-    partial class SelfCareQuestions : MDS3QuestionBase
+    partial class GG0130A : MDS3QuestionBase
     {
         public override void Initialize()
         {

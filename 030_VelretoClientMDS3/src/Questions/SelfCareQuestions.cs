@@ -3,12 +3,12 @@ using System.Drawing;
 using System.Windows.Forms;
 
 namespace Velreto.Client.MDS3.Questions {
-  public partial class SelfCareQuestions : MDS3QuestionBase {
+  public partial class GG0130A : MDS3QuestionBase {
     /// <summary>
     /// Closes the layout and init batches; keep property assignments above those calls.
     /// </summary>
     private void InitializeComponentPart5() {
-      ComponentResourceManager resources = new ComponentResourceManager(typeof(SelfCareQuestions));
+      ComponentResourceManager resources = new ComponentResourceManager(typeof(GG0130A));
       ctlLine40.Name = "ctlLine40";
       ctlLine40.Size = new Size(605, 1);
       ctlLine40.TabIndex = 1148;

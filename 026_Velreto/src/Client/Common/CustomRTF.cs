@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace Velreto.Client.Common
 {
     /// <summary>
-    /// A captioned rich-text box: Label above, the text below. GetText/GetRTF read the note as
+    /// A captioned rich-text box: Label (a row kept even when empty) above, the text below. GetText/GetRTF read the note as
     /// plain text and as RTF, SetRTF loads it; RTFChanged fires when the user edits it.
     /// </summary>
     public class CustomRTF : UserControl
@@ -20,7 +20,8 @@ namespace Velreto.Client.Common
             lblCaption = new Label();
             rtbText = new RichTextBox();
             lblCaption.Dock = DockStyle.Top;
-            lblCaption.Height = 16;
+            // the top row stays even without a caption: callers lay their own fields over it (a note's date, time and type)
+            lblCaption.Height = 26;
             rtbText.Dock = DockStyle.Fill;
             rtbText.TextChanged += delegate(object sender, EventArgs e) { if (RTFChanged != null) RTFChanged(this, e); };
             Controls.Add(rtbText);
@@ -30,7 +31,7 @@ namespace Velreto.Client.Common
         public string Label
         {
             get { return lblCaption.Text; }
-            set { lblCaption.Text = value; lblCaption.Visible = !string.IsNullOrEmpty(value); }
+            set { lblCaption.Text = value; }
         }
 
         public bool IsReadOnly

@@ -1,0 +1,237 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Velreto.Client.Common;
+
+namespace Velreto.Client.EMR
+{
+	/// <summary>
+	/// The facility's task library (Facility Requirements tab "Task Library"): the library tasks that
+	/// task sets (PanelEMRTaskSetTaskAdmin) and the task pickers (020 CtrlTaskLibraryMultiSelectForm)
+	/// list - description, type (Tasktype 0 Common, 1 Uncommon, as TaskTypeDesc names them) and
+	/// category (xEMRTaskCategory). A task's schedule is kept as it is. Read with
+	/// EMROrder.EMRTaskLibraryAdmin_Select, saved with EMRTaskLibraryAdminItem_Update (a new task has ID
+	/// 0), removed with EMRTaskLibraryAdminItem_Delete.
+	/// </summary>
+	public class PanelEMRTaskLibrary : CustomUserControl, iFacilitySetup
+	{
+		private Velreto.Server.EMROrder mobjEMROrder;
+		private SecurityContext context;
+		private DataTable mdtTasks;
+		private int mintTaskID;
+		private bool mblnLoading;
+		private bool mblnEditMode;
+
+		private DataGridView dgvTasks;
+		private Panel pnlDetail;
+		private Label lblDescription;
+		private TextBox txtDescription;
+		private Label lblType;
+		private ComboBox cboType;
+		private Label lblCategory;
+		private TextBox txtCategory;
+		private Button btnNew;
+		private Button btnSave;
+		private Button btnCancel;
+		private Button btnDelete;
+
+		public PanelEMRTaskLibrary()
+		{
+			InitializeComponent();
+		}
+
+		public void Initialize()
+		{
+			context = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+			if (mobjEMROrder == null)
+				mobjEMROrder = new Velreto.Server.EMROrder();
+			mdtTasks = mobjEMROrder.EMRTaskLibraryAdmin_Select(context.OrgUnitID, context.GenerateKey()).Tables[0];
+			mblnLoading = true;
+			dgvTasks.DataSource = new DataView(mdtTasks, "", "Description", DataViewRowState.CurrentRows);
+			// the task shown before a save stays selected
+			foreach (DataGridViewRow row in dgvTasks.Rows)
+				if (Convert.ToInt32(((DataRowView)row.DataBoundItem)["EMRTaskLibraryID"]) == mintTaskID)
+					dgvTasks.CurrentCell = row.Cells[0];
+			mblnLoading = false;
+			ShowTask();
+			// As a menu page the main window hides the page when leaving and reuses it.
+			this.Visible = true;
+		}
+
+		private void ShowTask()
+		{
+			DataRowView row = dgvTasks.CurrentRow == null ? null : dgvTasks.CurrentRow.DataBoundItem as DataRowView;
+			mblnLoading = true;
+			mintTaskID = row == null ? 0 : Convert.ToInt32(row["EMRTaskLibraryID"]);
+			txtDescription.Text = row == null ? "" : Convert.ToString(row["Description"]);
+			cboType.SelectedIndex = row == null || row["Tasktype"] == DBNull.Value ? 0 : Convert.ToInt32(row["Tasktype"]);
+			txtCategory.Text = row == null ? "" : Convert.ToString(row["xEMRTaskCategory"]);
+			mblnLoading = false;
+			mblnEditMode = false;
+		}
+
+		private void dgvTasks_CurrentCellChanged(object sender, EventArgs e)
+		{
+			if (mblnLoading)
+				return;
+			if (mblnEditMode && MessageBox.Show("Are you sure you want to discard your changes?", "Discard Changes?",
+				MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+				return;
+			ShowTask();
+		}
+
+		private void OnChanged(object sender, EventArgs e)
+		{
+			if (!mblnLoading)
+				mblnEditMode = true;
+		}
+
+		private void btnNew_Click(object sender, EventArgs e)
+		{
+			mblnLoading = true;
+			mintTaskID = 0;
+			txtDescription.Text = "";
+			cboType.SelectedIndex = 0;
+			txtCategory.Text = "";
+			mblnLoading = false;
+			mblnEditMode = true;
+			txtDescription.Focus();
+		}
+
+		private void btnSave_Click(object sender, EventArgs e)
+		{
+			if (txtDescription.Text.Trim().Length == 0)
+			{
+				MessageBox.Show("Please enter a description for the task.");
+				return;
+			}
+			mintTaskID = mobjEMROrder.EMRTaskLibraryAdminItem_Update(mintTaskID, context.OrgUnitID, txtDescription.Text.Trim(), cboType.SelectedIndex,
+				txtCategory.Text.Trim(), context.UserName, context.GenerateKey());
+			mblnEditMode = false;
+			Initialize();
+		}
+
+		private void btnCancel_Click(object sender, EventArgs e)
+		{
+			mblnEditMode = false;
+			Initialize();
+		}
+
+		private void btnDelete_Click(object sender, EventArgs e)
+		{
+			if (mintTaskID > 0 && MessageBox.Show("Are you sure you want to delete the selected task?", "Delete?",
+				MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+			{
+				mobjEMROrder.EMRTaskLibraryAdminItem_Delete(mintTaskID, context.GenerateKey());
+				mintTaskID = 0;
+				mblnEditMode = false;
+				Initialize();
+			}
+		}
+
+		#region iFacilitySetup Members
+		public bool EditMode
+		{
+			get { return mblnEditMode; }
+		}
+		#endregion
+
+		/// <summary>Asked by the main window before it leaves the page.</summary>
+		public bool CheckEditMode()
+		{
+			return EditMode;
+		}
+
+		private void InitializeComponent()
+		{
+			this.dgvTasks = new DataGridView();
+			this.pnlDetail = new Panel();
+			this.lblDescription = new Label();
+			this.txtDescription = new TextBox();
+			this.lblType = new Label();
+			this.cboType = new ComboBox();
+			this.lblCategory = new Label();
+			this.txtCategory = new TextBox();
+			this.btnNew = new Button();
+			this.btnSave = new Button();
+			this.btnCancel = new Button();
+			this.btnDelete = new Button();
+			((System.ComponentModel.ISupportInitialize)(this.dgvTasks)).BeginInit();
+			this.pnlDetail.SuspendLayout();
+			this.SuspendLayout();
+			this.dgvTasks.AllowUserToAddRows = false;
+			this.dgvTasks.AllowUserToDeleteRows = false;
+			this.dgvTasks.AutoGenerateColumns = false;
+			this.dgvTasks.Columns.Add(new DataGridViewTextBoxColumn() { Name = "colDescription", HeaderText = "Task", DataPropertyName = "Description", AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
+			this.dgvTasks.Columns.Add(new DataGridViewTextBoxColumn() { Name = "colType", HeaderText = "Type", DataPropertyName = "TaskTypeDesc", Width = 90 });
+			this.dgvTasks.Columns.Add(new DataGridViewTextBoxColumn() { Name = "colCategory", HeaderText = "Category", DataPropertyName = "xEMRTaskCategory", Width = 120 });
+			this.dgvTasks.Dock = DockStyle.Fill;
+			this.dgvTasks.MultiSelect = false;
+			this.dgvTasks.Name = "dgvTasks";
+			this.dgvTasks.ReadOnly = true;
+			this.dgvTasks.RowHeadersVisible = false;
+			this.dgvTasks.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+			this.dgvTasks.CurrentCellChanged += new EventHandler(this.dgvTasks_CurrentCellChanged);
+			this.pnlDetail.Controls.Add(this.lblDescription);
+			this.pnlDetail.Controls.Add(this.txtDescription);
+			this.pnlDetail.Controls.Add(this.lblType);
+			this.pnlDetail.Controls.Add(this.cboType);
+			this.pnlDetail.Controls.Add(this.lblCategory);
+			this.pnlDetail.Controls.Add(this.txtCategory);
+			this.pnlDetail.Controls.Add(this.btnNew);
+			this.pnlDetail.Controls.Add(this.btnSave);
+			this.pnlDetail.Controls.Add(this.btnCancel);
+			this.pnlDetail.Controls.Add(this.btnDelete);
+			this.pnlDetail.Dock = DockStyle.Bottom;
+			this.pnlDetail.Height = 120;
+			this.pnlDetail.Name = "pnlDetail";
+			this.lblDescription.Location = new System.Drawing.Point(10, 12);
+			this.lblDescription.Size = new System.Drawing.Size(80, 20);
+			this.lblDescription.Text = "Task:";
+			this.txtDescription.Location = new System.Drawing.Point(95, 9);
+			this.txtDescription.Name = "txtDescription";
+			this.txtDescription.Size = new System.Drawing.Size(350, 20);
+			this.txtDescription.TextChanged += new EventHandler(this.OnChanged);
+			this.lblType.Location = new System.Drawing.Point(10, 42);
+			this.lblType.Size = new System.Drawing.Size(80, 20);
+			this.lblType.Text = "Type:";
+			this.cboType.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.cboType.Items.AddRange(new object[] { "Common", "Uncommon" });
+			this.cboType.Location = new System.Drawing.Point(95, 39);
+			this.cboType.Name = "cboType";
+			this.cboType.Size = new System.Drawing.Size(120, 21);
+			this.cboType.SelectionChangeCommitted += new EventHandler(this.OnChanged);
+			this.lblCategory.Location = new System.Drawing.Point(230, 42);
+			this.lblCategory.Size = new System.Drawing.Size(65, 20);
+			this.lblCategory.Text = "Category:";
+			this.txtCategory.Location = new System.Drawing.Point(295, 39);
+			this.txtCategory.Name = "txtCategory";
+			this.txtCategory.Size = new System.Drawing.Size(150, 20);
+			this.txtCategory.TextChanged += new EventHandler(this.OnChanged);
+			this.btnNew.Location = new System.Drawing.Point(10, 80);
+			this.btnNew.Name = "btnNew";
+			this.btnNew.Text = "New";
+			this.btnNew.Click += new EventHandler(this.btnNew_Click);
+			this.btnSave.Location = new System.Drawing.Point(95, 80);
+			this.btnSave.Name = "btnSave";
+			this.btnSave.Text = "Save";
+			this.btnSave.Click += new EventHandler(this.btnSave_Click);
+			this.btnCancel.Location = new System.Drawing.Point(180, 80);
+			this.btnCancel.Name = "btnCancel";
+			this.btnCancel.Text = "Cancel";
+			this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
+			this.btnDelete.Location = new System.Drawing.Point(265, 80);
+			this.btnDelete.Name = "btnDelete";
+			this.btnDelete.Text = "Delete";
+			this.btnDelete.Click += new EventHandler(this.btnDelete_Click);
+			this.Controls.Add(this.dgvTasks);
+			this.Controls.Add(this.pnlDetail);
+			this.Name = "PanelEMRTaskLibrary";
+			this.Size = new System.Drawing.Size(792, 574);
+			((System.ComponentModel.ISupportInitialize)(this.dgvTasks)).EndInit();
+			this.pnlDetail.ResumeLayout(false);
+			this.pnlDetail.PerformLayout();
+			this.ResumeLayout(false);
+		}
+	}
+}

@@ -1,0 +1,196 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Data.SqlTypes;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Velreto.Client.Billing;
+using Xunit;
+
+namespace Velreto.Client.Tests
+{
+    /// <summary>
+    /// Billing (006) entry batches: manual A/R entries through post and finish into the resident ledger.
+    /// </summary>
+    [Collection("ServerStandIn")]
+    public class BillingEntryTests
+    {
+        public BillingEntryTests(ServerStandInFixture server)
+        {
+            Cache.URL = server.Url;
+            if (!Cache.CheckCacheExists("SecurityContext"))
+                Cache.AddtoCache("SecurityContext", "", -1);
+            SecurityContext context = new SecurityContext();
+            Assert.Equal(SecurityContext.LoginReturnCodes.LOGIN_SUCCESS, context.Login("admin", "admin123", 1));
+            Cache.SetCacheObject("SecurityContext", context);
+            if (!Cache.CheckCacheExists("ServiceSupport"))
+                Cache.AddtoCache("ServiceSupport", "GetServiceSupport", 0);
+            if (!Cache.CheckCacheExists("ClinicianSupport"))
+                Cache.AddtoCache("ClinicianSupport", "GetClinicianSupport", 0);
+            if (!Cache.CheckCacheExists("OrgUnitSupport"))
+                Cache.AddtoCache("OrgUnitSupport", "GetOrgUnitSupport", 0);
+            if (!Cache.CheckCacheExists("PanelList"))
+                Cache.AddtoCache("PanelList", "", -1);
+            Cache.SetCacheObject("PanelList", new ArrayList());
+            // The finish steps export their report to temp\ beside the program before filing it.
+            System.IO.Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "temp");
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        private static void Choose(ComboBox list, string text)
+        {
+            list.SelectedIndex = list.FindStringExact(text);
+            Assert.True(list.SelectedIndex >= 0, text);
+        }
+
+        [Fact]
+        public void ManualAREntriesOfAResidentPostAgainstTheBatchTotalsAndReachTheLedger()
+        {
+            using (Form host = new Form())
+            {
+                PanelManualAR start = new PanelManualAR();
+                host.Controls.Add(start);
+                host.Show();
+                ArrayList panels = (ArrayList)Cache.GetCacheObject("PanelList");
+                panels.Add(start);
+                start.Initialize();
+                Field<Control>(start, "dtpcBatchDate").Text = "08/05/2024";
+                Field<TextBox>(start, "txtNumTrans").Text = "2";
+                Field<TextBox>(start, "txtUnits").Text = "2";
+                Field<TextBox>(start, "txtQuantity").Text = "2";
+                Field<TextBox>(start, "txtTotalAmount").Text = "$135.50";
+                Field<TextBox>(start, "txtNotes").Text = "August supplies";
+                Field<Button>(start, "btnNext").PerformClick();
+                PanelManualARDetail detail = Assert.IsType<PanelManualARDetail>(Assert.Single(panels.Cast<object>()));
+                int batch = Field<int>(detail, "ProcessManualARID");
+
+                // Cole's two entries, as Add Entries opens them: a bed charge to Medicaid, a CR assessment to his private pay.
+                using (frmARManualEntry entry = new frmARManualEntry(batch, new DateTime(2024, 8, 5), 2, "Cole, Bernard"))
+                {
+                    entry.Show();
+                    ARManualQuickControl[] lines = Field<ArrayList>(entry, "alLines").Cast<ARManualQuickControl>().ToArray();
+                    Choose(lines[0].cmbPayor, "Medicaid");
+                    Choose(lines[0].cmbGroup, "Room and Board");
+                    Choose(lines[0].cmbService, "7 - Bed Charge");
+                    lines[0].txtAmount.Text = "100.00";
+                    Choose(lines[1].cmbPayor, "Private");
+                    Choose(lines[1].cmbGroup, "Room and Board");
+                    Choose(lines[1].cmbService, "16 - CR Assessment");
+                    lines[1].txtAmount.Text = "35.50";
+                    Field<Button>(entry, "btnSave").PerformClick();
+                    Assert.Equal(DialogResult.OK, entry.DialogResult);
+                }
+                detail.Initialize(batch, start);
+                DataTable entered = ((DataView)Field<DataGridView>(detail, "dgDetail").DataSource).Table;
+                Assert.Equal(new[] { "Bed Charge:100.00:Medicaid", "CR Assessment:35.50:Private" },
+                    entered.Rows.Cast<DataRow>().Select(r => r["ServiceName"] + ":" + Convert.ToDecimal(r["ChargeAmount"]).ToString("0.00") + ":" + r["InsuranceName"]).OrderBy(s => s).ToArray());
+
+                // Two entries of 135.50 against the totals counted: no difference, so the batch may be posted.
+                Field<Button>(detail, "btnNext").PerformClick();
+                PanelManualARPost post = Assert.IsType<PanelManualARPost>(Assert.Single(panels.Cast<object>()));
+                Assert.Equal("2", Field<Label>(post, "lblNumTransAuto").Text);
+                Assert.Equal(135.50m.ToString("C"), Field<Label>(post, "lblAmountAuto").Text);
+                Assert.Equal(0m.ToString("C"), Field<Label>(post, "lblAmountDiff").Text);
+                Assert.True(Field<Button>(post, "btnPost").Enabled);
+                Field<Button>(post, "btnPost").PerformClick();
+                PanelManualARFinish finish = Assert.IsType<PanelManualARFinish>(Assert.Single(panels.Cast<object>()));
+                Field<Button>(finish, "btnFinish").PerformClick();
+                Assert.Same(start, Assert.Single(panels.Cast<object>()));
+                Assert.DoesNotContain(Field<DataGridView>(start, "dgOpenBatches").Rows.Cast<DataGridViewRow>(),
+                    r => (int)r.Cells["ProcessManualARID"].Value == batch);
+            }
+
+            // Cole's ledger now holds the two posted charges.
+            DataView rows = ColesLedgerOfAugust();
+            Assert.Contains(rows.Cast<DataRowView>(), r => r["Description"].ToString().Trim() == "Bed Charge" && (decimal)r["Amount"] == 100m);
+            Assert.Contains(rows.Cast<DataRowView>(), r => r["Description"].ToString().Trim() == "CR Assessment" && (decimal)r["Amount"] == 35.50m);
+        }
+
+        private static DataView ColesLedgerOfAugust()
+        {
+            if (!Cache.CheckCacheExists("ClientContext"))
+                Cache.AddtoCache("ClientContext", "", -1);
+            ClientContext resident = new ClientContext();
+            resident.Set(2, 0);
+            Cache.SetCacheObject("ClientContext", resident);
+            using (Form host = new Form())
+            {
+                PanelResidentLedger ledger = new PanelResidentLedger();
+                host.Controls.Add(ledger);
+                host.Show();
+                ledger.Initialize();
+                Field<Control>(ledger, "dtpcBeginDate").Text = "08/01/2024";
+                Field<Control>(ledger, "dtpcEndDate").Text = "08/31/2024";
+                Field<Button>(ledger, "btnGo").PerformClick();
+                return Field<DataView>(ledger, "dvGridData");
+            }
+        }
+
+        [Fact]
+        public void AncillaryChargesOfAResidentArePricedPostAgainstTheBatchTotalsAndReachTheLedger()
+        {
+            using (Form host = new Form())
+            {
+                PanelServiceChargeBatch batches = new PanelServiceChargeBatch();
+                host.Controls.Add(batches);
+                host.Show();
+                ArrayList panels = (ArrayList)Cache.GetCacheObject("PanelList");
+                panels.Add(batches);
+                batches.Initialize();
+                Field<Button>(batches, "btnAdd").PerformClick();
+                Field<Control>(batches, "dtpcEntryDate").Text = "08/19/2024";
+                Field<Control>(batches, "dtpcServiceDate").Text = "08/19/2024";
+                Field<TextBox>(batches, "txtTotalCharges").Text = "2";
+                Field<TextBox>(batches, "txtTotalQuantity").Text = "2";
+                Field<TextBox>(batches, "txtTotalAmount").Text = "165.00";
+                Field<TextBox>(batches, "txtDescription").Text = "Therapy week 34";
+                Field<Button>(batches, "btnSave").PerformClick();
+                Field<Button>(batches, "btnDetails").PerformClick();
+                PanelServiceChargeDetail detail = Assert.IsType<PanelServiceChargeDetail>(Assert.Single(panels.Cast<object>()));
+                int batch = Field<int>(detail, "BatchID");
+
+                // Cole's quick entry, as Add Entries opens it: the therapy group's two services, with minutes.
+                DataSet services = new DataSet("ServiceDS");
+                services.Tables.Add(Velreto.Client.Common.BillingUtil.GetServiceList());
+                using (frmServiceEntry entry = new frmServiceEntry())
+                {
+                    entry.Initialize(2, "Cole, Bernard", "2", new SqlDateTime(2024, 3, 1), SqlDateTime.Null,
+                        new Velreto.Server.Billing().GetServiceChargeBatchSingle(batch, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()),
+                        0, false, services, batch, "", null);
+                    entry.Show();
+                    Choose(Field<ComboBox>(entry, "cmbServiceGroup"), "Therapy");
+                    Hashtable lines = Field<Hashtable>(entry, "htControls");
+                    Assert.Equal("31 - Occupational Therapy", ((ServiceQuickControl)lines[0]).cmbService.Text);
+                    Assert.Equal("30 - Physical Therapy", ((ServiceQuickControl)lines[1]).cmbService.Text);
+                    ((ServiceQuickControl)lines[0]).txtMinutes.Text = "30";
+                    ((ServiceQuickControl)lines[1]).txtMinutes.Text = "45";
+                    Field<Button>(entry, "btnSave").PerformClick();
+                    Assert.True(entry.Saved > 0);
+                }
+                detail.Initialize(batch, batches);
+
+                // The server prices each charge: 80.00 and 85.00 against the 165.00 counted, so the batch may be posted.
+                Field<Button>(detail, "btnNext").PerformClick();
+                PanelServiceChargePost post = Assert.IsType<PanelServiceChargePost>(Assert.Single(panels.Cast<object>()));
+                Label[,] totals = Field<Label[,]>(post, "lblTotals");
+                Assert.Equal("2", totals[0, 1].Text);
+                Assert.Equal(165m.ToString("C"), totals[2, 1].Text);
+                Assert.Equal(0m.ToString("C"), totals[2, 2].Text);
+                Assert.True(Field<Button>(post, "btnPost").Enabled);
+                Field<Button>(post, "btnPost").PerformClick();
+                PanelServiceChargeFinish finish = Assert.IsType<PanelServiceChargeFinish>(Assert.Single(panels.Cast<object>()));
+                Field<Button>(finish, "btnFinish").PerformClick();
+                Assert.Same(batches, Assert.Single(panels.Cast<object>()));
+            }
+
+            DataView rows = ColesLedgerOfAugust();
+            Assert.Contains(rows.Cast<DataRowView>(), r => r["Description"].ToString().Trim() == "Occupational Therapy" && (decimal)r["Amount"] == 80m);
+            Assert.Contains(rows.Cast<DataRowView>(), r => r["Description"].ToString().Trim() == "Physical Therapy" && (decimal)r["Amount"] == 85m);
+        }
+    }
+}
