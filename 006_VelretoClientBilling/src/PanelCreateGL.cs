@@ -1040,7 +1040,7 @@ namespace Velreto.Client.Billing
 		{
             string FilePath = ((System.Data.DataRowView)e.Row.DataBoundItem)["ExportLog"].ToString();
 			Client.FileInterface.FormFileDownload f = new Client.FileInterface.FormFileDownload(new string[] { FilePath }, false);
-			System.Threading.Thread tv = new System.Threading.Thread(f.DownloadFile);
+			System.Threading.Thread tv = new System.Threading.Thread(new System.Threading.ThreadStart(f.DownloadFile));
 			tv.Start();
 			// ShowDialog blocks until the download form closes. The download thread is then
 			// aborted whether or not it has finished.

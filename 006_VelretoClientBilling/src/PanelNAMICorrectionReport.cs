@@ -48,7 +48,7 @@ namespace Velreto.Client.Billing
             // The access check runs after the dates and ParentPanel are set, so Finish can still
             // return even if the panel was hidden here; on NoAccess no report is built, so
             // objEditReport stays null.
-            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Monthly Income Corrections Report", "",0,true) == TaskAccess.NoAccess)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Monthly Income Corrections Report", "",0,true) == (int)Velreto.Client.Common.AccessLevel.NO_ACCESS)
             {
 				this.Visible = false;
 				return;

@@ -8,18 +8,9 @@ using System.Collections.Generic;
 using Telerik.WinControls;
 using Velreto.Server;
 using Velreto.Client.Common;
-using C1.Win.C1Ribbon;
 using Velreto.Client.EMR;
-using C1.Win.C1Schedule;
-using Velreto.Client.WPF.Controls;
-using Velreto.Client.WPF.Controls.TouchControls;
 using Velreto.Client.WpfCommon;
-using Velreto.Client.Dialogs;
-using Velreto.Client.Dialogs.SelectPersonDialog;
-using Velreto.Client.Dialogs.HelperObjects;
-using Velreto.Client.Dialogs.PersonImage;
 using Velreto.Client.EMRSecurity;
-using Velreto.Client.EMROrders.Util;
 using Velreto.Client.Charting;
 using System.Threading.Tasks;
 
@@ -105,8 +96,8 @@ namespace Velreto.Client.EMROrders
             // calls the server and checks permissions.
             this.wsOrder = new Velreto.Server.EMROrder();
             this.wsEMR = new Velreto.Server.EMR();
-            this.sContext = (SecurityContext)Velreto.ClientService.Cache.GetCacheObject("SecurityContext");
-            this.eContext = (EMRSecurityContext)Velreto.ClientService.Cache.GetCacheObject("EMRSecurityContext");
+            this.sContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+            this.eContext = (EMRSecurityContext)Cache.GetCacheObject("EMRSecurityContext");
 
             this.EpisodeID = pEpisodeID;
             this.ResidentID = pResidentID;

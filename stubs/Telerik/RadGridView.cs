@@ -29,7 +29,7 @@ namespace Telerik.WinControls.UI
         internal void ShowColumn(int index, GridViewDataColumn column)
         {
             DataGridViewColumn shown = column.CreateShown();
-            shown.Name = column.Name;
+            shown.Name = string.IsNullOrEmpty(column.Name) ? column.FieldName : column.Name;   // a column named by its field alone goes by it
             shown.HeaderText = column.HeaderText;
             shown.DataPropertyName = column.FieldName;
             shown.Width = column.Width;

@@ -192,5 +192,43 @@ namespace Velreto.Client.Tests
             Assert.Contains(rows.Cast<DataRowView>(), r => r["Description"].ToString().Trim() == "Occupational Therapy" && (decimal)r["Amount"] == 80m);
             Assert.Contains(rows.Cast<DataRowView>(), r => r["Description"].ToString().Trim() == "Physical Therapy" && (decimal)r["Amount"] == 85m);
         }
+
+        [Fact]
+        public void CreateGLBatchGathersTheGLLinesWithTheirErrorsPostsAndListsTheBatchAsPosted()
+        {
+            using (Form host = new Form())
+            {
+                PanelCreateGL start = new PanelCreateGL();
+                host.Controls.Add(start);
+                host.Show();
+                ArrayList panels = (ArrayList)Cache.GetCacheObject("PanelList");
+                panels.Add(start);
+                start.Initialize();
+                Field<Control>(start, "dtpcBeginDate").Text = "07/01/2024";
+                Field<Control>(start, "dtpEndDate").Text = "07/31/2024";
+                Field<Button>(start, "btnNext").PerformClick();
+                // A small job: the records are processed while the status is polled, then the batch is made.
+                DateTime until = DateTime.Now.AddSeconds(60);
+                while (!(panels.Cast<object>().FirstOrDefault() is PanelCreateGLPost) && DateTime.Now < until)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                PanelCreateGLPost post = Assert.IsType<PanelCreateGLPost>(Assert.Single(panels.Cast<object>()));
+                DataSet batch = Field<DataSet>(post, "dsData");
+                int id = Field<int>(post, "ProcessGLID");
+                Assert.Equal(new DateTime(2024, 7, 31), (DateTime)batch.Tables["BatchInfo"].Rows[0]["GLDate"]);
+                // The GL lines balance and each carries the cycle start; an error opens the error report first.
+                Assert.Equal(batch.Tables["DetailInfo"].Rows.Cast<DataRow>().Sum(r => (decimal)r["Debit"]), batch.Tables["DetailInfo"].Rows.Cast<DataRow>().Sum(r => (decimal)r["Credit"]));
+                Assert.All(batch.Tables["DetailInfo"].Rows.Cast<DataRow>(), r => Assert.Equal(new DateTime(2024, 7, 1), (DateTime)r["SummaryDate"]));
+                Assert.NotEmpty(batch.Tables["ErrorInfo"].Rows.Cast<DataRow>());
+                Assert.Equal(1, Field<ComboBox>(post, "cmbReport").SelectedIndex);
+                Field<Button>(post, "btnPost").PerformClick();
+                PanelCreateGLFinish finish = Assert.IsType<PanelCreateGLFinish>(Assert.Single(panels.Cast<object>()));
+                Field<Button>(finish, "btnFinish").PerformClick();
+                Assert.Same(start, Assert.Single(panels.Cast<object>()));
+                Assert.Contains(Field<DataView>(start, "dvGridData").Cast<DataRowView>(), r => (int)r["BatchID"] == id);
+            }
+        }
     }
 }

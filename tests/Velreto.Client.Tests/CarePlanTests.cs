@@ -778,6 +778,58 @@ namespace Velreto.Client.Tests
             Assert.Equal(new[] { "Nora Nurse" }, attendance.dsData.Tables["CPMeetingClinicians"].Rows.Cast<DataRow>().Select(r => r["ClinicianName"].ToString()).ToArray());
         }
 
+        [Fact]
+        public void OtherCarePlanReportsListedOnDemandShowTheirRowsForTheCriteriaTheirControlsGive()
+        {
+            SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+            string head = "<Report FacilityName=\"" + sc.OrgUnitName + "\" FacilityID=\"" + sc.OrgUnitID + "\" TimeZone=\"" + sc.TimeZone + "\">";
+            string dates = "<Parameter name=\"Begin Date\" value=\"12/01/2026\"/><Parameter name=\"End Date\" value=\"12/31/2026\"/>";
+            string status = "<Parameter name=\"Appointment Status\" value=\"All\" textvalue=\"All\"/><Parameter name=\"Sort Order\" value=\"1\" textvalue=\"Resident Name\"/>";
+            DataTable list = new Velreto.Server.Report().GetReportList(1, sc.OrgUnitID, sc.GenerateKey()).Tables["ReportList"];
+            foreach (string name in new[] { "Appointments by Date", "Appointments by Resident", "Approaches by Resident", "Discipline Approach", "Comments by Resident" })
+                Assert.Contains(name, list.Rows.Cast<DataRow>().Select(r => r["DisplayName"].ToString()));
+
+            // Appointments by Date: unit, clinician (all) and one discipline
+                        string unit = "<Parameter name=\"Unit Selection\" OrgUnitID=\"" + sc.OrgUnitID + "\" OrgUnitName=\"" + sc.OrgUnitName + "\"/><Parameter name=\"Clinician\" value=\"0\" textvalue=\"All\"/>";
+            Assert.Contains("Gait assessment", Run("RAppointmentsbyDate", head + unit + "<Parameter name=\"Discipline\" value=\"2\" textvalue=\"Physical Therapy\"/>" + dates + status + "</Report>").Tables[0].Rows.Cast<DataRow>().Select(r => r["Notes"].ToString()));
+            Assert.DoesNotContain("Gait assessment", Run("RAppointmentsbyDate", head + unit + "<Parameter name=\"Discipline\" value=\"3\" textvalue=\"Social Services\"/>" + dates + status + "</Report>").Tables[0].Rows.Cast<DataRow>().Select(r => r["Notes"].ToString()));
+
+            // Appointments by Resident: the report sorts on AppointmentDate
+            Assert.Contains("Gait assessment", Run("RAppointmentsbyResident", head + dates + status + "</Report>").Tables[0].Rows.Cast<DataRow>().Select(r => r["Notes"].ToString()));
+
+            // Approaches by Resident: active ones only, each with its library disciplines joined
+            DataSet approaches = Run("RCPApproachesByResident", head + "<Parameter name=\"As of Date\" value=\"12/13/2026\"/><Parameter name=\"Approach Status\" value=\"1\" textvalue=\"Active\"/><Parameter name=\"Sort Order\" value=\"1\" textvalue=\"Resident Name\"/></Report>");
+            DataRow[] info = approaches.Tables["Info"].Rows.Cast<DataRow>().ToArray();
+            Assert.DoesNotContain("Hip protectors", info.Select(r => r["Title"].ToString()));
+            Assert.Equal("Nursing", info.Single(r => r["Title"].ToString() == "Bed in low position")["Disciplines"].ToString());
+
+            // Discipline Approach: the closed-range dates are optional (a Dropdown gives Include Closed)
+            DataSet discipline = Run("RCPDisciplineApproach", head + "<Parameter name=\"As of Date\" value=\"12/13/2026\"/><Parameter name=\"Discipline\" value=\"1\" textvalue=\"Nursing\"/><Parameter name=\"Show Info\" value=\"0\" textvalue=\"Approach Only\"/><Parameter name=\"Include Closed Approaches\" value=\"0\" textvalue=\"No\"/></Report>");
+            Assert.Contains("Cole, Bernard", discipline.Tables[0].Rows.Cast<DataRow>().Select(r => r["ResidentName"].ToString()));
+            Assert.All(discipline.Tables[0].Rows.Cast<DataRow>(), r => Assert.Equal("Nursing", r["Discipline"].ToString()));
+
+            // Comments by Resident: check box lists as CtrlCheckboxList gives them, options as CtrlCheckbox does
+            CrystalDecisions.CrystalReports.Engine.ReportClass report = null;
+            Run("RCPCommentsByResident", head + "<Parameter name=\"Unit Selection\" OrgUnitID=\"" + sc.OrgUnitID + "\" OrgUnitName=\"" + sc.OrgUnitName + "\"/>" + dates
+                + "<Parameter name=\"Clinician\" value=\"0\" textvalue=\"All\"/><Parameter name='Discipline' valuemember='xCPDisciplineID'></Parameter>"
+                + "<Parameter name='Type' valuemember='xCPCommentTypeID'><Choice value='1'/></Parameter><Parameter name='Topic' valuemember='xProgressNoteTopicID'></Parameter>"
+                + "<Parameter name='Careplan Approach' valuemember='CPApproachLibraryID'></Parameter><Parameter name=\"Source\" value=\"0\" textvalue=\"All\"/>"
+                + "<Parameter name=\"Sort Order\" value=\"1\" textvalue=\"Resident Name\"/><Parameter name=\"Options\"><Choice name=\"Page Break on Resident\" value=\"1\"/></Parameter></Report>", r => report = r);
+            DataRow note = Printed(report, "Table1").Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["CPCommentsID"]) == 1);
+            Assert.Equal("Nora Nurse", note["Clinicians"].ToString());
+            Assert.Equal("Nutrition", note["Topics"].ToString());
+            Assert.StartsWith("{\\rtf1", note["CommentRTF"].ToString());
+        }
+
+        // the report class as the report viewer loads it (by name): its data as given to the report
+        private static DataSet Run(string reportClass, string request, Action<CrystalDecisions.CrystalReports.Engine.ReportClass> shown = null)
+        {
+            object maker = typeof(PanelAppointments).Assembly.CreateInstance("Velreto.Client.CareplanReport." + reportClass);
+            var report = (CrystalDecisions.CrystalReports.Engine.ReportClass)maker.GetType().GetMethod("GetReport").Invoke(maker, new object[] { 1, 0, request });
+            if (shown != null) shown(report);
+            return (DataSet)maker.GetType().GetField("dsData").GetValue(maker);
+        }
+
         private static DataTable Printed(CrystalDecisions.CrystalReports.Engine.ReportClass report, string table)
         {
             CrystalDecisions.CrystalReports.Engine.Table t = report.Database.Tables[table];

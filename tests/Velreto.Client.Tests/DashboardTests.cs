@@ -218,6 +218,7 @@ namespace Velreto.Client.Tests
             List<string> unexpected = new List<string>();
             DateTime deadline = DateTime.Now.AddSeconds(60);
             bool busy = false;
+            HashSet<Form> answering = new HashSet<Form>();
             Timer driver = new Timer();
             driver.Interval = 200;
             driver.Tick += delegate
@@ -232,8 +233,11 @@ namespace Velreto.Client.Tests
                     top.Close();
                     return;
                 }
+                // A dialog still being answered (its step can let the timer tick again) or closing
+                // with its result is not answered again: that would save it twice.
+                if (answering.Contains(top) || top.DialogResult != DialogResult.None) return;
                 busy = true;
-                top.BeginInvoke((Action)delegate { busy = false; steps[top.GetType()](top); });
+                top.BeginInvoke((Action)delegate { busy = false; answering.Add(top); try { steps[top.GetType()](top); } finally { answering.Remove(top); } });
             };
             driver.Start();
             try { start(); }

@@ -636,6 +636,7 @@ namespace Velreto.Client.Tests
                 sign.Show();
                 sign.Initialize(1);
                 Assert.Equal("Ada Admin", Field<Label>(sign, "lblSignClinician").Text);
+                Assert.NotEqual("", Field<Label>(sign, "lblSignDate").Text);
                 Assert.False(Field<Button>(sign, "btnSign").Visible);
                 Assert.False(Field<Button>(sign, "btnRenewalSign").Visible);
             }
@@ -762,6 +763,85 @@ namespace Velreto.Client.Tests
                 note.Rtf = System.Text.Encoding.ASCII.GetString(Convert.FromBase64String(data.Tables[0].Rows[0]["TemplateRTF"].ToString()));
                 Assert.Equal("Heels checked, no redness.", note.Text.Trim());
             }
+        }
+
+        // orders7: performance indicators (EMR > Performance Indicators) over the planner's shift.
+        private static int Count(DataView view, string keyColumn, string key, string column)
+        {
+            foreach (DataRowView r in view)
+                if (r[keyColumn].ToString() == key) return (int)r[column];
+            return 0;
+        }
+
+        [Fact]
+        public void TaskCompletedInTheShiftIsCountedForItsResidentAndTheUserWhoRecordedIt()
+        {
+            SecurityContext context = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+            using (Form host = new Form())
+            {
+                pnlPerfIndicators perf = new pnlPerfIndicators();
+                host.Controls.Add(perf);
+                perf.Initialize();
+                Func<string, DataView> grid = (name) => (DataView)Field<DataGridView>(Field<Control>(perf, name), name == "pnlResidentTasks1" ? "dgResidents" : "dgUsers").DataSource;
+                int bakerDone = Count(grid("pnlResidentTasks1"), "Resident", "Baker", "Completed");
+                int bakerOpen = Count(grid("pnlResidentTasks1"), "Resident", "Baker", "Outstanding");
+                Assert.Equal(0, Count(grid("pnlUserDetails1"), "User", "nurse7", "Completed"));
+
+                // Baker's 5 PM skin check completed by nurse7, as the planner records it (one task only:
+                // the planner's carry-over test needs one left open).
+                Velreto.Server.EMROrder order = new Velreto.Server.EMROrder();
+                order.ResidentTaskUpdate(43, 0, new DateTime(2026, 12, 14, 17, 0, 0), 10, 0, 0, 0, "nurse7", "", context.GenerateKey());
+                perf.Initialize();
+
+                Assert.Equal(bakerDone + 1, Count(grid("pnlResidentTasks1"), "Resident", "Baker", "Completed"));
+                Assert.Equal(bakerOpen - 1, Count(grid("pnlResidentTasks1"), "Resident", "Baker", "Outstanding"));
+                Assert.Equal(1, Count(grid("pnlUserDetails1"), "User", "nurse7", "Completed"));
+                Assert.Equal(0, Count(grid("pnlUserDetails1"), "User", "nurse7", "Cancelled"));
+                Assert.Contains("Total tasks: 4", Field<Label>(Field<Control>(perf, "pnlTaskDashboard1"), "lblCounts").Text);
+            }
+        }
+
+        [Fact]
+        public void DoseCalculatorCountsBothEndDaysAtARateWithinTheDrugsDailyRange()
+        {
+            using (frmDoseCalculator calc = new frmDoseCalculator())
+            {
+                // 12/1 to 12/10 is 10 days; 40 doses would be 4 a day, the drug allows 1 to 2.
+                calc.Initialize(new DateTime(2026, 12, 1, 9, 0, 0), new DateTime(2026, 12, 10), 1m, 2m, 40);
+                Assert.Equal(20, calc.DosesSelected);
+                calc.Initialize(new DateTime(2026, 12, 1), DateTime.MinValue, 1m, 2m, 40);
+                Assert.Equal(0, calc.DosesSelected);
+            }
+        }
+
+        [Fact]
+        public void OrderSetSavedWithAMedicationOrderIsOfferedWithItsOrders()
+        {
+            using (Form host = new Form())
+            {
+                PanelOrderSetAdmin panel = new PanelOrderSetAdmin();
+                host.Controls.Add(panel);
+                host.Show();
+                panel.Initialize();
+                Field<Button>(panel, "btnNew").PerformClick();
+                Field<TextBox>(panel, "txtName").Text = "Night sedation";
+                Field<Button>(panel, "btnSave").PerformClick();
+                Assert.False(panel.EditMode);
+                using (AnswerDialog<frmOrderSetMedicationNew>(f =>
+                {
+                    Field<TextBox>(f, "txtDescription").Text = "Melatonin 3 mg";
+                    Field<TextBox>(f, "txtInstructions").Text = "At bedtime";
+                    Field<Button>(f, "btnSave").PerformClick();
+                }))
+                    Field<Button>(panel, "btnAddOrder").PerformClick();
+            }
+            // what a resident's Orders tab offers (frmOrderSetSelect reads OrderSetSelect)
+            DataSet sets = new Velreto.Server.EMROrder().OrderSetSelect(1, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            DataRow set = Assert.Single(sets.Tables["EMROrderSet"].Select("Description = 'Night sedation'"));
+            DataRow order = Assert.Single(sets.Tables["EMROrderSetOrder"].Select("EMROrderSetID = " + set["EMROrderSetID"]));
+            Assert.Equal("Melatonin 3 mg", order["Description"]);
+            Assert.Equal("At bedtime", order["Instructions"]);
+            Assert.Equal(1, Convert.ToInt32(order["OrderType"]));
         }
     }
 }

@@ -188,6 +188,28 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
+        public void DocumentScriptButtonRunsItsScriptOnTheDocument()
+        {
+            // Mono's VBCodeProvider runs `vbnc` from PATH: the stand-in the build puts in out/vbnc/.
+            string vbnc = System.IO.Path.GetFullPath(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "vbnc"));
+            if (!Environment.GetEnvironmentVariable("PATH").Split(':').Contains(vbnc))
+                Environment.SetEnvironmentVariable("PATH", vbnc + ":" + Environment.GetEnvironmentVariable("PATH"));
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelChart chart = Chart(host, 1);
+                using (frmDocView view = new frmDocView())
+                {
+                    view.Initialize(1, 0, 0, 0, false, 0, Field<EMRChartData>(chart, "objChartData"), 0);
+                    view.Show();
+                    Control allergies = Find(view, "txtAllergies");
+                    allergies.Parent.Controls.OfType<CtrlEMRScriptButton>().Single().PerformClick();   // "No known allergies"
+                    Assert.Equal("NKA", allergies.Text);
+                }
+            }
+        }
+
+        [Fact]
         public void ChartDocumentSavedComesBackWhenTheChartOpensAgain()
         {
             int saved;
@@ -828,6 +850,35 @@ namespace Velreto.Client.Tests
                 list.SetItemChecked(index(list, "Weekly Weight"), true);
                 list.SetItemChecked(index(list, "Quarterly Review (group)"), false);
                 Field<Button>(list.Parent, "btnSave").PerformClick();
+            }
+        }
+
+        [Fact]
+        public void TaskAddedToTheLibraryComesBackWithItsTypeAndCategory()
+        {
+            using (Form host = new Form())
+            {
+                PanelEMRTaskLibrary panel = new PanelEMRTaskLibrary();
+                host.Controls.Add(panel);
+                host.Show();
+                panel.Initialize();
+                Field<Button>(panel, "btnNew").PerformClick();
+                Field<TextBox>(panel, "txtDescription").Text = "Turn resident at night";
+                Field<ComboBox>(panel, "cboType").SelectedIndex = 1;
+                Field<TextBox>(panel, "txtCategory").Text = "Skin";
+                Field<Button>(panel, "btnSave").PerformClick();
+                Assert.False(panel.EditMode);
+            }
+            using (Form host = new Form())
+            {
+                PanelEMRTaskLibrary panel = new PanelEMRTaskLibrary();
+                host.Controls.Add(panel);
+                host.Show();
+                panel.Initialize();
+                DataRow saved = Assert.Single(Field<DataTable>(panel, "mdtTasks").Select("Description = 'Turn resident at night'"));
+                Assert.Equal(1, Convert.ToInt32(saved["Tasktype"]));
+                Assert.Equal("Uncommon", saved["TaskTypeDesc"]);
+                Assert.Equal("Skin", saved["xEMRTaskCategory"]);
             }
         }
     }

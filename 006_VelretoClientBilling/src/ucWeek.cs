@@ -1,0 +1,107 @@
+#region Namespace
+
+using System;
+using System.Windows.Forms;
+using System.Xml;
+using Velreto.Client.Common;
+
+#endregion Namespace
+
+namespace Velreto.Client.Billing
+{
+	// ############################################################################
+	// ucWeek: the "Weekly" choice of ucFrequency (type 5): every N week(s) on the   #
+	// days ticked.                                                                 #
+	// ############################################################################
+	public class ucWeek : CustomUserControl
+	{
+		private static readonly string[] DayNames = { "Sunday", "Monday", "Tuesday", "Wednesday", "Thursday", "Friday", "Saturday" };
+		private string frequencydescription = "";
+
+		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.Label label2;
+		private System.Windows.Forms.NumericUpDown numEvery;
+		private System.Windows.Forms.CheckBox[] chkDays = new System.Windows.Forms.CheckBox[7];
+
+		public ucWeek()
+		{
+			InitializeComponent();
+		}
+
+		public string FrequencyDescription
+		{
+			get { return frequencydescription; }
+		}
+
+		private void InitializeComponent()
+		{
+			this.label1 = new System.Windows.Forms.Label();
+			this.label2 = new System.Windows.Forms.Label();
+			this.numEvery = new System.Windows.Forms.NumericUpDown();
+			((System.ComponentModel.ISupportInitialize)(this.numEvery)).BeginInit();
+			this.SuspendLayout();
+			this.label1.AutoSize = true;
+			this.label1.Location = new System.Drawing.Point(3, 6);
+			this.label1.Text = "Every";
+			this.numEvery.Location = new System.Drawing.Point(45, 3);
+			this.numEvery.Name = "numEvery";
+			this.numEvery.Size = new System.Drawing.Size(45, 20);
+			this.numEvery.Minimum = 0;
+			this.numEvery.Maximum = 52;
+			this.label2.AutoSize = true;
+			this.label2.Location = new System.Drawing.Point(94, 6);
+			this.label2.Text = "week(s) on:";
+			this.Controls.Add(this.label1);
+			this.Controls.Add(this.numEvery);
+			this.Controls.Add(this.label2);
+			for (int i = 0; i < 7; i++)
+			{
+				chkDays[i] = new System.Windows.Forms.CheckBox();
+				chkDays[i].Name = "chk" + DayNames[i];
+				chkDays[i].Text = DayNames[i].Substring(0, 3);
+				chkDays[i].Location = new System.Drawing.Point(3 + i * 60, 28);
+				chkDays[i].Size = new System.Drawing.Size(58, 20);
+				this.Controls.Add(chkDays[i]);
+			}
+			this.Name = "ucWeek";
+			this.Size = new System.Drawing.Size(600, 52);
+			((System.ComponentModel.ISupportInitialize)(this.numEvery)).EndInit();
+			this.ResumeLayout(false);
+			this.PerformLayout();
+		}
+
+		/// <summary>"days" holds the ticked day numbers, 1 (Sunday) to 7, comma separated.</summary>
+		public void SetUI(XmlNode xn)
+		{
+			if (xn.Attributes["every"] != null)
+				numEvery.Value = Convert.ToDecimal(xn.Attributes["every"].Value);
+			if (xn.Attributes["days"] != null)
+				foreach (string d in xn.Attributes["days"].Value.Split(','))
+					if (d.Length > 0)
+						chkDays[Convert.ToInt32(d) - 1].Checked = true;
+		}
+
+		public string GetValue()
+		{
+			string errors = "";
+			string days = "";
+			string names = "";
+			for (int i = 0; i < 7; i++)
+			{
+				if (chkDays[i].Checked)
+				{
+					days += (days.Length > 0 ? "," : "") + (i + 1).ToString();
+					names += (names.Length > 0 ? ", " : "") + DayNames[i];
+				}
+			}
+			if (numEvery.Value < 1)
+				errors += "   Enter the number of weeks between runs.\r\n";
+			if (days.Length == 0)
+				errors += "   Select at least one day of the week.\r\n";
+			if (errors.Length > 0)
+				return "Error(s):\r\n" + errors;
+			frequencydescription = "Every " + numEvery.Value.ToString() + " week(s) on " + names;
+			return "<frequency type=\"5\" every=\"" + numEvery.Value.ToString() + "\" days=\"" + days + "\" />";
+		}
+	}
+}
