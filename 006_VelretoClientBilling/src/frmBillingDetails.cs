@@ -9,15 +9,11 @@ namespace Velreto.Client.Billing
 	/// The charges of one resident in a payment batch (the resident's name clicked on a batch line):
 	/// service date, service, balance and the amount paid in this batch.
 	/// </summary>
-	public class frmBillingDetails : System.Windows.Forms.Form
+	public class frmBillingDetails : frmBillingGrid
 	{
-		private System.ComponentModel.Container components = null;
-		private System.Windows.Forms.DataGridView dgDetail;
-		private Common.VelretoButton btnClose;
-
 		public frmBillingDetails()
+			: base("frmBillingDetails", "Billing Details", new System.Drawing.Rectangle(8, 8, 600, 300), DataGridViewAutoSizeColumnsMode.AllCells, 316, false)
 		{
-			InitializeComponent();
 		}
 
 		/// <summary>
@@ -27,9 +23,9 @@ namespace Velreto.Client.Billing
 		{
 			this.Text = "Billing Details - " + ResidentName;
 			DataView dvDetail = new DataView(dsPayments.Tables["PaymentDetail"], "ResidentID=" + ResidentID.ToString(), "ServiceDate", DataViewRowState.CurrentRows);
-			this.dgDetail.DataSource = dvDetail;
+			this.dgGrid.DataSource = dvDetail;
 			string[] shown = { "EpisodeNumber", "InvoiceNum", "ServiceDate", "ServiceName", "Payor", "Balance", "Amount" };
-			foreach (DataGridViewColumn col in this.dgDetail.Columns)
+			foreach (DataGridViewColumn col in this.dgGrid.Columns)
 			{
 				col.Visible = Array.IndexOf(shown, col.Name) >= 0;
 				if (col.Name == "Balance" || col.Name == "Amount")
@@ -37,49 +33,6 @@ namespace Velreto.Client.Billing
 					col.DefaultCellStyle.Format = "C";
 				}
 			}
-		}
-
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && components != null)
-				components.Dispose();
-			base.Dispose(disposing);
-		}
-
-		private void InitializeComponent()
-		{
-			this.dgDetail = new System.Windows.Forms.DataGridView();
-			this.btnClose = new Velreto.Client.Common.VelretoButton();
-			((System.ComponentModel.ISupportInitialize)(this.dgDetail)).BeginInit();
-			this.SuspendLayout();
-			this.dgDetail.AllowUserToAddRows = false;
-			this.dgDetail.AllowUserToDeleteRows = false;
-			this.dgDetail.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
-			this.dgDetail.Location = new System.Drawing.Point(8, 8);
-			this.dgDetail.Name = "dgDetail";
-			this.dgDetail.ReadOnly = true;
-			this.dgDetail.RowHeadersVisible = false;
-			this.dgDetail.Size = new System.Drawing.Size(600, 300);
-			this.dgDetail.TabIndex = 0;
-			this.btnClose.Icon = "exit_24";
-			this.btnClose.Location = new System.Drawing.Point(528, 316);
-			this.btnClose.Name = "btnClose";
-			this.btnClose.Size = new System.Drawing.Size(80, 32);
-			this.btnClose.TabIndex = 1;
-			this.btnClose.Text = "Close";
-			this.btnClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.CancelButton = this.btnClose;
-			this.ClientSize = new System.Drawing.Size(616, 356);
-			this.Controls.Add(this.dgDetail);
-			this.Controls.Add(this.btnClose);
-			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-			this.MaximizeBox = false;
-			this.MinimizeBox = false;
-			this.Name = "frmBillingDetails";
-			this.ShowInTaskbar = false;
-			this.Text = "Billing Details";
-			((System.ComponentModel.ISupportInitialize)(this.dgDetail)).EndInit();
-			this.ResumeLayout(false);
 		}
 	}
 }

@@ -11,9 +11,8 @@ namespace Velreto.Client.Billing
 	/// amount paid on it. After OK the caller takes the rows with an amount (IsCounted 1) from dsData
 	/// and keeps the choices for the next Add.
 	/// </summary>
-	public class frmPaymentDetailEpisode : System.Windows.Forms.Form
+	public class frmPaymentDetailEpisode : frmBillingGrid
 	{
-		private System.ComponentModel.Container components = null;
 		private System.Windows.Forms.Label lblResident;
 		private System.Windows.Forms.DateTimePicker dtpBeginDate;
 		private System.Windows.Forms.DateTimePicker dtpEndDate;
@@ -23,9 +22,6 @@ namespace Velreto.Client.Billing
 		private System.Windows.Forms.CheckBox chkExcludeMedicare;
 		private System.Windows.Forms.CheckBox chkShowZero;
 		private Common.VelretoButton btnSearch;
-		private System.Windows.Forms.DataGridView dgCharges;
-		private Common.VelretoButton btnOK;
-		private Common.VelretoButton btnCancel;
 		private DataSet dsPayments;
 
 		public int EpisodeID;
@@ -47,6 +43,7 @@ namespace Velreto.Client.Billing
 		public DataSet dsData;
 
 		public frmPaymentDetailEpisode()
+			: base("frmPaymentDetailEpisode", "Add Payment", new System.Drawing.Rectangle(8, 90, 558, 240), DataGridViewAutoSizeColumnsMode.None, 338, true)
 		{
 			InitializeComponent();
 		}
@@ -122,10 +119,10 @@ namespace Velreto.Client.Billing
 					r["Amount"] = 0m;
 				}
 			}
-			dgCharges.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
-			dgCharges.DataSource = new DataView(dtCharges, "", "ServiceDate", DataViewRowState.CurrentRows);
+			dgGrid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
+			dgGrid.DataSource = new DataView(dtCharges, "", "ServiceDate", DataViewRowState.CurrentRows);
 			string[] shown = { "InvoiceNum", "ServiceDate", "ServiceName", "Payor", "Balance", "Amount" };
-			foreach (DataGridViewColumn col in dgCharges.Columns)
+			foreach (DataGridViewColumn col in dgGrid.Columns)
 			{
 				col.Visible = Array.IndexOf(shown, col.Name) >= 0;
 				col.ReadOnly = col.Name != "Amount";
@@ -135,17 +132,17 @@ namespace Velreto.Client.Billing
 				}
 			}
 			// sized once bound: sizing while the columns are added fails under Mono's grid
-			dgCharges.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+			dgGrid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
 			Cursor.Current = Cursors.Default;
 		}
 
-		private void btnOK_Click(object sender, EventArgs e)
+		protected override void btnOK_Click(object sender, EventArgs e)
 		{
 			if (dsData == null)
 			{
 				btnSearch_Click(sender, e);
 			}
-			dgCharges.EndEdit();
+			dgGrid.EndEdit();
 			foreach (DataRow r in dsData.Tables["PaymentDetail"].Rows)
 			{
 				r["IsCounted"] = Convert.ToDecimal(r["Amount"]) != 0 ? 1 : 0;
@@ -156,13 +153,6 @@ namespace Velreto.Client.Billing
 			}
 			this.DialogResult = DialogResult.OK;
 			this.Close();
-		}
-
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && components != null)
-				components.Dispose();
-			base.Dispose(disposing);
 		}
 
 		private void InitializeComponent()
@@ -176,10 +166,6 @@ namespace Velreto.Client.Billing
 			this.chkExcludeMedicare = new System.Windows.Forms.CheckBox();
 			this.chkShowZero = new System.Windows.Forms.CheckBox();
 			this.btnSearch = new Velreto.Client.Common.VelretoButton();
-			this.dgCharges = new System.Windows.Forms.DataGridView();
-			this.btnOK = new Velreto.Client.Common.VelretoButton();
-			this.btnCancel = new Velreto.Client.Common.VelretoButton();
-			((System.ComponentModel.ISupportInitialize)(this.dgCharges)).BeginInit();
 			this.SuspendLayout();
 			this.lblResident.Location = new System.Drawing.Point(8, 8);
 			this.lblResident.Name = "lblResident";
@@ -229,27 +215,6 @@ namespace Velreto.Client.Billing
 			this.btnSearch.TabIndex = 7;
 			this.btnSearch.Text = "Search";
 			this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
-			this.dgCharges.AllowUserToAddRows = false;
-			this.dgCharges.AllowUserToDeleteRows = false;
-						this.dgCharges.Location = new System.Drawing.Point(8, 90);
-			this.dgCharges.Name = "dgCharges";
-			this.dgCharges.RowHeadersVisible = false;
-			this.dgCharges.Size = new System.Drawing.Size(558, 240);
-			this.dgCharges.TabIndex = 8;
-			this.btnOK.Location = new System.Drawing.Point(400, 338);
-			this.btnOK.Name = "btnOK";
-			this.btnOK.Size = new System.Drawing.Size(80, 32);
-			this.btnOK.TabIndex = 9;
-			this.btnOK.Text = "OK";
-			this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
-			this.btnCancel.Location = new System.Drawing.Point(486, 338);
-			this.btnCancel.Name = "btnCancel";
-			this.btnCancel.Size = new System.Drawing.Size(80, 32);
-			this.btnCancel.TabIndex = 10;
-			this.btnCancel.Text = "Cancel";
-			this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.CancelButton = this.btnCancel;
-			this.ClientSize = new System.Drawing.Size(574, 378);
 			this.Controls.Add(this.lblResident);
 			this.Controls.Add(this.dtpBeginDate);
 			this.Controls.Add(this.dtpEndDate);
@@ -259,16 +224,6 @@ namespace Velreto.Client.Billing
 			this.Controls.Add(this.chkExcludeMedicare);
 			this.Controls.Add(this.chkShowZero);
 			this.Controls.Add(this.btnSearch);
-			this.Controls.Add(this.dgCharges);
-			this.Controls.Add(this.btnOK);
-			this.Controls.Add(this.btnCancel);
-			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-			this.MaximizeBox = false;
-			this.MinimizeBox = false;
-			this.Name = "frmPaymentDetailEpisode";
-			this.ShowInTaskbar = false;
-			this.Text = "Add Payment";
-			((System.ComponentModel.ISupportInitialize)(this.dgCharges)).EndInit();
 			this.ResumeLayout(false);
 		}
 	}

@@ -13,47 +13,23 @@ namespace Velreto.Client.Billing
 	// ucWeek: the "Weekly" choice of ucFrequency (type 5): every N week(s) on the   #
 	// days ticked.                                                                 #
 	// ############################################################################
-	public class ucWeek : CustomUserControl
+	public class ucWeek : ucFrequencyChoice
 	{
 		private static readonly string[] DayNames = { "Sunday", "Monday", "Tuesday", "Wednesday", "Thursday", "Friday", "Saturday" };
-		private string frequencydescription = "";
 
-		private System.Windows.Forms.Label label1;
-		private System.Windows.Forms.Label label2;
-		private System.Windows.Forms.NumericUpDown numEvery;
 		private System.Windows.Forms.CheckBox[] chkDays = new System.Windows.Forms.CheckBox[7];
 
 		public ucWeek()
+			: base("ucWeek")
 		{
 			InitializeComponent();
 		}
 
-		public string FrequencyDescription
-		{
-			get { return frequencydescription; }
-		}
-
 		private void InitializeComponent()
 		{
-			this.label1 = new System.Windows.Forms.Label();
-			this.label2 = new System.Windows.Forms.Label();
-			this.numEvery = new System.Windows.Forms.NumericUpDown();
-			((System.ComponentModel.ISupportInitialize)(this.numEvery)).BeginInit();
-			this.SuspendLayout();
-			this.label1.AutoSize = true;
-			this.label1.Location = new System.Drawing.Point(3, 6);
-			this.label1.Text = "Every";
-			this.numEvery.Location = new System.Drawing.Point(45, 3);
-			this.numEvery.Name = "numEvery";
-			this.numEvery.Size = new System.Drawing.Size(45, 20);
-			this.numEvery.Minimum = 0;
-			this.numEvery.Maximum = 52;
-			this.label2.AutoSize = true;
-			this.label2.Location = new System.Drawing.Point(94, 6);
-			this.label2.Text = "week(s) on:";
-			this.Controls.Add(this.label1);
-			this.Controls.Add(this.numEvery);
-			this.Controls.Add(this.label2);
+			AddLabel("Every", 3);
+			this.numEvery = AddNumber("numEvery", 45, 52);
+			AddLabel("week(s) on:", 94);
 			for (int i = 0; i < 7; i++)
 			{
 				chkDays[i] = new System.Windows.Forms.CheckBox();
@@ -63,18 +39,12 @@ namespace Velreto.Client.Billing
 				chkDays[i].Size = new System.Drawing.Size(58, 20);
 				this.Controls.Add(chkDays[i]);
 			}
-			this.Name = "ucWeek";
-			this.Size = new System.Drawing.Size(600, 52);
-			((System.ComponentModel.ISupportInitialize)(this.numEvery)).EndInit();
-			this.ResumeLayout(false);
-			this.PerformLayout();
 		}
 
 		/// <summary>"days" holds the ticked day numbers, 1 (Sunday) to 7, comma separated.</summary>
 		public void SetUI(XmlNode xn)
 		{
-			if (xn.Attributes["every"] != null)
-				numEvery.Value = Convert.ToDecimal(xn.Attributes["every"].Value);
+			SetEvery(xn);
 			if (xn.Attributes["days"] != null)
 				foreach (string d in xn.Attributes["days"].Value.Split(','))
 					if (d.Length > 0)

@@ -13,13 +13,10 @@ namespace Velreto.Client.EMR
 	/// FilterType -1 none, 1 last; FilterUnit 0 documents, 1 days, 2 months. Read with
 	/// EMR.EMRFilterAdminSelect, each changed type saved with EMR.EMRFilterAdminUpdate.
 	/// </summary>
-	public class PanelChartFilterAdmin : CustomUserControl, iFacilitySetup
+	public class PanelChartFilterAdmin : PanelFacilitySetupEdit
 	{
 		protected Velreto.Server.EMR mobjEMR;
-		protected SecurityContext context;
 		protected DataTable mdtFilters;
-		private bool mblnLoading;
-		private bool mblnEditMode;
 
 		protected DataGridView dgvTypes;
 		protected Panel pnlDetail;
@@ -35,7 +32,7 @@ namespace Velreto.Client.EMR
 			InitializeComponent();
 		}
 
-		public void Initialize()
+		public override void Initialize()
 		{
 			context = (SecurityContext)Cache.GetCacheObject("SecurityContext");
 			if (mobjEMR == null)
@@ -99,7 +96,7 @@ namespace Velreto.Client.EMR
 			row["FilterUnit"] = chkFilter.Checked ? cboUnit.SelectedIndex : 0;
 		}
 
-		protected void OnChanged(object sender, EventArgs e)
+		protected override void OnChanged(object sender, EventArgs e)
 		{
 			numCount.Enabled = cboUnit.Enabled = chkFilter.Checked;
 			if (mblnLoading || CurrentRow == null)
@@ -114,7 +111,7 @@ namespace Velreto.Client.EMR
 				ShowRow();
 		}
 
-		private void btnSave_Click(object sender, EventArgs e)
+		protected override bool SaveItem()
 		{
 			DataTable changed = mdtFilters.GetChanges(DataRowState.Modified);
 			if (changed != null)
@@ -124,31 +121,13 @@ namespace Velreto.Client.EMR
 					if (Convert.ToInt32(row["FilterType"]) == 1 && Convert.ToInt32(row["FilterCount"]) <= 0)
 					{
 						MessageBox.Show("Please enter how many " + Convert.ToString(cboUnit.Items[Convert.ToInt32(row["FilterUnit"])]).ToLower() + " to show for " + Convert.ToString(row["Description"]) + ".");
-						return;
+						return false;
 					}
 				}
 				foreach (DataRow row in changed.Rows)
 					SaveRow(row);
 			}
-			Initialize();
-		}
-
-		private void btnCancel_Click(object sender, EventArgs e)
-		{
-			Initialize();
-		}
-
-		#region iFacilitySetup Members
-		public bool EditMode
-		{
-			get { return mblnEditMode; }
-		}
-		#endregion
-
-		/// <summary>Asked by the main window before it leaves the page.</summary>
-		public bool CheckEditMode()
-		{
-			return EditMode;
+			return true;
 		}
 
 		private void InitializeComponent()
@@ -159,8 +138,6 @@ namespace Velreto.Client.EMR
 			this.chkFilter = new CheckBox();
 			this.numCount = new NumericUpDown();
 			this.cboUnit = new ComboBox();
-			this.btnSave = new Button();
-			this.btnCancel = new Button();
 			((System.ComponentModel.ISupportInitialize)(this.dgvTypes)).BeginInit();
 			this.pnlDetail.SuspendLayout();
 			this.SuspendLayout();
@@ -186,8 +163,6 @@ namespace Velreto.Client.EMR
 			this.pnlDetail.Controls.Add(this.chkFilter);
 			this.pnlDetail.Controls.Add(this.numCount);
 			this.pnlDetail.Controls.Add(this.cboUnit);
-			this.pnlDetail.Controls.Add(this.btnSave);
-			this.pnlDetail.Controls.Add(this.btnCancel);
 			this.pnlDetail.Dock = DockStyle.Bottom;
 			this.pnlDetail.Height = 130;
 			this.pnlDetail.Name = "pnlDetail";
@@ -211,14 +186,8 @@ namespace Velreto.Client.EMR
 			this.cboUnit.Name = "cboUnit";
 			this.cboUnit.Size = new System.Drawing.Size(110, 21);
 			this.cboUnit.SelectedIndexChanged += new EventHandler(this.OnChanged);
-			this.btnSave.Location = new System.Drawing.Point(10, 96);
-			this.btnSave.Name = "btnSave";
-			this.btnSave.Text = "Save";
-			this.btnSave.Click += new EventHandler(this.btnSave_Click);
-			this.btnCancel.Location = new System.Drawing.Point(95, 96);
-			this.btnCancel.Name = "btnCancel";
-			this.btnCancel.Text = "Cancel";
-			this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
+			this.btnSave = AddButton(this.pnlDetail, "btnSave", "Save", 10, 96, new EventHandler(this.btnSave_Click));
+			this.btnCancel = AddButton(this.pnlDetail, "btnCancel", "Cancel", 95, 96, new EventHandler(this.btnCancel_Click));
 			// 
 			// PanelChartFilterAdmin
 			// 

@@ -13,14 +13,11 @@ namespace Velreto.Client.EMR
 	/// EMROrder.EMRTaskLibraryAdmin_Select, saved with EMRTaskLibraryAdminItem_Update (a new task has ID
 	/// 0), removed with EMRTaskLibraryAdminItem_Delete.
 	/// </summary>
-	public class PanelEMRTaskLibrary : CustomUserControl, iFacilitySetup
+	public class PanelEMRTaskLibrary : PanelFacilitySetupEdit
 	{
 		private Velreto.Server.EMROrder mobjEMROrder;
-		private SecurityContext context;
 		private DataTable mdtTasks;
 		private int mintTaskID;
-		private bool mblnLoading;
-		private bool mblnEditMode;
 
 		private DataGridView dgvTasks;
 		private Panel pnlDetail;
@@ -40,7 +37,7 @@ namespace Velreto.Client.EMR
 			InitializeComponent();
 		}
 
-		public void Initialize()
+		public override void Initialize()
 		{
 			context = (SecurityContext)Cache.GetCacheObject("SecurityContext");
 			if (mobjEMROrder == null)
@@ -53,93 +50,49 @@ namespace Velreto.Client.EMR
 				if (Convert.ToInt32(((DataRowView)row.DataBoundItem)["EMRTaskLibraryID"]) == mintTaskID)
 					dgvTasks.CurrentCell = row.Cells[0];
 			mblnLoading = false;
-			ShowTask();
+			ShowSelected();
 			// As a menu page the main window hides the page when leaving and reuses it.
 			this.Visible = true;
 		}
 
-		private void ShowTask()
+		protected override void ShowItem()
 		{
 			DataRowView row = dgvTasks.CurrentRow == null ? null : dgvTasks.CurrentRow.DataBoundItem as DataRowView;
-			mblnLoading = true;
 			mintTaskID = row == null ? 0 : Convert.ToInt32(row["EMRTaskLibraryID"]);
 			txtDescription.Text = row == null ? "" : Convert.ToString(row["Description"]);
 			cboType.SelectedIndex = row == null || row["Tasktype"] == DBNull.Value ? 0 : Convert.ToInt32(row["Tasktype"]);
 			txtCategory.Text = row == null ? "" : Convert.ToString(row["xEMRTaskCategory"]);
-			mblnLoading = false;
-			mblnEditMode = false;
 		}
 
-		private void dgvTasks_CurrentCellChanged(object sender, EventArgs e)
+		protected override void ClearItem()
 		{
-			if (mblnLoading)
-				return;
-			if (mblnEditMode && MessageBox.Show("Are you sure you want to discard your changes?", "Discard Changes?",
-				MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
-				return;
-			ShowTask();
-		}
-
-		private void OnChanged(object sender, EventArgs e)
-		{
-			if (!mblnLoading)
-				mblnEditMode = true;
-		}
-
-		private void btnNew_Click(object sender, EventArgs e)
-		{
-			mblnLoading = true;
 			mintTaskID = 0;
 			txtDescription.Text = "";
 			cboType.SelectedIndex = 0;
 			txtCategory.Text = "";
-			mblnLoading = false;
-			mblnEditMode = true;
 			txtDescription.Focus();
 		}
 
-		private void btnSave_Click(object sender, EventArgs e)
+		protected override bool SaveItem()
 		{
 			if (txtDescription.Text.Trim().Length == 0)
 			{
 				MessageBox.Show("Please enter a description for the task.");
-				return;
+				return false;
 			}
 			mintTaskID = mobjEMROrder.EMRTaskLibraryAdminItem_Update(mintTaskID, context.OrgUnitID, txtDescription.Text.Trim(), cboType.SelectedIndex,
 				txtCategory.Text.Trim(), context.UserName, context.GenerateKey());
-			mblnEditMode = false;
-			Initialize();
-		}
-
-		private void btnCancel_Click(object sender, EventArgs e)
-		{
-			mblnEditMode = false;
-			Initialize();
+			return true;
 		}
 
 		private void btnDelete_Click(object sender, EventArgs e)
 		{
-			if (mintTaskID > 0 && MessageBox.Show("Are you sure you want to delete the selected task?", "Delete?",
-				MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-			{
-				mobjEMROrder.EMRTaskLibraryAdminItem_Delete(mintTaskID, context.GenerateKey());
-				mintTaskID = 0;
-				mblnEditMode = false;
-				Initialize();
-			}
-		}
-
-		#region iFacilitySetup Members
-		public bool EditMode
-		{
-			get { return mblnEditMode; }
-		}
-		#endregion
-
-		/// <summary>Asked by the main window before it leaves the page.</summary>
-		public bool CheckEditMode()
-		{
-			return EditMode;
+			if (mintTaskID > 0)
+				DeleteAfterYes("delete the selected task", delegate
+				{
+					mobjEMROrder.EMRTaskLibraryAdminItem_Delete(mintTaskID, context.GenerateKey());
+					mintTaskID = 0;
+				});
 		}
 
 		private void InitializeComponent()
@@ -152,10 +105,6 @@ namespace Velreto.Client.EMR
 			this.cboType = new ComboBox();
 			this.lblCategory = new Label();
 			this.txtCategory = new TextBox();
-			this.btnNew = new Button();
-			this.btnSave = new Button();
-			this.btnCancel = new Button();
-			this.btnDelete = new Button();
 			((System.ComponentModel.ISupportInitialize)(this.dgvTasks)).BeginInit();
 			this.pnlDetail.SuspendLayout();
 			this.SuspendLayout();
@@ -171,17 +120,13 @@ namespace Velreto.Client.EMR
 			this.dgvTasks.ReadOnly = true;
 			this.dgvTasks.RowHeadersVisible = false;
 			this.dgvTasks.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-			this.dgvTasks.CurrentCellChanged += new EventHandler(this.dgvTasks_CurrentCellChanged);
+			this.dgvTasks.CurrentCellChanged += new EventHandler(this.OnSelectionChanged);
 			this.pnlDetail.Controls.Add(this.lblDescription);
 			this.pnlDetail.Controls.Add(this.txtDescription);
 			this.pnlDetail.Controls.Add(this.lblType);
 			this.pnlDetail.Controls.Add(this.cboType);
 			this.pnlDetail.Controls.Add(this.lblCategory);
 			this.pnlDetail.Controls.Add(this.txtCategory);
-			this.pnlDetail.Controls.Add(this.btnNew);
-			this.pnlDetail.Controls.Add(this.btnSave);
-			this.pnlDetail.Controls.Add(this.btnCancel);
-			this.pnlDetail.Controls.Add(this.btnDelete);
 			this.pnlDetail.Dock = DockStyle.Bottom;
 			this.pnlDetail.Height = 120;
 			this.pnlDetail.Name = "pnlDetail";
@@ -208,22 +153,10 @@ namespace Velreto.Client.EMR
 			this.txtCategory.Name = "txtCategory";
 			this.txtCategory.Size = new System.Drawing.Size(150, 20);
 			this.txtCategory.TextChanged += new EventHandler(this.OnChanged);
-			this.btnNew.Location = new System.Drawing.Point(10, 80);
-			this.btnNew.Name = "btnNew";
-			this.btnNew.Text = "New";
-			this.btnNew.Click += new EventHandler(this.btnNew_Click);
-			this.btnSave.Location = new System.Drawing.Point(95, 80);
-			this.btnSave.Name = "btnSave";
-			this.btnSave.Text = "Save";
-			this.btnSave.Click += new EventHandler(this.btnSave_Click);
-			this.btnCancel.Location = new System.Drawing.Point(180, 80);
-			this.btnCancel.Name = "btnCancel";
-			this.btnCancel.Text = "Cancel";
-			this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
-			this.btnDelete.Location = new System.Drawing.Point(265, 80);
-			this.btnDelete.Name = "btnDelete";
-			this.btnDelete.Text = "Delete";
-			this.btnDelete.Click += new EventHandler(this.btnDelete_Click);
+			this.btnNew = AddButton(this.pnlDetail, "btnNew", "New", 10, 80, new EventHandler(this.btnNew_Click));
+			this.btnSave = AddButton(this.pnlDetail, "btnSave", "Save", 95, 80, new EventHandler(this.btnSave_Click));
+			this.btnCancel = AddButton(this.pnlDetail, "btnCancel", "Cancel", 180, 80, new EventHandler(this.btnCancel_Click));
+			this.btnDelete = AddButton(this.pnlDetail, "btnDelete", "Delete", 265, 80, new EventHandler(this.btnDelete_Click));
 			this.Controls.Add(this.dgvTasks);
 			this.Controls.Add(this.pnlDetail);
 			this.Name = "PanelEMRTaskLibrary";

@@ -14,14 +14,11 @@ namespace Velreto.Client.EMROrders
 	/// EMROrder.CPCommentTemplateAdminSelect, saved with CPCommentTemplateAdminUpdate (a new template
 	/// has ID 0), removed with CPCommentTemplateAdminDelete.
 	/// </summary>
-	public class PanelCPTemplateAdmin : CustomUserControl, Velreto.Client.EMR.iFacilitySetup
+	public class PanelCPTemplateAdmin : Velreto.Client.EMR.PanelFacilitySetupEdit
 	{
 		private Velreto.Server.EMROrder mobjEMROrder;
-		private SecurityContext context;
 		private DataTable mdtTemplates;
 		private int mintTemplateID;
-		private bool mblnLoading;
-		private bool mblnEditMode;
 
 		private ListBox lstTemplates;
 		private Panel pnlDetail;
@@ -39,7 +36,7 @@ namespace Velreto.Client.EMROrders
 			InitializeComponent();
 		}
 
-		public void Initialize()
+		public override void Initialize()
 		{
 			context = (SecurityContext)Cache.GetCacheObject("SecurityContext");
 			if (mobjEMROrder == null)
@@ -55,15 +52,14 @@ namespace Velreto.Client.EMROrders
 			if (lstTemplates.SelectedIndex < 0 && lstTemplates.Items.Count > 0)
 				lstTemplates.SelectedIndex = 0;
 			mblnLoading = false;
-			ShowTemplate();
+			ShowSelected();
 			// As a menu page the main window hides the page when leaving and reuses it.
 			this.Visible = true;
 		}
 
-		private void ShowTemplate()
+		protected override void ShowItem()
 		{
 			DataRowView row = lstTemplates.SelectedItem as DataRowView;
-			mblnLoading = true;
 			if (row == null)
 			{
 				mintTemplateID = 0;
@@ -81,82 +77,39 @@ namespace Velreto.Client.EMROrders
 				else
 					rtfTemplate.Text = rtf;
 			}
-			mblnLoading = false;
-			mblnEditMode = false;
 		}
 
-		private void lstTemplates_SelectedIndexChanged(object sender, EventArgs e)
+		protected override void ClearItem()
 		{
-			if (mblnLoading)
-				return;
-			if (mblnEditMode && MessageBox.Show("Are you sure you want to discard your changes?", "Discard Changes?",
-				MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
-				return;
-			ShowTemplate();
-		}
-
-		private void OnChanged(object sender, EventArgs e)
-		{
-			if (!mblnLoading)
-				mblnEditMode = true;
-		}
-
-		private void btnNew_Click(object sender, EventArgs e)
-		{
-			mblnLoading = true;
 			lstTemplates.ClearSelected();
 			mintTemplateID = 0;
 			txtDescription.Text = "";
 			rtfTemplate.Clear();
-			mblnLoading = false;
-			mblnEditMode = true;
 			txtDescription.Focus();
 		}
 
-		private void btnSave_Click(object sender, EventArgs e)
+		protected override bool SaveItem()
 		{
 			if (txtDescription.Text.Trim().Length == 0)
 			{
 				MessageBox.Show("Please enter a description for the template.");
-				return;
+				return false;
 			}
 			// the inverse of the notes' DecodeRTF (frmAddEditComments.EncodeRTF)
 			string coded = Convert.ToBase64String(Encoding.ASCII.GetBytes(rtfTemplate.Rtf));
 			mintTemplateID = mobjEMROrder.CPCommentTemplateAdminUpdate(mintTemplateID, context.OrgUnitID, txtDescription.Text.Trim(), coded,
 				context.UserName, context.GenerateKey());
-			mblnEditMode = false;
-			Initialize();
-		}
-
-		private void btnCancel_Click(object sender, EventArgs e)
-		{
-			mblnEditMode = false;
-			Initialize();
+			return true;
 		}
 
 		private void btnDelete_Click(object sender, EventArgs e)
 		{
-			if (mintTemplateID > 0 && MessageBox.Show("Are you sure you want to delete the selected template?", "Delete?",
-				MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-			{
-				mobjEMROrder.CPCommentTemplateAdminDelete(mintTemplateID, context.GenerateKey());
-				mintTemplateID = 0;
-				mblnEditMode = false;
-				Initialize();
-			}
-		}
-
-		#region iFacilitySetup Members
-		public bool EditMode
-		{
-			get { return mblnEditMode; }
-		}
-		#endregion
-
-		/// <summary>Asked by the main window before it leaves the page.</summary>
-		public bool CheckEditMode()
-		{
-			return EditMode;
+			if (mintTemplateID > 0)
+				DeleteAfterYes("delete the selected template", delegate
+				{
+					mobjEMROrder.CPCommentTemplateAdminDelete(mintTemplateID, context.GenerateKey());
+					mintTemplateID = 0;
+				});
 		}
 
 		private void InitializeComponent()
@@ -167,17 +120,13 @@ namespace Velreto.Client.EMROrders
 			this.txtDescription = new TextBox();
 			this.rtfTemplate = new RichTextBox();
 			this.pnlButtons = new Panel();
-			this.btnNew = new Button();
-			this.btnSave = new Button();
-			this.btnCancel = new Button();
-			this.btnDelete = new Button();
 			this.pnlDetail.SuspendLayout();
 			this.pnlButtons.SuspendLayout();
 			this.SuspendLayout();
 			this.lstTemplates.Dock = DockStyle.Left;
 			this.lstTemplates.Name = "lstTemplates";
 			this.lstTemplates.Width = 250;
-			this.lstTemplates.SelectedIndexChanged += new EventHandler(this.lstTemplates_SelectedIndexChanged);
+			this.lstTemplates.SelectedIndexChanged += new EventHandler(this.OnSelectionChanged);
 			this.pnlDetail.Controls.Add(this.rtfTemplate);
 			this.pnlDetail.Controls.Add(this.txtDescription);
 			this.pnlDetail.Controls.Add(this.lblDescription);
@@ -195,29 +144,13 @@ namespace Velreto.Client.EMROrders
 			this.rtfTemplate.Name = "rtfTemplate";
 			this.rtfTemplate.Size = new System.Drawing.Size(520, 480);
 			this.rtfTemplate.TextChanged += new EventHandler(this.OnChanged);
-			this.pnlButtons.Controls.Add(this.btnNew);
-			this.pnlButtons.Controls.Add(this.btnSave);
-			this.pnlButtons.Controls.Add(this.btnCancel);
-			this.pnlButtons.Controls.Add(this.btnDelete);
 			this.pnlButtons.Dock = DockStyle.Bottom;
 			this.pnlButtons.Height = 36;
 			this.pnlButtons.Name = "pnlButtons";
-			this.btnNew.Location = new System.Drawing.Point(10, 6);
-			this.btnNew.Name = "btnNew";
-			this.btnNew.Text = "New";
-			this.btnNew.Click += new EventHandler(this.btnNew_Click);
-			this.btnSave.Location = new System.Drawing.Point(95, 6);
-			this.btnSave.Name = "btnSave";
-			this.btnSave.Text = "Save";
-			this.btnSave.Click += new EventHandler(this.btnSave_Click);
-			this.btnCancel.Location = new System.Drawing.Point(180, 6);
-			this.btnCancel.Name = "btnCancel";
-			this.btnCancel.Text = "Cancel";
-			this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
-			this.btnDelete.Location = new System.Drawing.Point(265, 6);
-			this.btnDelete.Name = "btnDelete";
-			this.btnDelete.Text = "Delete";
-			this.btnDelete.Click += new EventHandler(this.btnDelete_Click);
+			this.btnNew = AddButton(this.pnlButtons, "btnNew", "New", 10, 6, new EventHandler(this.btnNew_Click));
+			this.btnSave = AddButton(this.pnlButtons, "btnSave", "Save", 95, 6, new EventHandler(this.btnSave_Click));
+			this.btnCancel = AddButton(this.pnlButtons, "btnCancel", "Cancel", 180, 6, new EventHandler(this.btnCancel_Click));
+			this.btnDelete = AddButton(this.pnlButtons, "btnDelete", "Delete", 265, 6, new EventHandler(this.btnDelete_Click));
 			this.Controls.Add(this.pnlDetail);
 			this.Controls.Add(this.lstTemplates);
 			this.Controls.Add(this.pnlButtons);

@@ -13,14 +13,11 @@ namespace Velreto.Client.EMROrders
 	/// OrderSetOrderDelete. Other order types of a set have no editor in the tree, so only medication
 	/// orders are added here.
 	/// </summary>
-	public class PanelOrderSetAdmin : CustomUserControl, Velreto.Client.EMR.iFacilitySetup
+	public class PanelOrderSetAdmin : Velreto.Client.EMR.PanelFacilitySetupEdit
 	{
 		private Velreto.Server.EMROrder mobjEMROrder;
-		private SecurityContext context;
 		private DataSet mdsSets;
 		private int mintSetID;
-		private bool mblnLoading;
-		private bool mblnEditMode;
 
 		private ListBox lstSets;
 		private Panel pnlDetail;
@@ -37,7 +34,7 @@ namespace Velreto.Client.EMROrders
 			InitializeComponent();
 		}
 
-		public void Initialize()
+		public override void Initialize()
 		{
 			context = (SecurityContext)Cache.GetCacheObject("SecurityContext");
 			if (mobjEMROrder == null)
@@ -53,60 +50,37 @@ namespace Velreto.Client.EMROrders
 			if (lstSets.SelectedIndex < 0 && lstSets.Items.Count > 0)
 				lstSets.SelectedIndex = 0;
 			mblnLoading = false;
-			ShowSet();
+			ShowSelected();
 			// As a menu page the main window hides the page when leaving and reuses it.
 			this.Visible = true;
 		}
 
-		private void ShowSet()
+		protected override void ShowItem()
 		{
 			DataRowView row = lstSets.SelectedItem as DataRowView;
-			mblnLoading = true;
 			mintSetID = row == null ? 0 : Convert.ToInt32(row["EMROrderSetID"]);
 			txtName.Text = row == null ? "" : Convert.ToString(row["Description"]);
 			dgvOrders.DataSource = new DataView(mdsSets.Tables["EMROrderSetOrder"], "EMROrderSetID = " + mintSetID, "Description", DataViewRowState.CurrentRows);
-			mblnLoading = false;
-			mblnEditMode = false;
 		}
 
-		private void lstSets_SelectedIndexChanged(object sender, EventArgs e)
+		protected override void ClearItem()
 		{
-			if (mblnLoading)
-				return;
-			if (mblnEditMode && MessageBox.Show("Are you sure you want to discard your changes?", "Discard Changes?",
-				MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
-				return;
-			ShowSet();
-		}
-
-		private void txtName_TextChanged(object sender, EventArgs e)
-		{
-			if (!mblnLoading)
-				mblnEditMode = true;
-		}
-
-		private void btnNew_Click(object sender, EventArgs e)
-		{
-			mblnLoading = true;
 			lstSets.ClearSelected();
 			mintSetID = 0;
 			txtName.Text = "";
 			dgvOrders.DataSource = new DataView(mdsSets.Tables["EMROrderSetOrder"], "EMROrderSetID = 0", "Description", DataViewRowState.CurrentRows);
-			mblnLoading = false;
-			mblnEditMode = true;
 			txtName.Focus();
 		}
 
-		private void btnSave_Click(object sender, EventArgs e)
+		protected override bool SaveItem()
 		{
 			if (txtName.Text.Trim().Length == 0)
 			{
 				MessageBox.Show("Please enter a name for the order set.");
-				return;
+				return false;
 			}
 			mintSetID = mobjEMROrder.OrderSetInsert(mintSetID, txtName.Text.Trim(), txtName.Text.Trim(), context.OrgUnitID, 0, 0, context.GenerateKey());
-			mblnEditMode = false;
-			Initialize();
+			return true;
 		}
 
 		private void btnAddOrder_Click(object sender, EventArgs e)
@@ -134,19 +108,6 @@ namespace Velreto.Client.EMROrders
 			}
 		}
 
-		#region iFacilitySetup Members
-		public bool EditMode
-		{
-			get { return mblnEditMode; }
-		}
-		#endregion
-
-		/// <summary>Asked by the main window before it leaves the page.</summary>
-		public bool CheckEditMode()
-		{
-			return EditMode;
-		}
-
 		private void InitializeComponent()
 		{
 			this.lstSets = new ListBox();
@@ -154,24 +115,16 @@ namespace Velreto.Client.EMROrders
 			this.lblName = new Label();
 			this.txtName = new TextBox();
 			this.dgvOrders = new DataGridView();
-			this.btnNew = new Button();
-			this.btnSave = new Button();
-			this.btnAddOrder = new Button();
-			this.btnRemoveOrder = new Button();
 			((System.ComponentModel.ISupportInitialize)(this.dgvOrders)).BeginInit();
 			this.pnlDetail.SuspendLayout();
 			this.SuspendLayout();
 			this.lstSets.Dock = DockStyle.Left;
 			this.lstSets.Name = "lstSets";
 			this.lstSets.Width = 250;
-			this.lstSets.SelectedIndexChanged += new EventHandler(this.lstSets_SelectedIndexChanged);
+			this.lstSets.SelectedIndexChanged += new EventHandler(this.OnSelectionChanged);
 			this.pnlDetail.Controls.Add(this.lblName);
 			this.pnlDetail.Controls.Add(this.txtName);
 			this.pnlDetail.Controls.Add(this.dgvOrders);
-			this.pnlDetail.Controls.Add(this.btnNew);
-			this.pnlDetail.Controls.Add(this.btnSave);
-			this.pnlDetail.Controls.Add(this.btnAddOrder);
-			this.pnlDetail.Controls.Add(this.btnRemoveOrder);
 			this.pnlDetail.Dock = DockStyle.Fill;
 			this.pnlDetail.Name = "pnlDetail";
 			this.lblName.Location = new System.Drawing.Point(10, 12);
@@ -180,7 +133,7 @@ namespace Velreto.Client.EMROrders
 			this.txtName.Location = new System.Drawing.Point(95, 9);
 			this.txtName.Name = "txtName";
 			this.txtName.Size = new System.Drawing.Size(350, 20);
-			this.txtName.TextChanged += new EventHandler(this.txtName_TextChanged);
+			this.txtName.TextChanged += new EventHandler(this.OnChanged);
 			this.dgvOrders.AllowUserToAddRows = false;
 			this.dgvOrders.AllowUserToDeleteRows = false;
 			this.dgvOrders.AutoGenerateColumns = false;
@@ -193,26 +146,12 @@ namespace Velreto.Client.EMROrders
 			this.dgvOrders.RowHeadersVisible = false;
 			this.dgvOrders.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 			this.dgvOrders.Size = new System.Drawing.Size(520, 300);
-			this.btnNew.Location = new System.Drawing.Point(10, 350);
-			this.btnNew.Name = "btnNew";
-			this.btnNew.Size = new System.Drawing.Size(80, 23);
-			this.btnNew.Text = "New Set";
-			this.btnNew.Click += new EventHandler(this.btnNew_Click);
-			this.btnSave.Location = new System.Drawing.Point(95, 350);
-			this.btnSave.Name = "btnSave";
-			this.btnSave.Size = new System.Drawing.Size(80, 23);
-			this.btnSave.Text = "Save Set";
-			this.btnSave.Click += new EventHandler(this.btnSave_Click);
-			this.btnAddOrder.Location = new System.Drawing.Point(180, 350);
-			this.btnAddOrder.Name = "btnAddOrder";
-			this.btnAddOrder.Size = new System.Drawing.Size(150, 23);
-			this.btnAddOrder.Text = "Add Medication Order";
-			this.btnAddOrder.Click += new EventHandler(this.btnAddOrder_Click);
-			this.btnRemoveOrder.Location = new System.Drawing.Point(335, 350);
-			this.btnRemoveOrder.Name = "btnRemoveOrder";
-			this.btnRemoveOrder.Size = new System.Drawing.Size(110, 23);
-			this.btnRemoveOrder.Text = "Remove Order";
-			this.btnRemoveOrder.Click += new EventHandler(this.btnRemoveOrder_Click);
+			this.btnNew = AddButton(this.pnlDetail, "btnNew", "New Set", 10, 350, new EventHandler(this.btnNew_Click));
+			this.btnSave = AddButton(this.pnlDetail, "btnSave", "Save Set", 95, 350, new EventHandler(this.btnSave_Click));
+			this.btnAddOrder = AddButton(this.pnlDetail, "btnAddOrder", "Add Medication Order", 180, 350, new EventHandler(this.btnAddOrder_Click));
+			this.btnAddOrder.Width = 150;
+			this.btnRemoveOrder = AddButton(this.pnlDetail, "btnRemoveOrder", "Remove Order", 335, 350, new EventHandler(this.btnRemoveOrder_Click));
+			this.btnRemoveOrder.Width = 110;
 			this.Controls.Add(this.pnlDetail);
 			this.Controls.Add(this.lstSets);
 			this.Name = "PanelOrderSetAdmin";

@@ -12,10 +12,9 @@ namespace Velreto.Client.EMROrders
 	/// (SetFormData), checks (IsValid) and saves (SaveFormData); New, Save, Cancel and Delete sit
 	/// below. EditMode tells the facility-setup host (or the main window) of unsaved changes.
 	/// </summary>
-	public class pnlDocumentSetsAdminSuper : CustomUserControl, Velreto.Client.EMR.iFacilitySetup
+	public class pnlDocumentSetsAdminSuper : Velreto.Client.EMR.PanelFacilitySetupEdit
 	{
 		protected Velreto.Server.EMROrder mobjEMROrder;
-		protected SecurityContext context;
 		/// <summary>The selected document type's fields (FieldName, FieldDisplay, DataType).</summary>
 		protected DataTable mdtFields;
 		/// <summary>The set shown; int.MinValue while a new set is entered.</summary>
@@ -24,8 +23,6 @@ namespace Velreto.Client.EMROrders
 		/// <summary>The document types (xEMRDocumentType) with their schemas (EMRSchema).</summary>
 		protected DataSet mdsDocTypes;
 		private DataTable mtblSets;
-		private bool mblnLoading;
-		private bool mblnEditMode;
 
 		protected DataGridView dgvSetList;
 		protected GroupBox grpItemDetail;
@@ -51,7 +48,7 @@ namespace Velreto.Client.EMROrders
 		}
 
 		/// <summary>Takes the context and proxy and loads the document types once.</summary>
-		public virtual void Initialize()
+		public override void Initialize()
 		{
 			context = (SecurityContext)Cache.GetCacheObject("SecurityContext");
 			if (mobjEMROrder == null)
@@ -162,32 +159,23 @@ namespace Velreto.Client.EMROrders
 			DataRowView row = (DataRowView)dgvSetList.SelectedRows[0].DataBoundItem;
 			if (row == null || Convert.ToInt32(row[0]) == mintCurrentSetID)
 				return;
-			if (mblnEditMode && MessageBox.Show("Are you sure you want to discard your changes?", "Discard Changes?",
-				MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+			if (KeepChanges())
 				return;
 			ShowSet(row);
 		}
 
-		private void btnNew_Click(object sender, EventArgs e)
+		protected override void ClearItem()
 		{
-			mblnLoading = true;
 			dgvSetList.ClearSelection();
-			mblnLoading = false;
-			ShowSet(null);
-			mblnEditMode = true;
+			SetFormData(null);
 			txtDescription.Focus();
 		}
 
-		private void btnSave_Click(object sender, EventArgs e)
+		/// <summary>SaveFormData lists the sets again itself.</summary>
+		protected override void btnSave_Click(object sender, EventArgs e)
 		{
 			if (SaveFormData())
 				mblnEditMode = false;
-		}
-
-		private void btnCancel_Click(object sender, EventArgs e)
-		{
-			mblnEditMode = false;
-			Initialize();
 		}
 
 		private void cboDocType_SelectionChangeCommitted(object sender, EventArgs e)
@@ -196,29 +184,10 @@ namespace Velreto.Client.EMROrders
 				mdtFields = Velreto.Client.EMRData.ReportDataLists.DocumentFields(mdsDocTypes, Convert.ToInt32(cboDocType.SelectedValue));
 		}
 
-		protected void OnChanged(object sender, EventArgs e)
-		{
-			if (!mblnLoading)
-				mblnEditMode = true;
-		}
-
 		private void pnlConditions_ControlsChanged(object sender, ControlEventArgs e)
 		{
 			if (!mblnLoading)
 				mblnEditMode = true;
-		}
-
-		#region iFacilitySetup Members
-		public bool EditMode
-		{
-			get { return mblnEditMode; }
-		}
-		#endregion
-
-		/// <summary>Asked by the main window before it leaves the page.</summary>
-		public bool CheckEditMode()
-		{
-			return EditMode;
 		}
 
 		private void InitializeComponent()
@@ -236,10 +205,6 @@ namespace Velreto.Client.EMROrders
 			this.btnAddCondition = new Button();
 			this.pnlConditions = new Panel();
 			this.pnlButtons = new Panel();
-			this.btnNew = new Button();
-			this.btnSave = new Button();
-			this.btnCancel = new Button();
-			this.btnDelete = new Button();
 			((System.ComponentModel.ISupportInitialize)(this.dgvSetList)).BeginInit();
 			this.grpItemDetail.SuspendLayout();
 			this.grpActive.SuspendLayout();
@@ -357,30 +322,14 @@ namespace Velreto.Client.EMROrders
 			// 
 			// pnlButtons
 			// 
-			this.pnlButtons.Controls.Add(this.btnNew);
-			this.pnlButtons.Controls.Add(this.btnSave);
-			this.pnlButtons.Controls.Add(this.btnCancel);
-			this.pnlButtons.Controls.Add(this.btnDelete);
 			this.pnlButtons.Dock = DockStyle.Bottom;
 			this.pnlButtons.Height = 36;
 			this.pnlButtons.Name = "pnlButtons";
-			this.btnNew.Location = new System.Drawing.Point(10, 6);
-			this.btnNew.Name = "btnNew";
-			this.btnNew.Text = "New";
-			this.btnNew.Click += new EventHandler(this.btnNew_Click);
-			this.btnSave.Location = new System.Drawing.Point(95, 6);
-			this.btnSave.Name = "btnSave";
-			this.btnSave.Text = "Save";
-			this.btnSave.Click += new EventHandler(this.btnSave_Click);
-			this.btnCancel.Location = new System.Drawing.Point(180, 6);
-			this.btnCancel.Name = "btnCancel";
-			this.btnCancel.Text = "Cancel";
-			this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
-			this.btnDelete.Location = new System.Drawing.Point(265, 6);
-			this.btnDelete.Name = "btnDelete";
+			this.btnNew = AddButton(this.pnlButtons, "btnNew", "New", 10, 6, new EventHandler(this.btnNew_Click));
+			this.btnSave = AddButton(this.pnlButtons, "btnSave", "Save", 95, 6, new EventHandler(this.btnSave_Click));
+			this.btnCancel = AddButton(this.pnlButtons, "btnCancel", "Cancel", 180, 6, new EventHandler(this.btnCancel_Click));
+			this.btnDelete = AddButton(this.pnlButtons, "btnDelete", "Delete", 265, 6, new EventHandler(this.btnDelete_Click));
 			this.btnDelete.Tag = 0;
-			this.btnDelete.Text = "Delete";
-			this.btnDelete.Click += new EventHandler(this.btnDelete_Click);
 			// 
 			// pnlDocumentSetsAdminSuper
 			// 
