@@ -62,6 +62,9 @@ namespace Velreto.Client.Billing
 			cmbInvoice.SelectedIndex = -1;
 			// Select stays off until a grid with rows has been loaded.
 			btnSelect.Enabled = false;
+			// The invoice list takes the focus first: under Mono the grid, still without a source,
+			// throws when the focus leaves it.
+			this.ActiveControl = cmbInvoice;
 		}
 		/// <summary>
 		/// Clean up any resources being used.

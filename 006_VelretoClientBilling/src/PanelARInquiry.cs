@@ -169,7 +169,7 @@ namespace Velreto.Client.Billing
 
 		private void InitializeComponent()
 		{
-			System.Resources.ComponentResourceManager resources = new System.Resources.ComponentResourceManager(typeof(PanelARInquiry));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PanelARInquiry));
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
 			this.ctrlPayor = new Velreto.Client.Common.ctlInsuranceDisplay();
 			this.btnHelp = new Velreto.Client.Common.VelretoButton();

@@ -539,7 +539,7 @@ namespace Velreto.Client.Billing
                                 Velreto.Client.FileInterface.FormFileDownload myDisplay = new Velreto.Client.FileInterface.FormFileDownload(retVal, false);
                                 // The download runs on its own thread while the modal download
                                 // form is shown.
-                                System.Threading.Thread displayThread = new System.Threading.Thread(myDisplay.DownloadFile);
+                                System.Threading.Thread displayThread = new System.Threading.Thread(new System.Threading.ThreadStart(myDisplay.DownloadFile));
                                 displayThread.Start();
                                 myDisplay.ShowDialog(this);
                                 displayThread.Abort();

@@ -88,6 +88,33 @@ namespace Velreto.Client.Billing
 				this.Parent.Controls.Add(objStep);
 				objStep.BringToFront();
 			}));
+			objStep.VisibleChanged += new EventHandler(this.Step_VisibleChanged);
+		}
+
+		/// <summary>
+		/// A step hid itself: when it handed back to the step-by-step panel (Finish, Cancel:
+		/// ParentPanel.Initialize()), this host shows again in its place; a step that handed on to the
+		/// next step (post to finish) is followed in turn.
+		/// </summary>
+		private void Step_VisibleChanged(object sender, EventArgs e)
+		{
+			Control objStep = (Control)sender;
+			if (objStep.Visible)
+				return;
+			objStep.VisibleChanged -= new EventHandler(this.Step_VisibleChanged);
+			this.BeginInvoke(new MethodInvoker(delegate
+			{
+				ArrayList panelList = (ArrayList)Cache.GetCacheObject("PanelList");
+				int intStep = panelList.IndexOf(pnlStep);
+				if (intStep >= 0)
+				{
+					panelList[intStep] = this;
+					this.Visible = true;
+					this.BringToFront();
+				}
+				else if (panelList.Count > 0 && (panelList[0] is PanelProcessBillingPost || panelList[0] is PanelProcessBillingFinish))
+					((Control)panelList[0]).VisibleChanged += new EventHandler(this.Step_VisibleChanged);
+			}));
 		}
 
 		private void InitializeComponent()

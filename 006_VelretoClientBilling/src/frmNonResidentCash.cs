@@ -28,6 +28,7 @@ namespace Velreto.Client.Billing
 			DataTable dtGL = dsGL.Tables["PaymentGLDetail"];
 			dtGL.Columns["ProcessPaymentLogID"].DefaultValue = ProcessPaymentLogID;
 			dgGrid.AutoGenerateColumns = false;
+			dgGrid.AllowUserToAddRows = dgGrid.AllowUserToDeleteRows = true;	// non-AR cash lines are typed in (the shared grid base allows neither)
 			AddColumn("GLAccount", "GL Account", 120);
 			AddColumn("Description", "Description", 240);
 			AddColumn("CreditAmount", "Credit Amount", 100).DefaultCellStyle.Format = "C";

@@ -86,7 +86,14 @@ namespace Velreto.Client.Census
 
 		private void btnOK_Click(object sender, EventArgs e)
 		{
+			// A case mix still open in its list is taken by its id: Mono's grid parses the shown
+			// description as the id, so EndEdit alone leaves the row unchanged.
+			ComboBox open = dgRUGs.EditingControl as ComboBox;
+			int openRow = dgRUGs.CurrentCell != null ? dgRUGs.CurrentCell.RowIndex : -1;
+			object openValue = open != null ? open.SelectedValue : null;
 			dgRUGs.EndEdit();
+			if (openValue != null && openRow >= 0)
+				mdtRUGs.DefaultView[openRow]["xAcuityID"] = openValue;
 			foreach (DataRow rug in mdtRUGs.Rows)
 			{
 				DataRow[] chosen = RUGSelections.Select("xRUGTypeID = " + rug["xRUGTypeID"]);

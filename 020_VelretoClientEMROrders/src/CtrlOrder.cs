@@ -349,7 +349,7 @@ namespace Velreto.Client.EMROrders
                 // than now plus Cache.tsOffset. For example, next 2:00 PM against an adjusted now
                 // of 1:30 PM is early. "PRN", "Unscheduled" and empty text fail to parse, so
                 // EarlyAdmin stays false for them.
-                if (DateTime.Parse(nextOrder) > (DateTime.Now.Add(Velreto.Client.Common.Cache.tsOffset)) && this.administrationToolStripMenuItem.Text != "Administer PRN")
+                if (DateTime.Parse(nextOrder) > (DateTime.Now.Add(Velreto.Client.Cache.tsOffset)) && this.administrationToolStripMenuItem.Text != "Administer PRN")
                 {
                     this.EarlyAdmin = true;
                 }

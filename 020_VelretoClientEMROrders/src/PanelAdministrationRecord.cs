@@ -31,6 +31,8 @@ namespace Velreto.Client.EMROrders
 			this.grdRecord.ReadOnly = true;
 			this.grdRecord.AllowUserToAddRows = false;
 			this.grdRecord.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+			// the chart builds the tab before it is on a form: the grid makes its columns only then
+			this.grdRecord.DataBindingComplete += delegate { HideIds(); };
 			this.Controls.Add(this.grdRecord);
 			this.Controls.Add(this.lblTitle);
 			this.BackColor = SystemColors.Window;
@@ -56,6 +58,11 @@ namespace Velreto.Client.EMROrders
 				dt.AcceptChanges();
 			}
 			grdRecord.DataSource = new ScheduleHelper().NextAdministrationSchedule(ds, sContext.ClinicianID);
+			HideIds();
+		}
+
+		private void HideIds()
+		{
 			if (grdRecord.Columns.Contains("EMROrderID")) grdRecord.Columns["EMROrderID"].Visible = false;
 			if (grdRecord.Columns.Contains("ClinicianID")) grdRecord.Columns["ClinicianID"].Visible = false;
 		}

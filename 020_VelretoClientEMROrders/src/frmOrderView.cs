@@ -99,7 +99,7 @@ namespace Velreto.Client.EMROrders
 
 			System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
 			this.bOrderSet = bOrderSet;
-			OVVersion = ((Velreto.Client.ClientContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).OVVersion;
+			OVVersion = ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OVVersion;
 
 			// Must stay false until the end of this method. The checkbox assignments below raise
 			// CheckedChanged, and those handlers call ResetMedView, which reads dsData before the
@@ -214,7 +214,7 @@ namespace Velreto.Client.EMROrders
 					// AgeDays at 0, the same as when age is not included. A DOB 400 days before
 					// today gives 400, and any fractional day from a time part is rounded by
 					// Convert.ToInt32.
-					DateTime dtDOB = ((Velreto.Client.ClientContext.ClientContext)Cache.GetCacheObject("ClientContext")).DOB.Value;
+					DateTime dtDOB = ((Velreto.Client.ClientContext)Cache.GetCacheObject("ClientContext")).DOB.Value;
 					TimeSpan ts = DateTime.Today - dtDOB;
 					AgeDays = Convert.ToInt32(ts.TotalDays);
 				}
@@ -223,7 +223,7 @@ namespace Velreto.Client.EMROrders
 
 			Velreto.Server.FDB objFDB = new Velreto.Server.FDB();
 			dsData = objFDB.OrderableMedSearch(SearchText,AgeDays,OVVersion,
-				((Velreto.Client.ClientContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+				((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
 			// Called directly because the filter handlers are still suppressed.
 			ResetMedView();
@@ -431,8 +431,8 @@ namespace Velreto.Client.EMROrders
 					Velreto.Server.FDB objFDB = new Velreto.Server.FDB();
 					// 600000 ms is ten minutes.
 					objFDB.Timeout = 600000;
-                    dsFormulary = objFDB.GetFormularyInfo(ORD_MED_ID, ((Velreto.Client.ClientContext.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, dtCheck, 
-                        OVVersion, ((Velreto.Client.ClientContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                    dsFormulary = objFDB.GetFormularyInfo(ORD_MED_ID, ((Velreto.Client.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, dtCheck, 
+                        OVVersion, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
 					// A plan ID above 0 means there is a plan to check against; otherwise the
 					// button is disabled.
@@ -485,7 +485,7 @@ namespace Velreto.Client.EMROrders
 			// false before any field changes, so the previous selection stays in effect.
 			if (!bOrderSet)
             {
-                if (ORD_MED_ID != GENERIC_ORD_MED_ID && ((Velreto.Client.ClientContext.ClientContext)Cache.GetCacheObject("ClientContext")).PayorID == 9)
+                if (ORD_MED_ID != GENERIC_ORD_MED_ID && ((Velreto.Client.ClientContext)Cache.GetCacheObject("ClientContext")).PayorID == 9)
                 {
                     if(MessageBox.Show("You have selected a non-generic drug for this Medicare Part A Patient. Continue with selection?","Medicare A Warning",
                         MessageBoxButtons.YesNo,MessageBoxIcon.Warning,MessageBoxDefaultButton.Button2) == DialogResult.No) return false;
@@ -501,7 +501,7 @@ namespace Velreto.Client.EMROrders
                 Velreto.Server.FDB objFDB = new Velreto.Server.FDB();
 
                 string sDEACode = objFDB.GetAdditionalTags(GCN_SEQNO, ORD_MED_REP_RTD_GENERIC_ID, ORD_MED_ID,
-                    OVVersion, ((Velreto.Client.ClientContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                    OVVersion, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
                 // The tags are stripped so only the number reaches Convert.ToInt32. A non-numeric
                 // value, or one outside 0 to 5, leaves the blank image. Service errors are
@@ -579,7 +579,7 @@ namespace Velreto.Client.EMROrders
 			// combos raises SelectedIndexChanged, and once a medication has been selected that
 			// runs ResetOrderView against dsOrder.
 			dsOrder = objFDB.FullOrderListSelect(ORD_MED_ID,AgeDays,OVVersion,
-				((Velreto.Client.ClientContext.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+				((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
 			dtFreq.Clear();
 			dtDose.Clear();

@@ -11,9 +11,11 @@ namespace Velreto.Client.EMROrders
 	/// end date. Save sends the new row (table EMROrder) through EMROrder.OrderInsert and keeps the
 	/// id the server returns in SavedOrderID. OrderType uses the codes of PanelOrderManagement
 	/// (Medication 1, Therapy 2, General 3, Nursing 4); general orders add GeneralOrderType
-	/// (0 other, 1 consult, 2 dietary, 3 lab, 4 radiology).
+	/// (0 other, 1 consult, 2 dietary, 3 lab, 4 radiology). The order set review (bSave false) keeps
+	/// the saved entry instead: OrderTab (the order with its OrderInfo, PRN_ID, verbal/read-aloud
+	/// flags), DiagTab and ScheduleTask, the tables frmOrderSetReview reads back.
 	/// </summary>
-	public class pnlOrderEntry : UserControl
+	public class pnlOrderEntry : UserControl, IOrderPanel
 	{
 		public int OrderType;
 		public int GeneralOrderType;
@@ -26,8 +28,17 @@ namespace Velreto.Client.EMROrders
 		protected DateTimePicker dtEnd;
 		protected CheckBox chkEnd;
 
+		protected string OrderInfo = "";
+		protected int PRN_ID;
+		private int VerbalOrder;
+		private int ReadAloud;
+		private DataTable dtDiag;
+		private DataTable dtScheduleTask;
+
 		public event EventHandler Saved;
 		public event EventHandler Cancelled;
+		public event EventHandler OrderExpanded;
+		public event EventHandler ScheduleExpanded;
 
 		public pnlOrderEntry()
 		{
@@ -64,6 +75,14 @@ namespace Velreto.Client.EMROrders
 		{
 			this.bSave = bSave;
 			txtDescription.Text = Description;
+			this.VerbalOrder = VerbalOrder;
+			this.ReadAloud = ReadAloud;
+			this.dtDiag = dtDiag;
+			this.dtScheduleTask = dtScheduleTask;
+			if (drOrder != null && drOrder.Table.Columns.Contains("Instructions"))
+			{
+				txtInstructions.Text = drOrder["Instructions"].ToString();
+			}
 			DateTime d;
 			if (DateTime.TryParse(BeginDate, out d))
 			{
@@ -141,10 +160,14 @@ namespace Velreto.Client.EMROrders
 			SecurityContext sContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
 			ClientContext cc = (ClientContext)Cache.GetCacheObject("ClientContext");
 			mdsOrder = BuildOrder(cc.EpisodeID, sContext.ClinicianID);
+			if (!bSave)
+			{
+				mdsOrder = BuildReviewedOrder(mdsOrder);
+			}
 			if (bSave)
 			{
 				Velreto.Server.EMROrder oOrder = new Velreto.Server.EMROrder();
-				savedOrderID = ((Velreto.ServerProxy.EMROrder)oOrder).OrderInsert(mdsOrder, sContext.GenerateKey());
+				savedOrderID = ((Velreto.ServerProxy.EMROrder)oOrder).OrderInsert(cc.ID, cc.EpisodeID, sContext.OrgUnitID, sContext.ClinicianID, sContext.UserName, mdsOrder, sContext.GenerateKey());
 			}
 			if (Saved != null)
 			{
@@ -153,12 +176,54 @@ namespace Velreto.Client.EMROrders
 			return true;
 		}
 
-		public void Cancel()
+		/// <summary>
+		/// The entry as the order set review keeps it: OrderTab, DiagTab and ScheduleTask.
+		/// </summary>
+		private DataSet BuildReviewedOrder(DataSet dsBuilt)
+		{
+			DataSet ds = new DataSet("dsOrder");
+			DataTable dt = dsBuilt.Tables["EMROrder"].Copy();
+			dt.TableName = "OrderTab";
+			dt.Columns.Add("OrderInfo", typeof(string));
+			dt.Columns.Add("PRN_ID", typeof(int));
+			dt.Columns.Add("VerbalOrder", typeof(int));
+			dt.Columns.Add("ReadAloud", typeof(int));
+			dt.Rows[0]["OrderInfo"] = OrderInfo;
+			dt.Rows[0]["PRN_ID"] = PRN_ID;
+			dt.Rows[0]["VerbalOrder"] = VerbalOrder;
+			dt.Rows[0]["ReadAloud"] = ReadAloud;
+			ds.Tables.Add(dt);
+			DataTable diag = dtDiag != null ? dtDiag.Copy() : new DataTable();
+			diag.TableName = "DiagTab";
+			ds.Tables.Add(diag);
+			if (dtScheduleTask != null)
+			{
+				ds.Tables.Add(dtScheduleTask.Copy());
+			}
+			return ds;
+		}
+
+		public bool Cancel()
 		{
 			if (Cancelled != null)
 			{
 				Cancelled(this, EventArgs.Empty);
 			}
+			return true;
+		}
+
+		protected void OnExpanded(bool Schedule)
+		{
+			EventHandler h = Schedule ? ScheduleExpanded : OrderExpanded;
+			if (h != null)
+			{
+				h(this, EventArgs.Empty);
+			}
+		}
+
+		public void Cleanup()
+		{
+			this.dsOrder = null;
 		}
 
 		private void chkEnd_CheckedChanged(object sender, EventArgs e)

@@ -11,8 +11,6 @@ namespace Velreto.Client.EMROrders
 	{
 		private bool scheduleOpen;
 
-		public event EventHandler OrderExpanded;
-		public event EventHandler ScheduleExpanded;
 		public event EventHandler SchedulingOptionChanged;
 
 		public pnlOrderLab()
@@ -25,16 +23,7 @@ namespace Velreto.Client.EMROrders
 		public void NextPrev()
 		{
 			scheduleOpen = !scheduleOpen;
-			EventHandler h = scheduleOpen ? ScheduleExpanded : OrderExpanded;
-			if (h != null)
-			{
-				h(this, EventArgs.Empty);
-			}
-		}
-
-		public void Cleanup()
-		{
-			this.dsOrder = null;
+			OnExpanded(scheduleOpen);
 		}
 	}
 }

@@ -16,15 +16,17 @@ namespace Velreto.Client.Report
 	/// </summary>
 	public class CtrlEpisodeSearch : CustomUserControl, iReportParm
 	{
-		private System.Windows.Forms.GroupBox groupBox1;
+		protected System.Windows.Forms.GroupBox groupBox1;
 		private System.ComponentModel.Container components = null;
 		private System.Windows.Forms.TextBox txtText;
 		private Velreto.Client.Common.VelretoButton btnSearch;
-		private System.Windows.Forms.Label lblName;
+		protected System.Windows.Forms.Label lblName;
 		private System.Windows.Forms.Label lblNumber;
 
 		private int Required;
 		private int EpisodeID;
+		// the chosen episode's resident (ClientContext.ID), for CtrlResidentSelect
+		protected int ResidentID;
 		private bool EpisodeOnly;
 
 		public CtrlEpisodeSearch()
@@ -187,6 +189,7 @@ namespace Velreto.Client.Report
 			if (f.SearchContext.EpisodeID>0)
 			{
 				EpisodeID = f.SearchContext.EpisodeID;
+				ResidentID = f.SearchContext.ID;
 				lblNumber.Text = "Episode #: " + f.SearchContext.EpisodeNumber;
 				lblName.Text = f.SearchContext.LastName + " , " + f.SearchContext.FirstName;
 			}

@@ -14,9 +14,9 @@ namespace Velreto.Client.Report
 	/// </summary>
 	public class ctrlMonthYear : CustomUserControl, iReportParm
 	{
-		private GroupBox groupBox1;
-		private ComboBox cmbMonth;
-		private ComboBox cmbYear;
+		protected GroupBox groupBox1;
+		protected ComboBox cmbMonth;
+		protected ComboBox cmbYear;
 
 		public ctrlMonthYear()
 		{
@@ -53,13 +53,13 @@ namespace Velreto.Client.Report
 			return "";
 		}
 
-		public string GetResult()
+		public virtual string GetResult()
 		{
 			return "<Parameter name=\"Month\" value=\"" + (cmbMonth.SelectedIndex + 1).ToString() + "\" textvalue=\"" + cmbMonth.Text + "\"/>"
 				+ "<Parameter name=\"Year\" value=\"" + cmbYear.Text + "\" textvalue=\"" + cmbYear.Text + "\"/>";
 		}
 
-		public void SetResult(string Node)
+		public virtual void SetResult(string Node)
 		{
 			try
 			{

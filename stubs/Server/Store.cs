@@ -58,6 +58,9 @@ namespace Velreto.ServerStandIn
             List<DataSet> sets = args.Select(AsDataSet).Where(d => d != null).ToList();
             arguments = Named(op, args);
             written = null;
+            wrote.Clear();
+            if (rule != null && rule.HasAttribute("Move"))
+                return Move(op, rule, out outcome);
             if (rule != null && rule.HasAttribute("Result"))
             {
                 // Writes + Result: the DataSet (else the arguments) is written, then the fixed result answers (0 = saved)
@@ -81,6 +84,8 @@ namespace Velreto.ServerStandIn
                 return Read(op, rule, args, out outcome);
             List<DataTable> targets = Tables(op, rule, "Writes");
             if (targets.Count > 0 && (kind == "write" || rule != null && rule.HasAttribute("Writes"))
+                // By="DataSet": a call carrying a DataSet writes its rows, whatever plain arguments it also takes (OrderInsert's EpisodeID)
+                && !(sets.Count > 0 && rule != null && rule.GetAttribute("By") == "DataSet")
                 && (Enumerable.Range(0, args.Length).Any(p => AsDataSet(args[p]) == null && targets[0].Columns.Contains(op.Parameters[p].Name))
                     // or its Key finds the row by an argument (LibraryInactivate: CPProblemLibraryID=CPLibraryID)
                     || rule != null && Names(rule.GetAttribute("Key")).Select(x => x.Split('=')).Any(kv => kv.Length == 2 && targets[0].Columns.Contains(kv[0].Trim())
@@ -113,6 +118,8 @@ namespace Velreto.ServerStandIn
         // the call's arguments by name, and the last row it wrote (calls come one at a time)
         List<KeyValuePair<string, object>> arguments;
         DataRow written, owner;
+        // the last row this call wrote into each stored table (Also's Table.Column(*))
+        readonly Dictionary<string, DataRow> wrote = new Dictionary<string, DataRow>(StringComparer.OrdinalIgnoreCase);
 
         // Answer="StatusInfo(Status=DocumentID)": a write answers with a one-row table of that name whose
         // columns hold the written row's columns ("written": true, the row was stored); Lookup fills its other columns,
@@ -175,11 +182,12 @@ namespace Velreto.ServerStandIn
             if (!Data.Tables.Contains(name)) return "";
             DataTable target = Data.Tables[name];
             var pairs = new List<KeyValuePair<string, object>>();
+            var sources = new Dictionary<string, string>();
             foreach (string entry in Names(spec.Substring(open + 1, spec.LastIndexOf(')') - open - 1)))
             {
                 int eq = entry.IndexOf('=');
                 string column = (eq < 0 ? entry : entry.Substring(0, eq)).Trim(), source = (eq < 0 ? entry : entry.Substring(eq + 1)).Trim();
-                if (target.Columns.Contains(column)) pairs.Add(new KeyValuePair<string, object>(column, AlsoValue(source)));
+                if (target.Columns.Contains(column)) { pairs.Add(new KeyValuePair<string, object>(column, AlsoValue(source))); sources[column] = source; }
             }
             var find = pairs.Take(2).ToList();
             if (find.Count == 0 || find[0].Value == null || find[0].Value == DBNull.Value) return "";   // the written row lacks it: not this table's
@@ -192,15 +200,26 @@ namespace Velreto.ServerStandIn
                 target.Rows.Add(row);
             }
             foreach (var p in pairs)
-                row[p.Key] = p.Value == null || p.Value == DBNull.Value ? DBNull.Value : ToType(p.Value, target.Columns[p.Key].DataType);
+            {
+                // an expression the written row alone does not give may also name the stored row's columns (Balance=Balance - Amount + 0)
+                object value = p.Value ?? (sources[p.Key].Contains(" + ") || sources[p.Key].StartsWith("IIF(", StringComparison.OrdinalIgnoreCase) ? Evaluate(written, sources[p.Key], row) : null);
+                // a quoted constant goes through Constant ('now' is the time of the write, as in Columns)
+                row[p.Key] = value == null || value == DBNull.Value ? DBNull.Value : sources[p.Key].StartsWith("'") ? Constant(value.ToString(), target.Columns[p.Key].DataType) : ToType(value, target.Columns[p.Key].DataType);
+            }
             Data.AcceptChanges();
             return "; " + name + " row " + row[Key(target)];
         }
 
         object AlsoValue(string source)
         {
-            if (source.Contains(" + ")) return Evaluate(written, source);   // an expression over the written row
+            if (source.Contains(" + ") || source.StartsWith("IIF(", StringComparison.OrdinalIgnoreCase)) return Evaluate(written, source);   // an expression over the written row
             if (source.StartsWith("'")) return source.Trim('\'');
+            // Table.Column(*): that column of the row this call wrote into Table (an admission's new episode)
+            if (source.EndsWith("(*)"))
+            {
+                string[] tc = source.Substring(0, source.Length - 3).Split('.');
+                return tc.Length == 2 && wrote.ContainsKey(tc[0]) && wrote[tc[0]].Table.Columns.Contains(tc[1]) ? wrote[tc[0]][tc[1]] : null;
+            }
             // Table.Column(Key=Source), where Source may itself be such a lookup
             int open = source.IndexOf('('), eq = source.IndexOf('=');
             string[] parts = open < 0 || eq < open || !source.EndsWith(")") ? new string[0] : source.Substring(0, open).Split('.')
@@ -270,12 +289,27 @@ namespace Velreto.ServerStandIn
         object Read(Operation op, XmlElement rule, object[] args, out string outcome)
         {
             var result = new DataSet("NewDataSet");
+            // Union="Summary=Activity(EffectiveDate=Date,...);Span(EffectiveDate=BeginDate,...)": one table built from the rows of
+            // several stored tables (each column as Also takes it from a row), in the order of its first column; Filter, Lookup apply
+            if (rule != null && rule.HasAttribute("Union"))
+            {
+                string spec = rule.GetAttribute("Union");
+                DataTable union = Union(spec.Substring(0, spec.IndexOf('=')).Trim(), spec.Substring(spec.IndexOf('=') + 1)), copy = union.Clone();
+                foreach (DataRow row in Matching(op, rule, union, args))
+                    copy.ImportRow(row);
+                LookUp(rule, copy);
+                result.Tables.Add(copy);
+            }
             foreach (DataTable table in Tables(op, rule, "Tables"))
             {
                 DataTable copy = table.Clone();
                 foreach (DataRow row in Matching(op, rule, table, args))
                     copy.ImportRow(row);
                 LookUp(rule, copy);
+                // Leave="UserID,Priority": columns the filters use that the answer leaves out (the client shows every column it gets)
+                if (rule != null)
+                    foreach (string left in Names(rule.GetAttribute("Leave")).Select(n => n.Trim()))
+                        if (copy.Columns.Contains(left)) copy.Columns.Remove(left);
                 // Tables="DetailInfo=LedgerDetail": the stored table answered under the name the client reads
                 string shown = rule == null ? null : Names(rule.GetAttribute("Tables")).Select(n => n.Split('='))
                     .Where(kv => kv.Length == 2 && kv[1].Trim() == table.TableName).Select(kv => kv[0].Trim()).FirstOrDefault();
@@ -303,6 +337,40 @@ namespace Velreto.ServerStandIn
                     return ToType(t.Rows[0][column], type);
                 }
             return Default(type);
+        }
+
+        DataTable Union(string name, string parts)
+        {
+            var rows = new List<List<KeyValuePair<string, object>>>();
+            var types = new Dictionary<string, Type>();   // a column given by a stored column keeps its type when no row holds a value
+            DataRow keep = written;
+            foreach (string part in parts.Split(';').Select(x => x.Trim()).Where(x => x.Contains("(")))
+            {
+                string table = part.Substring(0, part.IndexOf('(')).Trim();
+                if (!Data.Tables.Contains(table)) continue;
+                string[] entries = Names(part.Substring(part.IndexOf('(') + 1, part.LastIndexOf(')') - part.IndexOf('(') - 1));
+                foreach (string e in entries.Where(e => Data.Tables[table].Columns.Contains(e.Substring(e.IndexOf('=') + 1).Trim())))
+                    types[e.Split('=')[0].Trim()] = Data.Tables[table].Columns[e.Substring(e.IndexOf('=') + 1).Trim()].DataType;
+                foreach (DataRow row in Data.Tables[table].Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).ToList())
+                {
+                    written = row;
+                    rows.Add(entries.Select(e => e.IndexOf('=') < 0 ? new KeyValuePair<string, object>(e.Trim(), AlsoValue(e.Trim()))
+                        : new KeyValuePair<string, object>(e.Substring(0, e.IndexOf('=')).Trim(), AlsoValue(e.Substring(e.IndexOf('=') + 1).Trim()))).ToList());
+                }
+            }
+            written = keep;
+            var union = new DataTable(name);
+            foreach (string column in rows.SelectMany(r => r.Select(p => p.Key)).Distinct())
+                union.Columns.Add(column, rows.SelectMany(r => r).Where(p => p.Key == column && p.Value != null && p.Value != DBNull.Value)
+                    .Select(p => p.Value.GetType()).FirstOrDefault() ?? (types.ContainsKey(column) ? types[column] : typeof(string)));
+            foreach (var values in rows.OrderBy(r => r.Count > 0 && r[0].Value != DBNull.Value ? r[0].Value : null, Comparer<object>.Default))
+            {
+                DataRow row = union.NewRow();
+                foreach (var p in values)
+                    row[p.Key] = p.Value == null || p.Value == DBNull.Value ? DBNull.Value : ToType(p.Value, union.Columns[p.Key].DataType);
+                union.Rows.Add(row);
+            }
+            return union;
         }
 
         IEnumerable<DataRow> Matching(Operation op, XmlElement rule, DataTable table, object[] args)
@@ -339,15 +407,15 @@ namespace Velreto.ServerStandIn
                     if (table.Columns.Contains(a.Key) && Filters(a.Value))
                         filters.Add(new KeyValuePair<DataColumn, object>(table.Columns[a.Key], a.Value));
             }
-            var rows = table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && filters.All(f => Same(r[f.Key], f.Value))
-                && ranges.All(b => b.Item3 == 2 ? (b.Item2 is XmlNode ? ((XmlNode)b.Item2).SelectNodes("descendant-or-self::*/@" + b.Item1.ColumnName).Cast<XmlNode>().Any(x => x.Value == Convert.ToString(r[b.Item1], CultureInfo.InvariantCulture))
+            Func<DataRow, bool> inRange = r => ranges.All(b => b.Item3 == 2 ? (b.Item2 is XmlNode ? ((XmlNode)b.Item2).SelectNodes("descendant-or-self::*/@" + b.Item1.ColumnName).Cast<XmlNode>().Any(x => x.Value == Convert.ToString(r[b.Item1], CultureInfo.InvariantCulture))
                         : Convert.ToString(b.Item2).Contains(">" + Convert.ToString(r[b.Item1], CultureInfo.InvariantCulture) + "<"))
-                    : r[b.Item1] is IComparable && Math.Sign(((IComparable)r[b.Item1]).CompareTo(ToType(b.Item2, b.Item1.DataType))) != -b.Item3)).ToList();
-            // AllWithSame="EntityID": every row sharing that column's value with a matching row
+                    : r[b.Item1] is IComparable && Math.Sign(((IComparable)r[b.Item1]).CompareTo(ToType(b.Item2, b.Item1.DataType))) != -b.Item3);
+            var rows = table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && filters.All(f => Same(r[f.Key], f.Value))).ToList();
+            // AllWithSame="EntityID": every row sharing that column's value with a row the filters match (ranges bound them all)
             string same = rule != null ? rule.GetAttribute("AllWithSame") : "";
-            if (same.Length == 0 || !table.Columns.Contains(same)) return rows;
+            if (same.Length == 0 || !table.Columns.Contains(same)) return rows.Where(inRange).ToList();
             var values = rows.Select(r => r[same]).ToList();
-            return table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && values.Any(v => Same(r[same], v)));
+            return table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && values.Any(v => Same(r[same], v)) && inRange(r));
         }
 
         // Lookup="PDesc=xPickupSite.Description(xPickupSiteID=xPickupSiteID)": a read fills the column (added if missing) from the
@@ -481,15 +549,19 @@ namespace Velreto.ServerStandIn
                             row[key.ColumnName] = ToType(stored[key], source.Columns[key.ColumnName].DataType);
                         Copy(row, stored, key);
                         Fill(rule, stored, row);
+                        Rank(rule, stored, null);
                         target.Rows.Add(stored);
                     }
                     else
                     {
+                        object before = Rank(rule, stored, null, true);
                         Copy(row, stored, key);
                         Fill(rule, stored, row);
+                        Rank(rule, stored, before);
                     }
                     id = stored[key];
                     written = stored;
+                    wrote[target.TableName] = stored;
                     if (parent == null) parent = stored;
                 }
                 counts.Add(target.TableName + ":" + n);
@@ -499,6 +571,43 @@ namespace Velreto.ServerStandIn
             given.AcceptChanges();
             outcome = "wrote " + string.Join(" ", counts) + (id != null ? ", id " + id : "");
             return WriteResult(op.Method.ReturnType, id, given);
+        }
+
+        // Rank="Priority(EpisodeID)": a row written without a rank (empty or 0) keeps its stored one; a new row (or one that had
+        // none) is ranked after the stored rows holding its EpisodeID. peek: only answer the stored rank
+        static object Rank(XmlElement rule, DataRow stored, object before, bool peek = false)
+        {
+            string[] rank = (rule == null ? "" : rule.GetAttribute("Rank")).Split(new[] { '(', ')' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()).ToArray();
+            if (rank.Length != 2 || !stored.Table.Columns.Contains(rank[0]) || !stored.Table.Columns.Contains(rank[1])) return null;
+            Func<object, bool> given = v => v != null && v != DBNull.Value && Convert.ToString(v, CultureInfo.InvariantCulture) != "0" && Convert.ToString(v, CultureInfo.InvariantCulture) != "";
+            if (peek || given(stored[rank[0]])) return stored[rank[0]];
+            stored[rank[0]] = given(before) ? before : ToType(stored.Table.Rows.Cast<DataRow>().Where(r => r != stored && r.RowState != DataRowState.Deleted
+                && Same(r[rank[1]], stored[rank[1]]) && given(r[rank[0]])).Select(r => Convert.ToInt64(r[rank[0]])).DefaultIfEmpty(0).Max() + 1, stored.Table.Columns[rank[0]].DataType);
+            return null;
+        }
+
+        // Move="Priority(EpisodeID):CurPos>NewPos": the stored rows of the first Writes table holding the call's EpisodeID, in
+        // Priority order, have the row at position CurPos (0-based, an argument) moved to position NewPos; all are ranked 1..n again
+        object Move(Operation op, XmlElement rule, out string outcome)
+        {
+            string[] spec = rule.GetAttribute("Move").Split(new[] { '(', ')', ':', '>' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()).ToArray();
+            List<DataTable> targets = Tables(op, rule, "Writes");
+            Func<string, object> argument = n => arguments.Where(a => string.Equals(a.Key, n, StringComparison.OrdinalIgnoreCase)).Select(a => a.Value).FirstOrDefault();
+            outcome = "moved none";
+            if (spec.Length != 4 || targets.Count == 0 || !targets[0].Columns.Contains(spec[0]) || !targets[0].Columns.Contains(spec[1])) return Default(op.Method.ReturnType);
+            DataTable table = targets[0];
+            var rows = table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && Same(r[spec[1]], argument(spec[1])))
+                .OrderBy(r => r[spec[0]] == DBNull.Value ? long.MaxValue : Convert.ToInt64(r[spec[0]])).ToList();
+            int from = Convert.ToInt32(argument(spec[2]), CultureInfo.InvariantCulture), to = Convert.ToInt32(argument(spec[3]), CultureInfo.InvariantCulture);
+            if (from < 0 || from >= rows.Count) return Default(op.Method.ReturnType);
+            DataRow moved = rows[from];
+            rows.RemoveAt(from);
+            rows.Insert(Math.Max(0, Math.Min(to, rows.Count)), moved);
+            for (int i = 0; i < rows.Count; i++)
+                rows[i][spec[0]] = ToType(i + 1, table.Columns[spec[0]].DataType);
+            Data.AcceptChanges();
+            outcome = "moved " + table.TableName + " row " + moved[Key(table)] + " from " + from + " to " + to;
+            return WriteResult(op.Method.ReturnType, null, null);
         }
 
         static bool Marked(XmlElement rule, string attribute, DataRow row)
@@ -526,6 +635,7 @@ namespace Velreto.ServerStandIn
             Fill(rule, stored);
             Data.AcceptChanges();
             written = stored;
+            wrote[target.TableName] = stored;
             outcome = "wrote " + target.TableName + ":1, id " + stored[key];
             // the rows of a DataSet argument belong to this row: new ones get its id, then are written
             foreach (DataSet ds in sets)
@@ -629,11 +739,14 @@ namespace Velreto.ServerStandIn
         }
 
         // a DataColumn expression over a row's columns, as the server's computed columns are; null where it does not apply
-        static object Evaluate(DataRow row, string expression)
+        // (also: another row whose columns the row lacks are named too)
+        static object Evaluate(DataRow row, string expression, DataRow also = null)
         {
             var table = new DataTable();
             foreach (DataColumn c in row.Table.Columns) table.Columns.Add(c.ColumnName, c.DataType);
-            DataRow copy = table.Rows.Add(row.Table.Columns.Cast<DataColumn>().Select(c => row[c]).ToArray());
+            DataColumn[] more = also == null ? new DataColumn[0] : also.Table.Columns.Cast<DataColumn>().Where(c => !row.Table.Columns.Contains(c.ColumnName)).ToArray();
+            foreach (DataColumn c in more) table.Columns.Add(c.ColumnName, c.DataType);
+            DataRow copy = table.Rows.Add(row.Table.Columns.Cast<DataColumn>().Select(c => row[c]).Concat(more.Select(c => also[c])).ToArray());
             try
             {
                 table.Columns.Add("Evaluated", typeof(string), expression);
@@ -648,6 +761,10 @@ namespace Velreto.ServerStandIn
             return table.Rows.Cast<DataRow>().FirstOrDefault(r => Same(r[key], value));
         }
 
+        // the highest id given out by table: as under a server's identity column, an id is never given twice (a deleted
+        // batch's id stays on its lines)
+        static readonly Dictionary<DataTable, long> Given = new Dictionary<DataTable, long>();
+
         static object NextId(DataTable table, DataColumn key)
         {
             if (key.DataType == typeof(string) || key.DataType == typeof(Guid))
@@ -655,6 +772,12 @@ namespace Velreto.ServerStandIn
             long max = 0;
             foreach (DataRow r in table.Rows)
                 if (r[key] != DBNull.Value) max = Math.Max(max, Convert.ToInt64(r[key]));
+            lock (Given)
+            {
+                long given;
+                if (Given.TryGetValue(table, out given)) max = Math.Max(max, given);
+                Given[table] = max + 1;
+            }
             return ToType(max + 1, key.DataType);
         }
 

@@ -15,6 +15,6 @@ namespace Telerik.WinControls.UI
         public int NumberOfColors { get; set; }
         public GradientStyles GradientStyle { get; set; }
         public void ResetValue(object property) { }
-        public void ResetValue(ElementProperty property, ValueResetFlags flags) { if (property == VisualElement.FontProperty) Font = null; }
+        public void ResetValue(ElementProperty property, ValueResetFlags flags) { if (property == VisualElement.FontProperty) Font = null; if (property == VisualElement.BackColorProperty) BackColor = Color.Empty; }
     }
 }

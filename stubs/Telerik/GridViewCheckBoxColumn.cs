@@ -8,7 +8,8 @@ namespace Telerik.WinControls.UI
     {
         internal override DataGridViewColumn CreateShown()
         {
-            DataGridViewColumn shown = new DataGridViewCheckBoxColumn();
+            DataGridViewCheckBoxColumn shown = new DataGridViewCheckBoxColumn();
+            if (DataType == typeof(int)) shown.CellTemplate = new IntCheckBoxCell();   // an Int32 column holds 1 / 0
             Apply(shown);
             return shown;
         }

@@ -100,6 +100,7 @@ namespace Telerik.WinControls.UI
             {
                 GridRowElement element = new GridRowElement();
                 element.RowInfo.Index = e.RowIndex;
+                element.RowInfo.ShownRow = base.Rows[e.RowIndex];
                 element.RowInfo.Height = base.Rows[e.RowIndex].Height;
                 DataGridViewCellStyle style = base.Rows[e.RowIndex].DefaultCellStyle;
                 element.ForeColor = style.ForeColor;
@@ -127,7 +128,7 @@ namespace Telerik.WinControls.UI
             base.OnCellClick(e);
             if (CellClick != null)
             {
-                CellClick(this, new GridViewCellEventArgs { ColumnIndex = e.ColumnIndex, RowIndex = e.RowIndex });
+                CellClick(this, new GridViewCellEventArgs { ColumnIndex = e.ColumnIndex, RowIndex = e.RowIndex, Column = e.ColumnIndex >= 0 && e.ColumnIndex < Columns.Count ? Columns[e.ColumnIndex] : null });
             }
         }
 

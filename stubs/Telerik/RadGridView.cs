@@ -30,6 +30,7 @@ namespace Telerik.WinControls.UI
         {
             DataGridViewColumn shown = column.CreateShown();
             shown.Name = string.IsNullOrEmpty(column.Name) ? column.FieldName : column.Name;   // a column named by its field alone goes by it
+            if (string.IsNullOrEmpty(column.Name)) column.Name = shown.Name;
             shown.HeaderText = column.HeaderText;
             shown.DataPropertyName = column.FieldName;
             shown.Width = column.Width;

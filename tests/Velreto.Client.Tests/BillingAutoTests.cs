@@ -96,5 +96,37 @@ namespace Velreto.Client.Tests
                 Assert.Equal("Monday", Field<ComboBox>(bill, "cmbEvery").Text);
             }
         }
+
+        [Fact]
+        public void AStepByStepRunCancelledAtItsPostStepBringsTheTabbedScreenBackWithTheRunOpen()
+        {
+            using (Form host = new Form())
+            {
+                host.Size = new System.Drawing.Size(1000, 700);
+                PanelProcessBillingTabbed tabbed = new PanelProcessBillingTabbed();
+                tabbed.Dock = DockStyle.Fill;
+                host.Controls.Add(tabbed);
+                host.Show();
+                ArrayList panels = (ArrayList)Cache.GetCacheObject("PanelList");
+                panels.Add(tabbed);
+                tabbed.Initialize();
+                PanelProcessBilling step = Field<PanelProcessBilling>(tabbed, "pnlStep");
+                Choose(Field<ComboBox>(step, "cmbPayor"), "Ohio Medicaid");
+                Field<Control>(step, "dtpcBillDate").Text = "07/31/2024";
+                Field<Control>(step, "dtpcCycleStartDate").Text = "07/01/2024";
+                Field<Control>(step, "dtpcServiceEndDate").Text = "07/31/2024";
+                Field<Button>(step, "btnNext").PerformClick();
+                Application.DoEvents();
+                PanelProcessBillingPost post = Assert.IsType<PanelProcessBillingPost>(Assert.Single(panels.Cast<object>()));
+                Assert.False(tabbed.Visible);
+
+                // Cancel hands back to the step-by-step panel inside the tabs: the tabbed screen shows again
+                Field<Button>(post, "btnCancel").PerformClick();
+                for (int i = 0; i < 20 && !tabbed.Visible; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                Assert.Same(tabbed, Assert.Single(panels.Cast<object>()));
+                Assert.True(tabbed.Visible);
+                Assert.Contains(Field<DataGridView>(step, "dgOpenBatches").Rows.Cast<DataGridViewRow>(), r => r.Cells["InsuranceName"].Value.ToString() == "Ohio Medicaid");
+            }
+        }
     }
 }

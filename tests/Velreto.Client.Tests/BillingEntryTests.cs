@@ -111,12 +111,70 @@ namespace Velreto.Client.Tests
             Assert.Contains(rows.Cast<DataRowView>(), r => r["Description"].ToString().Trim() == "CR Assessment" && (decimal)r["Amount"] == 35.50m);
         }
 
+        [Fact]
+        public void ManualChargeAdjustmentPicksTheChargePostsAgainstTheBatchTotalsAndLowersTheLedger()
+        {
+            using (Form host = new Form())
+            {
+                PanelManualAdjustment start = new PanelManualAdjustment();
+                host.Controls.Add(start);
+                host.Show();
+                ArrayList panels = (ArrayList)Cache.GetCacheObject("PanelList");
+                panels.Add(start);
+                start.Initialize();
+                Field<Control>(start, "dtpcBatchDate").Text = "08/14/2024";
+                Choose(Field<ComboBox>(start, "cmbBatchType"), "Charge Detail");
+                Field<TextBox>(start, "txtTotalAdjustments").Text = "1";
+                Field<TextBox>(start, "txtTotalAmount").Text = "-25.00";
+                Field<Button>(start, "btnNext").PerformClick();
+                PanelManualAdjustmentDetail detail = Assert.IsType<PanelManualAdjustmentDetail>(Assert.Single(panels.Cast<object>()));
+
+                // Cole's charge of 06/01 on invoice INV-2407, as Add opens the A/R pick, then its adjustment of -25.00.
+                using (FormARSelect pick = new FormARSelect())
+                {
+                    pick.Initialize(2);
+                    pick.Show();
+                    Choose(Field<ComboBox>(pick, "cmbInvoice"), "INV-2407");
+                    Field<Button>(pick, "btnGo").PerformClick();
+                    Field<Button>(pick, "btnSelect").PerformClick();
+                    Assert.Equal(9004, pick.ARID);
+                    Assert.Equal(250m, pick.ChargeAmount);
+                    MethodInfo save = detail.GetType().GetMethod("SaveAdjustment", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Assert.True((int)save.Invoke(detail, new object[] { 2, pick.ARID, -25m, "Charge Adjustment - " + pick.Service }) >= 0);
+                }
+                detail.Initialize(Field<int>(detail, "ProcessManualAdjustmentID"), start, 0);
+
+                // One adjustment of -25.00 against the totals counted: no difference, so the batch may be posted.
+                Field<Button>(detail, "btnNext").PerformClick();
+                PanelManualAdjustmentPost post = Assert.IsType<PanelManualAdjustmentPost>(Assert.Single(panels.Cast<object>()));
+                Label[,] totals = Field<Label[,]>(post, "lblTotals");
+                Assert.Equal("1", totals[0, 1].Text);
+                Assert.Equal((-25m).ToString("C"), totals[1, 1].Text);
+                Assert.Equal(0m.ToString("C"), totals[1, 2].Text);
+                Assert.True(Field<Button>(post, "btnPost").Enabled);
+                Field<Button>(post, "btnPost").PerformClick();
+                PanelManualAdjustmentFinish finish = Assert.IsType<PanelManualAdjustmentFinish>(Assert.Single(panels.Cast<object>()));
+                Field<Button>(finish, "btnFinish").PerformClick();
+                Assert.Same(start, Assert.Single(panels.Cast<object>()));
+                Assert.Empty(Field<DataGridView>(start, "dgOpenBatches").Rows.Cast<DataGridViewRow>());
+            }
+
+            // The ledger takes the adjustment off Cole's balance.
+            DataView rows = ColesLedgerOfAugust();
+            Assert.Contains(rows.Cast<DataRowView>(), r => r["Description"].ToString().Trim() == "Charge Adjustment - Room and Board" && (int)r["Type"] == 2 && (decimal)r["Amount"] == 25m);
+        }
+
         private static DataView ColesLedgerOfAugust()
+        {
+            return Ledger(2, "08/01/2024", "08/31/2024");
+        }
+
+        private static DataView Ledger(int EpisodeID, string BeginDate, string EndDate)
         {
             if (!Cache.CheckCacheExists("ClientContext"))
                 Cache.AddtoCache("ClientContext", "", -1);
             ClientContext resident = new ClientContext();
-            resident.Set(2, 0);
+            resident.Set(EpisodeID, 0);
             Cache.SetCacheObject("ClientContext", resident);
             using (Form host = new Form())
             {
@@ -124,8 +182,8 @@ namespace Velreto.Client.Tests
                 host.Controls.Add(ledger);
                 host.Show();
                 ledger.Initialize();
-                Field<Control>(ledger, "dtpcBeginDate").Text = "08/01/2024";
-                Field<Control>(ledger, "dtpcEndDate").Text = "08/31/2024";
+                Field<Control>(ledger, "dtpcBeginDate").Text = BeginDate;
+                Field<Control>(ledger, "dtpcEndDate").Text = EndDate;
                 Field<Button>(ledger, "btnGo").PerformClick();
                 return Field<DataView>(ledger, "dvGridData");
             }
@@ -229,6 +287,91 @@ namespace Velreto.Client.Tests
                 Assert.Same(start, Assert.Single(panels.Cast<object>()));
                 Assert.Contains(Field<DataView>(start, "dvGridData").Cast<DataRowView>(), r => (int)r["BatchID"] == id);
             }
+        }
+
+        [Fact]
+        public void RetroRunOfTheEpisodesWhoseRateChangedPostsTheDifferenceToTheLedgerAndEmptiesTheList()
+        {
+            // The facility runs retro by hand (Auto Adjustments: Manual) while this test runs.
+            SetRetroProcessFlag(0);
+            try
+            {
+                using (Form host = new Form())
+                {
+                    PanelRetro retro = new PanelRetro();
+                    host.Controls.Add(retro);
+                    host.Show();
+                    ArrayList panels = (ArrayList)Cache.GetCacheObject("PanelList");
+                    panels.Add(retro);
+                    retro.Initialize();
+                    DataView invalid = (DataView)Field<DataGridView>(retro, "dgInvalid").DataSource;
+                    Assert.Contains(invalid.Cast<DataRowView>(), r => r["ResidentName"].ToString() == "Baker, Alice");
+                    Field<Control>(retro, "dtpcRetroDate").Text = DateTime.Today.ToString("MM/dd/yyyy");
+                    Field<Button>(retro, "btnRetro").PerformClick();
+
+                    PanelRetroPost post = Assert.IsType<PanelRetroPost>(Assert.Single(panels.Cast<object>()));
+                    DataTable lines = Field<DataSet>(post, "dsRetro").Tables["RetroDetail"];
+                    Assert.Equal(invalid.Count, lines.Rows.Count);
+                    Field<Button>(post, "btnPost").PerformClick();
+                    Assert.Equal("Finish", Field<Button>(post, "btnCancel").Text);
+                    Field<Button>(post, "btnCancel").PerformClick();
+                    Assert.Same(retro, Assert.Single(panels.Cast<object>()));
+                    Assert.Empty((DataView)Field<DataGridView>(retro, "dgInvalid").DataSource);
+                }
+            }
+            finally
+            {
+                SetRetroProcessFlag(1);
+            }
+
+            // Baker's June room and board went from 250.00 to 265.00 a day: 30 days, 450.00 more, on the adjustment date.
+            DataView rows = Ledger(1, DateTime.Today.ToString("MM/dd/yyyy"), DateTime.Today.ToString("MM/dd/yyyy"));
+            Assert.Contains(rows.Cast<DataRowView>(), r => r["Description"].ToString().Trim() == "Retro Room and Board" && (decimal)r["Amount"] == 450m);
+        }
+
+        private static void SetRetroProcessFlag(int Flag)
+        {
+            SecurityContext context = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+            Velreto.Server.Maintenance maintenance = new Velreto.Server.Maintenance();
+            DataSet options = maintenance.GetFacilityAdmin_Billing(context.OrgUnitID, context.GenerateKey());
+            options.Tables["Options"].Rows[0]["RetroProcessFlag"] = Flag;
+            maintenance.SetFacilityAdmin_Billing(options, context.GenerateKey());
+        }
+
+        [Fact]
+        public void ImportedChargeFileIsReadIntoTheBatchPostedAndReachesTheLedger()
+        {
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(file, "ResidentNumber,ServiceID,ServiceDate,Quantity,Amount\r\n1002,30,09/03/2024,1,70.00\r\n1002,31,09/04/2024,2,110.00\r\n");
+            using (Form host = new Form())
+            {
+                PanelImportCharge start = new PanelImportCharge();
+                host.Controls.Add(start);
+                host.Show();
+                ArrayList panels = (ArrayList)Cache.GetCacheObject("PanelList");
+                panels.Add(start);
+                start.Initialize();
+                Field<Control>(start, "dtpcBatchDate").Text = "09/05/2024";
+                Field<TextBox>(start, "txtFile").Text = file;
+                Field<Button>(start, "btnProcess").PerformClick();
+
+                // Both lines come back as the batch's charges, named by the server, without errors.
+                PanelImportChargePost post = Assert.IsType<PanelImportChargePost>(Assert.Single(panels.Cast<object>()));
+                DataSet data = Field<DataSet>(post, "dsData");
+                Assert.Equal(new DateTime(2024, 9, 5), (DateTime)data.Tables["BatchInfo"].Rows[0]["BatchDate"]);
+                Assert.Equal(new[] { "Cole:Occupational Therapy:110.00", "Cole:Physical Therapy:70.00" },
+                    data.Tables["DetailInfo"].Rows.Cast<DataRow>().Select(r => r["LastName"] + ":" + r["ServiceName"] + ":" + Convert.ToDecimal(r["Amount"]).ToString("0.00")).OrderBy(x => x).ToArray());
+                Assert.Empty(data.Tables["ErrorInfo"].Rows);
+                Field<Button>(post, "btnPost").PerformClick();
+                PanelImportChargeFinish finish = Assert.IsType<PanelImportChargeFinish>(Assert.Single(panels.Cast<object>()));
+                Field<Button>(finish, "btnFinish").PerformClick();
+                Assert.Same(start, Assert.Single(panels.Cast<object>()));
+            }
+            System.IO.File.Delete(file);
+
+            DataView rows = Ledger(2, "09/01/2024", "09/30/2024");
+            Assert.Contains(rows.Cast<DataRowView>(), r => r["Description"].ToString().Trim() == "Physical Therapy" && (decimal)r["Amount"] == 70m);
+            Assert.Contains(rows.Cast<DataRowView>(), r => r["Description"].ToString().Trim() == "Occupational Therapy" && (decimal)r["Amount"] == 110m);
         }
     }
 }

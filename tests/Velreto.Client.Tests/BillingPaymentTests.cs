@@ -32,6 +32,8 @@ namespace Velreto.Client.Tests
             if (!Cache.CheckCacheExists("PanelList"))
                 Cache.AddtoCache("PanelList", "", -1);
             Cache.SetCacheObject("PanelList", new ArrayList());
+            if (!Cache.CheckCacheExists("ServiceSupport"))
+                Cache.AddtoCache("ServiceSupport", "GetServiceSupport", 0);
             System.IO.Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "temp");
         }
 
@@ -112,6 +114,77 @@ namespace Velreto.Client.Tests
                     ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
                 Assert.Equal(2, ledger.Tables["DetailInfo"].Rows.Cast<DataRow>().Count(r => r["ServiceName"].ToString() == "Payment"
                     && Convert.ToDecimal(r["Amount"]) == 250m && (DateTime)r["ServiceDate"] == new DateTime(2024, 7, 15)));
+                // and the two charges paid in full owe nothing any more
+                DataSet charges = new Velreto.Server.Billing().GetPaymentDetailEpisodeCharge(2, 0, new DateTime(2024, 6, 1), new DateTime(2024, 6, 30),
+                    0, 0, 0, 0, 1, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                Assert.Equal(new[] { 0m, 0m }, charges.Tables["PaymentDetail"].Select("ARID IN (9004, 9005)").Select(r => Convert.ToDecimal(r["Balance"])).ToArray());
+            }
+        }
+
+        [Fact]
+        public void PaymentByEpisodeTakesTheAmountEnteredOnTheResidentsChargeThroughPostToTheLedger()
+        {
+            using (Form host = new Form())
+            {
+                host.Size = new System.Drawing.Size(820, 640);
+                // Dunn's episode (the other tests read Baker's and Cole's charges)
+                ClientContext resident = new ClientContext();
+                resident.Set(4, 0);
+                Cache.SetCacheObject("ClientContext", resident);
+                PanelPaymentBatch start = new PanelPaymentBatch();
+                start.Dock = DockStyle.Fill;
+                host.Controls.Add(start);
+                host.Show();
+                ArrayList panels = (ArrayList)Cache.GetCacheObject("PanelList");
+                panels.Add(start);
+                start.Initialize();
+                Field<ComboBox>(start, "cmbType").SelectedValue = 2;
+                ComboBox payor = Field<ComboBox>(start, "cmbPayor");
+                payor.SelectedIndex = payor.FindStringExact("Private Pay");
+                Field<Control>(start, "dtpcTransDate").Text = "07/20/2024";
+                Field<Control>(start, "dtpcBeginDate").Text = "06/01/2024";
+                Field<Control>(start, "dtpcEndDate").Text = "06/30/2024";
+                Field<TextBox>(start, "txtItems").Text = "1";
+                Field<TextBox>(start, "txtAmount").Text = "85.00";
+                Field<Button>(start, "btnNext").PerformClick();
+                PanelPaymentDetailEpisode detail = Assert.IsType<PanelPaymentDetailEpisode>(Assert.Single(panels.Cast<object>()));
+
+                // Add Payment: the episode's June charges; 85 entered on the June 5 therapy
+                using (Timer enter = new Timer())
+                {
+                    enter.Interval = 200;
+                    enter.Tick += delegate
+                    {
+                        frmPaymentDetailEpisode frm = Application.OpenForms.OfType<frmPaymentDetailEpisode>().FirstOrDefault(f => f.Visible);
+                        if (frm == null) return;
+                        enter.Stop();
+                        Field<DateTimePicker>(frm, "dtpBeginDate").Value = new DateTime(2024, 6, 1);
+                        Field<DateTimePicker>(frm, "dtpEndDate").Value = new DateTime(2024, 6, 30);
+                        frm.GetType().GetMethod("btnSearch_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+                        frm.dsData.Tables["PaymentDetail"].Select("ServiceDate = #06/05/2024# AND ServiceName = 'Therapy'").Single()["Amount"] = 85m;
+                        frm.GetType().GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+                    };
+                    enter.Start();
+                    Field<ToolStripMenuItem>(detail, "addPaymentToolStripMenuItem").PerformClick();
+                }
+                Assert.Equal(85m.ToString("C"), Field<Label>(detail, "lblTotalResident").Text);
+                Field<Button>(detail, "btnNext").PerformClick();
+
+                PanelPaymentPostStandard post = Assert.IsType<PanelPaymentPostStandard>(Assert.Single(panels.Cast<object>()));
+                Assert.Equal("1", Field<Label>(post, "lblCalcItems").Text);
+                Assert.Equal(85m.ToString("C"), Field<Label>(post, "lblCalcAmount").Text);
+                using (Timer answer = AnswerYes())
+                    Field<Button>(post, "btnPost").PerformClick();
+                Field<Button>(Assert.IsType<PanelPaymentFinishStandard>(Assert.Single(panels.Cast<object>())), "btnFinish").PerformClick();
+
+                DataSet fetch = new DataSet("FetchDS");
+                DataTable record = fetch.Tables.Add("FetchRecord");
+                record.Columns.Add("EpisodeID", typeof(int));
+                record.Rows.Add(4);
+                DataSet ledger = new Velreto.Server.Billing().GetResidentLedger(fetch,
+                    ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                Assert.Contains(ledger.Tables["DetailInfo"].Rows.Cast<DataRow>(), r => r["ServiceName"].ToString() == "Payment"
+                    && Convert.ToDecimal(r["Amount"]) == 85m && (DateTime)r["ServiceDate"] == new DateTime(2024, 7, 20));
             }
         }
     }

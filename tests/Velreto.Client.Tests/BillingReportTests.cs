@@ -5,6 +5,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
@@ -27,7 +28,7 @@ namespace Velreto.Client.Tests
         {
             Cache.URL = server.Url;
             // what FormStart sets up after login, for the sets the criteria read (units, levels of care)
-            foreach (string name in new[] { "OrgUnitSupport", "ClientSupport", "StatusSupport", "ResidentActivitySupport" })
+            foreach (string name in new[] { "OrgUnitSupport", "ClientSupport", "StatusSupport", "ResidentActivitySupport", "ServiceSupport", "ClinicianSupport" })
                 if (!Cache.CheckCacheExists(name)) Cache.AddtoCache(name, "Get" + name, 0);
             if (!Cache.CheckCacheExists("SecurityContext"))
                 Cache.AddtoCache("SecurityContext", "", -1);
@@ -58,12 +59,50 @@ namespace Velreto.Client.Tests
         {
             CrystalReportViewer viewer = Field<CrystalReportViewer>(view, "crystalReportViewer1");
             DateTime end = DateTime.Now.AddSeconds(60);
-            while (viewer.ReportSource == null && DateTime.Now < end)
+            // the viewer's buttons come on when the background build ends, with or without a report
+            while (!Field<Button>(view, "btnBack").Enabled && DateTime.Now < end)
             {
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
             return viewer.ReportSource;
+        }
+
+        /// <summary>The stand-in's billing rows are of June 2024: every date criterion is moved into that month
+        /// (begin dates to the 1st, the others to the 30th; month and year to 6/2024).</summary>
+        static void June2024(PanelCriteria criteria)
+        {
+            foreach (iReportParm parm in Field<Hashtable>(criteria, "htControls").Values)
+            {
+                string result = parm.GetResult();
+                string moved = Regex.Replace(result, @"<Parameter name=""([^""]*)""[^>]*>", p =>
+                    Regex.Replace(p.Value, @"(\w+)=""\d\d/\d\d/\d{4}""", d => d.Groups[1].Value + "=\"" +
+                        (d.Groups[1].Value == "date1" || (d.Groups[1].Value == "value" && p.Groups[1].Value.Contains("Begin")) ? "06/01/2024" : "06/30/2024") + "\""));
+                moved = Regex.Replace(moved, @"<Parameter name=""Month"" value=""\d+""", "<Parameter name=\"Month\" value=\"6\"");
+                moved = Regex.Replace(moved, @"<Parameter name=""Year"" value=""\d+""", "<Parameter name=\"Year\" value=\"2024\"");
+                if (moved != result) parm.SetResult(moved);
+            }
+        }
+
+        static IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        /// <summary>The rows handed to the report's tables (the stand-in viewer keeps them on each table).</summary>
+        static int Rows(ReportClass report)
+        {
+            PropertyInfo data = typeof(CrystalDecisions.CrystalReports.Engine.Table).GetProperty("Data", BindingFlags.Instance | BindingFlags.NonPublic);
+            return report.Database.Tables.Cast<CrystalDecisions.CrystalReports.Engine.Table>().Sum(t => data.GetValue(t) is DataTable ? ((DataTable)data.GetValue(t)).Rows.Count : 0);
+        }
+
+        /// <summary>What GetReport throws for the criteria the viewer was given (the viewer shows nothing then).</summary>
+        static string Why(PanelViewReport view)
+        {
+            object reportObject = Field<object>(view, "objGetReport");
+            try { reportObject.GetType().GetMethod("GetReport").Invoke(reportObject, new object[] { Field<int>(view, "ReportType"), Field<int>(view, "ReportID"), Field<string>(view, "Params") }); }
+            catch (TargetInvocationException ex) { return ex.InnerException.GetType().Name + " " + ex.InnerException.Message; }
+            return "no rows";
         }
 
         [Fact]
@@ -90,9 +129,11 @@ namespace Velreto.Client.Tests
                     categories.SelectedIndex = category;
                     reports = Field<ListBox>(select, "lstReport").Items.Count;
                 }
+                // each report is started on its own host and all are built at once (each build waits a few seconds)
+                List<Tuple<string, Form, PanelViewReport>> started = new List<Tuple<string, Form, PanelViewReport>>();
                 for (int i = 0; i < reports; i++)
                     {
-                        using (Form host = Host(new PanelSelectReport()))
+                        Form host = Host(new PanelSelectReport());
                         {
                             PanelSelectReport select = (PanelSelectReport)host.Controls[0];
                             select.Initialize(2);
@@ -102,20 +143,34 @@ namespace Velreto.Client.Tests
                             string name = ((DataRowView)list.SelectedItem)["DisplayName"].ToString();
                             listed.Add(name);
                             try { Field<Button>(select, "btnNext").PerformClick(); }
-                            catch (Exception ex) { failed.Add(name + ": " + ex.Message); continue; }
+                            catch (Exception ex) { failed.Add(name + ": " + ex.Message); host.Dispose(); continue; }
                             PanelCriteria criteria = host.Controls.OfType<PanelCriteria>().Single();
+                            // a list left empty gets its first entry (Mono ignores a text default on a list of numbers)
+                            foreach (ComboBox empty in All(criteria).OfType<ComboBox>().Where(c => c.SelectedIndex == -1 && c.Items.Count > 0))
+                                empty.SelectedIndex = 0;
+                            June2024(criteria);
                             Field<Button>(criteria, "btnNext").PerformClick();
-                            PanelViewReport view = host.Controls.OfType<PanelViewReport>().SingleOrDefault();
-                            object report = view == null ? null : Shown(view);
-                            if (!(report is ReportClass) || ((ReportClass)report).Database.Tables.Count == 0)
-                                failed.Add(name);
+                            started.Add(Tuple.Create(name, host, host.Controls.OfType<PanelViewReport>().SingleOrDefault()));
                         }
+                    }
+                foreach (Tuple<string, Form, PanelViewReport> run in started)
+                    using (run.Item2)
+                    {
+                        PanelViewReport view = run.Item3;
+                        object report = view == null ? null : Shown(view);
+                        if (!(report is ReportClass) || Rows((ReportClass)report) == 0)
+                            failed.Add(run.Item1 + ": " + (view == null ? "no viewer" : Why(view)));
                     }
             }
             finally { Environment.CurrentDirectory = before; }
-            Assert.Empty(failed);
-            // the five first listed and the fifteen of 206-220 (AR, Medicaid, Medicare, services)
-            Assert.True(listed.Count >= 20, string.Join(", ", listed));
+            Assert.True(failed.Count == 0, string.Join("\n", failed));
+            // the five first listed, the fifteen of 206-220 (AR, Medicaid, Medicare, services) and the 67 on the
+            // insurance payor, aging, service, pending/denial, month/year and resident criteria
+            Assert.True(listed.Count >= 87, string.Join(", ", listed));
+            Assert.Contains("AR Aging by Days", listed);
+            Assert.Contains("Pending/Denial Detail", listed);
+            Assert.Contains("Monthly Services by Provider", listed);
+            Assert.Contains("Daily Census by Payor", listed);
             Assert.Contains("AR Payor Summary", listed);
             Assert.Contains("Service Dollars Collected by Month", listed);
         }

@@ -379,6 +379,154 @@ namespace Velreto.Client.Tests
             }
         }
 
+        /// <summary>The activity screen of the current resident with the acuity lists the two acuity panels read.</summary>
+        private static PanelResActivity OpenActivityWithAcuitySupport(Form host)
+        {
+            WithActivitySupport();
+            foreach (string support in new[] { "MDSPRISupport", "MDS3ManualAcuitySupport" })
+                if (!Cache.CheckCacheExists(support))
+                    Cache.AddtoCache(support, "Get" + support, 0);
+            PanelResActivity panel = new PanelResActivity();
+            host.Controls.Add(panel);
+            host.Show();
+            Assert.True(panel.Initialize());
+            return panel;
+        }
+
+        /// <summary>Saves the panel shown (no message box may appear), reloads the activity and chooses the line saved.</summary>
+        private static UserControl SaveAndChooseTheLineAgain(PanelResActivity panel, UserControl shown, int typeID)
+        {
+            var texts = new System.Collections.Generic.List<string>();
+            using (Timer closer = CloseMessageBoxes(texts))
+                Click(shown, "btnSave_Click");
+            Assert.Empty(texts);
+            int saved = panel.iCurrentID;
+            Assert.True(saved > 0);
+            Assert.True(panel.Initialize());
+            DataView rows = (DataView)Field<DataGridViewCustom>(panel, "dgActivity").DataSource;
+            int line = rows.Cast<DataRowView>().ToList().FindIndex(r => Convert.ToInt32(r["TypeID"]) == typeID && Convert.ToInt32(r["SpanID"]) == saved);
+            Assert.True(line >= 0);
+            Field<DataGridViewCustom>(panel, "dgActivity").SelectGridRowByIndex(line);
+            return Field<UserControl>(panel, "currPanel");
+        }
+
+        [Fact]
+        public void Mds3AcuityAddedComesBackInTheMds3PanelWhenTheActivityReloads()
+        {
+            WithAliceBaker();
+            using (Form host = new Form())
+            {
+                PanelResActivity panel = OpenActivityWithAcuitySupport(host);
+                Click(panel, "mnuAcuity3_Click");
+                PanelAcuity3 acuity = Assert.IsType<PanelAcuity3>(Field<UserControl>(panel, "currPanel"));
+                Field<CustomComboBox>(acuity, "cboA0310A").SelectedValue = "01";
+                Field<CustomComboBox>(acuity, "cboA0310B").SelectedValue = "01";
+                Field<CustomComboBox>(acuity, "cboA0310C").SelectedValue = "0";
+                Field<CustomComboBox>(acuity, "cboCaseMix").SelectedValue = 1;
+                // the HIPPS code is the case mix code followed by the server's AI code of the A0310 answers
+                Click(acuity, "cmb_OnSelectionChangeCommitted");
+                Assert.Equal("RUA10", Field<TextBox>(acuity, "txtHIPPS").Text);
+                Field<DateTimePickerCustom>(acuity, "dtAssessment").Text = "05/02/2024";
+                Field<DateTimePickerCustom>(acuity, "dtEffective").Text = "05/03/2024";
+                Field<DateTimePickerCustom>(acuity, "dtEndDate").Text = "06/30/2024";
+                Field<TextBox>(acuity, "txtNotes").Text = "5-day PPS";
+                PanelAcuity3 shown = Assert.IsType<PanelAcuity3>(SaveAndChooseTheLineAgain(panel, acuity, 12));
+                Assert.Equal("RUA10", Field<TextBox>(shown, "txtHIPPS").Text);
+                Assert.Equal("01", Field<CustomComboBox>(shown, "cboA0310B").SelectedValue);
+                Assert.Equal(1, Field<CustomComboBox>(shown, "cboCaseMix").SelectedValue);
+                Assert.Equal("05/03/2024", Field<DateTimePickerCustom>(shown, "dtEffective").Text);
+                Assert.Equal("5-day PPS", Field<TextBox>(shown, "txtNotes").Text);
+            }
+        }
+
+        [Fact]
+        public void OtherRugChosenForAnMds3AcuityComesBackWhenTheActivityReloads()
+        {
+            WithAliceBaker();
+            using (Form host = new Form())
+            {
+                PanelResActivity panel = OpenActivityWithAcuitySupport(host);
+                Click(panel, "mnuAcuity3_Click");
+                PanelAcuity3 acuity = Assert.IsType<PanelAcuity3>(Field<UserControl>(panel, "currPanel"));
+                Field<CustomComboBox>(acuity, "cboA0310A").SelectedValue = "01";
+                Field<CustomComboBox>(acuity, "cboA0310B").SelectedValue = "01";
+                Field<CustomComboBox>(acuity, "cboA0310C").SelectedValue = "0";
+                Field<CustomComboBox>(acuity, "cboCaseMix").SelectedValue = 4;
+                Click(acuity, "cmb_OnSelectionChangeCommitted");
+                Field<DateTimePickerCustom>(acuity, "dtAssessment").Text = "07/01/2024";
+                Field<DateTimePickerCustom>(acuity, "dtEffective").Text = "07/02/2024";
+                Field<DateTimePickerCustom>(acuity, "dtEndDate").Text = "07/31/2024";
+                // the Other RUGs dialog: Medicaid's case mix RVB (the dialog is closed by its OK)
+                using (Timer chooser = new Timer())
+                {
+                    chooser.Interval = 200;
+                    chooser.Tick += delegate
+                    {
+                        foreach (frmAlternateRUGs rugs in Application.OpenForms.OfType<frmAlternateRUGs>().ToList())
+                        {
+                            Field<DataTable>(rugs, "mdtRUGs").Select("xRUGTypeID = 1")[0]["xAcuityID"] = 2;
+                            Click(rugs, "btnOK_Click");
+                        }
+                    };
+                    chooser.Start();
+                    Click(acuity, "btnOtherRUGs_Click");
+                }
+                PanelAcuity3 shown = Assert.IsType<PanelAcuity3>(SaveAndChooseTheLineAgain(panel, acuity, 12));
+                Assert.Equal("PA110", Field<TextBox>(shown, "txtHIPPS").Text);
+                DataRow[] other = Field<DataTable>(shown, "mdtAcuityScore").Select("xRUGTypeID > 0");
+                Assert.Equal(new[] { "1 2 RVB10" }, other.Select(r => r["xRUGTypeID"] + " " + r["xAcuityID"] + " " + r["HIPPS"]));
+            }
+        }
+
+        [Fact]
+        public void Mds2AcuityAddedComesBackInTheMds2PanelWhenTheActivityReloads()
+        {
+            WithAliceBaker();
+            using (Form host = new Form())
+            {
+                PanelResActivity panel = OpenActivityWithAcuitySupport(host);
+                Click(panel, "mnuAcuity2_Click");
+                PanelAcuity acuity = Assert.IsType<PanelAcuity>(Field<UserControl>(panel, "currPanel"));
+                Field<DateTimePickerCustom>(acuity, "dtpMDSDate").Text = "03/10/2009";
+                Field<CustomComboBox>(acuity, "cmbPrimaryReason").SelectedValue = 5;
+                Field<CustomComboBox>(acuity, "cmbAssessmentType").SelectedValue = 3;
+                Field<CustomComboBox>(acuity, "cmbCaseMix").SelectedValue = 4;
+                Click(acuity, "cmb_OnSelectionChangeCommitted");
+                Assert.Equal("PA103", Field<TextBox>(acuity, "txtHIPPS").Text);
+                Field<DateTimePickerCustom>(acuity, "dtpEffectiveDate").Text = "03/12/2009";
+                Field<TextBox>(acuity, "txtTime").Text = "08:30";
+                Field<DateTimePickerCustom>(acuity, "dtpEndDate").Text = "06/30/2009";
+                PanelAcuity shown = Assert.IsType<PanelAcuity>(SaveAndChooseTheLineAgain(panel, acuity, 12));
+                Assert.Equal("PA103", Field<TextBox>(shown, "txtHIPPS").Text);
+                Assert.Equal(5, Field<CustomComboBox>(shown, "cmbPrimaryReason").SelectedValue);
+                Assert.Equal(4, Field<CustomComboBox>(shown, "cmbCaseMix").SelectedValue);
+                Assert.Equal("08:30", Field<TextBox>(shown, "txtTime").Text);
+            }
+        }
+
+        [Fact]
+        public void InsuranceLevelAddedComesBackWithItsPayorAndLevel()
+        {
+            WithAliceBaker();
+            using (Form host = new Form())
+            {
+                PanelResActivity panel = OpenActivityWithAcuitySupport(host);
+                Click(panel, "mnuInsLevel_Click");
+                PanelInsuranceLevelEdit level = Assert.IsType<PanelInsuranceLevelEdit>(Field<UserControl>(panel, "currPanel"));
+                Field<DateTimePickerCustom>(level, "dtpBeginDate").Text = "06/01/2024";
+                Field<TextBox>(level, "txtTime").Text = "10:00";
+                // choosing the payor narrows the levels to its own
+                Field<CustomComboBox>(level, "cmbPayor").SelectedValue = 8;
+                Field<CustomComboBox>(level, "cmbType").SelectedValue = 12;
+                Field<TextBox>(level, "txtDescription").Text = "Medicaid level B from June";
+                PanelInsuranceLevelEdit shown = Assert.IsType<PanelInsuranceLevelEdit>(SaveAndChooseTheLineAgain(panel, level, 13));
+                Assert.Equal(8, Field<CustomComboBox>(shown, "cmbPayor").SelectedValue);
+                Assert.Equal(12, Field<CustomComboBox>(shown, "cmbType").SelectedValue);
+                Assert.Equal("06/01/2024", Field<DateTimePickerCustom>(shown, "dtpBeginDate").Text);
+                Assert.Equal("Medicaid level B from June", Field<TextBox>(shown, "txtDescription").Text);
+            }
+        }
+
         [Fact]
         public void HospitalStayIsCountedUpToTheReturn()
         {
@@ -552,9 +700,10 @@ namespace Velreto.Client.Tests
                 chosen.Text = "B";
                 bed.GetType().GetMethod("OrgUnitSelected", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bed, new object[] { bed, new OrgUnitEventArgs(chosen) });
                 Assert.Empty(messages);
-                // The stand-in stores the tables as sent but makes no episode, so the read-back of
-                // the new episode that follows the save finds none (that error box is closed).
+                // The save reads the new episode back by its number and makes it the current resident.
                 Click(bed, "btnSave_Click");
+                Assert.Empty(messages);
+                Assert.Equal("Hughes", ((ClientContext)Cache.GetCacheObject("ClientContext")).LastName);
             }
             // Read back from the stand-in's store (any facility: the wizard's resident row carries none).
             SecurityContext context = (SecurityContext)Cache.GetCacheObject("SecurityContext");
@@ -562,6 +711,7 @@ namespace Velreto.Client.Tests
             DataRow stored = Assert.Single(found.Rows.Cast<DataRow>());
             Assert.Equal("567890123", stored["SSN"]);
             Assert.Equal(new DateTime(1940, 5, 6), ((DateTime)stored["DOB"]).Date);
+            Assert.Equal("Active", stored["Status"]);
         }
 
         [Fact]
@@ -706,8 +856,8 @@ namespace Velreto.Client.Tests
                 quick.Initialize(1, null);
                 GroupAttendanceControl[] rows = AttendanceRows(quick);
                 // The residents in the house at Maple Grove: Clara Dunn's first episode has ended (and Bernard Cole's,
-                // episode 2, once the discharge test has run: the stand-in is shared).
-                Assert.Equal(new[] { 1, 4 }, rows.Select(r => r.EpisodeID).Where(id => id != 2).ToArray());
+                // episode 2, once the discharge test has run; a resident the admission test admits joins them: the stand-in is shared).
+                Assert.Equal(new[] { 1, 4 }, rows.Select(r => r.EpisodeID).Where(id => id != 2 && id <= 5).ToArray());
                 Field<CheckBox>(rows[0], "chkAttended").Checked = true;
                 Field<CheckBox>(rows[1], "chkAttended").Checked = true;
                 Assert.Equal("Attendees: 2", Field<Label>(quick, "lblAttendees").Text);
@@ -828,6 +978,22 @@ namespace Velreto.Client.Tests
             Assert.Equal("'Unit Selected: All Units'", ((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldOrgUnitName"]).DataSource).Text);
         }
 
+        [Fact]
+        public void QisNewAdmissionReportListsTheAdmissionsOfTheSurveyDates()
+        {
+            string parameters = "<Report FacilityID=\"1\" FacilityName=\"Maple Grove\" TimeZone=\"Eastern Standard Time\">"
+                + "<Parameter name=\"Unit Selection\" OrgUnitID=\"1\" OrgUnitName=\"All Units\" />"
+                + "<Parameter name=\"Survey Start Date\" value=\"02/01/2024\" />"
+                + "<Parameter name=\"Survey End Date\" value=\"03/31/2024\" />"
+                + "<Parameter name=\"Sort Order\" value=\"1\" textvalue=\"Resident Name\" /></Report>";
+            RQISNewAdmissionInfo maker = new RQISNewAdmissionInfo();
+            ReportClass report = maker.GetReport(1, 44, parameters);
+
+            // Baker came in on 01/15/2024, before the survey dates
+            Assert.Equal(new[] { "Cole, Bernard" }, maker.dsData.Tables["QISNewAdmission"].Rows.Cast<DataRow>().Select(r => (string)r["ResidentName"]));
+            Assert.Equal("'Survey Start Date: 02/01/2024'", ((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text);
+        }
+
         /// <summary>The insurance screen of the current resident, opened as the Census > Insurance menu item opens it.</summary>
         private static PanelResidentInsuranceA OpenInsurance(Form host)
         {
@@ -901,6 +1067,8 @@ namespace Velreto.Client.Tests
                 Assert.Equal("No", span["PDesc"]);
                 Assert.Equal("Yes", span["VDesc"]);
                 Assert.Equal("Son pays the private share", span["Notes"]);
+                // the client sends no rank: the new span is ranked after the Medicare one
+                Assert.Equal(2, Convert.ToInt32(span["Priority"]));
                 // choosing the span shows its co-insurance in effect
                 panel.GetType().GetMethod("PositionGrid", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { saved });
                 Assert.Equal(185m.ToString("C"), panel.CoinsAmount);
@@ -940,6 +1108,92 @@ namespace Velreto.Client.Tests
                 Assert.Equal(6200m, decimal.Parse(Field<TextBox>(page, "txtMonthlyList").Text, System.Globalization.NumberStyles.Currency));
                 Assert.Equal(195m, decimal.Parse(Field<TextBox>(page, "txtDailyReimb").Text, System.Globalization.NumberStyles.Currency));
                 Assert.True(Field<CheckBox>(page, "chkALP").Checked);
+            }
+        }
+
+        [Fact]
+        public void InsuranceMovedUpIsRankedFirstWhenTheScreenOpensAgain()
+        {
+            WithBernardCole();
+            using (Form host = new Form())
+            {
+                PanelResidentInsuranceA panel = OpenInsurance(host);
+                Assert.Equal(new[] { "Medicare Part A", "Ohio Medicaid" }, SpansShown(panel).Select(r => r["InsuranceName"].ToString()));
+                Field<DataGridViewCustom>(panel, "dgResInsEdit").BindingContext[Field<DataView>(panel, "dvResIns")].Position = 1;
+                Click(panel, "btnUp_Click");
+            }
+            using (Form host = new Form())
+            {
+                PanelResidentInsuranceA panel = OpenInsurance(host);
+                Assert.Equal(new[] { "Ohio Medicaid 1", "Medicare Part A 2" }, SpansShown(panel).Select(r => r["InsuranceName"] + " " + r["Priority"]));
+                // and back down (the other tests read the episode's first payor)
+                Field<DataGridViewCustom>(panel, "dgResInsEdit").BindingContext[Field<DataView>(panel, "dvResIns")].Position = 0;
+                Click(panel, "btnDown_Click");
+                Assert.Equal(new[] { "Medicare Part A 1", "Ohio Medicaid 2" }, SpansShown(panel).Select(r => r["InsuranceName"] + " " + r["Priority"]));
+            }
+        }
+
+        [Fact]
+        public void PayorChangeCensusListsTheEpisodesPayorsAndActivityOfTheDateRange()
+        {
+            WithBernardCole();
+            using (Form host = new Form())
+            {
+                pnlPayorChangeCensus panel = new pnlPayorChangeCensus();
+                host.Controls.Add(panel);
+                host.Show();
+                Assert.True(panel.Initialize());
+                Field<DateTimePickerCustom>(panel, "dtpBeginDate").Text = "03/01/2024";
+                Field<DateTimePickerCustom>(panel, "dtpEndDate").Text = "04/30/2024";
+                Click(panel, "btnRefresh_Click");
+                Assert.Equal(new[] { "Medicare Part A", "Ohio Medicaid", "Admission - Admitted from home", "Transfer To - Springfield General",
+                    "Transfer From - Returned from Springfield General" }, Field<DataView>(panel, "dv").Cast<DataRowView>().Select(r => r["Description"].ToString()));
+                Assert.Equal("Hospital", Field<DataView>(panel, "dv")[3]["Status"]);
+                // the rate activity alone: the payor changes
+                Field<CheckBox>(panel, "chkFinanceOnly").Checked = true;
+                Click(panel, "btnRefresh_Click");
+                Assert.Equal(new[] { "Medicare Part A", "Ohio Medicaid" }, Field<DataView>(panel, "dv").Cast<DataRowView>().Select(r => r["Description"].ToString()));
+            }
+        }
+
+        private static PanelGroupAttendanceCorrection OpenCorrection(Form host)
+        {
+            foreach (string support in new[] { "GroupAttendanceSupport", "ClinicianSupport" })
+                if (!Cache.CheckCacheExists(support))
+                    Cache.AddtoCache(support, "Get" + support, 0);
+            PanelGroupAttendanceCorrection panel = new PanelGroupAttendanceCorrection();
+            host.Controls.Add(panel);
+            host.Show();
+            panel.Initialize();
+            return panel;
+        }
+
+        [Fact]
+        public void AttendanceCorrectedComesBackWithItsSessionTimeAndNotes()
+        {
+            AtCedarHillWithFrankEvans();
+            using (Form host = new Form())
+            {
+                PanelGroupAttendanceCorrection panel = OpenCorrection(host);
+                DataRow line = Field<DataSet>(panel, "dsDetail").Tables["GroupAttendance"].Select("GroupAttendanceDetailID=50").Single();
+                Assert.Equal("Day Treatment - Morning", line["Description"]);
+                Assert.Equal("Carla Counselor", line["Clinician"]);
+                Click(panel, "btnEdit_Click");
+                Field<CustomComboBox>(panel, "cmbSession").SelectedValue = 4;
+                Field<TextBox>(panel, "txtTime").Text = "90";
+                Field<TextBox>(panel, "txtNotes").Text = "Left early";
+                var texts = new System.Collections.Generic.List<string>();
+                using (Timer closer = CloseMessageBoxes(texts))
+                    Click(panel, "btnSave_Click");
+                Assert.Empty(texts);
+            }
+            using (Form host = new Form())
+            {
+                DataRow line = Field<DataSet>(OpenCorrection(host), "dsDetail").Tables["GroupAttendance"].Select("GroupAttendanceDetailID=50").Single();
+                Assert.Equal("Coping Skills - Afternoon", line["Description"]);
+                Assert.Equal(90, Convert.ToInt32(line["SessionTime"]));
+                Assert.Equal("Left early", line["Notes"]);
+                Assert.Equal(new DateTime(2024, 8, 20), ((DateTime)line["SessionDate"]).Date);
             }
         }
     }

@@ -162,6 +162,16 @@ namespace Velreto.Client.Tests
                 mar.Initialize(new EMRChartData(cc));
                 Assert.True(tar.RowCount >= 1);
                 Assert.Equal(1, mar.RowCount);
+                // orders10: the chart puts the tab on a form only after Initialize; the ids stay hidden then
+                using (Form host = new Form())
+                {
+                    host.Controls.Add(tar);
+                    host.Show();
+                    DataGridView grid = Field<DataGridView>(tar, "grdRecord");
+                    Assert.True(grid.Columns.Contains("Description"));
+                    Assert.False(grid.Columns["EMROrderID"].Visible);
+                    Assert.False(grid.Columns["ClinicianID"].Visible);
+                }
             }
         }
 
@@ -457,6 +467,29 @@ namespace Velreto.Client.Tests
             }
         }
 
+        /// <summary>orders10: a task the Task Library page adds has no time of its own; the task set
+        /// picker offered it with none and stopped the program (RecurrenceFlag/StartTime empty).</summary>
+        [Fact]
+        public void TaskAddedInTheTaskLibraryIsOfferedToTaskSetsOnceADay()
+        {
+            using (Form host = new Form())
+            {
+                PanelEMRTaskLibrary library = new PanelEMRTaskLibrary();
+                host.Controls.Add(library);
+                library.Initialize();
+                Call(library, "ClearItem");
+                Field<TextBox>(library, "txtDescription").Text = "Check hearing aid batteries";
+                Field<TextBox>(library, "txtCategory").Text = "Sensory";
+                Call(library, "SaveItem");
+            }
+            DataSet ds = new Velreto.Server.EMROrder().EMRTaskSetTaskAdmin_Select(1, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            CtrlTaskLibraryMultiSelectForm picker = new CtrlTaskLibraryMultiSelectForm();
+            picker.Initialize(ds, 0, true);
+            DataRow task = Assert.Single(Field<DataTable>(picker, "dtData").Select("Description = 'Check hearing aid batteries'"));
+            Assert.Equal("Once at 08:00 AM", task["RecurrenceText"]);
+            Assert.Equal("Sensory", task["xEMRTaskCategory"]);
+        }
+
         /// <summary>emr5: documentation set admin as the menu opens it, driven through its own buttons.</summary>
         private static pnlDocumentationSetAdmin DocumentationSets(Form host)
         {
@@ -545,12 +578,40 @@ namespace Velreto.Client.Tests
                 DataRowView order = TreatmentOrder(host, 2);
                 Assert.Equal(1, (int)order["ScheduledFlag"]);
                 Assert.Equal("Scheduled", order["ScheduleStat"]);
+                // orders10: "Modified Date" is when the schedule was saved, not when it starts
+                Assert.InRange((DateTime)order["ModifyDate"], DateTime.Now.AddMinutes(-5), DateTime.Now.AddMinutes(1));
             }
             using (frmTreatmentSchedule f = new frmTreatmentSchedule())
             {
                 f.Initialize(2, "Weekly weight", 4, 0, 1, 1, false);
                 DataRow saved = Field<DataTable>(f, "dtSchedules").Select("Description = 'Mondays before breakfast'")[0];
                 Assert.StartsWith("Occurs every Mon", saved["Pattern"].ToString());
+            }
+        }
+
+        /// <summary>orders10: a treatment order entered in the chart is offered by Treatment Order Scheduling
+        /// (the stand-in listed its seed orders only).</summary>
+        [Fact]
+        public void TreatmentOrderEnteredInTheChartIsOfferedForScheduling()
+        {
+            ClientContext cc = new ClientContext();
+            cc.Set(2, 0);
+            Cache.SetCacheObject("ClientContext", cc);
+            int saved;
+            using (Velreto.Client.Orders.frmNursingOrder frm = new Velreto.Client.Orders.frmNursingOrder())
+            {
+                frm.Initialize(true);
+                Field<TextBox>(Field<pnlOrderEntry>(frm, "pnlEntry"), "txtDescription").Text = "Elevate legs after lunch";
+                Assert.True(Field<pnlOrderEntry>(frm, "pnlEntry").Save());
+                saved = frm.SavedOrderID;
+            }
+            using (Form host = new Form())
+            {
+                DataRowView order = TreatmentOrder(host, saved);
+                Assert.NotNull(order);
+                Assert.Equal("Elevate legs after lunch", order["Description"]);
+                Assert.Equal("Nursing", order["GeneralOrderTypeDescription"]);
+                Assert.Equal(0, (int)order["ScheduledFlag"]);
             }
         }
 
@@ -639,6 +700,41 @@ namespace Velreto.Client.Tests
                 Assert.NotEqual("", Field<Label>(sign, "lblSignDate").Text);
                 Assert.False(Field<Button>(sign, "btnSign").Visible);
                 Assert.False(Field<Button>(sign, "btnRenewalSign").Visible);
+            }
+        }
+
+        /// <summary>orders10: an order discontinued before its first signature still asks for the discontinue
+        /// signature once the first is given (the stand-in cleared the need with the first).</summary>
+        [Fact]
+        public void OrderDiscontinuedBeforeItsFirstSignatureStillNeedsTheDiscontinueSignature()
+        {
+            int saved;
+            using (Form host = new Form())
+            {
+                PanelOrderManagement panel = OrdersTab(host, 2);
+                using (Velreto.Client.Orders.frmNursingOrder frm = new Velreto.Client.Orders.frmNursingOrder())
+                {
+                    frm.Initialize(true);
+                    Field<TextBox>(Field<pnlOrderEntry>(frm, "pnlEntry"), "txtDescription").Text = "Ice pack to left knee";
+                    Assert.True(Field<pnlOrderEntry>(frm, "pnlEntry").Save());
+                    saved = frm.SavedOrderID;
+                }
+                Call(panel, "ChangePanel", "pnlNursing");
+                PanelOrderDetail detail = Field<PanelOrderDetail>(panel, "pnlOrderDetail");
+                detail.SelectOrder(saved);
+                Assert.True(detail.DiscontinueSelected());
+            }
+            using (frmSignatures sign = new frmSignatures())
+                sign.Initialize(saved, true, true);
+            using (frmSignatures sign = new frmSignatures())
+            {
+                sign.Show();
+                sign.Initialize(saved);
+                Assert.Equal("Ada Admin", Field<Label>(sign, "lblSignClinician").Text);
+                Assert.True(Field<Button>(sign, "btnExpireSign").Visible);
+                sign.Initialize(saved, true, true);
+                sign.Initialize(saved);
+                Assert.Equal("Ada Admin", Field<Label>(sign, "lblExpireClinician").Text);
             }
         }
 

@@ -22,8 +22,13 @@ namespace Velreto.ServerProxy {
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/OrderInsert", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public int OrderInsert(System.Data.DataSet dsOrder, string Key) {
+        public int OrderInsert(int CTx_ID, int EpisodeID, int OrgUnit, int ClinicianID, string StaffName, System.Data.DataSet dsOrder, string Key) {
             object[] results = this.Invoke("OrderInsert", new object[] {
+                        CTx_ID,
+                        EpisodeID,
+                        OrgUnit,
+                        ClinicianID,
+                        StaffName,
                         dsOrder,
                         Key});
             return ((int)(results[0]));

@@ -42,6 +42,8 @@ namespace Velreto.Client.Common
 
         public ctlProgramDisplay()
         {
+            // sized first: the anchored box and buttons keep their places from this size on
+            Size = new Size(526, 29);
             txtProgram = new TextBox();
             btnSelect = new Button();
             btnClear = new Button();
@@ -62,7 +64,6 @@ namespace Velreto.Client.Common
             Controls.Add(txtProgram);
             Controls.Add(btnSelect);
             Controls.Add(btnClear);
-            Size = new Size(526, 29);
         }
 
         private void ShowProgram()
