@@ -411,7 +411,7 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
-        public void Mds3AcuityAddedComesBackInTheMds3PanelWhenTheActivityReloads()
+        public void Mds3AcuityAddedWithAnOtherRugComesBackInTheMds3PanelWhenTheActivityReloads()
         {
             WithAliceBaker();
             using (Form host = new Form())
@@ -430,32 +430,6 @@ namespace Velreto.Client.Tests
                 Field<DateTimePickerCustom>(acuity, "dtEffective").Text = "05/03/2024";
                 Field<DateTimePickerCustom>(acuity, "dtEndDate").Text = "06/30/2024";
                 Field<TextBox>(acuity, "txtNotes").Text = "5-day PPS";
-                PanelAcuity3 shown = Assert.IsType<PanelAcuity3>(SaveAndChooseTheLineAgain(panel, acuity, 12));
-                Assert.Equal("RUA10", Field<TextBox>(shown, "txtHIPPS").Text);
-                Assert.Equal("01", Field<CustomComboBox>(shown, "cboA0310B").SelectedValue);
-                Assert.Equal(1, Field<CustomComboBox>(shown, "cboCaseMix").SelectedValue);
-                Assert.Equal("05/03/2024", Field<DateTimePickerCustom>(shown, "dtEffective").Text);
-                Assert.Equal("5-day PPS", Field<TextBox>(shown, "txtNotes").Text);
-            }
-        }
-
-        [Fact]
-        public void OtherRugChosenForAnMds3AcuityComesBackWhenTheActivityReloads()
-        {
-            WithAliceBaker();
-            using (Form host = new Form())
-            {
-                PanelResActivity panel = OpenActivityWithAcuitySupport(host);
-                Click(panel, "mnuAcuity3_Click");
-                PanelAcuity3 acuity = Assert.IsType<PanelAcuity3>(Field<UserControl>(panel, "currPanel"));
-                Field<CustomComboBox>(acuity, "cboA0310A").SelectedValue = "01";
-                Field<CustomComboBox>(acuity, "cboA0310B").SelectedValue = "01";
-                Field<CustomComboBox>(acuity, "cboA0310C").SelectedValue = "0";
-                Field<CustomComboBox>(acuity, "cboCaseMix").SelectedValue = 4;
-                Click(acuity, "cmb_OnSelectionChangeCommitted");
-                Field<DateTimePickerCustom>(acuity, "dtAssessment").Text = "07/01/2024";
-                Field<DateTimePickerCustom>(acuity, "dtEffective").Text = "07/02/2024";
-                Field<DateTimePickerCustom>(acuity, "dtEndDate").Text = "07/31/2024";
                 // the Other RUGs dialog: Medicaid's case mix RVB (the dialog is closed by its OK)
                 using (Timer chooser = new Timer())
                 {
@@ -472,7 +446,11 @@ namespace Velreto.Client.Tests
                     Click(acuity, "btnOtherRUGs_Click");
                 }
                 PanelAcuity3 shown = Assert.IsType<PanelAcuity3>(SaveAndChooseTheLineAgain(panel, acuity, 12));
-                Assert.Equal("PA110", Field<TextBox>(shown, "txtHIPPS").Text);
+                Assert.Equal("RUA10", Field<TextBox>(shown, "txtHIPPS").Text);
+                Assert.Equal("01", Field<CustomComboBox>(shown, "cboA0310B").SelectedValue);
+                Assert.Equal(1, Field<CustomComboBox>(shown, "cboCaseMix").SelectedValue);
+                Assert.Equal("05/03/2024", Field<DateTimePickerCustom>(shown, "dtEffective").Text);
+                Assert.Equal("5-day PPS", Field<TextBox>(shown, "txtNotes").Text);
                 DataRow[] other = Field<DataTable>(shown, "mdtAcuityScore").Select("xRUGTypeID > 0");
                 Assert.Equal(new[] { "1 2 RVB10" }, other.Select(r => r["xRUGTypeID"] + " " + r["xAcuityID"] + " " + r["HIPPS"]));
             }

@@ -15,7 +15,7 @@ namespace Velreto.Client.Tests
     /// on (the entry check, the next administration date).
     /// </summary>
     [Collection("ServerStandIn")]
-    public class EMROrdersTests
+    public partial class EMROrdersTests
     {
         public EMROrdersTests(ServerStandInFixture server)
         {

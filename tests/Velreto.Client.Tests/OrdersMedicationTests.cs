@@ -14,36 +14,8 @@ namespace Velreto.Client.Tests
 	/// a medication item deleted from the order library (an order of set -99) leaves the order sets' orders alone; a dose
 	/// round schedules only its doses, each pattern taking its share in time order.
 	/// </summary>
-	[Collection("ServerStandIn")]
-	public class MedicationOrdersTests
+	public partial class EMROrdersTests
 	{
-		public MedicationOrdersTests(ServerStandInFixture server)
-		{
-			Cache.URL = server.Url;
-			foreach (string name in new[] { "SecurityContext", "ClientContext", "EMRSecurityContext" })
-				if (!Cache.CheckCacheExists(name))
-					Cache.AddtoCache(name, "", -1);
-			SecurityContext context = new SecurityContext();
-			Assert.Equal(SecurityContext.LoginReturnCodes.LOGIN_SUCCESS, context.Login("admin", "admin123", 1));
-			Cache.SetCacheObject("SecurityContext", context);
-			Cache.SetCacheObject("EMRSecurityContext", new Velreto.Client.EMRSecurity.EMRSecurityContext());
-		}
-
-		private static T Field<T>(object owner, string name)
-		{
-			for (Type t = owner.GetType(); t != null; t = t.BaseType)
-			{
-				FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-				if (f != null) return (T)f.GetValue(owner);
-			}
-			throw new MissingFieldException(name);
-		}
-
-		private static void Call(object owner, string name, params object[] args)
-		{
-			owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
-		}
-
 		/// <summary>The medication order list's page (EMR > Resident Medication Orders) for one resident.</summary>
 		private static DataView MedicationOrders(Form host, int EpisodeID, bool Warnings)
 		{

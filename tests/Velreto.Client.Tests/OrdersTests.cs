@@ -13,36 +13,8 @@ namespace Velreto.Client.Tests
 	/// review (each order added as reviewed), the drug database's order view (a medication and one
 	/// of its full orders become the order's OrderInfo).
 	/// </summary>
-	[Collection("ServerStandIn")]
-	public class OrdersTests
+	public partial class EMROrdersTests
 	{
-		public OrdersTests(ServerStandInFixture server)
-		{
-			Cache.URL = server.Url;
-			foreach (string name in new[] { "SecurityContext", "ClientContext", "EMRSecurityContext" })
-				if (!Cache.CheckCacheExists(name))
-					Cache.AddtoCache(name, "", -1);
-			SecurityContext context = new SecurityContext();
-			Assert.Equal(SecurityContext.LoginReturnCodes.LOGIN_SUCCESS, context.Login("admin", "admin123", 1));
-			Cache.SetCacheObject("SecurityContext", context);
-			Cache.SetCacheObject("EMRSecurityContext", new Velreto.Client.EMRSecurity.EMRSecurityContext());
-		}
-
-		private static T Field<T>(object owner, string name)
-		{
-			for (Type t = owner.GetType(); t != null; t = t.BaseType)
-			{
-				FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-				if (f != null) return (T)f.GetValue(owner);
-			}
-			throw new MissingFieldException(name);
-		}
-
-		private static void Call(object owner, string name, params object[] args)
-		{
-			owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
-		}
-
 		/// <summary>The one order panel the review shows.</summary>
 		private static pnlOrderEntry ReviewPanel(Form review)
 		{
