@@ -972,6 +972,54 @@ namespace Velreto.Client.Tests
             Assert.Equal("'Survey Start Date: 02/01/2024'", ((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text);
         }
 
+        /// <summary>
+        /// Every census report (011) on the On-Demand list: its criteria built by the criteria screen from the
+        /// definition, dates set to 2024, the criteria given to the report class as the screen gives them; each shows rows.
+        /// </summary>
+        [Fact]
+        public void EveryListedCensusReportRunsFromItsCriteriaWithRows()
+        {
+            foreach (string support in new[] { "ClinicianSupport", "ResidentActivitySupport", "AdvanceDirectiveSupport", "InsuranceSupport", "GroupAttendanceSupport" })
+                if (!Cache.CheckCacheExists(support))
+                    Cache.AddtoCache(support, "Get" + support, 0);
+            SecurityContext context = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+            DataTable list = new Velreto.Server.Report().GetReportList(1, 1, context.GenerateKey()).Tables["ReportList"];
+            var census = list.Rows.Cast<DataRow>().Where(r => r["ReportParms"].ToString().Contains("ClassName=\"Velreto.Client.CensusReport.")).ToList();
+            Assert.Contains(census, r => r["DisplayName"].ToString() == "Resident Directive Listing");
+            var failed = new System.Collections.Generic.List<string>();
+            foreach (DataRow row in census)
+            {
+                int id = Convert.ToInt32(row["ReportID"]);
+                Velreto.Client.Report.PanelCriteria criteria = new Velreto.Client.Report.PanelCriteria();
+                criteria.Initialize(1, id, null, "", "");
+                System.Collections.Hashtable controls = Field<System.Collections.Hashtable>(criteria, "htControls");
+                System.Text.StringBuilder parameters = new System.Text.StringBuilder("<Report DisplayName=\"" + row["DisplayName"] + "\" FacilityID=\"1\" FacilityName=\"Maple Grove Care Center\" UserName=\"admin\" TimeZone=\"Eastern Standard Time\">");
+                foreach (System.Collections.DictionaryEntry entry in controls)
+                {
+                    string name = entry.Key.ToString();
+                    if (entry.Value is Velreto.Client.Report.CtrlDate)
+                        ((Velreto.Client.Report.iReportParm)entry.Value).SetResult("<Parameter name=\"" + name + "\" value=\"" + (name.Contains("End") ? "12/31/2024" : name.StartsWith("As of") ? "06/30/2024" : "01/01/2024") + "\"/>");
+                    if (entry.Value is Velreto.Client.Report.CtrlClinician)
+                        Field<ComboBox>(entry.Value, "cmbChoice").SelectedIndex = 0;
+                    parameters.Append(((Velreto.Client.Report.iReportParm)entry.Value).GetResult());
+                }
+                parameters.Append("</Report>");
+                try
+                {
+                    object maker = typeof(RResidentFlag).Assembly.CreateInstance(System.Xml.Linq.XElement.Parse(row["ReportParms"].ToString()).Attribute("ClassName").Value);
+                    maker.GetType().GetMethod("GetReport").Invoke(maker, new object[] { 1, id, parameters.ToString() });
+                    DataSet data = (DataSet)maker.GetType().GetField("dsData").GetValue(maker);
+                    if (data.Tables[0].Rows.Count == 0) failed.Add(row["DisplayName"] + ": no rows");
+                }
+                catch (Exception e)
+                {
+                    failed.Add(row["DisplayName"] + ": " + (e.InnerException ?? e).Message);
+                }
+                criteria.Dispose();
+            }
+            Assert.Empty(failed);
+        }
+
         /// <summary>The insurance screen of the current resident, opened as the Census > Insurance menu item opens it.</summary>
         private static PanelResidentInsuranceA OpenInsurance(Form host)
         {
