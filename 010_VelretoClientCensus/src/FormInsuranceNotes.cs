@@ -10,17 +10,14 @@ namespace Velreto.Client.Census
 	/// and hands the whole text back in FullNote, which the insurance panel shows in the span's
 	/// detail and flags in its grid.
 	/// </summary>
-	public class FormInsuranceNotes : System.Windows.Forms.Form
+	public class FormInsuranceNotes : FormNoteEdit
 	{
-		private TextBox txtNote;
-		private Button btnOK;
-		private Button btnCancel;
 		private int XREFInsuranceSpanID;
 		public string FullNote = "";
 
 		public FormInsuranceNotes()
+			: base("FormInsuranceNotes", "Insurance Notes", 220)
 		{
-			InitializeComponent();
 		}
 
 		/// <summary>
@@ -37,52 +34,11 @@ namespace Velreto.Client.Census
 			FullNote = txtNote.Text;
 		}
 
-		private void btnOK_Click(object sender, EventArgs e)
+		protected override void SaveNote()
 		{
 			SecurityContext sContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
 			new Velreto.Server.Client().ResInsuranceNoteUpdate(XREFInsuranceSpanID, txtNote.Text.Trim(), sContext.GenerateKey());
 			FullNote = txtNote.Text.Trim();
-			DialogResult = DialogResult.OK;
-			Close();
-		}
-
-		private void btnCancel_Click(object sender, EventArgs e)
-		{
-			DialogResult = DialogResult.Cancel;
-			Close();
-		}
-
-		private void InitializeComponent()
-		{
-			this.txtNote = new TextBox();
-			this.btnOK = new Button();
-			this.btnCancel = new Button();
-			this.SuspendLayout();
-			this.txtNote.Multiline = true;
-			this.txtNote.ScrollBars = ScrollBars.Vertical;
-			this.txtNote.Location = new Point(8, 8);
-			this.txtNote.Size = new Size(440, 220);
-			this.txtNote.Name = "txtNote";
-			this.btnOK.Location = new Point(292, 236);
-			this.btnOK.Size = new Size(75, 26);
-			this.btnOK.Text = "OK";
-			this.btnOK.Name = "btnOK";
-			this.btnOK.Click += new EventHandler(this.btnOK_Click);
-			this.btnCancel.Location = new Point(373, 236);
-			this.btnCancel.Size = new Size(75, 26);
-			this.btnCancel.Text = "Cancel";
-			this.btnCancel.Name = "btnCancel";
-			this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
-			this.ClientSize = new Size(456, 270);
-			this.Controls.Add(this.txtNote);
-			this.Controls.Add(this.btnOK);
-			this.Controls.Add(this.btnCancel);
-			this.FormBorderStyle = FormBorderStyle.FixedDialog;
-			this.MaximizeBox = false;
-			this.MinimizeBox = false;
-			this.Name = "FormInsuranceNotes";
-			this.Text = "Insurance Notes";
-			this.ResumeLayout(false);
 		}
 	}
 }
