@@ -1,5 +1,10 @@
 // Stand-in for Crystal Reports' ReportClass: the base of the typed report classes. Their .rpt
-// resource is not here; nothing is loaded from it, so a report without it still works.
+// resources are not here, so a report without one still works. Where the report's assembly embeds
+// a plain XML layout under the resource name (<Report><Field Name="fldX"/>...</Report>), its field
+// objects exist from the start, so code that enumerates ReportObjects finds them.
+using System.IO;
+using System.Xml;
+
 namespace CrystalDecisions.CrystalReports.Engine
 {
     public partial class ReportClass : ReportDocument
@@ -24,6 +29,24 @@ namespace CrystalDecisions.CrystalReports.Engine
         {
             get { return this.newGenerator; }
             set { this.newGenerator = value; }
+        }
+
+        internal override void ReadLayout(ReportDefinition definition)
+        {
+            Stream stream = string.IsNullOrEmpty(this.FullResourceName) ? null : this.GetType().Assembly.GetManifestResourceStream(this.FullResourceName);
+            if (stream == null)
+            {
+                return;
+            }
+            XmlDocument layout = new XmlDocument();
+            using (stream)
+            {
+                layout.Load(stream);
+            }
+            foreach (XmlElement field in layout.SelectNodes("/Report/Field"))
+            {
+                FieldObject made = definition.ReportObjects[field.GetAttribute("Name")];
+            }
         }
 
         internal override string LayoutName

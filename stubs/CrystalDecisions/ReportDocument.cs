@@ -39,7 +39,20 @@ namespace CrystalDecisions.CrystalReports.Engine
 
         public ReportDefinition ReportDefinition
         {
-            get { return this.reportDefinition ?? (this.reportDefinition = new ReportDefinition()); }
+            get
+            {
+                if (this.reportDefinition == null)
+                {
+                    this.reportDefinition = new ReportDefinition();
+                    this.ReadLayout(this.reportDefinition);
+                }
+                return this.reportDefinition;
+            }
+        }
+
+        /// <summary>Names the layout's objects up front where a layout is at hand; ReportClass reads its resource.</summary>
+        internal virtual void ReadLayout(ReportDefinition definition)
+        {
         }
 
         public Database Database

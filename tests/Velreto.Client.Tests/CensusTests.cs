@@ -16,7 +16,7 @@ namespace Velreto.Client.Tests
     /// main window opens, and a census report run with its parameters.
     /// </summary>
     [Collection("ServerStandIn")]
-    public class CensusTests
+    public partial class CensusTests
     {
         public CensusTests(ServerStandInFixture server)
         {
@@ -972,6 +972,22 @@ namespace Velreto.Client.Tests
             Assert.Equal("'Survey Start Date: 02/01/2024'", ((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text);
         }
 
+        [Fact]
+        public void RoomHistoryJoinsAStayThatBeginsOnTheDayTheLastOneEnded()
+        {
+            string parameters = "<Report DisplayName=\"CEN160 Room History\" FacilityID=\"1\" FacilityName=\"Maple Grove\" UserName=\"admin\" TimeZone=\"Eastern Standard Time\">"
+                + "<Parameter name=\"Unit Selection\" OrgUnitID=\"1\" OrgUnitName=\"All Units\" />"
+                + "<Parameter name=\"Begin Date\" value=\"01/01/2024\" /><Parameter name=\"End Date\" value=\"12/31/2024\" />"
+                + "<Parameter name=\"Include Bedhold Days\" IncludeBedhold=\"1\" /></Report>";
+            RRoomHistory maker = new RRoomHistory();
+            ReportClass report = maker.GetReport(1, 322, parameters);
+
+            // Baker's stays in 101-A of 01/15-03/01 and 03/01-04/10 are one stay; Cole's stands alone
+            Assert.Equal(new[] { "Baker, Alice 01/15/2024-04/10/2024", "Cole, Henry 02/20/2024-05/31/2024" }, maker.DataSource.Tables[0].Rows.Cast<DataRow>()
+                .Select(r => r["ResidentName"] + " " + ((DateTime)r["BeginDate"]).ToString("MM/dd/yyyy") + "-" + ((DateTime)r["EndDate"]).ToString("MM/dd/yyyy")));
+            Assert.Equal("'Include Bedhold Days: Yes'", ((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldIncludeBedHold"]).DataSource).Text);
+        }
+
         /// <summary>
         /// Every census report (011) on the On-Demand list: its criteria built by the criteria screen from the
         /// definition, dates set to 2024, the criteria given to the report class as the screen gives them; each shows rows.
@@ -1007,9 +1023,13 @@ namespace Velreto.Client.Tests
                 try
                 {
                     object maker = typeof(RResidentFlag).Assembly.CreateInstance(System.Xml.Linq.XElement.Parse(row["ReportParms"].ToString()).Attribute("ClassName").Value);
-                    maker.GetType().GetMethod("GetReport").Invoke(maker, new object[] { 1, id, parameters.ToString() });
-                    DataSet data = (DataSet)maker.GetType().GetField("dsData").GetValue(maker);
-                    if (data.Tables[0].Rows.Count == 0) failed.Add(row["DisplayName"] + ": no rows");
+                    object made = maker.GetType().GetMethod("GetReport").Invoke(maker, new object[] { 1, id, parameters.ToString() });
+                    // a report made on the server answers its files' paths
+                    string[] files = made as string[];
+                    if (files != null && (files.Length == 0 || files[0] == "NOROWS")) failed.Add(row["DisplayName"] + ": no file");
+                    // VelretoCrystalReport subclasses (Room History) keep their rows in DataSource
+                    DataSet data = files != null ? null : maker is Velreto.Client.Report.VelretoCrystalReport ? ((Velreto.Client.Report.VelretoCrystalReport)maker).DataSource : (DataSet)maker.GetType().GetField("dsData").GetValue(maker);
+                    if (data != null && data.Tables[0].Rows.Count == 0) failed.Add(row["DisplayName"] + ": no rows");
                 }
                 catch (Exception e)
                 {
