@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Windows.Forms;
 
 using CrystalDecisions.CrystalReports.Engine;
@@ -12,30 +11,22 @@ namespace Velreto.Client.Billing
 	/// against the lines entered (Manual, Automatic, Difference; the last row an amount) and the batch report.
 	/// Post is allowed only when they agree; Back returns to the lines, Cancel to the batches.
 	/// </summary>
-	public class PanelBatchTotalsPost : CustomUserControl
+	public class PanelBatchTotalsPost : PanelReportStep
 	{
 		protected int BatchID;
-		protected ReportClass objEditReport;
 		protected System.Windows.Forms.Label[,] lblTotals;
-		protected CrystalDecisions.Windows.Forms.CrystalReportViewer crystalReportViewer1;
 		protected VelretoButton btnBack;
 		protected VelretoButton btnCancel;
 		protected VelretoButton btnPost;
-		private System.ComponentModel.Container components = null;
 		private string BatchName;
 
 		/// <summary>Rows: the captions of the totals; Names: their label names.</summary>
 		protected PanelBatchTotalsPost(string Name, string BatchName, string[] Rows, string[] Names)
+			: base(Name)
 		{
 			this.BatchName = BatchName;
 			this.lblTotals = new System.Windows.Forms.Label[Rows.Length, 3];
 			InitializeComponent(Rows, Names);
-			this.Name = Name;
-		}
-
-		public bool CheckEditMode()
-		{
-			return false;
 		}
 
 		/// <summary>
@@ -59,15 +50,7 @@ namespace Velreto.Client.Billing
 				if (totals[row, 2] != 0)
 					this.btnPost.Enabled = false;
 			}
-			SetReportField(objReport, "fldUsername", ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName);
-			SetReportField(objReport, "fldFacility", ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName);
-			this.objEditReport = objReport;
-			this.crystalReportViewer1.ReportSource = objReport;
-		}
-
-		protected static void SetReportField(ReportClass objReport, string Field, string Value)
-		{
-			((FormulaFieldDefinition)objReport.ReportDefinition.ReportObjects[Field].DataSource).Text = "'" + Value + "'";
+			ShowReport(objReport);
 		}
 
 		/// <summary>Back to the batch's lines.</summary>
@@ -90,25 +73,9 @@ namespace Velreto.Client.Billing
 		{
 		}
 
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing)
-			{
-				if (components != null)
-				{
-					components.Dispose();
-				}
-			}
-			base.Dispose(disposing);
-		}
-
 		#region Component Designer generated code
 		private void InitializeComponent(string[] Rows, string[] Names)
 		{
-			this.crystalReportViewer1 = new CrystalDecisions.Windows.Forms.CrystalReportViewer();
-			this.btnBack = new Velreto.Client.Common.VelretoButton();
-			this.btnCancel = new Velreto.Client.Common.VelretoButton();
-			this.btnPost = new Velreto.Client.Common.VelretoButton();
 			this.SuspendLayout();
 			string[] cols = { "Manual", "Automatic", "Difference" };
 			string[] names = { "Charges", "Quantity", "Amount" };
@@ -137,90 +104,14 @@ namespace Velreto.Client.Billing
 					this.Controls.Add(value);
 				}
 			}
-			// 
-			// crystalReportViewer1
-			// 
-			this.crystalReportViewer1.ActiveViewIndex = -1;
-			this.crystalReportViewer1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-				| System.Windows.Forms.AnchorStyles.Left) 
-				| System.Windows.Forms.AnchorStyles.Right)));
-			this.crystalReportViewer1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.crystalReportViewer1.Location = new System.Drawing.Point(8, 96);
-			this.crystalReportViewer1.Name = "crystalReportViewer1";
-			this.crystalReportViewer1.ShowCloseButton = false;
-			this.crystalReportViewer1.ShowGroupTreeButton = false;
-			this.crystalReportViewer1.ShowRefreshButton = false;
 			this.crystalReportViewer1.Size = new System.Drawing.Size(784, 456);
-			this.crystalReportViewer1.TabIndex = 0;
-			// 
-			// btnBack
-			// 
-			this.btnBack.AccessibleName = "Back Button";
-			this.btnBack.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.btnBack.BackColor = System.Drawing.SystemColors.ButtonFace;
-			this.btnBack.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.btnBack.Icon = "arrow_back_vista_24";
-			this.btnBack.Location = new System.Drawing.Point(536, 560);
-			this.btnBack.Name = "btnBack";
-			this.btnBack.Size = new System.Drawing.Size(80, 32);
-			this.btnBack.TabIndex = 1;
-			this.btnBack.Text = "Back";
-			this.btnBack.UseVisualStyleBackColor = false;
-			this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
-			// 
-			// btnCancel
-			// 
-			this.btnCancel.AccessibleName = "Cancel Button";
-			this.btnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.btnCancel.BackColor = System.Drawing.SystemColors.ButtonFace;
-			this.btnCancel.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.btnCancel.Icon = "cancel_24";
-			this.btnCancel.Location = new System.Drawing.Point(624, 560);
-			this.btnCancel.Name = "btnCancel";
-			this.btnCancel.Size = new System.Drawing.Size(80, 32);
-			this.btnCancel.TabIndex = 2;
-			this.btnCancel.Text = "Cancel";
-			this.btnCancel.UseVisualStyleBackColor = false;
-			this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
-			// 
-			// btnPost
-			// 
-			this.btnPost.AccessibleName = "Post Button";
-			this.btnPost.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.btnPost.BackColor = System.Drawing.SystemColors.ButtonFace;
-			this.btnPost.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.btnPost.Icon = "check_green_24";
-			this.btnPost.Location = new System.Drawing.Point(712, 560);
-			this.btnPost.Name = "btnPost";
-			this.btnPost.Size = new System.Drawing.Size(80, 32);
-			this.btnPost.TabIndex = 3;
-			this.btnPost.Text = "Post";
-			this.btnPost.UseVisualStyleBackColor = false;
-			this.btnPost.Click += new System.EventHandler(this.btnPost_Click);
-			// 
-			// 
-			// PanelBatchTotalsPost
-			// 
-			this.Controls.Add(this.crystalReportViewer1);
-			this.Controls.Add(this.btnBack);
-			this.Controls.Add(this.btnCancel);
-			this.Controls.Add(this.btnPost);
-			this.Size = new System.Drawing.Size(800, 600);
-			this.VisibleChanged += new System.EventHandler(this.PanelBatchTotalsPost_VisibleChanged);
+			this.btnBack = AddButton("Back", "arrow_back_vista_24", 536, 1, new System.EventHandler(this.btnBack_Click));
+			this.btnCancel = AddButton("Cancel", "cancel_24", 624, 2, new System.EventHandler(this.btnCancel_Click));
+			this.btnPost = AddButton("Post", "check_green_24", 712, 3, new System.EventHandler(this.btnPost_Click));
 			this.ResumeLayout(false);
 		}
 		#endregion
-
-		protected void ShowPanel(Control objPanel)
-		{
-			ArrayList PanelList = (ArrayList)Cache.GetCacheObject("PanelList");
-			if (PanelList.Count > 0)
-			{
-				((Control)PanelList[0]).Visible = false;
-				PanelList.RemoveAt(0);
-			}
-			PanelList.Add(objPanel);
-		}
 
 		private void btnBack_Click(object sender, System.EventArgs e)
 		{
@@ -251,20 +142,6 @@ namespace Velreto.Client.Billing
 				return;
 			}
 			this.MoveToFinish();
-		}
-
-		private void PanelBatchTotalsPost_VisibleChanged(object sender, System.EventArgs e)
-		{
-			if (!this.Visible)
-			{
-				try
-				{
-					this.objEditReport.Dispose();
-				}
-				catch
-				{
-				}
-			}
 		}
 	}
 }

@@ -27,6 +27,7 @@ using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Xml;
 
 namespace Velreto.ServerStandIn
@@ -61,6 +62,11 @@ namespace Velreto.ServerStandIn
             wrote.Clear();
             if (rule != null && rule.HasAttribute("Move"))
                 return Move(op, rule, out outcome);
+            // File="Labels.txt": the DataSet's rows are written to a text file of the stand-in's own; Serves: such a file in parts
+            if (rule != null && rule.HasAttribute("File") && sets.Count > 0)
+                return MakeFile(op, rule, sets[0], args, out outcome);
+            if (rule != null && rule.HasAttribute("Serves"))
+                return Serve(op, rule, args, out outcome);
             if (rule != null && rule.HasAttribute("Result"))
             {
                 // Writes + Result: the DataSet (else the arguments) is written, then the fixed result answers (0 = saved)
@@ -306,6 +312,7 @@ namespace Velreto.ServerStandIn
                 foreach (DataRow row in Matching(op, rule, table, args))
                     copy.ImportRow(row);
                 LookUp(rule, copy);
+                Carried(rule, copy);
                 // Leave="UserID,Priority": columns the filters use that the answer leaves out (the client shows every column it gets)
                 if (rule != null)
                     foreach (string left in Names(rule.GetAttribute("Leave")).Select(n => n.Trim()))
@@ -378,6 +385,7 @@ namespace Velreto.ServerStandIn
             var named = Named(op, args);
             var filters = new List<KeyValuePair<DataColumn, object>>();
             var ranges = new List<Tuple<DataColumn, object, int>>();
+            var optional = new List<KeyValuePair<DataColumn, object>>();
             if (rule != null && rule.HasAttribute("Filter"))
             {
                 foreach (string pair in rule.GetAttribute("Filter").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
@@ -387,14 +395,20 @@ namespace Velreto.ServerStandIn
                     // Argument<=Column / Argument>=Column: a range bound (BeginDate<=ServiceDate); Argument*=Column:
                     // the argument is an XML list that holds the row's value as an element's text, or (an XML node
                     // argument) as an attribute named like the column (<Episode EpisodeID="2" />)
-                    string argument = kv[0].Trim().TrimEnd('<', '>', '*');
+                    // Argument?=Column: an argument of 0 (All) filters nothing, and a row holding no value in Column is not filtered by it
+                    string argument = kv[0].Trim().TrimEnd('<', '>', '*', '?');
                     if (argument.StartsWith("'") && table.Columns.Contains(column))   // '1'=RecordStatus: a constant
                         filters.Add(new KeyValuePair<DataColumn, object>(table.Columns[column], argument.Trim('\'')));
-                    int bound = kv[0].Trim().EndsWith("<") ? 1 : kv[0].Trim().EndsWith(">") ? -1 : kv[0].Trim().EndsWith("*") ? 2 : 0;
+                    // Argument*?=Column: an XML text list naming no value of the column (no Column="..", no <Column>) filters nothing
+                    bool listed = kv[0].Trim().EndsWith("*?");
+                    int bound = kv[0].Trim().EndsWith("<") ? 1 : kv[0].Trim().EndsWith(">") ? -1 : kv[0].Trim().TrimEnd('?').EndsWith("*") ? 2 : kv[0].Trim().EndsWith("?") ? 3 : 0;
                     foreach (var a in named.Where(a => string.Equals(a.Key, argument, StringComparison.OrdinalIgnoreCase)))
-                        if (table.Columns.Contains(column) && Filters(a.Value))
+                        if (table.Columns.Contains(column) && Filters(a.Value) && !(bound == 3 && Convert.ToString(a.Value, CultureInfo.InvariantCulture) == "0")
+                            && !(listed && a.Value is string && !((string)a.Value).Contains(" " + column + "=\"") && !((string)a.Value).Contains("<" + column + ">")))
                         {
-                            if (bound == 0)
+                            if (bound == 3)
+                                optional.Add(new KeyValuePair<DataColumn, object>(table.Columns[column], a.Value));
+                            else if (bound == 0)
                                 filters.Add(new KeyValuePair<DataColumn, object>(table.Columns[column], a.Value));
                             else
                                 ranges.Add(Tuple.Create(table.Columns[column], a.Value, bound));
@@ -408,9 +422,12 @@ namespace Velreto.ServerStandIn
                         filters.Add(new KeyValuePair<DataColumn, object>(table.Columns[a.Key], a.Value));
             }
             Func<DataRow, bool> inRange = r => ranges.All(b => b.Item3 == 2 ? (b.Item2 is XmlNode ? ((XmlNode)b.Item2).SelectNodes("descendant-or-self::*/@" + b.Item1.ColumnName).Cast<XmlNode>().Any(x => x.Value == Convert.ToString(r[b.Item1], CultureInfo.InvariantCulture))
-                        : Convert.ToString(b.Item2).Contains(">" + Convert.ToString(r[b.Item1], CultureInfo.InvariantCulture) + "<"))
+                        : Convert.ToString(b.Item2).Contains(">" + Convert.ToString(r[b.Item1], CultureInfo.InvariantCulture) + "<")
+                            // XML text: also as an attribute named like the column (<Episode EpisodeID="2"/> inside a report's criteria)
+                            || Convert.ToString(b.Item2).Contains(" " + b.Item1.ColumnName + "=\"" + Convert.ToString(r[b.Item1], CultureInfo.InvariantCulture) + "\""))
                     : r[b.Item1] is IComparable && Math.Sign(((IComparable)r[b.Item1]).CompareTo(ToType(b.Item2, b.Item1.DataType))) != -b.Item3);
-            var rows = table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && filters.All(f => Same(r[f.Key], f.Value))).ToList();
+            var rows = table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && filters.All(f => Same(r[f.Key], f.Value))
+                && optional.All(f => r[f.Key] == DBNull.Value || Same(r[f.Key], f.Value))).ToList();
             // AllWithSame="EntityID": every row sharing that column's value with a row the filters match (ranges bound them all)
             string same = rule != null ? rule.GetAttribute("AllWithSame") : "";
             if (same.Length == 0 || !table.Columns.Contains(same)) return rows.Where(inRange).ToList();
@@ -456,6 +473,85 @@ namespace Velreto.ServerStandIn
                 return string.Equals(Convert.ToString(cell, CultureInfo.InvariantCulture), Convert.ToString(value, CultureInfo.InvariantCulture), StringComparison.OrdinalIgnoreCase);
             try { return cell.Equals(Convert.ChangeType(value, cell.GetType(), CultureInfo.InvariantCulture)); }
             catch { return false; }
+        }
+
+        // Columns on a read: Column=Argument gives every answered row the call's argument (the column added when missing), so
+        // the options a read was given travel on with its rows (a label's "print the name" flag)
+        void Carried(XmlElement rule, DataTable rows)
+        {
+            if (rule == null || !rule.HasAttribute("Columns")) return;
+            foreach (string[] kv in Names(rule.GetAttribute("Columns")).Select(x => x.Split('=')).Where(kv => kv.Length == 2))
+            {
+                var a = arguments.FirstOrDefault(x => string.Equals(x.Key, kv[1].Trim(), StringComparison.OrdinalIgnoreCase));
+                if (a.Key == null || a.Value == null || a.Value is DataSet || a.Value is DataTable) continue;
+                if (!rows.Columns.Contains(kv[0].Trim())) rows.Columns.Add(kv[0].Trim(), a.Value.GetType());
+                foreach (DataRow row in rows.Rows) row[kv[0].Trim()] = ToType(a.Value, rows.Columns[kv[0].Trim()].DataType);
+            }
+        }
+
+        // ---- files: made from a DataSet's rows, served in parts ----
+
+        // the stand-in's own folder for the files it makes (never the repository)
+        static readonly string FileFolder = Path.Combine(Path.GetTempPath(), "velreto-standin-files-" + System.Diagnostics.Process.GetCurrentProcess().Id);
+        const int FilePart = 4096;
+        static int filesMade;
+
+        // File="Labels.txt" Heading="expr,..." Lines="expr,..." Repeat="Argument": a text file of the DataSet's first table: the
+        // Heading lines once (over the first row), then per row a block of its Lines (each a DataColumn expression over the row and
+        // the call's plain arguments; empty lines left out), the block Repeat times, blocks parted by an empty line. Answers its path.
+        object MakeFile(Operation op, XmlElement rule, DataSet given, object[] args, out string outcome)
+        {
+            var plain = new DataTable();
+            for (int p = 0; p < args.Length; p++)
+                if (args[p] != null && AsDataSet(args[p]) == null && !plain.Columns.Contains(op.Parameters[p].Name))
+                    plain.Columns.Add(op.Parameters[p].Name, args[p].GetType());
+            DataRow values = plain.NewRow();
+            foreach (DataColumn c in plain.Columns) values[c] = args[Array.FindIndex(op.Parameters, x => x.Name == c.ColumnName)];
+            plain.Rows.Add(values);
+            DataTable rows = given.Tables.Count > 0 ? given.Tables[0] : new DataTable();
+            Func<DataRow, string, IEnumerable<string>> lines = (row, list) => Names(rule.GetAttribute(list))
+                .Select(x => Convert.ToString(row == null ? null : Evaluate(row, x, values), CultureInfo.InvariantCulture)).Where(x => !string.IsNullOrEmpty(x));
+            int repeat = 1;
+            if (rule.HasAttribute("Repeat"))
+                repeat = Math.Max(1, Convert.ToInt32(Enumerable.Range(0, args.Length).Where(p => op.Parameters[p].Name == rule.GetAttribute("Repeat")).Select(p => args[p]).FirstOrDefault() ?? 1, CultureInfo.InvariantCulture));
+            var text = new StringBuilder();
+            foreach (string line in lines(rows.Rows.Count > 0 ? rows.Rows[0] : null, "Heading")) text.AppendLine(line);
+            if (text.Length > 0) text.AppendLine();
+            foreach (DataRow row in rows.Rows)
+                for (int i = 0; i < repeat; i++)
+                {
+                    foreach (string line in lines(row, "Lines")) text.AppendLine(line);
+                    text.AppendLine();
+                }
+            Directory.CreateDirectory(FileFolder);
+            string name = rule.GetAttribute("File");
+            string path = Path.Combine(FileFolder, Path.GetFileNameWithoutExtension(name) + "-" + System.Threading.Interlocked.Increment(ref filesMade) + Path.GetExtension(name));
+            File.WriteAllText(path, text.ToString());
+            outcome = "made " + path + " (" + rows.Rows.Count + " rows x " + repeat + ")";
+            return op.Method.ReturnType == typeof(string[]) ? (object)new[] { path } : ToType(path, op.Method.ReturnType);
+        }
+
+        // Serves="FilePath" / "FilePath:Part": the argument FilePath names a file the stand-in made; without Part the answer is its
+        // count of parts (4096 bytes each) and a ref argument gets its size; with Part, that part (from 1) in base64
+        object Serve(Operation op, XmlElement rule, object[] args, out string outcome)
+        {
+            string[] spec = rule.GetAttribute("Serves").Split(':');
+            Func<string, int> at = n => Array.FindIndex(op.Parameters, x => string.Equals(x.Name, n.Trim(), StringComparison.OrdinalIgnoreCase));
+            string path = at(spec[0]) < 0 ? "" : Path.GetFullPath(Convert.ToString(args[at(spec[0])]) ?? "");
+            if (!path.StartsWith(FileFolder + Path.DirectorySeparatorChar) || !File.Exists(path))
+                throw new SoapFault("soap:Client", "No file " + path + " made by this stand-in");
+            byte[] bytes = File.ReadAllBytes(path);
+            if (spec.Length > 1 && at(spec[1]) >= 0)
+            {
+                int part = Convert.ToInt32(args[at(spec[1])], CultureInfo.InvariantCulture);
+                int start = Math.Max(0, Math.Min(bytes.Length, (part - 1) * FilePart));
+                outcome = "part " + part + " of " + path;
+                return Convert.ToBase64String(bytes, start, Math.Min(FilePart, bytes.Length - start));
+            }
+            for (int p = 0; p < args.Length; p++)
+                if (op.Parameters[p].ParameterType.IsByRef) args[p] = ToType(bytes.LongLength, op.ValueType(p));
+            outcome = path + ": " + bytes.Length + " bytes";
+            return ToType((bytes.Length + FilePart - 1) / FilePart, op.Method.ReturnType);
         }
 
         // ---- writes ----
