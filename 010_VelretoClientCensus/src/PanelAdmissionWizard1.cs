@@ -192,6 +192,18 @@ namespace Velreto.Client.Census
 				}
 				parent.blnNewResident = false;
 				parent.PreviousEpisodeNumber = chosen.Table.Columns.Contains("EpisodeNumber") ? chosen["EpisodeNumber"].ToString() : "";
+				// Their stored phones and addresses (with their ids): the demographics step shows them and the save sends them back.
+				DataSet dsStored = new Velreto.Server.Client().GetClient((int)dr["ClientID"], ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+				ds.Tables["ResidentPhoneNumber"].Clear();
+				foreach (DataRow phone in dsStored.Tables["PhoneNumber"].Rows)
+					ds.Tables["ResidentPhoneNumber"].Rows.Add(phone["xPhoneNumberID"], phone["PhoneNumberID"], phone["Number"]);
+				foreach (DataRow address in dsStored.Tables["Address"].Rows)
+				{
+					DataRow row = ds.Tables["ResidentAddress"].Rows.Find(address["xAddressID"]);
+					if (row != null)
+						foreach (string col in new string[] { "AddressID", "Address1", "Address2", "City", "xStateID", "ZIP" })
+							row[col] = address[col];
+				}
 			}
 			else
 			{

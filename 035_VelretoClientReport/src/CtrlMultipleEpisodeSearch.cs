@@ -370,7 +370,11 @@ namespace Velreto.Client.Report
 					return;
 				}
 			
+			// Added while the grid is unbound: Mono's grid, told of a first row, moves to it before it has made
+			// its rows, fails (the DataView drops the error) and never shows the rows; bound again it makes them.
+			this.dgEpisode.DataSource = null;
 			dt.Rows.Add(dr);
+			this.dgEpisode.DataSource = this.dt;
 			// Clearing the pending row makes a second Add click prompt again instead of adding the
 			// same row twice.
 			dr= null;

@@ -309,7 +309,7 @@ namespace Velreto.ServerStandIn
             foreach (DataTable table in Tables(op, rule, "Tables"))
             {
                 DataTable copy = table.Clone();
-                foreach (DataRow row in Matching(op, rule, table, args))
+                foreach (DataRow row in Ordered(rule, Matching(op, rule, table, args)))
                     copy.ImportRow(row);
                 LookUp(rule, copy);
                 Carried(rule, copy);
@@ -386,12 +386,21 @@ namespace Velreto.ServerStandIn
             var filters = new List<KeyValuePair<DataColumn, object>>();
             var ranges = new List<Tuple<DataColumn, object, int>>();
             var optional = new List<KeyValuePair<DataColumn, object>>();
+            var either = new List<Tuple<DataColumn[], object>>();
             if (rule != null && rule.HasAttribute("Filter"))
             {
                 foreach (string pair in rule.GetAttribute("Filter").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
                 {
                     string[] kv = pair.Split('=');
                     string column = kv[kv.Length - 1].Trim();
+                    // Argument=ColumnA|ColumnB: the row holds the argument in either column (a unit's rows, or the facility's by its own org unit)
+                    if (column.Contains("|"))
+                    {
+                        string[] columns = column.Split('|').Select(c => c.Trim()).ToArray();
+                        foreach (var a in named.Where(a => string.Equals(a.Key, kv[0].Trim(), StringComparison.OrdinalIgnoreCase) && Filters(a.Value)))
+                            if (columns.All(table.Columns.Contains)) either.Add(Tuple.Create(columns.Select(c => table.Columns[c]).ToArray(), a.Value));
+                        continue;
+                    }
                     // Argument<=Column / Argument>=Column: a range bound (BeginDate<=ServiceDate); Argument*=Column:
                     // the argument is an XML list that holds the row's value as an element's text, or (an XML node
                     // argument) as an attribute named like the column (<Episode EpisodeID="2" />)
@@ -427,7 +436,7 @@ namespace Velreto.ServerStandIn
                             || Convert.ToString(b.Item2).Contains(" " + b.Item1.ColumnName + "=\"" + Convert.ToString(r[b.Item1], CultureInfo.InvariantCulture) + "\""))
                     : r[b.Item1] is IComparable && Math.Sign(((IComparable)r[b.Item1]).CompareTo(ToType(b.Item2, b.Item1.DataType))) != -b.Item3);
             var rows = table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && filters.All(f => Same(r[f.Key], f.Value))
-                && optional.All(f => r[f.Key] == DBNull.Value || Same(r[f.Key], f.Value))).ToList();
+                && optional.All(f => r[f.Key] == DBNull.Value || Same(r[f.Key], f.Value)) && either.All(f => f.Item1.Any(c => Same(r[c], f.Item2)))).ToList();
             // AllWithSame="EntityID": every row sharing that column's value with a row the filters match (ranges bound them all)
             string same = rule != null ? rule.GetAttribute("AllWithSame") : "";
             if (same.Length == 0 || !table.Columns.Contains(same)) return rows.Where(inRange).ToList();
@@ -457,6 +466,27 @@ namespace Velreto.ServerStandIn
                     if (found != null) row[target] = found[source];
                 }
             }
+        }
+
+        // Order="ColumnA,ColumnB": a read's rows in the order of those columns; Order="Argument(1:ColumnA;2:ColumnB,ColumnA)": the
+        // call's argument picks the columns by its value (a report's Sort Order); a value it does not list leaves the stored order
+        IEnumerable<DataRow> Ordered(XmlElement rule, IEnumerable<DataRow> rows)
+        {
+            string spec = rule == null ? "" : rule.GetAttribute("Order");
+            if (spec.Contains("("))
+            {
+                var a = arguments.FirstOrDefault(x => string.Equals(x.Key, spec.Substring(0, spec.IndexOf('(')).Trim(), StringComparison.OrdinalIgnoreCase));
+                string value = Convert.ToString(a.Value, CultureInfo.InvariantCulture);
+                spec = spec.Substring(spec.IndexOf('(') + 1).TrimEnd(')', ' ').Split(';').Select(c => c.Split(':'))
+                    .Where(c => c.Length == 2 && c[0].Trim() == value).Select(c => c[1]).FirstOrDefault() ?? "";
+            }
+            IOrderedEnumerable<DataRow> ordered = null;
+            foreach (string column in spec.Split(',').Select(c => c.Trim()).Where(c => c.Length > 0))
+            {
+                Func<DataRow, object> key = r => r.Table.Columns.Contains(column) && r[column] != DBNull.Value ? r[column] : null;
+                ordered = ordered == null ? rows.OrderBy(key, Comparer<object>.Default) : ordered.ThenBy(key, Comparer<object>.Default);
+            }
+            return ordered ?? rows;
         }
 
         // No value given: null, empty text, int.MinValue, DateTime.MinValue (the client's "none").
@@ -670,15 +700,16 @@ namespace Velreto.ServerStandIn
         }
 
         // Rank="Priority(EpisodeID)": a row written without a rank (empty or 0) keeps its stored one; a new row (or one that had
-        // none) is ranked after the stored rows holding its EpisodeID. peek: only answer the stored rank
+        // none) is ranked after the stored rows holding its EpisodeID (a group of several columns: EpisodeID&xDiagnosisVersionID). peek: only answer the stored rank
         static object Rank(XmlElement rule, DataRow stored, object before, bool peek = false)
         {
             string[] rank = (rule == null ? "" : rule.GetAttribute("Rank")).Split(new[] { '(', ')' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()).ToArray();
-            if (rank.Length != 2 || !stored.Table.Columns.Contains(rank[0]) || !stored.Table.Columns.Contains(rank[1])) return null;
+            string[] group = rank.Length == 2 ? rank[1].Split('&').Select(x => x.Trim()).ToArray() : new string[0];
+            if (rank.Length != 2 || !stored.Table.Columns.Contains(rank[0]) || !group.All(stored.Table.Columns.Contains)) return null;
             Func<object, bool> given = v => v != null && v != DBNull.Value && Convert.ToString(v, CultureInfo.InvariantCulture) != "0" && Convert.ToString(v, CultureInfo.InvariantCulture) != "";
             if (peek || given(stored[rank[0]])) return stored[rank[0]];
             stored[rank[0]] = given(before) ? before : ToType(stored.Table.Rows.Cast<DataRow>().Where(r => r != stored && r.RowState != DataRowState.Deleted
-                && Same(r[rank[1]], stored[rank[1]]) && given(r[rank[0]])).Select(r => Convert.ToInt64(r[rank[0]])).DefaultIfEmpty(0).Max() + 1, stored.Table.Columns[rank[0]].DataType);
+                && group.All(g => Same(r[g], stored[g])) && given(r[rank[0]])).Select(r => Convert.ToInt64(r[rank[0]])).DefaultIfEmpty(0).Max() + 1, stored.Table.Columns[rank[0]].DataType);
             return null;
         }
 
@@ -690,9 +721,11 @@ namespace Velreto.ServerStandIn
             List<DataTable> targets = Tables(op, rule, "Writes");
             Func<string, object> argument = n => arguments.Where(a => string.Equals(a.Key, n, StringComparison.OrdinalIgnoreCase)).Select(a => a.Value).FirstOrDefault();
             outcome = "moved none";
-            if (spec.Length != 4 || targets.Count == 0 || !targets[0].Columns.Contains(spec[0]) || !targets[0].Columns.Contains(spec[1])) return Default(op.Method.ReturnType);
+            // the group may be several columns (EpisodeID&xDiagnosisVersionID), each the call's argument of its name
+            string[] group = spec.Length == 4 ? spec[1].Split('&').Select(x => x.Trim()).ToArray() : new string[0];
+            if (spec.Length != 4 || targets.Count == 0 || !targets[0].Columns.Contains(spec[0]) || !group.All(targets[0].Columns.Contains)) return Default(op.Method.ReturnType);
             DataTable table = targets[0];
-            var rows = table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && Same(r[spec[1]], argument(spec[1])))
+            var rows = table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && group.All(g => Same(r[g], argument(g))))
                 .OrderBy(r => r[spec[0]] == DBNull.Value ? long.MaxValue : Convert.ToInt64(r[spec[0]])).ToList();
             int from = Convert.ToInt32(argument(spec[2]), CultureInfo.InvariantCulture), to = Convert.ToInt32(argument(spec[3]), CultureInfo.InvariantCulture);
             if (from < 0 || from >= rows.Count) return Default(op.Method.ReturnType);
@@ -727,7 +760,8 @@ namespace Velreto.ServerStandIn
             }
             for (int p = 0; p < args.Length; p++)
                 if (p != k && target.Columns.Contains(op.Parameters[p].Name) && AsDataSet(args[p]) == null)
-                    stored[op.Parameters[p].Name] = args[p] == null ? DBNull.Value : ToType(args[p], target.Columns[op.Parameters[p].Name].DataType);
+                    // DateTime.MinValue is the client's "no date" (as Filters reads it): stored empty, as the server's SQL does
+                    stored[op.Parameters[p].Name] = args[p] == null || args[p] is DateTime && (DateTime)args[p] == DateTime.MinValue ? DBNull.Value : ToType(args[p], target.Columns[op.Parameters[p].Name].DataType);
             Fill(rule, stored);
             Data.AcceptChanges();
             written = stored;

@@ -252,6 +252,47 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
+        public void AnAncillaryChargeOfSeveralUnitsIsPricedAtItsQuantityTimesTheServicesPrice()
+        {
+            using (Form host = new Form())
+            {
+                PanelServiceChargeBatch batches = new PanelServiceChargeBatch();
+                host.Controls.Add(batches);
+                host.Show();
+                ((ArrayList)Cache.GetCacheObject("PanelList")).Add(batches);
+                batches.Initialize();
+                Field<Button>(batches, "btnAdd").PerformClick();
+                Field<Control>(batches, "dtpcEntryDate").Text = "08/26/2024";
+                Field<Control>(batches, "dtpcServiceDate").Text = "08/26/2024";
+                Field<TextBox>(batches, "txtTotalCharges").Text = "1";
+                Field<TextBox>(batches, "txtTotalQuantity").Text = "2";
+                Field<TextBox>(batches, "txtTotalAmount").Text = "160.00";
+                Field<Button>(batches, "btnSave").PerformClick();
+                Field<Button>(batches, "btnDetails").PerformClick();
+                int batch = Field<int>(Assert.IsType<PanelServiceChargeDetail>(((ArrayList)Cache.GetCacheObject("PanelList"))[0]), "BatchID");
+
+                // Two units of occupational therapy (80.00 each) for Baker.
+                DataSet services = new DataSet("ServiceDS");
+                services.Tables.Add(Velreto.Client.Common.BillingUtil.GetServiceList());
+                using (frmServiceEntry entry = new frmServiceEntry())
+                {
+                    entry.Initialize(1, "Baker, Alice", "1", new SqlDateTime(2024, 1, 15), SqlDateTime.Null,
+                        new Velreto.Server.Billing().GetServiceChargeBatchSingle(batch, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()),
+                        0, false, services, batch, "", null);
+                    entry.Show();
+                    Choose(Field<ComboBox>(entry, "cmbServiceGroup"), "Therapy");
+                    ServiceQuickControl line = (ServiceQuickControl)Field<Hashtable>(entry, "htControls")[0];
+                    Assert.Equal("31 - Occupational Therapy", line.cmbService.Text);
+                    line.txtQuantity.Text = "2";
+                    line.txtMinutes.Text = "30";
+                    Field<Button>(entry, "btnSave").PerformClick();
+                }
+                DataTable charges = new Velreto.Server.Billing().GetServiceChargeDetail(batch, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()).Tables["ServiceChargeDetail"];
+                Assert.Equal(160m, (decimal)Assert.Single(charges.Rows.Cast<DataRow>())["Amount"]);
+            }
+        }
+
+        [Fact]
         public void CreateGLBatchGathersTheGLLinesWithTheirErrorsPostsAndListsTheBatchAsPosted()
         {
             using (Form host = new Form())

@@ -2,6 +2,8 @@ using System;
 using System.Collections;
 using System.Reflection;
 using System.Text;
+using System.Windows.Forms;
+using System.Xml;
 using Velreto.Client.CensusReport;
 using Velreto.Client.Report;
 using Xunit;
@@ -32,6 +34,17 @@ namespace Velreto.Client.Tests
             Assert.DoesNotContain("Bernard Cole", labels);    // not a chosen episode
             Assert.DoesNotContain("Location:", labels);
 
+            // the Episodes box: an episode found and added shows in its grid (under Mono the first one added made no grid row)
+            CtrlMultipleEpisodeSearch episodes = new CtrlMultipleEpisodeSearch();
+            XmlDocument node = new XmlDocument();
+            node.LoadXml("<Parameter type=\"MultipleEpisodeSearch\" name=\"Episodes\" required=\"1\"/>");
+            episodes.Initialize(node.DocumentElement);
+            Field<TextBox>(episodes, "txtSearch").Text = "Cole";
+            Click(episodes, "btnSearch_Click");
+            Click(episodes, "btnAdd_Click");
+            Field<DataGrid>(episodes, "dgEpisode").GetCellBounds(0, 0);   // throws when the grid has made no row for it
+            episodes.Dispose();
+
             // by unit: Catholic residents' own addresses only, with their location
             labels = Download(Run(new RMailingLabelsByOrgUnit().GetReport, 331,
                 "<Parameter name=\"Religion\" value=\"1\" textvalue=\"Catholic\"/>",
@@ -42,6 +55,14 @@ namespace Velreto.Client.Tests
             Assert.Contains("Location: South 201-A", labels);
             Assert.DoesNotContain("Bernard Cole", labels);
             Assert.DoesNotContain("Robert Baker", labels);
+            Assert.True(labels.IndexOf("Alice M. Baker") < labels.IndexOf("Clara J. Dunn"));   // Sort Order 1: by name, not as stored
+
+            // by unit, South chosen in Unit Selection: its residents only (the facility itself means all units)
+            labels = Download(Run(new RMailingLabelsByOrgUnit().GetReport, 331,
+                "<Parameter name=\"Unit Selection\" OrgUnitID=\"102\" OrgUnitName=\"South\"/>",
+                "<Parameter name=\"Print Label For\" value=\"0\" residentaddressvalue=\"1\" firstrankedcontactvalue=\"0\" contactaddressvalue=\"0\" contactaddresstypevalue=\"0\" contacttypevalue=\"0\"/>"));
+            Assert.Contains("Clara J. Dunn", labels);
+            Assert.DoesNotContain("Alice M. Baker", labels);
 
             // sign-in sheet: Art Therapy, each resident twice with a signature line
             string sheet = Download(Run(new RGroupAttendanceSignInSheet().GetReport, 332,
@@ -51,6 +72,11 @@ namespace Velreto.Client.Tests
             Assert.Equal(2, sheet.Split(new[] { "Dunn, Clara" }, StringSplitOptions.None).Length - 1);
             Assert.Equal(4, sheet.Split(new[] { "Signature:" }, StringSplitOptions.None).Length - 1);
             Assert.DoesNotContain("Cole", sheet);
+            sheet = Download(Run(new RGroupAttendanceSignInSheet().GetReport, 332,
+                "<Parameter name=\"Unit Selection\" OrgUnitID=\"102\" OrgUnitName=\"South\"/>",
+                "<Parameter name=\"Group Type/Session\" value=\"2\" textvalue=\"Art Therapy - Session B\"/>"));
+            Assert.Contains("Dunn, Clara", sheet);
+            Assert.DoesNotContain("Baker", sheet);   // North
 
             // a group no resident of this facility attends: nothing to make
             Assert.Equal(new[] { "NOROWS" }, Run(new RGroupAttendanceSignInSheet().GetReport, 332,

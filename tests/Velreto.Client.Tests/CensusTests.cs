@@ -110,6 +110,8 @@ namespace Velreto.Client.Tests
                 DataRowView added = ProgramsShown(panel).Single(r => (string)r["Notes"] == "Mornings");
                 Assert.Equal(DayTreatment, (Guid)added["Program_ID"]);
                 Assert.Equal(new DateTime(2024, 9, 1), ((DateTime)added["StartDateTime"]).Date);
+                // no end date given: it comes back empty
+                Assert.Equal(DBNull.Value, added["EndDateTime"]);
                 // Start 1 September to expected end 10 September counts both ends.
                 Assert.Equal(10, (int)added["Duration"]);
             }
@@ -578,6 +580,7 @@ namespace Velreto.Client.Tests
                 page.GetType().GetMethod("OnSetDiagnosis", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(object), typeof(DiagnosisEventArgs) }, null)
                     .Invoke(page, new object[] { page, new DiagnosisEventArgs(250, "250.00", "Diabetes mellitus without complication") });
                 Field<CheckBox>(page, "chkAdmission").Checked = true;
+                Field<CheckBox>(page, "chkPrimary").Checked = true;
                 Click(page, "btnSave_Click");
             }
             using (Form host = new Form())
@@ -587,6 +590,10 @@ namespace Velreto.Client.Tests
                 DataRowView added = Field<DataView>(page, "dvDiagnosis").Cast<DataRowView>().Single(r => (string)r["Code"] == "250.00");
                 Assert.Equal("Diabetes mellitus without complication", added["DiagnosisDescription"]);
                 Assert.Equal(new DateTime(2024, 2, 1), ((DateTime)added["OnsetDate"]).Date);
+                // ranked after the resident's other ICD-9 diagnosis, with its ticked types and its clinician
+                Assert.Equal(2, Convert.ToInt32(added["Rank"]));
+                Assert.Equal("A,P", added["Status"]);
+                Assert.Equal("Dr. Paul Physician", added["ClinicianName"]);
             }
         }
 
@@ -666,6 +673,17 @@ namespace Velreto.Client.Tests
                 PanelAdmissionWizard4 demographics = (PanelAdmissionWizard4)pages[3];
                 Assert.Equal("Hughes", Field<TextBox>(demographics, "txtLastName").Text);
                 Assert.True(Field<TextBox>(demographics, "txtSSN").ReadOnly);
+                // A home phone, and the mailing address (the second address type: the first is read-only here).
+                Field<CustomComboBox>(demographics, "cmbPhone1").SelectedValue = 1;
+                Field<TextBox>(demographics, "txtPhone1").Text = "(937) 555-0166";
+                Field<CustomComboBox>(demographics, "cmbAddressType").SelectedIndex = 1;
+                Click(demographics, "cmbAddressType_SelectionChangeCommitted");
+                foreach (var typed in new[] { new[] { "txtAddress1", "9 Linden Court" }, new[] { "txtCity", "Dayton" }, new[] { "txtZIP", "45403" } })
+                {
+                    TextBox box = Field<TextBox>(demographics, typed[0]);
+                    box.Text = typed[1];
+                    box.DataBindings["Text"].WriteValue();   // as leaving the field does
+                }
                 Click(demographics, "btnNext_Click");
 
                 PanelAdmissionWizard5 care = (PanelAdmissionWizard5)pages[4];
@@ -690,6 +708,19 @@ namespace Velreto.Client.Tests
             Assert.Equal("567890123", stored["SSN"]);
             Assert.Equal(new DateTime(1940, 5, 6), ((DateTime)stored["DOB"]).Date);
             Assert.Equal("Active", stored["Status"]);
+            // The new resident (now current) opened in Demographics shows the phone and address entered in the wizard.
+            if (!Cache.CheckCacheExists("ClinicianSupport"))
+                Cache.AddtoCache("ClinicianSupport", "GetClinicianSupport", 0);
+            using (Form host = new Form())
+            {
+                PanelClient panel = new PanelClient();
+                host.Controls.Add(panel);
+                host.Show();
+                Assert.True(panel.Initialize());
+                Assert.Equal("(937) 555-0166", Field<TextBox>(panel, "txtPhone1").Text);
+                Assert.Equal(2, Field<CustomComboBox>(panel, "cmbAddressType").SelectedValue);
+                Assert.Equal("9 Linden Court", Field<TextBox>(panel, "txtAddress1").Text);
+            }
         }
 
         [Fact]
