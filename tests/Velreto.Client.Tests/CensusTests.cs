@@ -673,10 +673,10 @@ namespace Velreto.Client.Tests
                 PanelAdmissionWizard4 demographics = (PanelAdmissionWizard4)pages[3];
                 Assert.Equal("Hughes", Field<TextBox>(demographics, "txtLastName").Text);
                 Assert.True(Field<TextBox>(demographics, "txtSSN").ReadOnly);
-                // A home phone, and the mailing address (the second address type: the first is read-only here).
+                // A home phone and the home address (the blank first address type is read-only here).
                 Field<CustomComboBox>(demographics, "cmbPhone1").SelectedValue = 1;
                 Field<TextBox>(demographics, "txtPhone1").Text = "(937) 555-0166";
-                Field<CustomComboBox>(demographics, "cmbAddressType").SelectedIndex = 1;
+                Field<CustomComboBox>(demographics, "cmbAddressType").SelectedValue = 1;
                 Click(demographics, "cmbAddressType_SelectionChangeCommitted");
                 foreach (var typed in new[] { new[] { "txtAddress1", "9 Linden Court" }, new[] { "txtCity", "Dayton" }, new[] { "txtZIP", "45403" } })
                 {
@@ -718,7 +718,7 @@ namespace Velreto.Client.Tests
                 host.Show();
                 Assert.True(panel.Initialize());
                 Assert.Equal("(937) 555-0166", Field<TextBox>(panel, "txtPhone1").Text);
-                Assert.Equal(2, Field<CustomComboBox>(panel, "cmbAddressType").SelectedValue);
+                Assert.Equal(1, Field<CustomComboBox>(panel, "cmbAddressType").SelectedValue);
                 Assert.Equal("9 Linden Court", Field<TextBox>(panel, "txtAddress1").Text);
             }
         }
