@@ -223,27 +223,13 @@ namespace Velreto.Client.Billing
 			Cursor.Current = Cursors.Default;
 
 			Control objPost = this.CreateNextStep();
-			objPost.Dock = DockStyle.Fill;
-			this.Parent.Controls.Add(objPost);
-			ArrayList PanelList = (ArrayList)Cache.GetCacheObject("PanelList");
-			if (PanelList.Count > 0)
-			{
-				((Control)PanelList[0]).Visible = false;
-				PanelList.RemoveAt(0);
-			}
-			PanelList.Add(objPost);
+			PanelSwitch.ShowBeside(this, objPost);
 			this.InitializeNextStep(objPost);
 		}
 
 		private void btnCancel_Click(object sender, System.EventArgs e)
 		{
-			ArrayList PanelList = (ArrayList)Cache.GetCacheObject("PanelList");
-			if (PanelList.Count > 0)
-			{
-				((Control)PanelList[0]).Visible = false;
-				PanelList.RemoveAt(0);
-			}
-			PanelList.Add(this.ParentPanel);
+			PanelSwitch.Show(this.ParentPanel);
 			this.ParentPanel.Initialize(this.BatchID);
 		}
 

@@ -108,27 +108,11 @@ namespace Velreto.Client.Billing
 		}
 
 		/// <summary>
-		/// Shows objPanel in place of the panel on screen, through the one-slot PanelList.
-		/// </summary>
-		protected void ShowPanel(Control objPanel)
-		{
-			ArrayList PanelList = (ArrayList)Cache.GetCacheObject("PanelList");
-			if (PanelList.Count > 0)
-			{
-				((Control)PanelList[0]).Visible = false;
-				PanelList.RemoveAt(0);
-			}
-			PanelList.Add(objPanel);
-		}
-
-		/// <summary>
 		/// A new step beside this one, shown in its place.
 		/// </summary>
 		protected void MoveTo(Control objPanel)
 		{
-			objPanel.Dock = DockStyle.Fill;
-			this.Parent.Controls.Add(objPanel);
-			this.ShowPanel(objPanel);
+			PanelSwitch.ShowBeside(this, objPanel);
 		}
 
 		protected override void Dispose(bool disposing)

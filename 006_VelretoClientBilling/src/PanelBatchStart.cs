@@ -488,15 +488,7 @@ namespace Velreto.Client.Billing
 		private void MoveToDetail(int BatchID, DataRowView Batch)
 		{
 			Control objDetail = this.CreateNextStep();
-			objDetail.Dock = DockStyle.Fill;
-			this.Parent.Controls.Add(objDetail);
-			ArrayList PanelList = (ArrayList)Cache.GetCacheObject("PanelList");
-			if (PanelList.Count > 0)
-			{
-				((Control)PanelList[0]).Visible = false;
-				PanelList.RemoveAt(0);
-			}
-			PanelList.Add(objDetail);
+			PanelSwitch.ShowBeside(this, objDetail);
 			this.InitializeNextStep(objDetail, BatchID, Batch);
 		}
 	}

@@ -61,15 +61,7 @@ namespace Velreto.Client.Billing
 			DataRowView drv = (DataRowView)dgTasks.Rows[e.RowIndex].DataBoundItem;
 
 			PanelCollectionsTaskList pnl = new PanelCollectionsTaskList();
-			pnl.Dock = DockStyle.Fill;
-			this.Parent.Controls.Add(pnl);
-			ArrayList al = (ArrayList)Cache.GetCacheObject("PanelList");
-			if (al.Count > 0)
-			{
-				((Control)al[0]).Visible = false;
-				al.RemoveAt(0);
-			}
-			al.Add(pnl);
+			PanelSwitch.ShowBeside(this, pnl);
 			pnl.Initialize((int)drv["xCollectionStatusTaskID"], UserID, PayorID, Priority);
 		}
 

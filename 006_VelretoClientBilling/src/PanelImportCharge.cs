@@ -102,15 +102,7 @@ namespace Velreto.Client.Billing
 			Cursor.Current = Cursors.Default;
 
 			PanelImportChargePost newPanel = new PanelImportChargePost();
-			newPanel.Dock = DockStyle.Fill;
-			this.Parent.Controls.Add(newPanel);
-			ArrayList panelList = (ArrayList)Cache.GetCacheObject("PanelList");
-			if (panelList.Count > 0)
-			{
-				((Control)panelList[0]).Visible = false;
-				panelList.RemoveAt(0);
-			}
-			panelList.Add(newPanel);
+			PanelSwitch.ShowBeside(this, newPanel);
 			newPanel.Initialize(dsData, this, FileType);
 		}
 

@@ -40,7 +40,7 @@ namespace Velreto.Client.Billing
 
 		private void btnFinish_Click(object sender, EventArgs e)
 		{
-			ShowPanel(ParentPanel.ParentPanel);
+			PanelSwitch.Show(ParentPanel.ParentPanel);
 			ParentPanel.ParentPanel.Initialize();
 		}
 

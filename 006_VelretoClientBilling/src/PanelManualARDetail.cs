@@ -101,7 +101,7 @@ namespace Velreto.Client.Billing
 
 		protected override void MoveToBatches()
 		{
-			this.ShowPanel(this.ParentPanel);
+			PanelSwitch.Show(this.ParentPanel);
 			this.ParentPanel.Initialize(this.ProcessManualARID);
 		}
 	}

@@ -72,13 +72,13 @@ namespace Velreto.Client.Billing
 
 		protected override void Back()
 		{
-			this.ShowPanel(this.ParentPanel);
+			PanelSwitch.Show(this.ParentPanel);
 			this.ParentPanel.Initialize(this.BatchID, this.ParentPanel.ParentPanel, this.BatchType);
 		}
 
 		protected override void Cancel()
 		{
-			this.ShowPanel(this.ParentPanel.ParentPanel);
+			PanelSwitch.Show(this.ParentPanel.ParentPanel);
 			this.ParentPanel.ParentPanel.Initialize(this.BatchID);
 		}
 
@@ -87,7 +87,7 @@ namespace Velreto.Client.Billing
 			PanelManualAdjustmentFinish objPanel = new PanelManualAdjustmentFinish();
 			objPanel.Dock = DockStyle.Fill;
 			this.Parent.Controls.Add(objPanel);
-			this.ShowPanel(objPanel);
+			PanelSwitch.Show(objPanel);
 			objPanel.Initialize(this.BatchID, this, this.dsDetail, this.BatchType);
 		}
 

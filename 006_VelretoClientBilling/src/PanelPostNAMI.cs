@@ -62,7 +62,7 @@ namespace Velreto.Client.Billing
     /// <summary>Back to the process date, for another month.</summary>
     private void btnBack_Click(object sender, EventArgs e)
     {
-      this.ShowPanel(this.ParentPanel);
+      PanelSwitch.Show(this.ParentPanel);
       this.ParentPanel.Initialize();
     }
 
@@ -87,7 +87,7 @@ namespace Velreto.Client.Billing
       PanelFinishNAMI finish = new PanelFinishNAMI();
       finish.Dock = DockStyle.Fill;
       this.Parent.Controls.Add(finish);
-      this.ShowPanel(finish);
+      PanelSwitch.Show(finish);
       finish.Initialize(this.ProcessNAMILogID, this.dsData, this.ParentPanel, this.NAMIDate);
     }
 

@@ -49,13 +49,7 @@ namespace Velreto.Client.Billing
 		/// <summary>Back from the schedule details: the automatic tab shows again.</summary>
 		public void ShowAutomatic()
 		{
-			ArrayList panelList = (ArrayList)Cache.GetCacheObject("PanelList");
-			if (panelList.Count > 0)
-			{
-				((Control)panelList[0]).Visible = false;
-				panelList.RemoveAt(0);
-			}
-			panelList.Add(this);
+			PanelSwitch.Show(this);
 			this.Visible = true;
 			tabBilling.SelectedTab = tabAuto;
 		}

@@ -82,18 +82,6 @@ namespace Velreto.Client.Billing
 			((FormulaFieldDefinition)objReport.ReportDefinition.ReportObjects[Field].DataSource).Text = "'" + (Value ?? "").Replace("'", "''") + "'";
 		}
 
-		/// <summary>objPanel takes the place of the panel shown.</summary>
-		protected void ShowPanel(Control objPanel)
-		{
-			ArrayList PanelList = (ArrayList)Cache.GetCacheObject("PanelList");
-			if (PanelList.Count > 0)
-			{
-				((Control)PanelList[0]).Visible = false;
-				PanelList.RemoveAt(0);
-			}
-			PanelList.Add(objPanel);
-		}
-
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing)

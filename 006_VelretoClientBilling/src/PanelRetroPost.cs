@@ -75,7 +75,7 @@ namespace Velreto.Client.Billing
         /// </summary>
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            ShowPanel(this.ParentPanel);
+            PanelSwitch.Show(this.ParentPanel);
             this.ParentPanel.Initialize();
         }
 

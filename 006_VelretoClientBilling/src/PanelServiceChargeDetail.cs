@@ -211,7 +211,7 @@ namespace Velreto.Client.Billing
 
 		protected override void MoveToBatches()
 		{
-			this.ShowPanel(this.ParentPanel);
+			PanelSwitch.Show(this.ParentPanel);
 			this.ParentPanel.Initialize(this.BatchID);
 		}
 	}

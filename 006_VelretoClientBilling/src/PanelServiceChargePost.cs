@@ -74,13 +74,13 @@ namespace Velreto.Client.Billing
 
 		protected override void Back()
 		{
-			this.ShowPanel(this.ParentPanel);
+			PanelSwitch.Show(this.ParentPanel);
 			this.ParentPanel.Initialize(this.BatchID, this.ParentPanel.ParentPanel);
 		}
 
 		protected override void Cancel()
 		{
-			this.ShowPanel(this.ParentPanel.ParentPanel);
+			PanelSwitch.Show(this.ParentPanel.ParentPanel);
 			this.ParentPanel.ParentPanel.Initialize(this.BatchID);
 		}
 
@@ -89,7 +89,7 @@ namespace Velreto.Client.Billing
 			PanelServiceChargeFinish objPanel = new PanelServiceChargeFinish();
 			objPanel.Dock = DockStyle.Fill;
 			this.Parent.Controls.Add(objPanel);
-			this.ShowPanel(objPanel);
+			PanelSwitch.Show(objPanel);
 			objPanel.Initialize(this.BatchID, this, this.dsBatch, this.dsDetail);
 		}
 

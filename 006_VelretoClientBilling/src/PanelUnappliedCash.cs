@@ -45,32 +45,18 @@ namespace Velreto.Client.Billing
 			this.Visible = true;
 		}
 
-		/// <summary>
-		/// Shows Next in place of this panel, through the one-slot PanelList.
-		/// </summary>
-		private void Show(Control Next)
-		{
-			ArrayList PanelList = (ArrayList)Cache.GetCacheObject("PanelList");
-			if (PanelList.Count > 0)
-			{
-				((Control)PanelList[0]).Visible = false;
-				PanelList.RemoveAt(0);
-			}
-			PanelList.Add(Next);
-		}
-
 		private void btnNext_Click(object sender, EventArgs e)
 		{
 			PanelPaymentPostStandard PanelPost = new PanelPaymentPostStandard();
 			PanelPost.Dock = DockStyle.Fill;
 			this.Parent.Controls.Add(PanelPost);
-			Show(PanelPost);
+			PanelSwitch.Show(PanelPost);
 			PanelPost.Initialize(ProcessPaymentLogID, this, 1);
 		}
 
 		private void btnCancel_Click(object sender, EventArgs e)
 		{
-			Show(ParentPanel);
+			PanelSwitch.Show(ParentPanel);
 			ParentPanel.Initialize(ProcessPaymentLogID);
 		}
 
