@@ -319,6 +319,15 @@ namespace Velreto.Client.Billing
 		}
 
 		/// <summary>
+		/// The caption of the second field of a row.
+		/// </summary>
+		protected void AddCaption(string Text, int Row)
+		{
+			System.Windows.Forms.Label label = this.AddLabel(Text, Row);
+			label.Location = new System.Drawing.Point(236, 28 + 34 * Row);
+		}
+
+		/// <summary>
 		/// Places a field of a row; text boxes and lists are 21 high, date pickers 24.
 		/// </summary>
 		protected void AddField(Control Field, string Name, string AccessibleName, int Row, int Left, int Width, int TabIndex)

@@ -54,15 +54,6 @@ namespace Velreto.Client.Billing
 			this.DeleteCaption = "A/R Manual Entry Batch";
 		}
 
-		/// <summary>
-		/// The caption of the second field of a row.
-		/// </summary>
-		private void AddCaption(string Text, int Row)
-		{
-			System.Windows.Forms.Label label = this.AddLabel(Text, Row);
-			label.Location = new System.Drawing.Point(236, 28 + 34 * Row);
-		}
-
 		protected override void ClearFields()
 		{
 			this.dtpcBatchDate.Text = "";

@@ -38,8 +38,7 @@ namespace Velreto.Client.Billing
 			this.cmbBatchType = this.AddList("cmbBatchType", "Adjustment Type", 1);
 			this.AddLabel("Adjustments:", 2);
 			this.txtTotalAdjustments = this.AddText("txtTotalAdjustments", "Total Adjustments", 2, 150, 60, 3);
-			System.Windows.Forms.Label label = this.AddLabel("Total Amount:", 2);
-			label.Location = new System.Drawing.Point(236, 28 + 34 * 2);
+			this.AddCaption("Total Amount:", 2);
 			this.txtTotalAmount = this.AddText("txtTotalAmount", "Total Amount", 2, 330, 100, 4);
 			this.AddLabel("Notes:", 3);
 			this.txtNotes = this.AddText("txtNotes", "Notes", 3, 150, 300, 5);
