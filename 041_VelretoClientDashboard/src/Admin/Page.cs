@@ -34,7 +34,6 @@ namespace Velreto.Client.Dashboard.Admin
 
         public Page()
         {
-            this.Dock = DockStyle.Fill;
         }
 
         public Page(string name) : this()
