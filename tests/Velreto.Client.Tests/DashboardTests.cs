@@ -246,6 +246,57 @@ namespace Velreto.Client.Tests
         }
 
         /// <summary>
+        /// Dashboard page editing as the EMR menu opens it (DashboardAdmin): the dashboard chosen
+        /// from the list, its page given a second row in PageAdmin and a chart in the new row's first
+        /// cell, saved; the dashboard read back holds the new layout with that chart.
+        /// </summary>
+        [Fact]
+        public void DashboardAdmin_PageLayoutAndChartSaved_ReadBack()
+        {
+            Form host = new Form();
+            host.Show();
+            try
+            {
+                DashboardAdmin admin = new DashboardAdmin();
+                host.Controls.Add(admin);
+                List<string> unexpected = Drive(admin.Initialize, new Dictionary<Type, Func<Form, bool>>
+                {
+                    { typeof(frmDashboardList), f => { Select(Field<ListBox>(f, "lstDashboards"), "Clinical Overview"); Field<Button>(f, "btnSelect").PerformClick(); return true; } },
+                    { typeof(PageAdmin), f =>
+                        {
+                            Field<Button>(f, "btnEditRowsCols").PerformClick();
+                            PageAreaAdmin cell = (PageAreaAdmin)Field<Page>(f, "pageCurrent").GetControlFromPosition(0, 1);
+                            Click(Field<CellEditControls>(cell, "editControls"), "addChartToolStripMenuItem_Click");
+                            Field<Button>(f, "btnSave").PerformClick();
+                            return true;
+                        } },
+                    { typeof(PageAreaLayout), f =>
+                        {
+                            Field<Button>(f, "btnAddRow").PerformClick();
+                            foreach (DataRow row in Field<dsTableLayout>(f, "layout").Styles.Select("Type='Row'"))
+                                row["Size"] = 50;
+                            Field<Button>(f, "btnOK").PerformClick();
+                            return true;
+                        } },
+                    { typeof(frmPageAreaEdit), f => { Field<Button>(f, "btnSelectChart").PerformClick(); Field<Button>(f, "btnSave").PerformClick(); return true; } },
+                    { typeof(frmSelectChart), f => { Field<ComboBox>(f, "cboChartName").SelectedValue = 2; Field<Button>(f, "btnSelectChart").PerformClick(); return true; } },
+                });
+                Assert.Empty(unexpected);
+            }
+            finally
+            {
+                host.Close();
+            }
+
+            DataSet saved = new Velreto.Server.EMR().GetEMRDashboard(1, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            System.Xml.XmlDocument pages = new System.Xml.XmlDocument();
+            pages.LoadXml(saved.Tables[0].Rows[0]["PageDefinitions"].ToString());
+            Assert.Equal("2", pages.SelectSingleNode("//page/@rows").Value);
+            Assert.Equal("1", pages.SelectSingleNode("//pagearea[@name='area1']/chart/@id").Value);
+            Assert.Equal("2", pages.SelectSingleNode("//pagearea[@rowposition='1' and @colposition='0']/chart/@id").Value);
+        }
+
+        /// <summary>
         /// Report data as the EMR menu opens it: add a detail set on a document type's fields, then
         /// a summary set counting its rows by one field where another field meets a condition;
         /// both come back when the screen is opened again, and the saved definition reads back as

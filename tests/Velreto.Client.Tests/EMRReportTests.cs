@@ -479,6 +479,56 @@ namespace Velreto.Client.Tests
                 reopened.C1Document.Rows.Rows.Cast<DataRow>().Select(r => r["fldResidentName"] + " " + r["fldWeight"]).ToArray());
         }
 
+        /// <summary>
+        /// Opens the Falls by Unit view from the saved views list (EMR > Report Views) in the designer,
+        /// optionally drops its Falls column on the detail section and saves; says whether the
+        /// designer showed that column's field when the view opened.
+        /// </summary>
+        static bool OpenFallsView(Velreto.Client.EMRReportView.PanelReportViews panel, bool addFalls)
+        {
+            ListBox views = Find<ListBox>(panel);
+            views.SelectedIndex = views.FindStringExact("Falls by Unit");
+            bool hadField = false;
+            Timer driver = new Timer { Interval = 300 };
+            driver.Tick += delegate
+            {
+                var viewer = Application.OpenForms.OfType<Velreto.Client.EMRReportView.frmReportViewer>().FirstOrDefault(f => f.Visible);
+                if (viewer == null) return;
+                driver.Stop();
+                var designer = Find<C1.Win.C1ReportDesigner.C1ReportDesigner>(viewer);
+                hadField = designer.Report.Fields.Contains("fldCount");
+                if (addFalls)
+                {
+                    TreeNode falls = Find<TreeView>(viewer).Nodes["root"].Nodes["Columns"].Nodes.Cast<TreeNode>().Single(n => n.Text == "Falls [Count]");
+                    System.Drawing.Point drop = designer.PointToScreen(new System.Drawing.Point(300, 500));
+                    viewer.GetType().GetMethod("designer_DragDrop", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(viewer,
+                        new object[] { designer, new DragEventArgs(new DataObject(falls), 0, drop.X, drop.Y, DragDropEffects.Copy, DragDropEffects.Copy) });
+                    ((Button)viewer.Controls.Find("btnSave", true).Single()).PerformClick();
+                }
+                viewer.Close();
+            };
+            driver.Start();
+            panel.GetType().GetMethod("lstViews_DoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(panel, new object[] { views, EventArgs.Empty });
+            driver.Stop();
+            return hadField;
+        }
+
+        [Fact]
+        public void SavedReportViewKeepsTheFieldAddedInTheDesignerWhenReopenedFromTheList()
+        {
+            if (!Cache.CheckCacheExists("ClientContext")) Cache.AddtoCache("ClientContext", "", -1);
+            Cache.SetCacheObject("ClientContext", new ClientContext());
+            var panel = new Velreto.Client.EMRReportView.PanelReportViews();
+            using (Form host = new Form())
+            {
+                host.Controls.Add(panel);
+                host.Show();
+                panel.Initialize();
+                Assert.False(OpenFallsView(panel, true));
+                Assert.True(OpenFallsView(panel, false), "the saved view opens with the added field");
+            }
+        }
+
         [Fact]
         public void RemovedSummaryColumnsLeaveTheReport()
         {
