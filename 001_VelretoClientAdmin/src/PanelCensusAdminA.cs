@@ -787,6 +787,9 @@ namespace Velreto.Client.Admin
                             break;
                     }
 
+                    // (as on Windows, the new list starts at its first choice: under Mono a new DataSource can leave none selected)
+                    if (lstChoices.SelectedIndex < 0 && lstChoices.Items.Count > 0)
+                        lstChoices.SelectedIndex = 0;
                     // Only these four lists expose a Code; this list must match the one in
                     // lstChoices_SelectedIndexChanged, which reads the Code column for the same
                     // set.

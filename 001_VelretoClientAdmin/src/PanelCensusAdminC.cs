@@ -215,7 +215,8 @@ namespace Velreto.Client.Admin
 
 		private void PopulateUI()
 		{
-			if (dgCodes.CurrentRowIndex > -1)
+			// (under Mono the grid's CurrentRowIndex stays 0 on an empty view: no row there)
+			if (dgCodes.CurrentRowIndex > -1 && dgCodes.CurrentRowIndex < ((DataView)dgCodes.DataSource).Count)
 			{
 				DataRow dr = ((DataView)dgCodes.DataSource)[dgCodes.CurrentRowIndex].Row;
 
@@ -547,7 +548,7 @@ namespace Velreto.Client.Admin
 
 		private void btnEdit_Click(object sender, System.EventArgs e)
 		{
-			if (dgCodes.CurrentRowIndex > -1)
+			if (dgCodes.CurrentRowIndex > -1 && dgCodes.CurrentRowIndex < ((DataView)dgCodes.DataSource).Count)
 			{
 				SetReadOnly(false);
 				Action = "Edit";

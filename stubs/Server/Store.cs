@@ -306,6 +306,15 @@ namespace Velreto.ServerStandIn
                 LookUp(rule, copy);
                 result.Tables.Add(copy);
             }
+            // Tables="xGender=xGender(ID=xGenderID,Description,ShortDesc)": a stored table answered under the client's name with the
+            // columns the server's select gives it (each taken as Union takes it; one the stored table lacks is empty)
+            foreach (string entry in (rule == null ? new string[0] : Names(rule.GetAttribute("Tables"))).Where(n => n.Contains("(")))
+            {
+                DataTable built = Union(entry.Substring(0, entry.IndexOf('=')).Trim(), entry.Substring(entry.IndexOf('=') + 1)), copy = built.Clone();
+                foreach (DataRow row in Matching(op, rule, built, args))
+                    copy.ImportRow(row);
+                result.Tables.Add(copy);
+            }
             foreach (DataTable table in Tables(op, rule, "Tables"))
             {
                 DataTable copy = table.Clone();
@@ -350,12 +359,14 @@ namespace Velreto.ServerStandIn
         {
             var rows = new List<List<KeyValuePair<string, object>>>();
             var types = new Dictionary<string, Type>();   // a column given by a stored column keeps its type when no row holds a value
+            var names = new List<string>();   // every listed column, also when no row holds one
             DataRow keep = written;
             foreach (string part in parts.Split(';').Select(x => x.Trim()).Where(x => x.Contains("(")))
             {
                 string table = part.Substring(0, part.IndexOf('(')).Trim();
                 if (!Data.Tables.Contains(table)) continue;
                 string[] entries = Names(part.Substring(part.IndexOf('(') + 1, part.LastIndexOf(')') - part.IndexOf('(') - 1));
+                names.AddRange(entries.Select(e => e.Split('=')[0].Trim()));
                 foreach (string e in entries.Where(e => Data.Tables[table].Columns.Contains(e.Substring(e.IndexOf('=') + 1).Trim())))
                     types[e.Split('=')[0].Trim()] = Data.Tables[table].Columns[e.Substring(e.IndexOf('=') + 1).Trim()].DataType;
                 foreach (DataRow row in Data.Tables[table].Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).ToList())
@@ -367,7 +378,7 @@ namespace Velreto.ServerStandIn
             }
             written = keep;
             var union = new DataTable(name);
-            foreach (string column in rows.SelectMany(r => r.Select(p => p.Key)).Distinct())
+            foreach (string column in names.Concat(rows.SelectMany(r => r.Select(p => p.Key))).Distinct())
                 union.Columns.Add(column, rows.SelectMany(r => r).Where(p => p.Key == column && p.Value != null && p.Value != DBNull.Value)
                     .Select(p => p.Value.GetType()).FirstOrDefault() ?? (types.ContainsKey(column) ? types[column] : typeof(string)));
             foreach (var values in rows.OrderBy(r => r.Count > 0 && r[0].Value != DBNull.Value ? r[0].Value : null, Comparer<object>.Default))
@@ -854,6 +865,12 @@ namespace Velreto.ServerStandIn
                     if (value != null) stored[parts[0]] = ToType(value, stored.Table.Columns[parts[0]].DataType);
                     continue;
                 }
+                if (entry.EndsWith("(*)"))   // FacilityID=FacilityInfo.FacilityID(*): that column of the row this call wrote into FacilityInfo
+                {
+                    object value = AlsoValue(entry.Substring(entry.IndexOf('=') + 1).Trim());
+                    if (value != null && value != DBNull.Value) stored[parts[0]] = ToType(value, stored.Table.Columns[parts[0]].DataType);
+                    continue;
+                }
                 if (parts[1].StartsWith("'"))   // RecordStatus='0': a constant ('now': the current time, as Result takes it)
                     stored[parts[0]] = Constant(parts[1].Trim('\''), stored.Table.Columns[parts[0]].DataType);
                 var own = row != null && row.Table.Columns.Contains(parts[1]) ? new[] { new KeyValuePair<string, object>(parts[1], row[parts[1]] == DBNull.Value ? null : row[parts[1]]) } : null;
@@ -922,7 +939,7 @@ namespace Velreto.ServerStandIn
         public List<DataTable> Tables(Operation op, XmlElement rule, string attribute)
         {
             if (rule != null && rule.HasAttribute(attribute))
-                return Names(rule.GetAttribute(attribute)).Select(n => n.Split('=').Last().Trim()).Where(Data.Tables.Contains).Select(n => Data.Tables[n]).ToList();
+                return Names(rule.GetAttribute(attribute)).Where(n => !n.Contains("(")).Select(n => n.Split('=').Last().Trim()).Where(Data.Tables.Contains).Select(n => Data.Tables[n]).ToList();
             string name = Strip(op.Name);
             foreach (string candidate in new[] { name, name.TrimEnd('s'), name + "s" })
                 if (candidate.Length > 0 && Data.Tables.Contains(candidate))

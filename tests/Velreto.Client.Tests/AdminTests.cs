@@ -838,6 +838,9 @@ namespace Velreto.Client.Tests
                 Assert.True(panel.Initialize());
                 Velreto.Client.Common.ctlInsuranceDisplay payor = Field<Velreto.Client.Common.ctlInsuranceDisplay>(panel, "ctlInsuranceDisplay1");
                 MethodInfo selected = typeof(PanelCensusAdminC).GetMethod("ctlInsuranceDisplay1_InsuranceSelected", BindingFlags.Instance | BindingFlags.NonPublic);
+                payor.InsuranceID = 21;   // Ohio Medicaid: no codes
+                selected.Invoke(panel, new object[] { payor, new Velreto.Client.Common.IntegerValueEventArgs(21) });
+                Assert.Equal(0, Field<DataView>(panel, "dv").Count);
                 payor.InsuranceID = 2;
                 selected.Invoke(panel, new object[] { payor, new Velreto.Client.Common.IntegerValueEventArgs(2) });
                 Assert.Equal(2, Field<DataView>(panel, "dv").Count);
@@ -856,6 +859,79 @@ namespace Velreto.Client.Tests
                 DataRowView added = codes.Cast<DataRowView>().Single(r => (string)r["Code"] == "D11");
                 Assert.Equal("Denial", added["TypeDesc"]);
                 Assert.Equal("Active", added["StatusDesc"]);
+            }
+        }
+
+        /// <summary>
+        /// Census Administration, Data Choices: every list opens with its choices, and a county added is saved to the
+        /// county list and selected there when the page reloads.
+        /// </summary>
+        [Fact]
+        public void DataChoiceListsOpenAndACountyAddedComesBackSelected()
+        {
+            if (!Cache.CheckCacheExists("MDSPRISupport"))
+                Cache.AddtoCache("MDSPRISupport", "GetMDSPRISupport", 0);
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelCensusAdminA panel = new PanelCensusAdminA();
+                host.Controls.Add(panel);
+                Assert.True(panel.Initialize());
+                ListBox fields = Field<ListBox>(panel, "lstFields"), choices = Field<ListBox>(panel, "lstChoices");
+                foreach (object field in fields.Items.Cast<object>().ToList())
+                {
+                    fields.SelectedItem = field;
+                    Assert.True(((DataTable)choices.DataSource).Columns.Contains("ShortDesc"), field.ToString());
+                }
+                fields.SelectedItem = "Counties";
+                Click(panel, "btnAdd");
+                Field<TextBox>(panel, "txtDescription").Text = "Greene";
+                Field<TextBox>(panel, "txtCode").Text = "057";
+                Click(panel, "btnSave");
+                Assert.Equal("Counties", fields.SelectedItem);
+                Assert.Equal("Greene", ((DataRowView)choices.SelectedItem)["Description"]);
+                Assert.Equal("057", Field<TextBox>(panel, "txtCode").Text);
+            }
+        }
+
+        /// <summary>Facility tab: an address edited is saved with the facility's stored occupancy, state and time zone.</summary>
+        [Fact]
+        public void FacilityAddressEditedOnTheFacilityTabIsSaved()
+        {
+            foreach (string cache in new[] { "ClientSupport", "ClinicianSupport" })
+                if (!Cache.CheckCacheExists(cache))
+                    Cache.AddtoCache(cache, "Get" + cache, 0);
+            using (Form host = new Form())
+            using (Timer closer = CloseMessageBoxes())
+            {
+                host.Show();
+                PanelFacilityInformation panel = new PanelFacilityInformation();
+                host.Controls.Add(panel);
+                Assert.True(panel.Initialize());
+                Click(panel, "btnEdit");
+                Field<TextBox>(panel, "txtAddress2").Text = "Suite 5";
+                Click(panel, "btnSave");
+            }
+            DataSet saved = new Velreto.Server.Maintenance().GetFacilityAdmin_FacilityInfo(1, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            Assert.Equal("Suite 5", saved.Tables["Address"].Rows[0]["Address2"]);
+        }
+
+        /// <summary>Group Permissions: a group's panels are listed (Go), with those not set once Show None Set is ticked.</summary>
+        [Fact]
+        public void GroupPermissionsListTheGroupsPanelsAndThoseNoneSet()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelGroupPermissionAdmin panel = new PanelGroupPermissionAdmin();
+                host.Controls.Add(panel);
+                panel.Initialize();
+                Field<ComboBox>(panel, "cmbGroup").SelectedValue = 2;
+                Click(panel, "btnGo");
+                Panel list = Field<Panel>(panel, "panel1");
+                Assert.Equal(2, list.Controls.Count);
+                Field<CheckBox>(panel, "chkNotSet").Checked = true;
+                Assert.True(list.Controls.Count > 2);
             }
         }
 
