@@ -76,7 +76,7 @@ namespace Velreto.ServerStandIn
                 else if (rule.HasAttribute("Writes") && Tables(op, rule, "Writes").Count > 0
                     && Enumerable.Range(0, args.Length).Any(p => Tables(op, rule, "Writes")[0].Columns.Contains(op.Parameters[p].Name)))
                     WriteArguments(op, rule, Tables(op, rule, "Writes")[0], args, sets, out outcome);
-                outcome = "result " + rule.GetAttribute("Result");
+                outcome = "result " + rule.GetAttribute("Result") + Also(rule);   // Also: after the write (a post's totals)
                 // Result="Argument:Name": the value of the call's argument Name (the status a task update was sent)
                 if (rule.GetAttribute("Result").StartsWith("Argument:"))
                     return ToType(arguments.Where(a => string.Equals(a.Key, rule.GetAttribute("Result").Substring(9), StringComparison.OrdinalIgnoreCase)).Select(a => a.Value).FirstOrDefault(), result);

@@ -111,9 +111,14 @@ namespace Velreto.Client.Tests
             }
         }
 
-        [Fact]
-        public void BatchEnteredWithItsDetailLinesIsPostedAndFinished()
+        /// <summary>A deposit (type 1) and a PNA withdrawal (type 2, taken out when posted) batch; the fund totals follow.</summary>
+        [Theory]
+        [InlineData(1, 1)]
+        [InlineData(2, -1)]
+        public void BatchEnteredWithItsDetailLinesIsPostedAndFinished(int type, int sign)
         {
+            Func<decimal> bakersTotal = () => (decimal)new Velreto.Server.ResidentFund().GetResidentFund_Information(1, 1, 0, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()).Tables["FundTotal"].Rows[0]["TotalAmount"];
+            decimal before = bakersTotal();
             using (Form host = new Form())
             using (Timer closer = CloseMessageBoxes())
             {
@@ -122,7 +127,7 @@ namespace Velreto.Client.Tests
                 host.Controls.Add(batch);
                 Assert.True(batch.Initialize());
                 Click(batch, "btnAdd");
-                Field<ComboBox>(batch, "cmbTransactionType").SelectedValue = 1;
+                Field<ComboBox>(batch, "cmbTransactionType").SelectedValue = type;
                 Field<Velreto.Client.Common.DateTimePickerCustom>(batch, "dtpTransactionDate").Text = "07/01/2024";
                 Field<TextBox>(batch, "txtTotalItems").Text = "2";
                 Field<TextBox>(batch, "txtTotalAmount").Text = "80.00";
@@ -161,6 +166,8 @@ namespace Velreto.Client.Tests
                 DataTable posted = new Velreto.Server.ResidentFund().GetResidentFund_Post(batchID, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()).Tables["FundDetail"];
                 Assert.Equal(2, posted.Rows.Count);
                 Assert.All(posted.Rows.Cast<DataRow>(), r => Assert.Equal((int)FundTransPostStatus.Posted, Convert.ToInt32(r["PostStatus"])));
+                Assert.Equal(new[] { 30m * sign, 50m * sign }, posted.Rows.Cast<DataRow>().Select(r => (decimal)r["Amount"]).ToArray());
+                Assert.Equal(before + 30m * sign, bakersTotal());
             }
         }
 
