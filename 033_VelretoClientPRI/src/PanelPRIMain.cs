@@ -420,8 +420,8 @@ namespace Velreto.Client.PRI
 			// After a reload, the row whose PRIID equals iCurrentDataGridRow is reselected. A
 			// value of 0 means no row is requested, and the grid keeps its default selection.
 			if (iCurrentDataGridRow != 0)
-				for (int i = 0; i < dsPRI.Tables["PRIMain"].Rows.Count;i++)
-					if ((int)dsPRI.Tables["PRIMain"].Rows[i]["PRIID"] == iCurrentDataGridRow)
+				for (int i = 0; i < dvPRI.Count;i++)
+					if ((int)dvPRI[i]["PRIID"] == iCurrentDataGridRow)
 						dgPRIMain.SelectGridRowByIndex(i);
 
 			if (dvPRI.Count > 0)

@@ -191,6 +191,40 @@ namespace Velreto.Client.Tests
             }
         }
 
+        /// <summary>
+        /// PRIs added on the main screen for Cole (no copy of the earlier one): after each save the new PRI is the one
+        /// selected in the grid (sorted by date), and its Details open its sections.
+        /// </summary>
+        [Fact]
+        public void PRIAddedOnTheMainScreenIsSelectedAndItsDetailsOpen()
+        {
+            ClientContext cole = new ClientContext();
+            cole.Set(2, 0);
+            Cache.SetCacheObject("ClientContext", cole);
+            using (Form host = new Form())
+            using (Timer closer = new Timer { Interval = 200 })
+            {
+                closer.Tick += delegate { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) box.Close(); };
+                closer.Start();
+                Panel workArea = new Panel();
+                host.Controls.Add(workArea);
+                PanelPRIMain main = new PanelPRIMain();
+                workArea.Controls.Add(main);
+                host.Show();
+                ((ArrayList)Cache.GetCacheObject("PanelList")).Add(main);
+                DataGridView grid = Field<DataGridView>(main, "dgPRIMain");
+                foreach (DateTime date in new[] { new DateTime(2026, 11, 1), new DateTime(2026, 12, 10) })
+                {
+                    Click(main, "btnAdd");
+                    Field<DateTimePickerCustom>(main, "dtpAssessDate").Text = date.ToString("MM/dd/yyyy");
+                    Click(main, "btnContinue");
+                    Assert.Equal(date, ((DataRowView)grid.SelectedRows[0].DataBoundItem)["AssessmentDate"]);
+                }
+                Click(main, "btnDetail");
+                Assert.Single(workArea.Controls.OfType<PanelPRITabs>());
+            }
+        }
+
         [Fact]
         public void DischargeReportRunFromItsParametersNamesTheChosenRange()
         {
