@@ -171,6 +171,8 @@ namespace Velreto.Client.Tests
                 Assert.Equal("Miami Valley Hospital", booked["DDesc"]);
                 Assert.Equal("Gem City Medical Transport", booked["TDesc"]);
                 Assert.Equal(DBNull.Value, booked["PickupTime"]);
+                // and the columns the server's select adds, as the seeded rows carry them (grid and report)
+                Assert.Equal(new object[] { "Yes", "No", "Baker, Alice", 1 }, new[] { booked["RTDesc"], booked["WCDesc"], booked["ResidentName"], booked["HasNotes"] });
                 // the seed reservations of the same resident are still listed beside it
                 Assert.NotNull(Reservation(panel, "Cardiology follow-up; bring the medication list"));
             }
