@@ -285,10 +285,13 @@ namespace Velreto.Client.Tests
                     Assert.Equal("31 - Occupational Therapy", line.cmbService.Text);
                     line.txtQuantity.Text = "2";
                     line.txtMinutes.Text = "30";
+                    // the first clinician (Ada Admin) after the list's blank entry, which stands for none
+                    Field<ComboBox>(entry, "cmbClinician").SelectedIndex = 1;
                     Field<Button>(entry, "btnSave").PerformClick();
                 }
                 DataTable charges = new Velreto.Server.Billing().GetServiceChargeDetail(batch, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()).Tables["ServiceChargeDetail"];
                 Assert.Equal(160m, (decimal)Assert.Single(charges.Rows.Cast<DataRow>())["Amount"]);
+                Assert.Equal(1, charges.Rows[0]["ClinicianID"]);
             }
         }
 
