@@ -309,19 +309,19 @@ namespace Velreto.Client.EMROrders
 			try
 			{
 				// A discontinuation takes precedence over a modification. For example, an empty
-				// DiscontinueUser with a non-empty ModifyUserFull shows that user here and
-				// "Schedule Changed" under Action.
+				// DiscontinueUser with a non-empty ModifyUserFull (the Username column's value) shows
+				// that user here and "Schedule Changed" under Action.
 				if (e.ColumnIndex == dgOrders.Columns["Username"].Index)
 				{
 					if (((DataGridView) dgOrders).Rows[e.RowIndex].Cells["DiscontinueUser"].Value.ToString().Length > 0)
 						e.Value = ((DataGridView) dgOrders).Rows[e.RowIndex].Cells["DiscontinueUser"].Value.ToString();
 					else
-						if (((DataGridView) dgOrders).Rows[e.RowIndex].Cells["ModifyUserFull"].Value.ToString().Length > 0)
-							e.Value = ((DataGridView) dgOrders).Rows[e.RowIndex].Cells["ModifyUserFull"].Value.ToString();
+						if (((DataGridView) dgOrders).Rows[e.RowIndex].Cells["Username"].Value.ToString().Length > 0)
+							e.Value = ((DataGridView) dgOrders).Rows[e.RowIndex].Cells["Username"].Value.ToString();
 						else
 							e.Value = "Not Modified";
 				}
-				if (e.ColumnIndex == dgOrders.Columns["ChangedDate"].Index)
+				if (e.ColumnIndex == dgOrders.Columns["ModifyDate"].Index)
 				{
 					if (((DataGridView) dgOrders).Rows[e.RowIndex].Cells["DiscontinueDate"].Value.ToString().Length > 0)
 						e.Value = ((DataGridView) dgOrders).Rows[e.RowIndex].Cells["DiscontinueDate"].Value.ToString();
@@ -337,7 +337,7 @@ namespace Velreto.Client.EMROrders
 					if (((DataGridView) dgOrders).Rows[e.RowIndex].Cells["DiscontinueUser"].Value.ToString().Length > 0)
 						e.Value = "Discontinued";
 					else
-						if (((DataGridView) dgOrders).Rows[e.RowIndex].Cells["ModifyUserFull"].Value.ToString().Length > 0)
+						if (((DataGridView) dgOrders).Rows[e.RowIndex].Cells["Username"].Value.ToString().Length > 0)
 							e.Value = "Schedule Changed";
 						else
 							e.Value = "Not Modified";

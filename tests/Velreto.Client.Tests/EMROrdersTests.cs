@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Velreto.Client.EMR;
@@ -575,11 +576,21 @@ namespace Velreto.Client.Tests
             }
             using (Form host = new Form())
             {
+                host.Show();
                 DataRowView order = TreatmentOrder(host, 2);
                 Assert.Equal(1, (int)order["ScheduledFlag"]);
                 Assert.Equal("Scheduled", order["ScheduleStat"]);
                 // orders10: "Modified Date" is when the schedule was saved, not when it starts
                 Assert.InRange((DateTime)order["ModifyDate"], DateTime.Now.AddMinutes(-5), DateTime.Now.AddMinutes(1));
+                // the grid reads "Schedule Changed" by its user for it, "Not Modified" for an order no one changed
+                DataGridView grid = Field<DataGridView>(host.Controls[0], "dgOrders");
+                Func<string, object, string> shown = (column, id) => grid.Rows.Cast<DataGridViewRow>()
+                    .Where(r => ((DataRowView)r.DataBoundItem)["EMROrderID"].Equals(id)).Select(r => Convert.ToString(r.Cells[column].FormattedValue)).Single();
+                Assert.Equal("Schedule Changed", shown("Action", 2));
+                Assert.Equal(order["ModifyUserFull"].ToString(), shown("Username", 2));
+                Assert.NotEqual("Not Modified", shown("ModifyDate", 2));
+                DataRowView untouched = Field<DataView>(host.Controls[0], "dvOrder").Cast<DataRowView>().First(r => r["ModifyUserFull"].ToString() == "" && r["DiscontinueUser"].ToString() == "");
+                Assert.Equal("Not Modified", shown("Action", untouched["EMROrderID"]));
             }
             using (frmTreatmentSchedule f = new frmTreatmentSchedule())
             {
