@@ -94,7 +94,7 @@ namespace Velreto.Client.Tests
 
         /// <summary>
         /// Chart admin as the EMR menu opens it: Add, pick the column template, name the chart,
-        /// add a series reading the "Falls by Unit" report's count, save; the chart comes back
+        /// add a series reading the "Falls by Unit" report's count by unit, save; the chart comes back
         /// when the screen is opened again.
         /// </summary>
         [Fact]
@@ -201,6 +201,7 @@ namespace Velreto.Client.Tests
                 DataSource source = chart.Mapping.DataSources.Single();
                 Assert.Equal("1", source.ReportID);
                 Assert.Equal("Count", source.yValue);
+                Assert.Equal("Unit", source.xValue);   // the report's group field: without it the chart is never drawn
             }
             finally
             {

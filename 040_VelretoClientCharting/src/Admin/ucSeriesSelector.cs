@@ -87,7 +87,9 @@ namespace Velreto.Client.Charting.Admin
         {
             lblReport.Text = e.Report.Name;
             string name = dataSource != null ? dataSource.Name : e.Report.Name;
-            dataSource = new DataSource(name, e.Report.ID.ToString(), "SummaryTab1", "", "", e.Report.Name, "", "", e.Report.Reader, Color.Empty, e.Report.Reader.AllowDrilldown, SummaryFunctionTypes.Count);
+            // the x value is the report's group field, the column its summary rows are grouped by
+            string xValue = e.Report.Reader.Group1.Field != null ? e.Report.Reader.Group1.Field.Name : "";
+            dataSource = new DataSource(name, e.Report.ID.ToString(), "SummaryTab1", xValue, "", e.Report.Name, "", "", e.Report.Reader, Color.Empty, e.Report.Reader.AllowDrilldown, SummaryFunctionTypes.Count);
             cboValue.Items.Clear();
             if (e.Report.Reader.Fields != null)
                 foreach (SummaryField field in e.Report.Reader.Fields) cboValue.Items.Add(field.SummaryName);
