@@ -359,6 +359,8 @@ namespace Velreto.Client.EMRSecurity {
 
       }
     }
+    // FormStart asks the open page by this name before it switches pages.
+    public bool CheckEditMode() { return EditMode; }
 
     #endregion
 

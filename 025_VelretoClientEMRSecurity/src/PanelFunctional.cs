@@ -379,6 +379,8 @@ namespace Velreto.Client.EMRSecurity
             // The panel is in edit mode whenever any row reports unsaved changes.
             get { return this.CheckDirty(); }
         }
+        // FormStart asks the open page by this name before it switches pages.
+        public bool CheckEditMode() { return EditMode; }
         private void btnUserRole_Click(object sender, EventArgs e)
         {
             // ------------------------------------

@@ -241,6 +241,8 @@ namespace Velreto.Client.EMRSecurity
         {
             get { return Dirty; }
         }
+        // FormStart asks the open page by this name before it switches pages.
+        public bool CheckEditMode() { return EditMode; }
 
         #endregion
 

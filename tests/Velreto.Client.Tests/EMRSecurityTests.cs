@@ -72,14 +72,36 @@ namespace Velreto.Client.Tests
                 Assert.Equal(0, rows.Single(r => r.xEMRSecuritySectionID == 3).SecurityLevel);
 
                 rows.Single(r => r.xEMRSecuritySectionID == 3).SetSecurityLevel(3);
-                Assert.True(panel.EditMode);
+                Assert.True(panel.CheckEditMode());   // FormStart asks the page so before it switches pages
                 CloseMessageBoxes();
                 Field<Button>(panel, "btnSave").PerformClick();
 
                 rows = OpenForNurse(host, out panel);
-                Assert.False(panel.EditMode);
+                Assert.False(panel.CheckEditMode());
                 Assert.Equal(3, rows.Single(r => r.xEMRSecuritySectionID == 3).SecurityLevel);
                 Assert.Equal(2, rows.Single(r => r.xEMRSecuritySectionID == 1).SecurityLevel);
+            }
+        }
+
+        [Fact]
+        public void TypedSectionsListTheirDocumentTypesGroupsChartCategoriesDashboardsAndCharts()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelFunctional panel = new PanelFunctional();
+                host.Controls.Add(panel);
+                panel.Initialize(1, 1, 1, "Ada Admin");
+                Func<int, string[]> rows = functionality =>
+                {
+                    Field<ComboBox>(panel, "cmbFunctionality").SelectedValue = functionality;
+                    return Field<Panel>(panel, "panel1").Controls.OfType<CtrlEMRFunctionalSecurity>().Select(r => r.xEMRSecuritySectionID + ":" + r.SectionSub).ToArray();
+                };
+                Assert.Equal(new[] { "21:1", "21:2", "22:1", "22:2" }, rows(210));   // Document Types: each type, each group
+                Assert.Equal(new[] { "20:1", "20:2", "20:3" }, rows(200));   // Chart Category
+                Assert.Equal(new[] { "30:1" }, rows(300));   // Digital Dashboard
+                Assert.Equal(new[] { "31:1", "31:2" }, rows(310));   // Dashboard Charts
+                Assert.False(panel.CheckEditMode());
             }
         }
 
