@@ -169,19 +169,21 @@ namespace Velreto.ServerStandIn
             if (rule == null || !rule.HasAttribute("Also") || written == null) return "";
             string[] each = rule.GetAttribute("Each").Split(new[] { '(', ')' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()).ToArray();
             if (each.Length != 2 || !Data.Tables.Contains(each[0]) || !Data.Tables[each[0]].Columns.Contains(each[1]) || !written.Table.Columns.Contains(each[1]))
-                return string.Concat(rule.GetAttribute("Also").Split(';').Where(x => x.Contains("(")).Select(x => AlsoTable(x.Trim())));
+                return string.Concat(rule.GetAttribute("Also").Split(';').Where(x => x.Contains("(")).Select(x => AlsoTable(x.Trim(), rule)));
             DataRow batch = written;
             string done = "";
             foreach (DataRow line in Data.Tables[each[0]].Rows.Cast<DataRow>().Where(r => Same(r[each[1]], batch[each[1]])).ToList())
             {
                 written = line;
-                done += string.Concat(rule.GetAttribute("Also").Split(';').Where(x => x.Contains("(")).Select(x => AlsoTable(x.Trim())));
+                done += string.Concat(rule.GetAttribute("Also").Split(';').Where(x => x.Contains("(")).Select(x => AlsoTable(x.Trim(), rule)));
             }
             written = batch;
             return done;
         }
 
-        string AlsoTable(string spec)
+        // a new row is ranked by the rule's Rank where its table has that column (a document's next history Version);
+        // a table no write of this call wrote before is its Table.Column(*) for the tables after it
+        string AlsoTable(string spec, XmlElement rule)
         {
             int open = spec.IndexOf('(');
             string name = spec.Substring(0, open).Trim();
@@ -198,6 +200,7 @@ namespace Velreto.ServerStandIn
             var find = pairs.Take(2).ToList();
             if (find.Count == 0 || find[0].Value == null || find[0].Value == DBNull.Value) return "";   // the written row lacks it: not this table's
             DataRow row = target.Rows.Cast<DataRow>().FirstOrDefault(r => find.All(f => Same(r[f.Key], f.Value)));
+            bool added = row == null;
             if (row == null)
             {
                 row = target.NewRow();
@@ -212,6 +215,8 @@ namespace Velreto.ServerStandIn
                 // a quoted constant goes through Constant ('now' is the time of the write, as in Columns)
                 row[p.Key] = value == null || value == DBNull.Value ? DBNull.Value : sources[p.Key].StartsWith("'") ? Constant(value.ToString(), target.Columns[p.Key].DataType) : ToType(value, target.Columns[p.Key].DataType);
             }
+            if (added) Rank(rule, row, null);
+            if (!wrote.ContainsKey(name)) wrote[name] = row;
             Data.AcceptChanges();
             return "; " + name + " row " + row[Key(target)];
         }

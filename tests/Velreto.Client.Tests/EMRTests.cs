@@ -240,6 +240,25 @@ namespace Velreto.Client.Tests
                     view.Initialize(2, saved, 0, 0, true, 0, data, 0);
                     Assert.Equal("171", Find(view, "Weight").Text);
                 }
+                // edited and saved again: each save is a version in its History, the first still reads 171
+                using (frmDocView view = new frmDocView())
+                {
+                    view.Initialize(2, saved, 0, 0, false, 0, data, 0);
+                    Find(view, "Weight").Text = "168";
+                    using (CloseModalsSoon())
+                        view.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { view, EventArgs.Empty });
+                }
+                using (FormDocumentHistory history = new FormDocumentHistory())
+                {
+                    history.Initialize(saved, 0, data);
+                    DataView versions = Field<DataView>(history, "dvGridData");
+                    Assert.Equal(new[] { 2, 1 }, versions.Cast<DataRowView>().Select(r => Convert.ToInt32(r["Version"])).ToArray());
+                    using (frmDocView first = new frmDocView())
+                    {
+                        first.Initialize(2, saved, 0, Convert.ToInt32(versions[1]["EMRDocumentHistoryID"]), true, 0, data, 0);
+                        Assert.Equal("171", Find(first, "Weight").Text);
+                    }
+                }
             }
         }
 
