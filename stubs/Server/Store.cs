@@ -27,6 +27,7 @@ using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Xml;
 
@@ -67,6 +68,8 @@ namespace Velreto.ServerStandIn
                 return MakeFile(op, rule, sets[0], args, out outcome);
             if (rule != null && rule.HasAttribute("Serves"))
                 return Serve(op, rule, args, out outcome);
+            if (rule != null && rule.HasAttribute("Print"))
+                return Print(op, rule, args, out outcome);
             if (rule != null && rule.HasAttribute("Result"))
             {
                 // Writes + Result: the DataSet (else the arguments) is written, then the fixed result answers (0 = saved)
@@ -587,6 +590,60 @@ namespace Velreto.ServerStandIn
                 if (op.Parameters[p].ParameterType.IsByRef) args[p] = ToType(bytes.LongLength, op.ValueType(p));
             outcome = path + ": " + bytes.Length + " bytes";
             return ToType((bytes.Length + FilePart - 1) / FilePart, op.Method.ReturnType);
+        }
+
+        // Print="Chart.pdf": the chart documents the DocumentID/GroupFlag arguments name (single documents; a group is left
+        // out) printed into a PDF of the stand-in's own by the client's own print code, as the server runs it (021 TemplateGen:
+        // each type's template from its DocTypeInfo and presentation; DocPrint: the documents' current versions into them, the
+        // episode's resident in the header). Answers its path (string[]), which FileDownload then serves.
+        object Print(Operation op, XmlElement rule, object[] args, out string outcome)
+        {
+            Func<string, object> arg = n => args[Array.FindIndex(op.Parameters, x => x.Name == n)];
+            int[] ids = (int[])arg("DocumentID"), flags = (int[])arg("GroupFlag");
+            var chart = new DataSet();
+            DataTable list = chart.Tables.Add("DocList"), ro = chart.Tables.Add("RODoc"), attach = chart.Tables.Add("Attachment");
+            list.Columns.Add("GroupFlag", typeof(int)); list.Columns.Add("DocumentID", typeof(int));
+            foreach (string c in new[] { "EpisodeID", "DocumentTypeID", "ParentDocumentID" }) ro.Columns.Add(c, typeof(int));
+            ro.Columns.Add("EntryDate"); ro.Columns.Add("RODocument");
+            attach.Columns.Add("DocumentGroupID", typeof(int)); attach.Columns.Add("DocumentID", typeof(int)); attach.Columns.Add("FilePath");
+            DataTable docs = Data.Tables["EMRDocument"].Clone(), resident = Data.Tables["ResidentInfo"].Clone(), episode = Data.Tables["ResidentInfo"].Clone();
+            docs.Columns.Add("StatusSign"); docs.Columns.Add("Document");
+            resident.Columns.Add("ResidentDOB", typeof(DateTime)); resident.Columns.Add("Facility");
+            episode.TableName = "EpisodeInfo";
+            chart.Tables.Add(docs); chart.Tables.Add(resident); chart.Tables.Add(episode);
+            string basePath = Path.Combine(FileFolder, "print");
+            Directory.CreateDirectory(Path.Combine(basePath, "EMRTemplate"));
+            Assembly client = AppDomain.CurrentDomain.GetAssemblies().First(a => a.GetName().Name == "Velreto.Client");
+            Type templates = client.GetType("Velreto.Server.EMRPrint.TemplateGen", true), printer = client.GetType("Velreto.Server.EMRPrint.DocPrint", true);
+            for (int i = 0; i < ids.Length; i++)
+            {
+                DataRow doc = flags[i] != 0 ? null : Data.Tables["EMRDocument"].Rows.Cast<DataRow>().FirstOrDefault(r => Same(r["DocumentID"], ids[i]));
+                DataRow version = doc == null ? null : Data.Tables["DocInfo"].Rows.Cast<DataRow>().FirstOrDefault(r => Same(r["DocumentID"], ids[i]) && Same(r["EMRDocumentHistoryID"], 0));
+                if (version == null) continue;
+                list.Rows.Add(0, ids[i]);
+                DataRow row = docs.Rows.Add(doc.ItemArray.Concat(new[] { version["StatusSign"], version["Document"] }).ToArray());
+                foreach (DataRow r in Data.Tables["ResidentInfo"].Rows.Cast<DataRow>().Where(r => Same(r["EpisodeID"], row["EpisodeID"]) && episode.Select("EpisodeID=" + row["EpisodeID"]).Length == 0))
+                {
+                    episode.ImportRow(r);
+                    if (resident.Rows.Count == 0)
+                        resident.Rows.Add(r.ItemArray.Concat(new[] { r["DOB"], Data.Tables["OrgUnit"].Select("OrgUnitID=" + arg("FacilityID")).Select(o => o["FullName"]).FirstOrDefault() }).ToArray());
+                }
+                // the type's template, as the server makes it: its DocTypeInfo row and its presentation
+                var info = new DataSet();
+                DataTable type = info.Tables.Add("DocTypeInfo"), pres = info.Tables.Add("PresInfo");
+                foreach (string c in new[] { "GroupFlag", "HeaderType", "FooterType", "DisplayType" }) type.Columns.Add(c, typeof(int));
+                pres.Columns.Add("DocumentTypeID", typeof(int)); pres.Columns.Add("Presentation"); pres.Columns.Add("SortOrder", typeof(int)); pres.Columns.Add("NewPageFlag", typeof(int));
+                foreach (DataRow t in Data.Tables["DocTypeInfo"].Select("xEMRDocumentTypeID=" + row["DocumentTypeID"]))
+                    type.Rows.Add(0, t["HeaderType"], t["FooterType"], t["DisplayType"]);
+                foreach (DataRow p in Data.Tables["EMRDocumentTypeXml"].Select("DocumentTypeID=" + row["DocumentTypeID"]))
+                    pres.Rows.Add(row["DocumentTypeID"], p["Presentation"], 0, 0);
+                if (type.Rows.Count > 0 && pres.Rows.Count > 0)
+                    templates.GetMethod("BuildTemplate").Invoke(Activator.CreateInstance(templates), new object[] { basePath + @"\EMRTemplate\" + row["DocumentTypeID"] + ".pdf", info });
+            }
+            string path = Path.Combine(FileFolder, Path.GetFileNameWithoutExtension(rule.GetAttribute("Print")) + "-" + System.Threading.Interlocked.Increment(ref filesMade) + Path.GetExtension(rule.GetAttribute("Print")));
+            printer.GetMethod("GeneratePDF").Invoke(Activator.CreateInstance(printer), new object[] { chart, path, basePath, arg("IncludeAttachments"), arg("FacilityID") });
+            outcome = "printed " + list.Rows.Count + " documents into " + path + (File.Exists(path) ? "" : " (no file)");
+            return new[] { path };
         }
 
         // ---- writes ----

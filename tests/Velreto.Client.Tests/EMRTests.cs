@@ -263,6 +263,27 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
+        public void ChartDocumentPrintedDownloadsAsAPdfWithItsValuesAndTheResident()
+        {
+            ClientContext cc = new ClientContext();
+            cc.Set(1, 0);
+            Cache.SetCacheObject("ClientContext", cc);
+            SecurityContext context = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+            // as the document tree's Print asks for it, then the download window fetches it
+            string[] files = new Velreto.Server.EMR().PrintDoc(new[] { 1 }, new[] { 0 }, context.OrgUnitID, cc.ID, 1, context.GenerateKey());
+            using (Velreto.Client.FileInterface.FormFileDownload download = new Velreto.Client.FileInterface.FormFileDownload(files, false))
+            {
+                download.Show();
+                using (CloseModalsSoon())   // an error box would otherwise block the run
+                    download.DownloadFile(false);
+                string pdf = System.Text.Encoding.GetEncoding(28591).GetString(download.FileData.Single());
+                Assert.StartsWith("%PDF", pdf);
+                Assert.Contains("(Penicillin", pdf);
+                Assert.Contains("Baker", pdf);
+            }
+        }
+
+        [Fact]
         public void WorkflowAddedToAnEventIsListedUnderThatEvent()
         {
             using (Form host = new Form())
