@@ -202,6 +202,7 @@ namespace Velreto.Client.Tests
                 Assert.Equal("1", source.ReportID);
                 Assert.Equal("Count", source.yValue);
                 Assert.Equal("Unit", source.xValue);   // the report's group field: without it the chart is never drawn
+                Assert.Equal(SummaryFunctionTypes.None, source.SummaryFunctionType);   // the report's counts as they are
             }
             finally
             {

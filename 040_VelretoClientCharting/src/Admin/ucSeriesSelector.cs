@@ -87,9 +87,10 @@ namespace Velreto.Client.Charting.Admin
         {
             lblReport.Text = e.Report.Name;
             string name = dataSource != null ? dataSource.Name : e.Report.Name;
-            // the x value is the report's group field, the column its summary rows are grouped by
+            // the x value is the report's group field, the column its summary rows are grouped by; the rows are the
+            // report's summaries already, so the series takes their values as they are (no summary function)
             string xValue = e.Report.Reader.Group1.Field != null ? e.Report.Reader.Group1.Field.Name : "";
-            dataSource = new DataSource(name, e.Report.ID.ToString(), "SummaryTab1", xValue, "", e.Report.Name, "", "", e.Report.Reader, Color.Empty, e.Report.Reader.AllowDrilldown, SummaryFunctionTypes.Count);
+            dataSource = new DataSource(name, e.Report.ID.ToString(), "SummaryTab1", xValue, "", e.Report.Name, "", "", e.Report.Reader, Color.Empty, e.Report.Reader.AllowDrilldown, SummaryFunctionTypes.None);
             cboValue.Items.Clear();
             if (e.Report.Reader.Fields != null)
                 foreach (SummaryField field in e.Report.Reader.Fields) cboValue.Items.Add(field.SummaryName);
