@@ -240,6 +240,46 @@ namespace Velreto.Client.Tests
                     view.Initialize(2, saved, 0, 0, true, 0, data, 0);
                     Assert.Equal("171", Find(view, "Weight").Text);
                 }
+                // edited and saved again: each save is a version in its History, the first still reads 171
+                using (frmDocView view = new frmDocView())
+                {
+                    view.Initialize(2, saved, 0, 0, false, 0, data, 0);
+                    Find(view, "Weight").Text = "168";
+                    using (CloseModalsSoon())
+                        view.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { view, EventArgs.Empty });
+                }
+                using (FormDocumentHistory history = new FormDocumentHistory())
+                {
+                    history.Initialize(saved, 0, data);
+                    DataView versions = Field<DataView>(history, "dvGridData");
+                    Assert.Equal(new[] { 2, 1 }, versions.Cast<DataRowView>().Select(r => Convert.ToInt32(r["Version"])).ToArray());
+                    using (frmDocView first = new frmDocView())
+                    {
+                        first.Initialize(2, saved, 0, Convert.ToInt32(versions[1]["EMRDocumentHistoryID"]), true, 0, data, 0);
+                        Assert.Equal("171", Find(first, "Weight").Text);
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void ChartDocumentPrintedDownloadsAsAPdfWithItsValuesAndTheResident()
+        {
+            ClientContext cc = new ClientContext();
+            cc.Set(1, 0);
+            Cache.SetCacheObject("ClientContext", cc);
+            SecurityContext context = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+            // as the document tree's Print asks for it, then the download window fetches it
+            string[] files = new Velreto.Server.EMR().PrintDoc(new[] { 1 }, new[] { 0 }, context.OrgUnitID, cc.ID, 1, context.GenerateKey());
+            using (Velreto.Client.FileInterface.FormFileDownload download = new Velreto.Client.FileInterface.FormFileDownload(files, false))
+            {
+                download.Show();
+                using (CloseModalsSoon())   // an error box would otherwise block the run
+                    download.DownloadFile(false);
+                string pdf = System.Text.Encoding.GetEncoding(28591).GetString(download.FileData.Single());
+                Assert.StartsWith("%PDF", pdf);
+                Assert.Contains("(Penicillin", pdf);
+                Assert.Contains("Baker", pdf);
             }
         }
 
