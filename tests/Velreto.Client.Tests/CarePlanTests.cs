@@ -716,6 +716,71 @@ namespace Velreto.Client.Tests
             }
         }
 
+        // answers the next modal dialog of type T the way act does
+        private static void OnDialog<T>(Action<T> act, Action open) where T : Form
+        {
+            Timer timer = new Timer();
+            timer.Interval = 300;
+            timer.Tick += delegate
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Modal);
+                if (dialog == null) return;
+                timer.Stop();
+                act(dialog);
+            };
+            timer.Start();
+            open();
+            timer.Stop();
+        }
+
+        [Fact]
+        public void WorksheetItemsPickedFromTheLibraryEditedAndClosedComeBackAndASecondUserSeesTheLock()
+        {
+            using (Form host = new Form())
+            {
+                PanelCareplanWorksheet panel = new PanelCareplanWorksheet();
+                host.Controls.Add(panel);
+                host.Show();
+                panel.Initialize();
+                TreeView problems = Field<TreeView>(panel, "tvProblem");
+                PanelCPOutline outline = Field<PanelCPOutline>(panel, "outline");
+                Panel goals = Field<Panel>(outline, "pnlGoal"), approaches = Field<Panel>(outline, "pnlApproach");
+                Assert.Equal("Risk for falls", problems.Nodes[0].Text);
+                Action<frmLibrarySelect> second = pick => { pick.SelectLibraryItem(2); Field<Button>(pick, "btnSelect").PerformClick(); };
+                OnDialog(second, () => Field<Button>(panel, "btnAddProblem").PerformClick());
+                Assert.Equal("Weight loss", problems.SelectedNode.Text);
+                OnDialog(second, () => Field<Button>(outline, "btnAddGoal").PerformClick());
+                Action<frmLibrarySelect> first = pick => { pick.SelectLibraryItem(1); Field<Button>(pick, "btnSelect").PerformClick(); };
+                OnDialog(first, () => Field<Button>(outline, "btnAddApproach").PerformClick());
+                Assert.Contains("Keep the bed in its low position", Field<RichTextBox>(approaches.Controls[0], "rtfText").Text);
+                // the approach revised to another library entry, then the goal closed
+                OnDialog(second, () => { Field<Button>(approaches.Controls[0], "btnEdit").PerformClick(); Field<ContextMenuStrip>(panel, "mnuItem").Items[0].PerformClick(); });
+                OnDialog<Form>(close =>
+                {
+                    CloseControl line = close.Controls.OfType<CloseControl>().Single();
+                    line.cmbClinician.SelectedIndex = 1;
+                    line.cmbCloseReason.SelectedIndex = 1;
+                    close.Controls.OfType<Button>().Single().PerformClick();
+                }, () => { Field<Button>(goals.Controls[0], "btnEdit").PerformClick(); Field<ContextMenuStrip>(panel, "mnuItem").Items[1].PerformClick(); });
+
+                panel.Initialize();
+                problems.SelectedNode = problems.Nodes[1];
+                Assert.Equal(99, (int)Field<DataSet>(panel, "dsWorksheet").Tables["CPGoal"].Select("CPSetID = " + ((CtrlOutlineItem)goals.Controls[0]).CPSetID)[0]["xCPStatusID"]);
+                ((CtrlOutlineItem)goals.Controls[0]).SelectItem(true);
+                typeof(PanelCPOutline).GetMethod("cNew_OnSelect", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(outline, new object[] { goals.Controls[0], EventArgs.Empty });
+                Assert.Contains("Offer a snack", Field<RichTextBox>(approaches.Controls[0], "rtfText").Text);
+
+                // the nurse finds the worksheet in the admin's control and opens it read-only
+                SecurityContext nurse = new SecurityContext();
+                nurse.Login("nurse", "nurse123", 1);
+                Cache.SetCacheObject("SecurityContext", nurse);
+                string[] told = null;
+                OnDialog<frmOpenWorksheet>(open => { told = new[] { open.Controls.OfType<Label>().Single().Text }; Field<Button>(open, "btnReadOnly").PerformClick(); }, panel.Initialize);
+                Assert.Contains("User: admin currently has control", told[0]);
+                Assert.False(Field<Button>(panel, "btnAddProblem").Enabled);
+            }
+        }
+
         [Fact]
         public void AppointmentsByUnitReportRunsFromItsDefinitionAndShowsTheAppointmentsInTheDates()
         {
