@@ -11,7 +11,8 @@ namespace Velreto.Client.CarePlan
 	/// on the left (CareplanNode), the chosen one's goals and approaches in PanelCPOutline. Items are
 	/// added and edited from the library (frmLibrarySelect, Careplan.UpdatePGA) and closed
 	/// (CloseControl, Careplan.ClosePGA) by the user who has control of the worksheet
-	/// (Careplan.ApplyLock / CheckLock, frmOpenWorksheet, frmLostControl).
+	/// (Careplan.ApplyLock / CheckLock, frmOpenWorksheet, frmLostControl). An empty worksheet is
+	/// offered the problems of the resident's earlier one (frmCareplanCopy, Careplan.CopyPGA).
 	/// </summary>
 	public class PanelCareplanWorksheet : CustomUserControl
 	{
@@ -79,6 +80,23 @@ namespace Velreto.Client.CarePlan
 			}
 			SetReadOnly(readOnly);
 			Reload();
+			// An empty worksheet may take problems from the resident's latest earlier worksheet.
+			if (!readOnly && dsWorksheet.Tables["CPProblem"].Select("Version = 9999").Length == 0)
+			{
+				foreach (DataRowView episode in cContext.GetEpisodes())
+				{
+					if ((int)episode["episodeID"] == cContext.EpisodeID)
+						continue;
+					DataSet dsPrevious = cp.WorksheetSelect(0, (int)episode["episodeID"], 0, 0, sContext.UserName, sContext.GenerateKey());
+					if (dsPrevious.Tables["CPProblem"].Select("Version = 9999").Length == 0)
+						continue;
+					frmCareplanCopy frm = new frmCareplanCopy();
+					frm.Initialize(dsPrevious);
+					if (frm.ShowDialog(this) == DialogResult.Yes)
+						Reload();
+					break;
+				}
+			}
 			ShowProblems(0);
 			this.Visible = true;
 		}
