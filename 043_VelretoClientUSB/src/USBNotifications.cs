@@ -227,7 +227,9 @@ namespace Velreto.Client.USB
             // initialize the insert watcher ONLY
             ManagementScope oMs;
             WqlEventQuery oWEQ;
-            this.InitScopeAndQuery(out oMs, out oWEQ);
+            // Mono's System.Management has no WMI event queries (NotImplementedException): no key insert is seen there
+            try { this.InitScopeAndQuery(out oMs, out oWEQ); }
+            catch (NotImplementedException) { return; }
 
             oWEQ.EventClassName = "__InstanceCreationEvent";
             mWatchInsert = new ManagementEventWatcher(oMs, oWEQ);

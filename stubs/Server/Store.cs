@@ -42,8 +42,11 @@ namespace Velreto.ServerStandIn
         static readonly string[] DeleteVerbs = { "Delete", "Remove" };
         static readonly string[] ReadEnds = { "Select", "List" }, WriteEnds = { "Update", "Insert", "Save" }, DeleteEnds = { "Delete" };
 
+        readonly string dataDir;
+
         public Store(string dataDir)
         {
+            this.dataDir = dataDir;
             Data.ReadXml(Path.Combine(dataDir, "store.xml"), XmlReadMode.ReadSchema);
             Data.AcceptChanges();
             var doc = new XmlDocument();
@@ -562,26 +565,30 @@ namespace Velreto.ServerStandIn
         }
 
         // Serves="FilePath" / "FilePath:Part": the argument FilePath names a file the stand-in made; without Part the answer is its
-        // count of parts (4096 bytes each) and a ref argument gets its size; with Part, that part (from 1) in base64
+        // count of parts (4096 bytes each) and a ref argument gets its size; with Part, that part (from 1) in base64 (as bytes where the
+        // answer is byte[]). Folder="launcher": a file of that folder of the data folder instead; Parts="10": cut into that many parts
         object Serve(Operation op, XmlElement rule, object[] args, out string outcome)
         {
             string[] spec = rule.GetAttribute("Serves").Split(':');
             Func<string, int> at = n => Array.FindIndex(op.Parameters, x => string.Equals(x.Name, n.Trim(), StringComparison.OrdinalIgnoreCase));
-            string path = at(spec[0]) < 0 ? "" : Path.GetFullPath(Convert.ToString(args[at(spec[0])]) ?? "");
-            if (!path.StartsWith(FileFolder + Path.DirectorySeparatorChar) || !File.Exists(path))
+            string folder = rule.HasAttribute("Folder") ? Path.Combine(dataDir, rule.GetAttribute("Folder")) : FileFolder;
+            string path = at(spec[0]) < 0 ? "" : Path.GetFullPath(Path.Combine(folder, Convert.ToString(args[at(spec[0])]) ?? ""));
+            if (!path.StartsWith(folder + Path.DirectorySeparatorChar) || !File.Exists(path))
                 throw new SoapFault("soap:Client", "No file " + path + " made by this stand-in");
             byte[] bytes = File.ReadAllBytes(path);
+            int size = rule.HasAttribute("Parts") ? Math.Max(1, (bytes.Length + int.Parse(rule.GetAttribute("Parts")) - 1) / int.Parse(rule.GetAttribute("Parts"))) : FilePart;
             if (spec.Length > 1 && at(spec[1]) >= 0)
             {
                 int part = Convert.ToInt32(args[at(spec[1])], CultureInfo.InvariantCulture);
-                int start = Math.Max(0, Math.Min(bytes.Length, (part - 1) * FilePart));
+                int start = Math.Max(0, Math.Min(bytes.Length, (part - 1) * size));
                 outcome = "part " + part + " of " + path;
-                return Convert.ToBase64String(bytes, start, Math.Min(FilePart, bytes.Length - start));
+                byte[] piece = bytes.Skip(start).Take(Math.Min(size, bytes.Length - start)).ToArray();
+                return op.Method.ReturnType == typeof(byte[]) ? (object)piece : Convert.ToBase64String(piece);
             }
             for (int p = 0; p < args.Length; p++)
                 if (op.Parameters[p].ParameterType.IsByRef) args[p] = ToType(bytes.LongLength, op.ValueType(p));
             outcome = path + ": " + bytes.Length + " bytes";
-            return ToType((bytes.Length + FilePart - 1) / FilePart, op.Method.ReturnType);
+            return ToType((bytes.Length + size - 1) / size, op.Method.ReturnType);
         }
 
         // ---- writes ----

@@ -22,12 +22,17 @@ namespace Velreto.Client.Tests
         /// AppStart's PATCHLAUNCHER mode: dlls/patchsupport.dll loaded by path, PatchApplication
         /// created by name and UpdateLauncher invoked with the server address, as Program.Main does.
         /// The launcher patch comes from the stand-in and the download form opens in launcher mode,
-        /// ending with its restart message (closed here by the timer).
+        /// ending with its restart message (closed here by the timer). Its one file (the launcher's
+        /// config) differs from the built one: the first run downloads it in ten parts and replaces
+        /// the local copy, the second finds it current.
         /// </summary>
         [Fact]
         public void PatchLauncherOpensTheDownloadForm()
         {
             string dlls = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(StartTests).Assembly.Location), "../dlls/"));
+            string local = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AppStart.exe.config");
+            File.Copy(dlls + "../AppStart.exe.config", local, true);
+            int parts = System.Text.RegularExpressions.Regex.Matches(server.Log, "GetFileNew2").Count;
             var seen = new List<string>();
             Exception failure = null;
             var thread = new Thread(() =>
@@ -47,7 +52,8 @@ namespace Velreto.Client.Tests
                     timer.Start();
                     Assembly patchDLL = Assembly.LoadFrom(dlls + "patchsupport.dll");
                     object patchApp = patchDLL.CreateInstance("patchsupport.PatchApplication");
-                    patchApp.GetType().InvokeMember("UpdateLauncher", BindingFlags.InvokeMethod | BindingFlags.Instance | BindingFlags.Public, null, patchApp, new object[] { server.Url });
+                    for (int run = 0; run < 2; run++)
+                        patchApp.GetType().InvokeMember("UpdateLauncher", BindingFlags.InvokeMethod | BindingFlags.Instance | BindingFlags.Public, null, patchApp, new object[] { server.Url });
                     timer.Stop();
                 }
                 catch (Exception ex) { failure = ex; }
@@ -58,13 +64,18 @@ namespace Velreto.Client.Tests
             Assert.Null(failure);
             Assert.Contains("Patch File Download", seen);
             Assert.Contains("FilePatching.GetLauncherPatch()", server.Log);
+            Assert.Equal(File.ReadAllText(dlls + "../server/data/launcher/AppStart.exe.config"), File.ReadAllText(local));
+            Assert.Equal(parts + 10, System.Text.RegularExpressions.Regex.Matches(server.Log, "GetFileNew2").Count);
+            File.Delete(local);
         }
 
-        /// <summary>The USB key login reads the user number only after the key's licence call,
-        /// which refuses: no key gives a user, so the password login stays the way in.</summary>
+        /// <summary>The USB key login (6NApp.info AuthenticationMechanisms=1): FormStart's key insert
+        /// watch starts (under Mono no insert is seen), and the user number is read only after the
+        /// key's licence call, which refuses: no key gives a user, so the password login stays the way in.</summary>
         [Fact]
         public void NoUsbKeyGivesAUserNumber()
         {
+            new Velreto.Client.USB.UsbKeyNotifier("USB\\VID_04B9&PID_8000\\").ListenInsert();
             Assert.Equal(int.MinValue, Velreto.Client.USB.UsbKeys.ReadSentinel());
             Assert.False(Velreto.Client.USB.UsbKeys.WriteSentinel(2));
         }
