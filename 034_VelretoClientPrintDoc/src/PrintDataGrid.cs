@@ -325,10 +325,11 @@ namespace Velreto.Client.PrintDoc
         /// <param name="e">parameters for the PrintEventArgs for this event.</param>
         private void pd_BeginPrint(object sender, PrintEventArgs e)
         {
-            // The printer dialog is shown only for real printing, not for rendering the preview.
+            // The printer dialog is shown only for real printing, not for rendering the preview
+            // (asked of the document's controller: Mono's PrintEventArgs carries no PrintAction).
             // Cancelling it aborts the print job. Its settings replace the document's printer
             // settings.
-            if (e.PrintAction != PrintAction.PrintToPreview)
+            if (!((PrintDocument)sender).PrintController.IsPreview)
             {
                 PrintDialog dlg = new PrintDialog();
                 dlg.PrinterSettings.DefaultPageSettings.Landscape = true;

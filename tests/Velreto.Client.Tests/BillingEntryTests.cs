@@ -268,6 +268,11 @@ namespace Velreto.Client.Tests
                 Field<TextBox>(batches, "txtTotalQuantity").Text = "2";
                 Field<TextBox>(batches, "txtTotalAmount").Text = "160.00";
                 Field<Button>(batches, "btnSave").PerformClick();
+                // Saved, its total shows in dollars (the start command's LANG=en_US.UTF-8, README), so the batch edits and saves again
+                Assert.Equal("$160.00", Field<TextBox>(batches, "txtTotalAmount").Text);
+                Field<Button>(batches, "btnEdit").PerformClick();
+                Field<Button>(batches, "btnSave").PerformClick();
+                Assert.Equal("$160.00", Field<TextBox>(batches, "txtTotalAmount").Text);
                 Field<Button>(batches, "btnDetails").PerformClick();
                 int batch = Field<int>(Assert.IsType<PanelServiceChargeDetail>(((ArrayList)Cache.GetCacheObject("PanelList"))[0]), "BatchID");
 

@@ -177,6 +177,20 @@ namespace Velreto.Client.Tests
                 PanelAdmissionResActivity admission = Assert.IsType<PanelAdmissionResActivity>(Field<UserControl>(panel, "currPanel"));
                 Assert.Equal("1001", Field<TextBox>(admission, "txtResidentID").Text);
                 Assert.Equal("Admitted after hip surgery", Field<TextBox>(admission, "txtNotes").Text);
+                // Print: the list's print preview draws its page for the machine's printer (README: the CUPS PDF queue),
+                // opening no printer dialog on the way (any other form but Mono's page status is closed, which cancels the preview)
+                int pages = 0, ticks = 0;
+                var timer = new Timer { Interval = 1000 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        if (f is PrintPreviewDialog && ++ticks == 1) { ((PrintPreviewDialog)f).Document.PrintPage += (d, p) => pages++; ((PrintPreviewDialog)f).PrintPreviewControl.InvalidatePreview(); }
+                        else if (f is PrintPreviewDialog && ticks > 3 || !(f is PrintPreviewDialog) && f != host && f.GetType().Name != "PrintingDialog") f.Close();
+                };
+                timer.Start();
+                Click(panel, "btnPrint_Click");
+                timer.Stop();
+                Assert.True(pages > 0);
             }
         }
 
