@@ -81,6 +81,34 @@ namespace Velreto.Client.Tests
         }
     }
 
+    /// <summary>The RFID login under AppStart (AuthenticationMechanisms=2): the library runs shadow-copied in AppStart's
+    /// domain, started from the program folder, and the reader API stand-in still answers (by the library's dllmap,
+    /// dlls/libAWI_API_C_V43.so): no reader on the network, not a library that is not found.</summary>
+    public class RfidUnderAppStartTests
+    {
+        [Fact]
+        public void TheReaderApiStandInAnswersUnderShadowCopying()
+        {
+            string top = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(StartTests).Assembly.Location), ".."));
+            string cwd = Environment.CurrentDirectory;
+            AppDomain domain = AppDomain.CreateDomain("6NDomain", null, new AppDomainSetup { ApplicationBase = top, PrivateBinPath = "dlls;tests", ShadowCopyFiles = "true" });
+            try
+            {
+                Environment.CurrentDirectory = top;
+                domain.DoCallBack(ScanForReader);
+                Assert.Equal(-160, domain.GetData("answer"));   // awi_api.c: RF_E_IP_NOT_FOUND
+            }
+            finally { Environment.CurrentDirectory = cwd; }
+        }
+
+        static void ScanForReader()
+        {
+            var reader = new Velreto.Client.RFID.RFIDReader();
+            reader.ScanNetworkForReaderIP();
+            AppDomain.CurrentDomain.SetData("answer", reader.GetLastAPIResult());
+        }
+    }
+
     static class FormCollectionExtensions
     {
         public static IEnumerable<Form> Cast(this FormCollection forms)
