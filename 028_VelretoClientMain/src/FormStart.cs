@@ -1645,6 +1645,7 @@ namespace Velreto.Client.Main
 
 
             //clear the navigation control (if any exist)
+            treeNavigate.SelectedNode = null;
             treeNavigate.Nodes.Clear();
             ShowTreeSlider(sContext.LoggedIn);
 

@@ -267,10 +267,12 @@ namespace Velreto.Client.Tests
             for (int i = 0; i < 50 && window.Ui(() => Application.OpenForms.Cast<Form>().Any(f => f is FormPasswordChange)); i++) Thread.Sleep(200);
         }
 
+        /// <summary>Logout with a page open, then the nurse logs in in the same run and finds her groups' pages.</summary>
         [Fact]
         public void LoggingOutShowsTheLoginPanelAgain()
         {
             window.EnsureLoggedIn();
+            Assert.True(window.Ui(() => window.Form.SetMenu("Census\\Group Attendance Correction", "")));
             window.Post(() => window.Form.mnuLogout.PerformClick());
             Form confirm = window.WaitForMessage();
             Assert.Equal("Are you sure you want to Logout?", MainWindow.MessageText(confirm));
@@ -279,6 +281,16 @@ namespace Velreto.Client.Tests
 
             Assert.False(window.Ui(() => window.Security.LoggedIn));
             Assert.NotNull(window.Find<PanelLogin>(window.Form, null));
+
+            window.Login("nurse", "nurse123");
+            for (int i = 0; i < 100 && !window.Ui(() => window.Security.LoggedIn); i++) Thread.Sleep(200);
+            Assert.Equal("nurse", window.Ui(() => window.Security.UserName));
+            TreeView tree = window.Find<TreeView>(window.Form.NavigationPanel, null);
+            foreach (string group in new[] { "Care Plan", "EMR", "Reports" })
+                Assert.True(window.Ui(() => tree.Nodes.Cast<TreeNode>().First(n => n.Text == group).Nodes.Count) > 0, group + " is empty");
+            window.Post(() => window.Form.mnuLogout.PerformClick());
+            window.Press(window.WaitForMessage(), "Yes");
+            for (int i = 0; i < 50 && window.Ui(() => window.Security.LoggedIn); i++) Thread.Sleep(200);
         }
     }
 }
