@@ -393,6 +393,9 @@ namespace Velreto.ServerStandIn
                 {
                     string[] kv = pair.Split('=');
                     string column = kv[kv.Length - 1].Trim();
+                    // Argument(999:Active;2:Discharged)=Column: the argument's value is translated before it filters (a status id to its name)
+                    string map = kv[0].Contains("(") ? kv[0].Substring(kv[0].IndexOf('(') + 1, kv[0].IndexOf(')') - kv[0].IndexOf('(') - 1) : null;
+                    if (map != null) kv[0] = kv[0].Remove(kv[0].IndexOf('('), map.Length + 2);
                     // Argument=ColumnA|ColumnB: the row holds the argument in either column (a unit's rows, or the facility's by its own org unit)
                     if (column.Contains("|"))
                     {
@@ -405,20 +408,23 @@ namespace Velreto.ServerStandIn
                     // the argument is an XML list that holds the row's value as an element's text, or (an XML node
                     // argument) as an attribute named like the column (<Episode EpisodeID="2" />)
                     // Argument?=Column: an argument of 0 (All) filters nothing, and a row holding no value in Column is not filtered by it
-                    string argument = kv[0].Trim().TrimEnd('<', '>', '*', '?');
+                    // Argument%=Column: the row's text starts with the argument (a search by the start of a name)
+                    string argument = kv[0].Trim().TrimEnd('<', '>', '*', '?', '%');
                     if (argument.StartsWith("'") && table.Columns.Contains(column))   // '1'=RecordStatus: a constant
                         filters.Add(new KeyValuePair<DataColumn, object>(table.Columns[column], argument.Trim('\'')));
                     // Argument*?=Column: an XML text list naming no value of the column (no Column="..", no <Column>) filters nothing
                     bool listed = kv[0].Trim().EndsWith("*?");
-                    int bound = kv[0].Trim().EndsWith("<") ? 1 : kv[0].Trim().EndsWith(">") ? -1 : kv[0].Trim().TrimEnd('?').EndsWith("*") ? 2 : kv[0].Trim().EndsWith("?") ? 3 : 0;
+                    int bound = kv[0].Trim().EndsWith("<") ? 1 : kv[0].Trim().EndsWith(">") ? -1 : kv[0].Trim().TrimEnd('?').EndsWith("*") ? 2 : kv[0].Trim().EndsWith("?") ? 3 : kv[0].Trim().EndsWith("%") ? 4 : 0;
                     foreach (var a in named.Where(a => string.Equals(a.Key, argument, StringComparison.OrdinalIgnoreCase)))
                         if (table.Columns.Contains(column) && Filters(a.Value) && !(bound == 3 && Convert.ToString(a.Value, CultureInfo.InvariantCulture) == "0")
                             && !(listed && a.Value is string && !((string)a.Value).Contains(" " + column + "=\"") && !((string)a.Value).Contains("<" + column + ">")))
                         {
+                            object value = map == null ? a.Value : map.Split(';').Select(x => x.Split(':')).Where(x => x[0].Trim() == Convert.ToString(a.Value, CultureInfo.InvariantCulture))
+                                .Select(x => (object)x[1].Trim()).FirstOrDefault() ?? a.Value;
                             if (bound == 3)
-                                optional.Add(new KeyValuePair<DataColumn, object>(table.Columns[column], a.Value));
+                                optional.Add(new KeyValuePair<DataColumn, object>(table.Columns[column], value));
                             else if (bound == 0)
-                                filters.Add(new KeyValuePair<DataColumn, object>(table.Columns[column], a.Value));
+                                filters.Add(new KeyValuePair<DataColumn, object>(table.Columns[column], value));
                             else
                                 ranges.Add(Tuple.Create(table.Columns[column], a.Value, bound));
                         }
@@ -430,7 +436,7 @@ namespace Velreto.ServerStandIn
                     if (table.Columns.Contains(a.Key) && Filters(a.Value))
                         filters.Add(new KeyValuePair<DataColumn, object>(table.Columns[a.Key], a.Value));
             }
-            Func<DataRow, bool> inRange = r => ranges.All(b => b.Item3 == 2 ? (b.Item2 is XmlNode ? ((XmlNode)b.Item2).SelectNodes("descendant-or-self::*/@" + b.Item1.ColumnName).Cast<XmlNode>().Any(x => x.Value == Convert.ToString(r[b.Item1], CultureInfo.InvariantCulture))
+            Func<DataRow, bool> inRange = r => ranges.All(b => b.Item3 == 4 ? Convert.ToString(r[b.Item1], CultureInfo.InvariantCulture).StartsWith(Convert.ToString(b.Item2, CultureInfo.InvariantCulture), StringComparison.OrdinalIgnoreCase) : b.Item3 == 2 ? (b.Item2 is XmlNode ? ((XmlNode)b.Item2).SelectNodes("descendant-or-self::*/@" + b.Item1.ColumnName).Cast<XmlNode>().Any(x => x.Value == Convert.ToString(r[b.Item1], CultureInfo.InvariantCulture))
                         : Convert.ToString(b.Item2).Contains(">" + Convert.ToString(r[b.Item1], CultureInfo.InvariantCulture) + "<")
                             // XML text: also as an attribute named like the column (<Episode EpisodeID="2"/> inside a report's criteria)
                             || Convert.ToString(b.Item2).Contains(" " + b.Item1.ColumnName + "=\"" + Convert.ToString(r[b.Item1], CultureInfo.InvariantCulture) + "\""))

@@ -943,7 +943,7 @@ namespace Velreto.Client.Tests
         [Fact]
         public void QuickSearchByLastNamePicksTheResidentsEpisode()
         {
-            using (FormClientSearch search = new FormClientSearch("Baker", new ClientContext()))
+            using (FormClientSearch search = new FormClientSearch("Bak", new ClientContext()))
             {
                 Assert.Equal(1, search.SelectedEpisodeID);
                 Assert.Equal(1, search.SelectedResidentID);
@@ -966,6 +966,23 @@ namespace Velreto.Client.Tests
             using (FormClientSearch search = new FormClientSearch("Nobody", new ClientContext()))
             {
                 Assert.Equal(int.MinValue, search.SelectedEpisodeID);
+                // the form it leaves open searches by the start of the name, with its "Active" status: Dunn's discharged episode is not listed
+                Field<TextBox>(search, "txtLastName").Text = "D";
+                Click(search, "btnSearch_Click");
+                Assert.Equal(new[] { 4 }, ((DataView)Field<DataGrid>(search, "dgSearchResults").DataSource).Cast<DataRowView>().Select(r => (int)r["EpisodeID"]));
+            }
+        }
+
+        [Fact]
+        public void ResidentChosenInTheSearchFormAtCedarHillIsSelected()
+        {
+            AtCedarHillWithFrankEvans();
+            using (FormClientSearch search = new FormClientSearch("Nobody", new ClientContext()))
+            {
+                Field<TextBox>(search, "txtLastName").Text = "Evans";
+                Click(search, "btnSearch_Click");
+                Click(search, "btnSelect_Click");
+                Assert.Equal(5, search.SelectedEpisodeID);
             }
         }
 
