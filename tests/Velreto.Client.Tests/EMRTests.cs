@@ -597,6 +597,33 @@ namespace Velreto.Client.Tests
             Assert.Equal("", message.Validate("Lunch", "Menu changed"));
         }
 
+        [Fact]
+        public void MessageSentToTheNurseIsListedInHerInbox()
+        {
+            frmManualMessage message = new frmManualMessage();
+            message.Initialize(0);
+            message.Recipients.Rows.Add("U2", "Nora Nurse");
+            Field<TextBox>(message, "txtSubject").Text = "Lunch menu";
+            Field<TextBox>(message, "txtMessage").Text = "Soup and salad today.";
+            typeof(frmManualMessage).GetMethod("btnSend_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(message, new object[] { message, EventArgs.Empty });
+
+            SecurityContext nurse = new SecurityContext();
+            Assert.Equal(SecurityContext.LoginReturnCodes.LOGIN_SUCCESS, nurse.Login("nurse", "nurse123", 1));
+            Cache.SetCacheObject("SecurityContext", nurse);
+            using (Form host = new Form())
+            {
+                host.Show();
+                pnlInboxFilter inbox = new pnlInboxFilter();
+                host.Controls.Add(inbox);
+                inbox.ShowInbox(0);
+                DataRowView sent = Field<DataView>(inbox.Controls.OfType<PanelInbox>().Single(), "dvData").Cast<DataRowView>().Single(r => (string)r["Subject"] == "Lunch menu");
+                Assert.Equal("Ada Admin", sent["Sender"]);
+                frmMessageDetail detail = new frmMessageDetail();
+                detail.Initialize(Convert.ToInt32(sent["EMRWFMessageID"]));
+                Assert.Equal("Soup and salad today.", Field<TextBox>(detail, "txtMessage").Text);
+            }
+        }
+
         /// <summary>The care groups screen as the EMR menu opens it (unit North, shift Day, role Charge Nurse come first).</summary>
         private static PanelCareGroups CareGroups(Form host)
         {
