@@ -585,6 +585,62 @@ namespace Velreto.Client.Tests
             Assert.Equal("12/01/2026 - ", copy.GetCreationDateString());
         }
 
+        /// <summary>Answers each modal form the next statement shows (answer closes it); dispose it after that statement.</summary>
+        private static Timer AnswerModals(Action<Form> answer)
+        {
+            Timer answerer = new Timer();
+            answerer.Interval = 300;
+            answerer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    answer(f);
+            };
+            answerer.Start();
+            return answerer;
+        }
+
+        [Fact]
+        public void TaskManagerFiltersItsTasksShowsAMessagesDetailsCompletesATaskAndPrintsTheList()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelTaskManager manager = new PanelTaskManager();
+                manager.Dock = DockStyle.Fill;
+                host.Controls.Add(manager);
+                manager.Initialize();
+                PanelTaskManagerTasks tasks = Field<PanelTaskManagerTasks>(manager, "pnlTasks");
+                Func<string, Button> bar = name => (Button)Field<FlowLayoutPanel>(manager, "pnlButtons").Controls[name];
+                Assert.Equal(4, tasks.dgvTasks.RowCount);   // the active tasks and messages (filter: Active)
+                Assert.Equal("4", Field<Label>(tasks, "lblIncomplete").Text);
+                Field<ComboBox>(tasks, "cmbShift").SelectedIndex = 2;   // Evening (15:00-23:00)
+                Assert.Equal("Offer fluids", tasks.dgvTasks[tasks.GetColumnIndex("Description"), 0].Value.ToString());
+                Assert.Equal(1, tasks.dgvTasks.RowCount);
+                Field<ComboBox>(tasks, "cmbShift").SelectedIndex = 0;
+
+                string subject = null;
+                tasks.CurrentRow = 3;   // Review fall risk, a workflow task
+                using (AnswerModals(f => { subject = Field<TextBox>(f, "txtSubject").Text; f.Close(); }))
+                    bar("btnDetails").PerformClick();
+                Assert.Equal("Review fall risk for Bernard Cole", subject);
+
+                Field<ComboBox>(tasks, "cmbStatus").SelectedItem = "Incomplete";
+                tasks.CurrentRow = 0;   // Weigh resident
+                using (AnswerModals(f => f.DialogResult = DialogResult.OK))
+                    bar("btnComplete").PerformClick();
+                Assert.Equal(3, tasks.dgvTasks.RowCount);
+                Assert.Equal("3", Field<Label>(tasks, "lblTotal").Text);
+                Field<ComboBox>(tasks, "cmbStatus").SelectedItem = "All";
+                Assert.Equal("Completed", tasks.dgvTasks[tasks.GetColumnIndex("TaskStatus"), 0].Value.ToString());
+
+                string printed = null;
+                using (AnswerModals(f => { printed = string.Join(" ", MainWindow.All(f).Select(c => c.Text)); f.Close(); }))
+                    bar("btnPrintList").PerformClick();
+                Assert.Contains("Task List", printed);
+                Assert.Contains("Messages, Tasks", printed);
+            }
+        }
+
         [Fact]
         public void MessageNeedsRecipientSubjectAndText()
         {

@@ -1,0 +1,18 @@
+namespace Velreto.ServerProxy {
+    using System.Web.Services;
+    using System.Diagnostics;
+    using System.Web.Services.Protocols;
+    using System.Xml.Serialization;
+    
+    
+    public partial class EMROrder {
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EMRCancelReasonSelect", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet EMRCancelReasonSelect(string Key) {
+            object[] results = this.Invoke("EMRCancelReasonSelect", new object[] {
+                        Key});
+            return ((System.Data.DataSet)(results[0]));
+        }
+    }
+}
