@@ -15,7 +15,8 @@ namespace Velreto.Client.EMR
     /// answer's workflow tasks and messages (Messages, listed as task type 99) are kept as a
     /// dsTaskManagerList. The bar starts what the pieces offer: Filter (frmTaskManagerFilter, whose
     /// FilterChanged loads the list again), Details (frmTaskManagerDetail of the chosen row's
-    /// message), Complete (the panel's CompleteRow of the chosen row) and Print List
+    /// message), Complete, Cancel Task and Undo (the panel's CompleteRow, CancelRow and UndoRow of
+    /// the chosen row) and Print List
     /// (MessageUtility.GetTaskManagerListReport of the listed messages under the filter).
     /// </summary>
     public class PanelTaskManager : CustomUserControl
@@ -34,6 +35,8 @@ namespace Velreto.Client.EMR
             AddButton("btnFilter", "Filter...", btnFilter_Click);
             AddButton("btnDetails", "Details...", btnDetails_Click);
             AddButton("btnComplete", "Complete", btnComplete_Click);
+            AddButton("btnCancelTask", "Cancel Task", btnCancelTask_Click);
+            AddButton("btnUndo", "Undo", btnUndo_Click);
             AddButton("btnPrintList", "Print List", btnPrintList_Click);
             this.Controls.Add(pnlTasks);
             this.Controls.Add(pnlButtons);
@@ -58,6 +61,15 @@ namespace Velreto.Client.EMR
             // below the page).
             pnlTasks.Dock = DockStyle.Fill;
             this.Visible = true;
+        }
+
+        /// <summary>
+        /// Asked by the main window before it leaves the page; every change is sent when it is
+        /// made, so nothing is left unsaved here.
+        /// </summary>
+        public bool CheckEditMode()
+        {
+            return false;
         }
 
         private static string Join(List<int> Values)
@@ -124,6 +136,18 @@ namespace Velreto.Client.EMR
         {
             if (pnlTasks.dgvTasks.RowCount > 0)
                 pnlTasks.CompleteRow();
+        }
+
+        private void btnCancelTask_Click(object sender, EventArgs e)
+        {
+            if (pnlTasks.dgvTasks.RowCount > 0)
+                pnlTasks.CancelRow();
+        }
+
+        private void btnUndo_Click(object sender, EventArgs e)
+        {
+            if (pnlTasks.dgvTasks.RowCount > 0)
+                pnlTasks.UndoRow();
         }
 
         private void btnPrintList_Click(object sender, EventArgs e)
