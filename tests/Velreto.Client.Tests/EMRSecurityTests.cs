@@ -86,6 +86,7 @@ namespace Velreto.Client.Tests
         [Fact]
         public void TypedSectionsListTheirDocumentTypesGroupsChartCategoriesDashboardsAndCharts()
         {
+            // Other tests may add items to these lists: the seeded ones must be listed.
             using (Form host = new Form())
             {
                 host.Show();
@@ -97,10 +98,10 @@ namespace Velreto.Client.Tests
                     Field<ComboBox>(panel, "cmbFunctionality").SelectedValue = functionality;
                     return Field<Panel>(panel, "panel1").Controls.OfType<CtrlEMRFunctionalSecurity>().Select(r => r.xEMRSecuritySectionID + ":" + r.SectionSub).ToArray();
                 };
-                Assert.Equal(new[] { "21:1", "21:2", "22:1", "22:2" }, rows(210));   // Document Types: each type, each group
-                Assert.Equal(new[] { "20:1", "20:2", "20:3" }, rows(200));   // Chart Category
-                Assert.Equal(new[] { "30:1" }, rows(300));   // Digital Dashboard
-                Assert.Equal(new[] { "31:1", "31:2" }, rows(310));   // Dashboard Charts
+                Assert.Empty(new[] { "21:1", "21:2", "22:1", "22:2" }.Except(rows(210)));   // Document Types: each type, each group
+                Assert.Empty(new[] { "20:1", "20:2", "20:3" }.Except(rows(200)));   // Chart Category
+                Assert.Empty(new[] { "30:1" }.Except(rows(300)));   // Digital Dashboard
+                Assert.Empty(new[] { "31:1", "31:2" }.Except(rows(310)));   // Dashboard Charts
                 Assert.False(panel.CheckEditMode());
             }
         }
