@@ -80,15 +80,15 @@ namespace Velreto.Client.CarePlan
 				validity = validity + lblTitle.Text + " Date required" + System.Environment.NewLine;
 			}
 
-			// SelectedIndex is -1 when nothing is chosen, and index 0 is treated as no choice too,
-			// so the first clinician in the sorted view can never pass this check.
+			// SelectedIndex is -1 when nothing is chosen; index 0 is the list's blank entry, so it
+			// is no choice either.
 			if(cmbClinician.SelectedIndex <= 0)
 			{
 				validity = validity + lblTitle.Text + " Clinician required" + System.Environment.NewLine;
 			}
 
-			// The close reason list is bound straight to the table, so its first row also fails
-			// here and the combo starts on row 0 rather than on no selection.
+			// The close reason list is bound straight to the table and starts on its row 0, the
+			// blank entry, which is no choice.
 			if(cmbCloseReason.SelectedIndex <= 0)
 			{
 				validity = validity + lblTitle.Text + " Reason required" + System.Environment.NewLine;

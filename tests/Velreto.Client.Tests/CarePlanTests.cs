@@ -758,14 +758,15 @@ namespace Velreto.Client.Tests
                 OnDialog<Form>(close =>
                 {
                     CloseControl line = close.Controls.OfType<CloseControl>().Single();
-                    line.cmbClinician.SelectedIndex = 1;
+                    line.cmbClinician.SelectedIndex = 1;   // the first clinician and reason after the blank entry
                     line.cmbCloseReason.SelectedIndex = 1;
                     close.Controls.OfType<Button>().Single().PerformClick();
                 }, () => { Field<Button>(goals.Controls[0], "btnEdit").PerformClick(); Field<ContextMenuStrip>(panel, "mnuItem").Items[1].PerformClick(); });
 
                 panel.Initialize();
                 problems.SelectedNode = problems.Nodes[1];
-                Assert.Equal(99, (int)Field<DataSet>(panel, "dsWorksheet").Tables["CPGoal"].Select("CPSetID = " + ((CtrlOutlineItem)goals.Controls[0]).CPSetID)[0]["xCPStatusID"]);
+                DataRow closed = Field<DataSet>(panel, "dsWorksheet").Tables["CPGoal"].Select("CPSetID = " + ((CtrlOutlineItem)goals.Controls[0]).CPSetID)[0];
+                Assert.Equal(new object[] { 99, 1, 1 }, new[] { closed["xCPStatusID"], closed["ClosingClinicianID"], closed["xCPCloseReasonID"] });   // Ada Admin, Goal met
                 ((CtrlOutlineItem)goals.Controls[0]).SelectItem(true);
                 typeof(PanelCPOutline).GetMethod("cNew_OnSelect", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(outline, new object[] { goals.Controls[0], EventArgs.Empty });
                 Assert.Contains("Offer a snack", Field<RichTextBox>(approaches.Controls[0], "rtfText").Text);
