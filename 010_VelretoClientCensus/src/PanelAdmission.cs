@@ -181,7 +181,7 @@ namespace Velreto.Client.Census {
 				tbl.Columns.Add(new DataColumn("Address1",typeof(string)));
 				tbl.Columns.Add(new DataColumn("Address2",typeof(string)));
 				tbl.Columns.Add(new DataColumn("City",typeof(string)));
-				tbl.Columns.Add(new DataColumn("xStateID",typeof(string)));
+				tbl.Columns.Add(new DataColumn("xStateID",typeof(int)));
 				tbl.Columns.Add(new DataColumn("ZIP",typeof(string)));
 				// The key on xAddressID allows one row per address type.
 				tbl.PrimaryKey = new DataColumn[] {tbl.Columns["xAddressID"]};

@@ -202,7 +202,7 @@ namespace Velreto.Client.Census
             dt.Columns.Add(new System.Data.DataColumn("Address1", typeof(string)));
             dt.Columns.Add(new System.Data.DataColumn("Address2", typeof(string)));
             dt.Columns.Add(new System.Data.DataColumn("City", typeof(string)));
-            dt.Columns.Add(new System.Data.DataColumn("xStateID", typeof(string)));
+            dt.Columns.Add(new System.Data.DataColumn("xStateID", typeof(int)));
             dt.Columns.Add(new System.Data.DataColumn("ZIP", typeof(string)));
             dt.Columns.Add(new System.Data.DataColumn("ClientID", typeof(int)));
             dt.PrimaryKey = new System.Data.DataColumn[] { dt.Columns["xAddressID"] };
@@ -1663,8 +1663,7 @@ namespace Velreto.Client.Census
 					row["Address1"] = "";
 					row["Address2"] = "";
 					row["City"] = "";
-					// xStateID is a string column, so this is stored as "0", which SaveChanges
-					// reads as no state.
+					// xStateID 0 is stored, which SaveChanges reads as no state (as "0").
 					row["xStateID"] = 0;
 					row["ZIP"] = "";
 					ds.Tables["Address"].Rows.Add(row);

@@ -263,6 +263,7 @@ namespace Velreto.Client.Tests
                 using (Timer closer = CloseMessageBoxes(texts))
                     Click(leave, "btnSave_Click");
                 Assert.Empty(texts);
+                Assert.Equal("Leave of Absence", ((ClientContext)Cache.GetCacheObject("ClientContext")).Status);
                 int saved = panel.iCurrentID;
                 Assert.True(panel.Initialize());
                 DataRow stored = panel.dsActivity.Tables["TransferTo"].Select("TransferID=" + saved).Single();
@@ -684,6 +685,10 @@ namespace Velreto.Client.Tests
                     box.Text = typed[1];
                     box.DataBindings["Text"].WriteValue();   // as leaving the field does
                 }
+                Field<CustomComboBox>(demographics, "cmbState").SelectedValue = 2;
+                Field<CustomComboBox>(demographics, "cmbState").DataBindings["SelectedValue"].WriteValue();
+                Field<TextBox>(demographics, "txtMotherMaidenName").Text = "Quill";
+                Field<CustomComboBox>(demographics, "cmbLanguage1").SelectedValue = 2;
                 Click(demographics, "btnNext_Click");
 
                 PanelAdmissionWizard5 care = (PanelAdmissionWizard5)pages[4];
@@ -720,6 +725,31 @@ namespace Velreto.Client.Tests
                 Assert.Equal("(937) 555-0166", Field<TextBox>(panel, "txtPhone1").Text);
                 Assert.Equal(1, Field<CustomComboBox>(panel, "cmbAddressType").SelectedValue);
                 Assert.Equal("9 Linden Court", Field<TextBox>(panel, "txtAddress1").Text);
+                // Demographics saved come back: the wizard's maiden name, first language and state, and a new nickname.
+                Field<TextBox>(panel, "txtNickName").Text = "Gracie";
+                Assert.True(panel.SaveChanges());
+            }
+            using (Form host = new Form())
+            {
+                PanelClient panel = new PanelClient();
+                host.Controls.Add(panel);
+                host.Show();
+                Assert.True(panel.Initialize());
+                Assert.Equal("Gracie", Field<TextBox>(panel, "txtNickName").Text);
+                Assert.Equal("Quill", Field<TextBox>(panel, "txtMotherMaidenName").Text);
+                Assert.Equal(2, Field<CustomComboBox>(panel, "cmbLanguage1").SelectedValue);
+                Assert.Equal(2, Field<CustomComboBox>(panel, "cmbState").SelectedValue);
+            }
+            // Its activity shows the admission line's episode (the new episode is found by its SpanID).
+            WithActivitySupport();
+            using (Form host = new Form())
+            {
+                PanelResActivity panel = new PanelResActivity();
+                host.Controls.Add(panel);
+                host.Show();
+                Assert.True(panel.Initialize());
+                PanelAdmissionResActivity admission = Assert.IsType<PanelAdmissionResActivity>(Field<UserControl>(panel, "currPanel"));
+                Assert.Equal("1005", Field<TextBox>(admission, "txtResidentID").Text);
             }
         }
 
