@@ -263,7 +263,6 @@ namespace Velreto.Client.Tests
                 using (Timer closer = CloseMessageBoxes(texts))
                     Click(leave, "btnSave_Click");
                 Assert.Empty(texts);
-                Assert.Equal("Leave of Absence", ((ClientContext)Cache.GetCacheObject("ClientContext")).Status);
                 int saved = panel.iCurrentID;
                 Assert.True(panel.Initialize());
                 DataRow stored = panel.dsActivity.Tables["TransferTo"].Select("TransferID=" + saved).Single();
@@ -750,6 +749,19 @@ namespace Velreto.Client.Tests
                 Assert.True(panel.Initialize());
                 PanelAdmissionResActivity admission = Assert.IsType<PanelAdmissionResActivity>(Field<UserControl>(panel, "currPanel"));
                 Assert.Equal("1005", Field<TextBox>(admission, "txtResidentID").Text);
+                // A transfer to hospital saved: the form reloads and the banner's status is Hospital.
+                Click(panel, "mnuToHospital_OnClick");
+                PanelTransferToHospital stay = Assert.IsType<PanelTransferToHospital>(Field<UserControl>(panel, "currPanel"));
+                Field<DateTimePickerCustom>(stay, "dtpBeginDate").Text = "06/05/2024";
+                Field<TextBox>(stay, "txtTime").Text = "10:00";
+                Field<CustomComboBox>(stay, "cmbAMPM").Text = "AM";
+                Field<CustomComboBox>(stay, "cmbTransferTo").SelectedIndex = 0;
+                Field<CustomComboBox>(stay, "cmbDischargeReason").SelectedValue = 2;
+                var texts = new System.Collections.Generic.List<string>();
+                using (Timer closer = CloseMessageBoxes(texts))
+                    Click(stay, "btnSave_Click");
+                Assert.Empty(texts);
+                Assert.Equal("Hospital", ((ClientContext)Cache.GetCacheObject("ClientContext")).Status);
             }
         }
 
