@@ -549,6 +549,33 @@ namespace Velreto.Client.Tests
             }
         }
 
+        [Fact]
+        public void AdvanceDirectiveAddedForAResidentWithoutContactsComesBack()
+        {
+            WithBernardCole();
+            if (!Cache.CheckCacheExists("AdvanceDirectiveSupport"))
+                Cache.AddtoCache("AdvanceDirectiveSupport", "GetAdvanceDirectiveSupport", 0);
+            using (Form host = new Form())
+            {
+                PanelAdvanceDirectiveEdit panel = new PanelAdvanceDirectiveEdit();
+                host.Controls.Add(panel);
+                host.Show();
+                Assert.True(panel.Initialize());
+                Click(panel, "btnAdd_Click");
+                Field<DateTimePickerCustom>(panel, "dtpBeginDate").Text = "03/02/2024";
+                Field<CustomComboBox>(panel, "cmbType").SelectedValue = 1;
+                // his Contact list holds the blank entry (no contact)
+                Field<CustomComboBox>(panel, "cmbContact").SelectedIndex = 0;
+                var texts = new System.Collections.Generic.List<string>();
+                using (Timer closer = CloseMessageBoxes(texts))
+                    Click(panel, "btnSave_Click");
+                Assert.Empty(texts);
+                Assert.True(panel.Initialize());
+                DataRowView directive = Assert.Single(Field<DataView>(panel, "dvAD").Cast<DataRowView>());
+                Assert.Equal("Do Not Resuscitate", directive["xDescription"]);
+            }
+        }
+
         /// <summary>The ICD-9 page of the Diagnoses screen as the menu opens it (the ICD-10 page needs icd10Tabular.xml beside the program).</summary>
         private static PanelDiagnosisICD9 OpenDiagnoses(Form host)
         {
