@@ -1222,6 +1222,33 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
+        public void MedicareSpanSavedForAResidentWithoutInsuranceIsTheBannersPrimaryPayor()
+        {
+            AtCedarHillWithFrankEvans();
+            using (Form host = new Form())
+            {
+                PanelResidentInsuranceA panel = OpenInsurance(host);
+                Click(panel, "btnAdd_Click");
+                // the payor picker hands back the plan level chosen under Medicare Part A
+                ctlInsuranceDisplay payor = Field<ctlInsuranceDisplay>(panel, "ctlNewPayor");
+                payor.InsuranceID = 12;
+                panel.GetType().GetMethod("ctlNewPayor_InsuranceSelected", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(panel, new object[] { payor, new IntegerValueEventArgs(12) });
+                ResidentInsuranceDetailBase detail = Field<ResidentInsuranceDetailBase>(panel, "mDetailBase");
+                detail.IsPending = 2;
+                detail.IsVerified = 1;
+                detail.PolicyNumber = "1FE2TE3MK44";
+                detail.CoverageStart = new DateTime(2024, 8, 1);
+                var texts = new System.Collections.Generic.List<string>();
+                using (Timer closer = CloseMessageBoxes(texts))
+                    Click(panel, "btnSave_Click");
+                Assert.Empty(texts);
+                ClientContext resident = (ClientContext)Cache.GetCacheObject("ClientContext");
+                Assert.Equal("Medicare Part A/Skilled Nursing", resident.PayorName + "/" + resident.PlanName);
+            }
+        }
+
+        [Fact]
         public void PrivateClaimOverrideSavedComesBackWhenTheClaimFormOpensAgain()
         {
             // Clara Dunn's private pay span (5) of her current episode
