@@ -563,6 +563,33 @@ namespace Velreto.Client.Tests
             }
         }
 
+        [Fact]
+        public void AdvanceDirectiveAddedForAResidentWithoutContactsComesBack()
+        {
+            WithBernardCole();
+            if (!Cache.CheckCacheExists("AdvanceDirectiveSupport"))
+                Cache.AddtoCache("AdvanceDirectiveSupport", "GetAdvanceDirectiveSupport", 0);
+            using (Form host = new Form())
+            {
+                PanelAdvanceDirectiveEdit panel = new PanelAdvanceDirectiveEdit();
+                host.Controls.Add(panel);
+                host.Show();
+                Assert.True(panel.Initialize());
+                Click(panel, "btnAdd_Click");
+                Field<DateTimePickerCustom>(panel, "dtpBeginDate").Text = "03/02/2024";
+                Field<CustomComboBox>(panel, "cmbType").SelectedValue = 1;
+                // his Contact list holds the blank entry (no contact)
+                Field<CustomComboBox>(panel, "cmbContact").SelectedIndex = 0;
+                var texts = new System.Collections.Generic.List<string>();
+                using (Timer closer = CloseMessageBoxes(texts))
+                    Click(panel, "btnSave_Click");
+                Assert.Empty(texts);
+                Assert.True(panel.Initialize());
+                DataRowView directive = Assert.Single(Field<DataView>(panel, "dvAD").Cast<DataRowView>());
+                Assert.Equal("Do Not Resuscitate", directive["xDescription"]);
+            }
+        }
+
         /// <summary>The ICD-9 page of the Diagnoses screen as the menu opens it (the ICD-10 page needs icd10Tabular.xml beside the program).</summary>
         private static PanelDiagnosisICD9 OpenDiagnoses(Form host)
         {
@@ -698,6 +725,10 @@ namespace Velreto.Client.Tests
                     box.Text = typed[1];
                     box.DataBindings["Text"].WriteValue();   // as leaving the field does
                 }
+                Field<CustomComboBox>(demographics, "cmbState").SelectedValue = 2;
+                Field<CustomComboBox>(demographics, "cmbState").DataBindings["SelectedValue"].WriteValue();
+                Field<TextBox>(demographics, "txtMotherMaidenName").Text = "Quill";
+                Field<CustomComboBox>(demographics, "cmbLanguage1").SelectedValue = 2;
                 Click(demographics, "btnNext_Click");
 
                 PanelAdmissionWizard5 care = (PanelAdmissionWizard5)pages[4];
@@ -734,6 +765,44 @@ namespace Velreto.Client.Tests
                 Assert.Equal("(937) 555-0166", Field<TextBox>(panel, "txtPhone1").Text);
                 Assert.Equal(1, Field<CustomComboBox>(panel, "cmbAddressType").SelectedValue);
                 Assert.Equal("9 Linden Court", Field<TextBox>(panel, "txtAddress1").Text);
+                // Demographics saved come back: the wizard's maiden name, first language and state, and a new nickname.
+                Field<TextBox>(panel, "txtNickName").Text = "Gracie";
+                Assert.True(panel.SaveChanges());
+            }
+            using (Form host = new Form())
+            {
+                PanelClient panel = new PanelClient();
+                host.Controls.Add(panel);
+                host.Show();
+                Assert.True(panel.Initialize());
+                Assert.Equal("Gracie", Field<TextBox>(panel, "txtNickName").Text);
+                Assert.Equal("Quill", Field<TextBox>(panel, "txtMotherMaidenName").Text);
+                Assert.Equal(2, Field<CustomComboBox>(panel, "cmbLanguage1").SelectedValue);
+                Assert.Equal(2, Field<CustomComboBox>(panel, "cmbState").SelectedValue);
+            }
+            // Its activity shows the admission line's episode (the new episode is found by its SpanID).
+            WithActivitySupport();
+            using (Form host = new Form())
+            {
+                PanelResActivity panel = new PanelResActivity();
+                host.Controls.Add(panel);
+                host.Show();
+                Assert.True(panel.Initialize());
+                PanelAdmissionResActivity admission = Assert.IsType<PanelAdmissionResActivity>(Field<UserControl>(panel, "currPanel"));
+                Assert.Equal("1005", Field<TextBox>(admission, "txtResidentID").Text);
+                // A transfer to hospital saved: the form reloads and the banner's status is Hospital.
+                Click(panel, "mnuToHospital_OnClick");
+                PanelTransferToHospital stay = Assert.IsType<PanelTransferToHospital>(Field<UserControl>(panel, "currPanel"));
+                Field<DateTimePickerCustom>(stay, "dtpBeginDate").Text = "06/05/2024";
+                Field<TextBox>(stay, "txtTime").Text = "10:00";
+                Field<CustomComboBox>(stay, "cmbAMPM").Text = "AM";
+                Field<CustomComboBox>(stay, "cmbTransferTo").SelectedIndex = 0;
+                Field<CustomComboBox>(stay, "cmbDischargeReason").SelectedValue = 2;
+                var texts = new System.Collections.Generic.List<string>();
+                using (Timer closer = CloseMessageBoxes(texts))
+                    Click(stay, "btnSave_Click");
+                Assert.Empty(texts);
+                Assert.Equal("Hospital", ((ClientContext)Cache.GetCacheObject("ClientContext")).Status);
             }
         }
 
@@ -1180,6 +1249,33 @@ namespace Velreto.Client.Tests
                 // choosing the span shows its co-insurance in effect
                 panel.GetType().GetMethod("PositionGrid", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { saved });
                 Assert.Equal(185m.ToString("C"), panel.CoinsAmount);
+            }
+        }
+
+        [Fact]
+        public void MedicareSpanSavedForAResidentWithoutInsuranceIsTheBannersPrimaryPayor()
+        {
+            AtCedarHillWithFrankEvans();
+            using (Form host = new Form())
+            {
+                PanelResidentInsuranceA panel = OpenInsurance(host);
+                Click(panel, "btnAdd_Click");
+                // the payor picker hands back the plan level chosen under Medicare Part A
+                ctlInsuranceDisplay payor = Field<ctlInsuranceDisplay>(panel, "ctlNewPayor");
+                payor.InsuranceID = 12;
+                panel.GetType().GetMethod("ctlNewPayor_InsuranceSelected", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(panel, new object[] { payor, new IntegerValueEventArgs(12) });
+                ResidentInsuranceDetailBase detail = Field<ResidentInsuranceDetailBase>(panel, "mDetailBase");
+                detail.IsPending = 2;
+                detail.IsVerified = 1;
+                detail.PolicyNumber = "1FE2TE3MK44";
+                detail.CoverageStart = new DateTime(2024, 8, 1);
+                var texts = new System.Collections.Generic.List<string>();
+                using (Timer closer = CloseMessageBoxes(texts))
+                    Click(panel, "btnSave_Click");
+                Assert.Empty(texts);
+                ClientContext resident = (ClientContext)Cache.GetCacheObject("ClientContext");
+                Assert.Equal("Medicare Part A/Skilled Nursing", resident.PayorName + "/" + resident.PlanName);
             }
         }
 
