@@ -160,6 +160,15 @@ namespace Velreto.Client.Tests
                         object report = view == null ? null : Shown(view);
                         if (!(report is ReportClass) || Rows((ReportClass)report) == 0)
                             failed.Add(run.Item1 + ": " + (view == null ? "no viewer" : Why(view)));
+                        else if (run == started[0])
+                        {
+                            // the viewer's Print sends the report to the machine's printer (README: the CUPS PDF queue): a PDF lands in ~/PDF
+                            DateTime sent = DateTime.Now.AddSeconds(-1);
+                            Field<ToolStrip>(Field<CrystalReportViewer>(view, "crystalReportViewer1"), "toolStrip").Items.Cast<ToolStripItem>().Single(i => i.Text == "Print").PerformClick();
+                            string pdf = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+                            for (int i = 0; i < 60 && !(Directory.Exists(pdf) && Directory.GetFiles(pdf).Any(f => File.GetLastWriteTime(f) >= sent)); i++) Thread.Sleep(500);
+                            Assert.True(Directory.GetFiles(pdf).Any(f => File.GetLastWriteTime(f) >= sent), "no print in " + pdf);
+                        }
                     }
             }
             finally { Environment.CurrentDirectory = before; }
