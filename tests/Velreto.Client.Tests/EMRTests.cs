@@ -678,6 +678,17 @@ namespace Velreto.Client.Tests
                     bar("btnPrintList").PerformClick();
                 Assert.Contains("Task List", printed);
                 Assert.Contains("Messages, Tasks", printed);
+
+                // the task completed above is listed under Completed, no longer under Active
+                Func<bool, IEnumerable<string>> filtered = completed =>
+                {
+                    using (AnswerModals(f => { Field<CheckBox>(f, "cbxInHouse").Checked = true; Field<CheckBox>(f, "cbxActive").Checked = !completed;
+                        Field<CheckBox>(f, "cbxCompleted").Checked = completed; Field<Button>(f, "btnSave").PerformClick(); }))
+                        bar("btnFilter").PerformClick();
+                    return tasks.dgvTasks.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[tasks.GetColumnIndex("Description")].Value.ToString()).ToList();
+                };
+                Assert.DoesNotContain("Weigh resident", filtered(false));
+                Assert.Contains("Weigh resident", filtered(true));
             }
         }
 
