@@ -29,6 +29,12 @@ namespace Velreto.Client.EMRReportView
             lstViews.DataSource = new DataView(views.Tables[0], "", "Title", DataViewRowState.CurrentRows);
         }
 
+        /// <summary>The main window asks before leaving the page; edits are made and saved in its dialogs, so none is pending.</summary>
+        public bool CheckEditMode()
+        {
+            return false;
+        }
+
         private void lstViews_DoubleClick(object sender, EventArgs e)
         {
             DataRowView row = lstViews.SelectedItem as DataRowView;

@@ -267,7 +267,7 @@ namespace Velreto.Client.Tests
             for (int i = 0; i < 50 && window.Ui(() => Application.OpenForms.Cast<Form>().Any(f => f is FormPasswordChange)); i++) Thread.Sleep(200);
         }
 
-        /// <summary>Logout with a page open, then the nurse logs in in the same run and finds her groups' pages.</summary>
+        /// <summary>Logout with a page open, then the nurse logs in in the same run and finds and opens her groups' pages.</summary>
         [Fact]
         public void LoggingOutShowsTheLoginPanelAgain()
         {
@@ -288,6 +288,13 @@ namespace Velreto.Client.Tests
             TreeView tree = window.Find<TreeView>(window.Form.NavigationPanel, null);
             foreach (string group in new[] { "Care Plan", "EMR", "Reports" })
                 Assert.True(window.Ui(() => tree.Nodes.Cast<TreeNode>().First(n => n.Text == group).Nodes.Count) > 0, group + " is empty");
+            // her pages open and are left again (the main window asks each page CheckEditMode); Task Administration shows the facility's shifts
+            window.Post(() => window.Form.SetMenu("EMR\\Dashboard Administration", ""));
+            window.Press(window.WaitFor(f => f.Text == "Select Dashboard"), "Cancel");
+            for (int i = 0; i < 50 && window.Ui(() => Application.OpenForms.Cast<Form>().Any(f => f.Text == "Select Dashboard")); i++) Thread.Sleep(200);
+            foreach (string page in new[] { "EMR\\Report Views", "EMR\\Task Manager", "EMR\\Task Administration" })
+                Assert.True(window.Ui(() => window.Form.SetMenu(page, "")), page);
+            Assert.Equal("Evening", window.Find<TextBox>(window.Form, "txtShift2Name").Text);
             window.Post(() => window.Form.mnuLogout.PerformClick());
             window.Press(window.WaitForMessage(), "Yes");
             for (int i = 0; i < 50 && window.Ui(() => window.Security.LoggedIn); i++) Thread.Sleep(200);

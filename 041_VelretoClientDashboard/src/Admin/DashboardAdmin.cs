@@ -30,6 +30,12 @@ namespace Velreto.Client.Dashboard.Admin
             admin.ShowDialog(ParentForm);
         }
 
+        /// <summary>The main window asks before leaving the page; edits are made and saved in its dialogs, so none is pending.</summary>
+        public bool CheckEditMode()
+        {
+            return false;
+        }
+
         private void ShowDashboard(int id)
         {
             SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
