@@ -169,16 +169,19 @@ namespace Velreto.ServerStandIn
         // that table's column from its row whose Key holds the source's value); the stored row whose first two listed columns hold
         // the same values is updated, else a new row (the next id) is added (a column listed twice: found by it alone);
         // several tables are separated by ';'. Each="Lines(BatchID)": Also is built once from each stored row of Lines whose BatchID
-        // holds the written row's, instead of from the written row alone (a batch's post copies each of its lines)
+        // holds the written row's (else the argument's; a text "A|B" names several), instead of from the written row alone (a batch's
+        // post copies each of its lines; a message goes to each user its recipients reach)
         string Also(XmlElement rule)
         {
             if (rule == null || !rule.HasAttribute("Also") || written == null) return "";
             string[] each = rule.GetAttribute("Each").Split(new[] { '(', ')' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()).ToArray();
-            if (each.Length != 2 || !Data.Tables.Contains(each[0]) || !Data.Tables[each[0]].Columns.Contains(each[1]) || !written.Table.Columns.Contains(each[1]))
+            object of = each.Length != 2 ? null : written.Table.Columns.Contains(each[1]) ? written[each[1]] : AlsoValue(each[1]);
+            if (of == null || !Data.Tables.Contains(each[0]) || !Data.Tables[each[0]].Columns.Contains(each[1]))
                 return string.Concat(rule.GetAttribute("Also").Split(';').Where(x => x.Contains("(")).Select(x => AlsoTable(x.Trim(), rule)));
             DataRow batch = written;
             string done = "";
-            foreach (DataRow line in Data.Tables[each[0]].Rows.Cast<DataRow>().Where(r => Same(r[each[1]], batch[each[1]])).ToList())
+            object[] values = of is string ? ((string)of).Split('|') : new[] { of };
+            foreach (DataRow line in Data.Tables[each[0]].Rows.Cast<DataRow>().Where(r => values.Any(v => Same(r[each[1]], v))).ToList())
             {
                 written = line;
                 done += string.Concat(rule.GetAttribute("Also").Split(';').Where(x => x.Contains("(")).Select(x => AlsoTable(x.Trim(), rule)));

@@ -698,7 +698,8 @@ namespace Velreto.Client.Tests
         {
             frmManualMessage message = new frmManualMessage();
             message.Initialize(0);
-            message.Recipients.Rows.Add("U2", "Nora Nurse");
+            message.Recipients.Rows.Add("U1", "Ada Admin");
+            message.Recipients.Rows.Add("B1", "Role: Charge Nurse");   // the nurse holds the role
             Field<TextBox>(message, "txtSubject").Text = "Lunch menu";
             Field<TextBox>(message, "txtMessage").Text = "Soup and salad today.";
             typeof(frmManualMessage).GetMethod("btnSend_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(message, new object[] { message, EventArgs.Empty });
@@ -718,6 +719,7 @@ namespace Velreto.Client.Tests
                 detail.Initialize(Convert.ToInt32(sent["EMRWFMessageID"]));
                 Assert.Equal("Soup and salad today.", Field<TextBox>(detail, "txtMessage").Text);
             }
+            Assert.Contains(new Velreto.Server.EMR().MessageSelect(1, 0, 0, 1, 0, 0, nurse.GenerateKey()).Tables[0].Rows.Cast<DataRow>(), r => (string)r["Subject"] == "Lunch menu");
         }
 
         /// <summary>The care groups screen as the EMR menu opens it (unit North, shift Day, role Charge Nurse come first).</summary>
