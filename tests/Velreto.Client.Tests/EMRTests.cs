@@ -446,6 +446,25 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
+        public void ReportViewMovedIntoAReportCategoryIsAssignedAfterSave()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelReportCategoryAssignments panel = new PanelReportCategoryAssignments();
+                host.Controls.Add(panel);
+                panel.Initialize();
+                ListBox available = Field<ListBox>(panel, "lstAvailable"), assigned = Field<ListBox>(panel, "lstAssigned");
+                Assert.Equal("Falls by Unit", ((DataRowView)available.Items[0])["Title"]);
+                available.SelectedIndex = 0;
+                Field<Velreto.Client.Common.VelretoButton>(panel, "btnRight").PerformClick();
+                Field<Velreto.Client.Common.VelretoButton>(panel, "btnSave").PerformClick();
+                Assert.Equal(0, available.Items.Count);
+                Assert.Equal("Falls by Unit", ((DataRowView)assigned.Items[0])["Title"]);
+            }
+        }
+
+        [Fact]
         public void GlobalFieldChoiceAddedComesBackWhenTheScreenOpensAgain()
         {
             using (Form host = new Form())
