@@ -446,6 +446,25 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
+        public void ReportViewMovedIntoAReportCategoryIsAssignedAfterSave()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelReportCategoryAssignments panel = new PanelReportCategoryAssignments();
+                host.Controls.Add(panel);
+                panel.Initialize();
+                ListBox available = Field<ListBox>(panel, "lstAvailable"), assigned = Field<ListBox>(panel, "lstAssigned");
+                Assert.Equal("Falls by Unit", ((DataRowView)available.Items[0])["Title"]);
+                available.SelectedIndex = 0;
+                Field<Velreto.Client.Common.VelretoButton>(panel, "btnRight").PerformClick();
+                Field<Velreto.Client.Common.VelretoButton>(panel, "btnSave").PerformClick();
+                Assert.Equal(0, available.Items.Count);
+                Assert.Equal("Falls by Unit", ((DataRowView)assigned.Items[0])["Title"]);
+            }
+        }
+
+        [Fact]
         public void GlobalFieldChoiceAddedComesBackWhenTheScreenOpensAgain()
         {
             using (Form host = new Form())
@@ -709,7 +728,8 @@ namespace Velreto.Client.Tests
         {
             frmManualMessage message = new frmManualMessage();
             message.Initialize(0);
-            message.Recipients.Rows.Add("U2", "Nora Nurse");
+            message.Recipients.Rows.Add("U1", "Ada Admin");
+            message.Recipients.Rows.Add("B1", "Role: Charge Nurse");   // the nurse holds the role
             Field<TextBox>(message, "txtSubject").Text = "Lunch menu";
             Field<TextBox>(message, "txtMessage").Text = "Soup and salad today.";
             typeof(frmManualMessage).GetMethod("btnSend_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(message, new object[] { message, EventArgs.Empty });
@@ -729,6 +749,7 @@ namespace Velreto.Client.Tests
                 detail.Initialize(Convert.ToInt32(sent["EMRWFMessageID"]));
                 Assert.Equal("Soup and salad today.", Field<TextBox>(detail, "txtMessage").Text);
             }
+            Assert.Contains(new Velreto.Server.EMR().MessageSelect(1, 0, 0, 1, 0, 0, nurse.GenerateKey()).Tables[0].Rows.Cast<DataRow>(), r => (string)r["Subject"] == "Lunch menu");
         }
 
         /// <summary>The care groups screen as the EMR menu opens it (unit North, shift Day, role Charge Nurse come first).</summary>
