@@ -109,10 +109,10 @@ namespace Velreto.Client.EMROrders
 				dgOrders.Columns.Clear();
 
 			// Autosizing stays off while columns are being rebuilt and is switched back to Fill
-			// once all columns exist.
+			// once all columns exist. The docked grid takes no AutoSize: Mono sizes an AutoSize grid
+			// to its columns on each paint and the dock sizes it back, so it never stops painting.
 			dgOrders.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
 			dgOrders.AutoResizeColumns();
-			dgOrders.AutoSize = true;
 
 			foreach (DataColumn dc in dvOrder.Table.Columns)
 			{

@@ -584,6 +584,12 @@ namespace Velreto.Client.Tests
                 Assert.InRange((DateTime)order["ModifyDate"], DateTime.Now.AddMinutes(-5), DateTime.Now.AddMinutes(1));
                 // the grid reads "Schedule Changed" by its user for it, "Not Modified" for an order no one changed
                 DataGridView grid = Field<DataGridView>(host.Controls[0], "dgOrders");
+                // a paint leaves the docked grid's size alone (an AutoSize grid resized itself on each paint under Mono,
+                // the dock sized it back, it repainted without end and the schedule dialog never drew)
+                int resized = 0;
+                grid.SizeChanged += (s, e) => resized++;
+                grid.Refresh();
+                Assert.Equal(0, resized);
                 Func<string, object, string> shown = (column, id) => grid.Rows.Cast<DataGridViewRow>()
                     .Where(r => ((DataRowView)r.DataBoundItem)["EMROrderID"].Equals(id)).Select(r => Convert.ToString(r.Cells[column].FormattedValue)).Single();
                 Assert.Equal("Schedule Changed", shown("Action", 2));
