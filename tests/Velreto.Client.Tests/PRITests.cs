@@ -192,8 +192,8 @@ namespace Velreto.Client.Tests
         }
 
         /// <summary>
-        /// PRIs added on the main screen for Cole (no copy of the earlier one): after each save the new PRI is the one
-        /// selected in the grid (sorted by date), and its Details open its sections.
+        /// PRIs added on the main screen for Cole, within his episode (03/01/2024 on; another test discharges him on
+        /// 06/01/2024): after each save the new PRI is the one selected in the grid (sorted by date), and its Details open its sections.
         /// </summary>
         [Fact]
         public void PRIAddedOnTheMainScreenIsSelectedAndItsDetailsOpen()
@@ -213,7 +213,7 @@ namespace Velreto.Client.Tests
                 host.Show();
                 ((ArrayList)Cache.GetCacheObject("PanelList")).Add(main);
                 DataGridView grid = Field<DataGridView>(main, "dgPRIMain");
-                foreach (DateTime date in new[] { new DateTime(2026, 11, 1), new DateTime(2026, 12, 10) })
+                foreach (DateTime date in new[] { new DateTime(2024, 4, 1), new DateTime(2024, 5, 10) })
                 {
                     Click(main, "btnAdd");
                     Field<DateTimePickerCustom>(main, "dtpAssessDate").Text = date.ToString("MM/dd/yyyy");
