@@ -136,6 +136,8 @@ namespace Velreto.Client.Tests
                 Click(batch, "btnSave");
                 Assert.Equal("July deposits", Field<TextBox>(batch, "txtDescription").Text);
                 int batchID = int.Parse(Field<TextBox>(batch, "txtBatchNumber").Text);
+                // the batch grid names the new batch's transaction type
+                Assert.Equal(type == 1 ? "PNA Deposit" : "PNA Withdrawal", Field<DataView>(batch, "dvBatch").Cast<DataRowView>().Single(r => (int)r["FundBatchID"] == batchID)["Description"]);
 
                 Click(batch, "btnDetails");
                 PanelResidentFundDetail detail = Shown<PanelResidentFundDetail>(host);
