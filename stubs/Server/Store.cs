@@ -221,6 +221,16 @@ namespace Velreto.ServerStandIn
                 // a quoted constant goes through Constant ('now' is the time of the write, as in Columns)
                 row[p.Key] = value == null || value == DBNull.Value ? DBNull.Value : sources[p.Key].StartsWith("'") ? Constant(value.ToString(), target.Columns[p.Key].DataType) : ToType(value, target.Columns[p.Key].DataType);
             }
+            // *=PRI(EpisodeID,AssessmentDate): the row's unlisted columns are copied from the stored row of that table holding the
+            // written row's EpisodeID with the latest AssessmentDate before the written row's (a copy of the prior assessment)
+            string[] prior = Names(spec.Substring(open + 1, spec.LastIndexOf(')') - open - 1)).Where(e => e.StartsWith("*="))
+                .Select(e => e.Substring(2).Split(new[] { '(', ',', ')' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()).ToArray()).FirstOrDefault();
+            DataRow from = prior == null || !Data.Tables.Contains(prior[0]) ? null : Data.Tables[prior[0]].Rows.Cast<DataRow>()
+                .Where(r => r != row && Same(r[prior[1]], written[prior[1]]) && r[prior[2]] != DBNull.Value && System.Collections.Comparer.Default.Compare(r[prior[2]], written[prior[2]]) < 0)
+                .OrderBy(r => r[prior[2]]).LastOrDefault();
+            if (from != null)
+                foreach (DataColumn c in target.Columns.Cast<DataColumn>().Where(c => c != Key(target) && !sources.ContainsKey(c.ColumnName) && from.Table.Columns.Contains(c.ColumnName)))
+                    row[c] = from[c.ColumnName];
             if (added) Rank(rule, row, null);
             if (!wrote.ContainsKey(name)) wrote[name] = row;
             Data.AcceptChanges();

@@ -193,7 +193,8 @@ namespace Velreto.Client.Tests
 
         /// <summary>
         /// PRIs added on the main screen for Cole, within his episode (03/01/2024 on; another test discharges him on
-        /// 06/01/2024): after each save the new PRI is the one selected in the grid (sorted by date), and its Details open its sections.
+        /// 06/01/2024): after each save the new PRI is the one selected in the grid (sorted by date); the second, answered
+        /// Yes to "Copy data from prior submission?", has the behaviour rated on the first; its Details open its sections.
         /// </summary>
         [Fact]
         public void PRIAddedOnTheMainScreenIsSelectedAndItsDetailsOpen()
@@ -204,7 +205,7 @@ namespace Velreto.Client.Tests
             using (Form host = new Form())
             using (Timer closer = new Timer { Interval = 200 })
             {
-                closer.Tick += delegate { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) box.Close(); };
+                closer.Tick += delegate { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { Button yes = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes"); if (yes != null) yes.PerformClick(); else box.Close(); } };
                 closer.Start();
                 Panel workArea = new Panel();
                 host.Controls.Add(workArea);
@@ -213,13 +214,23 @@ namespace Velreto.Client.Tests
                 host.Show();
                 ((ArrayList)Cache.GetCacheObject("PanelList")).Add(main);
                 DataGridView grid = Field<DataGridView>(main, "dgPRIMain");
+                PanelBehavior behaviour = null;
                 foreach (DateTime date in new[] { new DateTime(2024, 4, 1), new DateTime(2024, 5, 10) })
                 {
                     Click(main, "btnAdd");
                     Field<DateTimePickerCustom>(main, "dtpAssessDate").Text = date.ToString("MM/dd/yyyy");
                     Click(main, "btnContinue");
                     Assert.Equal(date, ((DataRowView)grid.SelectedRows[0].DataBoundItem)["AssessmentDate"]);
+                    host.Controls.Add(behaviour = new PanelBehavior());
+                    Assert.True(behaviour.Initialize((int)((DataRowView)grid.SelectedRows[0].DataBoundItem)["PRIID"], false));
+                    if (date.Month == 4)
+                    {
+                        Click(behaviour, "btnEdit");
+                        Field<CheckBoxList>(behaviour, "cblIV26").SetChecked("2", true);
+                        Click(behaviour, "btnSave");
+                    }
                 }
+                Assert.Equal(new object[] { "2" }, Field<CheckBoxList>(behaviour, "cblIV26").GetChecked().ToArray());
                 Click(main, "btnDetail");
                 Assert.Single(workArea.Controls.OfType<PanelPRITabs>());
             }
