@@ -105,6 +105,60 @@ namespace Velreto.Client.Tests
             return "no rows";
         }
 
+        /// <summary>Chooses a report of the type on its selection screen (category All; by its place in the list, or by
+        /// its name), fills its criteria as a user would (an empty list its first entry, dates in June 2024) and runs it:
+        /// its name, host and viewer (no host when choosing it failed, as failed then says).</summary>
+        static Tuple<string, Form, PanelViewReport> Start(int type, int index, string name, List<string> failed)
+        {
+            Form host = Host(new PanelSelectReport());
+            PanelSelectReport select = (PanelSelectReport)host.Controls[0];
+            select.Initialize(type);
+            ComboBox categories = Field<ComboBox>(select, "cmbCategory");
+            categories.SelectedIndex = categories.Items.Cast<object>().ToList().FindIndex(c => categories.GetItemText(c) == "All");
+            ListBox list = Field<ListBox>(select, "lstReport");
+            list.SelectedIndex = name == null ? index : list.Items.Cast<DataRowView>().ToList().FindIndex(r => r["DisplayName"].ToString() == name);
+            if (list.SelectedIndex < 0) { failed.Add(name + ": not listed"); host.Dispose(); return Tuple.Create(name, (Form)null, (PanelViewReport)null); }
+            name = ((DataRowView)list.SelectedItem)["DisplayName"].ToString();
+            try { Field<Button>(select, "btnNext").PerformClick(); }
+            catch (Exception ex) { failed.Add(name + ": " + ex.Message); host.Dispose(); return Tuple.Create(name, (Form)null, (PanelViewReport)null); }
+            PanelCriteria criteria = host.Controls.OfType<PanelCriteria>().Single();
+            // a list left empty gets its first entry (Mono ignores a text default on a list of numbers)
+            foreach (ComboBox empty in All(criteria).OfType<ComboBox>().Where(c => c.SelectedIndex == -1 && c.Items.Count > 0))
+                empty.SelectedIndex = 0;
+            June2024(criteria);
+            Field<Button>(criteria, "btnNext").PerformClick();
+            return Tuple.Create(name, host, host.Controls.OfType<PanelViewReport>().SingleOrDefault());
+        }
+
+        /// <summary>The first commit's reports that the report list offered late (report type, name as listed): each runs
+        /// from its selection screen and criteria and gives rows.</summary>
+        static readonly object[][] NewlyListed =
+        {
+        };
+
+        [Fact]
+        public void NewlyListedReportsRunFromTheirCriteriaAndGiveRows()
+        {
+            List<string> failed = new List<string>();
+            string before = Environment.CurrentDirectory;
+            Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dlls"));
+            File.Copy(typeof(Cache).Assembly.Location, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dlls", "Velreto.Client.dll"), true);
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            try
+            {
+                List<Tuple<string, Form, PanelViewReport>> started = NewlyListed.Select(r => Start((int)r[0], -1, (string)r[1], failed)).Where(r => r.Item2 != null).ToList();
+                foreach (Tuple<string, Form, PanelViewReport> run in started)
+                    using (run.Item2)
+                    {
+                        object report = run.Item3 == null ? null : Shown(run.Item3);
+                        if (!(report is ReportClass) || Rows((ReportClass)report) == 0)
+                            failed.Add(run.Item1 + ": " + (run.Item3 == null ? "no viewer" : Why(run.Item3)));
+                    }
+            }
+            finally { Environment.CurrentDirectory = before; }
+            Assert.True(failed.Count == 0, string.Join("\n", failed));
+        }
+
         [Fact]
         public void EveryListedBillingReportRunsFromItsDefaultCriteriaIntoTheViewer()
         {
@@ -132,27 +186,11 @@ namespace Velreto.Client.Tests
                 // each report is started on its own host and all are built at once (each build waits a few seconds)
                 List<Tuple<string, Form, PanelViewReport>> started = new List<Tuple<string, Form, PanelViewReport>>();
                 for (int i = 0; i < reports; i++)
-                    {
-                        Form host = Host(new PanelSelectReport());
-                        {
-                            PanelSelectReport select = (PanelSelectReport)host.Controls[0];
-                            select.Initialize(2);
-                            Field<ComboBox>(select, "cmbCategory").SelectedIndex = category;
-                            ListBox list = Field<ListBox>(select, "lstReport");
-                            list.SelectedIndex = i;
-                            string name = ((DataRowView)list.SelectedItem)["DisplayName"].ToString();
-                            listed.Add(name);
-                            try { Field<Button>(select, "btnNext").PerformClick(); }
-                            catch (Exception ex) { failed.Add(name + ": " + ex.Message); host.Dispose(); continue; }
-                            PanelCriteria criteria = host.Controls.OfType<PanelCriteria>().Single();
-                            // a list left empty gets its first entry (Mono ignores a text default on a list of numbers)
-                            foreach (ComboBox empty in All(criteria).OfType<ComboBox>().Where(c => c.SelectedIndex == -1 && c.Items.Count > 0))
-                                empty.SelectedIndex = 0;
-                            June2024(criteria);
-                            Field<Button>(criteria, "btnNext").PerformClick();
-                            started.Add(Tuple.Create(name, host, host.Controls.OfType<PanelViewReport>().SingleOrDefault()));
-                        }
-                    }
+                {
+                    Tuple<string, Form, PanelViewReport> run = Start(2, i, null, failed);
+                    listed.Add(run.Item1);
+                    if (run.Item2 != null) started.Add(run);
+                }
                 foreach (Tuple<string, Form, PanelViewReport> run in started)
                     using (run.Item2)
                     {
