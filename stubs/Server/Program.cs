@@ -75,11 +75,19 @@ namespace Velreto.ServerStandIn
                 status = 500;
             }
             byte[] bytes = Encoding.UTF8.GetBytes(reply);
-            context.Response.StatusCode = status;
-            context.Response.ContentType = "text/xml; charset=utf-8";
-            context.Response.ContentLength64 = bytes.Length;
-            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-            context.Response.Close();
+            try
+            {
+                context.Response.StatusCode = status;
+                context.Response.ContentType = "text/xml; charset=utf-8";
+                context.Response.ContentLength64 = bytes.Length;
+                context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                context.Response.Close();
+            }
+            catch (Exception e) when (e is IOException || e is HttpListenerException || e is ObjectDisposedException)
+            {
+                // the client went away: this reply is lost, the stand-in goes on
+                Console.WriteLine(DateTime.Now.ToString("HH:mm:ss") + " LOST reply: " + e.Message);
+            }
         }
     }
 

@@ -122,6 +122,18 @@ namespace Velreto.Client.Tests
         {
             var file = new XmlDocument();
             file.Load(System.IO.Path.Combine(server.DataDir, "menu.xml"));
+            // clients that drop their connection (reset) while the menu is answered end their own request only
+            string body = "<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><GetApplicationMenu xmlns=\"http://tempuri.org/\" /></soap:Body></soap:Envelope>";
+            byte[] request = System.Text.Encoding.ASCII.GetBytes("POST /6nwebservice/UserSecurity.asmx HTTP/1.1\r\nHost: 127.0.0.1:" + server.Port + "\r\nContent-Type: text/xml\r\n"
+                + "SOAPAction: \"http://tempuri.org/GetApplicationMenu\"\r\nContent-Length: " + body.Length + "\r\n\r\n" + body);
+            for (int i = 0; i < 40; i++)
+                using (var dropped = new System.Net.Sockets.TcpClient("127.0.0.1", server.Port))
+                {
+                    dropped.GetStream().Write(request, 0, request.Length);
+                    System.Threading.Thread.Sleep(2 * (i % 10));
+                    dropped.LingerState = new System.Net.Sockets.LingerOption(true, 0);
+                }
+            System.Threading.Thread.Sleep(500);
             var menu = new XmlDocument();
             menu.LoadXml(new Velreto.Server.UserSecurity().GetApplicationMenu(1, ""));
             Func<XmlDocument, string[]> names = d => d.SelectNodes("//MenuItem/@Name").Cast<XmlNode>().Select(n => n.Value).ToArray();
