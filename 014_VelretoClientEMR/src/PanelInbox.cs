@@ -571,6 +571,18 @@ namespace Velreto.Client.EMR
         private void btnContext_Click(object sender, EventArgs e)
         {
             ResetLinks();
+
+            frmMessageContext context = new frmMessageContext();
+            context.Initialize();
+            context.ShowDialog(this);
+
+            // Only a saved context reloads the list.
+            if (context.RefreshData == 1)
+            {
+                DisplayPage = 1;
+                ResetData();
+                MovetoPage();
+            }
         }
 
         private void lblResidentName_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

@@ -32,7 +32,7 @@ namespace Velreto.Client.EMR
         {
             pnlFilter = new Panel();
             btnMessage = NewButton("btnMessage", "New Message", 8);
-            btnContext = NewButton("btnContext", "Resident Messages", 40);
+            btnContext = NewButton("btnContext", "Message Context", 40);
             btnPref = NewButton("btnPref", "Preferences", 72);
             btnPrint = NewButton("btnPrint", "Print", 104);
             Label lblStatus = new Label();

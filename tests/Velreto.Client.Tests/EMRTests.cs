@@ -522,6 +522,24 @@ namespace Velreto.Client.Tests
                 Field<Button>(inbox, "btnRefresh").PerformClick();
                 messages = Field<DataView>(list, "dvData");
                 Assert.Equal("Complete", messages[0]["StatusText"].ToString());
+
+                // Message Context: the user's role (Nurse Aide, 2) and one unit (North, 101) are saved as the context
+                Timer save = new Timer();
+                save.Interval = 300;
+                save.Tick += delegate
+                {
+                    frmMessageContext context = Application.OpenForms.OfType<frmMessageContext>().FirstOrDefault();
+                    if (context == null) return;
+                    save.Dispose();
+                    Field<Velreto.Client.Common.CheckBoxList>(context, "chkRoles").SetChecked("2", true);
+                    Field<Velreto.Client.Common.CheckBoxList>(context, "chkUnits").SetChecked("102", false);
+                    Field<Button>(context, "btnSave").PerformClick();
+                };
+                save.Start();
+                Field<Button>(inbox, "btnContext").PerformClick();
+                SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+                Assert.Contains("RoleID=\"2\"", sc.GetCurrentRoles());
+                Assert.Equal("<Units><Unit UnitName=\"North\" UnitID=\"101\"/></Units>", sc.GetCurrentUnitFilter());
             }
         }
 
