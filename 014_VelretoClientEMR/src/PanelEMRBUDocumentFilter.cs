@@ -7,22 +7,23 @@ namespace Velreto.Client.EMR
 {
 	/// <summary>
 	/// Which documents go into the EMR back-up (Facility Requirements tab "EMR Back-up Document
-	/// Filters"): every document type and document group with a check box; the checked ones are the
-	/// EMRBUDocumentFilter rows (xEMRDocumentTypeID, GroupFlag 0 a type / 1 a group) that the back-up
-	/// download (019 EMRDownload) fetches the document info of. Read with EMR.EMRBUDocumentFilterSelect
-	/// (the filter with the type and group lists), saved with EMR.EMRBUDocumentFilterUpdate (the
-	/// filter table: added rows for newly checked entries, deleted rows for cleared ones).
+	/// Filters"): one ctrlEMRBUDocument per document type and document group; the ones backed up are the
+	/// EMRBUDocumentFilter rows (xEMRDocumentTypeID, GroupFlag 0 a type / 1 a group, BackupFlag, BackupCount,
+	/// Mode) that the back-up download (019 EMRDownload) fetches the document info of. Read with
+	/// EMR.EMRBUDocumentFilterSelect (the filter with the type and group lists), saved with
+	/// EMR.EMRBUDocumentFilterUpdate (the filter table: added rows for entries newly backed up, changed
+	/// rows for changed counts and modes, deleted rows for entries set to No Back-up).
 	/// </summary>
 	public class PanelEMRBUDocumentFilter : CustomUserControl, iFacilitySetup
 	{
 		private Velreto.Server.EMR mobjEMR;
 		private SecurityContext context;
 		private DataSet mdsFilter;
-		private bool mblnLoading;
+		private DataTable mdtDocuments;
 		private bool mblnEditMode;
 
 		private Label lblTitle;
-		private CheckedListBox lstDocuments;
+		private Panel pnlDocuments;
 		private Panel pnlButtons;
 		private Button btnSave;
 		private Button btnCancel;
@@ -39,26 +40,42 @@ namespace Velreto.Client.EMR
 				mobjEMR = new Velreto.Server.EMR();
 			mdsFilter = mobjEMR.EMRBUDocumentFilterSelect(context.OrgUnitID, context.GenerateKey());
 
-			mblnLoading = true;
-			lstDocuments.SelectedIndex = -1;
-			lstDocuments.Items.Clear();
-			AddEntries("xEMRDocumentType", "xEMRDocumentTypeID", 0, "");
-			AddEntries("xEMRDocumentGroupType", "xEMRDocumentGroupTypeID", 1, " (group)");
-			mblnLoading = false;
+			while (pnlDocuments.Controls.Count > 0)
+				pnlDocuments.Controls[0].Dispose();
+			// the rows the document controls read (ctrlEMRBUDocument.Initialize)
+			mdtDocuments = new DataTable("Documents");
+			mdtDocuments.Columns.Add("xEMRDocumentTypeID", typeof(int));
+			mdtDocuments.Columns.Add("Description", typeof(string));
+			mdtDocuments.Columns.Add("GroupFlag", typeof(int));
+			mdtDocuments.Columns.Add("BackupFlag", typeof(int));
+			mdtDocuments.Columns.Add("BackupCount", typeof(int));
+			mdtDocuments.Columns.Add("Mode", typeof(int));
+			AddEntries("xEMRDocumentType", "xEMRDocumentTypeID", 0);
+			AddEntries("xEMRDocumentGroupType", "xEMRDocumentGroupTypeID", 1);
 			mblnEditMode = false;
 			// As a menu page the main window hides the page when leaving and reuses it.
 			this.Visible = true;
 		}
 
-		private void AddEntries(string pstrTable, string pstrIDColumn, int pintGroupFlag, string pstrSuffix)
+		private void AddEntries(string pstrTable, string pstrIDColumn, int pintGroupFlag)
 		{
 			if (!mdsFilter.Tables.Contains(pstrTable))
 				return;
 			foreach (DataRow row in new DataView(mdsFilter.Tables[pstrTable], "", "Description", DataViewRowState.CurrentRows).ToTable().Rows)
 			{
 				int id = Convert.ToInt32(row[pstrIDColumn]);
-				Entry entry = new Entry(id, pintGroupFlag, Convert.ToString(row["Description"]) + pstrSuffix);
-				lstDocuments.SetItemChecked(lstDocuments.Items.Add(entry), FilterRow(id, pintGroupFlag) != null);
+				// no filter row: not backed up
+				DataRow filter = FilterRow(id, pintGroupFlag);
+				DataRow entry = mdtDocuments.Rows.Add(id, Convert.ToString(row["Description"]), pintGroupFlag,
+					filter == null ? 0 : Convert.ToInt32(filter["BackupFlag"]),
+					filter == null ? 0 : Convert.ToInt32(filter["BackupCount"]),
+					filter == null ? 0 : Convert.ToInt32(filter["Mode"]));
+				ctrlEMRBUDocument document = new ctrlEMRBUDocument();
+				document.Initialize(entry);
+				document.OnUpdate += new ctrlEMRBUDocument.UpdateHandler(document_OnUpdate);
+				document.SetBounds(0, pnlDocuments.Controls.Count * document.Height, pnlDocuments.ClientSize.Width, document.Height);
+				document.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+				pnlDocuments.Controls.Add(document);
 			}
 		}
 
@@ -68,28 +85,37 @@ namespace Velreto.Client.EMR
 			return rows.Length > 0 ? rows[0] : null;
 		}
 
-		private void lstDocuments_ItemCheck(object sender, ItemCheckEventArgs e)
+		private void document_OnUpdate(object ControlField, EventArgs UpdateArgs)
 		{
-			if (!mblnLoading)
-				mblnEditMode = true;
+			mblnEditMode = true;
 		}
 
 		private void btnSave_Click(object sender, EventArgs e)
 		{
+			// each changed document is checked first (its isValid shows what is missing)
+			foreach (ctrlEMRBUDocument document in pnlDocuments.Controls)
+				if (document.isDirty && !document.isValid())
+					return;
 			DataTable filter = mdsFilter.Tables["EMRBUDocumentFilter"];
-			for (int i = 0; i < lstDocuments.Items.Count; i++)
+			foreach (ctrlEMRBUDocument document in pnlDocuments.Controls)
 			{
-				Entry entry = (Entry)lstDocuments.Items[i];
-				DataRow row = FilterRow(entry.ID, entry.GroupFlag);
-				bool isChecked = lstDocuments.GetItemChecked(i);
-				if (isChecked && row == null)
+				if (!document.isDirty)
+					continue;
+				DataRow row = FilterRow(document.xEMRDocumentTypeID, document.GroupFlag);
+				if (document.BackupFlag == 1)
 				{
-					row = filter.NewRow();
-					row["xEMRDocumentTypeID"] = entry.ID;
-					row["GroupFlag"] = entry.GroupFlag;
-					filter.Rows.Add(row);
+					if (row == null)
+					{
+						row = filter.NewRow();
+						row["xEMRDocumentTypeID"] = document.xEMRDocumentTypeID;
+						row["GroupFlag"] = document.GroupFlag;
+						filter.Rows.Add(row);
+					}
+					row["BackupFlag"] = document.BackupFlag;
+					row["BackupCount"] = document.BackupCount;
+					row["Mode"] = document.Mode;
 				}
-				else if (!isChecked && row != null)
+				else if (row != null)
 					row.Delete();
 			}
 
@@ -122,19 +148,10 @@ namespace Velreto.Client.EMR
 			return EditMode;
 		}
 
-		private class Entry
-		{
-			public readonly int ID;
-			public readonly int GroupFlag;
-			private readonly string mstrText;
-			public Entry(int id, int groupFlag, string text) { ID = id; GroupFlag = groupFlag; mstrText = text; }
-			public override string ToString() { return mstrText; }
-		}
-
 		private void InitializeComponent()
 		{
 			this.lblTitle = new Label();
-			this.lstDocuments = new CheckedListBox();
+			this.pnlDocuments = new Panel();
 			this.pnlButtons = new Panel();
 			this.btnSave = new Button();
 			this.btnCancel = new Button();
@@ -145,10 +162,9 @@ namespace Velreto.Client.EMR
 			this.lblTitle.Name = "lblTitle";
 			this.lblTitle.Text = "Documents included in the EMR back-up:";
 			this.lblTitle.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.lstDocuments.CheckOnClick = true;
-			this.lstDocuments.Dock = DockStyle.Fill;
-			this.lstDocuments.Name = "lstDocuments";
-			this.lstDocuments.ItemCheck += new ItemCheckEventHandler(this.lstDocuments_ItemCheck);
+			this.pnlDocuments.AutoScroll = true;
+			this.pnlDocuments.Dock = DockStyle.Fill;
+			this.pnlDocuments.Name = "pnlDocuments";
 			this.pnlButtons.Controls.Add(this.btnSave);
 			this.pnlButtons.Controls.Add(this.btnCancel);
 			this.pnlButtons.Dock = DockStyle.Bottom;
@@ -162,7 +178,7 @@ namespace Velreto.Client.EMR
 			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Text = "Cancel";
 			this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
-			this.Controls.Add(this.lstDocuments);
+			this.Controls.Add(this.pnlDocuments);
 			this.Controls.Add(this.lblTitle);
 			this.Controls.Add(this.pnlButtons);
 			this.Name = "PanelEMRBUDocumentFilter";

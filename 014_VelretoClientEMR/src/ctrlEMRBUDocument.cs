@@ -158,8 +158,8 @@ namespace Velreto.Client.EMR
                         ErrMsg += "The value in the \"Back-up Criteria Textbox\" must be numeric\n\r";
                     }
                 }
-                // Index 0 is the blank first item.
-                if (this.cmbMode.SelectedIndex == 0)
+                // Index 0 is the blank first item; -1 is none chosen (a document loaded without back-up).
+                if (this.cmbMode.SelectedIndex <= 0)
                 {
                     ErrMsg += "You must select a \"Back-up Criteria Dropdown\" Value\n\r";
                 }

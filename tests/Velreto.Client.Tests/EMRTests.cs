@@ -995,34 +995,46 @@ namespace Velreto.Client.Tests
         [Fact]
         public void BackUpDocumentsTickedAndClearedComeBackWhenTheScreenOpensAgain()
         {
-            Func<Form, CheckedListBox> open = host =>
+            // one ctrlEMRBUDocument per document type and group (a group's name ends in " (G)")
+            Func<Form, Dictionary<string, ctrlEMRBUDocument>> open = host =>
             {
                 PanelEMRBUDocumentFilter panel = new PanelEMRBUDocumentFilter();
                 host.Controls.Add(panel);
                 host.Show();
                 panel.Initialize();
-                return Field<CheckedListBox>(panel, "lstDocuments");
+                return Field<Panel>(panel, "pnlDocuments").Controls.OfType<ctrlEMRBUDocument>().ToDictionary(d => Field<Label>(d, "lblDocument").Text);
             };
-            Func<CheckedListBox, string, int> index = (list, text) => list.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf(text);
+            Action<ctrlEMRBUDocument, string, int> backUp = (document, count, mode) =>
+            {
+                Field<CheckBox>(document, "chkNoBackUp").Checked = false;
+                Field<TextBox>(document, "txtBackupCount").Text = count;
+                Field<ComboBox>(document, "cmbMode").SelectedIndex = mode;
+            };
             using (Form host = new Form())
             {
-                CheckedListBox list = open(host);
-                Assert.True(list.GetItemChecked(index(list, "Weekly Weight")));
-                Assert.False(list.GetItemChecked(index(list, "Quarterly Review (group)")));
-                list.SetItemChecked(index(list, "Weekly Weight"), false);
-                list.SetItemChecked(index(list, "Quarterly Review (group)"), true);
-                Field<Button>(list.Parent, "btnSave").PerformClick();
+                var documents = open(host);
+                Assert.False(Field<CheckBox>(documents["Weekly Weight"], "chkNoBackUp").Checked);
+                Assert.Equal("30", Field<TextBox>(documents["Weekly Weight"], "txtBackupCount").Text);
+                Assert.True(Field<CheckBox>(documents["Quarterly Review (G)"], "chkNoBackUp").Checked);
+                Field<CheckBox>(documents["Weekly Weight"], "chkNoBackUp").Checked = true;
+                backUp(documents["Quarterly Review (G)"], "12", -1);
+                using (CloseModalsSoon())
+                    Assert.False(documents["Quarterly Review (G)"].isValid());   // no mode chosen
+                backUp(documents["Quarterly Review (G)"], "12", 2);
+                Field<Button>(host.Controls[0], "btnSave").PerformClick();
             }
             using (Form host = new Form())
             {
-                CheckedListBox list = open(host);
-                Assert.False(list.GetItemChecked(index(list, "Weekly Weight")));
-                Assert.True(list.GetItemChecked(index(list, "Quarterly Review (group)")));
-                Assert.True(list.GetItemChecked(index(list, "Nursing Admission Assessment")));
+                var documents = open(host);
+                Assert.True(Field<CheckBox>(documents["Weekly Weight"], "chkNoBackUp").Checked);
+                Assert.False(Field<CheckBox>(documents["Quarterly Review (G)"], "chkNoBackUp").Checked);
+                Assert.Equal("12", Field<TextBox>(documents["Quarterly Review (G)"], "txtBackupCount").Text);
+                Assert.Equal(2, Field<ComboBox>(documents["Quarterly Review (G)"], "cmbMode").SelectedIndex);
+                Assert.False(Field<CheckBox>(documents["Nursing Admission Assessment"], "chkNoBackUp").Checked);
                 // the back-up download (StandaloneTests) reads this filter too: put it back
-                list.SetItemChecked(index(list, "Weekly Weight"), true);
-                list.SetItemChecked(index(list, "Quarterly Review (group)"), false);
-                Field<Button>(list.Parent, "btnSave").PerformClick();
+                backUp(documents["Weekly Weight"], "30", 2);
+                Field<CheckBox>(documents["Quarterly Review (G)"], "chkNoBackUp").Checked = true;
+                Field<Button>(host.Controls[0], "btnSave").PerformClick();
             }
         }
 
