@@ -9,9 +9,11 @@ namespace Velreto.Client.EMR
 	/// The facility's task library (Facility Requirements tab "Task Library"): the library tasks that
 	/// task sets (PanelEMRTaskSetTaskAdmin) and the task pickers (020 CtrlTaskLibraryMultiSelectForm)
 	/// list - description, type (Tasktype 0 Common, 1 Uncommon, as TaskTypeDesc names them) and
-	/// category (xEMRTaskCategory). A task's schedule is kept as it is. Read with
-	/// EMROrder.EMRTaskLibraryAdmin_Select, saved with EMRTaskLibraryAdminItem_Update (a new task has ID
-	/// 0), removed with EMRTaskLibraryAdminItem_Delete.
+	/// category (xEMRTaskCategory). One CtrlTaskLibraryItem row per task: its Edit fills the fields
+	/// below, Map Frequency shows its frequency (frmOrderFrequency), Delete (not offered for a task in
+	/// use) removes it. A task's schedule is kept as it is. Read with EMROrder.EMRTaskLibraryAdmin_Select,
+	/// saved with EMRTaskLibraryAdminItem_Update (a new task has ID 0), removed with
+	/// EMRTaskLibraryAdminItem_Delete.
 	/// </summary>
 	public class PanelEMRTaskLibrary : PanelFacilitySetupEdit
 	{
@@ -19,7 +21,7 @@ namespace Velreto.Client.EMR
 		private DataTable mdtTasks;
 		private int mintTaskID;
 
-		private DataGridView dgvTasks;
+		private Panel pnlTasks;
 		private Panel pnlDetail;
 		private Label lblDescription;
 		private TextBox txtDescription;
@@ -30,7 +32,6 @@ namespace Velreto.Client.EMR
 		private Button btnNew;
 		private Button btnSave;
 		private Button btnCancel;
-		private Button btnDelete;
 
 		public PanelEMRTaskLibrary()
 		{
@@ -43,13 +44,23 @@ namespace Velreto.Client.EMR
 			if (mobjEMROrder == null)
 				mobjEMROrder = new Velreto.Server.EMROrder();
 			mdtTasks = mobjEMROrder.EMRTaskLibraryAdmin_Select(context.OrgUnitID, context.GenerateKey()).Tables[0];
-			mblnLoading = true;
-			dgvTasks.DataSource = new DataView(mdtTasks, "", "Description", DataViewRowState.CurrentRows);
-			// the task shown before a save stays selected
-			foreach (DataGridViewRow row in dgvTasks.Rows)
-				if (Convert.ToInt32(((DataRowView)row.DataBoundItem)["EMRTaskLibraryID"]) == mintTaskID)
-					dgvTasks.CurrentCell = row.Cells[0];
-			mblnLoading = false;
+			while (pnlTasks.Controls.Count > 0)
+				pnlTasks.Controls[0].Dispose();
+			// the library answers no document criteria for its tasks
+			DataTable criteria = new DataTable("Criteria");
+			criteria.Columns.Add("Description");
+			foreach (DataRowView row in new DataView(mdtTasks, "", "Description", DataViewRowState.CurrentRows))
+			{
+				Velreto.Client.EMROrders.CtrlTaskLibraryItem item = new Velreto.Client.EMROrders.CtrlTaskLibraryItem();
+				item.Initialize(row.Row, new DataView(criteria));
+				item.OnEdit += new Velreto.Client.EMROrders.CtrlTaskLibraryItem.EditHandler(item_OnEdit);
+				item.OnDelete += new Velreto.Client.EMROrders.CtrlTaskLibraryItem.DeleteHandler(item_OnDelete);
+				item.OnEditFrequency += new Velreto.Client.EMROrders.CtrlTaskLibraryItem.EditFrequencyHandler(item_OnEditFrequency);
+				item.SetBounds(0, pnlTasks.Controls.Count * item.Height, pnlTasks.ClientSize.Width, item.Height);
+				item.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+				pnlTasks.Controls.Add(item);
+			}
+			// the task shown before a save stays shown
 			ShowSelected();
 			// As a menu page the main window hides the page when leaving and reuses it.
 			this.Visible = true;
@@ -57,7 +68,8 @@ namespace Velreto.Client.EMR
 
 		protected override void ShowItem()
 		{
-			DataRowView row = dgvTasks.CurrentRow == null ? null : dgvTasks.CurrentRow.DataBoundItem as DataRowView;
+			DataRow[] rows = mdtTasks.Select("EMRTaskLibraryID = " + mintTaskID);
+			DataRow row = rows.Length == 0 ? null : rows[0];
 			mintTaskID = row == null ? 0 : Convert.ToInt32(row["EMRTaskLibraryID"]);
 			txtDescription.Text = row == null ? "" : Convert.ToString(row["Description"]);
 			cboType.SelectedIndex = row == null || row["Tasktype"] == DBNull.Value ? 0 : Convert.ToInt32(row["Tasktype"]);
@@ -85,19 +97,36 @@ namespace Velreto.Client.EMR
 			return true;
 		}
 
-		private void btnDelete_Click(object sender, EventArgs e)
+		private void item_OnEdit(object ControlField, EventArgs EditArgs)
 		{
-			if (mintTaskID > 0)
-				DeleteAfterYes("delete the selected task", delegate
-				{
-					mobjEMROrder.EMRTaskLibraryAdminItem_Delete(mintTaskID, context.GenerateKey());
-					mintTaskID = 0;
-				});
+			if (KeepChanges())
+				return;
+			mintTaskID = ((Velreto.Client.EMROrders.CtrlTaskLibraryItem)ControlField).EMRTaskLibraryID;
+			ShowSelected();
+		}
+
+		/// <summary>The row has asked before it raises this.</summary>
+		private void item_OnDelete(object ControlField, EventArgs DeleteArgs)
+		{
+			int id = ((Velreto.Client.EMROrders.CtrlTaskLibraryItem)ControlField).EMRTaskLibraryID;
+			mobjEMROrder.EMRTaskLibraryAdminItem_Delete(id, context.GenerateKey());
+			if (id == mintTaskID)
+				mintTaskID = 0;
+			mblnEditMode = false;
+			Initialize();
+		}
+
+		private void item_OnEditFrequency(object ControlField, EventArgs EditFrequencyArgs)
+		{
+			Velreto.Client.EMROrders.frmOrderFrequency frm = new Velreto.Client.EMROrders.frmOrderFrequency();
+			frm.Initialize(((Velreto.Client.EMROrders.CtrlTaskLibraryItem)ControlField).EMRTaskLibraryID, "Library");
+			frm.StartPosition = FormStartPosition.CenterParent;
+			frm.ShowDialog(this.ParentForm);
 		}
 
 		private void InitializeComponent()
 		{
-			this.dgvTasks = new DataGridView();
+			this.pnlTasks = new Panel();
 			this.pnlDetail = new Panel();
 			this.lblDescription = new Label();
 			this.txtDescription = new TextBox();
@@ -105,22 +134,11 @@ namespace Velreto.Client.EMR
 			this.cboType = new ComboBox();
 			this.lblCategory = new Label();
 			this.txtCategory = new TextBox();
-			((System.ComponentModel.ISupportInitialize)(this.dgvTasks)).BeginInit();
 			this.pnlDetail.SuspendLayout();
 			this.SuspendLayout();
-			this.dgvTasks.AllowUserToAddRows = false;
-			this.dgvTasks.AllowUserToDeleteRows = false;
-			this.dgvTasks.AutoGenerateColumns = false;
-			this.dgvTasks.Columns.Add(new DataGridViewTextBoxColumn() { Name = "colDescription", HeaderText = "Task", DataPropertyName = "Description", AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
-			this.dgvTasks.Columns.Add(new DataGridViewTextBoxColumn() { Name = "colType", HeaderText = "Type", DataPropertyName = "TaskTypeDesc", Width = 90 });
-			this.dgvTasks.Columns.Add(new DataGridViewTextBoxColumn() { Name = "colCategory", HeaderText = "Category", DataPropertyName = "xEMRTaskCategory", Width = 120 });
-			this.dgvTasks.Dock = DockStyle.Fill;
-			this.dgvTasks.MultiSelect = false;
-			this.dgvTasks.Name = "dgvTasks";
-			this.dgvTasks.ReadOnly = true;
-			this.dgvTasks.RowHeadersVisible = false;
-			this.dgvTasks.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-			this.dgvTasks.CurrentCellChanged += new EventHandler(this.OnSelectionChanged);
+			this.pnlTasks.AutoScroll = true;
+			this.pnlTasks.Dock = DockStyle.Fill;
+			this.pnlTasks.Name = "pnlTasks";
 			this.pnlDetail.Controls.Add(this.lblDescription);
 			this.pnlDetail.Controls.Add(this.txtDescription);
 			this.pnlDetail.Controls.Add(this.lblType);
@@ -156,12 +174,10 @@ namespace Velreto.Client.EMR
 			this.btnNew = AddButton(this.pnlDetail, "btnNew", "New", 10, 80, new EventHandler(this.btnNew_Click));
 			this.btnSave = AddButton(this.pnlDetail, "btnSave", "Save", 95, 80, new EventHandler(this.btnSave_Click));
 			this.btnCancel = AddButton(this.pnlDetail, "btnCancel", "Cancel", 180, 80, new EventHandler(this.btnCancel_Click));
-			this.btnDelete = AddButton(this.pnlDetail, "btnDelete", "Delete", 265, 80, new EventHandler(this.btnDelete_Click));
-			this.Controls.Add(this.dgvTasks);
+			this.Controls.Add(this.pnlTasks);
 			this.Controls.Add(this.pnlDetail);
 			this.Name = "PanelEMRTaskLibrary";
 			this.Size = new System.Drawing.Size(792, 574);
-			((System.ComponentModel.ISupportInitialize)(this.dgvTasks)).EndInit();
 			this.pnlDetail.ResumeLayout(false);
 			this.pnlDetail.PerformLayout();
 			this.ResumeLayout(false);

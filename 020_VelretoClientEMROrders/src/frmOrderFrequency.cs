@@ -8,8 +8,9 @@ namespace Velreto.Client.EMROrders
 {
 	/// <summary>
 	/// Frequencies of a task set (Task Set administration, Edit > Map Frequencies): each task of
-	/// the set with the recurrence it is scheduled by. Initialize takes the set's id and the kind
-	/// of owner ("Set"); a set not yet saved (id 0) lists nothing.
+	/// the set with the recurrence it is scheduled by; or of one task library item (Task Library, a
+	/// task's Edit > Map Frequency). Initialize takes the set's or item's id and the kind of owner
+	/// ("Set" or "Library"); one not yet saved (id 0) lists nothing.
 	/// </summary>
 	public class frmOrderFrequency : Form
 	{
@@ -48,6 +49,12 @@ namespace Velreto.Client.EMROrders
 			Velreto.Server.EMROrder em = new Velreto.Server.EMROrder();
 			DataSet ds = em.EMRTaskSetTaskAdmin_Select(((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 			DataView dv = new DataView(ds.Tables["XREFEMRTaskSetTaskAdmin"], "xEMRTaskSetID = " + ID.ToString(), "TaskDescription ASC", DataViewRowState.CurrentRows);
+			string strTask = "TaskDescription";
+			if (Type == "Library")
+			{
+				dv = new DataView(ds.Tables["EMRTaskLibrary"], "EMRTaskLibraryID = " + ID.ToString(), "", DataViewRowState.CurrentRows);
+				strTask = "Description";
+			}
 			TaskRecurrence objRecur = new TaskRecurrence();
 			foreach (DataRowView row in dv)
 			{
@@ -57,7 +64,7 @@ namespace Velreto.Client.EMROrders
 					objRecur.LoadRecurrence(row["Recurrence"].ToString());
 					strFrequency = objRecur.GetDescription();
 				}
-				lvFrequency.Items.Add(new ListViewItem(new string[] { row["TaskDescription"].ToString(), strFrequency }));
+				lvFrequency.Items.Add(new ListViewItem(new string[] { row[strTask].ToString(), strFrequency }));
 			}
 		}
 	}

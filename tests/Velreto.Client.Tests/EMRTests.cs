@@ -1064,6 +1064,38 @@ namespace Velreto.Client.Tests
                 Assert.Equal(1, Convert.ToInt32(saved["Tasktype"]));
                 Assert.Equal("Uncommon", saved["TaskTypeDesc"]);
                 Assert.Equal("Skin", saved["xEMRTaskCategory"]);
+
+                // one row per task: its Edit shows it below, its Delete (Yes) removes it; a task of a task set offers no Delete
+                var items = Field<Panel>(panel, "pnlTasks").Controls.OfType<Velreto.Client.EMROrders.CtrlTaskLibraryItem>().ToDictionary(i => Field<Label>(i, "lblTask").Text);
+                Assert.Equal("Uncommon", Field<Label>(items["Turn resident at night"], "lblType").Text);
+                Assert.False(Field<Button>(items["Weigh resident"], "btnDelete").Visible);
+                Field<ToolStripMenuItem>(items["Turn resident at night"], "createTaskToolStripMenuItem").PerformClick();
+                Assert.Equal("Turn resident at night", Field<TextBox>(panel, "txtDescription").Text);
+                string frequency = null;   // Map Frequency: the task's recurrence
+                Timer read = new Timer();
+                read.Interval = 200;
+                read.Tick += delegate
+                {
+                    Form f = Application.OpenForms.OfType<Velreto.Client.EMROrders.frmOrderFrequency>().FirstOrDefault();
+                    if (f == null) return;
+                    frequency = Field<ListView>(f, "lvFrequency").Items[0].SubItems[1].Text;
+                    f.Close();
+                };
+                read.Start();
+                Field<ToolStripMenuItem>(items["Skin assessment"], "editFrequencyToolStripMenuItem").PerformClick();
+                read.Dispose();
+                Assert.Equal("Occurs every Mon, Thu effective 01/01/2024 at 10:00 AM", frequency);
+                Timer yes = new Timer();
+                yes.Interval = 200;
+                yes.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                        f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick();
+                };
+                yes.Start();
+                Field<Button>(items["Turn resident at night"], "btnDelete").PerformClick();
+                yes.Dispose();
+                Assert.Empty(Field<DataTable>(panel, "mdtTasks").Select("Description = 'Turn resident at night'"));
             }
         }
     }
