@@ -522,6 +522,24 @@ namespace Velreto.Client.Tests
                 Field<Button>(inbox, "btnRefresh").PerformClick();
                 messages = Field<DataView>(list, "dvData");
                 Assert.Equal("Complete", messages[0]["StatusText"].ToString());
+
+                // Message Context: the user's role (Nurse Aide, 2) and one unit (North, 101) are saved as the context
+                Timer save = new Timer();
+                save.Interval = 300;
+                save.Tick += delegate
+                {
+                    frmMessageContext context = Application.OpenForms.OfType<frmMessageContext>().FirstOrDefault();
+                    if (context == null) return;
+                    save.Dispose();
+                    Field<Velreto.Client.Common.CheckBoxList>(context, "chkRoles").SetChecked("2", true);
+                    Field<Velreto.Client.Common.CheckBoxList>(context, "chkUnits").SetChecked("102", false);
+                    Field<Button>(context, "btnSave").PerformClick();
+                };
+                save.Start();
+                Field<Button>(inbox, "btnContext").PerformClick();
+                SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+                Assert.Contains("RoleID=\"2\"", sc.GetCurrentRoles());
+                Assert.Equal("<Units><Unit UnitName=\"North\" UnitID=\"101\"/></Units>", sc.GetCurrentUnitFilter());
             }
         }
 
@@ -977,34 +995,46 @@ namespace Velreto.Client.Tests
         [Fact]
         public void BackUpDocumentsTickedAndClearedComeBackWhenTheScreenOpensAgain()
         {
-            Func<Form, CheckedListBox> open = host =>
+            // one ctrlEMRBUDocument per document type and group (a group's name ends in " (G)")
+            Func<Form, Dictionary<string, ctrlEMRBUDocument>> open = host =>
             {
                 PanelEMRBUDocumentFilter panel = new PanelEMRBUDocumentFilter();
                 host.Controls.Add(panel);
                 host.Show();
                 panel.Initialize();
-                return Field<CheckedListBox>(panel, "lstDocuments");
+                return Field<Panel>(panel, "pnlDocuments").Controls.OfType<ctrlEMRBUDocument>().ToDictionary(d => Field<Label>(d, "lblDocument").Text);
             };
-            Func<CheckedListBox, string, int> index = (list, text) => list.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf(text);
+            Action<ctrlEMRBUDocument, string, int> backUp = (document, count, mode) =>
+            {
+                Field<CheckBox>(document, "chkNoBackUp").Checked = false;
+                Field<TextBox>(document, "txtBackupCount").Text = count;
+                Field<ComboBox>(document, "cmbMode").SelectedIndex = mode;
+            };
             using (Form host = new Form())
             {
-                CheckedListBox list = open(host);
-                Assert.True(list.GetItemChecked(index(list, "Weekly Weight")));
-                Assert.False(list.GetItemChecked(index(list, "Quarterly Review (group)")));
-                list.SetItemChecked(index(list, "Weekly Weight"), false);
-                list.SetItemChecked(index(list, "Quarterly Review (group)"), true);
-                Field<Button>(list.Parent, "btnSave").PerformClick();
+                var documents = open(host);
+                Assert.False(Field<CheckBox>(documents["Weekly Weight"], "chkNoBackUp").Checked);
+                Assert.Equal("30", Field<TextBox>(documents["Weekly Weight"], "txtBackupCount").Text);
+                Assert.True(Field<CheckBox>(documents["Quarterly Review (G)"], "chkNoBackUp").Checked);
+                Field<CheckBox>(documents["Weekly Weight"], "chkNoBackUp").Checked = true;
+                backUp(documents["Quarterly Review (G)"], "12", -1);
+                using (CloseModalsSoon())
+                    Assert.False(documents["Quarterly Review (G)"].isValid());   // no mode chosen
+                backUp(documents["Quarterly Review (G)"], "12", 2);
+                Field<Button>(host.Controls[0], "btnSave").PerformClick();
             }
             using (Form host = new Form())
             {
-                CheckedListBox list = open(host);
-                Assert.False(list.GetItemChecked(index(list, "Weekly Weight")));
-                Assert.True(list.GetItemChecked(index(list, "Quarterly Review (group)")));
-                Assert.True(list.GetItemChecked(index(list, "Nursing Admission Assessment")));
+                var documents = open(host);
+                Assert.True(Field<CheckBox>(documents["Weekly Weight"], "chkNoBackUp").Checked);
+                Assert.False(Field<CheckBox>(documents["Quarterly Review (G)"], "chkNoBackUp").Checked);
+                Assert.Equal("12", Field<TextBox>(documents["Quarterly Review (G)"], "txtBackupCount").Text);
+                Assert.Equal(2, Field<ComboBox>(documents["Quarterly Review (G)"], "cmbMode").SelectedIndex);
+                Assert.False(Field<CheckBox>(documents["Nursing Admission Assessment"], "chkNoBackUp").Checked);
                 // the back-up download (StandaloneTests) reads this filter too: put it back
-                list.SetItemChecked(index(list, "Weekly Weight"), true);
-                list.SetItemChecked(index(list, "Quarterly Review (group)"), false);
-                Field<Button>(list.Parent, "btnSave").PerformClick();
+                backUp(documents["Weekly Weight"], "30", 2);
+                Field<CheckBox>(documents["Quarterly Review (G)"], "chkNoBackUp").Checked = true;
+                Field<Button>(host.Controls[0], "btnSave").PerformClick();
             }
         }
 
@@ -1034,6 +1064,38 @@ namespace Velreto.Client.Tests
                 Assert.Equal(1, Convert.ToInt32(saved["Tasktype"]));
                 Assert.Equal("Uncommon", saved["TaskTypeDesc"]);
                 Assert.Equal("Skin", saved["xEMRTaskCategory"]);
+
+                // one row per task: its Edit shows it below, its Delete (Yes) removes it; a task of a task set offers no Delete
+                var items = Field<Panel>(panel, "pnlTasks").Controls.OfType<Velreto.Client.EMROrders.CtrlTaskLibraryItem>().ToDictionary(i => Field<Label>(i, "lblTask").Text);
+                Assert.Equal("Uncommon", Field<Label>(items["Turn resident at night"], "lblType").Text);
+                Assert.False(Field<Button>(items["Weigh resident"], "btnDelete").Visible);
+                Field<ToolStripMenuItem>(items["Turn resident at night"], "createTaskToolStripMenuItem").PerformClick();
+                Assert.Equal("Turn resident at night", Field<TextBox>(panel, "txtDescription").Text);
+                string frequency = null;   // Map Frequency: the task's recurrence
+                Timer read = new Timer();
+                read.Interval = 200;
+                read.Tick += delegate
+                {
+                    Form f = Application.OpenForms.OfType<Velreto.Client.EMROrders.frmOrderFrequency>().FirstOrDefault();
+                    if (f == null) return;
+                    frequency = Field<ListView>(f, "lvFrequency").Items[0].SubItems[1].Text;
+                    f.Close();
+                };
+                read.Start();
+                Field<ToolStripMenuItem>(items["Skin assessment"], "editFrequencyToolStripMenuItem").PerformClick();
+                read.Dispose();
+                Assert.Equal("Occurs every Mon, Thu effective 01/01/2024 at 10:00 AM", frequency);
+                Timer yes = new Timer();
+                yes.Interval = 200;
+                yes.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                        f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick();
+                };
+                yes.Start();
+                Field<Button>(items["Turn resident at night"], "btnDelete").PerformClick();
+                yes.Dispose();
+                Assert.Empty(Field<DataTable>(panel, "mdtTasks").Select("Description = 'Turn resident at night'"));
             }
         }
     }
