@@ -7,7 +7,7 @@ using Velreto.Client.EMR;
 namespace Velreto.Client.EMROrders
 {
 	/// <summary>
-	/// The chart's administration record tab (PanelMAR, PanelTAR): the resident's running orders of
+	/// The chart's medication administration record tab (PanelMAR): the resident's running orders of
 	/// the record's order types with the date each is next due (ScheduleHelper).
 	/// </summary>
 	public class PanelAdministrationRecord : Velreto.Client.Common.CustomUserControl

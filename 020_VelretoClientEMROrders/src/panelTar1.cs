@@ -40,6 +40,8 @@ namespace Velreto.Client.EMROrders
         /// </summary>
         public void Initialize(DataSet tarData, Int32 pShowDetail, AdminHistoryFilterEventArgs e)
         {
+            // the chart's TAR tab loads the same panel on each refresh of its filter
+            typeIds.Clear();
             if (e.Scheduled)
             { typeIds.Add("Scheduled"); }
             if (e.PRN)

@@ -62,6 +62,24 @@ namespace Velreto.Client.EMROrders {
                     return;
                 }
 
+                // The TAR takes every general or treatment order, scheduled and PRN; the MAR's
+                // boxes are PRN and scheduled medications.
+                AdminHistoryFilterEventArgs args = new AdminHistoryFilterEventArgs();
+                args.BeginDate = Convert.ToDateTime(dtpBeginDate.Text);
+                args.EndDate = Convert.ToDateTime(dtpEndDate.Text);
+                if (_type == AdministrationType.Medication) {
+                    args.PRN = cbxGeneral.Checked;
+                    args.Scheduled = cbxTreatment.Checked;
+                }
+                else {
+                    args.Scheduled = true;
+                    args.PRN = true;
+                    args.General = cbxGeneral.Checked;
+                    args.NursingTreatment = cbxTreatment.Checked;
+                    args.MedTreatment = cbxTreatment.Checked;
+                    args.Appointment = cbxTreatment.Checked;
+                }
+                FilterUpdated(this, args);
             }
         }
 

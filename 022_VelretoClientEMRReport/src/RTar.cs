@@ -18,7 +18,7 @@ namespace Velreto.Client.EMRReport
 		public DataSet dsData;
         private List<string> typeIds = new List<string>();
         private string OrderTypes = "";
-        private int ShowDetail = 0;
+        public int ShowDetail = 0;
 
         public RTar()
 		{

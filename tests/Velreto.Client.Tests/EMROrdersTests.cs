@@ -161,14 +161,24 @@ namespace Velreto.Client.Tests
             {
                 tar.Initialize(new EMRChartData(cc));
                 mar.Initialize(new EMRChartData(cc));
-                Assert.True(tar.RowCount >= 1);
                 Assert.Equal(1, mar.RowCount);
+                // the TAR tab's filter refresh loads Alice's TAR (her wound care, not Bernard's therapy)
+                ucETARFilter filter = Field<ucETARFilter>(tar, "tarFilter");
+                Field<Control>(filter, "dtpBeginDate").Text = "12/01/2026";
+                Field<Control>(filter, "dtpEndDate").Text = "12/14/2026";
+                Call(filter, "btnRefresh_Click", filter, EventArgs.Empty);
+                CrystalDecisions.CrystalReports.Engine.ReportDocument report = (CrystalDecisions.CrystalReports.Engine.ReportDocument)Field<CrystalDecisions.Windows.Forms.CrystalReportViewer>(Field<panelTar1>(tar, "tarReport"), "crystalReportViewer1").ReportSource;
+                CrystalDecisions.CrystalReports.Engine.Table table = report.Database.Tables["TAR"];
+                DataTable rows = (DataTable)table.GetType().GetProperty("Data", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(table, null);
+                Assert.Single(rows.Select("EMROrderID = 711"));
+                Assert.Empty(rows.Select("ResidentName <> 'Baker, Alice'"));
+                Assert.Equal("'Penicillin'", report.ReportDefinition.ReportObjects["fldAllergy"].DataSource.Text);
                 // orders10: the chart puts the tab on a form only after Initialize; the ids stay hidden then
                 using (Form host = new Form())
                 {
-                    host.Controls.Add(tar);
+                    host.Controls.Add(mar);
                     host.Show();
-                    DataGridView grid = Field<DataGridView>(tar, "grdRecord");
+                    DataGridView grid = Field<DataGridView>(mar, "grdRecord");
                     Assert.True(grid.Columns.Contains("Description"));
                     Assert.False(grid.Columns["EMROrderID"].Visible);
                     Assert.False(grid.Columns["ClinicianID"].Visible);
