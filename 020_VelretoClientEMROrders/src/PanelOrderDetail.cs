@@ -11,7 +11,8 @@ namespace Velreto.Client.EMROrders
 	/// The resident's orders of one type (Medication 1, Therapy 2, General 3, Nursing 4; 100 lists
 	/// every order for signature) with their status. Discontinue ends the selected order today
 	/// (EMROrder.OrderDiscontinue) and raises DataRowRemoved; View shows the order and its history,
-	/// Signatures its signatures, History its administrations, Give PRN records an as-needed one;
+	/// Signatures its signatures, History its administrations, Give PRN records an as-needed one,
+	/// Print and Print History print the order or its history (frmPrintOrder);
 	/// Back asks PanelOrderManagement for the all-active list (ChangePanel "pnlAll").
 	/// </summary>
 	public class PanelOrderDetail : Velreto.Client.Common.CustomUserControl
@@ -183,6 +184,26 @@ namespace Velreto.Client.EMROrders
 			f.ShowDialog(ParentForm);
 		}
 
+		// Print: the order as a report; Print History: its history (frmPrintOrder).
+		private void btnPrint_Click(object sender, EventArgs e)
+		{
+			PrintOrder(false);
+		}
+
+		private void btnPrintHistory_Click(object sender, EventArgs e)
+		{
+			PrintOrder(true);
+		}
+
+		private void PrintOrder(bool History)
+		{
+			int id = SelectedOrderID;
+			if (id == 0) return;
+			frmPrintOrder f = new frmPrintOrder();
+			f.Initialize(id, objChartData.cc.EpisodeID, History);
+			f.ShowDialog(ParentForm);
+		}
+
 		private void btnBack_Click(object sender, EventArgs e)
 		{
 			if (ChangePanel != null)
@@ -221,6 +242,8 @@ namespace Velreto.Client.EMROrders
 			AddButton("Signatures", new EventHandler(this.btnSignatures_Click));
 			AddButton("History", new EventHandler(this.btnHistory_Click));
 			AddButton("Give PRN", new EventHandler(this.btnGivePRN_Click));
+			AddButton("Print", new EventHandler(this.btnPrint_Click));
+			AddButton("Print History", new EventHandler(this.btnPrintHistory_Click));
 			this.grdOrders.Dock = DockStyle.Fill;
 			this.grdOrders.Name = "grdOrders";
 			this.grdOrders.ReadOnly = true;

@@ -128,6 +128,15 @@ namespace Velreto.Client.Tests
                 detail.SelectOrder(3);
                 Assert.Equal("Discontinued", detail.SelectedOrder["Status"]);
                 Assert.Equal(DateTime.Today, Convert.ToDateTime(detail.SelectedOrder["EndDate"]));
+                // Print History opens frmPrintOrder on the order's history (its entry at least)
+                string printed = null;
+                using (AnswerDialog<frmPrintOrder>(f =>
+                {
+                    printed = ((CrystalDecisions.CrystalReports.Engine.ReportDocument)Field<CrystalDecisions.Windows.Forms.CrystalReportViewer>(f, "reportViewer").ReportSource).ReportDefinition.ReportObjects["fldOrderDescription"].DataSource.Text;
+                    f.Close();
+                }))
+                    Call(detail, "btnPrintHistory_Click", detail, EventArgs.Empty);
+                Assert.Equal("'Physical therapy 3x weekly'", printed);
             }
         }
 
