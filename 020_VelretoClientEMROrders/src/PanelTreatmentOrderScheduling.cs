@@ -10,8 +10,8 @@ using Velreto.Client.EMRSecurity;
 namespace Velreto.Client.EMROrders
 {
 	/// <summary>
-	/// Grid of one unit's treatment orders, filtered by category and schedule status. Initialize
-	/// must be called before ScheduleOrder is used.
+	/// Grid of one unit's treatment orders, filtered by category and schedule status; Print prints
+	/// their scheduling worklist. Initialize must be called before ScheduleOrder is used.
 	/// </summary>
 	public class PanelTreatmentOrderScheduling : Velreto.Client.Common.CustomUserControl
 	{
@@ -35,6 +35,8 @@ namespace Velreto.Client.EMROrders
 		private System.ComponentModel.IContainer components;
 		private Velreto.Client.Common.DataGridViewCustom dgOrders;
 		private System.Windows.Forms.BindingSource bindingSource1;
+		private System.Windows.Forms.Panel pnlButtons;
+		private Velreto.Client.Common.VelretoButton btnPrint;
 		
 		public PanelTreatmentOrderScheduling()
 		{
@@ -462,6 +464,25 @@ namespace Velreto.Client.EMROrders
 		private void dgOrders_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
 		{
 		}
+
+		// Print: the treatment scheduling worklist of the page's filter, with the dates and
+		// options chosen in frmTreatmentSchedulePrintOptions, in the report viewer.
+		private void btnPrint_Click(object sender, EventArgs e)
+		{
+			frmTreatmentSchedulePrintOptions frmOptions = new frmTreatmentSchedulePrintOptions();
+			frmOptions.Initialize(new TreatmentFilter(mintUnitID, mintUnitID == 0 ? "All Units" : "",
+				showScheduled, showUnscheduled, showScheduleNotRequired, showPRN, showMedication, showNursing,
+				showGeneralOther, showGeneralConsults, showGeneralDietary, showGeneralLabs, showGeneralRadiology));
+			frmOptions.StartPosition = FormStartPosition.CenterParent;
+			if (frmOptions.ShowDialog(ParentForm) != DialogResult.OK) return;
+			Cursor.Current = Cursors.WaitCursor;
+			CrystalDecisions.CrystalReports.Engine.ReportClass rpt = new Velreto.Client.EMRReport.RTreatmentSchedulingWorklist().GetReport(frmOptions.FilterXml);
+			frmViewReport frm = new frmViewReport();
+			frm.Initialize(new string[] { "Treatment Scheduling Worklist" }, new CrystalDecisions.CrystalReports.Engine.ReportClass[] { rpt });
+			Cursor.Current = Cursors.Default;
+			frm.StartPosition = FormStartPosition.CenterParent;
+			frm.ShowDialog(ParentForm);
+		}
 		#endregion
 
 		protected override void Dispose(bool disposing)
@@ -481,8 +502,11 @@ namespace Velreto.Client.EMROrders
 			System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
 			this.dgOrders = new Velreto.Client.Common.DataGridViewCustom();
 			this.bindingSource1 = new System.Windows.Forms.BindingSource(this.components);
+			this.pnlButtons = new System.Windows.Forms.Panel();
+			this.btnPrint = new Velreto.Client.Common.VelretoButton();
 			((System.ComponentModel.ISupportInitialize)(this.dgOrders)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.bindingSource1)).BeginInit();
+			this.pnlButtons.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// dgOrders
@@ -535,15 +559,41 @@ namespace Velreto.Client.EMROrders
 			this.dgOrders.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgOrders_CellContentClick);
 			this.dgOrders.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgOrders_CellDoubleClick);
 			// 
+			// pnlButtons
+			// 
+			this.pnlButtons.Controls.Add(this.btnPrint);
+			this.pnlButtons.Dock = System.Windows.Forms.DockStyle.Top;
+			this.pnlButtons.Name = "pnlButtons";
+			this.pnlButtons.Size = new System.Drawing.Size(590, 38);
+			// 
+			// btnPrint
+			// 
+			this.btnPrint.BackColor = System.Drawing.SystemColors.ButtonFace;
+			this.btnPrint.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.btnPrint.Icon = "print_24";
+			this.btnPrint.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.btnPrint.Location = new System.Drawing.Point(3, 3);
+			this.btnPrint.Name = "btnPrint";
+			this.btnPrint.Padding = new System.Windows.Forms.Padding(0, 0, 12, 0);
+			this.btnPrint.ReadOnlyDisabled = false;
+			this.btnPrint.Size = new System.Drawing.Size(80, 32);
+			this.btnPrint.TabIndex = 1;
+			this.btnPrint.Text = "Print";
+			this.btnPrint.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.btnPrint.UseVisualStyleBackColor = false;
+			this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
+			// 
 			// PanelTreatmentOrderScheduling
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add(this.dgOrders);
+			this.Controls.Add(this.pnlButtons);
 			this.Name = "PanelTreatmentOrderScheduling";
 			this.Size = new System.Drawing.Size(590, 590);
 			((System.ComponentModel.ISupportInitialize)(this.dgOrders)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.bindingSource1)).EndInit();
+			this.pnlButtons.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}
 		#endregion

@@ -616,6 +616,17 @@ namespace Velreto.Client.Tests
                 Assert.NotEqual("Not Modified", shown("ModifyDate", 2));
                 DataRowView untouched = Field<DataView>(host.Controls[0], "dvOrder").Cast<DataRowView>().First(r => r["ModifyUserFull"].ToString() == "" && r["DiscontinueUser"].ToString() == "");
                 Assert.Equal("Not Modified", shown("Action", untouched["EMROrderID"]));
+                // Print: the options dialog's Print shows the page's orders in the worklist (order 2 now scheduled)
+                DataTable printed = null;
+                using (AnswerDialog<frmTreatmentSchedulePrintOptions>(f => Field<Button>(f, "btnPrint").PerformClick()))
+                using (AnswerDialog<Velreto.Client.Common.frmViewReport>(f =>
+                {
+                    CrystalDecisions.CrystalReports.Engine.Table table = ((CrystalDecisions.CrystalReports.Engine.ReportDocument)((CrystalDecisions.Windows.Forms.CrystalReportViewer)f.Controls[0].Controls[0].Controls[0]).ReportSource).Database.Tables[0];
+                    printed = (DataTable)table.GetType().GetProperty("Data", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(table, null);
+                    f.Close();
+                }))
+                    Call(host.Controls[0], "btnPrint_Click", host.Controls[0], EventArgs.Empty);
+                Assert.Equal("Scheduled", printed.Select("EMROrderID = 2")[0]["ScheduleStat"]);
             }
             using (frmTreatmentSchedule f = new frmTreatmentSchedule())
             {
