@@ -128,6 +128,15 @@ namespace Velreto.Client.Tests
                 detail.SelectOrder(3);
                 Assert.Equal("Discontinued", detail.SelectedOrder["Status"]);
                 Assert.Equal(DateTime.Today, Convert.ToDateTime(detail.SelectedOrder["EndDate"]));
+                // Print History opens frmPrintOrder on the order's history (its entry at least)
+                string printed = null;
+                using (AnswerDialog<frmPrintOrder>(f =>
+                {
+                    printed = ((CrystalDecisions.CrystalReports.Engine.ReportDocument)Field<CrystalDecisions.Windows.Forms.CrystalReportViewer>(f, "reportViewer").ReportSource).ReportDefinition.ReportObjects["fldOrderDescription"].DataSource.Text;
+                    f.Close();
+                }))
+                    Call(detail, "btnPrintHistory_Click", detail, EventArgs.Empty);
+                Assert.Equal("'Physical therapy 3x weekly'", printed);
             }
         }
 
@@ -161,14 +170,24 @@ namespace Velreto.Client.Tests
             {
                 tar.Initialize(new EMRChartData(cc));
                 mar.Initialize(new EMRChartData(cc));
-                Assert.True(tar.RowCount >= 1);
                 Assert.Equal(1, mar.RowCount);
+                // the TAR tab's filter refresh loads Alice's TAR (her wound care, not Bernard's therapy)
+                ucETARFilter filter = Field<ucETARFilter>(tar, "tarFilter");
+                Field<Control>(filter, "dtpBeginDate").Text = "12/01/2026";
+                Field<Control>(filter, "dtpEndDate").Text = "12/14/2026";
+                Call(filter, "btnRefresh_Click", filter, EventArgs.Empty);
+                CrystalDecisions.CrystalReports.Engine.ReportDocument report = (CrystalDecisions.CrystalReports.Engine.ReportDocument)Field<CrystalDecisions.Windows.Forms.CrystalReportViewer>(Field<panelTar1>(tar, "tarReport"), "crystalReportViewer1").ReportSource;
+                CrystalDecisions.CrystalReports.Engine.Table table = report.Database.Tables["TAR"];
+                DataTable rows = (DataTable)table.GetType().GetProperty("Data", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(table, null);
+                Assert.Single(rows.Select("EMROrderID = 711"));
+                Assert.Empty(rows.Select("ResidentName <> 'Baker, Alice'"));
+                Assert.Equal("'Penicillin'", report.ReportDefinition.ReportObjects["fldAllergy"].DataSource.Text);
                 // orders10: the chart puts the tab on a form only after Initialize; the ids stay hidden then
                 using (Form host = new Form())
                 {
-                    host.Controls.Add(tar);
+                    host.Controls.Add(mar);
                     host.Show();
-                    DataGridView grid = Field<DataGridView>(tar, "grdRecord");
+                    DataGridView grid = Field<DataGridView>(mar, "grdRecord");
                     Assert.True(grid.Columns.Contains("Description"));
                     Assert.False(grid.Columns["EMROrderID"].Visible);
                     Assert.False(grid.Columns["ClinicianID"].Visible);
@@ -597,6 +616,17 @@ namespace Velreto.Client.Tests
                 Assert.NotEqual("Not Modified", shown("ModifyDate", 2));
                 DataRowView untouched = Field<DataView>(host.Controls[0], "dvOrder").Cast<DataRowView>().First(r => r["ModifyUserFull"].ToString() == "" && r["DiscontinueUser"].ToString() == "");
                 Assert.Equal("Not Modified", shown("Action", untouched["EMROrderID"]));
+                // Print: the options dialog's Print shows the page's orders in the worklist (order 2 now scheduled)
+                DataTable printed = null;
+                using (AnswerDialog<frmTreatmentSchedulePrintOptions>(f => Field<Button>(f, "btnPrint").PerformClick()))
+                using (AnswerDialog<Velreto.Client.Common.frmViewReport>(f =>
+                {
+                    CrystalDecisions.CrystalReports.Engine.Table table = ((CrystalDecisions.CrystalReports.Engine.ReportDocument)((CrystalDecisions.Windows.Forms.CrystalReportViewer)f.Controls[0].Controls[0].Controls[0]).ReportSource).Database.Tables[0];
+                    printed = (DataTable)table.GetType().GetProperty("Data", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(table, null);
+                    f.Close();
+                }))
+                    Call(host.Controls[0], "btnPrint_Click", host.Controls[0], EventArgs.Empty);
+                Assert.Equal("Scheduled", printed.Select("EMROrderID = 2")[0]["ScheduleStat"]);
             }
             using (frmTreatmentSchedule f = new frmTreatmentSchedule())
             {
