@@ -21,6 +21,7 @@ namespace Velreto.Client.CarePlan
 		private TreeView tvProblem = new TreeView();
 		private VelretoButton btnAddProblem = new VelretoButton();
 		private ContextMenuStrip mnuItem = new ContextMenuStrip();
+		private ImageList imgStatus = new ImageList();
 		private DataSet dsWorksheet;
 		private bool bReadOnly;
 		private int EditTypeID;
@@ -41,10 +42,14 @@ namespace Velreto.Client.CarePlan
 			outline.Dock = DockStyle.Fill;
 			this.Controls.Add(outline);
 			this.Controls.Add(pnlProblem);
+			// the outline's status icons, three a type as CtrlOutlineItem picks them: plain, xCPStatusID 1, 99
+			foreach (string type in new string[] { "p", "g", "a" })
+				foreach (string status in new string[] { "active", "status1", "status99" })
+					imgStatus.Images.Add(((Icon)Properties.Resources.ResourceManager.GetObject(type + "_" + status)).ToBitmap());
 			mnuItem.Items.Add("Edit", null, delegate { Pick(EditTypeID, 0, Row(EditTypeID, EditSetID)); });
 			mnuItem.Items.Add("Close", null, delegate { CloseItem(); });
 
-			tvProblem.AfterSelect += delegate { outline.LoadProblem(((CareplanNode)tvProblem.SelectedNode).SetID, 0, dsWorksheet, null); };
+			tvProblem.AfterSelect += delegate { outline.LoadProblem(((CareplanNode)tvProblem.SelectedNode).SetID, 0, dsWorksheet, imgStatus); };
 			btnAddProblem.Click += delegate { Pick(1, 0, null); };
 			outline.OnAddGoal += delegate { Pick(2, ((CareplanNode)tvProblem.SelectedNode).SetID, null); };
 			outline.OnAddApproach += delegate(object sender, SelectEventArgs e) { Pick(3, e.CPSetID, null); };
@@ -135,7 +140,7 @@ namespace Velreto.Client.CarePlan
 		private void ShowProblems(int CPSetID)
 		{
 			tvProblem.Nodes.Clear();
-			outline.LoadProblem(0, 0, dsWorksheet, null);
+			outline.LoadProblem(0, 0, dsWorksheet, imgStatus);
 			foreach (DataRowView dr in new DataView(dsWorksheet.Tables["CPProblem"], "Version = 9999", "CreateDate", DataViewRowState.CurrentRows))
 			{
 				CareplanNode node = new CareplanNode(dr["Title"].ToString());

@@ -767,6 +767,11 @@ namespace Velreto.Client.Tests
                 problems.SelectedNode = problems.Nodes[1];
                 DataRow closed = Field<DataSet>(panel, "dsWorksheet").Tables["CPGoal"].Select("CPSetID = " + ((CtrlOutlineItem)goals.Controls[0]).CPSetID)[0];
                 Assert.Equal(new object[] { 99, 1, 1 }, new[] { closed["xCPStatusID"], closed["ClosingClinicianID"], closed["xCPCloseReasonID"] });   // Ada Admin, Goal met
+                // the closed goal shows the closed goal's icon (image 5 of the worksheet's list), not the open one's
+                ImageList icons = Field<ImageList>(panel, "imgStatus");
+                System.Drawing.Bitmap shown = (System.Drawing.Bitmap)Field<PictureBox>(goals.Controls[0], "picStatus").Image;
+                Assert.Equal(((System.Drawing.Bitmap)icons.Images[5]).GetPixel(1, 8), shown.GetPixel(1, 8));
+                Assert.NotEqual(((System.Drawing.Bitmap)icons.Images[4]).GetPixel(1, 8), shown.GetPixel(1, 8));
                 ((CtrlOutlineItem)goals.Controls[0]).SelectItem(true);
                 typeof(PanelCPOutline).GetMethod("cNew_OnSelect", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(outline, new object[] { goals.Controls[0], EventArgs.Empty });
                 Assert.Contains("Offer a snack", Field<RichTextBox>(approaches.Controls[0], "rtfText").Text);
