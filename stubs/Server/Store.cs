@@ -946,6 +946,9 @@ namespace Velreto.ServerStandIn
             foreach (string entry in Names(rule.GetAttribute("Columns")))
             {
                 string[] parts = entry.Split(new[] { '=', '(', ')' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()).ToArray();
+                // Table.Column=Argument: only that table's rows take it (an approach's library id, not its disciplines')
+                if (parts[0].Contains(".") && parts[0].Substring(0, parts[0].IndexOf('.')) != stored.Table.TableName) continue;
+                parts[0] = parts[0].Substring(parts[0].IndexOf('.') + 1);
                 if (!stored.Table.Columns.Contains(parts[0])) continue;
                 if (entry.Contains(" + "))   // ClinicianName=FirstName + ' ' + EntityName: an expression over the stored row's columns
                 {

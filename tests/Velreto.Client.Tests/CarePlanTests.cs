@@ -753,6 +753,10 @@ namespace Velreto.Client.Tests
                 Action<frmLibrarySelect> first = pick => { pick.SelectLibraryItem(1); Field<Button>(pick, "btnSelect").PerformClick(); };
                 OnDialog(first, () => Field<Button>(outline, "btnAddApproach").PerformClick());
                 Assert.Contains("Keep the bed in its low position", Field<RichTextBox>(approaches.Controls[0], "rtfText").Text);
+                // the approach's library discipline is stored with it and read back with the worksheet
+                DataSet sheet = Field<DataSet>(panel, "dsWorksheet");
+                object approachId = sheet.Tables["CPApproach"].Select("Version = 9999 AND CPSetID = " + ((CtrlOutlineItem)approaches.Controls[0]).CPSetID)[0]["CPApproachID"];
+                Assert.Equal(new[] { "Nursing" }, sheet.Tables["CPApproachDiscipline"].Select("CPApproachID = " + approachId).Select(r => r["xCPDisciplineText"].ToString()).ToArray());
                 // the approach revised to another library entry, then the goal closed
                 OnDialog(second, () => { Field<Button>(approaches.Controls[0], "btnEdit").PerformClick(); Field<ContextMenuStrip>(panel, "mnuItem").Items[0].PerformClick(); });
                 OnDialog<Form>(close =>
