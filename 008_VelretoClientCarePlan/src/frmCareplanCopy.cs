@@ -50,6 +50,8 @@ namespace Velreto.Client.CarePlan
             {
                 dgvCareplan.AutoGenerateColumns = false;
                 dgvCareplan.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
+                // Mono sizes the rows without the cells' padding, too low for the title to be drawn in
+                dgvCareplan.RowTemplate.Height = 30;
 
                 //Checkbox
                 DataGridViewCheckBoxColumn colSelect = new DataGridViewCheckBoxColumn();

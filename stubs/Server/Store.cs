@@ -104,7 +104,7 @@ namespace Velreto.ServerStandIn
                         && op.Parameters.Any(x => string.Equals(x.Name, kv[1].Trim(), StringComparison.OrdinalIgnoreCase)))))
             {
                 object stored = WriteArguments(op, rule, targets[0], args, sets, out outcome);
-                outcome += Also(rule);
+                outcome += Also(rule) + Copies(rule);
                 return Answer(op, rule, args, stored);
             }
             if (sets.Count > 0)
@@ -187,6 +187,51 @@ namespace Velreto.ServerStandIn
                 done += string.Concat(rule.GetAttribute("Also").Split(';').Where(x => x.Contains("(")).Select(x => AlsoTable(x.Trim(), rule)));
             }
             written = batch;
+            return done;
+        }
+
+        // Copies="CPProblem(CPProblemID=CPID);CPGoal(CPParentID=CPSetID,Version = 9999);...": the rows under a row this call copied
+        // are copied too, level by level. The first entry pairs the stored row whose Column holds the call's argument with the row
+        // this call wrote into that table (Also's copy of it); each next entry copies the rows of its table whose Column holds the
+        // Source value of a row paired at the level before (and that the filter expression after a comma selects) as new rows (the
+        // next id) whose Column holds the copy's value, the rule's Columns filled in (a problem's goals, their approaches, theirs)
+        string Copies(XmlElement rule)
+        {
+            if (rule == null || !rule.HasAttribute("Copies")) return "";
+            var pairs = new List<DataRow[]>();
+            string done = "";
+            foreach (string spec in rule.GetAttribute("Copies").Split(';'))
+            {
+                int open = spec.IndexOf('(');
+                string name = spec.Substring(0, open).Trim(), inner = spec.Substring(open + 1, spec.LastIndexOf(')') - open - 1);
+                string[] link = inner.Split(',')[0].Split('=').Select(x => x.Trim()).ToArray();
+                if (!Data.Tables.Contains(name)) break;
+                DataTable table = Data.Tables[name];
+                if (pairs.Count == 0 && done.Length == 0)
+                {
+                    object value = arguments.Where(a => string.Equals(a.Key, link[1], StringComparison.OrdinalIgnoreCase)).Select(a => a.Value).FirstOrDefault();
+                    DataRow from = table.Rows.Cast<DataRow>().FirstOrDefault(r => Same(r[link[0]], value));
+                    if (from == null || !wrote.ContainsKey(name)) break;
+                    pairs.Add(new[] { from, wrote[name] });
+                    done = "; copies under " + name + " row " + wrote[name][Key(table)];
+                    continue;
+                }
+                var next = new List<DataRow[]>();
+                foreach (DataRow[] pair in pairs)
+                    foreach (DataRow from in table.Select(inner.Contains(",") ? inner.Substring(inner.IndexOf(',') + 1) : "").Where(r => Same(r[link[0]], pair[0][link[1]])).ToList())
+                    {
+                        DataRow copy = table.NewRow();
+                        copy.ItemArray = from.ItemArray;
+                        copy[Key(table)] = NextId(table, Key(table));
+                        copy[link[0]] = pair[1][link[1]];
+                        table.Rows.Add(copy);
+                        Fill(rule, copy);
+                        next.Add(new[] { from, copy });
+                        done += "; " + name + " row " + copy[Key(table)];
+                    }
+                pairs = next;
+            }
+            Data.AcceptChanges();
             return done;
         }
 

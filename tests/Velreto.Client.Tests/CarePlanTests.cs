@@ -780,6 +780,27 @@ namespace Velreto.Client.Tests
                 typeof(PanelCPOutline).GetMethod("cNew_OnSelect", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(outline, new object[] { goals.Controls[0], EventArgs.Empty });
                 Assert.Contains("Offer a snack", Field<RichTextBox>(approaches.Controls[0], "rtfText").Text);
 
+                // Dunn's empty episode 4 copies her episode 3 plan: the problem (its title listed) with its goal and approach
+                ClientContext dunn = (ClientContext)Cache.GetCacheObject("ClientContext");
+                dunn.Set(4, 0);
+                object title = null;
+                bool fits = false;   // the row holds the title with the cells' padding (Mono sizes rows without it)
+                OnDialog<frmCareplanCopy>(copy =>
+                {
+                    DataGridView grid = Field<DataGridView>(copy, "dgvCareplan");
+                    title = grid.Rows[0].Cells["Title"].Value;
+                    fits = grid.Rows[0].Height - grid.DefaultCellStyle.Padding.Vertical > TextRenderer.MeasureText(title.ToString(), grid.DefaultCellStyle.Font).Height;
+                    Field<CheckBox>(copy, "chkAllNone").Checked = true;
+                    Application.DoEvents();
+                    using (AnswerYesSoon())
+                        Field<Button>(copy, "btnSave").PerformClick();
+                }, panel.Initialize);
+                Assert.Equal("Risk for falls", title);
+                Assert.True(fits);
+                Field<CheckBox>(outline, "chkShowAll").Checked = true;
+                Assert.Equal(new[] { 1, 1, 1 }, new[] { problems.Nodes.Count, Items(goals).Length, Items(approaches).Length });
+                dunn.Set(1, 0);
+
                 // the nurse finds the worksheet in the admin's control and opens it read-only
                 SecurityContext nurse = new SecurityContext();
                 nurse.Login("nurse", "nurse123", 1);
