@@ -753,6 +753,10 @@ namespace Velreto.Client.Tests
                 Action<frmLibrarySelect> first = pick => { pick.SelectLibraryItem(1); Field<Button>(pick, "btnSelect").PerformClick(); };
                 OnDialog(first, () => Field<Button>(outline, "btnAddApproach").PerformClick());
                 Assert.Contains("Keep the bed in its low position", Field<RichTextBox>(approaches.Controls[0], "rtfText").Text);
+                // the approach's library discipline is stored with it and read back with the worksheet
+                DataSet sheet = Field<DataSet>(panel, "dsWorksheet");
+                object approachId = sheet.Tables["CPApproach"].Select("Version = 9999 AND CPSetID = " + ((CtrlOutlineItem)approaches.Controls[0]).CPSetID)[0]["CPApproachID"];
+                Assert.Equal(new[] { "Nursing" }, sheet.Tables["CPApproachDiscipline"].Select("CPApproachID = " + approachId).Select(r => r["xCPDisciplineText"].ToString()).ToArray());
                 // the approach revised to another library entry, then the goal closed
                 OnDialog(second, () => { Field<Button>(approaches.Controls[0], "btnEdit").PerformClick(); Field<ContextMenuStrip>(panel, "mnuItem").Items[0].PerformClick(); });
                 OnDialog<Form>(close =>
@@ -767,9 +771,35 @@ namespace Velreto.Client.Tests
                 problems.SelectedNode = problems.Nodes[1];
                 DataRow closed = Field<DataSet>(panel, "dsWorksheet").Tables["CPGoal"].Select("CPSetID = " + ((CtrlOutlineItem)goals.Controls[0]).CPSetID)[0];
                 Assert.Equal(new object[] { 99, 1, 1 }, new[] { closed["xCPStatusID"], closed["ClosingClinicianID"], closed["xCPCloseReasonID"] });   // Ada Admin, Goal met
+                // the closed goal shows the closed goal's icon (image 5 of the worksheet's list), not the open one's
+                ImageList icons = Field<ImageList>(panel, "imgStatus");
+                System.Drawing.Bitmap shown = (System.Drawing.Bitmap)Field<PictureBox>(goals.Controls[0], "picStatus").Image;
+                Assert.Equal(((System.Drawing.Bitmap)icons.Images[5]).GetPixel(1, 8), shown.GetPixel(1, 8));
+                Assert.NotEqual(((System.Drawing.Bitmap)icons.Images[4]).GetPixel(1, 8), shown.GetPixel(1, 8));
                 ((CtrlOutlineItem)goals.Controls[0]).SelectItem(true);
                 typeof(PanelCPOutline).GetMethod("cNew_OnSelect", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(outline, new object[] { goals.Controls[0], EventArgs.Empty });
                 Assert.Contains("Offer a snack", Field<RichTextBox>(approaches.Controls[0], "rtfText").Text);
+
+                // Dunn's empty episode 4 copies her episode 3 plan: the problem (its title listed) with its goal and approach
+                ClientContext dunn = (ClientContext)Cache.GetCacheObject("ClientContext");
+                dunn.Set(4, 0);
+                object title = null;
+                bool fits = false;   // the row holds the title with the cells' padding (Mono sizes rows without it)
+                OnDialog<frmCareplanCopy>(copy =>
+                {
+                    DataGridView grid = Field<DataGridView>(copy, "dgvCareplan");
+                    title = grid.Rows[0].Cells["Title"].Value;
+                    fits = grid.Rows[0].Height - grid.DefaultCellStyle.Padding.Vertical > TextRenderer.MeasureText(title.ToString(), grid.DefaultCellStyle.Font).Height;
+                    Field<CheckBox>(copy, "chkAllNone").Checked = true;
+                    Application.DoEvents();
+                    using (AnswerYesSoon())
+                        Field<Button>(copy, "btnSave").PerformClick();
+                }, panel.Initialize);
+                Assert.Equal("Risk for falls", title);
+                Assert.True(fits);
+                Field<CheckBox>(outline, "chkShowAll").Checked = true;
+                Assert.Equal(new[] { 1, 1, 1 }, new[] { problems.Nodes.Count, Items(goals).Length, Items(approaches).Length });
+                dunn.Set(1, 0);
 
                 // the nurse finds the worksheet in the admin's control and opens it read-only
                 SecurityContext nurse = new SecurityContext();
