@@ -134,6 +134,10 @@ namespace Velreto.Client.Tests
         /// from its selection screen and criteria and gives rows.</summary>
         static readonly object[][] NewlyListed =
         {
+            new object[] { 5, "PRI Assessments by Episode" },
+            new object[] { 5, "PRI Case Mix Detail" },
+            new object[] { 5, "PRI Case Mix Summary" },
+            new object[] { 5, "PRI Worksheet Batch" },
         };
 
         [Fact]
