@@ -28,7 +28,7 @@ namespace Velreto.Client.Tests
         {
             Cache.URL = server.Url;
             // what FormStart sets up after login, for the sets the criteria read (units, levels of care)
-            foreach (string name in new[] { "OrgUnitSupport", "ClientSupport", "StatusSupport", "ResidentActivitySupport", "ServiceSupport", "ClinicianSupport" })
+            foreach (string name in new[] { "OrgUnitSupport", "ClientSupport", "StatusSupport", "ResidentActivitySupport", "ServiceSupport", "ClinicianSupport", "MDSPRISupport" })
                 if (!Cache.CheckCacheExists(name)) Cache.AddtoCache(name, "Get" + name, 0);
             if (!Cache.CheckCacheExists("SecurityContext"))
                 Cache.AddtoCache("SecurityContext", "", -1);
@@ -138,6 +138,15 @@ namespace Velreto.Client.Tests
             new object[] { 5, "PRI Case Mix Detail" },
             new object[] { 5, "PRI Case Mix Summary" },
             new object[] { 5, "PRI Worksheet Batch" },
+            new object[] { 5, "MDS 3.0 Acuity" },
+            new object[] { 5, "MDS 3.0 Acuity by Resident" },
+            new object[] { 5, "MDS 3.0 Incomplete Assessments" },
+            new object[] { 5, "MDS 3.0 RUGS Summary by L/C" },
+            new object[] { 5, "MDS 3.0 Reimbursement Therapy Minutes" },
+            new object[] { 5, "MDS 3.0 State Case Mix" },
+            new object[] { 5, "MDS Assessment by Form Type" },
+            new object[] { 5, "MDS Case Mix" },
+            new object[] { 5, "MDS RUGS Summary by L/C" },
         };
 
         [Fact]
