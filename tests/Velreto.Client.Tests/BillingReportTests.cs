@@ -147,6 +147,9 @@ namespace Velreto.Client.Tests
             new object[] { 5, "MDS Assessment by Form Type" },
             new object[] { 5, "MDS Case Mix" },
             new object[] { 5, "MDS RUGS Summary by L/C" },
+            new object[] { 5, "MDS 3.0 Assessment by Form Type" },
+            new object[] { 5, "MDS 3.0 Therapy Gap" },
+            new object[] { 5, "MDS 3.0 Schedule - Clinicians" },
         };
 
         [Fact]
