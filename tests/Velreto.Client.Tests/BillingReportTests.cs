@@ -150,6 +150,8 @@ namespace Velreto.Client.Tests
             new object[] { 5, "MDS 3.0 Assessment by Form Type" },
             new object[] { 5, "MDS 3.0 Therapy Gap" },
             new object[] { 5, "MDS 3.0 Schedule - Clinicians" },
+            new object[] { 5, "MDS Schedule - Coordinators" },
+            new object[] { 5, "MDS Schedule - Clinicians" },
         };
 
         [Fact]
