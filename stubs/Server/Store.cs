@@ -69,6 +69,14 @@ namespace Velreto.ServerStandIn
             // File="Labels.txt": the DataSet's rows are written to a text file of the stand-in's own; Serves: such a file in parts
             if (rule != null && rule.HasAttribute("File") && sets.Count > 0)
                 return MakeFile(op, rule, sets[0], args, out outcome);
+            // File with Tables and no DataSet argument: the file holds the rows the Tables read (a form the server fills, CMS-672)
+            if (rule != null && rule.HasAttribute("File") && rule.HasAttribute("Tables"))
+            {
+                readsSet = true;
+                DataSet rows = (DataSet)Read(op, rule, args, out outcome);
+                readsSet = false;
+                return MakeFile(op, rule, rows, args, out outcome);
+            }
             if (rule != null && rule.HasAttribute("Serves"))
                 return Serve(op, rule, args, out outcome);
             if (rule != null && rule.HasAttribute("Print"))
@@ -127,6 +135,8 @@ namespace Velreto.ServerStandIn
             return Read(op, rule, args, out outcome);
         }
 
+        // Read answers its DataSet whatever the operation returns (File with Tables makes the file of it)
+        bool readsSet;
         // the call's arguments by name, and the last row it wrote (calls come one at a time)
         List<KeyValuePair<string, object>> arguments;
         DataRow written, owner;
@@ -360,7 +370,7 @@ namespace Velreto.ServerStandIn
             outcome = "rows " + (result.Tables.Count == 0 ? "none (no table)"
                 : string.Join(" ", result.Tables.Cast<DataTable>().Select(t => t.TableName + ":" + t.Rows.Count)));
             Type type = op.Method.ReturnType;
-            if (type == typeof(DataSet)) return result;
+            if (type == typeof(DataSet) || readsSet) return result;
             if (type == typeof(DataTable))
             {
                 if (result.Tables.Count == 0) return Default(type);
