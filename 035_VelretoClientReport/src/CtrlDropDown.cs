@@ -354,7 +354,7 @@ namespace Velreto.Client.Report
 			return ErrorMessage;
 		}
 
-		public string GetResult()
+		public virtual string GetResult()
 		{
 			string ReturnValue = "";
 			string TextValue = "";

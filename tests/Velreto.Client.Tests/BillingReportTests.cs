@@ -152,6 +152,10 @@ namespace Velreto.Client.Tests
             new object[] { 5, "MDS 3.0 Schedule - Clinicians" },
             new object[] { 5, "MDS Schedule - Coordinators" },
             new object[] { 5, "MDS Schedule - Clinicians" },
+            new object[] { 5, "MDS Answer Evaluation" },
+            new object[] { 5, "MDS Answer Evaluation - Detail" },
+            new object[] { 5, "MDS 3.0 Answer Evaluation" },
+            new object[] { 5, "MDS 3.0 Answer Evaluation Detail" },
         };
 
         [Fact]
