@@ -149,6 +149,7 @@ namespace Velreto.Client.Tests
             new object[] { 5, "MDS RUGS Summary by L/C" },
             new object[] { 5, "MDS 3.0 Assessment by Form Type" },
             new object[] { 5, "MDS 3.0 Therapy Gap" },
+            new object[] { 5, "MDS 3.0 Schedule - Coordinators" },
             new object[] { 5, "MDS 3.0 Schedule - Clinicians" },
             new object[] { 5, "MDS Schedule - Coordinators" },
             new object[] { 5, "MDS Schedule - Clinicians" },
