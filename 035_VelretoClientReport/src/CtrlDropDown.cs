@@ -389,7 +389,7 @@ namespace Velreto.Client.Report
 					"\" value=\"" + ReturnValue + "\" textvalue=\"" + TextValue + "\"/>";
 		}
 
-		public void SetResult(string Node)
+		public virtual void SetResult(string Node)
 		{
             try
 			{
