@@ -144,6 +144,7 @@ namespace Velreto.Client.Tests
             new object[] { 5, "MDS 3.0 RUGS Summary by L/C" },
             new object[] { 5, "MDS 3.0 Reimbursement Therapy Minutes" },
             new object[] { 5, "MDS 3.0 State Case Mix" },
+            new object[] { 5, "MDS 3.0 Case Mix" },
             new object[] { 5, "MDS Assessment by Form Type" },
             new object[] { 5, "MDS Case Mix" },
             new object[] { 5, "MDS RUGS Summary by L/C" },
