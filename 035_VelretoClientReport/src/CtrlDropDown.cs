@@ -354,7 +354,7 @@ namespace Velreto.Client.Report
 			return ErrorMessage;
 		}
 
-		public string GetResult()
+		public virtual string GetResult()
 		{
 			string ReturnValue = "";
 			string TextValue = "";
@@ -389,7 +389,7 @@ namespace Velreto.Client.Report
 					"\" value=\"" + ReturnValue + "\" textvalue=\"" + TextValue + "\"/>";
 		}
 
-		public void SetResult(string Node)
+		public virtual void SetResult(string Node)
 		{
             try
 			{

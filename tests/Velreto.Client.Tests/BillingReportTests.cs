@@ -28,7 +28,7 @@ namespace Velreto.Client.Tests
         {
             Cache.URL = server.Url;
             // what FormStart sets up after login, for the sets the criteria read (units, levels of care)
-            foreach (string name in new[] { "OrgUnitSupport", "ClientSupport", "StatusSupport", "ResidentActivitySupport", "ServiceSupport", "ClinicianSupport" })
+            foreach (string name in new[] { "OrgUnitSupport", "ClientSupport", "StatusSupport", "ResidentActivitySupport", "ServiceSupport", "ClinicianSupport", "MDSPRISupport" })
                 if (!Cache.CheckCacheExists(name)) Cache.AddtoCache(name, "Get" + name, 0);
             if (!Cache.CheckCacheExists("SecurityContext"))
                 Cache.AddtoCache("SecurityContext", "", -1);
@@ -134,6 +134,30 @@ namespace Velreto.Client.Tests
         /// from its selection screen and criteria and gives rows.</summary>
         static readonly object[][] NewlyListed =
         {
+            new object[] { 5, "PRI Assessments by Episode" },
+            new object[] { 5, "PRI Case Mix Detail" },
+            new object[] { 5, "PRI Case Mix Summary" },
+            new object[] { 5, "PRI Worksheet Batch" },
+            new object[] { 5, "MDS 3.0 Acuity" },
+            new object[] { 5, "MDS 3.0 Acuity by Resident" },
+            new object[] { 5, "MDS 3.0 Incomplete Assessments" },
+            new object[] { 5, "MDS 3.0 RUGS Summary by L/C" },
+            new object[] { 5, "MDS 3.0 Reimbursement Therapy Minutes" },
+            new object[] { 5, "MDS 3.0 State Case Mix" },
+            new object[] { 5, "MDS 3.0 Case Mix" },
+            new object[] { 5, "MDS Assessment by Form Type" },
+            new object[] { 5, "MDS Case Mix" },
+            new object[] { 5, "MDS RUGS Summary by L/C" },
+            new object[] { 5, "MDS 3.0 Assessment by Form Type" },
+            new object[] { 5, "MDS 3.0 Therapy Gap" },
+            new object[] { 5, "MDS 3.0 Schedule - Coordinators" },
+            new object[] { 5, "MDS 3.0 Schedule - Clinicians" },
+            new object[] { 5, "MDS Schedule - Coordinators" },
+            new object[] { 5, "MDS Schedule - Clinicians" },
+            new object[] { 5, "MDS Answer Evaluation" },
+            new object[] { 5, "MDS Answer Evaluation - Detail" },
+            new object[] { 5, "MDS 3.0 Answer Evaluation" },
+            new object[] { 5, "MDS 3.0 Answer Evaluation Detail" },
         };
 
         [Fact]
