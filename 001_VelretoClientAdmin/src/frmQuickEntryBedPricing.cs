@@ -7,19 +7,20 @@ using Velreto.Client.Common;
 namespace Velreto.Client.Admin
 {
 	/// <summary>
-	/// Quick entry of bed prices: every bed of the facility for one insurance and bed service
-	/// (Maintenance.QuickEntryTripleBedSelect), with a start date and prices to fill in. Save adds
-	/// a price for each bed given one (Maintenance.TripleServiceUpdate). Medicaid insurances also
-	/// show the rate and category codes.
+	/// Quick entry of bed prices: one ucQBedPrice row per subplan of the chosen plan for one bed
+	/// service (Maintenance.QuickEntryTripleBedSelect), holding its current price. Save writes the
+	/// price of each row given an allowable price, from the effective date
+	/// (Maintenance.TripleServiceUpdate). Medicaid insurances also enable the rate and category codes.
 	/// </summary>
 	public class frmQuickEntryBedPricing : System.Windows.Forms.Form
 	{
-		private System.Windows.Forms.DataGridView dgvBeds;
+		private System.Windows.Forms.Label lblStartDate;
+		private DateTimePickerCustom dtpcStartDate;
+		private System.Windows.Forms.Label lblHeader;
+		private System.Windows.Forms.Panel pnlPrices;
 		private System.Windows.Forms.Button btnSave;
 		private System.Windows.Forms.Button btnCancel;
 
-		private DataTable dtBeds;
-		private int InsuranceID;
 		private int ServiceID;
 
 		public frmQuickEntryBedPricing()
@@ -29,67 +30,104 @@ namespace Velreto.Client.Admin
 
 		public void Initialize(bool Medicaid, int InsuranceID, int ServiceID)
 		{
-			this.InsuranceID = InsuranceID;
 			this.ServiceID = ServiceID;
 			SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
-			dtBeds = new Velreto.Server.Maintenance().QuickEntryTripleBedSelect(sc.OrgUnitID, InsuranceID, ServiceID, sc.GenerateKey()).Tables[0];
-			dgvBeds.DataSource = dtBeds;
-			foreach (DataGridViewColumn col in dgvBeds.Columns)
+			DataTable dtPrices = new Velreto.Server.Maintenance().QuickEntryTripleBedSelect(sc.OrgUnitID, InsuranceID, ServiceID, sc.GenerateKey()).Tables[0];
+			DataView dvBillable = new DataView(((DataSet)Cache.GetCacheObject("ServiceSupport")).Tables["xBillableStatus"]);
+			DataView dvCategoryCode = new DataView(((DataSet)Cache.GetCacheObject("BillingSupport")).Tables["xMedicaidCategoryCode"]);
+			DataView dvRateCode = new DataView(((DataSet)Cache.GetCacheObject("BillingSupport")).Tables["xMedicaidRateCode"]);
+			for (int i = 0; i < dtPrices.Rows.Count; i++)
 			{
-				col.Visible = !col.Name.EndsWith("ID") || (Medicaid && (col.Name == "xMedicaidRateCodeID" || col.Name == "xMedicaidCategoryCodeID"));
-				col.ReadOnly = col.Name == "BedName";
+				ucQBedPrice uc = new ucQBedPrice();
+				uc.Location = new System.Drawing.Point(0, i * uc.Height);
+				pnlPrices.Controls.Add(uc);
+				uc.Initialize(dtPrices.Rows[i], Medicaid, dvBillable, dvCategoryCode, dvRateCode);
 			}
 		}
 
 		private void btnSave_Click(object sender, EventArgs e)
 		{
-			dgvBeds.EndEdit();
-			this.BindingContext[dtBeds].EndCurrentEdit();
-			SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
-			Velreto.Server.Maintenance m = new Velreto.Server.Maintenance();
-			int saved = 0;
-			foreach (DataRow row in dtBeds.Rows)
+			if (dtpcStartDate.Text.Length == 0 || !dtpcStartDate.CheckValidDate())
 			{
-				if (row.RowState != DataRowState.Modified) continue;
-				if (row["StartDate"] == DBNull.Value || row["Allowable"] == DBNull.Value)
+				MessageBox.Show("Effective Date required", "Quick Entry");
+				return;
+			}
+			System.Collections.Generic.List<ucQBedPrice> priced = new System.Collections.Generic.List<ucQBedPrice>();
+			foreach (ucQBedPrice uc in pnlPrices.Controls)
+			{
+				// A row showing accommodation specific pricing, or given no allowable price, is left as it is.
+				if (!uc.txtAllowable.Visible || uc.txtAllowable.Text.Length == 0) continue;
+				if (uc.cmbBillable.SelectedValue == null)
 				{
-					MessageBox.Show("Each bed given a price needs a start date and an allowable price.", "Quick Entry");
+					MessageBox.Show("Billable Status required for " + uc.lblSubplan.Text, "Quick Entry");
 					return;
 				}
-				decimal allowable = Convert.ToDecimal(row["Allowable"]);
-				decimal reimbursement = row["ReimbursementPrice"] == DBNull.Value ? allowable : Convert.ToDecimal(row["ReimbursementPrice"]);
-				m.TripleServiceUpdate(0, ServiceID, sc.OrgUnitID, InsuranceID, DateTime.SpecifyKind((DateTime)row["StartDate"], DateTimeKind.Unspecified),
-					Convert.ToInt32(row["xBillableStatusID"]), reimbursement, allowable, Convert.ToInt32(row["xAccomodationID"]),
-					Convert.ToInt32(row["xMedicaidRateCodeID"]), Convert.ToInt32(row["xMedicaidCategoryCodeID"]), 0, 0, 0, sc.GenerateKey());
-				saved++;
+				priced.Add(uc);
 			}
-			if (saved == 0)
+			if (priced.Count == 0)
 			{
 				MessageBox.Show("No prices were entered.", "Quick Entry");
 				return;
+			}
+			SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+			Velreto.Server.Maintenance m = new Velreto.Server.Maintenance();
+			foreach (ucQBedPrice uc in priced)
+			{
+				decimal allowable = Decimal.Parse(uc.txtAllowable.Text, System.Globalization.NumberStyles.Currency);
+				decimal reimbursement = uc.txtReimbursement.Text.Length == 0 ? allowable : Decimal.Parse(uc.txtReimbursement.Text, System.Globalization.NumberStyles.Currency);
+				// The row's price is updated; a cleared row (Tag 0) adds a new one.
+				m.TripleServiceUpdate(Convert.ToInt32(uc.Tag), ServiceID, sc.OrgUnitID, uc.InsuranceID,
+					DateTime.SpecifyKind(DateTime.Parse(dtpcStartDate.Text), DateTimeKind.Unspecified), (int)uc.cmbBillable.SelectedValue,
+					reimbursement, allowable, 0, uc.cmbMedicaidRateCode.SelectedIndex < 0 ? 0 : (int)uc.cmbMedicaidRateCode.SelectedValue,
+					uc.cmbMedicaidCategoryCode.SelectedIndex < 0 ? 0 : (int)uc.cmbMedicaidCategoryCode.SelectedValue, 0, 0, 0, sc.GenerateKey());
 			}
 			this.DialogResult = DialogResult.OK;
 		}
 
 		private void InitializeComponent()
 		{
-			this.dgvBeds = new System.Windows.Forms.DataGridView();
-			this.dgvBeds.Location = new System.Drawing.Point(8, 8);
-			this.dgvBeds.Size = new System.Drawing.Size(620, 360);
-			this.dgvBeds.Name = "dgvBeds";
-			this.dgvBeds.AllowUserToAddRows = false;
-			this.dgvBeds.AllowUserToDeleteRows = false;
-			this.dgvBeds.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
-			this.Controls.Add(this.dgvBeds);
+			this.SuspendLayout();
+			this.lblStartDate = new System.Windows.Forms.Label();
+			this.lblStartDate.Location = new System.Drawing.Point(8, 12);
+			this.lblStartDate.Size = new System.Drawing.Size(80, 16);
+			this.lblStartDate.Name = "lblStartDate";
+			this.lblStartDate.Text = "Effective Date";
+			this.Controls.Add(this.lblStartDate);
+			this.dtpcStartDate = new DateTimePickerCustom();
+			this.dtpcStartDate.AccessibleName = "Effective Date";
+			this.dtpcStartDate.Location = new System.Drawing.Point(92, 8);
+			this.dtpcStartDate.LowCalendar = ((short)(0));
+			this.dtpcStartDate.MonthOnly = false;
+			this.dtpcStartDate.Name = "dtpcStartDate";
+			this.dtpcStartDate.Size = new System.Drawing.Size(104, 24);
+			this.Controls.Add(this.dtpcStartDate);
+			// Column headings above the rows, at the ucQBedPrice fields' places.
+			string[] headings = { "Subplan", "Billable Status", "Reimburse", "Allowable", "Medicaid Rate Code", "Category Code" };
+			int[] left = { 0, 127, 253, 319, 385, 543 }, width = { 120, 120, 64, 64, 152, 104 };
+			for (int i = 0; i < headings.Length; i++)
+			{
+				this.lblHeader = new System.Windows.Forms.Label();
+				this.lblHeader.Location = new System.Drawing.Point(12 + left[i], 42);
+				this.lblHeader.Size = new System.Drawing.Size(width[i], 16);
+				this.lblHeader.Text = headings[i];
+				this.Controls.Add(this.lblHeader);
+			}
+			this.pnlPrices = new System.Windows.Forms.Panel();
+			this.pnlPrices.AutoScroll = true;
+			this.pnlPrices.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.pnlPrices.Location = new System.Drawing.Point(8, 60);
+			this.pnlPrices.Size = new System.Drawing.Size(704, 300);
+			this.pnlPrices.Name = "pnlPrices";
+			this.Controls.Add(this.pnlPrices);
 			this.btnSave = new System.Windows.Forms.Button();
-			this.btnSave.Location = new System.Drawing.Point(472, 376);
+			this.btnSave.Location = new System.Drawing.Point(556, 368);
 			this.btnSave.Size = new System.Drawing.Size(75, 23);
 			this.btnSave.Name = "btnSave";
 			this.btnSave.Text = "Save";
 			this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
 			this.Controls.Add(this.btnSave);
 			this.btnCancel = new System.Windows.Forms.Button();
-			this.btnCancel.Location = new System.Drawing.Point(553, 376);
+			this.btnCancel.Location = new System.Drawing.Point(637, 368);
 			this.btnCancel.Size = new System.Drawing.Size(75, 23);
 			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Text = "Cancel";
@@ -97,7 +135,10 @@ namespace Velreto.Client.Admin
 			this.CancelButton = this.btnCancel;
 			this.Controls.Add(this.btnCancel);
 
-			this.ClientSize = new System.Drawing.Size(636, 408);
+			// Scaled as its ucQBedPrice rows are, so the headings stay above their fields.
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6, 13);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.ClientSize = new System.Drawing.Size(720, 400);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
@@ -105,6 +146,7 @@ namespace Velreto.Client.Admin
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Quick Entry Bed Pricing";
+			this.ResumeLayout(false);
 		}
 	}
 }

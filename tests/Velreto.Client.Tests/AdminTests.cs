@@ -212,6 +212,37 @@ namespace Velreto.Client.Tests
             Assert.True(failed.Count == 0, string.Join(Environment.NewLine, failed));
         }
 
+        /// <summary>
+        /// Bed Pricing > Quick Entry (a plan with subplans, the bed charge): a price entered in a subplan's row is saved
+        /// from the effective date and comes back in that row; saving without an effective date is refused.
+        /// </summary>
+        [Fact]
+        public void BedPriceEnteredInQuickEntryComesBackForTheSubplan()
+        {
+            foreach (string cache in new[] { "ServiceSupport", "BillingSupport" })
+                if (!Cache.CheckCacheExists(cache))
+                    Cache.AddtoCache(cache, "Get" + cache, 0);
+            using (frmQuickEntryBedPricing form = new frmQuickEntryBedPricing())
+            {
+                form.Initialize(false, 32, 7);
+                form.Show();
+                Field<Panel>(form, "pnlPrices").Controls.Cast<ucQBedPrice>().Single(r => r.lblSubplan.Text == "Respite Stay").txtAllowable.Text = "$172.25";
+                using (Timer closer = CloseMessageBoxes())
+                {
+                    Click(form, "btnSave");
+                    Assert.NotEqual(DialogResult.OK, form.DialogResult);
+                    Field<Velreto.Client.Common.DateTimePickerCustom>(form, "dtpcStartDate").Text = "02/01/2027";
+                    Click(form, "btnSave");
+                }
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            using (frmQuickEntryBedPricing form = new frmQuickEntryBedPricing())
+            {
+                form.Initialize(false, 32, 7);
+                Assert.Equal("$172.25", Field<Panel>(form, "pnlPrices").Controls.Cast<ucQBedPrice>().Single(r => r.lblSubplan.Text == "Respite Stay").txtAllowable.Text);
+            }
+        }
+
         private static T Find<T>(Control root) where T : Control
         {
             foreach (Control c in root.Controls)
