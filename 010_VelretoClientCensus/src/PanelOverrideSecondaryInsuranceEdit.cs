@@ -10,7 +10,8 @@ namespace Velreto.Client.Census
 	/// The "Secondary Insurance" page of frmInsuranceOverride: the payors billed after this span
 	/// (the OverrideMedicaidInsurance table) and the CAS/AMT adjustment spans of the claim (the
 	/// CASAMT table). Edit unlocks both lists, Save stores them with SetResInsOverride, Close
-	/// closes the form.
+	/// closes the form. Edit Secondary opens FormSecondaryOverrides for the chosen payor (its claim
+	/// fields and CAS/AMT spans) and stores what it returns the same way.
 	/// </summary>
 	public class PanelOverrideSecondaryInsuranceEdit : Velreto.Client.Common.CustomUserControl, iOverridePanel
 	{
@@ -27,6 +28,7 @@ namespace Velreto.Client.Census
 		private Button btnEdit;
 		private Button btnSave;
 		private Button btnCancel;
+		private Button btnEditSecondary;
 		private Button btnClose;
 
 		public PanelOverrideSecondaryInsuranceEdit()
@@ -76,7 +78,7 @@ namespace Velreto.Client.Census
 			grdSecondary.ReadOnly = grdCASAMT.ReadOnly = !pEnable;
 			grdSecondary.AllowUserToAddRows = grdCASAMT.AllowUserToAddRows = pEnable;
 			grdSecondary.AllowUserToDeleteRows = grdCASAMT.AllowUserToDeleteRows = pEnable;
-			btnEdit.Enabled = !pEnable;
+			btnEdit.Enabled = btnEditSecondary.Enabled = !pEnable;
 			btnClose.Enabled = !pEnable;
 			btnSave.Enabled = pEnable;
 			btnCancel.Enabled = pEnable;
@@ -115,14 +117,85 @@ namespace Velreto.Client.Census
 				}
 			}
 
+			SaveOverride();
+			EnableUI(false);
+		}
+
+		/// <summary>
+		/// Stores both lists with SetResInsOverride and reads them back, so new lines carry their ids.
+		/// </summary>
+		private void SaveOverride()
+		{
 			DataSet dsSave = new DataSet("OverrideDS");
 			dsSave.Tables.Add(dtSecondary.Copy());
 			dsSave.Tables.Add(dtCASAMT.Copy());
 			CommonFunctions.TZProcessDataSet(dsSave, "server", "server");
-			new Velreto.Server.Client().SetResInsOverride(intSpanID, dsSave, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
-			dtSecondary.AcceptChanges();
-			dtCASAMT.AcceptChanges();
-			EnableUI(false);
+			Velreto.Server.Client c = new Velreto.Server.Client();
+			c.SetResInsOverride(intSpanID, dsSave, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			DataSet dsOverride = c.GetResInsOverride(intSpanID, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			foreach (DataTable dt in new DataTable[] { dtSecondary, dtCASAMT })
+			{
+				dt.Clear();
+				dt.Merge(dsOverride.Tables[dt.TableName]);
+				dt.AcceptChanges();
+			}
+		}
+
+		/// <summary>
+		/// The chosen secondary payor's claim fields and its CAS/AMT spans are edited in
+		/// FormSecondaryOverrides; what it returns is stored with SetResInsOverride.
+		/// </summary>
+		private void btnEditSecondary_Click(object sender, EventArgs e)
+		{
+			CurrencyManager cm = (CurrencyManager)BindingContext[dtSecondary];
+			if (cm.Count == 0 || cm.Position < 0)
+			{
+				MessageBox.Show("You must select a secondary payor to edit.");
+				return;
+			}
+			DataRow dr = ((DataRowView)cm.Current).Row;
+			int SecondarySpanID = (int)dr["OverrideMedicaidInsuranceID"];
+			DataTable dtSpanCASAMT = dtCASAMT.Clone();
+			foreach (DataRow span in dtCASAMT.Select("OtherInsuranceSpanID = " + SecondarySpanID))
+			{
+				dtSpanCASAMT.ImportRow(span);
+			}
+			FormSecondaryOverrides f = new FormSecondaryOverrides();
+			f.Initialize(dr["SecInsuranceName"].ToString(), dr["ProviderNum2"].ToString(), dr["ReleaseCertInd2"].ToString(), dr["BenefitCertInd2"].ToString(),
+				dr["PriorPayment2"].ToString(), dr["OtherProvider2"].ToString(), dr["PayorID2"].ToString(),
+				dr["xMedicareSourceCodeID2"] == DBNull.Value ? 0 : Convert.ToInt32(dr["xMedicareSourceCodeID2"]), dr["InsuredName2"].ToString(),
+				dr["InsuredFirst2"].ToString(), dr["InsuredMI2"].ToString(), dr["Relation2"].ToString(), dr["SSN2"].ToString(), dr["GroupName2"].ToString(),
+				dr["GroupNumber2"].ToString(), dr["TreatAuthCode2"].ToString(), dr["DocControl2"].ToString(), dr["EmployeeName2"].ToString(),
+				intSpanID, SecondarySpanID, dtSpanCASAMT);
+			if (f.ShowDialog(this) != DialogResult.OK) return;
+
+			// The dialog's last saved fields (its dt holds a line per save there).
+			if (f.dt.Rows.Count > 0)
+			{
+				foreach (DataColumn col in f.dt.Columns)
+				{
+					dr[col.ColumnName] = f.dt.Rows[f.dt.Rows.Count - 1][col];
+				}
+			}
+			// Its spans come back as they now stand: kept ones take the dialog's values, the others
+			// are deleted, and new ones (ids up to 0) are added.
+			foreach (DataRow span in dtCASAMT.Select("OtherInsuranceSpanID = " + SecondarySpanID))
+			{
+				DataRow[] kept = f.dtCASAMT.Select("OverrideMedicaidInsuranceCASAMTID = " + span["OverrideMedicaidInsuranceCASAMTID"]);
+				if (kept.Length == 0)
+				{
+					span.Delete();
+				}
+				else
+				{
+					span.ItemArray = kept[0].ItemArray;
+				}
+			}
+			foreach (DataRow span in f.dtCASAMT.Select("OverrideMedicaidInsuranceCASAMTID <= 0"))
+			{
+				dtCASAMT.Rows.Add(span.ItemArray);
+			}
+			SaveOverride();
 		}
 
 		private void btnClose_Click(object sender, EventArgs e)
@@ -142,6 +215,7 @@ namespace Velreto.Client.Census
 			this.btnEdit = new Button();
 			this.btnSave = new Button();
 			this.btnCancel = new Button();
+			this.btnEditSecondary = new Button();
 			this.btnClose = new Button();
 			((System.ComponentModel.ISupportInitialize)(this.grdSecondary)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.grdCASAMT)).BeginInit();
@@ -177,6 +251,11 @@ namespace Velreto.Client.Census
 			this.btnCancel.Location = new Point(170, 484);
 			this.btnCancel.Size = new Size(75, 26);
 			this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
+			this.btnEditSecondary.Text = "Edit Secondary...";
+			this.btnEditSecondary.Name = "btnEditSecondary";
+			this.btnEditSecondary.Location = new Point(251, 484);
+			this.btnEditSecondary.Size = new Size(110, 26);
+			this.btnEditSecondary.Click += new EventHandler(this.btnEditSecondary_Click);
 			this.btnClose.Text = "Close";
 			this.btnClose.Name = "btnClose";
 			this.btnClose.Location = new Point(673, 484);
@@ -189,6 +268,7 @@ namespace Velreto.Client.Census
 			this.Controls.Add(this.btnEdit);
 			this.Controls.Add(this.btnSave);
 			this.Controls.Add(this.btnCancel);
+			this.Controls.Add(this.btnEditSecondary);
 			this.Controls.Add(this.btnClose);
 			this.Name = "PanelOverrideSecondaryInsuranceEdit";
 			this.Size = new Size(760, 520);

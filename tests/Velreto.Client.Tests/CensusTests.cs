@@ -1315,6 +1315,50 @@ namespace Velreto.Client.Tests
             }
         }
 
+        /// <summary>
+        /// Secondary Insurance tab of Bernard Cole's Medicare span (1): Edit Secondary opens FormSecondaryOverrides for the
+        /// chosen payor; its claim field saved there and a CAS/AMT span added there come back when the claim form opens again.
+        /// </summary>
+        [Fact]
+        public void SecondaryPayorEditedInItsDialogComesBackWhenTheClaimFormOpensAgain()
+        {
+            foreach (string support in new[] { "InsuranceSupport", "ClinicianSupport", "ResidentActivitySupport" })
+                if (!Cache.CheckCacheExists(support))
+                    Cache.AddtoCache(support, "Get" + support, 0);
+            Func<frmInsuranceOverride, PanelOverrideSecondaryInsuranceEdit> secondary = form => (PanelOverrideSecondaryInsuranceEdit)Field<TabControl>(form, "tabControl1")
+                .TabPages.Cast<TabPage>().Single(p => p.Text == "Secondary Insurance").Controls[0];
+            using (frmInsuranceOverride form = new frmInsuranceOverride())
+            {
+                form.Initialize(1, 1, 11, 0, DateTime.MinValue, new DateTime(2024, 3, 1));
+                form.Show();
+                Timer editor = new Timer();
+                editor.Interval = 200;
+                editor.Tick += delegate
+                {
+                    FormSecondaryOverrides dialog = Application.OpenForms.OfType<FormSecondaryOverrides>().FirstOrDefault();
+                    if (dialog == null) return;
+                    editor.Stop();
+                    pnlSecondaryPayorInformation payor = Field<pnlSecondaryPayorInformation>(dialog, "pnlSecondaryPayorInformation1");
+                    Click(payor, "btnEdit_Click");
+                    Field<TextBox>(payor, "txtTreatAuthCode2").Text = "TA-9001";
+                    Click(payor, "btnSave_Click");
+                    DataTable spans = Field<pnlCASAMT>(dialog, "pnlCASAMT1").dtCASAMT;
+                    spans.Rows.Add(-2, 1, 1, "AMT", "D", 275.00m, new DateTime(2024, 4, 1), new DateTime(2024, 4, 30));
+                    Click(dialog, "btnClose_Click");
+                };
+                editor.Start();
+                Click(secondary(form), "btnEditSecondary_Click");
+                editor.Dispose();
+            }
+            using (frmInsuranceOverride form = new frmInsuranceOverride())
+            {
+                form.Initialize(1, 1, 11, 0, DateTime.MinValue, new DateTime(2024, 3, 1));
+                DataTable payors = Field<DataTable>(secondary(form), "dtSecondary");
+                Assert.Equal("TA-9001", payors.Rows[0]["TreatAuthCode2"]);
+                Assert.Single(Field<DataTable>(secondary(form), "dtCASAMT").Select("Code = 'D' AND Amount = 275"));
+            }
+        }
+
         [Fact]
         public void InsuranceMovedUpIsRankedFirstWhenTheScreenOpensAgain()
         {
