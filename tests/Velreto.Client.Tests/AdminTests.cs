@@ -180,7 +180,7 @@ namespace Velreto.Client.Tests
             menu.Load(Path.Combine(server.DataDir, "menu.xml"));
             List<string> failed = new List<string>();
             string[] screens = { "Users and Groups", "Group Administration", "Group Permissions", "Workstation Authorization",
-                "Facility Administration", "Census Administration", "Bed Pricing", "Bed List Prices", "Service Pricing", "Services",
+                "Facility Administration", "Census Administration", "Insurance Maintenance", "Bed Pricing", "Bed List Prices", "Service Pricing", "Services",
                 "Import Ancillary Rates", "Payor Mapping", "Group Attendance Requirements", "GL Activation", "GL Verification", "Letter Templates", "NAMI", "User-Defined Fields" };
             List<XmlElement> items = menu.SelectNodes("/Menu/MenuItem[@Name='Administration']/MenuItem").Cast<XmlElement>()
                 .Where(i => screens.Contains(i.GetAttribute("Name"))).ToList();
@@ -210,6 +210,45 @@ namespace Velreto.Client.Tests
                 }
             }
             Assert.True(failed.Count == 0, string.Join(Environment.NewLine, failed));
+        }
+
+        /// <summary>
+        /// Insurance Maintenance's dialogs: a coinsurance amount added for the private payor (Edit > Coinsurance Amounts)
+        /// and a flat rate added for the per-diem payor (Edit > Flat Rate) are listed when they open again.
+        /// </summary>
+        [Fact]
+        public void CoinsuranceAndFlatRateAddedForAPayorComeBack()
+        {
+            if (!Cache.CheckCacheExists("ServiceSupport"))
+                Cache.AddtoCache("ServiceSupport", "GetServiceSupport", 0);
+            using (FormCoinsurance form = new FormCoinsurance(31))
+            {
+                form.Show();
+                Click(form, "btnAdd");
+                Field<Velreto.Client.Common.DateTimePickerCustom>(form, "dtCoinsurance").Text = "10/01/2026";
+                Field<TextBox>(form, "txtAmount").Text = "215.75";
+                using (Timer closer = CloseMessageBoxes())
+                    Click(form, "btnSave");
+            }
+            using (FormCoinsurance form = new FormCoinsurance(31))
+                Assert.Single(Field<DataSet>(form, "ds").Tables["Coinsurance"].Select("Amount = 215.75"));
+            using (frmFlatRate form = new frmFlatRate())
+            {
+                form.Initialize(11, "7,8,9", "44,45");
+                form.Show();
+                Click(form, "btnAdd");
+                Field<Velreto.Client.Common.DateTimePickerCustom>(form, "dtpStartDate").Text = "10/01/2026";
+                Field<ComboBox>(form, "cmbService").SelectedValue = 7;
+                Field<ComboBox>(form, "cmbAcuity").SelectedValue = 45;
+                Field<TextBox>(form, "txtRate").Text = "530.00";
+                using (Timer closer = CloseMessageBoxes())
+                    Click(form, "btnSave");
+            }
+            using (frmFlatRate form = new frmFlatRate())
+            {
+                form.Initialize(11, "7,8,9", "44,45");
+                Assert.Single(Field<DataSet>(form, "dsRate").Tables["PayorFlatRate"].Select("Rate = 530"));
+            }
         }
 
         /// <summary>
