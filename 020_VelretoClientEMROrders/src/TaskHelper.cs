@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 
 namespace Velreto.Client.EMROrders
 {
@@ -7,7 +8,7 @@ namespace Velreto.Client.EMROrders
 	/// The task manager's view of its task list (dsTaskData's dtFilteredTasks): the tasks of one
 	/// order kind (Order Type text; OrderTab's first entry, the lowest SortFlag, is every kind), of
 	/// one shift (0 all; a task is in a shift when its time of day falls from the shift's StartTime
-	/// up to its EndTime) and of one status ("All", else that exact text), with the counts the
+	/// up to the next shift's) and of one status ("All", else that exact text), with the counts the
 	/// panel shows (table Buckets: Bucket, Count).
 	/// </summary>
 	public class TaskHelper
@@ -40,8 +41,10 @@ namespace Velreto.Client.EMROrders
 
 		private static bool InShift(TimeSpan Time, DataRow Shift)
 		{
-			TimeSpan begin = ((DateTime)Shift["StartTime"]).TimeOfDay, end = ((DateTime)Shift["EndTime"]).TimeOfDay;
-			return begin <= end ? Time >= begin && Time < end : Time >= begin || Time < end;
+			TimeSpan begin = ((DateTime)Shift["StartTime"]).TimeOfDay;
+			TimeSpan[] starts = Shift.Table.Rows.Cast<DataRow>().Where(r => r["StartTime"] != DBNull.Value).Select(r => ((DateTime)r["StartTime"]).TimeOfDay).OrderBy(t => t).ToArray();
+			TimeSpan end = starts.Where(t => t > begin).DefaultIfEmpty(starts[0]).First();
+			return begin < end ? Time >= begin && Time < end : Time >= begin || Time < end;
 		}
 	}
 }

@@ -763,6 +763,8 @@ namespace Velreto.ServerStandIn
                         continue;
                     }
                     DataRow stored = replacing || Marked(rule, "New", row) ? null : Locate(rule, target, key, c => source.Columns.Contains(c) ? row[c] : null);
+                    // a row without a key written into the table the plain arguments wrote is that row (EMRTaskAdministration_Update's TaskAdmin)
+                    if (stored == null && !replacing && owner != null && target == owner.Table && !source.Columns.Contains(key.ColumnName)) stored = owner;
                     if (stored == null)
                     {
                         stored = target.NewRow();

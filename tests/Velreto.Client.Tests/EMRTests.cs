@@ -395,6 +395,30 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
+        public void TaskAdministrationSavedComesBackWhenTheScreenOpensAgain()
+        {
+            if (!Cache.CheckCacheExists("OrgUnitSupport"))
+                Cache.AddtoCache("OrgUnitSupport", "GetOrgUnitSupport", 0);
+            foreach (string[] values in new[] { new[] { "Eve B67", "Tasks" }, new[] { "Evening", "General" } })
+                using (Form host = new Form())
+                {
+                    host.Show();
+                    PanelEMRTaskAdministration panel = new PanelEMRTaskAdministration();
+                    host.Controls.Add(panel);
+                    panel.Initialize();
+                    Field<Button>(panel, "btnEdit").PerformClick();
+                    Field<TextBox>(panel, "txtShift2Name").Text = values[0];
+                    Field<ComboBox>(panel, "cmbHomePage").SelectedItem = values[1];
+                    Field<Button>(panel, "btnSave").PerformClick();
+                    PanelEMRTaskAdministration again = new PanelEMRTaskAdministration();
+                    host.Controls.Add(again);
+                    again.Initialize();
+                    Assert.Equal(values[0], Field<TextBox>(again, "txtShift2Name").Text);
+                    Assert.Equal(values[1], Field<ComboBox>(again, "cmbHomePage").SelectedItem);
+                }
+        }
+
+        [Fact]
         public void AddedDocumentGroupComesBackWhenTheScreenOpensAgain()
         {
             using (Form host = new Form())
