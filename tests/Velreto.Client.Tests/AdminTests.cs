@@ -1093,8 +1093,8 @@ namespace Velreto.Client.Tests
             }
         }
 
-        /// <summary>PRI tab: locking with a lock date and "copy previous: No" are saved for the facility; locking without a
-        /// date is refused.</summary>
+        /// <summary>PRI tab: locking with a lock date and "copy previous: No" are saved for the facility, where the PRI screen
+        /// reads them (set back after); locking without a date is refused.</summary>
         [Fact]
         public void PRILockDateIsSavedForTheFacility()
         {
@@ -1116,6 +1116,13 @@ namespace Velreto.Client.Tests
                 Assert.True(Field<CheckBox>(panel, "chkLock").Checked);
                 Assert.Equal("12/31/2026", Field<Velreto.Client.Common.DateTimePickerCustom>(panel, "dtpcLockDate").Text);
                 Assert.Equal(0, Field<ComboBox>(panel, "cmbCopyPrevious").SelectedValue);
+                // the PRI screen reads the same setting from the facility's attributes (it asks to copy only at 1)
+                Assert.Equal(0, new Velreto.Server.PopulateCache().RefreshCacheObject("GetOrgUnitSupport").Tables["FacilityAttribute"].Rows[0]["PRICopyPrev"]);
+                Click(panel, "btnEdit");
+                Field<CheckBox>(panel, "chkLock").Checked = false;
+                Field<ComboBox>(panel, "cmbCopyPrevious").SelectedValue = 1;
+                using (Timer closer = CloseMessageBoxes())
+                    Assert.True(panel.SaveChanges());
             }
         }
 
