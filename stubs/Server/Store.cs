@@ -815,7 +815,8 @@ namespace Velreto.ServerStandIn
         }
 
         // Move="Priority(EpisodeID):CurPos>NewPos": the stored rows of the first Writes table holding the call's EpisodeID, in
-        // Priority order, have the row at position CurPos (0-based, an argument) moved to position NewPos; all are ranked 1..n again
+        // Priority order, have the row at position CurPos (0-based, an argument) moved to position NewPos; all are ranked 1..n again;
+        // the rule's Also is then built from the row ranked first
         object Move(Operation op, XmlElement rule, out string outcome)
         {
             string[] spec = rule.GetAttribute("Move").Split(new[] { '(', ')', ':', '>' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()).ToArray();
@@ -836,7 +837,8 @@ namespace Velreto.ServerStandIn
             for (int i = 0; i < rows.Count; i++)
                 rows[i][spec[0]] = ToType(i + 1, table.Columns[spec[0]].DataType);
             Data.AcceptChanges();
-            outcome = "moved " + table.TableName + " row " + moved[Key(table)] + " from " + from + " to " + to;
+            written = rows[0];   // Also: from the row now ranked first (SetResInsPriority: the episode's payor and plan)
+            outcome = "moved " + table.TableName + " row " + moved[Key(table)] + " from " + from + " to " + to + Also(rule);
             return WriteResult(op.Method.ReturnType, null, null);
         }
 

@@ -1330,6 +1330,9 @@ namespace Velreto.Client.Tests
             {
                 PanelResidentInsuranceA panel = OpenInsurance(host);
                 Assert.Equal(new[] { "Ohio Medicaid 1", "Medicare Part A 2" }, SpansShown(panel).Select(r => r["InsuranceName"] + " " + r["Priority"]));
+                // the banner's primary payor follows the rank-1 span
+                ClientContext cole = (ClientContext)Cache.GetCacheObject("ClientContext");
+                Assert.Equal("Medicaid/Ohio Medicaid", cole.PayorName + "/" + cole.PlanName);
                 // and back down (the other tests read the episode's first payor)
                 Field<DataGridViewCustom>(panel, "dgResInsEdit").BindingContext[Field<DataView>(panel, "dvResIns")].Position = 0;
                 Click(panel, "btnDown_Click");
