@@ -14,7 +14,8 @@ namespace Velreto.Client.EMR
     public class TaskManagerFilter
     {
         private List<int> messageTypes = new List<int>(new int[] { 0, 1 });
-        private List<int> residentStatus = new List<int>();
+        // every resident status the filter dialog offers (its boxes' tags: in-house, referral, preadmit, LOA, hospital, discharged)
+        private List<int> residentStatus = new List<int>(new int[] { 1, 10, 11, 80, 90, 100 });
         private int status = 1;
         private DataTable recipients = NewUserTable();
         private DataTable completedUsers = NewUserTable();
@@ -23,7 +24,8 @@ namespace Velreto.Client.EMR
         public DateTime? CreateBeginDate;
         public DateTime? CreateEndDate;
         public DateTime? DischargeBeginDate;
-        public DateTime? DischargeEndDate;
+        // Discharged is ticked from the start, and the filter dialog wants a discharge date with it: discharged up to today
+        public DateTime? DischargeEndDate = DateTime.Today;
         public DateTime? CompletionBeginDate;
         public DateTime? CompletionEndDate;
         public bool SelectAllRecipients = true;

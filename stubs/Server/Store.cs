@@ -441,7 +441,7 @@ namespace Velreto.ServerStandIn
                     }
                     // Argument<=Column / Argument>=Column: a range bound (BeginDate<=ServiceDate); Argument*=Column:
                     // the argument is an XML list that holds the row's value as an element's text, or (an XML node
-                    // argument) as an attribute named like the column (<Episode EpisodeID="2" />)
+                    // argument) as an attribute named like the column (<Episode EpisodeID="2" />), or a text "1,80,100" as an item
                     // Argument?=Column: an argument of 0 (All) filters nothing, and a row holding no value in Column is not filtered by it
                     // Argument%=Column: the row's text starts with the argument (a search by the start of a name)
                     string argument = kv[0].Trim().TrimEnd('<', '>', '*', '?', '%');
@@ -474,7 +474,9 @@ namespace Velreto.ServerStandIn
             Func<DataRow, bool> inRange = r => ranges.All(b => b.Item3 == 4 ? Convert.ToString(r[b.Item1], CultureInfo.InvariantCulture).StartsWith(Convert.ToString(b.Item2, CultureInfo.InvariantCulture), StringComparison.OrdinalIgnoreCase) : b.Item3 == 2 ? (b.Item2 is XmlNode ? ((XmlNode)b.Item2).SelectNodes("descendant-or-self::*/@" + b.Item1.ColumnName).Cast<XmlNode>().Any(x => x.Value == Convert.ToString(r[b.Item1], CultureInfo.InvariantCulture))
                         : Convert.ToString(b.Item2).Contains(">" + Convert.ToString(r[b.Item1], CultureInfo.InvariantCulture) + "<")
                             // XML text: also as an attribute named like the column (<Episode EpisodeID="2"/> inside a report's criteria)
-                            || Convert.ToString(b.Item2).Contains(" " + b.Item1.ColumnName + "=\"" + Convert.ToString(r[b.Item1], CultureInfo.InvariantCulture) + "\""))
+                            || Convert.ToString(b.Item2).Contains(" " + b.Item1.ColumnName + "=\"" + Convert.ToString(r[b.Item1], CultureInfo.InvariantCulture) + "\"")
+                            // a comma-separated text list ("1,80,100": the task manager's resident statuses)
+                            || ("," + Convert.ToString(b.Item2).Replace(" ", "") + ",").Contains("," + Convert.ToString(r[b.Item1], CultureInfo.InvariantCulture) + ","))
                     : r[b.Item1] is IComparable && Math.Sign(((IComparable)r[b.Item1]).CompareTo(ToType(b.Item2, b.Item1.DataType))) != -b.Item3);
             var rows = table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && filters.All(f => Same(r[f.Key], f.Value))
                 && optional.All(f => r[f.Key] == DBNull.Value || Same(r[f.Key], f.Value)) && either.All(f => f.Item1.Any(c => Same(r[c], f.Item2)))).ToList();

@@ -722,16 +722,18 @@ namespace Velreto.Client.Tests
                 Assert.Contains("Task List", printed);
                 Assert.Contains("Messages, Tasks", printed);
 
-                // the task completed above is listed under Completed, no longer under Active
-                Func<bool, IEnumerable<string>> filtered = completed =>
+                // the task completed above is listed under Completed, no longer under Active; the filter starts with every resident
+                // status ticked, so it saves as it opens (a refused save closes the dialog unsaved); only Discharged lists no in-house task
+                Func<Action<Form>, IEnumerable<string>> filtered = choose =>
                 {
-                    using (AnswerModals(f => { Field<CheckBox>(f, "cbxInHouse").Checked = true; Field<CheckBox>(f, "cbxActive").Checked = !completed;
-                        Field<CheckBox>(f, "cbxCompleted").Checked = completed; Field<Button>(f, "btnSave").PerformClick(); }))
+                    using (AnswerModals(f => { if (!(f is frmTaskManagerFilter) || f.Tag != null) { f.Close(); return; }
+                        f.Tag = "answered"; choose(f); f.BeginInvoke(new Action(Field<Button>(f, "btnSave").PerformClick)); }))
                         bar("btnFilter").PerformClick();
                     return tasks.dgvTasks.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[tasks.GetColumnIndex("Description")].Value.ToString()).ToList();
                 };
-                Assert.DoesNotContain("Weigh resident", filtered(false));
-                Assert.Contains("Weigh resident", filtered(true));
+                Assert.DoesNotContain("Weigh resident", filtered(f => { Field<CheckBox>(f, "cbxActive").Checked = true; Field<CheckBox>(f, "cbxCompleted").Checked = false; }));
+                Assert.Contains("Weigh resident", filtered(f => { Field<CheckBox>(f, "cbxActive").Checked = false; Field<CheckBox>(f, "cbxCompleted").Checked = true; }));
+                Assert.Empty(filtered(f => { foreach (string box in new[] { "cbxInHouse", "cbxReferral", "cbxPreadmit", "cbxLOA", "cbxHospital" }) Field<CheckBox>(f, box).Checked = false; }));
             }
         }
 
