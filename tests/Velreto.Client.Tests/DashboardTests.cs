@@ -210,6 +210,51 @@ namespace Velreto.Client.Tests
             }
         }
 
+        /// <summary>Chart admin, "Falls by Unit" edited with Baker chosen: View Live Data redraws the preview with the live columns at once.</summary>
+        [Fact]
+        public void ChartAdmin_ViewLiveData_RedrawsThePreview()
+        {
+            ClientContext baker = new ClientContext();
+            baker.Set(1, 0);
+            Cache.SetCacheObject("ClientContext", baker);
+            Form host = new Form();
+            host.Show();
+            try
+            {
+                Velreto.Client.Charting.Admin.ChartAdmin admin = new Velreto.Client.Charting.Admin.ChartAdmin();
+                host.Controls.Add(admin);
+                admin.Initialize();
+                DataGridView grid = Field<DataGridView>(admin, "dgCharts");
+                grid.ClearSelection();
+                grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells.Cast<DataGridViewCell>().Any(c => "Falls by Unit".Equals(c.Value))).Selected = true;
+                int painted = 0;
+                string[] shown = null;
+                List<string> unexpected = Drive(() => Field<Button>(admin, "btnEditChart").PerformClick(), new Dictionary<Type, Func<Form, bool>>
+                {
+                    { typeof(Velreto.Client.Charting.Admin.frmChartDetails), f =>
+                        {
+                            Dundas.Charting.WinControl.Chart chart = MainWindow.All(f).OfType<Dundas.Charting.WinControl.Chart>().First();
+                            Func<int> pump = () => { for (DateTime end = DateTime.Now.AddSeconds(1); DateTime.Now < end; System.Threading.Thread.Sleep(20)) Application.DoEvents(); return painted; };
+                            chart.Paint += delegate { painted++; };
+                            pump();
+                            painted = 0;
+                            Field<Button>(f, "btnPreview").PerformClick();
+                            pump();
+                            shown = chart.Series[0].Points.Select(p => p.AxisLabel).ToArray();
+                            f.Close();
+                            return true;
+                        } },
+                });
+                Assert.Empty(unexpected);
+                Assert.Equal(new[] { "North", "South", "East" }, shown);
+                Assert.True(painted > 0, "the preview is drawn again with the live data");
+            }
+            finally
+            {
+                host.Close();
+            }
+        }
+
         /// <summary>
         /// Answers the dialogs of a job in turn: each tick finds the topmost visible form a step
         /// is given for and runs that step once it is posted; a form no step knows ends the job

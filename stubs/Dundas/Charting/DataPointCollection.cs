@@ -11,6 +11,15 @@ namespace Dundas.Charting.WinControl
         private readonly Series series;
         internal DataPointCollection(Series series) { this.series = series; }
 
+        // a point added or the points cleared redraw the chart the series is in (AddXY, AddY, DataBind add through here)
+        public new void Add(DataPoint point) { base.Add(point); Changed(); }
+        public new void Clear() { base.Clear(); Changed(); }
+
+        private void Changed()
+        {
+            if (series.Chart != null) series.Chart.Invalidate();
+        }
+
         public int AddXY(object xValue, params object[] yValues)
         {
             DataPoint p = new DataPoint();

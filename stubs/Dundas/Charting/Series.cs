@@ -14,6 +14,8 @@ namespace Dundas.Charting.WinControl
 
         public string Name { get; set; }
         public DataPointCollection Points { get; private set; }
+        /// <summary>The chart whose series this is (set when it is added there), which its points redraw.</summary>
+        internal Chart Chart { get; set; }
         public SeriesChartType Type { get; set; }
         public string ChartType { get { return Type.ToString(); } set { Type = (SeriesChartType)System.Enum.Parse(typeof(SeriesChartType), value, true); } }
         public bool Enabled { get; set; }

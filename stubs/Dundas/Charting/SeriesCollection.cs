@@ -16,6 +16,18 @@ namespace Dundas.Charting.WinControl
                 return s;
             }
         }
-        public new Series this[int index] { get { return base[index]; } set { base[index] = value; } }
+        public new Series this[int index] { get { return base[index]; } set { base[index] = value; Changed(value); } }
+
+        // a series added or removed redraws the chart; an added series' points redraw it when they change
+        public new void Add(Series item) { base.Add(item); Changed(item); }
+        public new Series Add(string name) { Series s = base.Add(name); Changed(s); return s; }
+        public new bool Remove(Series item) { bool removed = base.Remove(item); Changed(null); return removed; }
+        public new void Clear() { base.Clear(); Changed(null); }
+
+        private void Changed(Series added)
+        {
+            if (added != null) added.Chart = chart;
+            if (chart != null) chart.Invalidate();
+        }
     }
 }
