@@ -5,8 +5,8 @@ using Velreto.Client.Common;
 namespace Velreto.Client.Billing
 {
 	/// <summary>
-	/// The facility's automatic retro runs (ProcessAutoRetroLogPost_Select), a read-only list opened from
-	/// PanelRetro; the list form of frmRetroExlusionList with another list in it.
+	/// The facility's automatic retro runs (ProcessAutoRetroLogPost_Select), opened from PanelRetro:
+	/// the list form of frmRetroExlusionList, read-only, with the episode each run billed in it.
 	/// </summary>
 	public class frmAutoRetroHistory : frmRetroExlusionList
 	{
@@ -21,7 +21,7 @@ namespace Velreto.Client.Billing
 			SecurityContext sContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
 			Velreto.ServerProxy.Billing billing = new Velreto.Server.Billing();
 			DataSet dsHistory = billing.ProcessAutoRetroLogPost_Select(sContext.OrgUnitID, sContext.GenerateKey());
-			((DataGridView)this.Controls["dgExclusions"]).DataSource = dsHistory.Tables.Count > 0 ? dsHistory.Tables[0] : null;
+			ShowMembers(dsHistory.Tables.Count > 0 ? dsHistory.Tables[0] : null, true);
 		}
 	}
 }

@@ -42,6 +42,34 @@ namespace Velreto.Client.Tests
             Assert.True(list.SelectedIndex >= 0, text);
         }
 
+        /// <summary>The exclusion list (the Automatic tab's Exclusion List) shows one row per excluded episode; a row's delete
+        /// removes it for good; the auto retro history lists its episodes read-only.</summary>
+        [Fact]
+        public void AnExclusionDeletedFromTheExclusionListIsGoneWhenItOpensAgain()
+        {
+            Func<frmRetroExlusionList, ucExclusionListMember[]> members = form => form.Controls["pnlMembers"].Controls.OfType<ucExclusionListMember>().ToArray();
+            using (frmRetroExlusionList list = new frmRetroExlusionList())
+            {
+                list.Show();
+                list.Initialize();
+                ucExclusionListMember dunn = members(list).Single(m => m.EpisodeID == 4);
+                Assert.Equal("Dunn, Clara", Field<Label>(dunn, "lblResidentName").Text);
+                Field<Button>(dunn, "btnDelete").PerformClick();
+                Assert.DoesNotContain(members(list), m => m.EpisodeID == 4);
+            }
+            using (frmRetroExlusionList again = new frmRetroExlusionList())
+            {
+                again.Initialize();
+                Assert.Equal(new[] { 3 }, members(again).Select(m => m.EpisodeID));
+            }
+            using (frmAutoRetroHistory history = new frmAutoRetroHistory())
+            {
+                history.Show();
+                history.Initialize();
+                Assert.False(Field<Button>(members(history).Single(), "btnDelete").Visible);
+            }
+        }
+
         [Fact]
         public void AWeeklyScheduleAddedOnTheAutomaticTabIsSavedAndComesBackAsEntered()
         {

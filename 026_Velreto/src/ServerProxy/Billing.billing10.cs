@@ -32,12 +32,21 @@ namespace Velreto.ServerProxy {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/RetroExclusionSelect", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public System.Data.DataSet RetroExclusionSelect(int FacilityID, string Key) {
-            object[] results = this.Invoke("RetroExclusionSelect", new object[] {
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/RetroProcessExclusion_Select", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet RetroProcessExclusion_Select(int FacilityID, string Key) {
+            object[] results = this.Invoke("RetroProcessExclusion_Select", new object[] {
                         FacilityID,
                         Key});
             return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/RetroProcessExclusion_Update", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int RetroProcessExclusion_Update(System.Data.DataSet dsExclusion, string Key) {
+            object[] results = this.Invoke("RetroProcessExclusion_Update", new object[] {
+                        dsExclusion,
+                        Key});
+            return ((int)(results[0]));
         }
     }
 }
