@@ -496,7 +496,7 @@ namespace Velreto.ServerStandIn
                     }
                     // Argument<=Column / Argument>=Column: a range bound (BeginDate<=ServiceDate); Argument*=Column:
                     // the argument is an XML list that holds the row's value as an element's text, or (an XML node
-                    // argument) as an attribute named like the column (<Episode EpisodeID="2" />)
+                    // argument) as an attribute named like the column (<Episode EpisodeID="2" />), or a text "1,80,100" as an item
                     // Argument?=Column: an argument of 0 (All) filters nothing, and a row holding no value in Column is not filtered by it
                     // Argument%=Column: the row's text starts with the argument (a search by the start of a name)
                     string argument = kv[0].Trim().TrimEnd('<', '>', '*', '?', '%');
@@ -529,7 +529,9 @@ namespace Velreto.ServerStandIn
             Func<DataRow, bool> inRange = r => ranges.All(b => b.Item3 == 4 ? Convert.ToString(r[b.Item1], CultureInfo.InvariantCulture).StartsWith(Convert.ToString(b.Item2, CultureInfo.InvariantCulture), StringComparison.OrdinalIgnoreCase) : b.Item3 == 2 ? (b.Item2 is XmlNode ? ((XmlNode)b.Item2).SelectNodes("descendant-or-self::*/@" + b.Item1.ColumnName).Cast<XmlNode>().Any(x => x.Value == Convert.ToString(r[b.Item1], CultureInfo.InvariantCulture))
                         : Convert.ToString(b.Item2).Contains(">" + Convert.ToString(r[b.Item1], CultureInfo.InvariantCulture) + "<")
                             // XML text: also as an attribute named like the column (<Episode EpisodeID="2"/> inside a report's criteria)
-                            || Convert.ToString(b.Item2).Contains(" " + b.Item1.ColumnName + "=\"" + Convert.ToString(r[b.Item1], CultureInfo.InvariantCulture) + "\""))
+                            || Convert.ToString(b.Item2).Contains(" " + b.Item1.ColumnName + "=\"" + Convert.ToString(r[b.Item1], CultureInfo.InvariantCulture) + "\"")
+                            // a comma-separated text list ("1,80,100": the task manager's resident statuses)
+                            || ("," + Convert.ToString(b.Item2).Replace(" ", "") + ",").Contains("," + Convert.ToString(r[b.Item1], CultureInfo.InvariantCulture) + ","))
                     : r[b.Item1] is IComparable && Math.Sign(((IComparable)r[b.Item1]).CompareTo(ToType(b.Item2, b.Item1.DataType))) != -b.Item3);
             var rows = table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && filters.All(f => Same(r[f.Key], f.Value))
                 && optional.All(f => r[f.Key] == DBNull.Value || Same(r[f.Key], f.Value)) && either.All(f => f.Item1.Any(c => Same(r[c], f.Item2)))).ToList();
@@ -818,6 +820,8 @@ namespace Velreto.ServerStandIn
                         continue;
                     }
                     DataRow stored = replacing || Marked(rule, "New", row) ? null : Locate(rule, target, key, c => source.Columns.Contains(c) ? row[c] : null);
+                    // a row without a key written into the table the plain arguments wrote is that row (EMRTaskAdministration_Update's TaskAdmin)
+                    if (stored == null && !replacing && owner != null && target == owner.Table && !source.Columns.Contains(key.ColumnName)) stored = owner;
                     if (stored == null)
                     {
                         stored = target.NewRow();
@@ -868,7 +872,8 @@ namespace Velreto.ServerStandIn
         }
 
         // Move="Priority(EpisodeID):CurPos>NewPos": the stored rows of the first Writes table holding the call's EpisodeID, in
-        // Priority order, have the row at position CurPos (0-based, an argument) moved to position NewPos; all are ranked 1..n again
+        // Priority order, have the row at position CurPos (0-based, an argument) moved to position NewPos; all are ranked 1..n again;
+        // the rule's Also is then built from the row ranked first
         object Move(Operation op, XmlElement rule, out string outcome)
         {
             string[] spec = rule.GetAttribute("Move").Split(new[] { '(', ')', ':', '>' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()).ToArray();
@@ -889,7 +894,8 @@ namespace Velreto.ServerStandIn
             for (int i = 0; i < rows.Count; i++)
                 rows[i][spec[0]] = ToType(i + 1, table.Columns[spec[0]].DataType);
             Data.AcceptChanges();
-            outcome = "moved " + table.TableName + " row " + moved[Key(table)] + " from " + from + " to " + to;
+            written = rows[0];   // Also: from the row now ranked first (SetResInsPriority: the episode's payor and plan)
+            outcome = "moved " + table.TableName + " row " + moved[Key(table)] + " from " + from + " to " + to + Also(rule);
             return WriteResult(op.Method.ReturnType, null, null);
         }
 

@@ -395,6 +395,30 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
+        public void TaskAdministrationSavedComesBackWhenTheScreenOpensAgain()
+        {
+            if (!Cache.CheckCacheExists("OrgUnitSupport"))
+                Cache.AddtoCache("OrgUnitSupport", "GetOrgUnitSupport", 0);
+            foreach (string[] values in new[] { new[] { "Eve B67", "Tasks" }, new[] { "Evening", "General" } })
+                using (Form host = new Form())
+                {
+                    host.Show();
+                    PanelEMRTaskAdministration panel = new PanelEMRTaskAdministration();
+                    host.Controls.Add(panel);
+                    panel.Initialize();
+                    Field<Button>(panel, "btnEdit").PerformClick();
+                    Field<TextBox>(panel, "txtShift2Name").Text = values[0];
+                    Field<ComboBox>(panel, "cmbHomePage").SelectedItem = values[1];
+                    Field<Button>(panel, "btnSave").PerformClick();
+                    PanelEMRTaskAdministration again = new PanelEMRTaskAdministration();
+                    host.Controls.Add(again);
+                    again.Initialize();
+                    Assert.Equal(values[0], Field<TextBox>(again, "txtShift2Name").Text);
+                    Assert.Equal(values[1], Field<ComboBox>(again, "cmbHomePage").SelectedItem);
+                }
+        }
+
+        [Fact]
         public void AddedDocumentGroupComesBackWhenTheScreenOpensAgain()
         {
             using (Form host = new Form())
@@ -716,16 +740,18 @@ namespace Velreto.Client.Tests
                 Assert.Contains("Task List", printed);
                 Assert.Contains("Messages, Tasks", printed);
 
-                // the task completed above is listed under Completed, no longer under Active
-                Func<bool, IEnumerable<string>> filtered = completed =>
+                // the task completed above is listed under Completed, no longer under Active; the filter starts with every resident
+                // status ticked, so it saves as it opens (a refused save closes the dialog unsaved); only Discharged lists no in-house task
+                Func<Action<Form>, IEnumerable<string>> filtered = choose =>
                 {
-                    using (AnswerModals(f => { Field<CheckBox>(f, "cbxInHouse").Checked = true; Field<CheckBox>(f, "cbxActive").Checked = !completed;
-                        Field<CheckBox>(f, "cbxCompleted").Checked = completed; Field<Button>(f, "btnSave").PerformClick(); }))
+                    using (AnswerModals(f => { if (!(f is frmTaskManagerFilter) || f.Tag != null) { f.Close(); return; }
+                        f.Tag = "answered"; choose(f); f.BeginInvoke(new Action(Field<Button>(f, "btnSave").PerformClick)); }))
                         bar("btnFilter").PerformClick();
                     return tasks.dgvTasks.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[tasks.GetColumnIndex("Description")].Value.ToString()).ToList();
                 };
-                Assert.DoesNotContain("Weigh resident", filtered(false));
-                Assert.Contains("Weigh resident", filtered(true));
+                Assert.DoesNotContain("Weigh resident", filtered(f => { Field<CheckBox>(f, "cbxActive").Checked = true; Field<CheckBox>(f, "cbxCompleted").Checked = false; }));
+                Assert.Contains("Weigh resident", filtered(f => { Field<CheckBox>(f, "cbxActive").Checked = false; Field<CheckBox>(f, "cbxCompleted").Checked = true; }));
+                Assert.Empty(filtered(f => { foreach (string box in new[] { "cbxInHouse", "cbxReferral", "cbxPreadmit", "cbxLOA", "cbxHospital" }) Field<CheckBox>(f, box).Checked = false; }));
             }
         }
 
