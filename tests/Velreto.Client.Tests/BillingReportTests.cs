@@ -134,6 +134,10 @@ namespace Velreto.Client.Tests
         /// from its selection screen and criteria and gives rows.</summary>
         static readonly object[][] NewlyListed =
         {
+            new object[] { 1, "Resident Insurance Listing by Payor" },
+            new object[] { 1, "Resident Insurance Listing by Resident" },
+            new object[] { 1, "Resident Level of Care Changes" },
+            new object[] { 1, "Resident Level of Care Changes by Payor" },
         };
 
         [Fact]
