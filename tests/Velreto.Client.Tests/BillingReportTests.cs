@@ -125,6 +125,9 @@ namespace Velreto.Client.Tests
             // a list left empty gets its first entry (Mono ignores a text default on a list of numbers)
             foreach (ComboBox empty in All(criteria).OfType<ComboBox>().Where(c => c.SelectedIndex == -1 && c.Items.Count > 0))
                 empty.SelectedIndex = 0;
+            // a resident search left empty gets the first seeded resident's episode (as its search would choose it)
+            foreach (CtrlEpisodeSearch search in All(criteria).OfType<CtrlEpisodeSearch>())
+                search.SetResult("<Parameter name=\"\" EpisodeID=\"1\" EpisodeNumber=\"1\" EpisodeName=\"Baker, Alice\"/>");
             June2024(criteria);
             Field<Button>(criteria, "btnNext").PerformClick();
             return Tuple.Create(name, host, host.Controls.OfType<PanelViewReport>().SingleOrDefault());
@@ -138,6 +141,12 @@ namespace Velreto.Client.Tests
             new object[] { 1, "Resident Insurance Listing by Resident" },
             new object[] { 1, "Resident Level of Care Changes" },
             new object[] { 1, "Resident Level of Care Changes by Payor" },
+            new object[] { 9, "Bed Pricing" },
+            new object[] { 9, "Service Pricing" },
+            new object[] { 9, "Facility Contacts" },
+            new object[] { 9, "GL Billing Account Mapping" },
+            new object[] { 9, "Episode Delete Conflicts" },
+            new object[] { 9, "Workstation Authorization" },
         };
 
         [Fact]
