@@ -66,9 +66,10 @@ namespace Velreto.ServerStandIn
             wrote.Clear();
             if (rule != null && rule.HasAttribute("Move"))
                 return Move(op, rule, out outcome);
-            // File="Labels.txt": the DataSet's rows are written to a text file of the stand-in's own; Serves: such a file in parts
-            if (rule != null && rule.HasAttribute("File") && sets.Count > 0)
-                return MakeFile(op, rule, sets[0], args, out outcome);
+            // File="Labels.txt": the DataSet's rows are written to a text file of the stand-in's own (with Tables: the rows the rule
+            // reads, for a statement the server gathers itself); Serves: such a file in parts
+            if (rule != null && rule.HasAttribute("File") && (sets.Count > 0 || rule.HasAttribute("Tables")))
+                return MakeFile(op, rule, rule.HasAttribute("Tables") ? (DataSet)Read(op, rule, args, out outcome, true) : sets[0], args, out outcome);
             if (rule != null && rule.HasAttribute("Serves"))
                 return Serve(op, rule, args, out outcome);
             if (rule != null && rule.HasAttribute("Print"))
@@ -316,7 +317,7 @@ namespace Velreto.ServerStandIn
 
         // ---- reads ----
 
-        object Read(Operation op, XmlElement rule, object[] args, out string outcome)
+        object Read(Operation op, XmlElement rule, object[] args, out string outcome, bool asDataSet = false)
         {
             var result = new DataSet("NewDataSet");
             // Union="Summary=Activity(EffectiveDate=Date,...);Span(EffectiveDate=BeginDate,...)": one table built from the rows of
@@ -360,7 +361,7 @@ namespace Velreto.ServerStandIn
             outcome = "rows " + (result.Tables.Count == 0 ? "none (no table)"
                 : string.Join(" ", result.Tables.Cast<DataTable>().Select(t => t.TableName + ":" + t.Rows.Count)));
             Type type = op.Method.ReturnType;
-            if (type == typeof(DataSet)) return result;
+            if (type == typeof(DataSet) || asDataSet) return result;
             if (type == typeof(DataTable))
             {
                 if (result.Tables.Count == 0) return Default(type);

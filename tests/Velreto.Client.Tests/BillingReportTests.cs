@@ -5,6 +5,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
@@ -12,6 +13,7 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
 using Velreto.Client;
 using Velreto.Client.BillingReport;
+using Velreto.Client.FileInterface;
 using Velreto.Client.Report;
 using Xunit;
 
@@ -107,7 +109,8 @@ namespace Velreto.Client.Tests
 
         /// <summary>Chooses a report of the type on its selection screen (category All; by its place in the list, or by
         /// its name), fills its criteria as a user would (an empty list its first entry, dates in June 2024) and runs it:
-        /// its name, host and viewer (no host when choosing it failed, as failed then says).</summary>
+        /// its name, host and viewer (no host when choosing it failed, as failed then says, or when it was made as a file,
+        /// whose rows it checks).</summary>
         static Tuple<string, Form, PanelViewReport> Start(int type, int index, string name, List<string> failed)
         {
             Form host = Host(new PanelSelectReport());
@@ -128,7 +131,33 @@ namespace Velreto.Client.Tests
             // a resident search left empty gets the first seeded resident's episode (as its search would choose it)
             foreach (CtrlEpisodeSearch search in All(criteria).OfType<CtrlEpisodeSearch>())
                 search.SetResult("<Parameter name=\"\" EpisodeID=\"1\" EpisodeNumber=\"1\" EpisodeName=\"Baker, Alice\"/>");
+            foreach (CtrlMultipleEpisodeSearch search in All(criteria).OfType<CtrlMultipleEpisodeSearch>())
+                search.SetResult("<Parameter name=\"\"><Episode ResidentNumber=\"1001\" EpisodeNumber=\"1\" EpisodeName=\"Baker, Alice\" EpisodeID=\"1\"/></Parameter>");
             June2024(criteria);
+            // a report made as a file (DisplayMode 1) opens the download window instead of the viewer: once the file is fetched
+            // it is read and the window closed; its rows are the blocks after its heading
+            if (Field<int>(criteria, "DisplayMode") == 1)
+            {
+                string file = null;
+                using (System.Windows.Forms.Timer poll = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    poll.Tick += (s, e) =>
+                    {
+                        FormFileDownload download = Application.OpenForms.OfType<FormFileDownload>().FirstOrDefault(f => f.ReadyforSave);
+                        if (download == null) return;
+                        file = string.Concat(download.FileData.Select(b => Encoding.UTF8.GetString(b)));
+                        download.Close();
+                    };
+                    poll.Start();
+                    Field<Button>(criteria, "btnNext").PerformClick();
+                    for (DateTime end = DateTime.Now.AddSeconds(60); file == null && DateTime.Now < end; Thread.Sleep(20))
+                        Application.DoEvents();
+                }
+                if (file == null || Regex.Split(file.Trim(), @"\r?\n\s*\r?\n").Length < 2)
+                    failed.Add(name + ": " + (file == null ? "no file" : "no rows in its file"));
+                host.Dispose();
+                return Tuple.Create(name, (Form)null, (PanelViewReport)null);
+            }
             Field<Button>(criteria, "btnNext").PerformClick();
             return Tuple.Create(name, host, host.Controls.OfType<PanelViewReport>().SingleOrDefault());
         }
@@ -147,6 +176,8 @@ namespace Velreto.Client.Tests
             new object[] { 9, "GL Billing Account Mapping" },
             new object[] { 9, "Episode Delete Conflicts" },
             new object[] { 9, "Workstation Authorization" },
+            new object[] { 11, "Resident Fund Statement by Resident" },
+            new object[] { 11, "Resident Fund Statement by Unit" },
         };
 
         [Fact]
