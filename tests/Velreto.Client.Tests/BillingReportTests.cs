@@ -178,6 +178,9 @@ namespace Velreto.Client.Tests
             new object[] { 9, "Workstation Authorization" },
             new object[] { 11, "Resident Fund Statement by Resident" },
             new object[] { 11, "Resident Fund Statement by Unit" },
+            new object[] { 2, "Private Statement by Unit" },
+            new object[] { 2, "Private Statement by Resident" },
+            new object[] { 2, "Medicaid Pending Statement by Unit" },
         };
 
         [Fact]
