@@ -72,7 +72,7 @@ namespace Velreto.Client.Tests
 
         /// <summary>The stand-in's billing rows are of June 2024: every date criterion is moved into that month
         /// (begin dates to the 1st, the others to the 30th; month and year to 6/2024).</summary>
-        static void June2024(PanelCriteria criteria)
+        static void June2024(Control criteria)
         {
             foreach (iReportParm parm in Field<Hashtable>(criteria, "htControls").Values)
             {
@@ -109,22 +109,28 @@ namespace Velreto.Client.Tests
 
         /// <summary>Chooses a report of the type on its selection screen (category All; by its place in the list, or by
         /// its name), fills its criteria as a user would (an empty list its first entry, dates in June 2024) and runs it:
-        /// its name, host and viewer (no host when choosing it failed, as failed then says, or when it was made as a file,
-        /// whose rows it checks).</summary>
+        /// its name, host and viewer (no host when choosing it failed, as failed then says, or when it was made as a file or
+        /// for a facility group, whose rows it checks).</summary>
         static Tuple<string, Form, PanelViewReport> Start(int type, int index, string name, List<string> failed)
         {
-            Form host = Host(new PanelSelectReport());
-            PanelSelectReport select = (PanelSelectReport)host.Controls[0];
-            select.Initialize(type);
-            ComboBox categories = Field<ComboBox>(select, "cmbCategory");
-            categories.SelectedIndex = categories.Items.Cast<object>().ToList().FindIndex(c => categories.GetItemText(c) == "All");
+            // the multi-facility reports (17) have their own selection screen (no categories), criteria (a facility group first)
+            // and viewer, which builds the report at once
+            bool multi = type == 17;
+            Form host = Host(multi ? (Control)new PanelSelectReportMulti() : new PanelSelectReport());
+            Control select = host.Controls[0];
+            select.GetType().GetMethod("Initialize").Invoke(select, new object[] { type });
+            if (!multi)
+            {
+                ComboBox categories = Field<ComboBox>(select, "cmbCategory");
+                categories.SelectedIndex = categories.Items.Cast<object>().ToList().FindIndex(c => categories.GetItemText(c) == "All");
+            }
             ListBox list = Field<ListBox>(select, "lstReport");
             list.SelectedIndex = name == null ? index : list.Items.Cast<DataRowView>().ToList().FindIndex(r => r["DisplayName"].ToString() == name);
             if (list.SelectedIndex < 0) { failed.Add(name + ": not listed"); host.Dispose(); return Tuple.Create(name, (Form)null, (PanelViewReport)null); }
             name = ((DataRowView)list.SelectedItem)["DisplayName"].ToString();
             try { Field<Button>(select, "btnNext").PerformClick(); }
             catch (Exception ex) { failed.Add(name + ": " + ex.Message); host.Dispose(); return Tuple.Create(name, (Form)null, (PanelViewReport)null); }
-            PanelCriteria criteria = host.Controls.OfType<PanelCriteria>().Single();
+            Control criteria = host.Controls.Cast<Control>().Single(c => c is PanelCriteria || c is PanelCriteriaMulti);
             // a list left empty gets its first entry (Mono ignores a text default on a list of numbers)
             foreach (ComboBox empty in All(criteria).OfType<ComboBox>().Where(c => c.SelectedIndex == -1 && c.Items.Count > 0))
                 empty.SelectedIndex = 0;
@@ -133,6 +139,10 @@ namespace Velreto.Client.Tests
                 search.SetResult("<Parameter name=\"\" EpisodeID=\"1\" EpisodeNumber=\"1\" EpisodeName=\"Baker, Alice\"/>");
             foreach (CtrlMultipleEpisodeSearch search in All(criteria).OfType<CtrlMultipleEpisodeSearch>())
                 search.SetResult("<Parameter name=\"\"><Episode ResidentNumber=\"1001\" EpisodeNumber=\"1\" EpisodeName=\"Baker, Alice\" EpisodeID=\"1\"/></Parameter>");
+            // shifts left all unticked are all ticked (no shift chosen filters every task out)
+            foreach (CtrlShiftMultiSelect shifts in All(criteria).OfType<CtrlShiftMultiSelect>().Where(c => !All(c).OfType<CheckBox>().Any(b => b.Checked)))
+                foreach (CheckBox shift in All(shifts).OfType<CheckBox>())
+                    shift.Checked = true;
             June2024(criteria);
             // a report made as a file (DisplayMode 1) opens the download window instead of the viewer: once the file is fetched
             // it is read and the window closed; its rows are the blocks after its heading
@@ -155,6 +165,17 @@ namespace Velreto.Client.Tests
                 }
                 if (file == null || Regex.Split(file.Trim(), @"\r?\n\s*\r?\n").Length < 2)
                     failed.Add(name + ": " + (file == null ? "no file" : "no rows in its file"));
+                host.Dispose();
+                return Tuple.Create(name, (Form)null, (PanelViewReport)null);
+            }
+            if (multi)
+            {
+                try { Field<Button>(criteria, "btnNext").PerformClick(); }
+                catch (Exception ex) { failed.Add(name + ": " + ex.Message); host.Dispose(); return Tuple.Create(name, (Form)null, (PanelViewReport)null); }
+                PanelViewReportMulti shown = host.Controls.OfType<PanelViewReportMulti>().SingleOrDefault();
+                object built = shown == null ? null : Field<CrystalReportViewer>(shown, "crystalReportViewer1").ReportSource;
+                if (!(built is ReportClass) || Rows((ReportClass)built) == 0)
+                    failed.Add(name + ": " + (shown == null ? "no viewer" : "no rows"));
                 host.Dispose();
                 return Tuple.Create(name, (Form)null, (PanelViewReport)null);
             }
@@ -181,6 +202,7 @@ namespace Velreto.Client.Tests
             new object[] { 2, "Private Statement by Unit" },
             new object[] { 2, "Private Statement by Resident" },
             new object[] { 2, "Medicaid Pending Statement by Unit" },
+            new object[] { 17, "Task Completion Summary (facility group)" },
         };
 
         [Fact]
