@@ -197,7 +197,7 @@ namespace Velreto.Client.Tests
                         File.Copy(file, Path.Combine(share, Path.GetFileName(file)), true);
                     Assert.True(viewer.SetMenu("Reports\\On-Demand Reports", ""));
                     Velreto.Client.Report.PanelSelectReport reports = (Velreto.Client.Report.PanelSelectReport)((ArrayList)Cache.GetCacheObject("PanelList"))[0];
-                    Assert.Equal(new[] { "Medication Administration Record", "Resident Summary" }, Field<DataView>(reports, "dvReportList").Cast<DataRowView>().Select(r => r["DisplayName"].ToString()).ToArray());
+                    Assert.Equal(new[] { "Clinician Appointments", "Medication Administration Record", "Medication Schedule", "Resident Summary", "Scheduled Administrations", "Treatment Administration Record" }, Field<DataView>(reports, "dvReportList").Cast<DataRowView>().Select(r => r["DisplayName"].ToString()).ToArray());
 
                     // Active: the resident chosen (Alice Baker, episode 1) comes from the set.
                     ((ClientContext)Cache.GetCacheObject("ClientContext")).Set(0, "", 1, "", DateTime.Now, DateTime.Now, DateTime.Now, "", "", "", "", DateTime.Now, "", "", "", "", 0, "");
