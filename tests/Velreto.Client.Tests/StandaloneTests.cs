@@ -199,6 +199,20 @@ namespace Velreto.Client.Tests
                     Velreto.Client.Report.PanelSelectReport reports = (Velreto.Client.Report.PanelSelectReport)((ArrayList)Cache.GetCacheObject("PanelList"))[0];
                     Assert.Equal(new[] { "Clinician Appointments", "Medication Administration Record", "Medication Schedule", "Resident Summary", "Scheduled Administrations", "Treatment Administration Record" }, Field<DataView>(reports, "dvReportList").Cast<DataRowView>().Select(r => r["DisplayName"].ToString()).ToArray());
 
+                    // Medication Schedule for North, all day (Scheduled Time "All"): the set's medications of yesterday to tomorrow
+                    ListBox listed = Field<ListBox>(reports, "lstReport");
+                    listed.SelectedIndex = listed.Items.Cast<DataRowView>().ToList().FindIndex(r => r["DisplayName"].ToString() == "Medication Schedule");
+                    Call(reports, "btnNext_Click", reports, EventArgs.Empty);
+                    Velreto.Client.Report.PanelCriteria criteria = (Velreto.Client.Report.PanelCriteria)((ArrayList)Cache.GetCacheObject("PanelList"))[0];
+                    ((Velreto.Client.Report.iReportParm)Field<Hashtable>(criteria, "htControls")["Unit Selection"]).SetResult("<Parameter name=\"Unit Selection\" OrgUnitID=\"101\" OrgUnitName=\"North\"/>");
+                    Call(criteria, "btnNext_Click", criteria, EventArgs.Empty);
+                    Velreto.Client.Report.PanelViewReport view = (Velreto.Client.Report.PanelViewReport)((ArrayList)Cache.GetCacheObject("PanelList"))[0];
+                    for (DateTime end = DateTime.Now.AddSeconds(60); !Field<Button>(view, "btnBack").Enabled && DateTime.Now < end; Thread.Sleep(20))
+                        Application.DoEvents();
+                    CrystalDecisions.CrystalReports.Engine.ReportClass schedule = Field<CrystalDecisions.Windows.Forms.CrystalReportViewer>(view, "crystalReportViewer1").ReportSource as CrystalDecisions.CrystalReports.Engine.ReportClass;
+                    PropertyInfo rows = typeof(CrystalDecisions.CrystalReports.Engine.Table).GetProperty("Data", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Assert.True(schedule != null && schedule.Database.Tables.Cast<CrystalDecisions.CrystalReports.Engine.Table>().Any(t => rows.GetValue(t) is DataTable && ((DataTable)rows.GetValue(t)).Rows.Count > 0), "Medication Schedule: no rows");
+
                     // Active: the resident chosen (Alice Baker, episode 1) comes from the set.
                     ((ClientContext)Cache.GetCacheObject("ClientContext")).Set(0, "", 1, "", DateTime.Now, DateTime.Now, DateTime.Now, "", "", "", "", DateTime.Now, "", "", "", "", 0, "");
                     Assert.Equal("Baker, Alice M", Field<Label>(viewer, "lblName").Text);
