@@ -207,9 +207,13 @@ namespace Velreto.Client.Tests
                     ((Velreto.Client.Report.iReportParm)Field<Hashtable>(criteria, "htControls")["Unit Selection"]).SetResult("<Parameter name=\"Unit Selection\" OrgUnitID=\"101\" OrgUnitName=\"North\"/>");
                     Call(criteria, "btnNext_Click", criteria, EventArgs.Empty);
                     Velreto.Client.Report.PanelViewReport view = (Velreto.Client.Report.PanelViewReport)((ArrayList)Cache.GetCacheObject("PanelList"))[0];
-                    for (DateTime end = DateTime.Now.AddSeconds(60); !Field<Button>(view, "btnBack").Enabled && DateTime.Now < end; Thread.Sleep(20))
+                    // the report its background build made (its completion may be posted to another test's GUI thread under Mono)
+                    CrystalDecisions.CrystalReports.Engine.ReportClass schedule = null;
+                    for (DateTime end = DateTime.Now.AddSeconds(60); schedule == null && DateTime.Now < end; Thread.Sleep(20))
+                    {
                         Application.DoEvents();
-                    CrystalDecisions.CrystalReports.Engine.ReportClass schedule = Field<CrystalDecisions.Windows.Forms.CrystalReportViewer>(view, "crystalReportViewer1").ReportSource as CrystalDecisions.CrystalReports.Engine.ReportClass;
+                        schedule = Field<CrystalDecisions.CrystalReports.Engine.ReportClass>(view, "objReport");
+                    }
                     PropertyInfo rows = typeof(CrystalDecisions.CrystalReports.Engine.Table).GetProperty("Data", BindingFlags.Instance | BindingFlags.NonPublic);
                     Assert.True(schedule != null && schedule.Database.Tables.Cast<CrystalDecisions.CrystalReports.Engine.Table>().Any(t => rows.GetValue(t) is DataTable && ((DataTable)rows.GetValue(t)).Rows.Count > 0), "Medication Schedule: no rows");
 
