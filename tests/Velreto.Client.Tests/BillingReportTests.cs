@@ -5,6 +5,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
@@ -12,6 +13,7 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
 using Velreto.Client;
 using Velreto.Client.BillingReport;
+using Velreto.Client.FileInterface;
 using Velreto.Client.Report;
 using Xunit;
 
@@ -70,7 +72,7 @@ namespace Velreto.Client.Tests
 
         /// <summary>The stand-in's billing rows are of June 2024: every date criterion is moved into that month
         /// (begin dates to the 1st, the others to the 30th; month and year to 6/2024).</summary>
-        static void June2024(PanelCriteria criteria)
+        static void June2024(Control criteria)
         {
             foreach (iReportParm parm in Field<Hashtable>(criteria, "htControls").Values)
             {
@@ -107,25 +109,76 @@ namespace Velreto.Client.Tests
 
         /// <summary>Chooses a report of the type on its selection screen (category All; by its place in the list, or by
         /// its name), fills its criteria as a user would (an empty list its first entry, dates in June 2024) and runs it:
-        /// its name, host and viewer (no host when choosing it failed, as failed then says).</summary>
+        /// its name, host and viewer (no host when choosing it failed, as failed then says, or when it was made as a file or
+        /// for a facility group, whose rows it checks).</summary>
         static Tuple<string, Form, PanelViewReport> Start(int type, int index, string name, List<string> failed)
         {
-            Form host = Host(new PanelSelectReport());
-            PanelSelectReport select = (PanelSelectReport)host.Controls[0];
-            select.Initialize(type);
-            ComboBox categories = Field<ComboBox>(select, "cmbCategory");
-            categories.SelectedIndex = categories.Items.Cast<object>().ToList().FindIndex(c => categories.GetItemText(c) == "All");
+            // the multi-facility reports (17) have their own selection screen (no categories), criteria (a facility group first)
+            // and viewer, which builds the report at once
+            bool multi = type == 17;
+            Form host = Host(multi ? (Control)new PanelSelectReportMulti() : new PanelSelectReport());
+            Control select = host.Controls[0];
+            select.GetType().GetMethod("Initialize").Invoke(select, new object[] { type });
+            if (!multi)
+            {
+                ComboBox categories = Field<ComboBox>(select, "cmbCategory");
+                categories.SelectedIndex = categories.Items.Cast<object>().ToList().FindIndex(c => categories.GetItemText(c) == "All");
+            }
             ListBox list = Field<ListBox>(select, "lstReport");
             list.SelectedIndex = name == null ? index : list.Items.Cast<DataRowView>().ToList().FindIndex(r => r["DisplayName"].ToString() == name);
             if (list.SelectedIndex < 0) { failed.Add(name + ": not listed"); host.Dispose(); return Tuple.Create(name, (Form)null, (PanelViewReport)null); }
             name = ((DataRowView)list.SelectedItem)["DisplayName"].ToString();
             try { Field<Button>(select, "btnNext").PerformClick(); }
             catch (Exception ex) { failed.Add(name + ": " + ex.Message); host.Dispose(); return Tuple.Create(name, (Form)null, (PanelViewReport)null); }
-            PanelCriteria criteria = host.Controls.OfType<PanelCriteria>().Single();
+            Control criteria = host.Controls.Cast<Control>().Single(c => c is PanelCriteria || c is PanelCriteriaMulti);
             // a list left empty gets its first entry (Mono ignores a text default on a list of numbers)
             foreach (ComboBox empty in All(criteria).OfType<ComboBox>().Where(c => c.SelectedIndex == -1 && c.Items.Count > 0))
                 empty.SelectedIndex = 0;
+            // a resident search left empty gets the first seeded resident's episode (as its search would choose it)
+            foreach (CtrlEpisodeSearch search in All(criteria).OfType<CtrlEpisodeSearch>())
+                search.SetResult("<Parameter name=\"\" EpisodeID=\"1\" EpisodeNumber=\"1\" EpisodeName=\"Baker, Alice\"/>");
+            foreach (CtrlMultipleEpisodeSearch search in All(criteria).OfType<CtrlMultipleEpisodeSearch>())
+                search.SetResult("<Parameter name=\"\"><Episode ResidentNumber=\"1001\" EpisodeNumber=\"1\" EpisodeName=\"Baker, Alice\" EpisodeID=\"1\"/></Parameter>");
+            // shifts left all unticked are all ticked (no shift chosen filters every task out)
+            foreach (CtrlShiftMultiSelect shifts in All(criteria).OfType<CtrlShiftMultiSelect>().Where(c => !All(c).OfType<CheckBox>().Any(b => b.Checked)))
+                foreach (CheckBox shift in All(shifts).OfType<CheckBox>())
+                    shift.Checked = true;
             June2024(criteria);
+            // a report made as a file (DisplayMode 1) opens the download window instead of the viewer: once the file is fetched
+            // it is read and the window closed; its rows are the blocks after its heading
+            if (Field<int>(criteria, "DisplayMode") == 1)
+            {
+                string file = null;
+                using (System.Windows.Forms.Timer poll = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    poll.Tick += (s, e) =>
+                    {
+                        FormFileDownload download = Application.OpenForms.OfType<FormFileDownload>().FirstOrDefault(f => f.ReadyforSave);
+                        if (download == null) return;
+                        file = string.Concat(download.FileData.Select(b => Encoding.UTF8.GetString(b)));
+                        download.Close();
+                    };
+                    poll.Start();
+                    Field<Button>(criteria, "btnNext").PerformClick();
+                    for (DateTime end = DateTime.Now.AddSeconds(60); file == null && DateTime.Now < end; Thread.Sleep(20))
+                        Application.DoEvents();
+                }
+                if (file == null || Regex.Split(file.Trim(), @"\r?\n\s*\r?\n").Length < 2)
+                    failed.Add(name + ": " + (file == null ? "no file" : "no rows in its file"));
+                host.Dispose();
+                return Tuple.Create(name, (Form)null, (PanelViewReport)null);
+            }
+            if (multi)
+            {
+                try { Field<Button>(criteria, "btnNext").PerformClick(); }
+                catch (Exception ex) { failed.Add(name + ": " + ex.Message); host.Dispose(); return Tuple.Create(name, (Form)null, (PanelViewReport)null); }
+                PanelViewReportMulti shown = host.Controls.OfType<PanelViewReportMulti>().SingleOrDefault();
+                object built = shown == null ? null : Field<CrystalReportViewer>(shown, "crystalReportViewer1").ReportSource;
+                if (!(built is ReportClass) || Rows((ReportClass)built) == 0)
+                    failed.Add(name + ": " + (shown == null ? "no viewer" : "no rows"));
+                host.Dispose();
+                return Tuple.Create(name, (Form)null, (PanelViewReport)null);
+            }
             Field<Button>(criteria, "btnNext").PerformClick();
             return Tuple.Create(name, host, host.Controls.OfType<PanelViewReport>().SingleOrDefault());
         }
@@ -158,6 +211,22 @@ namespace Velreto.Client.Tests
             new object[] { 5, "MDS Answer Evaluation - Detail" },
             new object[] { 5, "MDS 3.0 Answer Evaluation" },
             new object[] { 5, "MDS 3.0 Answer Evaluation Detail" },
+            new object[] { 1, "Resident Insurance Listing by Payor" },
+            new object[] { 1, "Resident Insurance Listing by Resident" },
+            new object[] { 1, "Resident Level of Care Changes" },
+            new object[] { 1, "Resident Level of Care Changes by Payor" },
+            new object[] { 9, "Bed Pricing" },
+            new object[] { 9, "Service Pricing" },
+            new object[] { 9, "Facility Contacts" },
+            new object[] { 9, "GL Billing Account Mapping" },
+            new object[] { 9, "Episode Delete Conflicts" },
+            new object[] { 9, "Workstation Authorization" },
+            new object[] { 11, "Resident Fund Statement by Resident" },
+            new object[] { 11, "Resident Fund Statement by Unit" },
+            new object[] { 2, "Private Statement by Unit" },
+            new object[] { 2, "Private Statement by Resident" },
+            new object[] { 2, "Medicaid Pending Statement by Unit" },
+            new object[] { 17, "Task Completion Summary (facility group)" },
         };
 
         [Fact]
