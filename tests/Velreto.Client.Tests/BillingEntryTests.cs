@@ -301,6 +301,38 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
+        public void UnbilledAncillaryCorrectionOfTheChosenResidentSavesTheEditedChargeIntoItsList()
+        {
+            if (!Cache.CheckCacheExists("ResidentActivitySupport"))
+                Cache.AddtoCache("ResidentActivitySupport", "GetResidentActivitySupport", 0);
+            if (!Cache.CheckCacheExists("ClientContext"))
+                Cache.AddtoCache("ClientContext", "", -1);
+            ClientContext resident = new ClientContext();
+            resident.Set(1, 0);
+            Cache.SetCacheObject("ClientContext", resident);
+            using (Form host = new Form())
+            {
+                PanelAncillaryCorrection corrections = new PanelAncillaryCorrection();
+                host.Controls.Add(corrections);
+                host.Show();
+                corrections.Initialize();
+                Field<Control>(corrections, "dtpcBeginDate").Text = "11/01/2026";
+                Field<Control>(corrections, "dtpcEndDate").Text = "12/31/2026";
+                Field<Button>(corrections, "btnGo").PerformClick();
+                DataView list = Field<DataView>(corrections, "dvData");
+                int row = list.Cast<DataRowView>().ToList().FindIndex(r => r["Description"].ToString() == "OT session");
+                Field<DataGridView>(corrections, "dgDetail").BindingContext[list].Position = row;
+                Field<Button>(corrections, "btnEdit").PerformClick();
+                Field<TextBox>(corrections, "txtQuantity").Text = "3";
+                Field<Button>(corrections, "btnSave").PerformClick();
+
+                DataRowView saved = Field<DataView>(corrections, "dvData").Cast<DataRowView>().Single(r => r["Description"].ToString() == "OT session");
+                Assert.Equal(3, saved["Quantity"]);
+                Assert.Equal("Occupational Therapy", saved["ServiceName"].ToString());
+            }
+        }
+
+        [Fact]
         public void CreateGLBatchGathersTheGLLinesWithTheirErrorsPostsAndListsTheBatchAsPosted()
         {
             using (Form host = new Form())
