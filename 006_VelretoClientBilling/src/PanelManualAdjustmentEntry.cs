@@ -10,7 +10,8 @@ using Velreto.Client.Common;
 // Second step of Manual Adjustments, shared by the four kinds of batch (PanelManualAdjustmentDetail,
 // -Episode, -Allowance, -Balance): the batch's adjustments, one line a resident's adjustment amount.
 // Add takes the amount typed for the resident chosen; the kinds that adjust a charge first pick the
-// charge line (FormARSelect). Each line is saved through ManualAdjustmentDetailUpdate. Next shows
+// charge line (FormARSelect), and where the charge's payor bills by rate/category code, the code
+// (frmSelectRateCat). Each line is saved through ManualAdjustmentDetailUpdate. Next shows
 // PanelManualAdjustmentPost, Cancel goes back to the batches (ParentPanel).
 //
 
@@ -147,6 +148,7 @@ namespace Velreto.Client.Billing
 				return;
 			}
 			int ARID = 0;
+			int XREFInsuranceServiceLocationID = 0;
 			string Description = this.Kind;
 			if (this.PicksCharge)
 			{
@@ -157,8 +159,21 @@ namespace Velreto.Client.Billing
 					return;
 				ARID = frm.ARID;
 				Description += " - " + frm.Service;
+				// A charge whose payor bills by rate/category code: the adjustment goes to the code chosen (Cancel: the charge's own)
+				if (frm.ShowCodeOption == 1)
+				{
+					frmSelectRateCat frmRateCat = new frmSelectRateCat();
+					frmRateCat.Initialize(ARID, 0);
+					string TripleName = frm.TripleName;
+					if (frmRateCat.ShowDialog(this.ParentForm) == DialogResult.OK)
+					{
+						XREFInsuranceServiceLocationID = frmRateCat.XREFInsuranceServiceLocationID;
+						TripleName = frmRateCat.TripleName;
+					}
+					Description += " (" + TripleName + ")";
+				}
 			}
-			if (this.SaveAdjustment((int)this.cmbResident.SelectedValue, ARID, Amount, Description) >= 0)
+			if (this.SaveAdjustment((int)this.cmbResident.SelectedValue, ARID, Amount, Description, XREFInsuranceServiceLocationID) >= 0)
 			{
 				this.txtAmount.Text = "";
 				this.RefreshDetail();
@@ -168,7 +183,7 @@ namespace Velreto.Client.Billing
 		/// <summary>
 		/// One new line of the batch, dated the batch's entry date. -74: a closed transaction period.
 		/// </summary>
-		protected int SaveAdjustment(int EpisodeID, int ARID, decimal Amount, string Description)
+		protected int SaveAdjustment(int EpisodeID, int ARID, decimal Amount, string Description, int XREFInsuranceServiceLocationID)
 		{
 			DataSet myDataSet = new DataSet("DetailDS");
 			DataTable myDetail = new DataTable("DetailRecord");
@@ -183,6 +198,7 @@ namespace Velreto.Client.Billing
 			myDetail.Columns.Add(new DataColumn("UserID", typeof(Int32)));
 			myDetail.Columns.Add(new DataColumn("OverRideUser", typeof(Int32)));
 			myDetail.Columns.Add(new DataColumn("TransDate", typeof(DateTime)));
+			myDetail.Columns.Add(new DataColumn("XREFInsuranceServiceLocationID", typeof(Int32)));
 			myDataSet.Tables.Add(myDetail);
 
 			DataRow toInsert = myDetail.NewRow();
@@ -198,6 +214,7 @@ namespace Velreto.Client.Billing
 			toInsert["UserID"] = ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserID;
 			toInsert["OverRideUser"] = 0;
 			toInsert["TransDate"] = this.BatchDate;
+			toInsert["XREFInsuranceServiceLocationID"] = XREFInsuranceServiceLocationID;
 			myDetail.Rows.Add(toInsert);
 			CommonFunctions.TZProcessDataSet(myDataSet, "server", "server");
 

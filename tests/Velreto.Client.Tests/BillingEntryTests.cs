@@ -139,10 +139,21 @@ namespace Velreto.Client.Tests
                     Field<Button>(pick, "btnSelect").PerformClick();
                     Assert.Equal(9004, pick.ARID);
                     Assert.Equal(250m, pick.ChargeAmount);
-                    MethodInfo save = detail.GetType().GetMethod("SaveAdjustment", BindingFlags.Instance | BindingFlags.NonPublic);
-                    Assert.True((int)save.Invoke(detail, new object[] { 2, pick.ARID, -25m, "Charge Adjustment - " + pick.Service }) >= 0);
+                    // Its payor bills by rate/category code (ShowCodeOption), so Add then opens the code pick: Intermediate.
+                    Assert.Equal(1, pick.ShowCodeOption);
+                    using (frmSelectRateCat code = new frmSelectRateCat())
+                    {
+                        code.Initialize(pick.ARID, 0);
+                        code.Show();
+                        code.BindingContext[Field<DataSet>(code, "dsDetail").Tables["RateCat"]].Position = 1;
+                        Field<Button>(code, "btnSelect").PerformClick();
+                        Assert.Equal("Ohio Medicaid - Intermediate", code.TripleName);
+                        MethodInfo save = detail.GetType().GetMethod("SaveAdjustment", BindingFlags.Instance | BindingFlags.NonPublic);
+                        Assert.True((int)save.Invoke(detail, new object[] { 2, pick.ARID, -25m, "Charge Adjustment - " + pick.Service, code.XREFInsuranceServiceLocationID }) >= 0);
+                    }
                 }
                 detail.Initialize(Field<int>(detail, "ProcessManualAdjustmentID"), start, 0);
+                Assert.Equal(12, Assert.Single(Field<DataSet>(detail, "dsDetail").Tables["ManualAdjustmentDetail"].Rows.Cast<DataRow>())["XREFInsuranceServiceLocationID"]);
 
                 // One adjustment of -25.00 against the totals counted: no difference, so the batch may be posted.
                 Field<Button>(detail, "btnNext").PerformClick();
