@@ -9,8 +9,9 @@ namespace Velreto.Client.Billing
 {
 	/// <summary>
 	/// Collections account view: one resident's collection account for a payor (status, balance),
-	/// its collection tasks and the resident's charges (CollectionAccountViewSelect). Opened from the
-	/// task list (SetPanelData; Back returns to the list) or from the resident's insurance
+	/// its open collection tasks, its notes and the resident's charges (CollectionAccountViewSelect).
+	/// Follow Up works through the account's follow-up tasks (frmCollectionFollowUpSave). Opened from
+	/// the task list (SetPanelData; Back returns to the list) or from the resident's insurance
 	/// (Initialize; Back returns to that panel).
 	/// </summary>
 	public class PanelCollectionsAcctView : CustomUserControl
@@ -22,11 +23,18 @@ namespace Velreto.Client.Billing
 		private int Priority;
 		private Control ReturnPanel;
 		private SecurityContext sc;
+		private DataRow drAccount;
+		private int CollectionAccountID;
+		private int ResidentID;
+		private string TaskDescription;
 		private System.Windows.Forms.Label lblAccount;
 		private System.Windows.Forms.Label lblTasks;
 		private System.Windows.Forms.Label lblCharges;
 		private System.Windows.Forms.DataGridView dgTasks;
 		private System.Windows.Forms.DataGridView dgCharges;
+		private System.Windows.Forms.Label lblNotes;
+		private System.Windows.Forms.DataGridView dgNotes;
+		private VelretoButton btnFollowUp;
 		private VelretoButton btnBack;
 
 		public PanelCollectionsAcctView()
@@ -62,12 +70,16 @@ namespace Velreto.Client.Billing
 
 		private void ShowAccount(int CollectionAccountID, int ResidentID, int PayorID, string TaskDescription)
 		{
+			this.CollectionAccountID = CollectionAccountID;
+			this.ResidentID = ResidentID;
+			this.TaskDescription = TaskDescription;
 			sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
 			Velreto.Server.Billing srv = new Velreto.Server.Billing();
 			DataSet dsAccount = srv.CollectionAccountViewSelect(CollectionAccountID, ResidentID, PayorID, sc.OrgUnitID, sc.GenerateKey());
 			if (dsAccount.Tables["Account"] != null && dsAccount.Tables["Account"].Rows.Count > 0)
 			{
 				DataRow dr = dsAccount.Tables["Account"].Rows[0];
+				drAccount = dr;
 				lblAccount.Text = dr["ResidentName"].ToString() + " (#" + dr["ResidentNumber"].ToString() + ")   Payor: " + dr["Payor"].ToString()
 					+ "   Status: " + dr["Status"].ToString() + "   Balance: " + Convert.ToDecimal(dr["AccountBalance"]).ToString("C")
 					+ (TaskDescription.Length > 0 ? "   Task: " + TaskDescription : "");
@@ -75,9 +87,23 @@ namespace Velreto.Client.Billing
 			else
 			{
 				lblAccount.Text = "No collection account";
+				drAccount = null;
 			}
 			dgTasks.DataSource = dsAccount.Tables["Tasks"];
 			dgCharges.DataSource = dsAccount.Tables["Charges"];
+			dgNotes.DataSource = dsAccount.Tables["Notes"];
+			btnFollowUp.Enabled = drAccount != null;
+		}
+
+		private void btnFollowUp_Click(object sender, EventArgs e)
+		{
+			DataTable dtNote = (DataTable)dgNotes.DataSource;
+			frmCollectionFollowUpSave frm = new frmCollectionFollowUpSave();
+			frm.Initialize(drAccount, (DataTable)dgTasks.DataSource, ref dtNote);
+			frm.StartPosition = FormStartPosition.CenterParent;
+			// OK: a follow-up task was completed or cancelled; the account is read again
+			if (frm.ShowDialog(this.ParentForm) == DialogResult.OK)
+				ShowAccount(CollectionAccountID, ResidentID, PayorID, TaskDescription);
 		}
 
 		private void btnBack_Click(object sender, EventArgs e)
@@ -108,9 +134,13 @@ namespace Velreto.Client.Billing
 			this.lblCharges = new System.Windows.Forms.Label();
 			this.dgTasks = new System.Windows.Forms.DataGridView();
 			this.dgCharges = new System.Windows.Forms.DataGridView();
+			this.lblNotes = new System.Windows.Forms.Label();
+			this.dgNotes = new System.Windows.Forms.DataGridView();
+			this.btnFollowUp = new VelretoButton();
 			this.btnBack = new VelretoButton();
 			((System.ComponentModel.ISupportInitialize)(this.dgTasks)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.dgCharges)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.dgNotes)).BeginInit();
 			this.SuspendLayout();
 			this.lblAccount.AutoSize = true;
 			this.lblAccount.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold);
@@ -126,18 +156,35 @@ namespace Velreto.Client.Billing
 			this.dgTasks.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
 			this.dgTasks.Location = new System.Drawing.Point(8, 54);
 			this.dgTasks.Name = "dgTasks";
-			this.dgTasks.Size = new System.Drawing.Size(784, 200);
+			this.dgTasks.Size = new System.Drawing.Size(784, 140);
+			this.lblNotes.AutoSize = true;
+			this.lblNotes.Location = new System.Drawing.Point(8, 202);
+			this.lblNotes.Name = "lblNotes";
+			this.lblNotes.Text = "Notes";
+			this.dgNotes.AllowUserToAddRows = false;
+			this.dgNotes.AllowUserToDeleteRows = false;
+			this.dgNotes.ReadOnly = true;
+			this.dgNotes.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+			this.dgNotes.Location = new System.Drawing.Point(8, 220);
+			this.dgNotes.Name = "dgNotes";
+			this.dgNotes.Size = new System.Drawing.Size(784, 110);
 			this.lblCharges.AutoSize = true;
-			this.lblCharges.Location = new System.Drawing.Point(8, 262);
+			this.lblCharges.Location = new System.Drawing.Point(8, 338);
 			this.lblCharges.Name = "lblCharges";
 			this.lblCharges.Text = "Charges";
 			this.dgCharges.AllowUserToAddRows = false;
 			this.dgCharges.AllowUserToDeleteRows = false;
 			this.dgCharges.ReadOnly = true;
 			this.dgCharges.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-			this.dgCharges.Location = new System.Drawing.Point(8, 280);
+			this.dgCharges.Location = new System.Drawing.Point(8, 356);
 			this.dgCharges.Name = "dgCharges";
-			this.dgCharges.Size = new System.Drawing.Size(784, 270);
+			this.dgCharges.Size = new System.Drawing.Size(784, 194);
+			this.btnFollowUp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+			this.btnFollowUp.Location = new System.Drawing.Point(612, 558);
+			this.btnFollowUp.Name = "btnFollowUp";
+			this.btnFollowUp.Size = new System.Drawing.Size(92, 32);
+			this.btnFollowUp.Text = "Follow Up";
+			this.btnFollowUp.Click += new System.EventHandler(this.btnFollowUp_Click);
 			this.btnBack.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
 			this.btnBack.Icon = "back_24";
 			this.btnBack.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -153,11 +200,15 @@ namespace Velreto.Client.Billing
 			this.Controls.Add(this.dgTasks);
 			this.Controls.Add(this.lblCharges);
 			this.Controls.Add(this.dgCharges);
+			this.Controls.Add(this.lblNotes);
+			this.Controls.Add(this.dgNotes);
+			this.Controls.Add(this.btnFollowUp);
 			this.Controls.Add(this.btnBack);
 			this.Name = "PanelCollectionsAcctView";
 			this.Size = new System.Drawing.Size(800, 600);
 			((System.ComponentModel.ISupportInitialize)(this.dgTasks)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.dgCharges)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.dgNotes)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}

@@ -130,6 +130,29 @@ namespace Velreto.Client.Tests
                 Field<Button>(account, "btnBack").PerformClick();
                 PanelCollectionsTaskList again = Assert.IsType<PanelCollectionsTaskList>(Assert.Single(panels.Cast<object>()));
                 Assert.Equal(2, Field<DataView>(again, "dv").Count);
+
+                // Dunn's account: Follow Up works through its two follow-up tasks (each completed with a note); the view reads the account again.
+                PanelCollectionsAcctView dunn = new PanelCollectionsAcctView();
+                host.Controls.Add(dunn);
+                DataTable none = null;
+                dunn.SetPanelData(ref none, "", 3, 3, 4, 0, 0, 2, "", null);
+                Assert.Equal(4, ((DataTable)Field<DataGridView>(dunn, "dgTasks").DataSource).Rows.Count);
+                using (Timer answer = new Timer())
+                {
+                    answer.Interval = 200;
+                    answer.Tick += delegate
+                    {
+                        frmCollectionFollowUpSave frm = Application.OpenForms.OfType<frmCollectionFollowUpSave>().FirstOrDefault(f => f.Visible);
+                        if (frm == null) return;
+                        Field<ComboBox>(frm, "cmbAction").SelectedIndex = 2;
+                        Field<TextBox>(frm, "txtNote").Text = "Paid in full";
+                        Field<Button>(frm, "btnSave").PerformClick();
+                    };
+                    answer.Start();
+                    Field<Button>(dunn, "btnFollowUp").PerformClick();
+                }
+                Assert.Equal(2, ((DataTable)Field<DataGridView>(dunn, "dgTasks").DataSource).Rows.Count);
+                Assert.Equal(2, ((DataTable)Field<DataGridView>(dunn, "dgNotes").DataSource).Select("Note = 'Paid in full'").Length);
             }
         }
     }
