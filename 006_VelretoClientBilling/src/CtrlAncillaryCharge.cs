@@ -49,9 +49,10 @@ namespace Velreto.Client.Billing
 
 			// Lists priced groups (ParentID above 1, xServiceID 0, at least one list price), plus
 			// the ServiceID -1 row whatever its other columns hold.
-			this.cmbGroup.DataSource = dvGroup;
+            // ValueMember first: setting DataSource selects the first group, whose services are listed by its value
             this.cmbGroup.ValueMember = "ServiceID";
             this.cmbGroup.DisplayMember = "ServiceIDName";
+			this.cmbGroup.DataSource = dvGroup;
             // Selecting the first group runs cmbGroup_SelectedIndexChanged, which fills
             // cmbService. This must happen before PopulateUI so the stored service can be found in
             // that list.

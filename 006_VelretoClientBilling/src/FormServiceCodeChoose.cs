@@ -110,6 +110,8 @@ namespace Velreto.Client.Billing
             //sets the position
             if (lsFound)
             {
+                // Mono's DataGrid takes a position only once its window exists; the dialog is not shown yet
+                if (!dgCode.IsHandleCreated) { IntPtr handle = dgCode.Handle; }
                 cm.Position = i;
             }
         }

@@ -11,8 +11,9 @@ using Velreto.Client.Common;
 //
 // Second step of an ancillary (service) charge batch: the batch's charges, one line a service given to a
 // resident. Add Entries opens frmServiceEntry (the quick entry of up to ten services) for the resident
-// chosen, with the service chosen here as its default group; Delete Entry removes the selected charge.
-// Next shows PanelServiceChargePost, Cancel goes back to the batches (ParentPanel).
+// chosen, with the service chosen here as its default group (Code chooses it by its HCPCS code,
+// FormServiceCodeChoose); Delete Entry removes the selected charge. The selected charge is edited in a
+// CtrlAncillaryCharge below the list and saved by Save Charge. Next shows PanelServiceChargePost, Cancel goes back to the batches (ParentPanel).
 //
 
 namespace Velreto.Client.Billing
@@ -29,6 +30,9 @@ namespace Velreto.Client.Billing
 		private System.Windows.Forms.Label lblService;
 		private Velreto.Client.Common.CustomComboBox cmbGroup;
 		private Velreto.Client.Common.CustomComboBox cmbService;
+		private Velreto.Client.Common.VelretoButton btnhcpcs;
+		private CtrlAncillaryCharge ctrlCharge;
+		private Velreto.Client.Common.VelretoButton btnSaveCharge;
 
 		public PanelServiceChargeDetail()
 		{
@@ -112,6 +116,8 @@ namespace Velreto.Client.Billing
 			this.lblService = new System.Windows.Forms.Label();
 			this.cmbGroup = new Velreto.Client.Common.CustomComboBox();
 			this.cmbService = new Velreto.Client.Common.CustomComboBox();
+			this.btnhcpcs = new Velreto.Client.Common.VelretoButton();
+			this.btnSaveCharge = new Velreto.Client.Common.VelretoButton();
 			this.SuspendLayout();
 			// 
 			// lblService
@@ -142,18 +148,40 @@ namespace Velreto.Client.Billing
 			this.cmbService.Size = new System.Drawing.Size(200, 21);
 			this.cmbService.TabIndex = 5;
 			// 
+			// btnhcpcs
+			// 
+			this.btnhcpcs.Location = new System.Drawing.Point(456, 71);
+			this.btnhcpcs.Name = "btnhcpcs";
+			this.btnhcpcs.Size = new System.Drawing.Size(49, 23);
+			this.btnhcpcs.TabIndex = 6;
+			this.btnhcpcs.Text = "Code";
+			this.btnhcpcs.Click += new System.EventHandler(this.btnhcpcs_Click);
+			// 
+			// btnSaveCharge
+			// 
+			this.btnSaveCharge.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+			this.btnSaveCharge.Enabled = false;
+			this.btnSaveCharge.Location = new System.Drawing.Point(692, 520);
+			this.btnSaveCharge.Name = "btnSaveCharge";
+			this.btnSaveCharge.Size = new System.Drawing.Size(100, 28);
+			this.btnSaveCharge.Text = "Save Charge";
+			this.btnSaveCharge.Click += new System.EventHandler(this.btnSaveCharge_Click);
+			// 
 			// btnAdd, dgDetail
 			// 
 			this.btnAdd.Location = new System.Drawing.Point(456, 36);
 			this.dgDetail.AccessibleName = "Service Charges";
 			this.dgDetail.Location = new System.Drawing.Point(8, 104);
-			this.dgDetail.Size = new System.Drawing.Size(784, 408);
+			this.dgDetail.Size = new System.Drawing.Size(784, 368);
+			this.dgDetail.SelectionChanged += new System.EventHandler(this.dgDetail_SelectionChanged);
 			// 
 			// PanelServiceChargeDetail
 			// 
 			this.Controls.Add(this.lblService);
 			this.Controls.Add(this.cmbGroup);
 			this.Controls.Add(this.cmbService);
+			this.Controls.Add(this.btnhcpcs);
+			this.Controls.Add(this.btnSaveCharge);
 			this.Name = "PanelServiceChargeDetail";
 			this.DeletePrompt = "Delete this charge?";
 			this.DeleteCaption = "Service Charge Batch";
@@ -193,6 +221,94 @@ namespace Velreto.Client.Billing
 			frm.ShowDialog(this.ParentForm);
 			if (frm.Saved >= 0)
 				this.RefreshDetail();
+		}
+
+		/// <summary>
+		/// The default service chosen by its HCPCS code; the chooser sets it through SetDropDowns.
+		/// </summary>
+		private void btnhcpcs_Click(object sender, System.EventArgs e)
+		{
+			string codes = "";
+			if (this.cmbService.SelectedIndex > -1)
+			{
+				DataRow[] drdt = this.dsService.Tables["Service"].Select("ServiceID=" + this.cmbService.SelectedValue.ToString());
+				if (drdt.Length > 0)
+					codes = drdt[0]["HCPCSCodeName"].ToString();
+			}
+			DataRow drBatch = this.dsBatch.Tables["ServiceChargeBatchSingle"].Rows[0];
+			DateTime ServiceDate = (DateTime)(drBatch["DefaultServiceDate"] == DBNull.Value ? drBatch["BatchEntryDate"] : drBatch["DefaultServiceDate"]);
+			FormServiceCodeChoose fcc = new FormServiceCodeChoose(((Button)sender).Name.Substring(3).ToLower(), this, ServiceDate, codes);
+			fcc.StartPosition = FormStartPosition.CenterParent;
+			fcc.ShowDialog(this.ParentForm);
+		}
+
+		/// <summary>
+		/// The charge selected in the list, in its own line control.
+		/// </summary>
+		private void dgDetail_SelectionChanged(object sender, System.EventArgs e)
+		{
+			if (this.ctrlCharge != null)
+			{
+				this.Controls.Remove(this.ctrlCharge);
+				this.ctrlCharge.Dispose();
+				this.ctrlCharge = null;
+			}
+			this.btnSaveCharge.Enabled = false;
+			if (this.dgDetail.CurrentRow == null || this.dsService == null)
+				return;
+			this.ctrlCharge = new CtrlAncillaryCharge();
+			this.ctrlCharge.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+			this.ctrlCharge.Location = new System.Drawing.Point(8, this.dgDetail.Bottom + 4);
+			this.Controls.Add(this.ctrlCharge);
+			this.ctrlCharge.Initialize(this.dsService, ((DataRowView)this.dgDetail.CurrentRow.DataBoundItem).Row);
+			this.ctrlCharge.OnEdit += new CtrlAncillaryCharge.EditHandler(this.ctrlCharge_OnEdit);
+			this.ctrlCharge.OnDelete += new CtrlAncillaryCharge.DeleteHandler(this.ctrlCharge_OnDelete);
+		}
+
+		private void ctrlCharge_OnEdit(object ControlField, System.EventArgs EditArgs)
+		{
+			this.ctrlCharge.isDirty = true;
+			this.btnSaveCharge.Enabled = true;
+		}
+
+		private void ctrlCharge_OnDelete(object ControlField, System.EventArgs DeleteArgs)
+		{
+			this.DeleteEntry((DataRowView)this.dgDetail.CurrentRow.DataBoundItem);
+			this.RefreshDetail();
+		}
+
+		/// <summary>
+		/// The edited charge, sent as frmServiceEntry sends a line (the server prices it again).
+		/// </summary>
+		private void btnSaveCharge_Click(object sender, System.EventArgs e)
+		{
+			string errors = this.ctrlCharge.isValid();
+			if (errors.Length > 0)
+			{
+				MessageBox.Show("Please correct the following errors:\r\n" + errors);
+				return;
+			}
+			DataRow drCharge = ((DataRowView)this.dgDetail.CurrentRow.DataBoundItem).Row;
+			DataSet dsCharge = new DataSet("DetailDS");
+			DataTable dtCharge = drCharge.Table.Clone();
+			dtCharge.TableName = "DetailRecord";
+			dsCharge.Tables.Add(dtCharge);
+			DataRow drDetail = dtCharge.NewRow();
+			drDetail.ItemArray = drCharge.ItemArray;
+			drDetail["ServiceID"] = this.ctrlCharge.ServiceID;
+			drDetail["ServiceTime"] = this.ctrlCharge.Minutes;
+			drDetail["Restorative"] = this.ctrlCharge.Restorative;
+			drDetail["CRFlag"] = this.ctrlCharge.CRFlag;
+			drDetail["Concurrent"] = this.ctrlCharge.Concurrent;
+			drDetail["xHCPCSModifierID"] = this.ctrlCharge.Modifier;
+			drDetail["Amount"] = 0;
+			drDetail["UserName"] = ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName;
+			dtCharge.Rows.Add(drDetail);
+			CommonFunctions.TZProcessDataSet(dsCharge, "server", "server");
+			int Saved = new Velreto.Server.Billing().ServiceChargeDetailUpdate(dsCharge, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			if (Saved == -3)
+				MessageBox.Show("This batch is no longer valid for adding items.");
+			this.RefreshDetail();
 		}
 
 		protected override void DeleteEntry(DataRowView drv)

@@ -308,6 +308,17 @@ namespace Velreto.Client.Tests
                 DataTable charges = new Velreto.Server.Billing().GetServiceChargeDetail(batch, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()).Tables["ServiceChargeDetail"];
                 Assert.Equal(160m, (decimal)Assert.Single(charges.Rows.Cast<DataRow>())["Amount"]);
                 Assert.Equal(1, charges.Rows[0]["ClinicianID"]);
+
+                // The charge edited in its line control below the list: physical therapy instead (the service the HCPCS code chooser sets), priced again.
+                PanelServiceChargeDetail detail = (PanelServiceChargeDetail)((ArrayList)Cache.GetCacheObject("PanelList"))[0];
+                detail.Initialize(batch, batches);
+                DataGridView grid = Field<DataGridView>(detail, "dgDetail");
+                grid.CurrentCell = grid.Rows[0].Cells["ServiceName"];
+                Field<CtrlAncillaryCharge>(detail, "ctrlCharge").SetDropDowns(30);
+                Field<Button>(detail, "btnSaveCharge").PerformClick();
+                charges = new Velreto.Server.Billing().GetServiceChargeDetail(batch, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()).Tables["ServiceChargeDetail"];
+                Assert.Equal(30, Assert.Single(charges.Rows.Cast<DataRow>())["ServiceID"]);
+                Assert.Equal(170m, (decimal)charges.Rows[0]["Amount"]);
             }
         }
 
