@@ -139,10 +139,21 @@ namespace Velreto.Client.Tests
                     Field<Button>(pick, "btnSelect").PerformClick();
                     Assert.Equal(9004, pick.ARID);
                     Assert.Equal(250m, pick.ChargeAmount);
-                    MethodInfo save = detail.GetType().GetMethod("SaveAdjustment", BindingFlags.Instance | BindingFlags.NonPublic);
-                    Assert.True((int)save.Invoke(detail, new object[] { 2, pick.ARID, -25m, "Charge Adjustment - " + pick.Service }) >= 0);
+                    // Its payor bills by rate/category code (ShowCodeOption), so Add then opens the code pick: Intermediate.
+                    Assert.Equal(1, pick.ShowCodeOption);
+                    using (frmSelectRateCat code = new frmSelectRateCat())
+                    {
+                        code.Initialize(pick.ARID, 0);
+                        code.Show();
+                        code.BindingContext[Field<DataSet>(code, "dsDetail").Tables["RateCat"]].Position = 1;
+                        Field<Button>(code, "btnSelect").PerformClick();
+                        Assert.Equal("Ohio Medicaid - Intermediate", code.TripleName);
+                        MethodInfo save = detail.GetType().GetMethod("SaveAdjustment", BindingFlags.Instance | BindingFlags.NonPublic);
+                        Assert.True((int)save.Invoke(detail, new object[] { 2, pick.ARID, -25m, "Charge Adjustment - " + pick.Service, code.XREFInsuranceServiceLocationID }) >= 0);
+                    }
                 }
                 detail.Initialize(Field<int>(detail, "ProcessManualAdjustmentID"), start, 0);
+                Assert.Equal(12, Assert.Single(Field<DataSet>(detail, "dsDetail").Tables["ManualAdjustmentDetail"].Rows.Cast<DataRow>())["XREFInsuranceServiceLocationID"]);
 
                 // One adjustment of -25.00 against the totals counted: no difference, so the batch may be posted.
                 Field<Button>(detail, "btnNext").PerformClick();
@@ -297,6 +308,49 @@ namespace Velreto.Client.Tests
                 DataTable charges = new Velreto.Server.Billing().GetServiceChargeDetail(batch, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()).Tables["ServiceChargeDetail"];
                 Assert.Equal(160m, (decimal)Assert.Single(charges.Rows.Cast<DataRow>())["Amount"]);
                 Assert.Equal(1, charges.Rows[0]["ClinicianID"]);
+
+                // The charge edited in its line control below the list: physical therapy instead (the service the HCPCS code chooser sets), priced again.
+                PanelServiceChargeDetail detail = (PanelServiceChargeDetail)((ArrayList)Cache.GetCacheObject("PanelList"))[0];
+                detail.Initialize(batch, batches);
+                DataGridView grid = Field<DataGridView>(detail, "dgDetail");
+                grid.CurrentCell = grid.Rows[0].Cells["ServiceName"];
+                Field<CtrlAncillaryCharge>(detail, "ctrlCharge").SetDropDowns(30);
+                Field<Button>(detail, "btnSaveCharge").PerformClick();
+                charges = new Velreto.Server.Billing().GetServiceChargeDetail(batch, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()).Tables["ServiceChargeDetail"];
+                Assert.Equal(30, Assert.Single(charges.Rows.Cast<DataRow>())["ServiceID"]);
+                Assert.Equal(170m, (decimal)charges.Rows[0]["Amount"]);
+            }
+        }
+
+        [Fact]
+        public void UnbilledAncillaryCorrectionOfTheChosenResidentSavesTheEditedChargeIntoItsList()
+        {
+            if (!Cache.CheckCacheExists("ResidentActivitySupport"))
+                Cache.AddtoCache("ResidentActivitySupport", "GetResidentActivitySupport", 0);
+            if (!Cache.CheckCacheExists("ClientContext"))
+                Cache.AddtoCache("ClientContext", "", -1);
+            ClientContext resident = new ClientContext();
+            resident.Set(1, 0);
+            Cache.SetCacheObject("ClientContext", resident);
+            using (Form host = new Form())
+            {
+                PanelAncillaryCorrection corrections = new PanelAncillaryCorrection();
+                host.Controls.Add(corrections);
+                host.Show();
+                corrections.Initialize();
+                Field<Control>(corrections, "dtpcBeginDate").Text = "11/01/2026";
+                Field<Control>(corrections, "dtpcEndDate").Text = "12/31/2026";
+                Field<Button>(corrections, "btnGo").PerformClick();
+                DataView list = Field<DataView>(corrections, "dvData");
+                int row = list.Cast<DataRowView>().ToList().FindIndex(r => r["Description"].ToString() == "OT session");
+                Field<DataGridView>(corrections, "dgDetail").BindingContext[list].Position = row;
+                Field<Button>(corrections, "btnEdit").PerformClick();
+                Field<TextBox>(corrections, "txtQuantity").Text = "3";
+                Field<Button>(corrections, "btnSave").PerformClick();
+
+                DataRowView saved = Field<DataView>(corrections, "dvData").Cast<DataRowView>().Single(r => r["Description"].ToString() == "OT session");
+                Assert.Equal(3, saved["Quantity"]);
+                Assert.Equal("Occupational Therapy", saved["ServiceName"].ToString());
             }
         }
 
