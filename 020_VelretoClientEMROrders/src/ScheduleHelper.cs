@@ -71,8 +71,9 @@ namespace Velreto.Client.EMROrders
 
 		/// <summary>
 		/// The appointments (first table, AppointmentDateTime) from BeginDate through EndDate, each
-		/// with its ApptStatus (kept when the server gave one; else Scheduled when still to come and
-		/// Past Due when gone by), keeping only ApptStatus rows unless "All".
+		/// with its ApptStatus (kept when the server gave one; else Open when still to come and
+		/// Incomplete when gone by, the statuses the back-up appointments report filters on),
+		/// keeping only ApptStatus rows unless "All".
 		/// </summary>
 		public DataSet AppointmentStatus(DataSet dsAppts, DateTime BeginDate, DateTime EndDate, string ApptStatus)
 		{
@@ -99,7 +100,7 @@ namespace Velreto.Client.EMROrders
 				DataRow nr = dt.Rows.Add(dr.ItemArray);
 				if (nr["ApptStatus"] == DBNull.Value || nr["ApptStatus"].ToString().Length == 0)
 				{
-					nr["ApptStatus"] = when >= DateTime.Now ? "Scheduled" : "Past Due";
+					nr["ApptStatus"] = when >= DateTime.Now ? "Open" : "Incomplete";
 				}
 				if (ApptStatus != "All" && nr["ApptStatus"].ToString() != ApptStatus)
 				{

@@ -199,23 +199,29 @@ namespace Velreto.Client.Tests
                     Velreto.Client.Report.PanelSelectReport reports = (Velreto.Client.Report.PanelSelectReport)((ArrayList)Cache.GetCacheObject("PanelList"))[0];
                     Assert.Equal(new[] { "Clinician Appointments", "Medication Administration Record", "Medication Schedule", "Resident Summary", "Scheduled Administrations", "Treatment Administration Record" }, Field<DataView>(reports, "dvReportList").Cast<DataRowView>().Select(r => r["DisplayName"].ToString()).ToArray());
 
-                    // Medication Schedule for North, all day (Scheduled Time "All"): the set's medications of yesterday to tomorrow
-                    ListBox listed = Field<ListBox>(reports, "lstReport");
-                    listed.SelectedIndex = listed.Items.Cast<DataRowView>().ToList().FindIndex(r => r["DisplayName"].ToString() == "Medication Schedule");
-                    Call(reports, "btnNext_Click", reports, EventArgs.Empty);
-                    Velreto.Client.Report.PanelCriteria criteria = (Velreto.Client.Report.PanelCriteria)((ArrayList)Cache.GetCacheObject("PanelList"))[0];
-                    ((Velreto.Client.Report.iReportParm)Field<Hashtable>(criteria, "htControls")["Unit Selection"]).SetResult("<Parameter name=\"Unit Selection\" OrgUnitID=\"101\" OrgUnitName=\"North\"/>");
-                    Call(criteria, "btnNext_Click", criteria, EventArgs.Empty);
-                    Velreto.Client.Report.PanelViewReport view = (Velreto.Client.Report.PanelViewReport)((ArrayList)Cache.GetCacheObject("PanelList"))[0];
-                    // the report its background build made (its completion may be posted to another test's GUI thread under Mono)
-                    CrystalDecisions.CrystalReports.Engine.ReportClass schedule = null;
-                    for (DateTime end = DateTime.Now.AddSeconds(60); schedule == null && DateTime.Now < end; Thread.Sleep(20))
-                    {
-                        Application.DoEvents();
-                        schedule = Field<CrystalDecisions.CrystalReports.Engine.ReportClass>(view, "objReport");
-                    }
+                    // Medication Schedule (all day), TAR, Scheduled Administrations and Clinician Appointments for North,
+                    // each with its default criteria: the set's rows of the unit's residents
                     PropertyInfo rows = typeof(CrystalDecisions.CrystalReports.Engine.Table).GetProperty("Data", BindingFlags.Instance | BindingFlags.NonPublic);
-                    Assert.True(schedule != null && schedule.Database.Tables.Cast<CrystalDecisions.CrystalReports.Engine.Table>().Any(t => rows.GetValue(t) is DataTable && ((DataTable)rows.GetValue(t)).Rows.Count > 0), "Medication Schedule: no rows");
+                    foreach (string name in new[] { "Medication Schedule", "Treatment Administration Record", "Scheduled Administrations", "Clinician Appointments" })
+                    {
+                        Assert.True(viewer.SetMenu("Reports\\On-Demand Reports", ""));
+                        reports = (Velreto.Client.Report.PanelSelectReport)((ArrayList)Cache.GetCacheObject("PanelList"))[0];
+                        ListBox listed = Field<ListBox>(reports, "lstReport");
+                        listed.SelectedIndex = listed.Items.Cast<DataRowView>().ToList().FindIndex(r => r["DisplayName"].ToString() == name);
+                        Call(reports, "btnNext_Click", reports, EventArgs.Empty);
+                        Velreto.Client.Report.PanelCriteria criteria = (Velreto.Client.Report.PanelCriteria)((ArrayList)Cache.GetCacheObject("PanelList"))[0];
+                        ((Velreto.Client.Report.iReportParm)Field<Hashtable>(criteria, "htControls")["Unit Selection"]).SetResult("<Parameter name=\"Unit Selection\" OrgUnitID=\"101\" OrgUnitName=\"North\"/>");
+                        Call(criteria, "btnNext_Click", criteria, EventArgs.Empty);
+                        Velreto.Client.Report.PanelViewReport view = (Velreto.Client.Report.PanelViewReport)((ArrayList)Cache.GetCacheObject("PanelList"))[0];
+                        // the report its background build made (its completion may be posted to another test's GUI thread under Mono)
+                        CrystalDecisions.CrystalReports.Engine.ReportClass report = null;
+                        for (DateTime end = DateTime.Now.AddSeconds(60); report == null && DateTime.Now < end; Thread.Sleep(20))
+                        {
+                            Application.DoEvents();
+                            report = Field<CrystalDecisions.CrystalReports.Engine.ReportClass>(view, "objReport");
+                        }
+                        Assert.True(report != null && report.Database.Tables.Cast<CrystalDecisions.CrystalReports.Engine.Table>().Any(t => rows.GetValue(t) is DataTable && ((DataTable)rows.GetValue(t)).Rows.Count > 0), name + ": no rows");
+                    }
 
                     // Active: the resident chosen (Alice Baker, episode 1) comes from the set.
                     ((ClientContext)Cache.GetCacheObject("ClientContext")).Set(0, "", 1, "", DateTime.Now, DateTime.Now, DateTime.Now, "", "", "", "", DateTime.Now, "", "", "", "", 0, "");
