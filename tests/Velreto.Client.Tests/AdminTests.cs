@@ -213,8 +213,9 @@ namespace Velreto.Client.Tests
         }
 
         /// <summary>
-        /// Insurance Maintenance's dialogs: a coinsurance amount added for the private payor (Edit > Coinsurance Amounts)
-        /// and a flat rate added for the per-diem payor (Edit > Flat Rate) are listed when they open again.
+        /// Insurance Maintenance's dialogs: a coinsurance amount added for the private payor (Edit > Coinsurance Amounts),
+        /// a flat rate added for the per-diem payor (Edit > Flat Rate) and a note edited for the private plan (Edit > Insurance
+        /// Information) are read back when they open again.
         /// </summary>
         [Fact]
         public void CoinsuranceAndFlatRateAddedForAPayorComeBack()
@@ -249,6 +250,25 @@ namespace Velreto.Client.Tests
                 form.Initialize(11, "7,8,9", "44,45");
                 Assert.Single(Field<DataSet>(form, "dsRate").Tables["PayorFlatRate"].Select("Rate = 530"));
             }
+            // Edit > Insurance Information of the private plan: an edited note is read back when the dialog opens again
+            if (!Cache.CheckCacheExists("ClientSupport"))
+                Cache.AddtoCache("ClientSupport", "GetClientSupport", 0);
+            if (!Cache.CheckCacheExists("InsuranceSupport"))
+                Cache.AddtoCache("InsuranceSupport", "GetInsuranceSupport", 0);
+            DataSet dsFull = new Velreto.Server.Maintenance().GetInsurancesAll(Cache.GetCacheObject<SecurityContext>("SecurityContext").GenerateKey());
+            Velreto.Client.Common.NodeInsurance payor = new Velreto.Client.Common.NodeInsurance("Private Pay") { InsuranceID = 31, ParentID = 3, xInsuranceID = 2 };
+            Velreto.Client.Common.NodeInsurance plan = new Velreto.Client.Common.NodeInsurance("Standard Rate") { InsuranceID = 32, ParentID = 31, xInsuranceID = 3 };
+            new Velreto.Client.Common.NodeInsurance("Private Pay") { InsuranceID = 3 }.Nodes.Add(payor);
+            payor.Nodes.Add(plan);
+            using (FormInsuranceEdit form = new FormInsuranceEdit(plan, 3, "Edit", 32, ref dsFull))
+            {
+                form.Show();
+                Field<TextBox>(form, "txtNotes").Text = "Rates reviewed in October";
+                using (Timer closer = CloseMessageBoxes())
+                    Click(form, "btnUpdate");
+            }
+            using (FormInsuranceEdit form = new FormInsuranceEdit(plan, 3, "Edit", 32, ref dsFull))
+                Assert.Equal("Rates reviewed in October", Field<TextBox>(form, "txtNotes").Text);
         }
 
         /// <summary>
