@@ -269,6 +269,28 @@ namespace Velreto.Client.Tests
             }
             using (FormInsuranceEdit form = new FormInsuranceEdit(plan, 3, "Edit", 32, ref dsFull))
                 Assert.Equal("Rates reviewed in October", Field<TextBox>(form, "txtNotes").Text);
+            // the payor's provider number edited there is the one the tree (and so the dialog) shows for the facility
+            using (FormInsuranceEdit form = new FormInsuranceEdit(payor, 2, "Edit", 31, ref dsFull))
+            {
+                form.Show();
+                Field<TextBox>(form, "txtProviderNumber").Text = "PP4471";
+                Field<TextBox>(form, "txtBillingName").Text = "Private Pay";
+                Field<TextBox>(form, "txtInvoiceCode").Text = "PP";
+                Field<ComboBox>(form, "cmbMcrInsCode").SelectedIndex = 1;
+                Field<ComboBox>(form, "cmbMcrSrcCode").SelectedIndex = 1;
+                using (Timer closer = CloseMessageBoxes())
+                    Click(form, "btnUpdate");
+            }
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelInsuranceMaintenance panel = new PanelInsuranceMaintenance();
+                host.Controls.Add(panel);
+                Assert.True(panel.Initialize());
+                Func<TreeNodeCollection, IEnumerable<TreeNode>> all = null;
+                all = nodes => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(all(n.Nodes)));
+                Assert.Equal("PP4471", all(Field<TreeView>(panel, "treeInsurance").Nodes).OfType<Velreto.Client.Common.NodeInsurance>().Single(n => n.InsuranceID == 31).ProviderNumber);
+            }
         }
 
         /// <summary>
