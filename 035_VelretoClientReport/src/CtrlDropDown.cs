@@ -404,6 +404,18 @@ namespace Velreto.Client.Report
 			}
 		}
 
+		/// <summary>A rerun's criteria where a choice's Value is not the value its result gives (the MDS question
+		/// lists): the choice named by the result's textvalue.</summary>
+		protected void SetResultByText(string Node)
+		{
+			XmlDocument doc = new XmlDocument();
+			doc.LoadXml("<Parameters>" + Node + "</Parameters>");
+			XmlNode text = doc.SelectSingleNode("Parameters/Parameter/@textvalue");
+			DataRow[] rows = text == null ? new DataRow[0] : dtChoice.Select("Name = '" + text.Value.Replace("'", "''") + "'");
+			if (rows.Length > 0)
+				cmbChoice.SelectedValue = rows[0]["Value"].ToString();
+		}
+
 		/// <summary> 
 		/// Clean up any resources being used.
 		/// </summary>

@@ -46,12 +46,7 @@ namespace Velreto.Client.Report
 		/// <summary>A rerun's criteria: the choice named by the result's textvalue (its value is the answer's, not the choice's).</summary>
 		public override void SetResult(string Node)
 		{
-			XmlDocument doc = new XmlDocument();
-			doc.LoadXml("<Parameters>" + Node + "</Parameters>");
-			XmlNode text = doc.SelectSingleNode("Parameters/Parameter/@textvalue");
-			DataRow[] rows = text == null ? new DataRow[0] : dtChoice.Select("Name = '" + text.Value.Replace("'", "''") + "'");
-			if (rows.Length > 0)
-				cmbChoice.SelectedValue = rows[0]["Value"].ToString();
+			SetResultByText(Node);
 		}
 	}
 }
