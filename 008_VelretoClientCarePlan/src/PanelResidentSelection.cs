@@ -410,7 +410,7 @@ namespace Velreto.Client.CarePlan
 		public void Initialize()
 		{
 			// Users with no access to this panel get a hidden panel, and nothing below is set up.
-			if(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess ("Careplan Resident Selection", "", (int)AccessLevel.READ_WRITE, true) == (int) AccessLevel.NO_ACCESS)
+			if(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess ("Careplan Resident Selection", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) == (int) AccessLevel.NO_ACCESS)
 			{
 				this.Visible = false;
 				return;

@@ -16,8 +16,11 @@ namespace Velreto.Client.Tests
     [Collection("ServerStandIn")]
     public class CarePlanTests
     {
+        private readonly ServerStandInFixture server;
+
         public CarePlanTests(ServerStandInFixture server)
         {
+            this.server = server;
             Cache.URL = server.Url;
             if (!Cache.CheckCacheExists("SecurityContext"))
                 Cache.AddtoCache("SecurityContext", "", -1);
@@ -147,6 +150,8 @@ namespace Velreto.Client.Tests
                 host.Controls.Add(panel);
                 host.Show();
                 panel.Initialize();
+                // the access check is logged for the resident's episode
+                Assert.Contains("EpisodeID=1,", server.Log.Split('\n').Last(l => l.Contains("PanelName=\"Careplan Resident Selection\"")));
                 Field<Button>(panel, "btnOrgUnitGo").PerformClick();
                 Assert.Equal(new[] { "Baker, Alice", "Cole, Bernard" }, ListedResidents(panel));
 
