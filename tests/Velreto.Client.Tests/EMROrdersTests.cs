@@ -16,8 +16,12 @@ namespace Velreto.Client.Tests
     /// on (the entry check, the next administration date).
     /// </summary>
     [Collection("ServerStandIn")]
-    public partial class EMROrdersTests
+    public partial class EMROrdersTests : IDisposable
     {
+        private readonly TimeSpan offset = Cache.tsOffset;
+
+        public void Dispose() { Cache.tsOffset = offset; }
+
         public EMROrdersTests(ServerStandInFixture server)
         {
             Cache.URL = server.Url;
@@ -376,6 +380,8 @@ namespace Velreto.Client.Tests
 
         private static PanelTaskPlanner TaskPlanner(Form host)
         {
+            // the planner's clock at the start of the seed's evening shift (12/14/2026 3:00 PM), whatever the time the test runs
+            Cache.tsOffset = new DateTime(2026, 12, 14, 15, 0, 0) - DateTime.Now;
             Cache.SetCacheObject("ClientContext", new ClientContext());
             PanelTaskPlanner planner = new PanelTaskPlanner();
             host.Controls.Add(planner);
