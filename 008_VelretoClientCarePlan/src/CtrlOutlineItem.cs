@@ -38,10 +38,16 @@ namespace Velreto.Client.CarePlan
 			this.CPSetID = CPSetID;
 			this.Type = Type;
 			this.bFirst = bFirst;
+			SetStatus(imgs, xCPStatusID);
+			SetText(DescriptionRTF);
+		}
+
+		/// <summary>Shows the icon of the item's type and status (a closed item's, 99, once it is closed).</summary>
+		public void SetStatus(ImageList imgs, int xCPStatusID)
+		{
 			int image = (Type - 1) * 3 + (xCPStatusID == 99 ? 2 : (xCPStatusID == 1 ? 1 : 0));
 			if (imgs != null && image >= 0 && image < imgs.Images.Count)
 				picStatus.Image = imgs.Images[image];
-			SetText(DescriptionRTF);
 		}
 
 		/// <summary>Shows the RTF (plain text is shown as it is) and fits the height to it.</summary>

@@ -109,6 +109,7 @@ namespace Velreto.Client.CarePlan {
 						foreach (CtrlOutlineItem ctlGoal in this.pnlGoal.Controls) {
 							if (ctlGoal.CPSetID == CPSetID) {
 								ctlGoal.SetText(System.Text.Encoding.ASCII.GetString(Convert.FromBase64String(drGoal[0]["DescriptionRTF"].ToString())));
+								ctlGoal.SetStatus(imgs, (Int32)drGoal[0]["xCPStatusID"]);
 								ctlGoalSelect = ctlGoal;
 								bFound = true;
 							} else {

@@ -757,7 +757,10 @@ namespace Velreto.Client.Tests
                 DataSet sheet = Field<DataSet>(panel, "dsWorksheet");
                 object approachId = sheet.Tables["CPApproach"].Select("Version = 9999 AND CPSetID = " + ((CtrlOutlineItem)approaches.Controls[0]).CPSetID)[0]["CPApproachID"];
                 Assert.Equal(new[] { "Nursing" }, sheet.Tables["CPApproachDiscipline"].Select("CPApproachID = " + approachId).Select(r => r["xCPDisciplineText"].ToString()).ToArray());
-                // the approach revised to another library entry, then the goal closed
+                // the approach revised to another library entry, then the goal closed: it shows the closed goal's icon
+                // (image 5 of the worksheet's list), not the open one's, at once and when the worksheet is opened again
+                ImageList icons = Field<ImageList>(panel, "imgStatus");
+                Func<System.Drawing.Color> shown = () => ((System.Drawing.Bitmap)Field<PictureBox>(goals.Controls[0], "picStatus").Image).GetPixel(1, 8);
                 OnDialog(second, () => { Field<Button>(approaches.Controls[0], "btnEdit").PerformClick(); Field<ContextMenuStrip>(panel, "mnuItem").Items[0].PerformClick(); });
                 OnDialog<Form>(close =>
                 {
@@ -766,16 +769,14 @@ namespace Velreto.Client.Tests
                     line.cmbCloseReason.SelectedIndex = 1;
                     close.Controls.OfType<Button>().Single().PerformClick();
                 }, () => { Field<Button>(goals.Controls[0], "btnEdit").PerformClick(); Field<ContextMenuStrip>(panel, "mnuItem").Items[1].PerformClick(); });
+                Assert.Equal(((System.Drawing.Bitmap)icons.Images[5]).GetPixel(1, 8), shown());
 
                 panel.Initialize();
                 problems.SelectedNode = problems.Nodes[1];
                 DataRow closed = Field<DataSet>(panel, "dsWorksheet").Tables["CPGoal"].Select("CPSetID = " + ((CtrlOutlineItem)goals.Controls[0]).CPSetID)[0];
                 Assert.Equal(new object[] { 99, 1, 1 }, new[] { closed["xCPStatusID"], closed["ClosingClinicianID"], closed["xCPCloseReasonID"] });   // Ada Admin, Goal met
-                // the closed goal shows the closed goal's icon (image 5 of the worksheet's list), not the open one's
-                ImageList icons = Field<ImageList>(panel, "imgStatus");
-                System.Drawing.Bitmap shown = (System.Drawing.Bitmap)Field<PictureBox>(goals.Controls[0], "picStatus").Image;
-                Assert.Equal(((System.Drawing.Bitmap)icons.Images[5]).GetPixel(1, 8), shown.GetPixel(1, 8));
-                Assert.NotEqual(((System.Drawing.Bitmap)icons.Images[4]).GetPixel(1, 8), shown.GetPixel(1, 8));
+                Assert.Equal(((System.Drawing.Bitmap)icons.Images[5]).GetPixel(1, 8), shown());
+                Assert.NotEqual(((System.Drawing.Bitmap)icons.Images[4]).GetPixel(1, 8), shown());
                 ((CtrlOutlineItem)goals.Controls[0]).SelectItem(true);
                 typeof(PanelCPOutline).GetMethod("cNew_OnSelect", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(outline, new object[] { goals.Controls[0], EventArgs.Empty });
                 Assert.Contains("Offer a snack", Field<RichTextBox>(approaches.Controls[0], "rtfText").Text);
