@@ -92,7 +92,8 @@ namespace Velreto.Client.Billing
 			dgTasks.DataSource = dsAccount.Tables["Tasks"];
 			dgCharges.DataSource = dsAccount.Tables["Charges"];
 			dgNotes.DataSource = dsAccount.Tables["Notes"];
-			btnFollowUp.Enabled = drAccount != null;
+			// Follow Up works through the account's follow-up tasks (type 4), so it is offered only where there are some
+			btnFollowUp.Enabled = drAccount != null && dsAccount.Tables["Tasks"].Select("CollectionAccountID = " + drAccount["CollectionAccountID"] + " AND xCollectionTaskTypeID = 4").Length > 0;
 		}
 
 		private void btnFollowUp_Click(object sender, EventArgs e)

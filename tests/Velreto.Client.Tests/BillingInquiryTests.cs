@@ -125,6 +125,8 @@ namespace Velreto.Client.Tests
                 Assert.Contains("Baker, Alice", Field<Label>(account, "lblAccount").Text);
                 Assert.Contains(300m.ToString("C"), Field<Label>(account, "lblAccount").Text);
                 Assert.Equal(2, ((DataTable)Field<DataGridView>(account, "dgTasks").DataSource).Rows.Count);
+                // She has no follow-up task, so Follow Up (which works through them) is not offered.
+                Assert.False(Field<Button>(account, "btnFollowUp").Enabled);
 
                 // Back: the same task's list again.
                 Field<Button>(account, "btnBack").PerformClick();
@@ -137,6 +139,7 @@ namespace Velreto.Client.Tests
                 DataTable none = null;
                 dunn.SetPanelData(ref none, "", 3, 3, 4, 0, 0, 2, "", null);
                 Assert.Equal(4, ((DataTable)Field<DataGridView>(dunn, "dgTasks").DataSource).Rows.Count);
+                Assert.True(Field<Button>(dunn, "btnFollowUp").Enabled);
                 using (Timer answer = new Timer())
                 {
                     answer.Interval = 200;
