@@ -433,6 +433,8 @@ namespace Velreto.Client.Billing
             {
                 dvCode.RowFilter = "Description like '%" + EscapeLikeValue(txtDescription.Text) + "%' AND Code like '"
                     + EscapeLikeValue(txtCode.Text) + "%' ";
+                // Under Mono the grid edits its current cell anew when the filter resets the view, which focuses that cell; the typing goes on in the box
+                ((Control)sender).Focus();
             }
             catch
             {

@@ -319,6 +319,31 @@ namespace Velreto.Client.Tests
                 charges = new Velreto.Server.Billing().GetServiceChargeDetail(batch, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()).Tables["ServiceChargeDetail"];
                 Assert.Equal(30, Assert.Single(charges.Rows.Cast<DataRow>())["ServiceID"]);
                 Assert.Equal(170m, (decimal)charges.Rows[0]["Amount"]);
+
+                // The panel's Code chooser (hcpcs.txt beside the program): a code, then a description, typed key by key narrow the list, the focus staying in the box.
+                string before = Environment.CurrentDirectory;
+                Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+                try
+                {
+                    using (FormServiceCodeChoose chooser = new FormServiceCodeChoose("hcpcs", detail, new DateTime(2024, 8, 26), ""))
+                    {
+                        chooser.Show();
+                        DataView codes = Field<DataView>(chooser, "dvCode");
+                        TextBox description = Field<TextBox>(chooser, "txtDescription");
+                        TextBox code = Field<TextBox>(chooser, "txtCode");
+                        description.Focus();
+                        foreach (char c in "gait") { description.SelectedText = c.ToString(); Application.DoEvents(); Assert.True(description.Focused, description.Text); }
+                        Assert.Equal("97116", Assert.Single(codes.Cast<DataRowView>())["Code"]);
+                        description.Clear();
+                        code.Focus();
+                        foreach (char c in "97530") { code.SelectedText = c.ToString(); Application.DoEvents(); Assert.True(code.Focused, code.Text); }
+                        Assert.Equal("97530", Assert.Single(codes.Cast<DataRowView>())["Code"]);
+                        // Select takes it: occupational therapy (97530's service)
+                        Field<Button>(chooser, "btnSelect").PerformClick();
+                        Assert.Equal(31, Field<ComboBox>(detail, "cmbService").SelectedValue);
+                    }
+                }
+                finally { Environment.CurrentDirectory = before; }
             }
         }
 
