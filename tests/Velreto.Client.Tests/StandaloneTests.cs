@@ -211,6 +211,13 @@ namespace Velreto.Client.Tests
                         Call(reports, "btnNext_Click", reports, EventArgs.Empty);
                         Velreto.Client.Report.PanelCriteria criteria = (Velreto.Client.Report.PanelCriteria)((ArrayList)Cache.GetCacheObject("PanelList"))[0];
                         ((Velreto.Client.Report.iReportParm)Field<Hashtable>(criteria, "htControls")["Unit Selection"]).SetResult("<Parameter name=\"Unit Selection\" OrgUnitID=\"101\" OrgUnitName=\"North\"/>");
+                        if (name == "Clinician Appointments")
+                        {
+                            // Appointment Status: Cancelled starts unticked (its Choice has no checked attribute), Complete ticked
+                            Control.ControlCollection status = Field<GroupBox>(Field<Hashtable>(criteria, "htControls")["Appointment Status"], "gpFieldName").Controls;
+                            Assert.False(((CheckBox)status["Cancelled"]).Checked, "Cancelled starts ticked");
+                            Assert.True(((CheckBox)status["Complete"]).Checked, "Complete starts unticked");
+                        }
                         Call(criteria, "btnNext_Click", criteria, EventArgs.Empty);
                         Velreto.Client.Report.PanelViewReport view = (Velreto.Client.Report.PanelViewReport)((ArrayList)Cache.GetCacheObject("PanelList"))[0];
                         // the report its background build made (its completion may be posted to another test's GUI thread under Mono)
