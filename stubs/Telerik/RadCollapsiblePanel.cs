@@ -8,7 +8,8 @@ namespace Telerik.WinControls.UI
 {
     /// <summary>
     /// A panel with a header button: a click on the header shows or hides PanelContainer, which
-    /// holds the panel's controls. Expanded is raised when it is shown.
+    /// holds the panel's controls; expanded the panel grows to the header and their height (upward,
+    /// header at the bottom, when ExpandDirection is Up), collapsed it goes back to its collapsed height. Expanded is raised when it is shown.
     /// </summary>
     public partial class RadCollapsiblePanel : Panel, ISupportInitialize
     {
@@ -16,6 +17,8 @@ namespace Telerik.WinControls.UI
         private readonly CollapsiblePanelControlsContainer panelContainer = new CollapsiblePanelControlsContainer();
         private readonly RootRadElement rootElement = new RootRadElement();
         private bool isExpanded = true;
+        private RadDirection expandDirection;
+        private int collapsedHeight = 24;
 
         public event EventHandler Expanded;
 
@@ -47,7 +50,15 @@ namespace Telerik.WinControls.UI
         }
 
         public int AnimationInterval { get; set; }
-        public RadDirection ExpandDirection { get; set; }
+        public RadDirection ExpandDirection
+        {
+            get { return expandDirection; }
+            set
+            {
+                expandDirection = value;
+                header.Dock = value == RadDirection.Up ? DockStyle.Bottom : DockStyle.Top;
+            }
+        }
         public Rectangle OwnerBoundsCache { get; set; }
 
         [DefaultValue(true)]
@@ -62,6 +73,21 @@ namespace Telerik.WinControls.UI
                 }
                 isExpanded = value;
                 panelContainer.Visible = value;
+                int height = collapsedHeight;
+                if (value)
+                {
+                    collapsedHeight = Height;
+                    height = header.Height;
+                    foreach (Control control in panelContainer.Controls)
+                    {
+                        height = Math.Max(height, header.Height + control.Bottom + control.Margin.Bottom);
+                    }
+                }
+                if (expandDirection == RadDirection.Up)
+                {
+                    Top += Height - height;
+                }
+                Height = height;
                 if (value && Expanded != null)
                 {
                     Expanded(this, EventArgs.Empty);

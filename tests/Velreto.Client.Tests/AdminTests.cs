@@ -250,7 +250,7 @@ namespace Velreto.Client.Tests
                 form.Initialize(11, "7,8,9", "44,45");
                 Assert.Single(Field<DataSet>(form, "dsRate").Tables["PayorFlatRate"].Select("Rate = 530"));
             }
-            // Edit > Insurance Information of the private plan: an edited note is read back when the dialog opens again
+            // Edit > Insurance Information of the private plan: an edited note and contact last name are read back when the dialog opens again
             if (!Cache.CheckCacheExists("ClientSupport"))
                 Cache.AddtoCache("ClientSupport", "GetClientSupport", 0);
             if (!Cache.CheckCacheExists("InsuranceSupport"))
@@ -264,11 +264,21 @@ namespace Velreto.Client.Tests
             {
                 form.Show();
                 Field<TextBox>(form, "txtNotes").Text = "Rates reviewed in October";
+                // Contact Information expanded shows the contact's fields within the panel
+                Telerik.WinControls.UI.RadCollapsiblePanel contact = Field<Telerik.WinControls.UI.RadCollapsiblePanel>(form, "rcpContact");
+                contact.IsExpanded = true;
+                TextBox lastName = Field<TextBox>(form, "txtLastName");
+                System.Drawing.Rectangle shown = contact.RectangleToClient(lastName.Parent.RectangleToScreen(lastName.Bounds));
+                Assert.True(lastName.Visible && !shown.IsEmpty && contact.ClientRectangle.Contains(shown), "Last Name at " + shown + " in " + contact.ClientRectangle);
+                lastName.Text = "Okafor";
                 using (Timer closer = CloseMessageBoxes())
                     Click(form, "btnUpdate");
             }
             using (FormInsuranceEdit form = new FormInsuranceEdit(plan, 3, "Edit", 32, ref dsFull))
+            {
                 Assert.Equal("Rates reviewed in October", Field<TextBox>(form, "txtNotes").Text);
+                Assert.Equal("Okafor", Field<TextBox>(form, "txtLastName").Text);
+            }
             // the payor's provider number edited there is the one the tree (and so the dialog) shows for the facility
             using (FormInsuranceEdit form = new FormInsuranceEdit(payor, 2, "Edit", 31, ref dsFull))
             {
