@@ -386,16 +386,60 @@ namespace Velreto.Client.Tests
             return (DataTable)Field<DataGridView>(page, "dgvGrid").DataSource;
         }
 
+        /// <summary>The Services screen's first page (its tree), opened again; the group named in it.</summary>
+        private static TreeNode OpenServiceGroup(Form host, string group, out PanelServices page)
+        {
+            host.Controls.Clear();
+            PanelService services = new PanelService();
+            host.Controls.Add(services);
+            Assert.True(services.Initialize());
+            page = (PanelServices)Field<TabControl>(services, "tabServiceMain").TabPages[0].Controls[0];
+            Func<TreeNodeCollection, IEnumerable<TreeNode>> all = null;
+            all = nodes => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(all(n.Nodes)));
+            return all(Field<TreeView>(page, "treeServices").Nodes).Single(n => n.Text == group);
+        }
+
         /// <summary>
-        /// Services screen, Summarization Groups page: a new group and a changed one are saved and
-        /// come back; a group without a name is refused.
+        /// Services screen: its tree lists a group with its services; a service added under the group (Add > Service) is
+        /// listed under it when the screen opens again, and one without a name or description is refused. Summarization
+        /// Groups page: a new group and a changed one are saved and come back; a group without a name is refused.
         /// </summary>
         [Fact]
-        public void SummarizationGroupsAreSavedFromTheServicesScreen()
+        public void ServicesAndSummarizationGroupsAreSavedFromTheServicesScreen()
         {
             using (Form host = new Form())
             {
                 host.Show();
+                PanelServices tree;
+                TreeNode therapy = OpenServiceGroup(host, "Therapy", out tree);
+                Assert.Equal(new[] { "Occupational Therapy", "Physical Therapy" }, therapy.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                DataSet rows = Field<DataSet>(tree, "dsServices");
+                int before = rows.Tables["Service"].Rows.Count;
+                using (FormServiceEdit form = new FormServiceEdit(ref rows, (Velreto.Client.Common.NodeService)therapy, "Add", 999))
+                {
+                    form.Show();
+                    using (Timer closer = CloseMessageBoxes())
+                        Click(form, "btnUpdate");
+                    Assert.Equal(before, rows.Tables["Service"].Rows.Count);
+                }
+                Field<TreeView>(tree, "treeServices").SelectedNode = therapy;
+                using (Timer filler = new Timer { Interval = 200 })
+                {
+                    filler.Tick += delegate
+                    {
+                        foreach (FormServiceEdit form in Application.OpenForms.OfType<FormServiceEdit>().ToList())
+                        {
+                            Field<TextBox>(form, "txtName").Text = "Speech Therapy";
+                            Field<TextBox>(form, "txtShortDesc").Text = "ST";
+                            Click(form, "btnUpdate");
+                        }
+                    };
+                    filler.Start();
+                    Field<MenuItem>(tree, "mnuAddService").PerformClick();
+                }
+                therapy = OpenServiceGroup(host, "Therapy", out tree);
+                Assert.Equal(new[] { "Occupational Therapy", "Physical Therapy", "Speech Therapy" }, therapy.Nodes.Cast<TreeNode>().Select(n => n.Text));
+
                 PanelSummarizationGroup page;
                 DataTable groups = OpenSummarizationGroups(host, out page);
                 DataRow added = groups.NewRow();
