@@ -84,6 +84,14 @@ namespace Velreto.ServerStandIn
                     && Enumerable.Range(0, args.Length).Any(p => Tables(op, rule, "Writes")[0].Columns.Contains(op.Parameters[p].Name)))
                     WriteArguments(op, rule, Tables(op, rule, "Writes")[0], args, sets, out outcome);
                 outcome = "result " + rule.GetAttribute("Result") + Also(rule);   // Also: after the write (a post's totals)
+                // Result="Next:Service": a fresh id of that table (the seed a client numbers its new rows from)
+                if (rule.GetAttribute("Result").StartsWith("Next:"))
+                {
+                    DataTable seeded = Data.Tables[rule.GetAttribute("Result").Substring(5)];
+                    object next = NextId(seeded, Key(seeded));
+                    outcome = "result " + next;
+                    return ToType(next, result);
+                }
                 // Result="Argument:Name": the value of the call's argument Name (the status a task update was sent)
                 if (rule.GetAttribute("Result").StartsWith("Argument:"))
                     return ToType(arguments.Where(a => string.Equals(a.Key, rule.GetAttribute("Result").Substring(9), StringComparison.OrdinalIgnoreCase)).Select(a => a.Value).FirstOrDefault(), result);
@@ -816,9 +824,11 @@ namespace Velreto.ServerStandIn
                     if (stored == null)
                     {
                         stored = target.NewRow();
-                        // a row WriteArguments gave its row's id (the same key column) is stored under that id
+                        // a row WriteArguments gave its row's id (the same key column) is stored under that id; Ids="Given": so is a
+                        // row carrying its own id (the client numbers new rows from a seed, Result="Next:Table", and edits them by it)
                         bool owned = owner != null && Key(owner.Table).ColumnName == key.ColumnName && source.Columns.Contains(key.ColumnName)
-                            && Same(owner[key.ColumnName], row[key.ColumnName]);
+                            && Same(owner[key.ColumnName], row[key.ColumnName])
+                            || rule != null && rule.GetAttribute("Ids") == "Given" && source.Columns.Contains(key.ColumnName) && row[key.ColumnName] != DBNull.Value;
                         stored[key] = owned ? ToType(row[key.ColumnName], key.DataType) : NextId(target, key);
                         if (source.Columns.Contains(key.ColumnName) && !source.Columns[key.ColumnName].ReadOnly)
                             row[key.ColumnName] = ToType(stored[key], source.Columns[key.ColumnName].DataType);

@@ -386,17 +386,42 @@ namespace Velreto.Client.Tests
             return (DataTable)Field<DataGridView>(page, "dgvGrid").DataSource;
         }
 
-        /// <summary>The Services screen's first page (its tree), opened again; the group named in it.</summary>
-        private static TreeNode OpenServiceGroup(Form host, string group, out PanelServices page)
+        /// <summary>The Services screen's first page (its tree), opened again.</summary>
+        private static PanelServices OpenServiceTree(Form host)
         {
             host.Controls.Clear();
             PanelService services = new PanelService();
             host.Controls.Add(services);
             Assert.True(services.Initialize());
-            page = (PanelServices)Field<TabControl>(services, "tabServiceMain").TabPages[0].Controls[0];
+            return (PanelServices)Field<TabControl>(services, "tabServiceMain").TabPages[0].Controls[0];
+        }
+
+        /// <summary>The node of the service tree named so.</summary>
+        private static Velreto.Client.Common.NodeService ServiceNode(PanelServices page, string name)
+        {
             Func<TreeNodeCollection, IEnumerable<TreeNode>> all = null;
             all = nodes => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(all(n.Nodes)));
-            return all(Field<TreeView>(page, "treeServices").Nodes).Single(n => n.Text == group);
+            return (Velreto.Client.Common.NodeService)all(Field<TreeView>(page, "treeServices").Nodes).Single(n => n.Text == name);
+        }
+
+        /// <summary>The tree's Add or Edit menu item chosen on a node, its dialog filled in and saved.</summary>
+        private static void EditServiceNode(PanelServices page, TreeNode node, string menuItem, string name, string shortDesc)
+        {
+            Field<TreeView>(page, "treeServices").SelectedNode = node;
+            using (Timer filler = new Timer { Interval = 200 })
+            {
+                filler.Tick += delegate
+                {
+                    foreach (FormServiceEdit form in Application.OpenForms.OfType<FormServiceEdit>().ToList())
+                    {
+                        Field<TextBox>(form, "txtName").Text = name;
+                        Field<TextBox>(form, "txtShortDesc").Text = shortDesc;
+                        Click(form, "btnUpdate");
+                    }
+                };
+                filler.Start();
+                Field<MenuItem>(page, menuItem).PerformClick();
+            }
         }
 
         /// <summary>
@@ -410,35 +435,23 @@ namespace Velreto.Client.Tests
             using (Form host = new Form())
             {
                 host.Show();
-                PanelServices tree;
-                TreeNode therapy = OpenServiceGroup(host, "Therapy", out tree);
-                Assert.Equal(new[] { "Occupational Therapy", "Physical Therapy" }, therapy.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                PanelServices tree = OpenServiceTree(host);
+                Assert.Equal(new[] { "Occupational Therapy", "Physical Therapy" }, ServiceNode(tree, "Therapy").Nodes.Cast<TreeNode>().Select(n => n.Text));
                 DataSet rows = Field<DataSet>(tree, "dsServices");
                 int before = rows.Tables["Service"].Rows.Count;
-                using (FormServiceEdit form = new FormServiceEdit(ref rows, (Velreto.Client.Common.NodeService)therapy, "Add", 999))
+                using (FormServiceEdit form = new FormServiceEdit(ref rows, ServiceNode(tree, "Therapy"), "Add", 999))
                 {
                     form.Show();
                     using (Timer closer = CloseMessageBoxes())
                         Click(form, "btnUpdate");
                     Assert.Equal(before, rows.Tables["Service"].Rows.Count);
                 }
-                Field<TreeView>(tree, "treeServices").SelectedNode = therapy;
-                using (Timer filler = new Timer { Interval = 200 })
-                {
-                    filler.Tick += delegate
-                    {
-                        foreach (FormServiceEdit form in Application.OpenForms.OfType<FormServiceEdit>().ToList())
-                        {
-                            Field<TextBox>(form, "txtName").Text = "Speech Therapy";
-                            Field<TextBox>(form, "txtShortDesc").Text = "ST";
-                            Click(form, "btnUpdate");
-                        }
-                    };
-                    filler.Start();
-                    Field<MenuItem>(tree, "mnuAddService").PerformClick();
-                }
-                therapy = OpenServiceGroup(host, "Therapy", out tree);
-                Assert.Equal(new[] { "Occupational Therapy", "Physical Therapy", "Speech Therapy" }, therapy.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                // added, then edited before the screen opens again (by the id the tree gave it)
+                EditServiceNode(tree, ServiceNode(tree, "Therapy"), "mnuAddService", "Speech Therapy", "ST");
+                EditServiceNode(tree, ServiceNode(tree, "Speech Therapy"), "mnuEditService", "Speech Therapy", "SLP");
+                tree = OpenServiceTree(host);
+                Assert.Equal(new[] { "Occupational Therapy", "Physical Therapy", "Speech Therapy" }, ServiceNode(tree, "Therapy").Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal("SLP", ServiceNode(tree, "Speech Therapy").ShortDesc);
 
                 PanelSummarizationGroup page;
                 DataTable groups = OpenSummarizationGroups(host, out page);
