@@ -62,6 +62,21 @@ namespace Velreto.Client.Admin
 					MessageBox.Show("Billable Status required for " + uc.lblSubplan.Text, "Quick Entry");
 					return;
 				}
+				// The row refuses a price on leaving its box, but focus need not stay there (under Mono it moves
+				// on), so a price the row does not accept is refused here, with its message, before any row is written.
+				decimal price;
+				if (!Decimal.TryParse(uc.txtAllowable.Text, System.Globalization.NumberStyles.Currency, null, out price))
+				{
+					MessageBox.Show("Invalid Allowable Amount");
+					uc.txtAllowable.Focus();
+					return;
+				}
+				if (uc.txtReimbursement.Text.Length > 0 && !Decimal.TryParse(uc.txtReimbursement.Text, System.Globalization.NumberStyles.Currency, null, out price))
+				{
+					MessageBox.Show("Invalid Reimburse Amount");
+					uc.txtReimbursement.Focus();
+					return;
+				}
 				priced.Add(uc);
 			}
 			if (priced.Count == 0)

@@ -295,7 +295,8 @@ namespace Velreto.Client.Tests
 
         /// <summary>
         /// Bed Pricing > Quick Entry (a plan with subplans, the bed charge): a price entered in a subplan's row is saved
-        /// from the effective date and comes back in that row; saving without an effective date is refused.
+        /// from the effective date and comes back in that row; saving without an effective date, or with a price a later
+        /// row does not accept (whatever the focus), is refused and writes none of the rows.
         /// </summary>
         [Fact]
         public void BedPriceEnteredInQuickEntryComesBackForTheSubplan()
@@ -307,12 +308,23 @@ namespace Velreto.Client.Tests
             {
                 form.Initialize(false, 32, 7);
                 form.Show();
-                Field<Panel>(form, "pnlPrices").Controls.Cast<ucQBedPrice>().Single(r => r.lblSubplan.Text == "Respite Stay").txtAllowable.Text = "$172.25";
+                Field<Panel>(form, "pnlPrices").Controls.Cast<ucQBedPrice>().Single(r => r.lblSubplan.Text == "Memory Care").txtAllowable.Text = "$158.40";
+                TextBox respite = Field<Panel>(form, "pnlPrices").Controls.Cast<ucQBedPrice>().Single(r => r.lblSubplan.Text == "Respite Stay").txtAllowable;
+                respite.Text = "19x5";
                 using (Timer closer = CloseMessageBoxes())
                 {
                     Click(form, "btnSave");
                     Assert.NotEqual(DialogResult.OK, form.DialogResult);
                     Field<Velreto.Client.Common.DateTimePickerCustom>(form, "dtpcStartDate").Text = "02/01/2027";
+                    Click(form, "btnSave");
+                    Click(form, "btnSave");
+                    Assert.NotEqual(DialogResult.OK, form.DialogResult);
+                    using (frmQuickEntryBedPricing again = new frmQuickEntryBedPricing())
+                    {
+                        again.Initialize(false, 32, 7);
+                        Assert.Equal("", Field<Panel>(again, "pnlPrices").Controls.Cast<ucQBedPrice>().Single(r => r.lblSubplan.Text == "Memory Care").txtAllowable.Text);
+                    }
+                    respite.Text = "$172.25";
                     Click(form, "btnSave");
                 }
                 Assert.Equal(DialogResult.OK, form.DialogResult);
@@ -320,6 +332,7 @@ namespace Velreto.Client.Tests
             using (frmQuickEntryBedPricing form = new frmQuickEntryBedPricing())
             {
                 form.Initialize(false, 32, 7);
+                Assert.Equal("$158.40", Field<Panel>(form, "pnlPrices").Controls.Cast<ucQBedPrice>().Single(r => r.lblSubplan.Text == "Memory Care").txtAllowable.Text);
                 Assert.Equal("$172.25", Field<Panel>(form, "pnlPrices").Controls.Cast<ucQBedPrice>().Single(r => r.lblSubplan.Text == "Respite Stay").txtAllowable.Text);
             }
         }
