@@ -129,9 +129,9 @@ namespace Velreto.Client.Report
 
                 if (nodValue != null)
                 {
-                    // THE VALUE IS MATCHED AGAINST THE ID COLUMN. MALFORMED XML OR A MISSING value
-                    // LEAVES THE CURRENT SELECTION.
-                    this.cboTaskCategory.SelectedValue = nodValue.Value;
+                    // THE VALUE IS MATCHED AGAINST THE ID COLUMN, SO IT IS GIVEN THAT COLUMN'S TYPE (THE TEXT
+                    // "-2147483648" MATCHES NO INT ID). MALFORMED XML OR A MISSING value LEAVES THE CURRENT SELECTION.
+                    this.cboTaskCategory.SelectedValue = System.Convert.ChangeType(nodValue.Value, ((System.Data.DataTable)this.cboTaskCategory.DataSource).Columns["ID"].DataType);
                 }
             }
             catch

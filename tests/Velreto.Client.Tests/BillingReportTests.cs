@@ -170,12 +170,24 @@ namespace Velreto.Client.Tests
             }
             if (multi)
             {
+                string category = All(criteria).OfType<CtrlTaskCategory>().Select(c => c.GetResult()).SingleOrDefault();
                 try { Field<Button>(criteria, "btnNext").PerformClick(); }
                 catch (Exception ex) { failed.Add(name + ": " + ex.Message); host.Dispose(); return Tuple.Create(name, (Form)null, (PanelViewReport)null); }
                 PanelViewReportMulti shown = host.Controls.OfType<PanelViewReportMulti>().SingleOrDefault();
                 object built = shown == null ? null : Field<CrystalReportViewer>(shown, "crystalReportViewer1").ReportSource;
                 if (!(built is ReportClass) || Rows((ReportClass)built) == 0)
                     failed.Add(name + ": " + (shown == null ? "no viewer" : "no rows"));
+                else if (category != null)
+                {
+                    // Back: the criteria again with the task category chosen, and Next unchanged runs the report again
+                    Field<Button>(shown, "btnBack").PerformClick();
+                    string back;
+                    try { back = All(criteria).OfType<CtrlTaskCategory>().Single().GetResult(); Field<Button>(criteria, "btnNext").PerformClick(); }
+                    catch (Exception ex) { back = (ex.InnerException ?? ex).GetType().Name; }
+                    built = Field<CrystalReportViewer>(host.Controls.OfType<PanelViewReportMulti>().Last(), "crystalReportViewer1").ReportSource;
+                    if (back != category || !(built is ReportClass) || Rows((ReportClass)built) == 0 || host.Controls.OfType<PanelViewReportMulti>().Count() != 2)
+                        failed.Add(name + ": after Back " + back + " for " + category + ", no rerun with rows");
+                }
                 host.Dispose();
                 return Tuple.Create(name, (Form)null, (PanelViewReport)null);
             }
