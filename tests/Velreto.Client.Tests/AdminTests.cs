@@ -297,9 +297,7 @@ namespace Velreto.Client.Tests
                 PanelInsuranceMaintenance panel = new PanelInsuranceMaintenance();
                 host.Controls.Add(panel);
                 Assert.True(panel.Initialize());
-                Func<TreeNodeCollection, IEnumerable<TreeNode>> all = null;
-                all = nodes => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(all(n.Nodes)));
-                Assert.Equal("PP4471", all(Field<TreeView>(panel, "treeInsurance").Nodes).OfType<Velreto.Client.Common.NodeInsurance>().Single(n => n.InsuranceID == 31).ProviderNumber);
+                Assert.Equal("PP4471", AllNodes(Field<TreeView>(panel, "treeInsurance").Nodes).OfType<Velreto.Client.Common.NodeInsurance>().Single(n => n.InsuranceID == 31).ProviderNumber);
             }
         }
 
@@ -419,12 +417,16 @@ namespace Velreto.Client.Tests
             return (PanelServices)Field<TabControl>(services, "tabServiceMain").TabPages[0].Controls[0];
         }
 
+        /// <summary>Every node of a tree, each before its children.</summary>
+        private static IEnumerable<TreeNode> AllNodes(TreeNodeCollection nodes)
+        {
+            return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(AllNodes(n.Nodes)));
+        }
+
         /// <summary>The node of the service tree named so.</summary>
         private static Velreto.Client.Common.NodeService ServiceNode(PanelServices page, string name)
         {
-            Func<TreeNodeCollection, IEnumerable<TreeNode>> all = null;
-            all = nodes => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(all(n.Nodes)));
-            return (Velreto.Client.Common.NodeService)all(Field<TreeView>(page, "treeServices").Nodes).Single(n => n.Text == name);
+            return (Velreto.Client.Common.NodeService)AllNodes(Field<TreeView>(page, "treeServices").Nodes).Single(n => n.Text == name);
         }
 
         /// <summary>The tree's Add or Edit menu item chosen on a node, its dialog filled in and saved.</summary>
