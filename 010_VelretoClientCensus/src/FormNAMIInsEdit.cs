@@ -694,7 +694,7 @@ namespace Velreto.Client.Census
 					// fields cleared by ClearUI.
 					txtAmount.Text = ((decimal)dvNAMI[iSelected]["Amount"]).ToString("C");
 					txtDesc.Text = dvNAMI[iSelected]["Description"].ToString();
-					cmbType.SelectedValue = dvNAMI[iSelected]["xNAMITypeID"].ToString();
+					cmbType.SelectedValue = Convert.ChangeType(dvNAMI[iSelected]["xNAMITypeID"], ((DataTable)cmbType.DataSource).Columns["xNAMITypeID"].DataType);
 					if (UseNAMIEffectiveDates == 1)
 					{
 						try

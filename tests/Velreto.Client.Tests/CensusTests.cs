@@ -1381,6 +1381,38 @@ namespace Velreto.Client.Tests
                 Field<DataGridViewCustom>(panel, "dgResInsEdit").BindingContext[Field<DataView>(panel, "dvResIns")].Position = 0;
                 Click(panel, "btnDown_Click");
                 Assert.Equal(new[] { "Medicare Part A 1", "Ohio Medicaid 2" }, SpansShown(panel).Select(r => r["InsuranceName"] + " " + r["Priority"]));
+
+                // the Medicaid span's Monthly Income: two rows of different types; opened again, each row chosen and
+                // opened for edit shows its own saved type, and saving it again keeps that type
+                Field<DataGridViewCustom>(panel, "dgResInsEdit").BindingContext[Field<DataView>(panel, "dvResIns")].Position = 1;
+                Assert.Equal(4, panel.InsSpanID);
+                using (FormNAMIInsEdit income = new FormNAMIInsEdit(panel))
+                {
+                    income.Show();
+                    foreach (var entry in new[] { Tuple.Create(2, "Pension", "900.00"), Tuple.Create(3, "Guardian fee", "150.00") })
+                    {
+                        Click(income, "btnAdd_Click");
+                        Field<CustomComboBox>(income, "cmbType").SelectedValue = entry.Item1;
+                        Field<TextBox>(income, "txtDesc").Text = entry.Item2;
+                        Field<TextBox>(income, "txtAmount").Text = entry.Item3;
+                        Click(income, "btnSave_Click");
+                    }
+                    Click(income, "btnClose_Click");
+                }
+                var texts = new System.Collections.Generic.List<string>();
+                foreach (var entry in new[] { Tuple.Create(0, "Guardian fee", 3), Tuple.Create(1, "Pension", 2) })
+                    using (FormNAMIInsEdit income = new FormNAMIInsEdit(panel))
+                    {
+                        income.Show();
+                        Field<DataGridCustom>(income, "dgNAMI").CurrentRowIndex = entry.Item1;
+                        Click(income, "btnEdit_Click");
+                        Assert.Equal(entry.Item2, Field<TextBox>(income, "txtDesc").Text);
+                        Assert.Equal(entry.Item3, Field<CustomComboBox>(income, "cmbType").SelectedValue);
+                        using (Timer closer = CloseMessageBoxes(texts))
+                            Click(income, "btnSave_Click");
+                        Assert.Empty(texts);
+                        Assert.Equal(entry.Item3, (int)Field<DataView>(income, "dvNAMI")[entry.Item1]["xNAMITypeID"]);
+                    }
             }
         }
 
