@@ -123,7 +123,8 @@ namespace Velreto.Client.CarePlan
         }
 
         /// <summary>
-        /// A value the combo rejects is ignored without an error.
+        /// The value is given the type of the list's value column (the age and date IDs are
+        /// numbers). A value the combo rejects is ignored without an error.
         /// </summary>
         public void SetValue(string Value)
         {
@@ -131,7 +132,7 @@ namespace Velreto.Client.CarePlan
             {
                 try
                 {
-                    this.cmbValue.SelectedValue = Value;
+                    this.cmbValue.SelectedValue = Convert.ChangeType(Value, ((DataView)this.cmbValue.DataSource).Table.Columns[this.cmbValue.ValueMember].DataType);
                 }
                 catch { }
             }

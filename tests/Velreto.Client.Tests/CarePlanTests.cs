@@ -440,7 +440,7 @@ namespace Velreto.Client.Tests
                 add.Initialize(0, 2, 0);
                 add.Show();
                 Field<TextBox>(add, "txtTitle").Text = "Weight up 3 lbs in a week";
-                Field<ComboBox>(Field<ControlDocParm>(add, "cAgeParm"), "cmbValue").SelectedIndex = 0;   // 30 days
+                Field<ComboBox>(Field<ControlDocParm>(add, "cAgeParm"), "cmbValue").SelectedIndex = 1;   // 90 days
                 Field<ComboBox>((ControlDocParm)Field<System.Collections.Hashtable>(add, "htParms")["Unit"], "cmbValue").SelectedIndex = 2;   // South
                 MethodInfo addField = typeof(frmEditRule).GetMethod("btnAddField_Click", BindingFlags.Instance | BindingFlags.NonPublic);
                 string[] responses = { "3", "150" };
@@ -463,11 +463,11 @@ namespace Velreto.Client.Tests
                 again.Show();
                 Assert.Equal("Weight up 3 lbs in a week", Field<TextBox>(again, "txtTitle").Text);
                 Assert.Equal("102", ((ControlDocParm)Field<System.Collections.Hashtable>(again, "htParms")["Unit"]).GetValue());
+                Assert.Equal("90 days", Field<ComboBox>(Field<ControlDocParm>(again, "cAgeParm"), "cmbValue").Text);   // the age saved
                 Assert.Equal(new[] { "3", "150" }, Criteria(again).Select(c => Field<TextBox>(c, "txtResponse").Text).ToArray());
 
                 // drop the first criterion and save
                 typeof(ControlFieldCriteria).GetMethod("btnDelete_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Criteria(again)[0], new object[] { null, EventArgs.Empty });
-                Field<ComboBox>(Field<ControlDocParm>(again, "cAgeParm"), "cmbValue").SelectedIndex = 0;   // Mono leaves the age blank on reopen
                 Field<Button>(again, "btnSave").PerformClick();
                 Assert.Equal(saved, again.RefreshData);
             }
