@@ -64,6 +64,13 @@ namespace Velreto.ServerStandIn
             arguments = Named(op, args);
             written = null;
             wrote.Clear();
+            // Refuse: a delete (or retire) that a stored row still holds answers that row's code and changes nothing
+            string refused = Refused(rule);
+            if (refused != null)
+            {
+                outcome = "refused " + refused;
+                return Constant(refused, result);
+            }
             if (rule != null && rule.HasAttribute("Move"))
                 return Move(op, rule, out outcome);
             // File="Labels.txt": the DataSet's rows are written to a text file of the stand-in's own (with Tables: the rows the rule
@@ -967,6 +974,23 @@ namespace Velreto.ServerStandIn
             Data.AcceptChanges();
             outcome = "deleted " + (counts.Count == 0 ? "none (no table)" : string.Join(" ", counts));
             return WriteResult(op.Method.ReturnType, null, null);
+        }
+
+        // Refuse="-1=Service(ParentID=ServiceID);-2=TripleService(ServiceID=ServiceID)": the first code whose table holds a row
+        // with each column equal to the call's argument of that name (a row under the one deleted, or one that names it)
+        string Refused(XmlElement rule)
+        {
+            if (rule == null || !rule.HasAttribute("Refuse")) return null;
+            foreach (string entry in rule.GetAttribute("Refuse").Split(';'))
+            {
+                string code = entry.Substring(0, entry.IndexOf('=')).Trim(), spec = entry.Substring(entry.IndexOf('=') + 1).Trim();
+                DataTable table = Data.Tables[spec.Substring(0, spec.IndexOf('(')).Trim()];
+                string[][] pairs = Names(spec.Substring(spec.IndexOf('(') + 1, spec.LastIndexOf(')') - spec.IndexOf('(') - 1)).Select(p => p.Split('=')).ToArray();
+                if (table.Rows.Cast<DataRow>().Any(r => r.RowState != DataRowState.Deleted && pairs.All(p => Same(r[p[0].Trim()],
+                    arguments.Where(a => string.Equals(a.Key, p[1].Trim(), StringComparison.OrdinalIgnoreCase)).Select(a => a.Value).FirstOrDefault()))))
+                    return code;
+            }
+            return null;
         }
 
         static object WriteResult(Type type, object id, DataSet written)

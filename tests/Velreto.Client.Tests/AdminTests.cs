@@ -215,7 +215,8 @@ namespace Velreto.Client.Tests
         /// <summary>
         /// Insurance Maintenance's dialogs: a coinsurance amount added for the private payor (Edit > Coinsurance Amounts),
         /// a flat rate added for the per-diem payor (Edit > Flat Rate) and a note edited for the private plan (Edit > Insurance
-        /// Information) are read back when they open again.
+        /// Information) are read back when they open again. Deleting the private plan is refused while subplans stand under
+        /// it; a plan just added is deleted.
         /// </summary>
         [Fact]
         public void CoinsuranceAndFlatRateAddedForAPayorComeBack()
@@ -298,6 +299,38 @@ namespace Velreto.Client.Tests
                 host.Controls.Add(panel);
                 Assert.True(panel.Initialize());
                 Assert.Equal("PP4471", AllNodes(Field<TreeView>(panel, "treeInsurance").Nodes).OfType<Velreto.Client.Common.NodeInsurance>().Single(n => n.InsuranceID == 31).ProviderNumber);
+
+                // Delete: the plan with subplans under it is refused with its message and keeps them; a plan just added under the payor goes
+                TreeView tree = Field<TreeView>(panel, "treeInsurance");
+                tree.SelectedNode = AllNodes(tree.Nodes).OfType<Velreto.Client.Common.NodeInsurance>().Single(n => n.InsuranceID == 32);
+                List<string> texts = new List<string>();
+                using (Timer closer = AnswerYes(texts))
+                    Click(panel, "btnDelete");
+                Assert.Contains(texts, t => t.Contains("Can't delete an insurance with child insurances."));
+                Assert.True(panel.Initialize());
+                tree = Field<TreeView>(panel, "treeInsurance");
+                Assert.Equal(new[] { "Memory Care", "Respite Stay", "Hospice Suite" },
+                    AllNodes(tree.Nodes).OfType<Velreto.Client.Common.NodeInsurance>().Single(n => n.InsuranceID == 32).Nodes.Cast<TreeNode>().Select(n => n.Text));
+                tree.SelectedNode = AllNodes(tree.Nodes).OfType<Velreto.Client.Common.NodeInsurance>().Single(n => n.InsuranceID == 31);
+                using (Timer filler = new Timer { Interval = 200 })
+                {
+                    filler.Tick += delegate
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                        {
+                            if (!(f is FormInsuranceEdit)) { f.Close(); continue; }   // the payor's contact: not taken
+                            Field<TextBox>(f, "txtInsName").Text = "Weekend Rate";
+                            Click(f, "btnUpdate");
+                        }
+                    };
+                    filler.Start();
+                    Field<MenuItem>(panel, "cmnuPlanButton").PerformClick();
+                }
+                tree = Field<TreeView>(panel, "treeInsurance");
+                tree.SelectedNode = AllNodes(tree.Nodes).Single(n => n.Text == "Weekend Rate");
+                using (Timer closer = AnswerYes())
+                    Click(panel, "btnDelete");
+                Assert.DoesNotContain(AllNodes(Field<TreeView>(panel, "treeInsurance").Nodes), n => n.Text == "Weekend Rate");
             }
         }
 
@@ -429,6 +462,15 @@ namespace Velreto.Client.Tests
             return (Velreto.Client.Common.NodeService)AllNodes(Field<TreeView>(page, "treeServices").Nodes).Single(n => n.Text == name);
         }
 
+        /// <summary>A node of the service tree pressed with the mouse: the screen takes the node its Delete acts on from that press.</summary>
+        private static void PressServiceNode(PanelServices page, TreeNode node)
+        {
+            node.EnsureVisible();
+            System.Drawing.Rectangle at = node.Bounds;
+            typeof(PanelServices).GetMethod("treeServices_OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page,
+                new object[] { Field<TreeView>(page, "treeServices"), new MouseEventArgs(MouseButtons.Left, 1, at.X + 2, at.Y + at.Height / 2, 0) });
+        }
+
         /// <summary>The tree's Add or Edit menu item chosen on a node, its dialog filled in and saved.</summary>
         private static void EditServiceNode(PanelServices page, TreeNode node, string menuItem, string name, string shortDesc)
         {
@@ -451,7 +493,8 @@ namespace Velreto.Client.Tests
 
         /// <summary>
         /// Services screen: its tree lists a group with its services; a service added under the group (Add > Service) is
-        /// listed under it when the screen opens again, and one without a name or description is refused. Summarization
+        /// listed under it when the screen opens again, and one without a name or description is refused; deleting the group
+        /// is refused while it holds services, the service just added is deleted. Summarization
         /// Groups page: a new group and a changed one are saved and come back; a group without a name is refused.
         /// </summary>
         [Fact]
@@ -477,6 +520,20 @@ namespace Velreto.Client.Tests
                 tree = OpenServiceTree(host);
                 Assert.Equal(new[] { "Occupational Therapy", "Physical Therapy", "Speech Therapy" }, ServiceNode(tree, "Therapy").Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Assert.Equal("SLP", ServiceNode(tree, "Speech Therapy").ShortDesc);
+
+                // Delete: the group holding services is refused with its message and keeps them; the service just added goes
+                List<string> texts = new List<string>();
+                PressServiceNode(tree, ServiceNode(tree, "Therapy"));
+                using (Timer closer = AnswerYes(texts))
+                    Click(tree, "btnDelete");
+                Assert.Contains(texts, t => t.Contains("Cannot delete a group with services assigned to it."));
+                tree = OpenServiceTree(host);
+                Assert.Equal(new[] { "Occupational Therapy", "Physical Therapy", "Speech Therapy" }, ServiceNode(tree, "Therapy").Nodes.Cast<TreeNode>().Select(n => n.Text));
+                PressServiceNode(tree, ServiceNode(tree, "Speech Therapy"));
+                using (Timer closer = AnswerYes())
+                    Click(tree, "btnDelete");
+                tree = OpenServiceTree(host);
+                Assert.Equal(new[] { "Occupational Therapy", "Physical Therapy" }, ServiceNode(tree, "Therapy").Nodes.Cast<TreeNode>().Select(n => n.Text));
 
                 PanelSummarizationGroup page;
                 DataTable groups = OpenSummarizationGroups(host, out page);
@@ -1426,8 +1483,8 @@ namespace Velreto.Client.Tests
             }
         }
 
-        /// <summary>Answers Yes on the question box a screen shows while the test waits on it.</summary>
-        private static Timer AnswerYes()
+        /// <summary>Answers Yes on the question box a screen shows while the test waits on it; another box is closed, its text kept in texts.</summary>
+        private static Timer AnswerYes(List<string> texts = null)
         {
             Timer closer = new Timer();
             closer.Interval = 200;
@@ -1436,7 +1493,15 @@ namespace Velreto.Client.Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
                     Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
-                    if (yes != null) yes.PerformClick(); else f.Close();
+                    if (yes != null) yes.PerformClick();
+                    else
+                    {
+                        // the message box form keeps its text in a field of its own, not in a control
+                        if (texts != null)
+                            texts.Add(string.Join(" ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                                .Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(f))));
+                        f.Close();
+                    }
                 }
             };
             closer.Start();
