@@ -100,7 +100,7 @@ namespace Velreto.Client.Report
                 try
                 {
                     // The default is matched by value. If nothing matches, the box stays empty.
-                    cmbChoice.SelectedValue = sDefault;
+                    cmbChoice.SelectedValue = Convert.ChangeType(sDefault, dvRoot.Table.Columns["xClaimFormID"].DataType);
                 }
                 catch
                 {
@@ -158,7 +158,7 @@ namespace Velreto.Client.Report
 				// The fragment is wrapped in a root element so it parses as a document. Any
 				// failure leaves the current selection unchanged.
 				xdoc.LoadXml("<Parameters>" + Node + "</Parameters>");
-				cmbChoice.SelectedValue = xdoc.SelectSingleNode("Parameters/Parameter/@value").Value.ToString();
+				cmbChoice.SelectedValue = Convert.ChangeType(xdoc.SelectSingleNode("Parameters/Parameter/@value").Value.ToString(), dsData.Tables[0].Columns["xClaimFormID"].DataType);
 			}
 			catch
 			{

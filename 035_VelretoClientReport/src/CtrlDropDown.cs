@@ -333,7 +333,7 @@ namespace Velreto.Client.Report
 				try
 				{
 					// A default that matches no value leaves the selection unchanged.
-					cmbChoice.SelectedValue = SelectedDefault;
+					cmbChoice.SelectedValue = Convert.ChangeType(SelectedDefault, dtChoice.Columns[ValueMember].DataType);
 				}
 				catch
 				{
@@ -397,7 +397,7 @@ namespace Velreto.Client.Report
 				// Wrapping lets one Parameter element, as written by GetResult, load as a
 				// document; malformed input leaves the selection unchanged.
 				xmlDoc.LoadXml("<Parameters>" + Node + "</Parameters>");
-				cmbChoice.SelectedValue = xmlDoc.SelectSingleNode("Parameters/Parameter/@value").Value.ToString();
+				cmbChoice.SelectedValue = Convert.ChangeType(xmlDoc.SelectSingleNode("Parameters/Parameter/@value").Value.ToString(), dtChoice.Columns[ValueMember].DataType);
 			}
 			catch
 			{

@@ -99,7 +99,7 @@ namespace Velreto.Client.Report
 
 				// A saved value that is no longer in the list leaves the combo without a
 				// selection.
-				cmbChoice.SelectedValue = XmlDoc.SelectSingleNode("Parameters/Parameter/@value").Value.ToString();
+				cmbChoice.SelectedValue = Convert.ChangeType(XmlDoc.SelectSingleNode("Parameters/Parameter/@value").Value.ToString(), ds.Tables["Question"].Columns["UserDefinedFieldID"].DataType);
 			}
 			catch { }
 		}

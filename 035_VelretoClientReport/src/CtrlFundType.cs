@@ -73,7 +73,7 @@ namespace Velreto.Client.Report
 			if (DefaultValue.Length>0)
 			{
 				try
-					{ cmbChoice.SelectedValue = DefaultValue; }
+					{ cmbChoice.SelectedValue = Convert.ChangeType(DefaultValue, dvFund.Table.Columns["FundID"].DataType); }
 					catch {}
 			}
 		}
@@ -122,7 +122,7 @@ namespace Velreto.Client.Report
 
 				// Restoring overrides any default set in Initialize; a missing value attribute
 				// keeps that default.
-				cmbChoice.SelectedValue = XmlDoc.SelectSingleNode("Parameters/Parameter/@value").Value.ToString();
+				cmbChoice.SelectedValue = Convert.ChangeType(XmlDoc.SelectSingleNode("Parameters/Parameter/@value").Value.ToString(), dvFund.Table.Columns["FundID"].DataType);
 			}
 			catch { }
 		}

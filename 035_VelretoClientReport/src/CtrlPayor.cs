@@ -95,7 +95,7 @@ namespace Velreto.Client.Report
 			{
 				try
 				{
-					cmbChoice.SelectedValue = sDefault;
+					cmbChoice.SelectedValue = Convert.ChangeType(sDefault, dv.Table.Columns["InsuranceID"].DataType);
 				}
 				catch{}
 			}
@@ -148,7 +148,7 @@ namespace Velreto.Client.Report
 				doc.LoadXml("<Parameters>" + Node + "</Parameters>");
 				// Only the first Parameter's value is read. An unknown value leaves the selection
 				// as it was.
-				cmbChoice.SelectedValue = doc.SelectSingleNode("Parameters/Parameter/@value").Value.ToString();
+				cmbChoice.SelectedValue = Convert.ChangeType(doc.SelectSingleNode("Parameters/Parameter/@value").Value.ToString(), dsPayor.Tables["Payor"].Columns["InsuranceID"].DataType);
 			}
 			catch{}
 		}

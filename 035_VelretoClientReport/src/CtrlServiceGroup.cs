@@ -431,7 +431,7 @@ namespace Velreto.Client.Report
 		/// <summary>
 		/// Restore in service mode must set the group first. Its change handler rebuilds
 		/// cmbService, so setting the service before it would be lost. The string values are
-		/// assigned to SelectedValue as they stand.
+		/// given the ServiceID column's type before they are assigned to SelectedValue.
 		/// </summary>
 		public void SetResult(string Node)
 		{
@@ -442,12 +442,12 @@ namespace Velreto.Client.Report
 				doc.LoadXml("<Parameters>" + Node + "</Parameters>");
 				if (ShowService == 1)
 				{
-					cmbChoice.SelectedValue = doc.SelectSingleNode("Parameters/Parameter/@parentvalue").Value.ToString();
-					cmbService.SelectedValue = doc.SelectSingleNode("Parameters/Parameter/@value").Value.ToString();
+					cmbChoice.SelectedValue = Convert.ChangeType(doc.SelectSingleNode("Parameters/Parameter/@parentvalue").Value.ToString(), dtServices.Columns["ServiceID"].DataType);
+					cmbService.SelectedValue = Convert.ChangeType(doc.SelectSingleNode("Parameters/Parameter/@value").Value.ToString(), dtServices.Columns["ServiceID"].DataType);
 				}
 				else
 				{
-					cmbChoice.SelectedValue = doc.SelectSingleNode("Parameters/Parameter/@value").Value.ToString();
+					cmbChoice.SelectedValue = Convert.ChangeType(doc.SelectSingleNode("Parameters/Parameter/@value").Value.ToString(), dtServices.Columns["ServiceID"].DataType);
 				}
 			}
 			catch

@@ -264,9 +264,9 @@ namespace Velreto.Client.Report
 				{
 					this.chkLOC.Checked=false;
 				}
-				// The value is assigned as a string; restoring the selection relies on the combo's
-				// binding matching it against the ID column.
-				this.cmbLevelOfCare.SelectedValue=xdoc.SelectSingleNode("Parameters/Parameter/@levelofcarevalue").Value.ToString();
+				// The value is given the ID column's type, so the combo's binding matches it against
+				// that column.
+				this.cmbLevelOfCare.SelectedValue=Convert.ChangeType(xdoc.SelectSingleNode("Parameters/Parameter/@levelofcarevalue").Value.ToString(),dtxLevelOfCare.Columns["ID"].DataType);
 				if(xdoc.SelectSingleNode("Parameters/Parameter/@useinsurancelevel").Value.ToString()=="1")
 				{
 					this.chkInsuranceLevel.Checked=true;
@@ -275,7 +275,7 @@ namespace Velreto.Client.Report
 				{
 					this.chkInsuranceLevel.Checked=false;
 				}
-				this.cmbInsuranceLevel.SelectedValue=xdoc.SelectSingleNode("Parameters/Parameter/@insurancelevelvalue").Value.ToString();
+				this.cmbInsuranceLevel.SelectedValue=Convert.ChangeType(xdoc.SelectSingleNode("Parameters/Parameter/@insurancelevelvalue").Value.ToString(),dtxInsuranceLevel.Columns["ID"].DataType);
 			}
 			catch{}
 		}

@@ -107,6 +107,17 @@ namespace Velreto.Client.Tests
             return "no rows";
         }
 
+        /// <summary>The kind of a criterion whose list holds numbers while Back and a default put its value back as text (a
+        /// service group with or without its service box, a drop-down read from the cache, fund type, payor, claim form, facility
+        /// defined field, subplan); null for the other criteria.</summary>
+        static string NumberList(object parm)
+        {
+            if (parm is CtrlServiceGroup) return "service group" + (Field<int>(parm, "ShowService") == 1 ? " and service" : "");
+            if (parm != null && parm.GetType() == typeof(CtrlDropDown)) return Field<int>(parm, "Mode") == 1 ? "list read from the cache" : null;
+            if (parm is CtrlFundType || parm is CtrlPayor || parm is CtrlClaimFormType || parm is CtrlFacilityDefinedFields || parm is CtrlSubplan) return parm.GetType().Name;
+            return null;
+        }
+
         /// <summary>Chooses a report of the type on its selection screen (category All; by its place in the list, or by
         /// its name), fills its criteria as a user would (an empty list its first entry, dates in June 2024) and runs it:
         /// its name, host and viewer (no host when choosing it failed, as failed then says, or when it was made as a file or
@@ -131,6 +142,11 @@ namespace Velreto.Client.Tests
             try { Field<Button>(select, "btnNext").PerformClick(); }
             catch (Exception ex) { failed.Add(name + ": " + ex.Message); host.Dispose(); return Tuple.Create(name, (Form)null, (PanelViewReport)null); }
             Control criteria = host.Controls.Cast<Control>().Single(c => c is PanelCriteria || c is PanelCriteriaMulti);
+            // a list of numbers given a default shows it when the page opens
+            Hashtable given = Field<Hashtable>(criteria, "htControls");
+            foreach (System.Xml.XmlElement parameter in Field<System.Xml.XmlDocument>(criteria, "BaseDoc").SelectNodes("/Report/ReportParameters/Parameter[@default]"))
+                if (NumberList(given[parameter.GetAttribute("name")]) != null && All((Control)given[parameter.GetAttribute("name")]).OfType<ComboBox>().Any(c => c.SelectedIndex == -1))
+                    failed.Add(name + ": " + parameter.GetAttribute("name") + " blank for its default " + parameter.GetAttribute("default"));
             // a list left empty gets its first entry (Mono ignores a text default on a list of numbers)
             foreach (ComboBox empty in All(criteria).OfType<ComboBox>().Where(c => c.SelectedIndex == -1 && c.Items.Count > 0))
                 empty.SelectedIndex = 0;
@@ -241,6 +257,13 @@ namespace Velreto.Client.Tests
             new object[] { 17, "Task Completion Summary (facility group)" },
         };
 
+        /// <summary>Reports run with those for the lists of numbers in their criteria that no report above shows in a viewer
+        /// (fund type; a payor given a default).</summary>
+        static readonly object[][] NumberListed =
+        {
+            new object[] { 11, "Resident Fund Limit" },
+        };
+
         [Fact]
         public void NewlyListedReportsRunFromTheirCriteriaAndGiveRows()
         {
@@ -251,14 +274,43 @@ namespace Velreto.Client.Tests
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             try
             {
-                List<Tuple<string, Form, PanelViewReport>> started = NewlyListed.Select(r => Start((int)r[0], -1, (string)r[1], failed)).Where(r => r.Item2 != null).ToList();
+                List<Tuple<string, Form, PanelViewReport>> started = NewlyListed.Concat(NumberListed).Select(r => Start((int)r[0], -1, (string)r[1], failed)).Where(r => r.Item2 != null).ToList();
+                HashSet<string> backChecked = new HashSet<string>();
                 foreach (Tuple<string, Form, PanelViewReport> run in started)
                     using (run.Item2)
                     {
                         object report = run.Item3 == null ? null : Shown(run.Item3);
                         if (!(report is ReportClass) || Rows((ReportClass)report) == 0)
+                        {
                             failed.Add(run.Item1 + ": " + (run.Item3 == null ? "no viewer" : Why(run.Item3)));
+                            continue;
+                        }
+                        // Back, once for each kind of list of numbers: the criteria again with the list(s) as the report ran
+                        // them, and Next unchanged runs the report again
+                        PanelCriteria criteria = Field<PanelCriteria>(run.Item3, "ParentPanel");
+                        Hashtable controls = Field<Hashtable>(criteria, "htControls");
+                        List<System.Xml.XmlElement> ran = new System.Xml.XmlDocument { InnerXml = Field<string>(run.Item3, "Params") }.DocumentElement.ChildNodes.OfType<System.Xml.XmlElement>()
+                            .Where(p => NumberList(controls[p.GetAttribute("name")]) != null && backChecked.Add(NumberList(controls[p.GetAttribute("name")]))).ToList();
+                        if (ran.Count == 0) continue;
+                        Cache.SetCacheObject("PanelList", new ArrayList { run.Item3 });
+                        Field<Button>(run.Item3, "btnBack").PerformClick();
+                        int lost = failed.Count;
+                        foreach (System.Xml.XmlElement parameter in ran)
+                        {
+                            string back = new System.Xml.XmlDocument { InnerXml = ((iReportParm)Field<Hashtable>(criteria, "htControls")[parameter.GetAttribute("name")]).GetResult() }.DocumentElement.OuterXml;
+                            if (back != parameter.OuterXml)
+                                failed.Add(run.Item1 + ": after Back " + back + " for " + parameter.OuterXml);
+                        }
+                        // (a list come back blank would stop Next with a message box)
+                        if (failed.Count > lost) continue;
+                        Field<Button>(criteria, "btnNext").PerformClick();
+                        PanelViewReport again = run.Item2.Controls.OfType<PanelViewReport>().LastOrDefault(v => v != run.Item3);
+                        report = again == null ? null : Shown(again);
+                        if (!(report is ReportClass) || Rows((ReportClass)report) == 0)
+                            failed.Add(run.Item1 + ": after Back " + (again == null ? "no viewer" : Why(again)));
                     }
+                // (the claim form stands only in reports made as a file, which have no Back)
+                Assert.True(new[] { "CtrlFundType", "CtrlPayor", "service group", "service group and service", "list read from the cache", "CtrlSubplan" }.All(backChecked.Contains), string.Join(", ", backChecked));
             }
             finally { Environment.CurrentDirectory = before; }
             Assert.True(failed.Count == 0, string.Join("\n", failed));
