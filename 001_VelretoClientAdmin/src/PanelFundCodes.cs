@@ -580,14 +580,15 @@ namespace Velreto.Client.Admin
             ds.Tables["Fund"].PrimaryKey = new System.Data.DataColumn[] {ds.Tables["Fund"].Columns["FundID"]};
             // Primary keys are set so Rows.Find can look up a fund by FundID in SaveChanges.
             ds.Tables["FundTransaction"].PrimaryKey = new System.Data.DataColumn[] {ds.Tables["FundTransaction"].Columns["FundTransactionID"]};
-            lstFund.DataSource = ds.Tables["Fund"];
             lstFund.DisplayMember = "Description";
             lstFund.ValueMember = "FundID";
+            lstFund.DataSource = ds.Tables["Fund"];
             dvTransaction = ds.Tables["FundTransaction"].DefaultView;
 
             // Rows and list items are matched by position, which holds because the list is bound
-            // directly to the unsorted fund table. When no FundID matches, nothing is selected and
-            // the filter below shows no transactions.
+            // directly to the unsorted fund table. When no FundID matches, the first fund the binding
+            // selected stays (members are set before DataSource: Mono clears the selection when
+            // DisplayMember is set after it).
             for (int i = 0; i < lstFund.Items.Count; i++)
             {
                 if (iFundID == (int)ds.Tables["Fund"].Rows[i]["FundID"])
@@ -602,9 +603,9 @@ namespace Velreto.Client.Admin
             else
                 dvTransaction.RowFilter = "FundID = -1";
 
-            lstTransaction.DataSource = dvTransaction;
             lstTransaction.DisplayMember = "Description";
             lstTransaction.ValueMember = "FundTransactionID";
+            lstTransaction.DataSource = dvTransaction;
 
             Action = "";
             Type = "";
@@ -1430,7 +1431,7 @@ namespace Velreto.Client.Admin
                     if (lstTransaction.SelectedIndex > 0)
                     {
                         // The previous transaction in the view becomes the selection to restore
-                        // after the reload; the first item falls back to ID 0, which selects none.
+                        // after the reload; the first item falls back to ID 0, which selects the first.
                         iTransactionID = (int)((System.Data.DataView)lstTransaction.DataSource)[lstTransaction.SelectedIndex - 1].Row["FundTransactionId"];
                         iTransactionIndex = lstTransaction.SelectedIndex - 1;
                     }

@@ -793,8 +793,8 @@ namespace Velreto.Client.Tests
         }
 
         /// <summary>
-        /// Fund Codes tab: a transaction's code is edited (Edit, then its Transaction item) and saved;
-        /// it comes back under its fund.
+        /// Fund Codes tab: it opens on the first fund and its transactions; a transaction's code is edited
+        /// (Edit, then its Transaction item) and saved; it comes back under its fund.
         /// </summary>
         [Fact]
         public void FundTransactionCodeEditedOnTheFundCodesTabComesBack()
@@ -803,6 +803,12 @@ namespace Velreto.Client.Tests
             {
                 host.Show();
                 PanelFundCodes panel = OpenTab<PanelFundCodes>(host);
+                // it opens on the first fund with its transactions, the first one shown; clicking that fund keeps them
+                Assert.Equal(0, Field<ListBox>(panel, "lstFund").SelectedIndex);
+                Field<ListBox>(panel, "lstFund").SelectedIndex = 0;
+                Assert.Equal("PNA", Field<TextBox>(panel, "txtFundCode").Text);
+                Assert.Equal(2, Field<ListBox>(panel, "lstTransaction").Items.Count);
+                Assert.Equal("DEP", Field<TextBox>(panel, "txtTransactionCode").Text);
                 Field<ListBox>(panel, "lstFund").SelectedIndex = 1;
                 Field<ListBox>(panel, "lstTransaction").SelectedIndex = 0;
                 Assert.Equal("TDEP", Field<TextBox>(panel, "txtTransactionCode").Text);
@@ -812,6 +818,9 @@ namespace Velreto.Client.Tests
                 Field<TextBox>(panel, "txtTransactionCode").Text = "TD01";
                 using (Timer closer = CloseMessageBoxes())
                     Click(panel, "btnSave");
+                Assert.Equal("TRU", Field<TextBox>(panel, "txtFundCode").Text);
+                Assert.Equal(1, Field<ListBox>(panel, "lstTransaction").Items.Count);
+                Assert.Equal("TD01", Field<TextBox>(panel, "txtTransactionCode").Text);
 
                 panel = OpenTab<PanelFundCodes>(host);
                 Field<ListBox>(panel, "lstFund").SelectedIndex = 1;
