@@ -794,7 +794,7 @@ namespace Velreto.Client.Tests
 
         /// <summary>
         /// Fund Codes tab: it opens on the first fund and its transactions; a transaction's code is edited
-        /// (Edit, then its Transaction item) and saved; it comes back under its fund.
+        /// (Edit, then its Transaction item) and saved; it comes back under its fund, as does one added.
         /// </summary>
         [Fact]
         public void FundTransactionCodeEditedOnTheFundCodesTabComesBack()
@@ -827,6 +827,19 @@ namespace Velreto.Client.Tests
                 Field<ListBox>(panel, "lstTransaction").SelectedIndex = 0;
                 Assert.Equal("Trust Deposit", Field<TextBox>(panel, "txtTransactionDescription").Text);
                 Assert.Equal("TD01", Field<TextBox>(panel, "txtTransactionCode").Text);
+
+                // a transaction added to the fund is listed under it and shown; it is deleted again
+                typeof(PanelFundCodes).GetMethod("btnAdd_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { panel, EventArgs.Empty });
+                Field<MenuItem>(panel, "mnuTransaction").PerformClick();
+                Field<TextBox>(panel, "txtTransactionCode").Text = "TFEE";
+                Field<TextBox>(panel, "txtTransactionDescription").Text = "Trust Fee";
+                using (Timer closer = CloseMessageBoxes())
+                    Click(panel, "btnSave");
+                Assert.Equal(new[] { "Trust Deposit", "Trust Fee" }, Field<ListBox>(panel, "lstTransaction").Items.Cast<DataRowView>().Select(r => r["Description"].ToString()).ToArray());
+                Assert.Equal("TFEE", Field<TextBox>(panel, "txtTransactionCode").Text);
+                using (Timer closer = CloseMessageBoxes())
+                    Field<MenuItem>(panel, "cmnuTransaction").PerformClick();
+                Assert.Equal(1, Field<ListBox>(panel, "lstTransaction").Items.Count);
             }
         }
 
