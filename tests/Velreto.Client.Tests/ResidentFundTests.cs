@@ -170,6 +170,8 @@ namespace Velreto.Client.Tests
                 Assert.All(posted.Rows.Cast<DataRow>(), r => Assert.Equal((int)FundTransPostStatus.Posted, Convert.ToInt32(r["PostStatus"])));
                 Assert.Equal(new[] { 30m * sign, 50m * sign }, posted.Rows.Cast<DataRow>().Select(r => (decimal)r["Amount"]).ToArray());
                 Assert.Equal(before + 30m * sign, bakersTotal());
+                // the Resident Fund Balance report answers the posted total too
+                Assert.Equal(before + 30m * sign, Convert.ToDecimal(Balances(1).Rows.Cast<DataRow>().Single(r => r["ResidentName"].ToString() == "Baker, Alice")["Balance"]));
             }
         }
 
@@ -416,6 +418,13 @@ namespace Velreto.Client.Tests
                 + "<Parameter name=\"Unit Selection\" OrgUnitID=\"1\" OrgUnitName=\"Maple Grove\" />" + parameters + "</Report>";
         }
 
+        private static DataTable Balances(int fundID)
+        {
+            return Rows(new RResidentFundBalance().GetReport(0, 0, Params("<Parameter name=\"Status\" value=\"0\" textvalue=\"All\" /><Parameter name=\"As of Date\" value=\"06/30/2024\" />"
+                + "<Parameter name=\"Fund Type\" value=\"" + fundID + "\" textvalue=\"Fund\" /><Parameter name=\"Sort Order\" value=\"1\" />"
+                + "<Parameter name=\"Only Show Negative Balances\"><Choice name=\"Only Show Negative Balances\" value=\"0\" /></Parameter>")), "ResidentFundBalance");
+        }
+
         [Fact]
         public void FundReportsRunWithTheirParametersAndShowTheirRows()
         {
@@ -439,6 +448,11 @@ namespace Velreto.Client.Tests
                 + "<Parameter name=\"Within Limit Type\" value=\"1\" textvalue=\"$\" /><Parameter name=\"Within Limit\" value=\"100\" />"));
             Assert.Equal(new[] { "Baker, Alice", "Cole, Bernard" }, Rows(limits, "ResidentFundLimit").Rows.Cast<DataRow>().Select(r => r["ResidentName"].ToString()).ToArray());
             Assert.Equal("'Within Limit: $100'", Formula(limits, "fldParameter5"));
+
+            // Resident Fund Balance: the fund totals the resident's fund screen shows, of the fund chosen only
+            decimal baker = (decimal)new Velreto.Server.ResidentFund().GetResidentFund_Information(1, 1, 0, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()).Tables["FundTotal"].Rows[0]["TotalAmount"];
+            Assert.Equal(baker, Convert.ToDecimal(Balances(1).Rows.Cast<DataRow>().Single(r => r["ResidentName"].ToString() == "Baker, Alice")["Balance"]));
+            Assert.DoesNotContain("Personal Needs", Balances(2).Rows.Cast<DataRow>().Select(r => r["FundDesc"].ToString()));
         }
     }
 }
