@@ -681,7 +681,7 @@ namespace Velreto.Client.Billing
         private bool IsValid()
         {
             string str = "";
-            // Index 0 counts as no selection, so the first entry in xNAMIType can never be saved.
+            // Index 0, the empty first entry of xNAMIType, counts as no selection.
             if (this.cmbType.SelectedIndex <= 0)
             {
                 str = str + "Type required\r\n";

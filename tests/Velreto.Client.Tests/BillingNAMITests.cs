@@ -84,7 +84,9 @@ namespace Velreto.Client.Tests
 
                 Field<Button>(corrections, "btnAdd").PerformClick();
                 Field<Control>(corrections, "dtpcNAMIBillDate").Text = "06/20/2024";
-                Field<ComboBox>(corrections, "cmbType").SelectedValue = 2;
+                // Monthly Income, the list's first type, is a choice: index 0 is the list's empty entry (IsValid's "Type required")
+                Field<ComboBox>(corrections, "cmbType").SelectedValue = 1;
+                Assert.True(Field<ComboBox>(corrections, "cmbType").SelectedIndex > 0);
                 Field<TextBox>(corrections, "txtAmount").Text = "40.00";
                 Field<TextBox>(corrections, "txtDescription").Text = "Pension back pay";
                 Field<Button>(corrections, "btnSave").PerformClick();
@@ -93,7 +95,7 @@ namespace Velreto.Client.Tests
                 Assert.Equal(before + 1, list.Count);
                 DataRowView added = list.Cast<DataRowView>().Single(r => r["Description"].ToString() == "Pension back pay");
                 Assert.Equal(40m, Convert.ToDecimal(added["Amount"]));
-                Assert.Equal("Income Adjustment", added["TypeDesc"].ToString());
+                Assert.Equal("Monthly Income", added["TypeDesc"].ToString());
                 Assert.Equal(new DateTime(2024, 6, 1), Convert.ToDateTime(added["NAMIDate"]));
             }
         }
