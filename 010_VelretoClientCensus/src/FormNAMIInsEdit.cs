@@ -484,6 +484,9 @@ namespace Velreto.Client.Census
 			}
 			dvNAMI = dsNAMI.Tables["XREFNAMIInsuranceSpan"].DefaultView;
 			dgNAMI.DataSource = dvNAMI;
+			// Mono's rebinding puts the grid on row 0 and leaves the CurrencyManager (PositionGrid, Edit,
+			// Delete) where it was; .NET keeps both on the manager's row.
+			this.BindingContext[dvNAMI].Position = dgNAMI.CurrentRowIndex;
       // Grid positions follow this sort, not table order. Rows are therefore found by
       // XREFNAMIInsuranceSpanID rather than by index.
       dvNAMI.Sort = "Type,Description";
@@ -651,6 +654,9 @@ namespace Velreto.Client.Census
 				drInsuranceSpan["xNAMITypeID"] = (int)cmbType.SelectedValue;
 				if (EditID == 0)
 				{
+					// Unbound while the row is added (Initialize binds it again): a Mono DataGrid bound to an empty
+					// view fails inside on the first row added and never moves its current row again, not even on a click.
+					dgNAMI.DataSource = null;
 					dsNAMI.Tables["XREFNAMIInsuranceSpan"].Rows.Add(drInsuranceSpan);
 				}
 				// Rebinds and resets the buttons. Then the saved row is selected by ID and its

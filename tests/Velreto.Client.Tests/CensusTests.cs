@@ -1382,24 +1382,36 @@ namespace Velreto.Client.Tests
                 Click(panel, "btnDown_Click");
                 Assert.Equal(new[] { "Medicare Part A 1", "Ohio Medicaid 2" }, SpansShown(panel).Select(r => r["InsuranceName"] + " " + r["Priority"]));
 
-                // the Medicaid span's Monthly Income: two rows of different types; opened again, each row chosen and
-                // opened for edit shows its own saved type, and saving it again keeps that type
+                // the Medicaid span's Monthly Income: rows of each type (Monthly Income too, the list's first type); after
+                // each Save the boxes and the grid's row are the row saved, and Edit then changes that row, not another;
+                // opened again, each row chosen and opened for edit shows its own saved type, and saving it again keeps it
                 Field<DataGridViewCustom>(panel, "dgResInsEdit").BindingContext[Field<DataView>(panel, "dvResIns")].Position = 1;
                 Assert.Equal(4, panel.InsSpanID);
+                var texts = new System.Collections.Generic.List<string>();
                 using (FormNAMIInsEdit income = new FormNAMIInsEdit(panel))
                 {
                     income.Show();
-                    foreach (var entry in new[] { Tuple.Create(2, "Pension", "900.00"), Tuple.Create(3, "Guardian fee", "150.00") })
+                    DataView rows = Field<DataView>(income, "dvNAMI");
+                    // type 0: Edit, the amount alone changed
+                    foreach (var entry in new[] { Tuple.Create(3, "Guardian fee", "150.00"), Tuple.Create(2, "Pension", "900.00"), Tuple.Create(0, "Pension", "950.00"), Tuple.Create(1, "Social security", "700.00") })
                     {
-                        Click(income, "btnAdd_Click");
-                        Field<CustomComboBox>(income, "cmbType").SelectedValue = entry.Item1;
-                        Field<TextBox>(income, "txtDesc").Text = entry.Item2;
+                        Click(income, entry.Item1 == 0 ? "btnEdit_Click" : "btnAdd_Click");
+                        if (entry.Item1 > 0)
+                        {
+                            Field<CustomComboBox>(income, "cmbType").SelectedValue = entry.Item1;
+                            Field<TextBox>(income, "txtDesc").Text = entry.Item2;
+                        }
                         Field<TextBox>(income, "txtAmount").Text = entry.Item3;
-                        Click(income, "btnSave_Click");
+                        using (Timer closer = CloseMessageBoxes(texts))
+                            Click(income, "btnSave_Click");
+                        Assert.Empty(texts);
+                        Assert.Equal(entry.Item2, Field<TextBox>(income, "txtDesc").Text);
+                        Assert.Equal(entry.Item2, rows[Field<DataGridCustom>(income, "dgNAMI").CurrentRowIndex]["Description"]);
                     }
+                    Assert.Equal(new[] { "Decrease Guardian fee 150.00", "Income Adjustment Pension 950.00", "Monthly Income Social security 700.00" },
+                        rows.Cast<DataRowView>().Select(r => r["Type"] + " " + r["Description"] + " " + r["Amount"]));
                     Click(income, "btnClose_Click");
                 }
-                var texts = new System.Collections.Generic.List<string>();
                 foreach (var entry in new[] { Tuple.Create(0, "Guardian fee", 3), Tuple.Create(1, "Pension", 2) })
                     using (FormNAMIInsEdit income = new FormNAMIInsEdit(panel))
                     {
