@@ -625,6 +625,9 @@ namespace Velreto.Client.Admin
 					bBack = true;
 					dgFundLimit.BindingContext[dgFundLimit.DataSource].Position = iCurrentRow;
 					bBack = false;
+					// Mono's DataGrid ignores that move while it raises this event for the click (the grid
+					// stays on the clicked row, which Save then writes), so the row is put back after it.
+					BeginInvoke(new MethodInvoker(delegate { dgFundLimit.CurrentRowIndex = iCurrentRow; }));
 				}
 				else
 				{

@@ -402,6 +402,9 @@ namespace Velreto.Client.Admin
 					bBack = true;
 					this.dgOverride.BindingContext[this.dgOverride.DataSource].Position = this.iCurrentIndex;
 					bBack = false;
+					// Mono's DataGrid ignores that move while it raises this event for the click (the grid
+					// stays on the clicked row, which Save then writes), so the row is put back after it.
+					this.BeginInvoke(new MethodInvoker(delegate { this.dgOverride.CurrentRowIndex = this.iCurrentIndex; }));
 				}
 				else
 				{

@@ -823,7 +823,8 @@ namespace Velreto.Client.Tests
 
         /// <summary>
         /// Fund Limits tab: a new limit for a fund and the first payor listed (after the blank "none"
-        /// entry) is saved and listed; a second limit for the same fund and payor is refused.
+        /// entry) is saved and listed; a second limit for the same fund and payor is refused; a click on
+        /// another row while editing it, answered No, leaves the grid on it and Save changes it alone.
         /// </summary>
         [Fact]
         public void FundLimitIsAddedOnceForAFundAndPayor()
@@ -857,6 +858,22 @@ namespace Velreto.Client.Tests
 
                 panel = OpenTab<PanelFundLimits>(host);
                 Assert.Equal(count, ((DataTable)Field<DataGrid>(panel, "dgFundLimit").DataSource).Rows.Count);
+
+                // Edit the added limit, click another row and keep the changes (No): the grid goes back to it and Save changes it
+                DataGrid grid = Field<DataGrid>(panel, "dgFundLimit");
+                grid.CurrentRowIndex = 1;
+                Assert.Equal("$1,500.00", Field<TextBox>(panel, "txtLimit").Text);
+                Click(panel, "btnEdit");
+                Field<TextBox>(panel, "txtLimit").Text = "1600";
+                using (Timer no = AnswerYes(null, "No"))
+                    grid.CurrentRowIndex = 0;
+                Application.DoEvents();
+                Assert.Equal(1, grid.CurrentRowIndex);
+                using (Timer closer = CloseMessageBoxes())
+                    Assert.True(panel.SaveChanges());
+                limits = (DataTable)Field<DataGrid>(OpenTab<PanelFundLimits>(host), "dgFundLimit").DataSource;
+                Assert.Equal(1600m, limits.Select("FundID = 2 AND InsuranceID = 1").Single()["Limit"]);
+                Assert.Equal(2000m, limits.Select("FundID = 1 AND InsuranceID = 2").Single()["Limit"]);
             }
         }
 
@@ -913,7 +930,7 @@ namespace Velreto.Client.Tests
             }
         }
 
-        /// <summary>Print Private Bills tab: the caption printed for a bill line is saved.</summary>
+        /// <summary>Print Private Bills tab: the caption printed for a bill line is saved (to that line, after a click on another answered No).</summary>
         [Fact]
         public void PrivateBillCaptionOverrideIsSaved()
         {
@@ -926,6 +943,11 @@ namespace Velreto.Client.Tests
                 Assert.Equal("Daily Room Charges", Field<TextBox>(panel, "txtOverride").Text);
                 Click(panel, "btnEdit");
                 Field<TextBox>(panel, "txtOverride").Text = "Room and Board - Private Room";
+                // a click on another line while editing, answered No (keep the changes): the grid goes back to the line edited
+                using (Timer no = AnswerYes(null, "No"))
+                    grid.CurrentRowIndex = 5;
+                Application.DoEvents();
+                Assert.Equal(3, grid.CurrentRowIndex);
                 using (Timer closer = CloseMessageBoxes())
                     Assert.True(panel.SaveChanges());
 
@@ -933,6 +955,7 @@ namespace Velreto.Client.Tests
                 DataTable lines = (DataTable)Field<DataGrid>(panel, "dgOverride").DataSource;
                 Assert.Equal("Room and Board - Private Room", lines.Select("ListOrder = 4").Single()["Override"]);
                 Assert.Equal("Balance Forward", lines.Select("ListOrder = 1").Single()["Override"]);
+                Assert.Equal("Insurance Payments", lines.Select("ListOrder = 6").Single()["Override"]);
             }
         }
 
@@ -1483,8 +1506,8 @@ namespace Velreto.Client.Tests
             }
         }
 
-        /// <summary>Answers Yes on the question box a screen shows while the test waits on it; another box is closed, its text kept in texts.</summary>
-        private static Timer AnswerYes(List<string> texts = null)
+        /// <summary>Answers Yes (or the button named) on the question box a screen shows while the test waits on it; another box is closed, its text kept in texts.</summary>
+        private static Timer AnswerYes(List<string> texts = null, string answer = "Yes")
         {
             Timer closer = new Timer();
             closer.Interval = 200;
@@ -1492,7 +1515,7 @@ namespace Velreto.Client.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
-                    Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                    Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == answer);
                     if (yes != null) yes.PerformClick();
                     else
                     {
