@@ -518,7 +518,12 @@ namespace Velreto.Client.Census
 				dr[ "Type" ] = this.cmbType.SelectedIndex;
 
 				if (EditID == 0)
+				{
+					// Unbound while the row is added (Initialize binds it again): a Mono DataGrid bound to an empty
+					// view fails inside on the first row added and never moves its current row again, not even on a click.
+					dgCoins.DataSource = null;
 					dsCoins.Tables[ "XREFInsuranceCoverageLimit" ].Rows.Add( dr );
+				}
 
 				// Initialize replaces dvCoins, so positioning must come after it to act on the new
 				// view's CurrencyManager.

@@ -1217,6 +1217,24 @@ namespace Velreto.Client.Tests
                     Field<TextBox>(coins, "txtAmount").Text = "185.00";
                     Click(coins, "btnAdd_Click");
                 }
+                // the coverage limit dialog: after the second Save the boxes stand on the row saved, and Edit changes that row
+                using (FormCoverageEdit limits = new FormCoverageEdit(panel))
+                {
+                    limits.Show();
+                    foreach (string date in new[] { "02/01/2024", "03/01/2024" })
+                    {
+                        Click(limits, "btnAdd_Click");
+                        Field<DateTimePickerCustom>(limits, "dtpcEffectiveDate").Text = date;
+                        Field<TextBox>(limits, "txtAmount").Text = "100";
+                        Click(limits, "btnSave_Click");
+                    }
+                    Assert.Equal("03/01/2024", Field<DateTimePickerCustom>(limits, "dtpcEffectiveDate").Text);
+                    Click(limits, "btnEdit_Click");
+                    Field<TextBox>(limits, "txtAmount").Text = "250";
+                    Click(limits, "btnSave_Click");
+                    Assert.Equal(new[] { "02/01/2024 100", "03/01/2024 250" }, Field<DataView>(limits, "dvCoins").Cast<DataRowView>()
+                        .Select(r => ((DateTime)r["EffectiveDate"]).ToString("MM/dd/yyyy") + " " + Convert.ToDecimal(r["Amount"]).ToString("0")));
+                }
                 var texts = new System.Collections.Generic.List<string>();
                 using (Timer closer = CloseMessageBoxes(texts))
                     Click(panel, "btnSave_Click");
