@@ -159,6 +159,15 @@ namespace Velreto.Client.Common
 			this.SelectionBackColor = Color.White; 
 			this.SelectionForeColor = Color.Black;
 		}	
+		/// <summary>
+		/// The row of the bound list, as .NET's DataGrid gives it: Mono's keeps its own row, 0 on an
+		/// empty list (not -1), and refuses a row set before the grid has its window.
+		/// </summary>
+		public new int CurrentRowIndex
+		{
+			get {return ListManager != null && ListManager.Count == 0 ? -1 : base.CurrentRowIndex;}
+			set {if (!IsHandleCreated) {IntPtr handle = Handle;} base.CurrentRowIndex = value;}
+		}
 		public string PanelName
 		{
 			get {return panelname;}
