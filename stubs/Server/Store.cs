@@ -753,7 +753,7 @@ namespace Velreto.ServerStandIn
             // skip: the rule's first tables took the plain arguments (WriteArguments)
             var writes = rule != null && rule.HasAttribute("Writes") ? Names(rule.GetAttribute("Writes")).Skip(skip).ToArray() : new string[0];
             bool changedOnly = given.HasChanges();
-            object id = null;
+            object id = null, changed = null;
             var counts = new List<string>();
             var replace = rule != null && rule.HasAttribute("Replace") ? Names(rule.GetAttribute("Replace")) : new string[0];
             DataRow parent = owner;
@@ -828,6 +828,7 @@ namespace Velreto.ServerStandIn
                     DataRow stored = replacing || Marked(rule, "New", row) ? null : Locate(rule, target, key, c => source.Columns.Contains(c) ? row[c] : null);
                     // a row without a key written into the table the plain arguments wrote is that row (EMRTaskAdministration_Update's TaskAdmin)
                     if (stored == null && !replacing && owner != null && target == owner.Table && !source.Columns.Contains(key.ColumnName)) stored = owner;
+                    bool kept = false;
                     if (stored == null)
                     {
                         stored = target.NewRow();
@@ -847,17 +848,22 @@ namespace Velreto.ServerStandIn
                     else
                     {
                         object before = Rank(rule, stored, null, true);
+                        object[] was = stored.ItemArray;
                         Copy(row, stored, key);
                         Fill(rule, stored, row);
                         Rank(rule, stored, before);
+                        // a row sent back as stored (a client that touched every row's dates sends them all) is not the one saved
+                        kept = was.SequenceEqual(stored.ItemArray);
                     }
                     id = stored[key];
+                    if (!kept) changed = id;
                     written = stored;
                     wrote[target.TableName] = stored;
                     if (parent == null) parent = stored;
                 }
                 counts.Add(target.TableName + ":" + n);
             }
+            if (changed != null) id = changed;   // the id answered: the last row the write changed
             if (replace.Length > 0 && parent != null) { id = parent[Key(parent.Table)]; written = parent; }
             Data.AcceptChanges();
             given.AcceptChanges();
