@@ -215,7 +215,10 @@ namespace Velreto.Client.Admin
             //Select given Service
             if (this.iServiceID == 0)
             {
-                this.dgCodes.CurrentRowIndex = this.iServiceIndex;
+                // Mono refuses any current row set before the form has a window (this constructor's call),
+                // even to the row the grid is on; .NET takes it.
+                if (this.dgCodes.CurrentRowIndex != this.iServiceIndex)
+                    this.dgCodes.CurrentRowIndex = this.iServiceIndex;
 
                 dgCodes_OnCurrentCellChanged(this, new EventArgs());
             }
@@ -433,7 +436,9 @@ namespace Velreto.Client.Admin
 
         private void PopulateUI()
         {
-            if (this.dgCodes.CurrentRowIndex > -1)
+            // Whether there is a row: the manager's Position, which .NET's CurrentRowIndex is (Mono's grid
+            // answers row 0 for an empty list, a service without codes).
+            if (this.dgCodes.BindingContext[this.dgCodes.DataSource].Position > -1)
             {
                 DataRow dr = ((DataTable)this.dgCodes.DataSource).Rows[this.dgCodes.CurrentRowIndex];
                 this.dtpStartDate.Text = ((DateTime)dr["StartDate"]).ToString("MM/dd/yyyy");
@@ -836,7 +841,8 @@ namespace Velreto.Client.Admin
         }
         private void btnEdit_Click(object sender, EventArgs e)
         {
-            if (this.dgCodes.CurrentRowIndex > -1)
+            // the manager's Position, as in PopulateUI
+            if (this.dgCodes.BindingContext[this.dgCodes.DataSource].Position > -1)
             {
                 SetReadOnly(false);
                 Action = "Edit";
@@ -849,7 +855,8 @@ namespace Velreto.Client.Admin
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (this.dgCodes.CurrentRowIndex > -1)
+            // the manager's Position, as in PopulateUI
+            if (this.dgCodes.BindingContext[this.dgCodes.DataSource].Position > -1)
             {
                 if (DialogResult.Yes == MessageBox.Show("Are you sure you want to delete the selected item?", "Delete Item?", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
@@ -880,6 +887,9 @@ namespace Velreto.Client.Admin
                         drFinal = this.ds.Tables["ServiceCode"].NewRow();
                         drFinal["ServiceCodeID"] = 0;
                         drFinal["PayorID"] = PayorID;
+                        // Unbound while the row is added (Initialize binds it again): a Mono DataGrid bound to an empty
+                        // list fails inside on the first row added and never moves its current row again, not even on a click.
+                        this.dgCodes.DataSource = null;
                         this.ds.Tables["ServiceCode"].Rows.Add(drFinal);
                     }
                     else
@@ -961,6 +971,9 @@ namespace Velreto.Client.Admin
                         // The move is undone when the user keeps the changes.
                         this.dgCodes.CurrentRowIndex = this.iServiceIndex;
                         this.bBack = false;
+                        // Mono's DataGrid ignores that move while it raises this event for the click (the grid
+                        // stays on the clicked row, which Save then writes), so the row is put back after it.
+                        BeginInvoke(new MethodInvoker(delegate { this.dgCodes.CurrentRowIndex = this.iServiceIndex; }));
                     }
                     else
                     {

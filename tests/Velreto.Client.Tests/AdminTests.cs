@@ -900,6 +900,51 @@ namespace Velreto.Client.Tests
         }
 
         /// <summary>
+        /// Services > Code for Occupational Therapy, which has none: codes added are each shown once saved; editing one, a click
+        /// on another answered No leaves the grid on it and Save changes it alone and shows it; the other deleted is gone.
+        /// </summary>
+        [Fact]
+        public void ServiceCodeAddedEditedAndDeletedComesBack()
+        {
+            using (FormServiceCodeEdit form = new FormServiceCodeEdit(31, 0))
+            {
+                form.Show();
+                using (Timer closer = CloseMessageBoxes())
+                    Click(form, "btnEdit");
+                Assert.False(Field<bool>(form, "EditMode"));
+                DataGrid grid = Field<DataGrid>(form, "dgCodes");
+                Func<DataRow> shown = () => ((DataTable)grid.DataSource).Rows[grid.CurrentRowIndex];
+                foreach (string[] c in new[] { new[] { "01/01/2026", "06/30/2026", "97530" }, new[] { "07/01/2026", "12/31/2026", "97116" } })
+                {
+                    Click(form, "btnAdd");
+                    Field<Control>(form, "dtpStartDate").Text = c[0];
+                    Field<Control>(form, "dtpEndDate").Text = c[1];
+                    Field<TextBox>(form, "txtHCPCS").Text = c[2];
+                    Field<TextBox>(form, "txtRevenue").Text = "0430";
+                    using (Timer closer = CloseMessageBoxes())
+                        Click(form, "btnSave");
+                    Assert.Equal(c[2], shown()["HCode"]);
+                }
+                grid.CurrentRowIndex = 0;
+                Click(form, "btnEdit");
+                Field<TextBox>(form, "txtHCPCS").Text = "97140";
+                using (Timer no = AnswerYes(null, "No"))
+                    grid.CurrentRowIndex = 1;
+                Application.DoEvents();
+                Assert.Equal(0, grid.CurrentRowIndex);
+                using (Timer closer = CloseMessageBoxes())
+                    Click(form, "btnSave");
+                Assert.Equal("97140", shown()["HCode"]);
+                grid.CurrentRowIndex = 1;
+                using (Timer yes = AnswerYes())
+                    Click(form, "btnDelete");
+            }
+            using (FormServiceCodeEdit form = new FormServiceCodeEdit(31, 0))
+                Assert.Equal(new[] { "97140 0430" }, ((DataTable)Field<DataGrid>(form, "dgCodes").DataSource).Rows.Cast<DataRow>()
+                    .Select(r => r["HCode"] + " " + r["RCode"]).ToArray());
+        }
+
+        /// <summary>
         /// Medicaid tab: the locator code is saved for the facility and the NAMI claim form list
         /// offers the private bill forms.
         /// </summary>
