@@ -504,8 +504,9 @@ namespace Velreto.Client.Admin
             }
             DataTable primary = ds.Tables["Assessor"];
             // CurrentRowIndex is used directly as an index into the table rows. This holds because
-            // AllowSorting is false, so grid order matches table order.
-            if (dgAssessors.CurrentRowIndex > -1)
+            // AllowSorting is false, so grid order matches table order. Whether there is a row: the manager's
+            // Position, which .NET's CurrentRowIndex is (Mono's grid answers row 0 for an empty list).
+            if (dgAssessors.BindingContext[dgAssessors.DataSource].Position > -1)
             {                              
                 txtLast.Text = primary.Rows[dgAssessors.CurrentRowIndex]["LastName"].ToString();
                 txtFirst.Text = primary.Rows[dgAssessors.CurrentRowIndex]["FirstName"].ToString();
@@ -545,7 +546,7 @@ namespace Velreto.Client.Admin
             SetChanges(Controls);            
             
             // Edit and Delete need a selected row. With an empty table both stay disabled.
-            if (dgAssessors.CurrentRowIndex > -1)
+            if (dgAssessors.BindingContext[dgAssessors.DataSource].Position > -1)
             {
                 this.btnDelete.Enabled = true;
                 this.btnEdit.Enabled = true;                
@@ -642,6 +643,9 @@ namespace Velreto.Client.Admin
                     primary["AssessorID"] = 0;
                     primary["OrgUnitID"] = ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID;
                     primary["xAssessorID"] = 1;                    
+                    // Unbound while the row is added (Initialize binds it again): a Mono DataGrid bound to an empty
+                    // list fails inside on the first row added and never moves its current row again, not even on a click.
+                    dgAssessors.DataSource = null;
                     l.Rows.Add(primary);                  
                 }
                 else
@@ -831,6 +835,9 @@ namespace Velreto.Client.Admin
                             bBack = true;
                             dgAssessors.BindingContext[dgAssessors.DataSource].Position = iCurrentRow;
                             bBack = false;
+                            // Mono's DataGrid ignores that move while it raises this event for the click (the grid
+                            // stays on the clicked row, which Save then writes), so the row is put back after it.
+                            BeginInvoke(new MethodInvoker(delegate { dgAssessors.CurrentRowIndex = iCurrentRow; }));
                         }
                         else
                         {

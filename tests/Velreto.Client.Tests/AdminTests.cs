@@ -900,6 +900,55 @@ namespace Velreto.Client.Tests
         }
 
         /// <summary>
+        /// PRI Assessor tab at Cedar Hill, which has none: assessors added are each shown once saved; editing one, a click on
+        /// another answered No leaves the grid on it and Save changes it alone and shows it; one deleted is gone.
+        /// </summary>
+        [Fact]
+        public void PRIAssessorAddedEditedAndDeletedComesBack()
+        {
+            SecurityContext context = new SecurityContext();
+            Assert.Equal(SecurityContext.LoginReturnCodes.LOGIN_SUCCESS, context.Login("admin", "admin123", 2));
+            Cache.SetCacheObject("SecurityContext", context);
+            if (!Cache.CheckCacheExists("ClientSupport"))
+                Cache.AddtoCache("ClientSupport", "GetClientSupport", 0);
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelPRIAssessor panel = OpenTab<PanelPRIAssessor>(host);
+                DataGrid grid = Field<DataGrid>(panel, "dgAssessors");
+                Func<DataRow> shown = () => ((DataTable)grid.DataSource).Rows[grid.CurrentRowIndex];
+                foreach (string[] a in new[] { new[] { "Lopez", "Maria", "B3001" }, new[] { "Adams", "Paul", "B3002" } })
+                {
+                    Click(panel, "btnAdd");
+                    Field<TextBox>(panel, "txtLast").Text = a[0];
+                    Field<TextBox>(panel, "txtFirst").Text = a[1];
+                    Field<TextBox>(panel, "txtNumber").Text = a[2];
+                    Field<Control>(panel, "dtpStartDate").Text = "10/01/2026";
+                    using (Timer closer = CloseMessageBoxes())
+                        Click(panel, "btnSave");
+                    Assert.Equal(a[2], shown()["AssessorNumber"]);
+                }
+                grid.CurrentRowIndex = 0;
+                Click(panel, "btnEdit");
+                Field<TextBox>(panel, "txtFirst").Text = "Marie";
+                using (Timer no = AnswerYes(null, "No"))
+                    grid.CurrentRowIndex = 1;
+                Application.DoEvents();
+                Assert.Equal(0, grid.CurrentRowIndex);
+                using (Timer closer = CloseMessageBoxes())
+                    Click(panel, "btnSave");
+                Assert.Equal("Lopez, Marie", shown()["FullName"]);
+
+                grid.CurrentRowIndex = 1;
+                using (Timer yes = AnswerYes())
+                    Click(panel, "btnDelete");
+                panel = OpenTab<PanelPRIAssessor>(host);
+                Assert.Equal(new[] { "Lopez, Marie B3001" }, ((DataTable)Field<DataGrid>(panel, "dgAssessors").DataSource).Rows.Cast<DataRow>()
+                    .Select(r => r["FullName"] + " " + r["AssessorNumber"]).ToArray());
+            }
+        }
+
+        /// <summary>
         /// Services > Code for Occupational Therapy, which has none: codes added are each shown once saved; editing one, a click
         /// on another answered No leaves the grid on it and Save changes it alone and shows it; the other deleted is gone.
         /// </summary>
