@@ -1149,6 +1149,9 @@ namespace Velreto.Client.Admin
                         bBack = true;
                         dgCode.BindingContext[dgCode.DataSource].Position = iCurrentRow;
                         bBack = false;
+                        // Mono's DataGrid ignores that move while it raises this event for the click (the grid
+                        // stays on the clicked row, which Save then writes), so the row is put back after it.
+                        BeginInvoke(new MethodInvoker(delegate { dgCode.CurrentRowIndex = iCurrentRow; }));
                         return;
                     }
                 }

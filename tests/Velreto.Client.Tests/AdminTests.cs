@@ -949,6 +949,52 @@ namespace Velreto.Client.Tests
         }
 
         /// <summary>
+        /// Billing Clinical Codes (Census Administration): a revenue code added comes back; editing one, a click on another
+        /// answered No leaves the grid on it and Save changes it alone.
+        /// </summary>
+        [Fact]
+        public void BillingClinicalCodeAddedAndEditedComesBack()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                Func<PanelCodes> open = () =>
+                {
+                    PanelCodes codes = new PanelCodes();
+                    host.Controls.Add(codes);
+                    Assert.True(codes.Initialize());
+                    Field<ComboBox>(codes, "cmbCodeType").SelectedValue = 6;
+                    typeof(PanelCodes).GetMethod("cmbCodeType_OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(codes, new object[] { codes, EventArgs.Empty });
+                    return codes;
+                };
+                PanelCodes panel = open();
+                Click(panel, "btnAdd");
+                Field<TextBox>(panel, "txtCode").Text = "0430";
+                Field<TextBox>(panel, "txtDescription").Text = "Occupational therapy";
+                Field<ComboBox>(panel, "cmbStatus").SelectedValue = 0;
+                using (Timer closer = CloseMessageBoxes())
+                    Click(panel, "btnSave");
+
+                panel = open();
+                DataGrid grid = Field<DataGrid>(panel, "dgCode");
+                DataView view = (DataView)grid.DataSource;
+                Assert.Equal(new[] { "0022", "0420", "0430" }, view.Cast<DataRowView>().Select(r => r["Code"].ToString()).ToArray());
+                Assert.Equal("Active", view[2]["StatusDesc"]);
+                grid.CurrentRowIndex = 1;
+                Click(panel, "btnEdit");
+                Field<TextBox>(panel, "txtDescription").Text = "PT evaluation";
+                using (Timer no = AnswerYes(null, "No"))
+                    grid.CurrentRowIndex = 0;
+                Application.DoEvents();
+                Assert.Equal(1, grid.CurrentRowIndex);
+                using (Timer closer = CloseMessageBoxes())
+                    Click(panel, "btnSave");
+                view = (DataView)Field<DataGrid>(open(), "dgCode").DataSource;
+                Assert.Equal(new[] { "SNF PPS", "PT evaluation", "Occupational therapy" }, view.Cast<DataRowView>().Select(r => r["Description"].ToString()).ToArray());
+            }
+        }
+
+        /// <summary>
         /// Services > Code for Occupational Therapy, which has none: codes added are each shown once saved; editing one, a click
         /// on another answered No leaves the grid on it and Save changes it alone and shows it; the other deleted is gone.
         /// </summary>
