@@ -382,7 +382,8 @@ namespace Velreto.Client.Admin
 			}
 
 			DataTable dtFundLimit = ds.Tables["FundLimit"];
-			if(dgFundLimit.CurrentRowIndex > -1)
+			// The manager's Position, which .NET's CurrentRowIndex is: Mono's grid answers row 0 for an empty list.
+			if(dgFundLimit.BindingContext[dgFundLimit.DataSource].Position > -1)
 			{
 				txtLimit.Text = ((decimal)dtFundLimit.Rows[dgFundLimit.CurrentRowIndex]["Limit"]).ToString("C");
 				// A value absent from the combo's list falls back to 0, the blank entry.
@@ -395,7 +396,7 @@ namespace Velreto.Client.Admin
 			// Handlers are attached on every Initialize call, so each call adds another set to the
 			// same controls.
 			SetChanges(Controls);
-			if(dgFundLimit.CurrentRowIndex < 0)
+			if(dgFundLimit.BindingContext[dgFundLimit.DataSource].Position < 0)
 			{
 				btnEdit.Enabled = false;
 				btnDelete.Enabled = false;
@@ -500,7 +501,9 @@ namespace Velreto.Client.Admin
 				// validation parses here.
 				if(txtLimit.Text.Length > 0) { drFundLimit["Limit"] = decimal.Parse(txtLimit.Text.Replace("$", "").Replace(",", "")); }
 				else { drFundLimit["Limit"] = 0; }
-				if(Action == "Add") { dtFundLimit.Rows.Add(drFundLimit); }
+				// Unbound while the row is added (Initialize binds it again): a Mono DataGrid bound to an empty
+				// list fails inside on the first row added and never moves its current row again, not even on a click.
+				if(Action == "Add") { dgFundLimit.DataSource = null; dtFundLimit.Rows.Add(drFundLimit); }
 
 				m = new Velreto.Server.Maintenance();
 				// If nothing changed, the current ID is kept so the panel still reloads and

@@ -862,6 +862,8 @@ namespace Velreto.Client.Tests
                 Field<TextBox>(panel, "txtLimit").Text = "$1,500.00";
                 using (Timer closer = CloseMessageBoxes())
                     Click(panel, "btnSave");
+                DataGrid grid = Field<DataGrid>(panel, "dgFundLimit");
+                Assert.Equal(2, ((DataTable)grid.DataSource).Rows[grid.CurrentRowIndex]["FundID"]);
 
                 panel = OpenTab<PanelFundLimits>(host);
                 DataTable limits = (DataTable)Field<DataGrid>(panel, "dgFundLimit").DataSource;
@@ -882,7 +884,7 @@ namespace Velreto.Client.Tests
                 Assert.Equal(count, ((DataTable)Field<DataGrid>(panel, "dgFundLimit").DataSource).Rows.Count);
 
                 // Edit the added limit, click another row and keep the changes (No): the grid goes back to it and Save changes it
-                DataGrid grid = Field<DataGrid>(panel, "dgFundLimit");
+                grid = Field<DataGrid>(panel, "dgFundLimit");
                 grid.CurrentRowIndex = 1;
                 Assert.Equal("$1,500.00", Field<TextBox>(panel, "txtLimit").Text);
                 Click(panel, "btnEdit");
@@ -896,6 +898,26 @@ namespace Velreto.Client.Tests
                 limits = (DataTable)Field<DataGrid>(OpenTab<PanelFundLimits>(host), "dgFundLimit").DataSource;
                 Assert.Equal(1600m, limits.Select("FundID = 2 AND InsuranceID = 1").Single()["Limit"]);
                 Assert.Equal(2000m, limits.Select("FundID = 1 AND InsuranceID = 2").Single()["Limit"]);
+
+                // every limit deleted: the tab stays, Edit off; limits added to the empty list are each shown once saved, a click moves
+                panel = OpenTab<PanelFundLimits>(host);
+                grid = Field<DataGrid>(panel, "dgFundLimit");
+                using (Timer yes = AnswerYes())
+                    while (((DataTable)grid.DataSource).Rows.Count > 0)
+                        Click(panel, "btnDelete");
+                Assert.False(Field<Button>(panel, "btnEdit").Enabled);
+                foreach (int fund in new[] { 1, 2 })
+                {
+                    Click(panel, "btnAdd");
+                    Field<ComboBox>(panel, "cmbFundType").SelectedValue = fund;
+                    Field<ComboBox>(panel, "cmbPayor").SelectedValue = 1;
+                    Field<TextBox>(panel, "txtLimit").Text = fund + "00";
+                    using (Timer closer = CloseMessageBoxes())
+                        Assert.True(panel.SaveChanges());
+                    Assert.Equal(fund, ((DataTable)grid.DataSource).Rows[grid.CurrentRowIndex]["FundID"]);
+                }
+                grid.CurrentRowIndex = 0;
+                Assert.Equal("$100.00", Field<TextBox>(panel, "txtLimit").Text);
             }
         }
 
