@@ -862,6 +862,8 @@ namespace Velreto.Client.Tests
                 Field<TextBox>(panel, "txtLimit").Text = "$1,500.00";
                 using (Timer closer = CloseMessageBoxes())
                     Click(panel, "btnSave");
+                DataGrid grid = Field<DataGrid>(panel, "dgFundLimit");
+                Assert.Equal(2, ((DataTable)grid.DataSource).Rows[grid.CurrentRowIndex]["FundID"]);
 
                 panel = OpenTab<PanelFundLimits>(host);
                 DataTable limits = (DataTable)Field<DataGrid>(panel, "dgFundLimit").DataSource;
@@ -882,7 +884,7 @@ namespace Velreto.Client.Tests
                 Assert.Equal(count, ((DataTable)Field<DataGrid>(panel, "dgFundLimit").DataSource).Rows.Count);
 
                 // Edit the added limit, click another row and keep the changes (No): the grid goes back to it and Save changes it
-                DataGrid grid = Field<DataGrid>(panel, "dgFundLimit");
+                grid = Field<DataGrid>(panel, "dgFundLimit");
                 grid.CurrentRowIndex = 1;
                 Assert.Equal("$1,500.00", Field<TextBox>(panel, "txtLimit").Text);
                 Click(panel, "btnEdit");
@@ -896,7 +898,167 @@ namespace Velreto.Client.Tests
                 limits = (DataTable)Field<DataGrid>(OpenTab<PanelFundLimits>(host), "dgFundLimit").DataSource;
                 Assert.Equal(1600m, limits.Select("FundID = 2 AND InsuranceID = 1").Single()["Limit"]);
                 Assert.Equal(2000m, limits.Select("FundID = 1 AND InsuranceID = 2").Single()["Limit"]);
+
+                // every limit deleted: the tab stays, Edit off; limits added to the empty list are each shown once saved, a click moves
+                panel = OpenTab<PanelFundLimits>(host);
+                grid = Field<DataGrid>(panel, "dgFundLimit");
+                using (Timer yes = AnswerYes())
+                    while (((DataTable)grid.DataSource).Rows.Count > 0)
+                        Click(panel, "btnDelete");
+                Assert.False(Field<Button>(panel, "btnEdit").Enabled);
+                foreach (int fund in new[] { 1, 2 })
+                {
+                    Click(panel, "btnAdd");
+                    Field<ComboBox>(panel, "cmbFundType").SelectedValue = fund;
+                    Field<ComboBox>(panel, "cmbPayor").SelectedValue = 1;
+                    Field<TextBox>(panel, "txtLimit").Text = fund + "00";
+                    using (Timer closer = CloseMessageBoxes())
+                        Assert.True(panel.SaveChanges());
+                    Assert.Equal(fund, ((DataTable)grid.DataSource).Rows[grid.CurrentRowIndex]["FundID"]);
+                }
+                grid.CurrentRowIndex = 0;
+                Assert.Equal("$100.00", Field<TextBox>(panel, "txtLimit").Text);
             }
+        }
+
+        /// <summary>
+        /// PRI Assessor tab at Cedar Hill, which has none: assessors added are each shown once saved; editing one, a click on
+        /// another answered No leaves the grid on it and Save changes it alone and shows it; one deleted is gone.
+        /// </summary>
+        [Fact]
+        public void PRIAssessorAddedEditedAndDeletedComesBack()
+        {
+            SecurityContext context = new SecurityContext();
+            Assert.Equal(SecurityContext.LoginReturnCodes.LOGIN_SUCCESS, context.Login("admin", "admin123", 2));
+            Cache.SetCacheObject("SecurityContext", context);
+            if (!Cache.CheckCacheExists("ClientSupport"))
+                Cache.AddtoCache("ClientSupport", "GetClientSupport", 0);
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelPRIAssessor panel = OpenTab<PanelPRIAssessor>(host);
+                DataGrid grid = Field<DataGrid>(panel, "dgAssessors");
+                Func<DataRow> shown = () => ((DataTable)grid.DataSource).Rows[grid.CurrentRowIndex];
+                foreach (string[] a in new[] { new[] { "Lopez", "Maria", "B3001" }, new[] { "Adams", "Paul", "B3002" } })
+                {
+                    Click(panel, "btnAdd");
+                    Field<TextBox>(panel, "txtLast").Text = a[0];
+                    Field<TextBox>(panel, "txtFirst").Text = a[1];
+                    Field<TextBox>(panel, "txtNumber").Text = a[2];
+                    Field<Control>(panel, "dtpStartDate").Text = "10/01/2026";
+                    using (Timer closer = CloseMessageBoxes())
+                        Click(panel, "btnSave");
+                    Assert.Equal(a[2], shown()["AssessorNumber"]);
+                }
+                grid.CurrentRowIndex = 0;
+                Click(panel, "btnEdit");
+                Field<TextBox>(panel, "txtFirst").Text = "Marie";
+                using (Timer no = AnswerYes(null, "No"))
+                    grid.CurrentRowIndex = 1;
+                Application.DoEvents();
+                Assert.Equal(0, grid.CurrentRowIndex);
+                using (Timer closer = CloseMessageBoxes())
+                    Click(panel, "btnSave");
+                Assert.Equal("Lopez, Marie", shown()["FullName"]);
+
+                grid.CurrentRowIndex = 1;
+                using (Timer yes = AnswerYes())
+                    Click(panel, "btnDelete");
+                panel = OpenTab<PanelPRIAssessor>(host);
+                Assert.Equal(new[] { "Lopez, Marie B3001" }, ((DataTable)Field<DataGrid>(panel, "dgAssessors").DataSource).Rows.Cast<DataRow>()
+                    .Select(r => r["FullName"] + " " + r["AssessorNumber"]).ToArray());
+            }
+        }
+
+        /// <summary>
+        /// Billing Clinical Codes (Census Administration): a revenue code added comes back; editing one, a click on another
+        /// answered No leaves the grid on it and Save changes it alone.
+        /// </summary>
+        [Fact]
+        public void BillingClinicalCodeAddedAndEditedComesBack()
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                Func<PanelCodes> open = () =>
+                {
+                    PanelCodes codes = new PanelCodes();
+                    host.Controls.Add(codes);
+                    Assert.True(codes.Initialize());
+                    Field<ComboBox>(codes, "cmbCodeType").SelectedValue = 6;
+                    typeof(PanelCodes).GetMethod("cmbCodeType_OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(codes, new object[] { codes, EventArgs.Empty });
+                    return codes;
+                };
+                PanelCodes panel = open();
+                Click(panel, "btnAdd");
+                Field<TextBox>(panel, "txtCode").Text = "0430";
+                Field<TextBox>(panel, "txtDescription").Text = "Occupational therapy";
+                Field<ComboBox>(panel, "cmbStatus").SelectedValue = 0;
+                using (Timer closer = CloseMessageBoxes())
+                    Click(panel, "btnSave");
+
+                panel = open();
+                DataGrid grid = Field<DataGrid>(panel, "dgCode");
+                DataView view = (DataView)grid.DataSource;
+                Assert.Equal(new[] { "0022", "0420", "0430" }, view.Cast<DataRowView>().Select(r => r["Code"].ToString()).ToArray());
+                Assert.Equal("Active", view[2]["StatusDesc"]);
+                grid.CurrentRowIndex = 1;
+                Click(panel, "btnEdit");
+                Field<TextBox>(panel, "txtDescription").Text = "PT evaluation";
+                using (Timer no = AnswerYes(null, "No"))
+                    grid.CurrentRowIndex = 0;
+                Application.DoEvents();
+                Assert.Equal(1, grid.CurrentRowIndex);
+                using (Timer closer = CloseMessageBoxes())
+                    Click(panel, "btnSave");
+                view = (DataView)Field<DataGrid>(open(), "dgCode").DataSource;
+                Assert.Equal(new[] { "SNF PPS", "PT evaluation", "Occupational therapy" }, view.Cast<DataRowView>().Select(r => r["Description"].ToString()).ToArray());
+            }
+        }
+
+        /// <summary>
+        /// Services > Code for Occupational Therapy, which has none: codes added are each shown once saved; editing one, a click
+        /// on another answered No leaves the grid on it and Save changes it alone and shows it; the other deleted is gone.
+        /// </summary>
+        [Fact]
+        public void ServiceCodeAddedEditedAndDeletedComesBack()
+        {
+            using (FormServiceCodeEdit form = new FormServiceCodeEdit(31, 0))
+            {
+                form.Show();
+                using (Timer closer = CloseMessageBoxes())
+                    Click(form, "btnEdit");
+                Assert.False(Field<bool>(form, "EditMode"));
+                DataGrid grid = Field<DataGrid>(form, "dgCodes");
+                Func<DataRow> shown = () => ((DataTable)grid.DataSource).Rows[grid.CurrentRowIndex];
+                foreach (string[] c in new[] { new[] { "01/01/2026", "06/30/2026", "97530" }, new[] { "07/01/2026", "12/31/2026", "97116" } })
+                {
+                    Click(form, "btnAdd");
+                    Field<Control>(form, "dtpStartDate").Text = c[0];
+                    Field<Control>(form, "dtpEndDate").Text = c[1];
+                    Field<TextBox>(form, "txtHCPCS").Text = c[2];
+                    Field<TextBox>(form, "txtRevenue").Text = "0430";
+                    using (Timer closer = CloseMessageBoxes())
+                        Click(form, "btnSave");
+                    Assert.Equal(c[2], shown()["HCode"]);
+                }
+                grid.CurrentRowIndex = 0;
+                Click(form, "btnEdit");
+                Field<TextBox>(form, "txtHCPCS").Text = "97140";
+                using (Timer no = AnswerYes(null, "No"))
+                    grid.CurrentRowIndex = 1;
+                Application.DoEvents();
+                Assert.Equal(0, grid.CurrentRowIndex);
+                using (Timer closer = CloseMessageBoxes())
+                    Click(form, "btnSave");
+                Assert.Equal("97140", shown()["HCode"]);
+                grid.CurrentRowIndex = 1;
+                using (Timer yes = AnswerYes())
+                    Click(form, "btnDelete");
+            }
+            using (FormServiceCodeEdit form = new FormServiceCodeEdit(31, 0))
+                Assert.Equal(new[] { "97140 0430" }, ((DataTable)Field<DataGrid>(form, "dgCodes").DataSource).Rows.Cast<DataRow>()
+                    .Select(r => r["HCode"] + " " + r["RCode"]).ToArray());
         }
 
         /// <summary>
