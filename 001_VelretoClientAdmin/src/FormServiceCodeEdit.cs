@@ -215,10 +215,7 @@ namespace Velreto.Client.Admin
             //Select given Service
             if (this.iServiceID == 0)
             {
-                // Mono refuses any current row set before the form has a window (this constructor's call),
-                // even to the row the grid is on; .NET takes it.
-                if (this.dgCodes.CurrentRowIndex != this.iServiceIndex)
-                    this.dgCodes.CurrentRowIndex = this.iServiceIndex;
+                this.dgCodes.CurrentRowIndex = this.iServiceIndex;
 
                 dgCodes_OnCurrentCellChanged(this, new EventArgs());
             }
@@ -436,9 +433,7 @@ namespace Velreto.Client.Admin
 
         private void PopulateUI()
         {
-            // Whether there is a row: the manager's Position, which .NET's CurrentRowIndex is (Mono's grid
-            // answers row 0 for an empty list, a service without codes).
-            if (this.dgCodes.BindingContext[this.dgCodes.DataSource].Position > -1)
+            if (this.dgCodes.CurrentRowIndex > -1)
             {
                 DataRow dr = ((DataTable)this.dgCodes.DataSource).Rows[this.dgCodes.CurrentRowIndex];
                 this.dtpStartDate.Text = ((DateTime)dr["StartDate"]).ToString("MM/dd/yyyy");
@@ -841,8 +836,7 @@ namespace Velreto.Client.Admin
         }
         private void btnEdit_Click(object sender, EventArgs e)
         {
-            // the manager's Position, as in PopulateUI
-            if (this.dgCodes.BindingContext[this.dgCodes.DataSource].Position > -1)
+            if (this.dgCodes.CurrentRowIndex > -1)
             {
                 SetReadOnly(false);
                 Action = "Edit";
@@ -855,8 +849,7 @@ namespace Velreto.Client.Admin
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            // the manager's Position, as in PopulateUI
-            if (this.dgCodes.BindingContext[this.dgCodes.DataSource].Position > -1)
+            if (this.dgCodes.CurrentRowIndex > -1)
             {
                 if (DialogResult.Yes == MessageBox.Show("Are you sure you want to delete the selected item?", "Delete Item?", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {

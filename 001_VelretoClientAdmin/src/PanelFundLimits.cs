@@ -382,8 +382,7 @@ namespace Velreto.Client.Admin
 			}
 
 			DataTable dtFundLimit = ds.Tables["FundLimit"];
-			// The manager's Position, which .NET's CurrentRowIndex is: Mono's grid answers row 0 for an empty list.
-			if(dgFundLimit.BindingContext[dgFundLimit.DataSource].Position > -1)
+			if(dgFundLimit.CurrentRowIndex > -1)
 			{
 				txtLimit.Text = ((decimal)dtFundLimit.Rows[dgFundLimit.CurrentRowIndex]["Limit"]).ToString("C");
 				// A value absent from the combo's list falls back to 0, the blank entry.
@@ -396,7 +395,7 @@ namespace Velreto.Client.Admin
 			// Handlers are attached on every Initialize call, so each call adds another set to the
 			// same controls.
 			SetChanges(Controls);
-			if(dgFundLimit.BindingContext[dgFundLimit.DataSource].Position < 0)
+			if(dgFundLimit.CurrentRowIndex < 0)
 			{
 				btnEdit.Enabled = false;
 				btnDelete.Enabled = false;

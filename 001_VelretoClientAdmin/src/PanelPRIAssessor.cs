@@ -504,9 +504,8 @@ namespace Velreto.Client.Admin
             }
             DataTable primary = ds.Tables["Assessor"];
             // CurrentRowIndex is used directly as an index into the table rows. This holds because
-            // AllowSorting is false, so grid order matches table order. Whether there is a row: the manager's
-            // Position, which .NET's CurrentRowIndex is (Mono's grid answers row 0 for an empty list).
-            if (dgAssessors.BindingContext[dgAssessors.DataSource].Position > -1)
+            // AllowSorting is false, so grid order matches table order.
+            if (dgAssessors.CurrentRowIndex > -1)
             {                              
                 txtLast.Text = primary.Rows[dgAssessors.CurrentRowIndex]["LastName"].ToString();
                 txtFirst.Text = primary.Rows[dgAssessors.CurrentRowIndex]["FirstName"].ToString();
@@ -546,7 +545,7 @@ namespace Velreto.Client.Admin
             SetChanges(Controls);            
             
             // Edit and Delete need a selected row. With an empty table both stay disabled.
-            if (dgAssessors.BindingContext[dgAssessors.DataSource].Position > -1)
+            if (dgAssessors.CurrentRowIndex > -1)
             {
                 this.btnDelete.Enabled = true;
                 this.btnEdit.Enabled = true;                

@@ -161,12 +161,13 @@ namespace Velreto.Client.Common
 		}	
 		/// <summary>
 		/// The row of the bound list, as .NET's DataGrid gives it: Mono's keeps its own row, 0 on an
-		/// empty list (not -1), and refuses a row set before the grid has its window.
+		/// empty list (not -1), and refuses a row set before the grid is shown, which it takes as the
+		/// list's position once its window exists.
 		/// </summary>
 		public new int CurrentRowIndex
 		{
 			get {return ListManager != null && ListManager.Count == 0 ? -1 : base.CurrentRowIndex;}
-			set {if (!IsHandleCreated) {IntPtr handle = Handle;} base.CurrentRowIndex = value;}
+			set {if (IsHandleCreated || ListManager == null) base.CurrentRowIndex = value; else {IntPtr handle = Handle; ListManager.Position = value;}}
 		}
 		public string PanelName
 		{
