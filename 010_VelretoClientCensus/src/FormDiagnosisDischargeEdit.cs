@@ -1216,6 +1216,9 @@ namespace Velreto.Client.Census
 							bBack = true;
 							dgDiagnosis.BindingContext[dgDiagnosis.DataSource].Position = iCurrentRow;
 							bBack = false;
+							// Mono's DataGrid ignores that move while it raises this event for the click (the grid
+							// stays on the clicked row, which Save then writes), so the row is put back after it.
+							BeginInvoke(new MethodInvoker(delegate { dgDiagnosis.CurrentRowIndex = iCurrentRow; }));
 							return;
 						}
 					}

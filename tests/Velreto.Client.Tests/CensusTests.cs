@@ -372,6 +372,7 @@ namespace Velreto.Client.Tests
                 Assert.True(panel.Initialize());
                 Click(panel, "mnuDischarge_Click");
                 PanelClientDischarge discharge = Assert.IsType<PanelClientDischarge>(Field<UserControl>(panel, "currPanel"));
+                DischargeDiagnosisEditedStaysOnItsRow(discharge);
                 Field<DateTimePickerCustom>(discharge, "dtpEndDate").Text = "06/01/2024";
                 Field<TextBox>(discharge, "txtTime").Text = "10:00";
                 Field<CustomComboBox>(discharge, "cmbAMPM").Text = "AM";
@@ -392,6 +393,56 @@ namespace Velreto.Client.Tests
                 Assert.Equal("Transferred to another facility", line["Description"]);
                 // the resident (as the search finds him) is discharged too
                 Assert.Equal("Discharged", ((ClientContext)Cache.GetCacheObject("ClientContext")).Status);
+            }
+        }
+
+        /// <summary>
+        /// The discharge's Diagnosis dialog opens for Cole, who has no ICD-9 diagnosis, lists the two added (stored as
+        /// ICD-9) and edits the first; a click on the second while editing, answered No, leaves the grid on the first,
+        /// which Save changes alone.
+        /// </summary>
+        private static void DischargeDiagnosisEditedStaysOnItsRow(PanelClientDischarge discharge)
+        {
+            using (FormDiagnosisDischargeEdit dialog = new FormDiagnosisDischargeEdit(discharge))
+            {
+                dialog.Show();
+                DataGridCustom grid = Field<DataGridCustom>(dialog, "dgDiagnosis");
+                Assert.Equal(-1, grid.CurrentRowIndex);
+                var texts = new System.Collections.Generic.List<string>();
+                using (Timer closer = CloseMessageBoxes(texts))
+                    foreach (string[] d in new[] { new[] { "12/01/2023", "250.00", "Diabetes type 2" }, new[] { "01/15/2024", "715.95", "Hip arthritis" } })
+                    {
+                        Click(dialog, "btnAdd_Click");
+                        Field<DateTimePickerCustom>(dialog, "dtpBeginDate").Text = d[0];
+                        Field<CustomComboBox>(dialog, "cmbType").SelectedIndex = 0;
+                        Field<TextBox>(dialog, "txtCode").Text = d[1];
+                        Field<TextBox>(dialog, "txtDescription").Text = d[2];
+                        Click(dialog, "btnSave_Click");
+                    }
+                Assert.Empty(texts);
+                Assert.Equal(2, Field<DataView>(dialog, "dvDiagnosis").Count);
+                grid.CurrentRowIndex = 0;
+                Click(dialog, "btnEdit_Click");
+                Assert.Equal("Diabetes type 2", Field<TextBox>(dialog, "txtDescription").Text);
+                Field<DateTimePickerCustom>(dialog, "dtpBeginDate").Text = "12/02/2023";
+                Field<TextBox>(dialog, "txtDescription").Text = "Diabetes II";
+                using (Timer no = new Timer { Interval = 200 })
+                {
+                    no.Tick += delegate
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                            f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "No").PerformClick();
+                    };
+                    no.Start();
+                    grid.CurrentRowIndex = 1;
+                }
+                Application.DoEvents();
+                Assert.Equal(0, grid.CurrentRowIndex);
+                using (Timer closer = CloseMessageBoxes(texts))
+                    Click(dialog, "btnSave_Click");
+                Assert.Empty(texts);
+                Assert.Equal(new[] { "Diabetes II", "Hip arthritis" },
+                    Field<DataView>(dialog, "dvDiagnosis").Cast<DataRowView>().Select(r => (string)r["DiagnosisDescription"]).ToArray());
             }
         }
 
