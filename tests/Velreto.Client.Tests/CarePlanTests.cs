@@ -480,6 +480,18 @@ namespace Velreto.Client.Tests
                 Assert.Single(Field<DataSet>(third, "dsPage").Tables["CPRuleParm"].Rows.Cast<DataRow>());
                 third.Close();
             }
+
+            // the rule chooser (a workflow condition's "...") opened on the rule deletes it: no longer listed
+            using (Velreto.Client.EMR.frmRuleSetSelect chooser = new Velreto.Client.EMR.frmRuleSetSelect())
+            {
+                chooser.Initialize(0);
+                chooser.SelectRule(saved);
+                DataTable rules = Field<DataSet>(chooser, "dsRules").Tables["CPRule"];
+                Assert.Equal(saved, (int)rules.Rows[chooser.BindingContext[rules].Position]["CPRuleID"]);
+                using (Timer yes = AnswerYesSoon())
+                    typeof(Velreto.Client.EMR.frmRuleSetSelect).GetMethod("btnDeleteRule_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(chooser, new object[] { null, EventArgs.Empty });
+                Assert.Empty(Field<DataSet>(chooser, "dsRules").Tables["CPRule"].Select("CPRuleID = " + saved));
+            }
         }
 
         /// <summary>Answers Yes on the next Yes/No box (Mono's message box is a form with a Yes button).</summary>
