@@ -280,6 +280,37 @@ namespace Velreto.Client.Tests
                 Assert.Equal("Rates reviewed in October", Field<TextBox>(form, "txtNotes").Text);
                 Assert.Equal("Okafor", Field<TextBox>(form, "txtLastName").Text);
             }
+            // its Memory Care subplan: the revenue code chosen with Select... (the chooser's list filtered to 04) comes back when the dialog opens again
+            Velreto.Client.Common.NodeInsurance subplan = new Velreto.Client.Common.NodeInsurance("Memory Care") { InsuranceID = 33, ParentID = 32, xInsuranceID = 4 };
+            plan.Nodes.Add(subplan);
+            using (FormInsuranceEdit form = new FormInsuranceEdit(subplan, 4, "Edit", 33, ref dsFull))
+            {
+                form.Show();
+                using (Timer chooser = new Timer { Interval = 200 })
+                {
+                    chooser.Tick += delegate
+                    {
+                        foreach (FormServiceCodeChoose f in Application.OpenForms.OfType<FormServiceCodeChoose>().ToList())
+                        {
+                            Field<TextBox>(f, "txtCode").Text = "04";
+                            DataGridView codes = Field<DataGridView>(f, "dgvCode");
+                            codes.CurrentCell = codes.Rows[1].Cells["Code"];
+                            Click(f, "btnSelect");
+                        }
+                    };
+                    chooser.Start();
+                    Click(form, "btnRevenue");
+                }
+                Assert.Equal("0430", Field<TextBox>(form, "txtRevenue").Text);
+                Field<ComboBox>(form, "cmbLC").SelectedIndex = 1;
+                using (Timer closer = CloseMessageBoxes())
+                    Click(form, "btnUpdate");
+            }
+            using (FormInsuranceEdit form = new FormInsuranceEdit(subplan, 4, "Edit", 33, ref dsFull))
+            {
+                Assert.Equal("0430", Field<TextBox>(form, "txtRevenue").Text);
+                Assert.Equal("5", Field<Label>(form, "lblRevenueCodeID").Text);
+            }
             // the payor's provider number edited there is the one the tree (and so the dialog) shows for the facility
             using (FormInsuranceEdit form = new FormInsuranceEdit(payor, 2, "Edit", 31, ref dsFull))
             {
