@@ -920,8 +920,7 @@ namespace Velreto.Client.Census
 			switch (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Diagnosis", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true))
 			{
 				case 2:
-					frmSearch = new FormDiagnosisDischargeEdit();
-					frmSearch.Initialize();
+					frmSearch = new FormDiagnosisDischargeEdit(this);
 					frmSearch.WindowState = FormWindowState.Normal;
 					frmSearch.StartPosition = FormStartPosition.CenterParent;
 					frmSearch.Visible = false;

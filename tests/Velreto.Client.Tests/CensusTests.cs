@@ -373,6 +373,20 @@ namespace Velreto.Client.Tests
                 Click(panel, "mnuDischarge_Click");
                 PanelClientDischarge discharge = Assert.IsType<PanelClientDischarge>(Field<UserControl>(panel, "currPanel"));
                 DischargeDiagnosisEditedStaysOnItsRow(discharge);
+                // the panel's Diagnosis button opens the dialog for this discharge, and its Close closes it
+                var failed = new System.Collections.Generic.List<string>();
+                using (Timer close = new Timer { Interval = 200 })
+                {
+                    close.Tick += delegate
+                    {
+                        foreach (FormDiagnosisDischargeEdit f in Application.OpenForms.OfType<FormDiagnosisDischargeEdit>().ToList())
+                            try { Field<Button>(f, "btnClose").PerformClick(); }
+                            catch (Exception e) { failed.Add(e.GetType().Name); f.Close(); }
+                    };
+                    close.Start();
+                    Click(discharge, "btnDiagnosis_Click");
+                }
+                Assert.Empty(failed);
                 Field<DateTimePickerCustom>(discharge, "dtpEndDate").Text = "06/01/2024";
                 Field<TextBox>(discharge, "txtTime").Text = "10:00";
                 Field<CustomComboBox>(discharge, "cmbAMPM").Text = "AM";
