@@ -826,6 +826,8 @@ namespace Velreto.ServerStandIn
                         continue;
                     }
                     DataRow stored = replacing || Marked(rule, "New", row) ? null : Locate(rule, target, key, c => source.Columns.Contains(c) ? row[c] : null);
+                    // the row the plain arguments wrote, sent back as read (UserDefinedFieldUpdate's dsAnswer): the arguments' values stand
+                    if (stored != null && stored == owner && row.RowState == DataRowState.Unchanged) continue;
                     // a row without a key written into the table the plain arguments wrote is that row (EMRTaskAdministration_Update's TaskAdmin)
                     if (stored == null && !replacing && owner != null && target == owner.Table && !source.Columns.Contains(key.ColumnName)) stored = owner;
                     bool kept = false;

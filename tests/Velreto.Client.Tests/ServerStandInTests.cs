@@ -38,8 +38,10 @@ namespace Velreto.Client.Tests
             int id = maintenance.UserDefinedFieldUpdate(-1, 1, "Wake-up time", new DataSet(), "");
             int before = maintenance.GetUserDefinedFields(1, "").Tables["UserDefinedField"].Rows.Count;
 
-            Assert.Equal(id, maintenance.UserDefinedFieldUpdate(id, 1, "Wake up at", new DataSet(), ""));
+            // as PanelUserDefinedField renames it: with the field's answers as read, its old name among them
+            Assert.Equal(id, maintenance.UserDefinedFieldUpdate(id, 1, "Wake up at", maintenance.GetUserDefinedFieldSingle(id, ""), ""));
             Assert.Equal("Wake up at", maintenance.GetUserDefinedFieldSingle(id, "").Tables["UserDefinedField"].Rows[0]["FieldName"]);
+            Assert.Contains("Wake up at", maintenance.GetUserDefinedFields(1, "").Tables["UserDefinedField"].Rows.Cast<DataRow>().Select(r => (string)r["FieldName"]));
             Assert.Equal(before, maintenance.GetUserDefinedFields(1, "").Tables["UserDefinedField"].Rows.Count);
 
             maintenance.UserDefinedFieldDelete(id, "");
