@@ -542,10 +542,16 @@ namespace Velreto.ServerStandIn
             var rows = table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && filters.All(f => Same(r[f.Key], f.Value))
                 && optional.All(f => r[f.Key] == DBNull.Value || Same(r[f.Key], f.Value)) && either.All(f => f.Item1.Any(c => Same(r[c], f.Item2)))).ToList();
             // AllWithSame="EntityID": every row sharing that column's value with a row the filters match (ranges bound them all)
+            // AllWithSame="ResidentID=Episode.ResidentID(EpisodeID=EpisodeID)": the value looked up as Also looks it up, in a table
+            // that holds the last key (EpisodeID) but not the column (every episode's activity of the episode's resident)
             string same = rule != null ? rule.GetAttribute("AllWithSame") : "";
-            if (same.Length == 0 || !table.Columns.Contains(same)) return rows.Where(inRange).ToList();
-            var values = rows.Select(r => r[same]).ToList();
-            return table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && values.Any(v => Same(r[same], v)) && inRange(r));
+            string through = same.Contains("(") ? same.Substring(same.LastIndexOf('=') + 1).TrimEnd(')', ' ') : same;
+            if (same.Length == 0 || !table.Columns.Contains(through)) return rows.Where(inRange).ToList();
+            Func<DataRow, object> shared = r => r[same];
+            if (same.Contains("("))
+                shared = r => { DataRow keep = written; written = r; try { return AlsoValue(same.Substring(same.IndexOf('=') + 1).Trim()) ?? DBNull.Value; } finally { written = keep; } };
+            var values = rows.Select(shared).ToList();
+            return table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && values.Any(v => Same(shared(r), v)) && inRange(r));
         }
 
         // Lookup="PDesc=xPickupSite.Description(xPickupSiteID=xPickupSiteID)": a read fills the column (added if missing) from the
