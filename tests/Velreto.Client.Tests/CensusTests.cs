@@ -244,6 +244,56 @@ namespace Velreto.Client.Tests
             }
         }
 
+        /// <summary>
+        /// Clara Dunn (episode 4, admitted 05/05/2024; her first stay, episode 3, ended 09/30/2023) chosen after Alice Baker's
+        /// activity: the page lists her own lines, View All Episodes both her episodes, Add offers its menu and a level of care
+        /// change added is listed.
+        /// </summary>
+        [Fact]
+        public void ResidentActivityOfAResidentWithTwoEpisodesListsHerLinesAndTakesALevelOfCare()
+        {
+            WithAliceBaker();
+            WithActivitySupport();
+            using (Form host = new Form())
+            {
+                PanelResActivity panel = new PanelResActivity();
+                host.Controls.Add(panel);
+                host.Show();
+                Assert.True(panel.Initialize());
+                ClientContext dunn = new ClientContext();
+                dunn.Set(4, 0);
+                Cache.SetCacheObject("ClientContext", dunn);
+                Assert.True(panel.Initialize());
+                Func<string[]> lines = () => ((DataView)Field<DataGridViewCustom>(panel, "dgActivity").DataSource).Cast<DataRowView>()
+                    .Select(r => ((DateTime)r["Date"]).ToString("MM/dd/yyyy") + " " + r["Type"] + " " + r["Description"] + " #" + r["EpisodeNumber"]).ToArray();
+                Assert.Equal(new[] { "05/05/2024 Admission Admission #4", "05/05/2024 Level of Care Assisted Living #4" }, lines());
+                PanelAdmissionResActivity admission = Assert.IsType<PanelAdmissionResActivity>(Field<UserControl>(panel, "currPanel"));
+                Assert.Equal("4", Field<TextBox>(admission, "txtEpisodeNumber").Text);
+                Assert.Equal("1003", Field<TextBox>(admission, "txtResidentID").Text);
+                Field<CheckBox>(panel, "chkEpisodes").Checked = true;
+                Assert.True(panel.Initialize());
+                Assert.Equal(new[] { "06/10/2023 Admission Admission #3", "06/10/2023 Level of Care Skilled #3", "09/30/2023 Discharge Returned home #3",
+                    "05/05/2024 Admission Admission #4", "05/05/2024 Level of Care Assisted Living #4" }, lines());
+                Field<CheckBox>(panel, "chkEpisodes").Checked = false;
+                Assert.True(panel.Initialize());
+                Click(panel, "btnAdd_Click");
+                Assert.Same(Field<ContextMenu>(panel, "cmnuAdd"), Field<Button>(panel, "btnAdd").ContextMenu);
+                Assert.True(Field<MenuItem>(panel, "mnuLC").Enabled);
+                Click(panel, "mnuLC_Click");
+                PanelLevelOfCareEdit care = Assert.IsType<PanelLevelOfCareEdit>(Field<UserControl>(panel, "currPanel"));
+                Field<DateTimePickerCustom>(care, "dtpBeginDate").Text = "07/15/2024";
+                Field<TextBox>(care, "txtTime").Text = "10:30";
+                Field<CustomComboBox>(care, "cmbType").SelectedValue = 1;
+                var texts = new System.Collections.Generic.List<string>();
+                using (Timer closer = CloseMessageBoxes(texts))
+                    Click(care, "btnSave_Click");
+                Assert.Empty(texts);
+                Assert.True(panel.Initialize());
+                Assert.Contains("07/15/2024 Level of Care Skilled #4", lines());
+                Assert.Equal(3, lines().Length);
+            }
+        }
+
         /// <summary>Bernard Cole (episode 2) is the current resident at Maple Grove.</summary>
         private static void WithBernardCole()
         {
