@@ -868,6 +868,24 @@ namespace Velreto.Client.Tests
                     Click(panel, "btnSave");
                 Assert.Equal(new[] { "Trust Deposit", "Trust Fee" }, Field<ListBox>(panel, "lstTransaction").Items.Cast<DataRowView>().Select(r => r["Description"].ToString()).ToArray());
                 Assert.Equal("TFEE", Field<TextBox>(panel, "txtTransactionCode").Text);
+                // where a batch is entered it is offered under its description (FullDesc), as the seeded codes are, and renamed there too
+                Func<string[]> offered = () =>
+                {
+                    Velreto.Client.ResidentFund.PanelResidentFundBatch batch = new Velreto.Client.ResidentFund.PanelResidentFundBatch();
+                    host.Controls.Add(batch);
+                    Assert.True(batch.Initialize());
+                    string[] types = Field<ComboBox>(batch, "cmbTransactionType").Items.Cast<DataRowView>().Select(r => r["FullDesc"].ToString()).ToArray();
+                    host.Controls.Remove(batch);
+                    batch.Dispose();
+                    return types;
+                };
+                Assert.Equal(new[] { "PNA Deposit", "PNA Withdrawal", "Trust Deposit", "Trust Fee" }, offered());
+                typeof(PanelFundCodes).GetMethod("btnEdit_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { panel, EventArgs.Empty });
+                Field<MenuItem>(panel, "mnuTransaction").PerformClick();
+                Field<TextBox>(panel, "txtTransactionDescription").Text = "Trust Fees";
+                using (Timer closer = CloseMessageBoxes())
+                    Click(panel, "btnSave");
+                Assert.Equal(new[] { "PNA Deposit", "PNA Withdrawal", "Trust Deposit", "Trust Fees" }, offered());
                 using (Timer closer = CloseMessageBoxes())
                     Field<MenuItem>(panel, "cmnuTransaction").PerformClick();
                 Assert.Equal(1, Field<ListBox>(panel, "lstTransaction").Items.Count);
