@@ -396,8 +396,11 @@ namespace Velreto.ServerStandIn
             foreach (string entry in (rule == null ? new string[0] : Names(rule.GetAttribute("Tables"))).Where(n => n.Contains("(")))
             {
                 DataTable built = Union(entry.Substring(0, entry.IndexOf('=')).Trim(), entry.Substring(entry.IndexOf('=') + 1)), copy = built.Clone();
-                foreach (DataRow row in Matching(op, rule, built, args))
+                foreach (DataRow row in Ordered(rule, Matching(op, rule, built, args)))
                     copy.ImportRow(row);
+                // Order and Leave as for a stored table (a report's Sort Order; the columns only its filters use)
+                foreach (string left in Names(rule.GetAttribute("Leave")).Select(n => n.Trim()))
+                    if (copy.Columns.Contains(left)) copy.Columns.Remove(left);
                 result.Tables.Add(copy);
             }
             foreach (DataTable table in Tables(op, rule, "Tables"))

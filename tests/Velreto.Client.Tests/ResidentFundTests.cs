@@ -418,11 +418,11 @@ namespace Velreto.Client.Tests
                 + "<Parameter name=\"Unit Selection\" OrgUnitID=\"1\" OrgUnitName=\"Maple Grove\" />" + parameters + "</Report>";
         }
 
-        private static DataTable Balances(int fundID)
+        private static DataTable Balances(int fundID, int onlyNegative = 0, int sortOrder = 1)
         {
             return Rows(new RResidentFundBalance().GetReport(0, 0, Params("<Parameter name=\"Status\" value=\"0\" textvalue=\"All\" /><Parameter name=\"As of Date\" value=\"06/30/2024\" />"
-                + "<Parameter name=\"Fund Type\" value=\"" + fundID + "\" textvalue=\"Fund\" /><Parameter name=\"Sort Order\" value=\"1\" />"
-                + "<Parameter name=\"Only Show Negative Balances\"><Choice name=\"Only Show Negative Balances\" value=\"0\" /></Parameter>")), "ResidentFundBalance");
+                + "<Parameter name=\"Fund Type\" value=\"" + fundID + "\" textvalue=\"Fund\" /><Parameter name=\"Sort Order\" value=\"" + sortOrder + "\" />"
+                + "<Parameter name=\"Only Show Negative Balances\"><Choice name=\"Only Show Negative Balances\" value=\"" + onlyNegative + "\" /></Parameter>")), "ResidentFundBalance");
         }
 
         [Fact]
@@ -453,6 +453,12 @@ namespace Velreto.Client.Tests
             decimal baker = (decimal)new Velreto.Server.ResidentFund().GetResidentFund_Information(1, 1, 0, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()).Tables["FundTotal"].Rows[0]["TotalAmount"];
             Assert.Equal(baker, Convert.ToDecimal(Balances(1).Rows.Cast<DataRow>().Single(r => r["ResidentName"].ToString() == "Baker, Alice")["Balance"]));
             Assert.DoesNotContain("Personal Needs", Balances(2).Rows.Cast<DataRow>().Select(r => r["FundDesc"].ToString()));
+            // Only Show Negative Balances lists none of the positive ones; the answer holds the report's columns only (not those only the criteria use)
+            DataTable all = Balances(1);
+            Assert.Contains(all.Rows.Cast<DataRow>(), r => Convert.ToDecimal(r["Balance"]) > 0);
+            Assert.Equal(all.Rows.Cast<DataRow>().Where(r => Convert.ToDecimal(r["Balance"]) < 0).Select(r => r["ResidentName"].ToString()).ToArray(),
+                Balances(1, 1).Rows.Cast<DataRow>().Select(r => r["ResidentName"].ToString()).ToArray());
+            Assert.Equal(new[] { "ResidentName", "ResidentNumber", "FundDesc", "Balance" }, all.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray());
         }
     }
 }
