@@ -291,6 +291,24 @@ namespace Velreto.Client.Tests
                 Assert.True(panel.Initialize());
                 Assert.Contains("07/15/2024 Level of Care Skilled #4", lines());
                 Assert.Equal(3, lines().Length);
+
+                // Frank Evans (episode 5) at Cedar Hill: his lines open their panels from Cedar Hill's own lists (its referring
+                // facility, levels of care and clinician)
+                AtCedarHillWithFrankEvans();
+                Assert.True(panel.Initialize());
+                Assert.Equal(new[] { "08/01/2024 Admission Admission #5", "08/01/2024 Level of Care Skilled #5" }, lines());
+                DataGridViewCustom grid = Field<DataGridViewCustom>(panel, "dgActivity");
+                grid.SelectGridRowByIndex(1);
+                care = Assert.IsType<PanelLevelOfCareEdit>(Field<UserControl>(panel, "currPanel"));
+                Assert.Equal("Skilled", Field<CustomComboBox>(care, "cmbType").Text);
+                Assert.Equal("Carla Counselor", Field<CustomComboBox>(care, "cmbClinician").Text);
+                Assert.Equal("08/01/2024", Field<DateTimePickerCustom>(care, "dtpBeginDate").Text);
+                grid.SelectGridRowByIndex(0);
+                admission = Assert.IsType<PanelAdmissionResActivity>(Field<UserControl>(panel, "currPanel"));
+                Assert.Equal("5", Field<TextBox>(admission, "txtEpisodeNumber").Text);
+                Assert.Equal("2001", Field<TextBox>(admission, "txtResidentID").Text);
+                Assert.Equal(new[] { "Springfield General" }, ((DataView)Field<CustomComboBox>(admission, "cmbReferringOrg").DataSource)
+                    .Cast<DataRowView>().Select(r => (string)r["Name"]).ToArray());
             }
         }
 
