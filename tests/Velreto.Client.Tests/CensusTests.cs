@@ -191,6 +191,27 @@ namespace Velreto.Client.Tests
                 Click(panel, "btnPrint_Click");
                 timer.Stop();
                 Assert.True(pages > 0);
+
+                // Edit of the admission (start time, admission source, note): saved, it comes back when the page reloads,
+                // the episode keeping its number, and the admission line moves to the new time
+                Click(panel, "btnEdit_Click");
+                Field<TextBox>(admission, "txtTime").Text = "08:15";
+                Field<CustomComboBox>(admission, "cmbReferringCat").SelectedValue = 3;
+                Field<TextBox>(admission, "txtNotes").Text = "Came from Oak Ridge after her hip surgery";
+                var texts = new System.Collections.Generic.List<string>();
+                using (Timer closer = CloseMessageBoxes(texts))
+                    Click(admission, "btnSave_Click");
+                Assert.Empty(texts);
+                Assert.Equal(1, panel.iCurrentID);
+                Assert.True(panel.Initialize());
+                admission = Assert.IsType<PanelAdmissionResActivity>(Field<UserControl>(panel, "currPanel"));
+                Assert.Equal("1", Field<TextBox>(admission, "txtEpisodeNumber").Text);
+                Assert.Equal("01/15/2024", Field<DateTimePickerCustom>(admission, "dtpBeginDate").Text);
+                Assert.Equal("08:15", Field<TextBox>(admission, "txtTime").Text);
+                Assert.Equal(3, Field<CustomComboBox>(admission, "cmbReferringCat").SelectedValue);
+                Assert.Equal("Springfield General", Field<CustomComboBox>(admission, "cmbReferringOrg").Text);
+                Assert.Equal("Came from Oak Ridge after her hip surgery", Field<TextBox>(admission, "txtNotes").Text);
+                Assert.Equal(new DateTime(2024, 1, 15, 8, 15, 0), (DateTime)panel.dsActivity.Tables["Activity"].Select("TypeID=1 AND SpanID=1").Single()["Date"]);
             }
         }
 
@@ -270,6 +291,18 @@ namespace Velreto.Client.Tests
                 PanelAdmissionResActivity admission = Assert.IsType<PanelAdmissionResActivity>(Field<UserControl>(panel, "currPanel"));
                 Assert.Equal("4", Field<TextBox>(admission, "txtEpisodeNumber").Text);
                 Assert.Equal("1003", Field<TextBox>(admission, "txtResidentID").Text);
+                // her admission names no admission source or referring physician ((none), the blank one): a note added is saved
+                Click(panel, "btnEdit_Click");
+                Field<TextBox>(admission, "txtNotes").Text = "Readmitted from home";
+                var messages = new System.Collections.Generic.List<string>();
+                using (Timer closer = CloseMessageBoxes(messages))
+                    Click(admission, "btnSave_Click");
+                Assert.Empty(messages);
+                Assert.True(panel.Initialize());
+                admission = Assert.IsType<PanelAdmissionResActivity>(Field<UserControl>(panel, "currPanel"));
+                Assert.Equal("Readmitted from home", Field<TextBox>(admission, "txtNotes").Text);
+                Assert.Equal("(none)", Field<CustomComboBox>(admission, "cmbReferringCat").Text);
+                Assert.Equal(new[] { "05/05/2024 Admission Admission #4", "05/05/2024 Level of Care Assisted Living #4" }, lines());
                 Field<CheckBox>(panel, "chkEpisodes").Checked = true;
                 Assert.True(panel.Initialize());
                 Assert.Equal(new[] { "06/10/2023 Admission Admission #3", "06/10/2023 Level of Care Skilled #3", "09/30/2023 Discharge Returned home #3",
