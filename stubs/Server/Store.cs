@@ -398,9 +398,7 @@ namespace Velreto.ServerStandIn
                 DataTable built = Union(entry.Substring(0, entry.IndexOf('=')).Trim(), entry.Substring(entry.IndexOf('=') + 1)), copy = built.Clone();
                 foreach (DataRow row in Ordered(rule, Matching(op, rule, built, args)))
                     copy.ImportRow(row);
-                // Order and Leave as for a stored table (a report's Sort Order; the columns only its filters use)
-                foreach (string left in Names(rule.GetAttribute("Leave")).Select(n => n.Trim()))
-                    if (copy.Columns.Contains(left)) copy.Columns.Remove(left);
+                Leave(rule, copy);   // as for a stored table (a report's Sort Order above; the columns only its filters use)
                 result.Tables.Add(copy);
             }
             foreach (DataTable table in Tables(op, rule, "Tables"))
@@ -410,10 +408,7 @@ namespace Velreto.ServerStandIn
                     copy.ImportRow(row);
                 LookUp(rule, copy);
                 Carried(rule, copy);
-                // Leave="UserID,Priority": columns the filters use that the answer leaves out (the client shows every column it gets)
-                if (rule != null)
-                    foreach (string left in Names(rule.GetAttribute("Leave")).Select(n => n.Trim()))
-                        if (copy.Columns.Contains(left)) copy.Columns.Remove(left);
+                Leave(rule, copy);
                 // Tables="DetailInfo=LedgerDetail": the stored table answered under the name the client reads
                 string shown = rule == null ? null : Names(rule.GetAttribute("Tables")).Select(n => n.Split('='))
                     .Where(kv => kv.Length == 2 && kv[1].Trim() == table.TableName).Select(kv => kv[0].Trim()).FirstOrDefault();
@@ -555,6 +550,14 @@ namespace Velreto.ServerStandIn
                 shared = r => { DataRow keep = written; written = r; try { return AlsoValue(same.Substring(same.IndexOf('=') + 1).Trim()) ?? DBNull.Value; } finally { written = keep; } };
             var values = rows.Select(shared).ToList();
             return table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && values.Any(v => Same(shared(r), v)) && inRange(r));
+        }
+
+        // Leave="UserID,Priority": columns the filters use that the answer leaves out (the client shows every column it gets)
+        static void Leave(XmlElement rule, DataTable copy)
+        {
+            if (rule != null)
+                foreach (string left in Names(rule.GetAttribute("Leave")).Select(n => n.Trim()))
+                    if (copy.Columns.Contains(left)) copy.Columns.Remove(left);
         }
 
         // Lookup="PDesc=xPickupSite.Description(xPickupSiteID=xPickupSiteID)": a read fills the column (added if missing) from the

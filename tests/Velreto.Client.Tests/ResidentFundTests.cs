@@ -418,10 +418,10 @@ namespace Velreto.Client.Tests
                 + "<Parameter name=\"Unit Selection\" OrgUnitID=\"1\" OrgUnitName=\"Maple Grove\" />" + parameters + "</Report>";
         }
 
-        private static DataTable Balances(int fundID, int onlyNegative = 0, int sortOrder = 1)
+        private static DataTable Balances(int fundID, int onlyNegative = 0)
         {
             return Rows(new RResidentFundBalance().GetReport(0, 0, Params("<Parameter name=\"Status\" value=\"0\" textvalue=\"All\" /><Parameter name=\"As of Date\" value=\"06/30/2024\" />"
-                + "<Parameter name=\"Fund Type\" value=\"" + fundID + "\" textvalue=\"Fund\" /><Parameter name=\"Sort Order\" value=\"" + sortOrder + "\" />"
+                + "<Parameter name=\"Fund Type\" value=\"" + fundID + "\" textvalue=\"Fund\" /><Parameter name=\"Sort Order\" value=\"1\" />"
                 + "<Parameter name=\"Only Show Negative Balances\"><Choice name=\"Only Show Negative Balances\" value=\"" + onlyNegative + "\" /></Parameter>")), "ResidentFundBalance");
         }
 
