@@ -890,6 +890,8 @@ namespace Velreto.Client.Admin
 				// The ID returned by the server replaces ClaimFormPayorOverrideID. A save that
 				// started at 0 therefore sends the returned ID on the next save from this form.
 				ClaimFormPayorOverrideID = server.ClaimFormPayorOverride_Update(ClaimFormPayorOverrideID, xClaimFormID, PayorID, nParams, sContext.GenerateKey());
+				// Reloads the overrides so that switching claim forms shows the stored values.
+				ds = server.ClaimFormPayorOverride_Select(PayorID, sContext.GenerateKey());
 				EditMode = false;
                 // Hides the defaults note, since the values shown are now stored.
                 label17.Visible = false;
