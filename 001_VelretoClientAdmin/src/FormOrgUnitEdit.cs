@@ -279,9 +279,14 @@ namespace Velreto.Client.Admin
 		{
 			base.OnActivated (e);
 
-			// Kept for the save, which deletes these rows before adding the new selection. Since
-			// this runs on every activation, the list is reselected whenever the dialog regains
-			// focus.
+			if(arrOrigAttList != null)
+			{
+				return;
+			}
+
+			// Kept for the save, which deletes these rows before adding the new selection. This
+			// is done on the first activation only, so later activations leave the user's
+			// selection alone.
 			arrOrigAttList = this.ds.Tables["XREFBedAttribute"].Select("BedID = " + currnode.OrgUnitID);
 
 			if(arrOrigAttList.Length != 0)
