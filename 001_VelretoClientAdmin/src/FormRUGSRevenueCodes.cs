@@ -146,9 +146,12 @@ namespace Velreto.Client.Admin
                 DialogResult = DialogResult.OK;
                 Close();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show("The revenue codes could not be saved. Some rows may already have been saved.\n\n" + ex.Message,
+                                "Save Failed",
+                                MessageBoxButtons.OK,
+                                MessageBoxIcon.Error);
             }
         }
     }
