@@ -290,7 +290,7 @@ namespace Velreto.Client.Admin
                 bool bNoOverlap = true;
                 // When the dialog is not tied to one service, overlaps are checked only against
                 // rows for the service picked in the combo.
-                int iServiceIDScan = this.ServiceID > 0 ? this.ServiceID : (int)cmbService.SelectedValue;
+                int iServiceIDScan = this.ServiceID > 0 ? this.ServiceID : ((int)cmbService.SelectedValue == 0 ? (int)cmbGroup.SelectedValue : (int)cmbService.SelectedValue);
                 foreach (DataRow drScan in this.ds.Tables["ServiceCode"].Rows)
                 {
                     if (iServiceIDScan != (int)drScan["ServiceID"])
@@ -872,8 +872,8 @@ namespace Velreto.Client.Admin
             if (IsValid())
             {
                 // drFinal is cleared only by Initialize. If the server save fails, the next Save
-                // reuses the same row instead of adding a duplicate new row.
-                if (this.drFinal == null)
+                // of an Add reuses the same new row instead of adding a duplicate new row.
+                if (this.drFinal == null || Action != "Add" || this.drFinal.RowState != DataRowState.Added)
                 {
                     if (Action == "Add")
                     {
