@@ -902,7 +902,7 @@ namespace Velreto.Client.Admin
 					}
 
                     // Special code -- add and delete code
-                    if (this.lstFields.Text == "Counties" || this.lstFields.Text == "Acuity Levels" || this.lstFields.SelectedItem.ToString() == "Ambulance Procedures" || lstFields.SelectedItem.ToString() == "HCPCS Modifiers")
+                    if (lstChoices.SelectedIndex > -1 && (this.lstFields.Text == "Counties" || this.lstFields.Text == "Acuity Levels" || this.lstFields.SelectedItem.ToString() == "Ambulance Procedures" || lstFields.SelectedItem.ToString() == "HCPCS Modifiers"))
                     {
                         this.txtCode.Text = ((DataTable)this.lstChoices.DataSource).Rows[lstChoices.SelectedIndex]["Code"].ToString();
                     }
