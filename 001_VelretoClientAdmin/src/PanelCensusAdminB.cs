@@ -92,6 +92,7 @@ namespace Velreto.Client.Admin
             // search, and the single call below does the payer setup once.
             bInitialized = true;
 
+            bSave = true;
             lstValues_OnSelectedIndexChanged(this, new EventArgs());
 
             return true;
@@ -167,12 +168,10 @@ namespace Velreto.Client.Admin
                             iXREFValueID = -1;
                         }
 
-                        // The parent id is read from the unfiltered Insurance table at the combo's
-                        // index. This matches the selected payer only when the combo's view keeps
-                        // every row in table order, as for Discharge Reasons; under a ParentID
-                        // filter, index 0 of the view need not be row 0 of the table.
+                        // The parent id is read from the selected row of the combo's view, so it
+                        // matches the selected payer under any ParentID filter.
                         iResult = m.SetCensusAdmin_PayorAssociation((int)cmbPayor.SelectedValue,
-                                                                    (int)ds.Tables["Insurance"].Rows[cmbPayor.SelectedIndex]["ParentID"],
+                                                                    (int)((DataRowView)cmbPayor.SelectedItem)["ParentID"],
                                                                     iXREFValueID,
                                                                     (int)lstValues.SelectedValue,
                                                                     lstFields.SelectedIndex,
@@ -440,7 +439,7 @@ namespace Velreto.Client.Admin
                     {
                         case 0:
                         {
-                            if ((int)ds.Tables["Insurance"].Rows[cmbPayor.SelectedIndex]["ParentID"] == 1)
+                            if ((int)((DataRowView)cmbPayor.SelectedItem)["ParentID"] == 1)
                             {
                                 foreach (DataRow dlRow in ds.Tables["xMedicaidAdmissionSource"].Rows)
                                 {
@@ -459,7 +458,7 @@ namespace Velreto.Client.Admin
                                         chklstChoice.SetChecked(dlRow["xMedicaidAdmissionSourceID"].ToString(), true);
                                 }
                             }
-                            else if ((int)ds.Tables["Insurance"].Rows[cmbPayor.SelectedIndex]["ParentID"] == 2)
+                            else if ((int)((DataRowView)cmbPayor.SelectedItem)["ParentID"] == 2)
                             {
                                 foreach (DataRow dlRow in ds.Tables["xMedicareAdmissionSource"].Rows)
                                 {
@@ -480,7 +479,7 @@ namespace Velreto.Client.Admin
                         }
                         case 1:
                         {
-                            if ((int)ds.Tables["Insurance"].Rows[cmbPayor.SelectedIndex]["ParentID"] == 1)
+                            if ((int)((DataRowView)cmbPayor.SelectedItem)["ParentID"] == 1)
                             {
                                 foreach (DataRow dlRow in ds.Tables["xMedicaidDischargeReason"].Rows)
                                 {
@@ -494,7 +493,7 @@ namespace Velreto.Client.Admin
                                         chklstChoice.SetChecked(dlRow["xMedicaidDischargeReasonID"].ToString(), true);
                                 }
                             }
-                            else if ((int)ds.Tables["Insurance"].Rows[cmbPayor.SelectedIndex]["ParentID"] == 2)
+                            else if ((int)((DataRowView)cmbPayor.SelectedItem)["ParentID"] == 2)
                             {
                                 foreach (DataRow dlRow in ds.Tables["xMedicareDischargeReason"].Rows)
                                 {
@@ -528,7 +527,7 @@ namespace Velreto.Client.Admin
                         }
                         case 2:
                         {
-                            if ((int)ds.Tables["Insurance"].Rows[cmbPayor.SelectedIndex]["ParentID"] == 1)
+                            if ((int)((DataRowView)cmbPayor.SelectedItem)["ParentID"] == 1)
                             {
                                 foreach (DataRow dlRow in ds.Tables["xMedicaidRace"].Rows)
                                 {
@@ -543,7 +542,7 @@ namespace Velreto.Client.Admin
                                 }
 
                             }
-                            else if ((int)ds.Tables["Insurance"].Rows[cmbPayor.SelectedIndex]["ParentID"] == 2)
+                            else if ((int)((DataRowView)cmbPayor.SelectedItem)["ParentID"] == 2)
                             {
                                 foreach (DataRow dlRow in ds.Tables["xMedicareRace"].Rows)
                                 {
@@ -565,11 +564,11 @@ namespace Velreto.Client.Admin
                         case 3:
                         {
                             // Marital Status has no codes for ParentID 1, so the list stays empty.
-                            if ((int)ds.Tables["Insurance"].Rows[cmbPayor.SelectedIndex]["ParentID"] == 1)
+                            if ((int)((DataRowView)cmbPayor.SelectedItem)["ParentID"] == 1)
                             {
                                 chklstChoice.Clear();
                             }
-                            else if ((int)ds.Tables["Insurance"].Rows[cmbPayor.SelectedIndex]["ParentID"] == 2)
+                            else if ((int)((DataRowView)cmbPayor.SelectedItem)["ParentID"] == 2)
                             {
                                 foreach (DataRow dlRow in ds.Tables["xMedicareMaritalStatus"].Rows)
                                 {
@@ -590,11 +589,11 @@ namespace Velreto.Client.Admin
                         }
                         case 4:
                         {
-                            if ((int)ds.Tables["Insurance"].Rows[cmbPayor.SelectedIndex]["ParentID"] == 1)
+                            if ((int)((DataRowView)cmbPayor.SelectedItem)["ParentID"] == 1)
                             {
                                 chklstChoice.Clear();
                             }
-                            else if ((int)ds.Tables["Insurance"].Rows[cmbPayor.SelectedIndex]["ParentID"] == 2)
+                            else if ((int)((DataRowView)cmbPayor.SelectedItem)["ParentID"] == 2)
                             {
                                 foreach (DataRow dlRow in ds.Tables["xMedicareLanguage"].Rows)
                                 {
