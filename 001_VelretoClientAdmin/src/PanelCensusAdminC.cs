@@ -134,8 +134,9 @@ namespace Velreto.Client.Admin
 				dgCodes.TableStyles.Add(ts1);
 			}
 
-			ctlInsuranceDisplay1.InsuranceID = Int32.MinValue;
-			InsuranceID = 0;
+			// A payor already chosen is kept, so a save or cancel lists its codes again.
+			if (InsuranceID == 0)
+				ctlInsuranceDisplay1.InsuranceID = Int32.MinValue;
 
 			// Payor zero is used while no payor is chosen; the filter then shows only rows whose
 			// PayorID is zero.
@@ -239,6 +240,7 @@ namespace Velreto.Client.Admin
 				// changed, so the fields are filled on first load.
 				if (dgCodes.CurrentRowIndex != iValueIndex || !bInitialized)
 				{
+					bool bDiscard = editmode;
 					if (editmode)
 						if (System.Windows.Forms.DialogResult.No == MessageBox.Show("Are you sure you want to discard your changes?", "Discard Changes?", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
 						{
@@ -255,6 +257,12 @@ namespace Velreto.Client.Admin
 
 					PopulateUI();
 					SetReadOnly(true);
+
+					if (bDiscard)
+					{
+						drFinal = null;
+						ds.RejectChanges();
+					}
 				}
 			}
 		}
@@ -562,8 +570,8 @@ namespace Velreto.Client.Admin
 			if (IsValid())
 			{
 				// drFinal survives a failed save, so a retry reuses the row already added or
-				// picked instead of adding a second new row; Initialize clears it only after a
-				// save succeeds.
+				// picked instead of adding a second new row; Initialize clears it after a save,
+				// and so does a move to another row that discards the changes.
 				if (drFinal == null)
 					if (Action == "Add")
 					{

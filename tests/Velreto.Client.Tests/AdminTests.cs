@@ -1358,6 +1358,7 @@ namespace Velreto.Client.Tests
                 Field<ComboBox>(panel, "cmbStatus").SelectedValue = 0;
                 using (Timer closer = CloseMessageBoxes())
                     Click(panel, "btnSave");
+                Assert.Equal("D11", Field<TextBox>(panel, "txtCode").Text);   // still under the payor, the saved code shown
 
                 payor.InsuranceID = 2;
                 selected.Invoke(panel, new object[] { payor, new Velreto.Client.Common.IntegerValueEventArgs(2) });
