@@ -1364,6 +1364,9 @@ namespace Velreto.Client.Admin
 			{
 				DataRow rNew;
 				#region Clinician Table
+				ds.Tables["Clinician"].Clear();
+				ds.Tables["PhoneNumber"].Clear();
+				ds.Tables["PhoneNumberDelete"].Clear();
 				// Exactly one Clinician row is built per save; ClinicianID is the id passed to
 				// Initialize(int), or the field's existing value for a new record.
 				rNew = ds.Tables["Clinician"].NewRow();
