@@ -502,6 +502,7 @@ namespace Velreto.Client.Admin
                 if (iValue == 0)
                 {
                     dgCode.CurrentRowIndex = iCurrentRow;
+                    PopulateUI(typeCode);
                 }
                 else //reposition current row based on update
                 {
@@ -834,8 +835,7 @@ namespace Velreto.Client.Admin
             int retVal = m.SetAdmin_Code(dsCodes, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
             // The grid copy is changed only when the server returns a positive value. A result of
-            // 0 or less leaves the form in edit mode, yet the method still returns true because
-            // validation passed.
+            // 0 or less leaves the form in edit mode and the method returns false.
             if (retVal > 0)
             {
                 bDataChanged = false;
@@ -918,6 +918,11 @@ namespace Velreto.Client.Admin
                 // Initialize resets the form to read-only and moves the grid to the row held in
                 // iValue.
                 Initialize();
+            }
+            else
+            {
+                MessageBox.Show("The code could not be saved.", "Error: Codes");
+                return false;
             }
 
             return true;
@@ -1196,6 +1201,7 @@ namespace Velreto.Client.Admin
         protected void cmbCodeType_OnSelectionChangeCommitted(object sender, EventArgs e)
         {
             PopulateGrid();
+            iCurrentRow = 0;
             
             int typeCode = (int)cmbCodeType.SelectedValue;
             

@@ -1060,6 +1060,11 @@ namespace Velreto.Client.Tests
                 Assert.Equal(1, grid.CurrentRowIndex);
                 using (Timer closer = CloseMessageBoxes())
                     Click(panel, "btnSave");
+                // the type chosen again lists its codes from the first; a click on the row shown before shows that row
+                grid.CurrentRowIndex = 3;
+                typeof(PanelCodes).GetMethod("cmbCodeType_OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { panel, EventArgs.Empty });
+                grid.CurrentRowIndex = 3;
+                Assert.Equal("0440", Field<TextBox>(panel, "txtCode").Text);
                 view = (DataView)Field<DataGrid>(open(), "dgCode").DataSource;
                 Assert.Equal(new[] { "SNF PPS", "PT evaluation", "Occupational therapy", "Speech therapy" }, view.Cast<DataRowView>().Select(r => r["Description"].ToString()).ToArray());
             }
