@@ -78,6 +78,7 @@ namespace Velreto.Client.Admin
         private DataTable dtTask;
 
         private int DeleteMe = 0;
+        private int iTaskSaveResult = 0;
 
         private System.Windows.Forms.GroupBox grpCollectionsTaskAssignees;
         private Velreto.Client.Common.VelretoButton btnEditGroup;
@@ -1318,6 +1319,7 @@ namespace Velreto.Client.Admin
                     dsSave.Tables.Add(dtTasks);
 
                     xCollectionStatusTaskID = m.SetFacilityAdmin_CollectionsTasks(dsSave, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                    iTaskSaveResult = xCollectionStatusTaskID;
                 }
 
                 else if (cmbCollectionsGroup.SelectedIndex > -1)  // Task Assignment
@@ -1781,12 +1783,13 @@ namespace Velreto.Client.Admin
             if (DialogResult.OK == MessageBox.Show("Are you sure that you wish to delete the selected task?", "Delete Task?", MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
             {
                 DeleteMe = -1;
-                DoSave();
                 // After a task delete, DoSave stores the server's return value in
-                // xCollectionStatusTaskID, so -1 here is the signal that the task still has open
+                // iTaskSaveResult, so -1 here is the signal that the task still has open
                 // tasks and was not removed. This check must stay after DoSave, and DoSave must
                 // keep assigning that return value.
-                if (xCollectionStatusTaskID == -1)
+                iTaskSaveResult = 0;
+                DoSave();
+                if (iTaskSaveResult == -1)
                 {
                     MessageBox.Show("There are open tasks of this type in the system, this task cannot be deleted until no open tasks remain.", "Task cannot be deleted");
                     editmode = false;
