@@ -703,6 +703,11 @@ namespace Velreto.Client.Admin
 				{
 					this.Initialize();
 				}
+				else
+				{
+					MessageBox.Show("Unable to save facility information.", "Error: Facility Information");
+					return false;
+				}
 
 				return true;
 			}
@@ -722,6 +727,11 @@ namespace Velreto.Client.Admin
 			DataTable tabFacilityInfo = ds.Tables["FacilityInfo"];
 			DataTable tabAddress = ds.Tables["Address"];
 			DataTable tabPhone = ds.Tables["PhoneNumber"];
+
+			// Slots without a stored row start empty.
+			txtPhone1.Text = txtPhone2.Text = txtPhone3.Text = txtPhone4.Text = txtPhone5.Text = "";
+			PhoneNumberID1 = PhoneNumberID2 = PhoneNumberID3 = PhoneNumberID4 = PhoneNumberID5 = 0;
+			txtAddress1.Text = txtAddress2.Text = txtCity.Text = txtZIP.Text = "";
 
 			this.txtFacilityName.Text = tabFacilityInfo.Rows[0]["Name"].ToString();
 
