@@ -485,8 +485,7 @@ namespace Velreto.Client.Admin
                 
                 m = new Velreto.Server.Maintenance();
                 // A positive return is taken as the ID of the saved row; any other value leaves
-                // the panel in edit mode with the local change still pending, yet the method still
-                // returns true.
+                // the panel in edit mode, undoes the local pending change and returns false.
                 int nCacheId = (int)m.SetFacilityAdmin_FundCodes(dsSave, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
                 if (nCacheId > 0)
@@ -516,6 +515,13 @@ namespace Velreto.Client.Admin
                     // Initialize reloads the data set from the service, which also discards the
                     // local pending rows that were just sent.
                     Initialize();
+                }
+                else
+                {
+                    ds.RejectChanges();
+                    bHandleIndexChange = true;
+                    System.Windows.Forms.MessageBox.Show("Unable to save changes.", "Error: Fund Codes");
+                    return false;
                 }
 
                 
@@ -859,11 +865,8 @@ namespace Velreto.Client.Admin
             // matches and fails.
             if (bValid && lstTransaction.SelectedIndex > -1 && ds.Tables["Codes"].Rows.Count > 0)
             {
-                System.Data.DataTable changes = ds.Tables["Codes"].GetChanges();
-                // With no pending changes GetChanges returns null, so the whole table is copied
-                // and searched instead.
-                if (changes == null)
-                    changes = ds.Tables["Codes"].Copy();
+                System.Data.DataTable changes = ds.Tables["Codes"];
+                // The whole table is searched, so rows without pending changes are counted too.
 
                 // Single quotes are doubled so that a code containing an apostrophe does not break
                 // the filter expression. More than one match is required because the current row
@@ -1098,9 +1101,8 @@ namespace Velreto.Client.Admin
         {
             Action = "Edit";
             mnuFund.Enabled = lstFund.SelectedIndex >= 0;
-            // The &= keeps the item off if it was already disabled, for example by btnAdd_Click
-            // when no fund was selected.
-            mnuTransaction.Enabled &= lstTransaction.SelectedIndex >= 0;            
+            // The transaction item is offered only while a transaction is selected.
+            mnuTransaction.Enabled = lstTransaction.SelectedIndex >= 0;            
         }
 
         private void mnuTransaction_Click(object sender, System.EventArgs e)
@@ -1297,6 +1299,8 @@ namespace Velreto.Client.Admin
                     }
 
                     iFundIndex = lstFund.SelectedIndex;
+                    Action = "";
+                    Type = "";
                     iFundID = (int)((System.Data.DataRowView)lstFund.SelectedItem)["FundID"];
                     transactioneditmode = false;
                     fundeditmode = false;
@@ -1364,6 +1368,8 @@ namespace Velreto.Client.Admin
                             bTransactionBack = false;
                             return;
                         }
+                        Action = "";
+                        Type = "";
                     }
 
                     bTransactionBack = false;
