@@ -513,11 +513,17 @@ namespace Velreto.Client.Admin
 					iRet = m.SetFacilityAdmin_FundLimit(ds.GetChanges(), ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 				}
 				// A positive return is taken as the saved record's ID; Initialize then reselects
-				// that row in the grid. Otherwise the panel is left as it is.
+				// that row in the grid. Otherwise unsaved local changes are undone and the panel is
+				// left as it is.
 				if(iRet > 0) 
 				{ 
 					iFundLimitID = iRet;
 					Initialize();
+				}
+				else if(ds.HasChanges())
+				{
+					ds.RejectChanges();
+					return false;
 				}
 
 				return true;
