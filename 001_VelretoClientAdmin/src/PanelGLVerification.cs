@@ -99,9 +99,12 @@ namespace Velreto.Client.Admin
                 // Clearing the data on failure means the completed handler binds the report to a
                 // null source.
                 this.dsData = null;
-                frmUnityError errForm = new frmUnityError();
-                errForm.Initialize(ex);
-                errForm.ShowDialog(this.Parent);
+                this.Invoke((MethodInvoker)delegate
+                {
+                    frmUnityError errForm = new frmUnityError();
+                    errForm.Initialize(ex);
+                    errForm.ShowDialog(this.Parent);
+                });
             }
 
 
@@ -129,13 +132,13 @@ namespace Velreto.Client.Admin
             objReport = new rptGLVerification();
 
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text =
-                "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+                "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReport.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text =
                 "'GL Mapping Exception List'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReport.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text =
                 "'ADM408'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text =
-                "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+                "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
             objReport.SetDataSource(dsData);
             ShowReport();
         }
