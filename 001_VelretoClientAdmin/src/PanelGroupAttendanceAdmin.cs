@@ -109,6 +109,7 @@ namespace Velreto.Client.Admin
 
 			// After a reload the previous selection is found again by ID, not by index, because
 			// adding or deleting rows shifts the list positions.
+			iTypeIndex = lstType.SelectedIndex;
 			if (iTypeValue != 0)
 			{
 				for (int i=0; i<lstType.Items.Count; i++)
@@ -138,6 +139,7 @@ namespace Velreto.Client.Admin
 			lstSession.DisplayMember = "ShortDesc";
 			lstSession.ValueMember = "xGroupAttendanceID";
 
+			iSessionIndex = lstSession.SelectedIndex;
 			if (iSessionValue != 0)
 			{
 				for (int i=0; i<lstSession.Items.Count; i++)
@@ -783,6 +785,7 @@ namespace Velreto.Client.Admin
 				}
 				else
 				{
+					dsFinal.Clear();
 					MessageBox.Show("There was a problem saving your changes.", "Error: Group Attendance Administration");	
 				}
 			}
