@@ -175,6 +175,7 @@ namespace Velreto.Client.Admin
 				}
 			}
 
+			iIndex = dgRequirements.CurrentRowIndex;
 			editmode = false;
 			Action = "";
 
@@ -739,7 +740,8 @@ namespace Velreto.Client.Admin
 					iRetVal = c.SetGroupAttendanceRequirement( ds.GetChanges(), ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey() );
 				}
 				// The server result is treated as the saved record's ID; zero or negative means
-				// failure. On failure the edited row stays in ds until the next Initialize.
+				// failure. On failure an edited row stays in ds until the next Initialize, and a
+				// new row from an Add is removed so a retry does not send it twice.
 				if( iRetVal > 0 )
 				{
 					iValue = iRetVal;
@@ -747,6 +749,10 @@ namespace Velreto.Client.Admin
 				}
 				else
 				{
+					if( "Add" == Action )
+					{
+						ds.Tables["GroupAttendanceRequirement"].Rows.Remove(drFinal);
+					}
 					MessageBox.Show("There was a problem saving your changes.", "Error: Group Attendance Requirement"); 
 				}
 			}
