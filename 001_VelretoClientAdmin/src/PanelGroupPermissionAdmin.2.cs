@@ -350,6 +350,11 @@ namespace Velreto.Client.Admin
                                             ((NodePanelSecurity)treePanelSecurity.SelectedNode).OrgUnitID,
                                             (int)ds.Tables["Group"].Rows[lstGroups.SelectedIndex]["GroupID"],
                                             ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                NodePanelSecurity edited = (NodePanelSecurity)treePanelSecurity.SelectedNode;
+                foreach (DataRow dr in ds.Tables["PanelSecurity"].Select("OrgUnitID = " + edited.OrgUnitID.ToString() + " AND GroupID = " + edited.GroupID.ToString() + " AND xPanelID = " + edited.xPanelID.ToString() + " AND xFieldID = 0"))
+                {
+                    dr["xSecurityLevel"] = edited.xSecurityLevel;
+                }
             }
             else
             {
@@ -468,6 +473,14 @@ namespace Velreto.Client.Admin
 			nps.xPanelID = e.xPanelID;
 			// A new assignment starts with no field rights, so it gets no "*" marker.
 			nps.xFieldID = 0;
+			DataRow row = ds.Tables["PanelSecurity"].NewRow();
+			row["OrgUnitID"] = e.OrgUnitID;
+			row["GroupID"] = e.GroupID;
+			row["xPanelID"] = e.xPanelID;
+			row["xFieldID"] = 0;
+			row["xSecurityLevel"] = e.xSecurityLevel;
+			row["PanelName"] = e.PanelName;
+			ds.Tables["PanelSecurity"].Rows.Add(row);
 			
 			// Inserts the new node before the first sibling whose text sorts after it, so the list
 			// stays alphabetical. Example: "Beta" goes in before "Gamma" in "Alpha", "Gamma".
