@@ -758,8 +758,8 @@ namespace Velreto.Client.Admin {
 			}
 			else{
 				FormCopyGroupSecurity FGS = new FormCopyGroupSecurity();
-				// After a successful copy, the cached dataset is reloaded. Controls already shown
-				// are not rebuilt.
+				// After a successful copy, the cached dataset is reloaded and the controls for the
+				// saved selection are rebuilt.
 				FGS.Initialize(ds,SavedGroup);
 				FGS.StartPosition = FormStartPosition.CenterParent;
 				FGS.ShowDialog(ParentForm);
@@ -767,6 +767,10 @@ namespace Velreto.Client.Admin {
 					Cursor.Current = Cursors.WaitCursor;
 					Initialized = false;
 					ResetData();
+					cmbFacility.SelectedValue = SavedFacility;
+					cmbGroup.SelectedValue = SavedGroup;
+					cmbModule.SelectedValue = SavedModule;
+					BuildControls(true);
 					Initialized = true;
 					Cursor.Current = Cursors.Default;
 				}
