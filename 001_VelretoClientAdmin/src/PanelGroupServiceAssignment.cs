@@ -136,13 +136,17 @@ namespace Velreto.Client.Admin
 
 		private void cmbGroup_OnSelectionChangeCommitted(object sender, System.EventArgs e)
 		{
-			// Returning on "No" keeps the edits, but the combo box already shows the new group
-			// while the list still holds the old one.
+			// Returning on "No" keeps the edits and puts the combo box back on the group the
+			// list still holds.
 			if (editmode) // warn user that any unsaved changes will be discared
 			{
 				if (DialogResult.No == MessageBox.Show("Are you sure that you want to discard your changes?", 
 					"Discard Changes?", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
 				{
+					if (iGroup == 0)
+						cmbGroup.SelectedIndex = 0;
+					else
+						cmbGroup.SelectedValue = iGroup;
 					return;
 				}
 			}
@@ -329,7 +333,7 @@ namespace Velreto.Client.Admin
 			if (IsValid())
 			{
 				// delete all rows whose service belongs to the selected service group
-				foreach(DataRow row in this.ds.Tables["XREFServiceSummarizationGroup"].Rows)
+				foreach(DataRow row in this.ds.Tables["XREFServiceSummarizationGroup"].Select())
 				{
 					// Looks up each cross-reference row's service in the full service list to find
 					// its parent. Only rows under the currently shown service group are deleted,
@@ -337,8 +341,8 @@ namespace Velreto.Client.Admin
 					// every assigned ServiceID to exist in dtServices.
 					if((int)this.dtServices.Select("ServiceID=" + row["ServiceID"].ToString())[0]["ParentID"] == (int)cmbServiceGroup.SelectedValue)
 					{
-						// Delete only marks the row; it stays in the collection, so the
-						// enumeration is not broken, and GetChanges later sends it as a deletion.
+						// Delete marks the row, which GetChanges later sends as a deletion; the
+						// loop walks a copy of the current rows, so removing added rows is safe.
 						row.Delete();
 					}
 				}
