@@ -822,6 +822,10 @@ namespace Velreto.Client.Admin
             {
                 panel1.Visible = true;
                 grpGL.Size = new Size(292, 199);
+                for (int i = panel1.Controls.Count - 1; i >= 0; i--)
+                {
+                    panel1.Controls[i].Dispose();
+                }
                 panelQuickBooksDesktop pPanel = new panelQuickBooksDesktop();
                 pPanel.Initialize(1, this.xdParams);
                 panel1.Controls.Add(pPanel);
