@@ -367,7 +367,7 @@ public void SetDataChanged(bool b)
 					// All link rows are marked deleted, then one row is added per checked ID. The
 					// change set sent to the service therefore holds deletions plus fresh
 					// additions, even for items whose check state did not change.
-					foreach (DataRow rowxref in ds.Tables["XREFLevelOfCareOrgUnit"].Rows)
+					foreach (DataRow rowxref in ds.Tables["XREFLevelOfCareOrgUnit"].Select())
 					{
 						rowxref.Delete();
 					}
@@ -386,7 +386,7 @@ public void SetDataChanged(bool b)
 				}
 				else
 				{
-					foreach (DataRow rowxref in ds.Tables["XREFInsuranceLevelOrgUnit"].Rows)
+					foreach (DataRow rowxref in ds.Tables["XREFInsuranceLevelOrgUnit"].Select())
 					{
 						rowxref.Delete();
 					}
