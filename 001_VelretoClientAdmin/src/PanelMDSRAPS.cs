@@ -976,7 +976,7 @@ namespace Velreto.Client.Admin
 				{
 					cmbA2.Enabled = false;
 					chkNotSelected2.Enabled = false;
-					if(dr!=null && (int)cmbQ2.SelectedValue==(int)((DataTable)dgTriggers.DataSource).Rows[dgTriggers.CurrentRowIndex]["xMDSQuestionID2"])
+					if(dr!=null && ((DataTable)dgTriggers.DataSource).Rows[dgTriggers.CurrentRowIndex]["xMDSQuestionID2"]!=System.DBNull.Value && (int)cmbQ2.SelectedValue==(int)((DataTable)dgTriggers.DataSource).Rows[dgTriggers.CurrentRowIndex]["xMDSQuestionID2"])
 						txtValue2.Text = ((DataTable)dgTriggers.DataSource).Rows[dgTriggers.CurrentRowIndex]["AnswerValue2"].ToString();
 					txtValue2.Enabled = true;
 				}
@@ -1045,14 +1045,14 @@ namespace Velreto.Client.Admin
 				//Setup new row
 				try
 				{
-					// With no answer selected, SelectedValue is null. The try leaves the column's
-					// previous value in place if the assignment is rejected.
-					dr["xMDSAnswerID1"] = cmbA1.SelectedValue;
+					// With no answer selected, SelectedValue is null and DBNull is stored instead.
+					// The try leaves the column's previous value in place if the assignment is rejected.
+					dr["xMDSAnswerID1"] = cmbA1.SelectedValue ?? System.DBNull.Value;
 				}
 				catch{}
 				try
 				{
-					dr["xMDSAnswerID2"] = cmbA2.SelectedValue;
+					dr["xMDSAnswerID2"] = cmbA2.SelectedValue ?? System.DBNull.Value;
 				}
 				catch{}
 				dr["xMDSQuestionID1"] = cmbQ1.SelectedValue;

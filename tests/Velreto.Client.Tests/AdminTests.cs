@@ -1141,7 +1141,7 @@ namespace Velreto.Client.Tests
             }
         }
 
-        /// <summary>MDS RAPS tab: a trigger rule moved to another RAP is saved and listed with the RAP's name.</summary>
+        /// <summary>MDS RAPS tab: a trigger rule moved to another RAP is saved and listed with the RAP's name; a typed answer replaces the drop-down one.</summary>
         [Fact]
         public void RAPTriggerRuleMovedToAnotherRAPIsSaved()
         {
@@ -1165,6 +1165,17 @@ namespace Velreto.Client.Tests
                 Assert.Equal(4, rules.Rows[0]["xRAPSID"]);
                 Assert.Equal("Communication", rules.Rows[0]["RDesc"]);
                 Assert.Equal(13, rules.Rows[0]["xMDSAnswerID1"]);
+
+                // the first question changed to one answered by a typed value: the old drop-down answer is not kept
+                Click(panel, "btnEdit");
+                Field<ComboBox>(panel, "cmbQ1").SelectedValue = 5;
+                typeof(PanelMDSRAPS).GetMethod("cmbQ1_OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { null, EventArgs.Empty });
+                Field<TextBox>(panel, "txtValue1").Text = "150";
+                using (Timer closer = CloseMessageBoxes())
+                    Click(panel, "btnSave");
+                rules = Field<DataSet>(OpenTab<PanelMDSRAPS>(host), "ds").Tables["xRAPSTrigger"];
+                Assert.Equal("150", rules.Rows[0]["AnswerValue1"]);
+                Assert.Equal(DBNull.Value, rules.Rows[0]["xMDSAnswerID1"]);
             }
         }
 
