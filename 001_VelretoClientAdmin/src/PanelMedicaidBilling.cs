@@ -737,12 +737,13 @@ namespace Velreto.Client.Admin
 
 				m = new Velreto.Server.Maintenance();
 				// A result of 0 reloads everything from the server and returns to read-only; any
-				// other result leaves the panel as it was, yet the method still returns true.
+				// other result leaves the panel as it was and the method returns false.
 				if( ((Velreto.ServerProxy.Maintenance)m).SetFacilityAdmin_Medicaid(ds, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()) == 0 )
 				{
 					Initialize();
+					return true;
 				}
-				return true;
+				return false;
 			}
 			else
 			{

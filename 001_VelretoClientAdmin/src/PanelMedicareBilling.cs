@@ -176,11 +176,13 @@ namespace Velreto.Client.Admin
                 m = new Velreto.Server.Maintenance();
                
                 // The panel reloads from the server only when the service returns 0. This method
-                // returns true once validation passes, whatever the service returns.
+                // returns true only then; any other result returns false.
                 if (m.SetFacilityAdmin_Medicare(ds, sContext.GenerateKey()) == 0)
+                {
                     this.Initialize();
-
-                return true;
+                    return true;
+                }
+                return false;
 
             }
             else
