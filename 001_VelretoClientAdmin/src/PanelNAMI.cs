@@ -285,14 +285,14 @@ namespace Velreto.Client.Admin
             bool b = true;
             string sErrStr = "";
 
-            // The cast assumes a row is selected. With the placeholder row selected, the value is
+            // An empty selection counts as not chosen. With the placeholder row selected, the value is
             // -1.
-            if (((int)cmbPrintStatement.SelectedValue) < 0)
+            if ((cmbPrintStatement.SelectedValue == null) || (((int)cmbPrintStatement.SelectedValue) < 0))
             {
                 b = false;
                 sErrStr += "Print Statement Required." + "\n";
             }
-            if ((((int)cmbPrintStatement.SelectedValue) == 1) && (rad1.Checked == false) && (rad2.Checked == false))
+            if ((cmbPrintStatement.SelectedValue != null) && (((int)cmbPrintStatement.SelectedValue) == 1) && (rad1.Checked == false) && (rad2.Checked == false))
             {
                 b = false;
                 sErrStr += "Statement Format Required When Print Statement Selected." + "\n";
@@ -341,6 +341,11 @@ namespace Velreto.Client.Admin
                     // On a zero result, the panel reloads from the server and returns to read-only
                     // mode.
                     Initialize();
+                }
+                else
+                {
+                    MessageBox.Show("Unable to save NAMI preferences.", "Error: NAMI");
+                    return false;
                 }
 
                 return true;
