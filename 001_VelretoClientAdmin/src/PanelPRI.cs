@@ -3,6 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Threading;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using Velreto.ServerProxy;
 using Velreto.Client.Common;
@@ -312,7 +313,7 @@ namespace Velreto.Client.Admin
                 {
                     // An empty or unparsable lock date is stored as DBNull rather than failing the
                     // save; IsValid has already rejected an empty date when locking is on.
-                    dr["LockingDate"] = DateTime.Parse(dtpcLockDate.Text.ToString());
+                    dr["LockingDate"] = DateTime.Parse(dtpcLockDate.Text.ToString(), CultureInfo.InvariantCulture);
                 }
                 catch
                 {
@@ -484,7 +485,7 @@ namespace Velreto.Client.Admin
             {
                 // The lock date is shown in MM/dd/yyyy form, and SaveChanges parses it back from
                 // that text.
-                dtpcLockDate.Text = DateTime.Parse(dr["PRILockingDate"].ToString()).ToString("MM/dd/yyyy").ToString();
+                dtpcLockDate.Text = DateTime.Parse(dr["PRILockingDate"].ToString()).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture).ToString();
             }
             catch
             { }
