@@ -684,11 +684,16 @@ namespace Velreto.Client.Admin
                     retValue = m.SetFacilityAdmin_PRIAssessor(ds.GetChanges(), ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
                 }
 
-                // A result of 0 or less leaves the edited rows and the form as they are.
+                // A result of 0 or less leaves the form as it is. An added row is taken back out
+                // of the table, while edits to an existing row stay.
                 if (retValue > 0)
                 {
                     AssessorID = retValue;                    
                     Initialize();
+                }
+                else if (Action == "Add")
+                {
+                    l.Rows.Remove(primary);
                 }
 
                 return true;
