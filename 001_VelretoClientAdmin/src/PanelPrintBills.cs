@@ -319,7 +319,9 @@ namespace Velreto.Client.Admin
 
 		private void btnSave_Click(object sender, System.EventArgs e)
 		{
-			SaveChanges();
+			if (!SaveChanges())
+				MessageBox.Show("The changes could not be saved.", "Save Failed",
+								MessageBoxButtons.OK, MessageBoxIcon.Error);
 		}
 
 		private void btnCancel_Click(object sender, System.EventArgs e)
