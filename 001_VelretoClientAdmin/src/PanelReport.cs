@@ -1254,7 +1254,7 @@ namespace Velreto.Client.Admin
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            foreach (ListViewDataItem lstItem in this.lstReports.SelectedItems)
+            foreach (ListViewDataItem lstItem in new System.Collections.Generic.List<ListViewDataItem>(this.lstReports.SelectedItems))
             {
                 System.Data.DataRowView drv = (System.Data.DataRowView)lstItem.DataBoundItem;
                 // ImportRow copies the row into the favourites table before the original is
@@ -1268,7 +1268,7 @@ namespace Velreto.Client.Admin
 
         private void btnAddAll_Click(object sender, EventArgs e)
         {
-            foreach (ListViewDataItem lstItem in this.lstReports.Items)
+            foreach (ListViewDataItem lstItem in new System.Collections.Generic.List<ListViewDataItem>(this.lstReports.Items))
             {
                 System.Data.DataRowView drv = (System.Data.DataRowView)lstItem.DataBoundItem;
                 this.ds.Tables["ReportFavorites"].ImportRow(drv.Row);
@@ -1279,7 +1279,7 @@ namespace Velreto.Client.Admin
 
         private void btnRemoveAll_Click(object sender, EventArgs e)
         {
-            foreach (ListViewDataItem lstItem in this.lstFavorite.Items)
+            foreach (ListViewDataItem lstItem in new System.Collections.Generic.List<ListViewDataItem>(this.lstFavorite.Items))
             {
                 System.Data.DataRowView drv = (System.Data.DataRowView)lstItem.DataBoundItem;
                 // Same move in the opposite direction: copy into the available table, then remove
@@ -1292,7 +1292,7 @@ namespace Velreto.Client.Admin
 
         private void btnRemove_Click(object sender, EventArgs e)
         {
-            foreach (ListViewDataItem lstItem in this.lstFavorite.SelectedItems)
+            foreach (ListViewDataItem lstItem in new System.Collections.Generic.List<ListViewDataItem>(this.lstFavorite.SelectedItems))
             {
                 System.Data.DataRowView drv = (System.Data.DataRowView)lstItem.DataBoundItem;
                 this.ds.Tables["Report"].ImportRow(drv.Row);
