@@ -702,7 +702,12 @@ namespace Velreto.Client.Admin
 				{
 					Initialize();//refresh everything
 				}
-				// Returns true once validation passes, whatever the server result was.
+				else
+				{
+					MessageBox.Show("Unable to save Resident Fund settings.","Error: Resident Fund");
+					return false;
+				}
+				// Returns true once validation passes and the server accepts the save.
 				return true;
 			}
 			return false;
