@@ -376,8 +376,8 @@ namespace Velreto.Client.Admin
 					cmnuBtnAdd.MenuItems[1].Enabled = false;
 					cmnuBtnEdit.MenuItems[0].Enabled = false;
 				}
-				// The delete handler acts on currnode, so it always follows the most recent
-				// mouse-down.
+				// currnode follows the most recent mouse-down; the delete handler refreshes it
+				// from the selected node.
 				currnode = node;
 			}
 			catch
@@ -645,6 +645,7 @@ namespace Velreto.Client.Admin
 		{
 			if(treeServices.SelectedNode != null)
 			{
+				currnode = (NodeService)treeServices.SelectedNode;
 				// Answering No cancels the delete before any server call is made.
 				if(System.Windows.Forms.DialogResult.No == MessageBox.Show("Are you sure you wish to delete the selected item?", "Delete Item?", 
 					System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question))

@@ -493,7 +493,7 @@ namespace Velreto.Client.Tests
             return (Velreto.Client.Common.NodeService)AllNodes(Field<TreeView>(page, "treeServices").Nodes).Single(n => n.Text == name);
         }
 
-        /// <summary>A node of the service tree pressed with the mouse: the screen takes the node its Delete acts on from that press.</summary>
+        /// <summary>A node of the service tree pressed with the mouse: the press selects the node its Delete acts on.</summary>
         private static void PressServiceNode(PanelServices page, TreeNode node)
         {
             node.EnsureVisible();
@@ -560,7 +560,9 @@ namespace Velreto.Client.Tests
                 Assert.Contains(texts, t => t.Contains("Cannot delete a group with services assigned to it."));
                 tree = OpenServiceTree(host);
                 Assert.Equal(new[] { "Occupational Therapy", "Physical Therapy", "Speech Therapy" }, ServiceNode(tree, "Therapy").Nodes.Cast<TreeNode>().Select(n => n.Text));
-                PressServiceNode(tree, ServiceNode(tree, "Speech Therapy"));
+                // pressed on another service, then moved to the one just added with the keyboard: Delete takes the selected one
+                PressServiceNode(tree, ServiceNode(tree, "Physical Therapy"));
+                Field<TreeView>(tree, "treeServices").SelectedNode = ServiceNode(tree, "Speech Therapy");
                 using (Timer closer = AnswerYes())
                     Click(tree, "btnDelete");
                 tree = OpenServiceTree(host);
