@@ -51,6 +51,7 @@ namespace Velreto.Client.Admin
 		{
 			// This call is required by the Windows.Forms Designer.
 			InitializeComponent();
+			this.lstGroups.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.lstGroups_SelectedIndexChanged);
 		}
 		
 		#endregion
@@ -282,10 +283,11 @@ namespace Velreto.Client.Admin
 					else
 					{
 						// The combo is reset with the flag off so the reset does not prompt again.
-						// SetUpLinks below then re-ticks the kept user's groups.
+						// The kept user's ticks are left as they are.
 						bUserInitialized = false;
 						this.cmbUsers.SelectedIndex = iCurrentIndex;
 						bUserInitialized = true;
+						return;
 					}
 				SetUpLinks();
 			}
@@ -352,7 +354,7 @@ namespace Velreto.Client.Admin
 
 		private void lstGroups_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			// Any selection change in the list after loading counts as an edit and enables Save
+			// Any selection or check change in the list after loading counts as an edit and enables Save
 			// and Cancel.
 			if (bLinksSet)
 			{
