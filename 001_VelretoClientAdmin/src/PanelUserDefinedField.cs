@@ -619,7 +619,7 @@ namespace Velreto.Client.Admin
 				{
 					// Delete only marks the row, so the removal reaches the server on save. Cancel
 					// reloads and drops it.
-					this.dsUserDefinedField.Tables["UserDefinedFieldChoice"].Rows[cm.Position].Delete();
+					((DataRowView)cm.Current).Delete();
 				}
 			}
 			else
