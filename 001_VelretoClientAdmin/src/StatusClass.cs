@@ -25,11 +25,18 @@ namespace Velreto.Client.Admin
 			// 40 * 60 * 1000 = 2,400,000 ms, so the SOAP call waits up to 40 minutes before timing
 			// out.
 			b.Timeout = 40*60*1000; //40 minutes
-			b.GLActivate((int) ((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserID,
-						 (int) ((SecurityContext) Cache.GetCacheObject("SecurityContext")).OrgUnitID, 
-						 ((SecurityContext) Cache.GetCacheObject("SecurityContext")).GenerateKey());
-			// Setting 1 ends the loop in ShowPleaseWait; an exception from GLActivate skips this
-			// line and leaves the window polling.
+			try
+			{
+				b.GLActivate((int) ((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserID,
+							 (int) ((SecurityContext) Cache.GetCacheObject("SecurityContext")).OrgUnitID, 
+							 ((SecurityContext) Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			}
+			catch
+			{
+				ReturnStatus = -2;
+			}
+			// Setting 1 ends the loop in ShowPleaseWait; a failure of GLActivate is reported as -2
+			// and still reaches this line.
 			Stopped = 1;			
 			Cursor.Current = Cursors.Default;
 		}
