@@ -50,16 +50,19 @@ namespace Velreto.Client.Admin
             }
             // This drops the trailing comma, so "3,7,3," becomes "3,7,3". Repeated IDs do no harm
             // inside IN.
-            GroupList = GroupList.Substring(0, GroupList.Length - 1);
+            if (GroupList.Length > 0)
+            {
+                GroupList = GroupList.Substring(0, GroupList.Length - 1);
+            }
             // Groups are the Service rows with xServiceID = 0 whose ServiceID is the parent of an
             // allowed service.
-            DataView dvGroup = new DataView(dsService.Tables["Service"], "xServiceID = 0 AND ServiceID IN (" + GroupList + ")", "ServiceIDName", DataViewRowState.CurrentRows);
+            DataView dvGroup = new DataView(dsService.Tables["Service"], GroupList.Length > 0 ? "xServiceID = 0 AND ServiceID IN (" + GroupList + ")" : "1 = 0", "ServiceIDName", DataViewRowState.CurrentRows);
             // Binding and selecting can fire cmbGroup_SelectedIndexChanged, which reads
             // ServiceList and dsService, so both are assigned above.
             cmbGroup.DataSource = dvGroup;
             cmbGroup.ValueMember = "ServiceID";
             cmbGroup.DisplayMember = "ServiceIDName";
-            cmbGroup.SelectedIndex = 0;
+            cmbGroup.SelectedIndex = cmbGroup.Items.Count > 0 ? 0 : -1;
 
             string sCriteria = "";
             int Value = 0;
@@ -172,7 +175,7 @@ namespace Velreto.Client.Admin
             dtpEndDate.Text = ""; 
             // Setting index 0 reloads the service list through the group handler. Service is
             // cleared only after that.
-            cmbGroup.SelectedIndex = 0;
+            cmbGroup.SelectedIndex = cmbGroup.Items.Count > 0 ? 0 : -1;
             cmbService.SelectedIndex = -1;
             cmbAcuity.SelectedIndex = -1;
             txtRate.Text = "";
