@@ -388,11 +388,11 @@ namespace Velreto.Client.Admin
 					{
 					// Example: group 5 with members 21 and 22 gives "ServiceID IN (5,21,22)".
 					// Group 13 gives "ServiceID IN (13,13)".
-					strReturn = strReturn + cmbServiceGroupDes.SelectedValue.ToString() + ",";
+					strReturn = strReturn + ServiceGroupID.ToString() + ",";
 					string strFilter = "";
 					try
 						{
-					    int i = (int)cmbServiceGroupDes.SelectedValue;
+					    int i = ServiceGroupID;
 					    if (i == 13)
 					        {
 					        strFilter = "ServiceID = 13";
@@ -468,6 +468,7 @@ namespace Velreto.Client.Admin
 							(int) cmbUnitDes.SelectedValue, sc.GenerateKey());
 
 				ArrayList alDupMsg = new ArrayList();
+				bool blnFailed = false;
 
 
 				DataView dvFacilityDes = new DataView(dtFacDes, "OrgUnitID = " + (int)cmbFacilityDes.SelectedValue, "", DataViewRowState.CurrentRows);
@@ -494,8 +495,8 @@ namespace Velreto.Client.Admin
 							DataRow[] drExists = dsInfo.Tables["BillingTo"].Select("FacilityID = " + drvFacilityDest["OrgUnitID"] + " AND ServiceID = " + (int)drvServiceSrc["ServiceID"] + " AND OrgUnitID = " + (int)cmbUnitDes.SelectedValue);
 							if (drExists.Length == 0)
 								{
-								// Any exception from the update is dropped. The loop goes on, and
-								// that row gets no result line.
+								// An exception from the update adds a line to the results. The loop
+								// goes on.
 								try
 									{
 									srvMaintenance.GLAdminBillingUpdate(0, ctlNewPayorDes.InsuranceID,
@@ -521,8 +522,10 @@ namespace Velreto.Client.Admin
 										(int)drvFacilityDest["OrgUnitID"],
 										sc.GenerateKey());
 									}
-								catch
+								catch (Exception ex)
 									{
+									blnFailed = true;
+									alDupMsg.Add("The mapping for Service ID " + drvServiceSrc["ServiceID"].ToString() + " at \"" + drvFacilityDest["Name"].ToString() + "\" could not be saved: " + ex.Message);
 
 									}
 								}
@@ -562,8 +565,10 @@ namespace Velreto.Client.Admin
 										(int)drvFacilityDest["OrgUnitID"],										
 										sc.GenerateKey());
 									}
-								catch
+								catch (Exception ex)
 									{
+									blnFailed = true;
+									alDupMsg.Add("The mapping for Transaction Code ID " + drvServiceSrc["FundTransactionID"].ToString() + " at \"" + drvFacilityDest["Name"].ToString() + "\" could not be saved: " + ex.Message);
 
 									}
 								}
@@ -583,7 +588,7 @@ namespace Velreto.Client.Admin
 
 
 				txtResults.Clear();
-				txtResults.AppendText("Mapping Complete" + Environment.NewLine + Environment.NewLine);
+				txtResults.AppendText((blnFailed ? "Mapping Complete with errors" : "Mapping Complete") + Environment.NewLine + Environment.NewLine);
 				if (alDupMsg.Count > 0)
 					{
 					for (int i = 0; i < alDupMsg.Count; i++)
