@@ -258,7 +258,7 @@ namespace Velreto.Client.Admin
             if (fd.ShowDialog(this.ParentForm) == DialogResult.OK)
             {
                 string filename = fd.FileName;
-                if (filename.Contains(".png") || filename.Contains(".jpg") || filename.Contains(".bmp"))
+                if (filename.ToLowerInvariant().Contains(".png") || filename.ToLowerInvariant().Contains(".jpg") || filename.ToLowerInvariant().Contains(".bmp"))
                 {
                     try
                     {
