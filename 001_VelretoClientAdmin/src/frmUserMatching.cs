@@ -58,8 +58,8 @@ namespace Velreto.Client.Admin
         {
             this.dtMatch = dtMatch;
             // Selecting the first row fires rgvData_CurrentRowChanged, which sets drvMatch.
-            // btnMatch_Click reads drvMatch without a null check. The RowCount guard skips this
-            // when the table is empty.
+            // The RowCount guard skips this when the table is empty; btnMatch_Click then does
+            // nothing while drvMatch is null.
             RefreshMatchData();
             if (this.rgvData.RowCount >= 1)
             {
@@ -98,6 +98,10 @@ namespace Velreto.Client.Admin
         private void btnMatch_Click(object sender, System.EventArgs e)
         {
             this.btnSelect.Enabled = false;
+            if (drvMatch == null)
+            {
+                return;
+            }
             groupBox1.Visible = true;
             // A row with a financial username needs a clinical partner (MatchTo = 1). Otherwise
             // the row is clinical-only and needs a financial partner (MatchTo = 2). Select stays
