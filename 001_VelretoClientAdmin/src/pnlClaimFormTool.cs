@@ -7,6 +7,7 @@ using Velreto.Client.Common;
 using Velreto.ServerProxy;
 using Velreto.Server;
 using System.Xml;
+using System.Security;
 
 namespace Velreto.Client.Admin
 {
@@ -92,11 +93,16 @@ namespace Velreto.Client.Admin
 
         /// <summary>
         /// true is browse mode: Add and Edit are on, and Save, Cancel and the settings group are
-        /// off. false is the reverse.
+        /// off; the facility list, which Add turns off, is on again. false is the reverse, leaving
+        /// the facility list as it is.
         /// </summary>
         private void EnableUI(bool bVal)
         {
             btnAdd.Enabled = btnEdit.Enabled = bVal;
+            if (bVal)
+            {
+                cmbFacility.Enabled = true;
+            }
             btnSave.Enabled = btnCancel.Enabled = grpSettings.Enabled = !bVal;
         }
 
@@ -583,6 +589,7 @@ namespace Velreto.Client.Admin
             this.txtReceiverID.Text = "";
             this.txtTaxID.Text = "";
             this.txtUB04File.Text = "";
+            this.txtUB04FileMedicare.Text = "";
             this.txtLocatorCode.Text = "";
             this.chkHideRugs.Checked = false;
             this.chkEverCareRevenue.Checked = false;
@@ -705,6 +712,7 @@ namespace Velreto.Client.Admin
                 btnCancel.Enabled = false;
                 btnSave.Enabled = false;
                 this.ClearUI(1);
+                cmbFacility.Enabled = true;
                 cmbFacility.SelectedIndex = 0;
                 ResetOverrides();
                 PopulateUI(CurrentDGRow);
@@ -787,19 +795,19 @@ namespace Velreto.Client.Admin
 
                 if (this.txtTaxID.Text.Length > 0)
                 {
-                    nParams = "<Param name=\"taxid\">" + this.txtTaxID.Text + "</Param>";
+                    nParams = "<Param name=\"taxid\">" + SecurityElement.Escape(this.txtTaxID.Text) + "</Param>";
                 }
                 if (this.txtLocatorCode.Text.Length > 0)
                 {
-                    nParams += "<Param name=\"locatorcode\">" + this.txtLocatorCode.Text + "</Param>";
+                    nParams += "<Param name=\"locatorcode\">" + SecurityElement.Escape(this.txtLocatorCode.Text) + "</Param>";
                 }
                 if (this.txtReceiverID.Text.Length > 0)
                 {
-                    nParams += "<Param name=\"receiverid\">" + this.txtReceiverID.Text + "</Param>";
+                    nParams += "<Param name=\"receiverid\">" + SecurityElement.Escape(this.txtReceiverID.Text) + "</Param>";
                 }
                 if (this.txtUB04File.Text.Length > 0)
                 {
-                    nParams += "<Param name=\"ub04file\">" + this.txtUB04File.Text + "</Param>";
+                    nParams += "<Param name=\"ub04file\">" + SecurityElement.Escape(this.txtUB04File.Text) + "</Param>";
                 }
                 // Only Code3 is stored. "None" writes no key, which loads back as no selection.
                 if (ddRevnueCodeField.SelectedIndex == 1)
@@ -867,35 +875,35 @@ namespace Velreto.Client.Admin
 
                 if (txtReceiverID1.Text.Length > 0)
                 {
-                    nParams += "<Param name=\"receiverid1\">" + txtReceiverID1.Text + "</Param>";
+                    nParams += "<Param name=\"receiverid1\">" + SecurityElement.Escape(txtReceiverID1.Text) + "</Param>";
                 }
                 if (txtReceiverID2.Text.Length > 0)
                 {
-                    nParams += "<Param name=\"receiverid2\">" + txtReceiverID2.Text + "</Param>";
+                    nParams += "<Param name=\"receiverid2\">" + SecurityElement.Escape(txtReceiverID2.Text) + "</Param>";
                 }
                 if (txtReceiverID3.Text.Length > 0)
                 {
-                    nParams += "<Param name=\"receiverid3\">" + txtReceiverID3.Text + "</Param>";
+                    nParams += "<Param name=\"receiverid3\">" + SecurityElement.Escape(txtReceiverID3.Text) + "</Param>";
                 }
                 if (txtReceiverName.Text.Length > 0)
                 {
-                    nParams += "<Param name=\"receivername\">" + txtReceiverName.Text + "</Param>";
+                    nParams += "<Param name=\"receivername\">" + SecurityElement.Escape(txtReceiverName.Text) + "</Param>";
                 }
                 if (txtTaxID1.Text.Length > 0)
                 {
-                    nParams += "<Param name=\"taxid1\">" + txtTaxID1.Text + "</Param>";
+                    nParams += "<Param name=\"taxid1\">" + SecurityElement.Escape(txtTaxID1.Text) + "</Param>";
                 }
                 if (txtTaxID2.Text.Length > 0)
                 {
-                    nParams += "<Param name=\"taxid2\">" + txtTaxID2.Text + "</Param>";
+                    nParams += "<Param name=\"taxid2\">" + SecurityElement.Escape(txtTaxID2.Text) + "</Param>";
                 }
                 if (txtTaxID3.Text.Length > 0)
                 {
-                    nParams += "<Param name=\"taxid3\">" + txtTaxID3.Text + "</Param>";
+                    nParams += "<Param name=\"taxid3\">" + SecurityElement.Escape(txtTaxID3.Text) + "</Param>";
                 }
                 if (txtSiteID.Text.Length > 0)
                 {
-                    nParams += "<Param name=\"siteid\">" + txtSiteID.Text + "</Param>";
+                    nParams += "<Param name=\"siteid\">" + SecurityElement.Escape(txtSiteID.Text) + "</Param>";
                 }
                 if (chkSuppressZeroValueCodes.Checked)
                 {
@@ -921,7 +929,7 @@ namespace Velreto.Client.Admin
             {
                 if (txtTemplate.Text.Length > 0)
                 {
-                    nParams = "<Param name=\"Template\">" + txtTemplate.Text + "</Param>";
+                    nParams = "<Param name=\"Template\">" + SecurityElement.Escape(txtTemplate.Text) + "</Param>";
                 }
                 if (chkIncludeBalanceForward.Checked)
                 {
@@ -963,7 +971,7 @@ namespace Velreto.Client.Admin
                 {
                     // The space before "=" is still valid XML, so this reads back under the name
                     // ub04file.
-                    nParams += "<Param name =\"ub04file\">" + txtUB04FileMedicare.Text + "</Param>";
+                    nParams += "<Param name =\"ub04file\">" + SecurityElement.Escape(txtUB04FileMedicare.Text) + "</Param>";
                 }
             }
 
@@ -984,7 +992,7 @@ namespace Velreto.Client.Admin
                 // ReadUI return false, so nothing is saved.
                 if (txtUBFile.Text.Length > 0)
                 {
-                    nParams += "<Param name=\"ub04file\">" + txtUBFile.Text + "</Param>";
+                    nParams += "<Param name=\"ub04file\">" + SecurityElement.Escape(txtUBFile.Text) + "</Param>";
                 }
                 else
                 {
@@ -992,43 +1000,43 @@ namespace Velreto.Client.Admin
                 }
                 if (txtTaxIDS.Text.Length > 0)
                 {
-                    nParams += "<Param name=\"taxid\">" + txtTaxIDS.Text + "</Param>";
+                    nParams += "<Param name=\"taxid\">" + SecurityElement.Escape(txtTaxIDS.Text) + "</Param>";
                 }
                 if (txtReceiverIDS.Text.Length > 0)
                 {
-                    nParams += "<Param name=\"receiverid\">" + txtReceiverIDS.Text + "</Param>";
+                    nParams += "<Param name=\"receiverid\">" + SecurityElement.Escape(txtReceiverIDS.Text) + "</Param>";
                 }
                 if (txtReceiverID1S.Text.Length > 0)
                 {
-                    nParams += "<Param name=\"receiverid1\">" + txtReceiverID1S.Text + "</Param>";
+                    nParams += "<Param name=\"receiverid1\">" + SecurityElement.Escape(txtReceiverID1S.Text) + "</Param>";
                 }
                 if (txtReceiverID2S.Text.Length > 0)
                 {
-                    nParams += "<Param name=\"receiverid2\">" + txtReceiverID2S.Text + "</Param>";
+                    nParams += "<Param name=\"receiverid2\">" + SecurityElement.Escape(txtReceiverID2S.Text) + "</Param>";
                 }
                 if (txtReceiverID3S.Text.Length > 0)
                 {
-                    nParams += "<Param name=\"receiverid3\">" + txtReceiverID3S.Text + "</Param>";
+                    nParams += "<Param name=\"receiverid3\">" + SecurityElement.Escape(txtReceiverID3S.Text) + "</Param>";
                 }
                 if (txtReceiverNameS.Text.Length > 0)
                 {
-                    nParams += "<Param name=\"receivername\">" + txtReceiverNameS.Text + "</Param>";
+                    nParams += "<Param name=\"receivername\">" + SecurityElement.Escape(txtReceiverNameS.Text) + "</Param>";
                 }
                 if (txtTaxID1S.Text.Length > 0)
                 {
-                    nParams += "<Param name=\"taxid1\">" + txtTaxID1S.Text + "</Param>";
+                    nParams += "<Param name=\"taxid1\">" + SecurityElement.Escape(txtTaxID1S.Text) + "</Param>";
                 }
                 if (txtTaxID2S.Text.Length > 0)
                 {
-                    nParams += "<Param name=\"taxid2\">" + txtTaxID2S.Text + "</Param>";
+                    nParams += "<Param name=\"taxid2\">" + SecurityElement.Escape(txtTaxID2S.Text) + "</Param>";
                 }
                 if (txtTaxID3S.Text.Length > 0)
                 {
-                    nParams += "<Param name=\"taxid3\">" + txtTaxID3S.Text + "</Param>";
+                    nParams += "<Param name=\"taxid3\">" + SecurityElement.Escape(txtTaxID3S.Text) + "</Param>";
                 }
                 if (txtPayorID.Text.Length > 0)
                 {
-                    nParams += "<Param name=\"payorid\">" + txtPayorID.Text + "</Param>";
+                    nParams += "<Param name=\"payorid\">" + SecurityElement.Escape(txtPayorID.Text) + "</Param>";
                 }
             }
 
@@ -1140,8 +1148,8 @@ namespace Velreto.Client.Admin
             ResetOverrides();
             if (cmbFacility.SelectedIndex > 0)
             {
-                DataRowView drv = (DataRowView)cmbFacility.SelectedValue;
-                FacilityID = (int)drv[0];
+                DataRowView drv = (DataRowView)cmbFacility.SelectedItem;
+                FacilityID = (int)drv["FacilityID"];
                 // Filters the xClaimFormFacility table to the chosen facility.
                 // PopulateFacilityOverrides then narrows it to the current form.
                 dvClaimFormFacility = new DataView(dsClaimForm.Tables["xClaimFormFacility"], "FacilityID = " + FacilityID, "", DataViewRowState.CurrentRows);
