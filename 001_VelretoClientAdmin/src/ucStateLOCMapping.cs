@@ -56,7 +56,7 @@ namespace Velreto.Client.Admin
 		private void cmbStateLOC_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			// This field changes only through this handler, not directly in Initialize.
-			xStateMedicaidLOCID = (Int32)cmbStateLOC.SelectedValue;
+			xStateMedicaidLOCID = cmbStateLOC.SelectedValue == null ? 0 : (Int32)cmbStateLOC.SelectedValue;
 		}
 		protected override void Dispose(bool disposing)
 		{
