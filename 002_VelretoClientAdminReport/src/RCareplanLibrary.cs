@@ -38,10 +38,10 @@ namespace Velreto.Client.AdminReport
             rpt.SetDataSource(ds);
 
             //Set the report header.
-            ((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource.Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource.Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             ((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportName"]).DataSource.Text = "'Careplan Library'";
             ((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource.Text = "'ADM402'";
-            ((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource.Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource.Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
             return rpt;
         }
