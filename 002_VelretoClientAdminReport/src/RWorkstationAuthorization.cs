@@ -68,15 +68,15 @@ namespace Velreto.Client.AdminReport
 
 
             //Set the report header.
-            ((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource.Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource.Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             ((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource.Text = "'Workstation Authorization Report'";
             ((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource.Text = "'ADM103'";
-            ((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource.Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource.Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
             ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter1"]).DataSource.Text = "'Begin Date: " + begin_date.ToString("MM/dd/yyyy") + "'";
             ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter2"]).DataSource.Text = "'End Date: " + end_date.ToString("MM/dd/yyyy") + "'";
             ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter3"]).DataSource.Text = "'Include Denied Requests: " + sInclude_Denied + "'";
             ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter6"]).DataSource.Text = "'Include Deauthorized Requests: " + sInclude_Deauthorized + "'";
-            ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter4"]).DataSource.Text = "'User: " + sUser + "'";
+            ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter4"]).DataSource.Text = "'User: " + sUser.Replace("'", "''") + "'";
             ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter5"]).DataSource.Text = "'Sort Order: " + doc.SelectSingleNode("/Report/Parameter[@name='Sort Order']/@textvalue").Value.ToString() + "'";
 
             return rpt;
