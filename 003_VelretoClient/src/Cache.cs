@@ -155,8 +155,8 @@ namespace Velreto.Client
 
         /// <summary>
         /// Runs forever on a background thread. It wakes every 5 seconds, and on every sixth wake
-        /// (about 30 seconds) it asks each timed set to reload if it is due. Any exception ends the
-        /// loop silently.
+        /// (about 30 seconds) it asks each timed set to reload if it is due. An exception ends that
+        /// pass only, and the loop carries on.
         /// </summary>
         public static void RefreshProc()
         {
@@ -171,6 +171,8 @@ namespace Velreto.Client
                     // while due checks run only every 30 seconds.
                     if (i > 5)
                     {
+                        try
+                        {
                         foreach (string objItem in Hash.Keys)
                         {
                             // Only positive intervals are timed. On-demand sets (0, -100) and
@@ -179,6 +181,10 @@ namespace Velreto.Client
                             {
                                 ((CacheObject)Hash[objItem]).RefreshAuto();
                             }
+                        }
+                        }
+                        catch
+                        {
                         }
                         i = 1;
                     }
