@@ -192,9 +192,8 @@ namespace DALVETIA
 
         public int rfSetTagTempCalib(float calib)
         {
-            // This calls the method itself with the same argument, not a Net-suffixed native entry
-            // point.
-            int status = rfSetTagTempCalib(calib);
+            // This passes the argument to the Net-suffixed native entry point.
+            int status = rfSetTagTempCalibNet(calib);
             return status;
         }
 
