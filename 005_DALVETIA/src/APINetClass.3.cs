@@ -364,10 +364,6 @@ namespace DALVETIA
 							{
 								t.fGenerator = recvBuf[READ_TAG];
 							}
-							else
-							{
-								t.fGenerator = 0;
-							}
 						}
 						else
 						{
@@ -775,7 +771,7 @@ namespace DALVETIA
 						rfPendingAckQue[f].responded = true;
 						t.tag.id = l;
 
-						t.tag.tagType = (byte) (o >> 6);
+						t.tag.tagType = (byte) (o >> 5);
 						t.eventStatus = 0;
 						rfPendingAckQue[f].pending = false;
 						rfPendingAckQue[f].tCount = 0;
@@ -1866,7 +1862,7 @@ namespace DALVETIA
 							s.smartFgen.readerID = (ushort)((recvBuf[(int) i] * Math.Pow(2, 8)) + recvBuf[(int) (i + 1)]);
 							i = System.Convert.ToByte(i + 2);
 							s.smartFgen.txTime = System.Convert.ToByte(recvBuf[(int) i] & 0x3f);
-							@as = (recvBuf[(int) i] & 0x40) != 0;
+							@as = (recvBuf[(int) i] & 0x40) != 0x40;
 							if (!@as)
 							{
 								s.smartFgen.mDetectStatus = true;
@@ -1922,14 +1918,14 @@ namespace DALVETIA
 								@as = (recvBuf[(int) i] & 0xE0) != 0x40;
 								if (!@as)
 								{
-									s.smartFgen.tagType = 3;
+									s.smartFgen.tagType = 2;
 								}
 								else
 								{
 									@as = (recvBuf[(int) i] & 0xE0) != 0x60;
 									if (!@as)
 									{
-										s.smartFgen.tagType = 2;
+										s.smartFgen.tagType = 3;
 									}
 									else
 									{
@@ -2325,7 +2321,7 @@ namespace DALVETIA
 					{
 						c = rfPendingAckQue[f].reader;
 						s.pktID = g;
-						s.reader = (byte) c;
+						s.reader = (ushort) c;
 						s.repeater = (byte) d;
 						s.eventType = (byte) GetEventType(System.Convert.ToUInt16(f));
 						s.cmdType = rfPendingAckQue[f].cmdType;
@@ -2344,11 +2340,11 @@ namespace DALVETIA
 						@as = rfPendingAckQue[f].extra1 <= 0;
 						if (!@as)
 						{
-							s.reader = (byte) rfPendingAckQue[f].extra1;
+							s.reader = (ushort) rfPendingAckQue[f].extra1;
 						}
 						else
 						{
-							s.reader = (byte) c;
+							s.reader = (ushort) c;
 						}
 
 						s.eventStatus = 0;
@@ -3070,8 +3066,8 @@ namespace DALVETIA
 						{
 							c = (uint)(recvBuf[4] * Math.Pow(2, 8) + recvBuf[5]);
 							b = recvBuf[6];
-							g = recvBuf[7];
-							e = recvBuf[8];
+							e = recvBuf[7];
+							g = recvBuf[8];
 							d = 0;
 						}
 						else
@@ -3125,7 +3121,7 @@ namespace DALVETIA
 						t.tag.id = (uint)(recvBuf[7] * Math.Pow(2, 24) + recvBuf[8] * Math.Pow(2, 16) + recvBuf[9] * Math.Pow(2, 8) + recvBuf[CALL_TAG]);
 						t.tag.tagType = (byte) ((recvBuf[WRITE_TAG] & 0xE0) >> 5);
 						t.tag.status.batteryLow = false;
-						@as = ((recvBuf[WRITE_TAG] & 0x02) >> 1 & (recvBuf[WRITE_TAG] & 0x04) >> 2) == 0;
+						@as = ((recvBuf[WRITE_TAG] & 0x02) >> 1 & (~recvBuf[WRITE_TAG] & 0x04) >> 2) != 0;
 						if (!@as)
 						{
 							t.tag.status.tamperSwitch = false;
@@ -3183,7 +3179,7 @@ namespace DALVETIA
 							t.tag.id = (uint)(recvBuf[8] * Math.Pow(2, 24) + recvBuf[9] * Math.Pow(2, 16) + recvBuf[CALL_TAG] * Math.Pow(2, 8) + recvBuf[WRITE_TAG]);
 							t.tag.tagType = (byte) ((recvBuf[READ_TAG] & 0xE0) >> 5);
 							t.tag.status.batteryLow = false;
-							@as = ((recvBuf[READ_TAG] & 0x02) >> 1 & (recvBuf[READ_TAG] & 0x04) >> 2) == 0;
+							@as = ((recvBuf[READ_TAG] & 0x02) >> 1 & (~recvBuf[READ_TAG] & 0x04) >> 2) != 0;
 							if (!@as)
 							{
 								t.tag.status.tamperSwitch = false;
