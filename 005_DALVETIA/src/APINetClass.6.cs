@@ -267,7 +267,7 @@ namespace DALVETIA
                     if (rfReaderStatusQue[status].status == 0) {
                         rfReaderStatusQue[status].status = 2;
                         rfReaderStatusQue[status].readerID = reader;
-                        rfReaderStatusQue[status].start = Convert.ToInt32(DateTime.Now);
+                        rfReaderStatusQue[status].start = Environment.TickCount;
                         return true;
                     }
                 } else {
@@ -471,16 +471,20 @@ namespace DALVETIA
             rxBuffer = new byte[255];
 
             IntPtr pCommPort = new IntPtr(comID);
+            NativeOverlapped waitOv = new NativeOverlapped();
+            waitOv.EventHandle = o.SafeWaitHandle.DangerousGetHandle();
+            IntPtr waitOverlap = Marshal.AllocHGlobal(Marshal.SizeOf(waitOv));
+            IntPtr readOverlap = Marshal.AllocHGlobal(Marshal.SizeOf(overlapRead));
             // Releases OpenSerial, which blocks until this thread has taken the port handle.
             threadStarted.Set();
 
             while (comID != -1) {
-                if (!Convert.ToBoolean(WaitCommEvent(pCommPort, ref flags, IntPtr.Zero))) {
+                Marshal.StructureToPtr(waitOv, waitOverlap, false);
+                if (!Convert.ToBoolean(WaitCommEvent(pCommPort, ref flags, waitOverlap))) {
                     int lastErrno = Marshal.GetLastWin32Error();
                     if (lastErrno == (int)APIErrors.ERROR_IO_PENDING) {
                         o.WaitOne();
                         Thread.Sleep(0);
-                        continue;
                     } else if (lastErrno == (int)APIErrors.ERROR_INVALID_HANDLE) {
                         // On an invalid handle the thread waits up to 1 s for closeEvent. If it is
                         // signalled the thread resets threadStarted and ends; otherwise it retries
@@ -489,6 +493,8 @@ namespace DALVETIA
                         if (WAIT_RETVAL == (int)APIConstants.WAIT_OBJECT_0) {
                             pCommPort = (IntPtr)(-1);
                             threadStarted.Reset();
+                            Marshal.FreeHGlobal(waitOverlap);
+                            Marshal.FreeHGlobal(readOverlap);
                             return;
                         }
                     }
@@ -538,7 +544,7 @@ namespace DALVETIA
                     // that has arrived before the thread waits for the next event.
                     do {
                         IntPtr overlapHandle;
-                        overlapHandle = Marshal.AllocHGlobal(Marshal.SizeOf(overlapRead));
+                        overlapHandle = readOverlap;
                         Marshal.StructureToPtr(overlapRead, overlapHandle, true);
 
                         if (Convert.ToBoolean(ReadFile(pCommPort, dataByte, 1, ref bytesRead, overlapHandle))) {
@@ -582,6 +588,8 @@ namespace DALVETIA
                     } while (bytesRead > 0);
                 }
             }
+            Marshal.FreeHGlobal(waitOverlap);
+            Marshal.FreeHGlobal(readOverlap);
         }
 
         /// <summary>
@@ -710,7 +718,11 @@ namespace DALVETIA
             overlapHandle = Marshal.AllocHGlobal(Marshal.SizeOf(overlapWrite));
             Marshal.StructureToPtr(overlapWrite, overlapHandle, true);
 
-            if (!Convert.ToBoolean(WriteFile(pPort, XBuf, len, ref bytesSent, overlapHandle))) {
+            bool written = Convert.ToBoolean(WriteFile(pPort, XBuf, len, ref bytesSent, overlapHandle));
+            if (written || Marshal.GetLastWin32Error() != (int)APIErrors.ERROR_IO_PENDING) {
+                Marshal.FreeHGlobal(overlapHandle);
+            }
+            if (!written) {
                 return -1;
             }
             return bytesSent;
