@@ -107,6 +107,12 @@ namespace Velreto.Client.Billing
             // date are required only once an amount is entered.
             if (this.txtAmount.Text.Length > 0)
             {
+                decimal amountValue;
+                if (!decimal.TryParse(this.txtAmount.Text.Replace("$", "").Replace("(", "").Replace(")", ""), out amountValue))
+                {
+                    ErrorString += "Line " + i.ToString() + ": Amount must be numeric" + "\r\n";
+                }
+
                 if (this.cmbPayor.SelectedIndex == -1)
                 {
                     ErrorString += "Line " + i.ToString() + " Payor is required" + "\r\n";

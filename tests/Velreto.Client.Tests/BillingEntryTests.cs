@@ -81,6 +81,9 @@ namespace Velreto.Client.Tests
                     Choose(lines[1].cmbPayor, "Private");
                     Choose(lines[1].cmbGroup, "Room and Board");
                     Choose(lines[1].cmbService, "16 - CR Assessment");
+                    lines[1].txtAmount.Text = "35.5O";
+                    // An amount typed with a letter O is refused, not saved as 0.00.
+                    Assert.Contains("Line 2: Amount must be numeric", lines[1].IsValid(2));
                     lines[1].txtAmount.Text = "35.50";
                     Field<Button>(entry, "btnSave").PerformClick();
                     Assert.Equal(DialogResult.OK, entry.DialogResult);
