@@ -287,6 +287,9 @@ namespace Velreto.Client.Billing
             {
                 ServiceID = (int)cmbService.SelectedValue;
                 Minutes = Convert.ToInt32(txtMinutes.Text);
+                Restorative = 0;
+                Concurrent = 0;
+                CRFlag = 0;
                 if (chkRestorative.Checked == true)
                 {
                     Restorative = 1;
@@ -328,6 +331,9 @@ namespace Velreto.Client.Billing
             { }
 
 
+            Restorative = 0;
+            CRFlag = 0;
+            Concurrent = 0;
             if (chkRestorative.Checked == true)
             {
                 Restorative = 1;
