@@ -329,6 +329,25 @@ namespace Velreto.Client.Billing
 						return;
 					}
 				}
+				int quantity;
+				int units;
+				decimal chargeAmount;
+				decimal allowanceAmount;
+				// If one of these four conversions throws, no field is written and the dialog stays open.
+				try
+				{
+					quantity = (int)dsDetail.Tables["AR"].Rows[cmOrder.Position]["Quantity"];
+					units = (int)dsDetail.Tables["AR"].Rows[cmOrder.Position]["Units"];
+					// The amounts handed back are net of earlier adjustments: a ChargeAmount of
+					// 100.00 with a ChargeAdjustment of -25.00 gives 75.00.
+					chargeAmount = Convert.ToDecimal(dsDetail.Tables["AR"].Rows[cmOrder.Position]["ChargeAmount"]) + Convert.ToDecimal(dsDetail.Tables["AR"].Rows[cmOrder.Position]["ChargeAdjustment"]);
+					allowanceAmount = Convert.ToDecimal(dsDetail.Tables["AR"].Rows[cmOrder.Position]["AllowanceAmount"]) + Convert.ToDecimal(dsDetail.Tables["AR"].Rows[cmOrder.Position]["AllowanceAdjustment"]);
+				}
+				catch
+				{
+					MessageBox.Show("The selected line has an invalid quantity, units or amount.");
+					return;
+				}
 				ARID = (int)dsDetail.Tables["AR"].Rows[cmOrder.Position]["ARID"];
 				// Both dates are passed back as MM/dd/yyyy strings rather than as DateTime values.
 				BillDate = ((DateTime)dsDetail.Tables["AR"].Rows[cmOrder.Position]["BillDate"]).ToString("MM/dd/yyyy");
@@ -338,18 +357,10 @@ namespace Velreto.Client.Billing
 				ServiceID = (int)dsDetail.Tables["AR"].Rows[cmOrder.Position]["ServiceID"];
 				ShowCodeOption = (int)dsDetail.Tables["AR"].Rows[cmOrder.Position]["ShowCodeOption"];
 				TripleName = dsDetail.Tables["AR"].Rows[cmOrder.Position]["TripleName"].ToString();
-				// If one of these four conversions throws, the ones after it are skipped and keep
-				// their earlier values, and the form still closes.
-				try
-				{
-					Quantity = (int)dsDetail.Tables["AR"].Rows[cmOrder.Position]["Quantity"];
-					Units = (int)dsDetail.Tables["AR"].Rows[cmOrder.Position]["Units"];
-					// The amounts handed back are net of earlier adjustments: a ChargeAmount of
-					// 100.00 with a ChargeAdjustment of -25.00 gives 75.00.
-					ChargeAmount = Convert.ToDecimal(dsDetail.Tables["AR"].Rows[cmOrder.Position]["ChargeAmount"]) + Convert.ToDecimal(dsDetail.Tables["AR"].Rows[cmOrder.Position]["ChargeAdjustment"]);
-					AllowanceAmount = Convert.ToDecimal(dsDetail.Tables["AR"].Rows[cmOrder.Position]["AllowanceAmount"]) + Convert.ToDecimal(dsDetail.Tables["AR"].Rows[cmOrder.Position]["AllowanceAdjustment"]);
-				}
-				catch{}
+				Quantity = quantity;
+				Units = units;
+				ChargeAmount = chargeAmount;
+				AllowanceAmount = allowanceAmount;
 				Close();
 			}
 		}
