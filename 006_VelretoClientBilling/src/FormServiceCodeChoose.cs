@@ -297,7 +297,11 @@ namespace Velreto.Client.Billing
             {
                 Velreto.Server.Billing theBillingMgr = new Velreto.Server.Billing();
                 // CurrentRowIndex indexes the filtered, sorted view. With no rows showing it is
-                // -1, and this throws.
+                // -1, and nothing is selected.
+                if (dgCode.CurrentRowIndex < 0)
+                {
+                    return;
+                }
                 DataSet serviceIDRef = theBillingMgr.GetServiceChargeDetailHCPCSServiceCode(dvCode[dgCode.CurrentRowIndex]["Code"].ToString(), this.gServiceDate, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
                 // Expects at least one row and a non-null Int32 ServiceID. Zero or less means no
                 // service is mapped to the code.
