@@ -49,10 +49,10 @@ namespace Velreto.Client.Billing
 			DataSet ds = objServer.ProcessClaimResubBatchSelect(BatchID,((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 			RptClaimResubBatch rpt = new RptClaimResubBatch();
 			rpt.SetDataSource(ds);
-			((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldFacility"].DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+			((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldFacility"].DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 			((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldReportNumber"].DataSource).Text = "'FIN257'";
 			((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldReportName"].DataSource).Text = "'Claim Resubmit Batch'";
-			((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldUserName"].DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+			((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldUserName"].DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 			((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldBatchNumber"].DataSource).Text = "'" + this.BatchID.ToString() + "'";
 			((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldBatchDate"].DataSource).Text = "'" + ((DateTime)ds.Tables["BaseInfo"].Rows[0]["BatchDate"]).ToString("MM/dd/yyyy") + "'";
 			((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldBeginDate"].DataSource).Text = "'" + ((DateTime)ds.Tables["BaseInfo"].Rows[0]["StartDate"]).ToString("MM/dd/yyyy") + "'";
