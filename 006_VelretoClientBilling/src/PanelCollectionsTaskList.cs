@@ -162,8 +162,8 @@ namespace Velreto.Client.Billing
             }
 
             al.Add(pnl);
-            DataRowView drvTask = (System.Data.DataRowView)cmbTask.SelectedItem;
-            // The account view receives this panel's account table, filters and the selected
+            DataRowView drvTask = new DataView(dsTaskList.Tables["xCollectionStatusTask"], "xCollectionStatusTaskID = " + this.xCollectionStatusTaskID.ToString(), "", DataViewRowState.CurrentRows)[0];
+            // The account view receives this panel's account table, filters and the listed
             // task's description.
             pnl.SetPanelData(ref dtAccounts, drvTask["TaskDescription"].ToString(), ResidentID, CollectionAccountID, xCollectionStatusTaskID, UserID, PayorID, Priority, this.Name, this);
         }
@@ -425,7 +425,8 @@ namespace Velreto.Client.Billing
             // tReturn is keyed by CollectionAccountID. A duplicate account makes Add throw, so it
             // is skipped and written to the XML only once.
             Hashtable tReturn = new Hashtable();
-            DataRowView drvType = (DataRowView)cmbTask.SelectedItem;
+            DataView dvTask = new DataView(dsTaskList.Tables["xCollectionStatusTask"], "xCollectionStatusTaskID = " + this.xCollectionStatusTaskID.ToString(), "", DataViewRowState.CurrentRows);
+            DataRowView drvType = dvTask[0];
             DataRowView drvPayor = (DataRowView)cmbPayor.SelectedItem;
 
             // Checked rows become XML such as <Residents><Resident ResidentID="12"
@@ -453,7 +454,7 @@ namespace Velreto.Client.Billing
 
                 // TemplateType 1 builds letters for on-screen preview; every other template type
                 // returns files to download.
-                if ((int)((System.Data.DataRowView)cmbTask.SelectedItem)["TemplateType"] == 1)
+                if ((int)drvType["TemplateType"] == 1)
                 {
                     Velreto.Server.Billing srvC = new Velreto.Server.Billing();
                     DataSet dsLetter = srvC.CollectionLetterByResident(sc.OrgUnitID, residents, this.xCollectionStatusTaskID, sc.GenerateKey());
