@@ -22,6 +22,7 @@ namespace Velreto.Client.Billing
 		private System.Windows.Forms.ProgressBar pbStatus;
 		private BackgroundWorker b = new BackgroundWorker();
 		private bool ContinuetoPost;
+		private Exception bg1Error;
 		private System.Windows.Forms.GroupBox grpIntegration;
 		private Telerik.WinControls.UI.RadGridView rgvData;
 		private System.Windows.Forms.Label lblQBD2;
@@ -107,7 +108,14 @@ namespace Velreto.Client.Billing
 			// nor touch the UI mode.
 			if (!e.Cancelled)
 			{
-				if (ContinuetoPost)
+				if (e.Error != null)
+				{
+					Velreto.Client.Common.frmUnityError fue = new Common.frmUnityError();
+					fue.Initialize(e.Error);
+					fue.ShowDialog(this.Parent);
+					SetUIMode(2);
+				}
+				else if (ContinuetoPost)
 				{
 					GoToBatchPost();
 				}
@@ -749,8 +757,10 @@ namespace Velreto.Client.Billing
                     // Set before the workers start so bg2_RunWorkerCompleted moves on to posting.
                     // Hiding the panel clears it and stops that move.
                     ContinuetoPost = true;
+                    bg1Error = null;
                     BackgroundWorker bg1 = new BackgroundWorker();
                     bg1.DoWork += new DoWorkEventHandler(bg1_DoWork);
+                    bg1.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bg1_RunWorkerCompleted);
                     bg1.RunWorkerAsync(Convert.ToDateTime(dtpEndDate.Text));
                     BackgroundWorker bg2 = new BackgroundWorker();
                     bg2.DoWork += new DoWorkEventHandler(bg2_DoWork);
@@ -762,10 +772,21 @@ namespace Velreto.Client.Billing
 		private void bg2_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
 			grpIntegration.Enabled = true;
-			if (ContinuetoPost)
+			if (e.Error != null || bg1Error != null)
+			{
+				Velreto.Client.Common.frmUnityError fue = new Common.frmUnityError();
+				fue.Initialize(e.Error ?? bg1Error);
+				fue.ShowDialog(this.Parent);
+				SetUIMode(2);
+			}
+			else if (ContinuetoPost)
 			{
 				GoToBatchPost();
 			}
+		}
+		private void bg1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			bg1Error = e.Error;
 		}
 		public void SendExport(int ProcessGLID, int ExportType)
 		{
@@ -812,8 +833,8 @@ namespace Velreto.Client.Billing
 			// bg2_RunWorkerCompleted turns it back on.
 			this.Invoke(new SetControlEnabledDelegate(SetControlEnabled), new Object[] { grpIntegration, false });
 			Velreto.Server.Billing s = new Velreto.Server.Billing();
-			// Forty-minute timeout for the synchronous processing call. Its result and any failure
-			// are not observed by this panel.
+			// Forty-minute timeout for the synchronous processing call. Any failure is recorded
+			// by bg1_RunWorkerCompleted.
 			s.Timeout = 2400000;
 			s.GLProcessRecords(((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserID,
 				((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID, (DateTime)e.Argument,
