@@ -307,7 +307,7 @@ namespace Velreto.Client.Billing
                             MovetoFinish();
                     }
                     else
-                        MovetoFinish();
+                        btnCancel_Click(this, new EventArgs());
                 }
                 else
                 {
