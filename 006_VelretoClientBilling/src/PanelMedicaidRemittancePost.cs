@@ -53,6 +53,10 @@ namespace Velreto.Client.Billing
 				ReportName = "Automatic Remittance";
 			return ReportName;
 		}
+		private static string FormulaText(string Value)
+		{
+			return "'" + Value.Replace("'", "''") + "'";
+		}
 		public void Initialize(int xRemittanceID,string Filename,DateTime TransDate,int Filter,DateTime FilterDate,PanelMedicaidRemittance ParentPanel,string PayorName)
 		{
 			this.PayorName = PayorName;
@@ -546,10 +550,10 @@ namespace Velreto.Client.Billing
 		{
 			Cursor.Current = Cursors.WaitCursor;
 			string ReportName = GetReportName();
-			((FormulaFieldDefinition)((FieldObject) this.objReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((SecurityContext) Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+			((FormulaFieldDefinition)((FieldObject) this.objReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = FormulaText(((SecurityContext) Cache.GetCacheObject("SecurityContext")).OrgUnitName);
 			((FormulaFieldDefinition)((FieldObject) this.objReport.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'FIN351'";
-			((FormulaFieldDefinition)((FieldObject) this.objReport.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'" + ReportName + "'";
-			((FormulaFieldDefinition)((FieldObject) this.objReport.ReportDefinition.ReportObjects["fldUserName"]).DataSource).Text = "'" + ((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName + "'";
+			((FormulaFieldDefinition)((FieldObject) this.objReport.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = FormulaText(ReportName);
+			((FormulaFieldDefinition)((FieldObject) this.objReport.ReportDefinition.ReportObjects["fldUserName"]).DataSource).Text = FormulaText(((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName);
 			((FormulaFieldDefinition)((FieldObject) this.objReport.ReportDefinition.ReportObjects["fldProvider"]).DataSource).Text = "'" + this.dsRemittance.Tables["BaseInfo"].Rows[0]["ProviderNumber"].ToString()+ "'";
 			((FormulaFieldDefinition)((FieldObject) this.objReport.ReportDefinition.ReportObjects["fldRemitNo"]).DataSource).Text = "'" + this.dsRemittance.Tables["BaseInfo"].Rows[0]["RemittanceNumber"].ToString()+ "'";
 			((FormulaFieldDefinition)((FieldObject) this.objReport.ReportDefinition.ReportObjects["fldLocatorCode"]).DataSource).Text = "'" + this.dsRemittance.Tables["BaseInfo"].Rows[0]["LocatorCode"].ToString()+ "'";
@@ -593,10 +597,10 @@ namespace Velreto.Client.Billing
 		{
 			Cursor.Current = Cursors.WaitCursor;
 			string ReportName = GetReportName();
-			((FormulaFieldDefinition)((FieldObject) this.objReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((SecurityContext) Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+			((FormulaFieldDefinition)((FieldObject) this.objReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = FormulaText(((SecurityContext) Cache.GetCacheObject("SecurityContext")).OrgUnitName);
 			((FormulaFieldDefinition)((FieldObject) this.objReport.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'FIN352'";
-			((FormulaFieldDefinition)((FieldObject) this.objReport.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'" + ReportName + " Error'";
-			((FormulaFieldDefinition)((FieldObject) this.objReport.ReportDefinition.ReportObjects["fldUserName"]).DataSource).Text = "'" + ((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName + "'";
+			((FormulaFieldDefinition)((FieldObject) this.objReport.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = FormulaText(ReportName + " Error");
+			((FormulaFieldDefinition)((FieldObject) this.objReport.ReportDefinition.ReportObjects["fldUserName"]).DataSource).Text = FormulaText(((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName);
 			((FormulaFieldDefinition)((FieldObject) this.objReport.ReportDefinition.ReportObjects["fldProvider"]).DataSource).Text = "'" + this.dsRemittance.Tables["BaseInfo"].Rows[0]["ProviderNumber"].ToString()+ "'";
 			((FormulaFieldDefinition)((FieldObject) this.objReport.ReportDefinition.ReportObjects["fldRemitNo"]).DataSource).Text = "'" + this.dsRemittance.Tables["BaseInfo"].Rows[0]["RemittanceNumber"].ToString()+ "'";
 			((FormulaFieldDefinition)((FieldObject) this.objReport.ReportDefinition.ReportObjects["fldLocatorCode"]).DataSource).Text = "'" + this.dsRemittance.Tables["BaseInfo"].Rows[0]["LocatorCode"].ToString()+ "'";
