@@ -55,8 +55,8 @@ namespace Velreto.Client.Billing
 			dsReport.Tables["VoidDetail"].TableName="VoidReport";
 			rptMedicaidVoid.SetDataSource(dsReport);
 
-			((FormulaFieldDefinition) ((FieldObject) rptMedicaidVoid.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
-            ((FormulaFieldDefinition) ((FieldObject) rptMedicaidVoid.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+			((FormulaFieldDefinition) ((FieldObject) rptMedicaidVoid.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
+            ((FormulaFieldDefinition) ((FieldObject) rptMedicaidVoid.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 			// VoidBase must hold at least one row; only the first row is read, and its dates and
 			// balances must be non-null or the casts throw.
 			DataRow Base=dsDetail.Tables["VoidBase"].Rows[0];

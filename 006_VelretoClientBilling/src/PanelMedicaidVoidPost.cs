@@ -134,9 +134,9 @@ namespace Velreto.Client.Billing
 				rpt.SetDataSource(dsReport);
 
 				(rpt.ReportDefinition.ReportObjects["fldFacility"].DataSource as CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition).Text = 
-					"'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+					"'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 				(rpt.ReportDefinition.ReportObjects["fldUsername"].DataSource as CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition).Text = 
-					"'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+					"'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 					
 				// VoidBase must hold at least one row, and BatchDate, BeginDate and EndDate must
 				// be DateTime values, or the casts below throw.
