@@ -60,8 +60,8 @@ namespace Velreto.Client.Billing
             objEditReport = new RptNAMICorrection();
 			objEditReport.SetDataSource(dsData);      
         
-            (((CrystalDecisions.CrystalReports.Engine.FieldObject)objEditReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource as CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
-            (((CrystalDecisions.CrystalReports.Engine.FieldObject)objEditReport.ReportDefinition.ReportObjects["fldUsername"]).DataSource as CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+            (((CrystalDecisions.CrystalReports.Engine.FieldObject)objEditReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource as CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
+            (((CrystalDecisions.CrystalReports.Engine.FieldObject)objEditReport.ReportDefinition.ReportObjects["fldUsername"]).DataSource as CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
             (((CrystalDecisions.CrystalReports.Engine.FieldObject)objEditReport.ReportDefinition.ReportObjects["fldReportName"]).DataSource as CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition).Text = "'Monthly Income Report'";
              (((CrystalDecisions.CrystalReports.Engine.FieldObject)objEditReport.ReportDefinition.ReportObjects["fldReportNum"]).DataSource as CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition).Text = "'FIN264'";
 
