@@ -659,9 +659,10 @@ namespace Velreto.Client.Billing
             }
             else
             {
-                // In remittance batches PaymentSummary gets no primary key, so Rows.Find on it is
-                // only usable when RemittanceFlag is 0.
+                // In remittance batches detail rows are keyed by ProcessPaymentDetailID, and
+                // PaymentSummary is keyed by SummaryID as in the other case.
                 dsPayments.Tables["PaymentDetail"].PrimaryKey = new DataColumn[] { dsPayments.Tables["PaymentDetail"].Columns["ProcessPaymentDetailID"] };
+                dsPayments.Tables["PaymentSummary"].PrimaryKey = new DataColumn[] { dsPayments.Tables["PaymentSummary"].Columns["SummaryID"] };
             }
 
             
@@ -1478,6 +1479,7 @@ namespace Velreto.Client.Billing
                 myRow["NoteFlag"] = intFlag;
                 if (SummaryMode == 1)
                 {                    
+                   int intAdjustItemCount = 0;
                    foreach(DataRowView drwDetail in new DataView(dsPayments.Tables["PaymentDetail"],"SummaryID="+EditArgs.ARID.ToString(),"",DataViewRowState.CurrentRows))
                     {                       
                         drwDetail["PendCode1"] = PendCode1;
@@ -1491,22 +1493,30 @@ namespace Velreto.Client.Billing
                         drwDetail["GLAccount"]=GLAccount;
                         drwDetail["GLAccountID"]=GLAccountID;
                         // Resets each member's counted state from its amount and the new note
-                        // marker. The automatic item total is not adjusted here, so the header can
-                        // differ from these flags until the next BuildSummaryData.
+                        // marker. The automatic item total follows every change of these flags.
                         if (Convert.ToDecimal(drwDetail["Amount"]) == 0 && intFlag != 1)
                         {
+                            if ((int)drwDetail["IsCounted"] == 1)
+                            {
+                                intAdjustItemCount--;
+                            }
                             drwDetail["IsCounted"] = 0;
                         }
                         else
                         {
+                            if ((int)drwDetail["IsCounted"] != 1)
+                            {
+                                intAdjustItemCount++;
+                            }
                             drwDetail["IsCounted"] = 1;
                         }
                     }
+                    UpdateAmounts(intAdjustItemCount, 0.00M);
                 }
                
               
-                // Redrawn so the controls show the new note marker. The header totals are not
-                // refreshed here.
+                // Redrawn so the controls show the new note marker. The header totals are
+                // refreshed above only in summary mode.
                 DrawPage();
                            
             }
