@@ -102,7 +102,7 @@ namespace Velreto.Client.Billing
 			objReport.Database.Tables["PaymentSummary"].SetDataSource(dsSummary.Tables["PaymentSummary"]);
 			objReport.Subreports[0].Database.Tables["PaymentGLDetail"].SetDataSource(dsSummary.Tables["PaymentGLDetail"]);
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReport.ReportDefinition.ReportObjects["fldPayor"]).DataSource).Text = "'" + FormulaText(PayorName) + "'";
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + FormulaText(((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName) + "'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReport.ReportDefinition.ReportObjects["fldManualItems"]).DataSource).Text = "'" + intManualCount.ToString() + "'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReport.ReportDefinition.ReportObjects["fldManualAmount"]).DataSource).Text = "'" + decManualAmount.ToString("C") + "'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReport.ReportDefinition.ReportObjects["fldCalcItems"]).DataSource).Text = "'" + intCount.ToString() + "'";
@@ -116,7 +116,7 @@ namespace Velreto.Client.Billing
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReport.ReportDefinition.ReportObjects["fldBeginDate"]).DataSource).Text = "'" + ((DateTime)dsPayments.Tables["PaymentLog"].Rows[0]["StartDate"]).ToString("MM/dd/yyyy") + "'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReport.ReportDefinition.ReportObjects["fldEndDate"]).DataSource).Text = "'" + ((DateTime)dsPayments.Tables["PaymentLog"].Rows[0]["EndDate"]).ToString("MM/dd/yyyy") + "'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReport.ReportDefinition.ReportObjects["fldPaymentType"]).DataSource).Text = "'" + dsPayments.Tables["PaymentLog"].Rows[0]["Transtype"].ToString() + "'";
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + FormulaText(((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName) + "'";
 
 			// Find the first report file name that does not exist yet, starting at report0.pdf. A
 			// file that opens is taken, and a file that fails for any reason other than being
