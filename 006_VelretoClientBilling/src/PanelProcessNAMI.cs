@@ -33,8 +33,9 @@ namespace Velreto.Client.Billing
 
     public void Initialize()
     {
-      // Access levels above 2 hide the panel. Line 49 sets Visible back to true on every path.
-      if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Process Monthly Income", "", 0, true) > 2)
+      // Access levels above 2 hide the panel, and it stays hidden for them.
+      int iAccessLevel = ((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Process Monthly Income", "", 0, true);
+      if (iAccessLevel > 2)
         Visible = false;
       ((SecurityContext)Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(this.Controls, "Process Monthly Income");
 
@@ -43,7 +44,7 @@ namespace Velreto.Client.Billing
       dtpcNAMIDate.MonthOnly = true;
       
 
-      this.Visible = true;
+      this.Visible = iAccessLevel <= 2;
     }
 		/// <summary> 
 		/// Clean up any resources being used.
