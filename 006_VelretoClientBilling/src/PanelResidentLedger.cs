@@ -837,12 +837,12 @@ namespace Velreto.Client.Billing
 
 		private void btnPayorDetailReport_Click(object sender, System.EventArgs e)
 		{
+			if (!this.IsValid()) { return; }
 			FormPayorDetailReport frmPayorDetail = new FormPayorDetailReport();
 			int intMultiEpisode;
 			intMultiEpisode = (chkMultiEpisode.Checked? 1 : 0);
 			// Reads the current checkbox, payor and dates rather than the values saved at the last
-			// fetch. Convert.ToDateTime throws if a date box is blank or unparseable, since no
-			// IsValid check runs here.
+			// fetch. IsValid runs first, so Convert.ToDateTime gets filled, valid date boxes.
 			frmPayorDetail.Initialize(intMultiEpisode, (ctrlPayor.InsuranceID < 0 ? 0 : ctrlPayor.InsuranceID), ctrlPayor.Text, Convert.ToDateTime(dtpcBeginDate.Text), Convert.ToDateTime(dtpcEndDate.Text));
 			frmPayorDetail.StartPosition = FormStartPosition.CenterParent;
 			frmPayorDetail.ShowDialog(this);
