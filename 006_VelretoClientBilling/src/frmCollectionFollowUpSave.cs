@@ -116,8 +116,8 @@ namespace Velreto.Client.Billing
             {                
                 if (MessageBox.Show("Are you sure you wish to discard your changes?", "Discard Changes?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
                 {
-                    CloseMe();
                     DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                    CloseMe();
                 }
             }
             else
@@ -310,6 +310,8 @@ namespace Velreto.Client.Billing
                 // Moving past the last task closes the dialog instead of going back to the first.
                 if (TaskNumber < dvFollowUp.Count)
                 {
+                    btnTaskB.Enabled = TaskNumber > 0;
+                    btnTaskF.Enabled = TaskNumber < dvFollowUp.Count - 1;
                     PopulateUI();
                 }
                 else
