@@ -439,7 +439,12 @@ namespace Velreto.Client.Billing
                                 MessageBox.Show("Information can not be added to a closed transaction period.");
                                 return;
                             }
-                            // Any result of the retry other than -74 closes the dialog.
+                            if (errVal < 0)
+                            {
+                                MessageBox.Show("Error updating detail record");
+                                return;
+                            }
+                            // A successful retry closes the dialog.
                             Close();
                         }
                     }
