@@ -73,14 +73,14 @@ namespace Velreto.Client.BillingReport
 
 
 			// assign all the formula fields of the crystal report
-			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'"+ xmlparams.SelectSingleNode("/Report/@FacilityName").Value.ToString() +"'";
+			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'"+ xmlparams.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") +"'";
 			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'Bad-Debt Write-Off Transaction Detail Report'";
 			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'FIN313'";
-			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'"+ ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString()+"'";
+			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'"+ ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''")+"'";
 			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldBeginDate"]).DataSource).Text = "'"+  vBegDate.ToString("MM/dd/yyyy") +"'";
 			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldEndDate"]).DataSource).Text = "'"+  vEndDate.ToString("MM/dd/yyyy") +"'";
-			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldTransactionType"]).DataSource).Text = "'"+ xmlparams.SelectSingleNode("/Report/Parameter[@name='Transaction Type']/@textvalue").Value +"'";
-			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldPayor"]).DataSource).Text = "'Payor: "+ vMasterPayorName +" - "+ vPayorName +"'";
+			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldTransactionType"]).DataSource).Text = "'"+ xmlparams.SelectSingleNode("/Report/Parameter[@name='Transaction Type']/@textvalue").Value.Replace("'", "''") +"'";
+			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldPayor"]).DataSource).Text = "'Payor: "+ vMasterPayorName.Replace("'", "''") +" - "+ vPayorName.Replace("'", "''") +"'";
 
 			// A new document is built on each call, and dsData points to the dataset from the most
 			// recent call only.
@@ -145,13 +145,13 @@ namespace Velreto.Client.BillingReport
 			arreport.SetDataSource(ds);
 
 			// assign all the formula fields of the crystal report
-			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'"+ xmlparams.SelectSingleNode("/Report/@FacilityName").Value.ToString() +"'";
+			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'"+ xmlparams.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") +"'";
 			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'AR Recap Report By Day'";
 			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'FIN308'";
-			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'"+ ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString()+"'";
+			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'"+ ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''")+"'";
 			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldBeginDate"]).DataSource).Text = "'"+  date1.ToString("MM/dd/yyyy")+"'";
 			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldEndDate"]).DataSource).Text = "'"+  date2.ToString("MM/dd/yyyy")+"'";
-			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldTransactionCode"]).DataSource).Text = "'"+ xmlparams.SelectSingleNode("/Report/Parameter[@name='Transaction Code']/@textvalue").Value +"'";
+			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldTransactionCode"]).DataSource).Text = "'"+ xmlparams.SelectSingleNode("/Report/Parameter[@name='Transaction Code']/@textvalue").Value.Replace("'", "''") +"'";
 			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldGroupByBatch"]).DataSource).Text = "'"+ vGroupByBatchStr +"'";
 			return arreport;
 		}
@@ -202,11 +202,11 @@ namespace Velreto.Client.BillingReport
 			arreport.SetDataSource(ds);
 
 			// assign all the formula fields of the crystal report
-			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'"+ xmlparams.SelectSingleNode("/Report/@FacilityName").Value.ToString() +"'";
+			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'"+ xmlparams.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") +"'";
 			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'A/R Census Discrepancy Report'";
 			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'FIN301'";
-			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'"+  ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() +"'";
-			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Payor: "+ xmlparams.SelectSingleNode("/Report/Parameter[@name='Payor Billed']/@PayorText").Value +"'";
+			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'"+  ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") +"'";
+			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Payor: "+ xmlparams.SelectSingleNode("/Report/Parameter[@name='Payor Billed']/@PayorText").Value.Replace("'", "''") +"'";
 			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Begin Date: "+ xmlparams.SelectSingleNode("/Report/Parameter[@name='Service Begin Date']/@value").Value +"'";
 			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'End Date: "+ xmlparams.SelectSingleNode("/Report/Parameter[@name='Service End Date']/@value").Value +"'";
 			return arreport;
@@ -268,13 +268,13 @@ namespace Velreto.Client.BillingReport
 			arreport.SetDataSource(ds);
 
 			// assign all the formula fields of the crystal report
-			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'"+ xmlparams.SelectSingleNode("/Report/@FacilityName").Value.ToString() +"'";
+			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'"+ xmlparams.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") +"'";
 			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'Charge Allowance Detail Journal'";
 			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'FIN311'";
-			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'"+ ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString()+"'";
+			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'"+ ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''")+"'";
 			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldBeginDate"]).DataSource).Text = "'"+  date1.ToString("MM/dd/yyyy") +"'";
 			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldEndDate"]).DataSource).Text = "'"+  date2.ToString("MM/dd/yyyy") +"'";
-			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldPayor"]).DataSource).Text = "'Payor: "+ vMasterPayorName +" - "+ vPayorName +"'";
+			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldPayor"]).DataSource).Text = "'Payor: "+ vMasterPayorName.Replace("'", "''") +" - "+ vPayorName.Replace("'", "''") +"'";
 
 
 			return arreport;
@@ -336,13 +336,13 @@ namespace Velreto.Client.BillingReport
 			arreport.SetDataSource(ds);
 
 			// assign all the formula fields of the crystal report
-			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'"+ xmlparams.SelectSingleNode("/Report/@FacilityName").Value.ToString() +"'";
+			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'"+ xmlparams.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") +"'";
 			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'Charge Allowance Summary Journal'";
 			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'FIN312'";
-			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'"+ ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString()+"'";
+			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'"+ ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''")+"'";
 			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldBeginDate"]).DataSource).Text = "'"+  date1.ToString("MM/dd/yyyy") +"'";
 			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldEndDate"]).DataSource).Text = "'"+  date2.ToString("MM/dd/yyyy") +"'";
-			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldPayor"]).DataSource).Text = "'Payor: "+ vMasterPayorName +" - "+ vPayorName +"'";
+			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldPayor"]).DataSource).Text = "'Payor: "+ vMasterPayorName.Replace("'", "''") +" - "+ vPayorName.Replace("'", "''") +"'";
 
 
 			return arreport;
@@ -393,10 +393,10 @@ namespace Velreto.Client.BillingReport
 
 
 			// assign all the formula fields of the crystal report
-			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'"+ xmlparams.SelectSingleNode("/Report/@FacilityName").Value.ToString() +"'";
+			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'"+ xmlparams.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") +"'";
 			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'AR Reimbursement Report by Day'";
 			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'FIN309'";
-			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'"+ ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString()+"'";
+			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'"+ ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''")+"'";
 			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldBeginDate"]).DataSource).Text = "'"+  date1.ToString("MM/dd/yyyy")+"'";
 			((FormulaFieldDefinition)((FieldObject)arreport.ReportDefinition.ReportObjects["fldEndDate"]).DataSource).Text = "'"+  date2.ToString("MM/dd/yyyy")+"'";
 			return arreport;
