@@ -62,16 +62,16 @@ namespace Velreto.Client.BillingReport
                         // The header formula texts below are wrapped in single quotes so that
                         // Crystal treats them as string literals.
                         RPTReport.SetDataSource(ds);
-                        ((FormulaFieldDefinition)(((FieldObject)(RPTReport.ReportDefinition.ReportObjects["fldFacilityName"])).DataSource)).Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+                        ((FormulaFieldDefinition)(((FieldObject)(RPTReport.ReportDefinition.ReportObjects["fldFacilityName"])).DataSource)).Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
                         ((FormulaFieldDefinition)(((FieldObject)(RPTReport.ReportDefinition.ReportObjects["fldReportTitle"])).DataSource)).Text = "'A/R Days And Revenue Detail'";
                         ((FormulaFieldDefinition)(((FieldObject)(RPTReport.ReportDefinition.ReportObjects["fldReportNumber"])).DataSource)).Text = "'FIN331'";
-                        ((FormulaFieldDefinition)(((FieldObject)(RPTReport.ReportDefinition.ReportObjects["fldUser"])).DataSource)).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
-                        ((FormulaFieldDefinition)(((FieldObject)(RPTReport.ReportDefinition.ReportObjects["fldParameter1"])).DataSource)).Text = "'Unit Selected: " + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+                        ((FormulaFieldDefinition)(((FieldObject)(RPTReport.ReportDefinition.ReportObjects["fldUser"])).DataSource)).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
+                        ((FormulaFieldDefinition)(((FieldObject)(RPTReport.ReportDefinition.ReportObjects["fldParameter1"])).DataSource)).Text = "'Unit Selected: " + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
                         ((FormulaFieldDefinition)(((FieldObject)(RPTReport.ReportDefinition.ReportObjects["fldParameter2"])).DataSource)).Text = "'Begin Date: " + startDate.ToString("MM/dd/yyyy") + "'";
                         ((FormulaFieldDefinition)(((FieldObject)(RPTReport.ReportDefinition.ReportObjects["fldParameter3"])).DataSource)).Text = "'End Date: " + endDate.ToString("MM/dd/yyyy") + "'";
-                        ((FormulaFieldDefinition)(((FieldObject)(RPTReport.ReportDefinition.ReportObjects["fldParameter5"])).DataSource)).Text = "'Payor: " + masterText + " - " + subBillerText + "'";
+                        ((FormulaFieldDefinition)(((FieldObject)(RPTReport.ReportDefinition.ReportObjects["fldParameter5"])).DataSource)).Text = "'Payor: " + masterText.Replace("'", "''") + " - " + subBillerText.Replace("'", "''") + "'";
                         ((FormulaFieldDefinition)(((FieldObject)(RPTReport.ReportDefinition.ReportObjects["fldParameter4"])).DataSource)).Text = "'Sort Order: " + doc.SelectSingleNode("/Report/Parameter[@name='Sort Order']/@textvalue").Value.ToString() + "'";
-                        ((FormulaFieldDefinition)(((FieldObject)(RPTReport.ReportDefinition.ReportObjects["fldParameter6"])).DataSource)).Text = "'Level of Care: " + doc.SelectSingleNode("/Report/Parameter[@name='Level of Care']/@textvalue").Value + "'";
+                        ((FormulaFieldDefinition)(((FieldObject)(RPTReport.ReportDefinition.ReportObjects["fldParameter6"])).DataSource)).Text = "'Level of Care: " + doc.SelectSingleNode("/Report/Parameter[@name='Level of Care']/@textvalue").Value.Replace("'", "''") + "'";
 
                         return RPTReport;
         }
