@@ -107,7 +107,7 @@ namespace Velreto.Client.BillingReport
             }
             RptARFacilityAgingbyDays rpt = new RptARFacilityAgingbyDays();
 
-            ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldFacilityName"].DataSource).Text = "'" + xDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldFacilityName"].DataSource).Text = "'" + xDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldReportTitle"].DataSource).Text = "'A/R Facility Aging by Days'";
             // Must test the same ReportID condition as the parsing above so the header text comes
             // from the same XML nodes that were read.
@@ -123,13 +123,13 @@ namespace Velreto.Client.BillingReport
                 ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter6"].DataSource).Text = "'Aging Date: Bill Date'";
                 ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter5"].DataSource).Text = "'AR Status: " + xDoc.SelectSingleNode("/Report/Parameter[@name='AR Status']/@textvalue").Value + "'";
             }
-            ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldUser"].DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldUser"].DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
-            ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter1"].DataSource).Text = "'Unit Selected: " + xDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+            ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter1"].DataSource).Text = "'Unit Selected: " + xDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter2"].DataSource).Text = "'As of Date: " + dtAsOfDate.ToString("MM/dd/yyyy") + "'";
             ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter3"].DataSource).Text = "'Aging End Date: " + dtAgingEnd.ToString("MM/dd/yyyy") + "'";
             ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter8"].DataSource).Text = "'Aging Begin Date: " + dtAgingBegin.ToString("MM/dd/yyyy") + "'";
-            ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter4"].DataSource).Text = "'Payor: " + MasterName + " - " + PayorName + "'";
+            ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter4"].DataSource).Text = "'Payor: " + MasterName.Replace("'", "''") + " - " + PayorName.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldTotal"].DataSource).Text = "'Total Due'";
 
 
