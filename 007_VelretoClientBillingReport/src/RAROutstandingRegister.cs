@@ -69,13 +69,13 @@ namespace Velreto.Client.BillingReport
 			// both AROutstandingRegister and Payments.
 			r.Database.Tables["AROutstandingRegister"].SetDataSource(ds.Tables["AROutstandingRegister"]);
 			r.Database.Tables["Payments"].SetDataSource(ds.Tables["Payments"]);
-			((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + x.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+			((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + x.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 			((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'A/R Outstanding Register'";
 			((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'FIN328'";
-			((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
-			((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + x.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+			((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
+			((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + x.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 			((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'As of Date: " + dateQueryPeriod.ToString("MM/dd/yyyy") + "'";
-			((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'Payor: " + PayorMasterText + " - " + PayorText + "'";
+			((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'Payor: " + PayorMasterText.Replace("'", "''") + " - " + PayorText.Replace("'", "''") + "'";
 			((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'Payment/Adjustment Begin Date: " + dateBegin.ToString("MM/dd/yyyy") + "'";
 			((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldParameter5"]).DataSource).Text = "'Payment/Adjustment End Date: " + dateEnd.ToString("MM/dd/yyyy") + "'";
 			((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldParameter6"]).DataSource).Text = "'Include Zero Balance: " + Zero + "'";
