@@ -66,14 +66,14 @@ namespace Velreto.Client.BillingReport
             // The data source is set before the header formulas, which only overwrite formula text
             // and do not depend on the data.
             report.SetDataSource(ds);
-            ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldFacility"].DataSource).Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldFacility"].DataSource).Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldReportName"].DataSource).Text = "'Payment/Adjustment Journal By Service'";
             ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldReportNum"].DataSource).Text = "'FIN314'";
-            ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldUsername"].DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
-            ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldPayor"].DataSource).Text = "'" + masterPayorText + " - " + parentPayorText + "'";
+            ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldUsername"].DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
+            ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldPayor"].DataSource).Text = "'" + (masterPayorText + " - " + parentPayorText).Replace("'", "''") + "'";
             ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldBeginDate"].DataSource).Text = "'" + doc.SelectSingleNode("/Report/Parameter[@name='Transaction Begin Date']/@value").Value + "'";
             ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldEndDate"].DataSource).Text = "'" + doc.SelectSingleNode("/Report/Parameter[@name='Transaction End Date']/@value").Value + "'";
-            ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldTransactionType"].DataSource).Text = "'" + doc.SelectSingleNode("/Report/Parameter[@name='Transaction Code']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldTransactionType"].DataSource).Text = "'" + doc.SelectSingleNode("/Report/Parameter[@name='Transaction Code']/@textvalue").Value.Replace("'", "''") + "'";
 
             // A single slot holding 0 means all services, even if other slots name a service.
             string strService = "";
@@ -115,7 +115,7 @@ namespace Velreto.Client.BillingReport
                     }
                 }
             }
-            ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldService"].DataSource).Text = "'Services: " + strService.ToString() + "'";
+            ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldService"].DataSource).Text = "'Services: " + strService.ToString().Replace("'", "''") + "'";
 
             // The caller receives the report with its data bound and header formulas filled.
             return report;
