@@ -64,16 +64,16 @@ namespace Velreto.Client.BillingReport
             // is returned unexported, so the caller decides how to render it.
             rep.SetDataSource(dsData);
             //Populate fields for report
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rep.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + oXmlDom.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rep.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + oXmlDom.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rep.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'" + "AR Reimbursement Detail" + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rep.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'" + "FIN377" + "'";
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rep.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + oXmlDom.SelectSingleNode("/Report/@UserName").Value.ToString() + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rep.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + oXmlDom.SelectSingleNode("/Report/@UserName").Value.ToString().Replace("'", "''") + "'";
 
             //Date Range 
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rep.ReportDefinition.ReportObjects["DateRange"]).DataSource).Text = "'" + "Date Range: " + dReportStartDate.ToString("MM/dd/yyyy") + " - " + dReportEndDate.ToString("MM/dd/yyyy") + "'";
 
             //Payor 
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rep.ReportDefinition.ReportObjects["Payor"]).DataSource).Text = "'" + "Payor/Plan: " + strExpectedMasterText + "/" + strExpectedPayorText + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rep.ReportDefinition.ReportObjects["Payor"]).DataSource).Text = "'" + "Payor/Plan: " + strExpectedMasterText.Replace("'", "''") + "/" + strExpectedPayorText.Replace("'", "''") + "'";
 
             //Period Type
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rep.ReportDefinition.ReportObjects["PeriodType"]).DataSource).Text = "'" + "Period Type: " + oXmlDom.SelectSingleNode("/Report/Parameter[@name='Period Type']/@textvalue").Value.ToString() + "'";
