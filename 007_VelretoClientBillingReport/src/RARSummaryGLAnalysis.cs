@@ -115,13 +115,13 @@ namespace Velreto.Client.BillingReport
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition) report.ReportDefinition.ReportObjects["HideManual1"].DataSource).Text =
                 "'" + sHideManual + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition) report.ReportDefinition.ReportObjects["fldFacility"].DataSource).Text =
-                "'" + domParameter.SelectSingleNode("/Report/@FacilityName").Value + "'";
+                "'" + domParameter.SelectSingleNode("/Report/@FacilityName").Value.Replace("'", "''") + "'";
            
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition) report.ReportDefinition.ReportObjects["fldUsername"].DataSource).Text =
-                "'" + ((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+                "'" + ((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition) report.ReportDefinition.ReportObjects["fldParameter1"].DataSource).Text =
                 "'Unit: " +
-                domParameter.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+                domParameter.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition) report.ReportDefinition.ReportObjects["fldParameter2"].DataSource).Text =
                 "'Transaction Begin Date: " + dtFrom.ToString("MM/dd/yyyy") + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition) report.ReportDefinition.ReportObjects["fldParameter3"].DataSource).Text =
@@ -137,18 +137,18 @@ namespace Velreto.Client.BillingReport
             else
             {
                 ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition) report.ReportDefinition.ReportObjects["fldParameter4"].DataSource).Text =
-                    "'Payor: " + iMasterPayorName + " - " + iPayorName + "'";
+                    "'Payor: " + iMasterPayorName.Replace("'", "''") + " - " + iPayorName.Replace("'", "''") + "'";
                 ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition) report.ReportDefinition.ReportObjects["fldParameter5"].DataSource).Text =
                     "'Service Group: " +
                     domParameter.SelectSingleNode("/Report/Parameter[@name='Service Group']/@parenttextvalue")
-                        .Value + "'";
+                        .Value.Replace("'", "''") + "'";
                 ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition) report.ReportDefinition.ReportObjects["fldParameter6"].DataSource).Text =
                     "'Service: " +
-                    domParameter.SelectSingleNode("/Report/Parameter[@name='Service Group']/@textvalue").Value +
+                    domParameter.SelectSingleNode("/Report/Parameter[@name='Service Group']/@textvalue").Value.Replace("'", "''") +
                     "'";
                 ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition) report.ReportDefinition.ReportObjects["fldParameter7"].DataSource).Text =
                     "'Transaction: " +
-                    domParameter.SelectSingleNode("/Report/Parameter[@name='Transaction Code']/@textvalue").Value +
+                    domParameter.SelectSingleNode("/Report/Parameter[@name='Transaction Code']/@textvalue").Value.Replace("'", "''") +
                     "'";
                 ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition) report.ReportDefinition.ReportObjects["fldParameter8"].DataSource).Text =
                     "'Filter: " +
