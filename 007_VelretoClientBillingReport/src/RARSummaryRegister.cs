@@ -57,7 +57,7 @@ namespace Velreto.Client.BillingReport
             // takes it as a string literal.
             report.SetDataSource(dsReport);
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition) report.ReportDefinition.ReportObjects["fldFacilityName"].DataSource).Text =
-                "'" + domParameter.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+                "'" + domParameter.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldReportTitle"].DataSource).Text =
                 "'A/R Summary Register'";
@@ -66,11 +66,11 @@ namespace Velreto.Client.BillingReport
                 "'FIN381'";
 
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition) report.ReportDefinition.ReportObjects["fldUser"].DataSource).Text =
-                "'" + ((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+                "'" + ((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition) report.ReportDefinition.ReportObjects["fldParameter1"].DataSource).Text =
                 "'Unit Selected: " +
-                domParameter.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+                domParameter.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition) report.ReportDefinition.ReportObjects["fldParameter2"].DataSource).Text =
                 "'As of Date: " +
                 domParameter.SelectSingleNode("/Report/Parameter[@name='As of Date']/@value").Value + "'";
