@@ -110,11 +110,11 @@ namespace Velreto.Client.BillingReport
 			RptCensusActivityAnalysis rptCensusActivityAnalysis = new RptCensusActivityAnalysis();
 			rptCensusActivityAnalysis.SetDataSource(dsData);
 
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptCensusActivityAnalysis.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + XmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptCensusActivityAnalysis.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + XmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptCensusActivityAnalysis.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'Census Activity Analysis'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptCensusActivityAnalysis.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'FIN30B'";
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptCensusActivityAnalysis.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + XmlDoc.SelectSingleNode("/Report/@UserName").Value.ToString() + "'";
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptCensusActivityAnalysis.ReportDefinition.ReportObjects["fldParam1"]).DataSource).Text = "'Unit Selected: " + XmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.ToString() + "'";
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptCensusActivityAnalysis.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + XmlDoc.SelectSingleNode("/Report/@UserName").Value.ToString().Replace("'", "''") + "'";
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptCensusActivityAnalysis.ReportDefinition.ReportObjects["fldParam1"]).DataSource).Text = "'Unit Selected: " + XmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.ToString().Replace("'", "''") + "'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptCensusActivityAnalysis.ReportDefinition.ReportObjects["fldParam2"]).DataSource).Text = "'Report Date: " + monthTextValue.ToString() + " " + yearTextValue.ToString() + "'";
 			
 			return rptCensusActivityAnalysis;
