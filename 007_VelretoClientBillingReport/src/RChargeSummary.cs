@@ -93,15 +93,15 @@ namespace Velreto.Client.BillingReport
             // Each formula text is wrapped in single quotes so the report engine reads it as a
             // string literal.
             RptChargeSummary rptChargesummary = new RptChargeSummary();
-            ((FormulaFieldDefinition)rptChargesummary.ReportDefinition.ReportObjects["fldFacilityName"].DataSource).Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)rptChargesummary.ReportDefinition.ReportObjects["fldFacilityName"].DataSource).Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)rptChargesummary.ReportDefinition.ReportObjects["fldReportTitle"].DataSource).Text = "'Charge Summary'";
             ((FormulaFieldDefinition)rptChargesummary.ReportDefinition.ReportObjects["fldReportNumber"].DataSource).Text = "'FIN30C'";
-            ((FormulaFieldDefinition)rptChargesummary.ReportDefinition.ReportObjects["fldUser"].DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)rptChargesummary.ReportDefinition.ReportObjects["fldUser"].DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
-            ((FormulaFieldDefinition)rptChargesummary.ReportDefinition.ReportObjects["fldParameter1"].DataSource).Text = "'Unit Selected: " + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+            ((FormulaFieldDefinition)rptChargesummary.ReportDefinition.ReportObjects["fldParameter1"].DataSource).Text = "'Unit Selected: " + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)rptChargesummary.ReportDefinition.ReportObjects["fldParameter2"].DataSource).Text = "'Transaction Begin Date: " + TxnBegDate.ToString("MM/dd/yyyy") + "'";
             ((FormulaFieldDefinition)rptChargesummary.ReportDefinition.ReportObjects["fldParameter3"].DataSource).Text = "'Transaction End Date: " + TxnEndDate.ToString("MM/dd/yyyy") + "'";
-            ((FormulaFieldDefinition)rptChargesummary.ReportDefinition.ReportObjects["fldParameter4"].DataSource).Text = "'Payor: " + MasterText + " - " + PayorText + "'";
+            ((FormulaFieldDefinition)rptChargesummary.ReportDefinition.ReportObjects["fldParameter4"].DataSource).Text = "'Payor: " + MasterText.Replace("'", "''") + " - " + PayorText.Replace("'", "''") + "'";
             // A date equal to MinValue prints "None Selected" instead of 01/01/0001.
             if (ServBegDate > DateTime.MinValue)
                 ((FormulaFieldDefinition)rptChargesummary.ReportDefinition.ReportObjects["fldParameter5"].DataSource).Text = "'Service Begin Date: " + ServBegDate.ToString("MM/dd/yyyy") + "'";
@@ -219,16 +219,16 @@ namespace Velreto.Client.BillingReport
             // The caption slots are not filled in numeric order. fldParameter8 holds the aging end
             // date, and fldParameter9 to 11 hold the later options.
             RptARAgingbyMonth12A rptRptARAgingbyMonth12 = new RptARAgingbyMonth12A();
-            ((FormulaFieldDefinition)rptRptARAgingbyMonth12.ReportDefinition.ReportObjects["fldFacilityName"].DataSource).Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)rptRptARAgingbyMonth12.ReportDefinition.ReportObjects["fldFacilityName"].DataSource).Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)rptRptARAgingbyMonth12.ReportDefinition.ReportObjects["fldReportTitle"].DataSource).Text = "'A/R Aging by 12+ Months by Resident'";
             ((FormulaFieldDefinition)rptRptARAgingbyMonth12.ReportDefinition.ReportObjects["fldReportNumber"].DataSource).Text = "'FIN30D'";
-            ((FormulaFieldDefinition)rptRptARAgingbyMonth12.ReportDefinition.ReportObjects["fldUser"].DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)rptRptARAgingbyMonth12.ReportDefinition.ReportObjects["fldUser"].DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
-            ((FormulaFieldDefinition)rptRptARAgingbyMonth12.ReportDefinition.ReportObjects["fldParameter1"].DataSource).Text = "'Unit Selected: " + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+            ((FormulaFieldDefinition)rptRptARAgingbyMonth12.ReportDefinition.ReportObjects["fldParameter1"].DataSource).Text = "'Unit Selected: " + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)rptRptARAgingbyMonth12.ReportDefinition.ReportObjects["fldParameter2"].DataSource).Text = "'As of Date: " + AsOfDate.ToString("MM/dd/yyyy") + "'";
             ((FormulaFieldDefinition)rptRptARAgingbyMonth12.ReportDefinition.ReportObjects["fldParameter3"].DataSource).Text = "'Aging Begin Date: " + RangeBegDate.ToString("MM/dd/yyyy") + "'";
             ((FormulaFieldDefinition)rptRptARAgingbyMonth12.ReportDefinition.ReportObjects["fldParameter8"].DataSource).Text = "'Aging End Date: " + RangeEndDate.ToString("MM/dd/yyyy") + "'";
-            ((FormulaFieldDefinition)rptRptARAgingbyMonth12.ReportDefinition.ReportObjects["fldParameter4"].DataSource).Text = "'Payor: " + MasterText + " - " + PayorText + "'";
+            ((FormulaFieldDefinition)rptRptARAgingbyMonth12.ReportDefinition.ReportObjects["fldParameter4"].DataSource).Text = "'Payor: " + MasterText.Replace("'", "''") + " - " + PayorText.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)rptRptARAgingbyMonth12.ReportDefinition.ReportObjects["fldParameter5"].DataSource).Text = "'AR Status: " + doc.SelectSingleNode("/Report/Parameter/Parameter[@name='AR Status']/@textvalue").Value + "'";
             ((FormulaFieldDefinition)rptRptARAgingbyMonth12.ReportDefinition.ReportObjects["fldTotal"].DataSource).Text = "'Total Due'";
 
@@ -285,10 +285,10 @@ namespace Velreto.Client.BillingReport
             c.SetDataSource(dsData);
 
 
-            ((FormulaFieldDefinition)c.ReportDefinition.ReportObjects["fldFacilityName"].DataSource).Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)c.ReportDefinition.ReportObjects["fldFacilityName"].DataSource).Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)c.ReportDefinition.ReportObjects["fldReportTitle"].DataSource).Text = "'Census PBJ'";
             ((FormulaFieldDefinition)c.ReportDefinition.ReportObjects["fldReportNumber"].DataSource).Text = "'FIN235'";
-            ((FormulaFieldDefinition)c.ReportDefinition.ReportObjects["fldUsername"].DataSource).Text = "'" + doc.SelectSingleNode("/Report/@UserName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)c.ReportDefinition.ReportObjects["fldUsername"].DataSource).Text = "'" + doc.SelectSingleNode("/Report/@UserName").Value.ToString().Replace("'", "''") + "'";
 
             ((FormulaFieldDefinition)c.ReportDefinition.ReportObjects["fldParameter1"].DataSource).Text = "'Fiscal Quarter: " + doc.SelectSingleNode("/Report/Parameter[@name='Fiscal Quarter']/@textvalue").Value.ToString() + "'";
 
@@ -346,7 +346,7 @@ namespace Velreto.Client.BillingReport
             // Only a positive ResidentID prints a name. Zero or a negative ID prints "All", and
             // ResidentName is then never read.
             if (ResidentID > 0)
-                ParameterText += doc.SelectSingleNode("/Report/Parameter[@name='Resident Selection']/@ResidentName").Value.ToString();
+                ParameterText += doc.SelectSingleNode("/Report/Parameter[@name='Resident Selection']/@ResidentName").Value.ToString().Replace("'", "''");
             else
                 ParameterText += "All";
 
@@ -356,15 +356,15 @@ namespace Velreto.Client.BillingReport
                 iBedHold, iFacilityid, ResidentID, MasterID, PayorID, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
             rptRptDailyCensusByPayorDetail1.SetDataSource(ds);
-            ((FormulaFieldDefinition)rptRptDailyCensusByPayorDetail1.ReportDefinition.ReportObjects["fldFacilityName"].DataSource).Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)rptRptDailyCensusByPayorDetail1.ReportDefinition.ReportObjects["fldFacilityName"].DataSource).Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)rptRptDailyCensusByPayorDetail1.ReportDefinition.ReportObjects["fldReportTitle"].DataSource).Text = "'Daily Census By Payor - Resident Detail'";
             ((FormulaFieldDefinition)rptRptDailyCensusByPayorDetail1.ReportDefinition.ReportObjects["fldReportNumber"].DataSource).Text = "'FIN234'";
-            ((FormulaFieldDefinition)rptRptDailyCensusByPayorDetail1.ReportDefinition.ReportObjects["fldUser"].DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)rptRptDailyCensusByPayorDetail1.ReportDefinition.ReportObjects["fldUser"].DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
-            ((FormulaFieldDefinition)rptRptDailyCensusByPayorDetail1.ReportDefinition.ReportObjects["fldParameter1"].DataSource).Text = "'Unit Selected: " + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+            ((FormulaFieldDefinition)rptRptDailyCensusByPayorDetail1.ReportDefinition.ReportObjects["fldParameter1"].DataSource).Text = "'Unit Selected: " + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)rptRptDailyCensusByPayorDetail1.ReportDefinition.ReportObjects["fldParameter2"].DataSource).Text = "'Report Date: " + ReportDate.ToString("MMMM") + " " + Year + "'";
             ((FormulaFieldDefinition)rptRptDailyCensusByPayorDetail1.ReportDefinition.ReportObjects["fldParameter4"].DataSource).Text = "'" + ParameterText + "'";
-            ((FormulaFieldDefinition)rptRptDailyCensusByPayorDetail1.ReportDefinition.ReportObjects["fldParameter5"].DataSource).Text = "'Payor: " + MasterText + " - " + PayorText + "'";
+            ((FormulaFieldDefinition)rptRptDailyCensusByPayorDetail1.ReportDefinition.ReportObjects["fldParameter5"].DataSource).Text = "'Payor: " + MasterText.Replace("'", "''") + " - " + PayorText.Replace("'", "''") + "'";
             // usePref is reused for two options. Each assignment is written into its caption
             // before the next overwrites it.
             string usePref;
