@@ -51,7 +51,7 @@ namespace Velreto.Client.BillingReport
             // id shows "All" and never reads the ResidentName attribute.
             if (ResidentId > 0)
             {
-                ResidentName = ResidentName + XmlDoc.SelectSingleNode("/Report/Parameter[@name='Resident Selection']/@ResidentName").Value.ToString();
+                ResidentName = ResidentName + XmlDoc.SelectSingleNode("/Report/Parameter[@name='Resident Selection']/@ResidentName").Value.ToString().Replace("'", "''");
             }
             else
             {
@@ -65,11 +65,11 @@ namespace Velreto.Client.BillingReport
 
 			//Set parameters to the report
 			rptDailyCensusByPayor.SetDataSource(dsData);
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptDailyCensusByPayor.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + XmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptDailyCensusByPayor.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + XmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptDailyCensusByPayor.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Daily Census By Payor'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptDailyCensusByPayor.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'FIN233'";
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptDailyCensusByPayor.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptDailyCensusByPayor.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + XmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptDailyCensusByPayor.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptDailyCensusByPayor.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + XmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptDailyCensusByPayor.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Report Date: " + BeginningDate.ToString("MMMM") + " " + yValue + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptDailyCensusByPayor.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'" + ResidentName + "'";
 			// Only the value 1 prints "Yes". Any other number, including 2, prints "No".
