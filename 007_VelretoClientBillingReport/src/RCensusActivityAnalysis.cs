@@ -38,9 +38,9 @@ namespace Velreto.Client.BillingReport
             // Five minutes, the same as the daily census report.
             sv.Timeout = 300000;
 			
-			// The date is parsed from the month value and the year text, not the year value. Both
-			// have to form a parseable month/1/year string.
-			DateTime BeginningDate = DateTime.Parse(monthValue + "/1/" + yearTextValue);
+			// The date is built from the month value and the year text, not the year value. Both
+			// have to be numbers.
+			DateTime BeginningDate = new DateTime(Int32.Parse(yearTextValue), Int32.Parse(monthValue), 1);
 			DateTime EndingDate = (DateTime)BeginningDate.AddMonths(1).AddDays(-1);
 
 			dsData = sv.RptCensusActivityAnalysis(BeginningDate, EndingDate, FacilityId, orgUnitId, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());

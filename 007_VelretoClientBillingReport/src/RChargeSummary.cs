@@ -324,9 +324,9 @@ namespace Velreto.Client.BillingReport
             int iUnitID = int.Parse(doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitID").Value.ToString());
             string Month = doc.SelectSingleNode("/Report/Parameter[@name='Month']/@value").Value.ToString();
             string Year = doc.SelectSingleNode("/Report/Parameter[@name='Year']/@value").Value.ToString();
-            // The string is built month first, for example "2/1/2024", so DateTime.Parse must run
-            // under a culture that reads month before day.
-            DateTime ReportDate = DateTime.SpecifyKind(DateTime.Parse(Month + "/1/" + Year), DateTimeKind.Unspecified);
+            // The date is built from the Month and Year values, for example 2 and 2024 give
+            // February 1, 2024 under any culture.
+            DateTime ReportDate = DateTime.SpecifyKind(new DateTime(int.Parse(Year), int.Parse(Month), 1), DateTimeKind.Unspecified);
             // One month on, minus one day, gives the last day of the month. For example, Feb 1
             // 2024 gives Feb 29 2024, and Apr 1 gives Apr 30.
             DateTime DateTo = DateTime.SpecifyKind((ReportDate.AddMonths(1)).AddDays(-1), DateTimeKind.Unspecified);

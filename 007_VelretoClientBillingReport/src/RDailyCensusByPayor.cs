@@ -35,10 +35,9 @@ namespace Velreto.Client.BillingReport
 			
 			string mValue = XmlDoc.SelectSingleNode("/Report/Parameter[@name='Month']/@value").Value.ToString();
 			string yValue = XmlDoc.SelectSingleNode("/Report/Parameter[@name='Year']/@value").Value.ToString();
-			// The date is built as month/1/year and parsed with the current culture, so it only
-			// reads as intended where month comes first. For example month 2 and year 2024 gives
-			// "2/1/2024".
-			DateTime BeginningDate = DateTime.SpecifyKind(DateTime.Parse(mValue + "/1/" + yValue), DateTimeKind.Unspecified);
+			// The date is built from the month and year values, for example month 2 and year 2024
+			// gives February 1, 2024 under any culture.
+			DateTime BeginningDate = DateTime.SpecifyKind(new DateTime(Int32.Parse(yValue), Int32.Parse(mValue), 1), DateTimeKind.Unspecified);
 			// The end date is the last day of the chosen month, one day before the first of the
 			// next month. For February 2024 that is Feb 29.
 			DateTime EndingDate = DateTime.SpecifyKind(BeginningDate.AddMonths(1).AddDays(-1), DateTimeKind.Unspecified);

@@ -39,9 +39,9 @@ namespace Velreto.Client.BillingReport
             int iMonth = int.Parse(objDoc.SelectSingleNode("/Report/Parameter[@name='Month']/@value").Value.ToString());
             int iYear = int.Parse(objDoc.SelectSingleNode("/Report/Parameter[@name='Year']/@value").Value.ToString());
             int SortOrder = int.Parse(objDoc.SelectSingleNode("/Report/Parameter[@name='Sort Order']/@value").Value.ToString());
-            // The month start is built as a text date and parsed back; with Month 3 and Year 2024
-            // the string is "3/01/2024", read as March 1 only under a month-first culture.
-            DateTime dtMonthDate = DateTime.SpecifyKind(Convert.ToDateTime(iMonth.ToString() + "/01/" + iYear.ToString()), DateTimeKind.Unspecified);
+            // The month start is built from the Month and Year values; with Month 3 and Year 2024
+            // this gives March 1, 2024 under any culture.
+            DateTime dtMonthDate = DateTime.SpecifyKind(new DateTime(iYear, iMonth, 1), DateTimeKind.Unspecified);
 
             // Invoke an object of the type Report
             RptMonthlyRentRoll rptMonthlyRentRoll = new RptMonthlyRentRoll();
@@ -58,10 +58,10 @@ namespace Velreto.Client.BillingReport
             rptMonthlyRentRoll.SetDataSource(returnDS);
 
             // Assign Text to all Label Fields
-            ((FormulaFieldDefinition)((FieldObject)rptMonthlyRentRoll.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + objDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptMonthlyRentRoll.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + objDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)rptMonthlyRentRoll.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Monthly Rent Roll'";
             ((FormulaFieldDefinition)((FieldObject)rptMonthlyRentRoll.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'FIN228'";
-            ((FormulaFieldDefinition)((FieldObject)rptMonthlyRentRoll.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptMonthlyRentRoll.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)rptMonthlyRentRoll.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Month: " + objDoc.SelectSingleNode("/Report/Parameter[@name='Month']/@textvalue").Value + "'";
             ((FormulaFieldDefinition)((FieldObject)rptMonthlyRentRoll.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Year: " + objDoc.SelectSingleNode("/Report/Parameter[@name='Year']/@value").Value + "'";
             ((FormulaFieldDefinition)((FieldObject)rptMonthlyRentRoll.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'Sort Order: " + objDoc.SelectSingleNode("/Report/Parameter[@name='Sort Order']/@textvalue").Value + "'";
