@@ -68,10 +68,10 @@ namespace Velreto.Client.BillingReport
             // Binds only the first table of the returned data set to the report's first table.
             rptMonthlyServicesByEpisode.Database.Tables[0].SetDataSource(dsData.Tables[0]);
 
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)rptMonthlyServicesByEpisode.ReportDefinition.ReportObjects["fldFacilityName"].DataSource).Text = (char)39 + doc.SelectSingleNode("/Report/@FacilityName").Value + (char)39;
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)rptMonthlyServicesByEpisode.ReportDefinition.ReportObjects["fldFacilityName"].DataSource).Text = (char)39 + doc.SelectSingleNode("/Report/@FacilityName").Value.Replace("'", "''") + (char)39;
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)rptMonthlyServicesByEpisode.ReportDefinition.ReportObjects["fldReportTitle"].DataSource).Text = (char)39 + "Monthly Services By Episode" + (char)39;
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)rptMonthlyServicesByEpisode.ReportDefinition.ReportObjects["fldReportNumber"].DataSource).Text = (char)39 + "FIN110" + (char)39;
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)rptMonthlyServicesByEpisode.ReportDefinition.ReportObjects["fldUser"].DataSource).Text = (char)39 + doc.SelectSingleNode("/Report/@UserName").Value + (char)39;
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)rptMonthlyServicesByEpisode.ReportDefinition.ReportObjects["fldUser"].DataSource).Text = (char)39 + doc.SelectSingleNode("/Report/@UserName").Value.Replace("'", "''") + (char)39;
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)rptMonthlyServicesByEpisode.ReportDefinition.ReportObjects["fldParameter1"].DataSource).Text = (char)39 + "Month: " + doc.SelectSingleNode("/Report/Parameter[@name='Month']/@textvalue").Value + (char)39;
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)rptMonthlyServicesByEpisode.ReportDefinition.ReportObjects["fldParameter2"].DataSource).Text = (char)39 + "Year: " + doc.SelectSingleNode("/Report/Parameter[@name='Year']/@textvalue").Value + (char)39;
 
