@@ -65,15 +65,15 @@ namespace Velreto.Client.BillingReport
 			RptPendingCharge reportclass = new RptPendingCharge ();
 			reportclass.SetDataSource ( ds );
 			//set report variables
-			( ( FormulaFieldDefinition ) ( ( FieldObject ) reportclass.ReportDefinition.ReportObjects [ "fldFacility" ] ).DataSource ).Text = "'" + x.SelectSingleNode ( "/Report/@FacilityName" ).Value.ToString () + "'";
+			( ( FormulaFieldDefinition ) ( ( FieldObject ) reportclass.ReportDefinition.ReportObjects [ "fldFacility" ] ).DataSource ).Text = "'" + x.SelectSingleNode ( "/Report/@FacilityName" ).Value.ToString ().Replace ( "'", "''" ) + "'";
 			( ( FormulaFieldDefinition ) ( ( FieldObject ) reportclass.ReportDefinition.ReportObjects [ "fldReportName" ] ).DataSource ).Text = "'Pending Charge Report'";
 			( ( FormulaFieldDefinition ) ( ( FieldObject ) reportclass.ReportDefinition.ReportObjects [ "fldReportNum" ] ).DataSource ).Text = "'FIN222'";
-			( ( FormulaFieldDefinition ) ( ( FieldObject ) reportclass.ReportDefinition.ReportObjects [ "fldUsername" ] ).DataSource ).Text = "'" + x.SelectSingleNode ( "/Report/@UserName" ).Value.ToString () + "'";
+			( ( FormulaFieldDefinition ) ( ( FieldObject ) reportclass.ReportDefinition.ReportObjects [ "fldUsername" ] ).DataSource ).Text = "'" + x.SelectSingleNode ( "/Report/@UserName" ).Value.ToString ().Replace ( "'", "''" ) + "'";
 			( ( FormulaFieldDefinition ) ( ( FieldObject ) reportclass.ReportDefinition.ReportObjects [ "fldBeginDate" ] ).DataSource ).Text = "'" + BeginDate.ToString ( "MM/dd/yyyy" ) + "'";
 			( ( FormulaFieldDefinition ) ( ( FieldObject ) reportclass.ReportDefinition.ReportObjects [ "fldEndDate" ] ).DataSource ).Text = "'" + EndDate.ToString ( "MM/dd/yyyy" ) + "'";
-			( ( FormulaFieldDefinition ) ( ( FieldObject ) reportclass.ReportDefinition.ReportObjects [ "fldUnitSelection" ] ).DataSource ).Text = "'" + x.SelectSingleNode ( "/Report/Parameter[@name='Unit Selection']/@OrgUnitName" ).Value.ToString () + "'";
-			( ( FormulaFieldDefinition ) ( ( FieldObject ) reportclass.ReportDefinition.ReportObjects [ "fldPayor" ] ).DataSource ).Text = "'" + strMasterPayorText + " - " + strInNetworkPayorText + "'";
-			( ( FormulaFieldDefinition ) ( ( FieldObject ) reportclass.ReportDefinition.ReportObjects [ "fldLevelofCare" ] ).DataSource ).Text = "'" + x.SelectSingleNode ( "/Report/Parameter[@name='Level of Care']/@textvalue" ).Value.ToString () + "'";
+			( ( FormulaFieldDefinition ) ( ( FieldObject ) reportclass.ReportDefinition.ReportObjects [ "fldUnitSelection" ] ).DataSource ).Text = "'" + x.SelectSingleNode ( "/Report/Parameter[@name='Unit Selection']/@OrgUnitName" ).Value.ToString ().Replace ( "'", "''" ) + "'";
+			( ( FormulaFieldDefinition ) ( ( FieldObject ) reportclass.ReportDefinition.ReportObjects [ "fldPayor" ] ).DataSource ).Text = "'" + ( strMasterPayorText + " - " + strInNetworkPayorText ).Replace ( "'", "''" ) + "'";
+			( ( FormulaFieldDefinition ) ( ( FieldObject ) reportclass.ReportDefinition.ReportObjects [ "fldLevelofCare" ] ).DataSource ).Text = "'" + x.SelectSingleNode ( "/Report/Parameter[@name='Level of Care']/@textvalue" ).Value.ToString ().Replace ( "'", "''" ) + "'";
 			( ( FormulaFieldDefinition ) ( ( FieldObject ) reportclass.ReportDefinition.ReportObjects [ "fldShowComments" ] ).DataSource ).Text = "'" + ( ( intShowComments == 1 ) ? "Yes" : "No" ) + "'";
 
 			return reportclass;
