@@ -58,13 +58,13 @@ namespace Velreto.Client.BillingReport
 			myreport.SetDataSource(ds);
 
 			//reset all report variables
-			((FormulaFieldDefinition)((FieldObject)myreport.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'"+ x.SelectSingleNode("/Report/@FacilityName").Value.ToString() +"'";							
+			((FormulaFieldDefinition)((FieldObject)myreport.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'"+ x.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") +"'";							
 			((FormulaFieldDefinition)((FieldObject)myreport.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Billed Pending/Denial Detail'";							
 			((FormulaFieldDefinition)((FieldObject)myreport.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'FIN371'";							
-			((FormulaFieldDefinition)((FieldObject)myreport.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'"+ ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() +"'";							
-			((FormulaFieldDefinition)((FieldObject)myreport.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: "+ x.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value +"'";							
+			((FormulaFieldDefinition)((FieldObject)myreport.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'"+ ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") +"'";							
+			((FormulaFieldDefinition)((FieldObject)myreport.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: "+ x.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") +"'";							
 			((FormulaFieldDefinition)((FieldObject)myreport.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Date Range: "+ x.SelectSingleNode("/Report/Parameter[@name='Transaction Begin Date']/@value").Value +" - "+ x.SelectSingleNode("/Report/Parameter[@name='Transaction End Date']/@value").Value +"'";						
-			((FormulaFieldDefinition)((FieldObject)myreport.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'Payor: "+ x.SelectSingleNode("/Report/Parameter[@name='Payor']/@textvalue").Value +"'";						
+			((FormulaFieldDefinition)((FieldObject)myreport.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'Payor: "+ x.SelectSingleNode("/Report/Parameter[@name='Payor']/@textvalue").Value.Replace("'", "''") +"'";						
 			
 			// get primary flag
 			string strPrimary;
