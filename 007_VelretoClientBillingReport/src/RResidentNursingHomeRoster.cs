@@ -80,24 +80,30 @@ namespace Velreto.Client.BillingReport
 	    RptResidentNursingHomeRoster cryRpt = new RptResidentNursingHomeRoster();
 	    cryRpt.SetDataSource(dsData);
 
-	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + XmlDoc.SelectSingleNode("/Report/@FacilityName").Value + "'";
+	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + XmlDoc.SelectSingleNode("/Report/@FacilityName").Value.Replace("'", "''") + "'";
 	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Resident Nursing Home Roster'";
 	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'FIN206'";
-	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + XmlDoc.SelectSingleNode("/Report/@UserName").Value + "'";
+	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + XmlDoc.SelectSingleNode("/Report/@UserName").Value.Replace("'", "''") + "'";
 	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'As of Date: " + dtAsOfDate.ToString("MM/dd/yyyy")  + "'";
-	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + XmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + XmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 	    // The value is parsed again from the XML; only 1 prints the discharge range, any other
 	    // number prints "No".
 	    if (Int32.Parse(XmlDoc.SelectSingleNode("/Report/Parameter[@name='Include Discharge']/@value").Value) == 1)
 	    {
 		((FormulaFieldDefinition)((FieldObject)cryRpt.ReportDefinition.ReportObjects["fldParameter6"]).DataSource).Text = "'Include Discharge: Yes'";
-		((FormulaFieldDefinition)((FieldObject)cryRpt.ReportDefinition.ReportObjects["fldParameter7"]).DataSource).Text = "'Discharge Dates: " + XmlDoc.SelectSingleNode("/Report/Parameter[@name='Include Discharge']/@DischargeBeginDate").Value + " - " + XmlDoc.SelectSingleNode("/Report/Parameter[@name='Include Discharge']/@DischargeEndDate").Value + "'";
+		((FormulaFieldDefinition)((FieldObject)cryRpt.ReportDefinition.ReportObjects["fldParameter7"]).DataSource).Text = "'Discharge Dates: " + GetOptionalValue(XmlDoc, "/Report/Parameter[@name='Include Discharge']/@DischargeBeginDate") + " - " + GetOptionalValue(XmlDoc, "/Report/Parameter[@name='Include Discharge']/@DischargeEndDate") + "'";
 	    }
 	    else
 	    {
 		((FormulaFieldDefinition)((FieldObject)cryRpt.ReportDefinition.ReportObjects["fldParameter6"]).DataSource).Text = "'Include Discharge: No'";
 	    }
 	    return cryRpt;
+	}
+
+	private static string GetOptionalValue(XmlDocument doc, string xpath)
+	{
+	    XmlNode node = doc.SelectSingleNode(xpath);
+	    return node == null ? "" : node.Value.Replace("'", "''");
 	}
     }
 }
