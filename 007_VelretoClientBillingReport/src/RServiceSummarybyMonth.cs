@@ -58,28 +58,28 @@ namespace Velreto.Client.BillingReport
             Content.SetDataSource(dsData);
 
             ((FormulaFieldDefinition)((FieldObject)Content.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text =
-                    "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+                    "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)Content.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text =
                     "'Service Summary by Month'";
             ((FormulaFieldDefinition)((FieldObject)Content.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text =
                     "'FIN389'";
             ((FormulaFieldDefinition)((FieldObject)Content.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text =
-                    "'" + doc.SelectSingleNode("/Report/@UserName").Value.ToString() + "'";
+                    "'" + doc.SelectSingleNode("/Report/@UserName").Value.ToString().Replace("'", "''") + "'";
 
             ((FormulaFieldDefinition)((FieldObject)Content.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text =
-                "'Unit Selection: " + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.ToString() + "'";
+                "'Unit Selection: " + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)Content.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text =
                 "'Year: " + iYear.ToString() + "'";
              ((FormulaFieldDefinition)((FieldObject)Content.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text =
-                "'Service Group: " + doc.SelectSingleNode("/Report/Parameter[@name='Service Group']/@textvalue").Value.ToString() + "'";
+                "'Service Group: " + doc.SelectSingleNode("/Report/Parameter[@name='Service Group']/@textvalue").Value.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)Content.ReportDefinition.ReportObjects["fldParameter5"]).DataSource).Text =
-                "'Payor: " + sMasterPayorName + " - " + sPayorName + "'";
+                "'Payor: " + sMasterPayorName.Replace("'", "''") + " - " + sPayorName.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)Content.ReportDefinition.ReportObjects["fldParameter6"]).DataSource).Text =
-                "'Restorative: " + doc.SelectSingleNode("/Report/Parameter[@name='Restorative']/@textvalue").Value.ToString() + "'";
+                "'Restorative: " + doc.SelectSingleNode("/Report/Parameter[@name='Restorative']/@textvalue").Value.ToString().Replace("'", "''") + "'";
              ((FormulaFieldDefinition)((FieldObject)Content.ReportDefinition.ReportObjects["fldParameter7"]).DataSource).Text =
                 "'Month: " + doc.SelectSingleNode("/Report/Parameter[@name='Month']/@textvalue").Value + "'";
             ((FormulaFieldDefinition)((FieldObject)Content.ReportDefinition.ReportObjects["fldParameter8"]).DataSource).Text =
-                "'Level of Care: " + doc.SelectSingleNode("/Report/Parameter[@name='Level of Care']/@textvalue").Value + "'";
+                "'Level of Care: " + doc.SelectSingleNode("/Report/Parameter[@name='Level of Care']/@textvalue").Value.Replace("'", "''") + "'";
 
             // The returned report is already bound to dsData and carries all header captions.
             return Content;
