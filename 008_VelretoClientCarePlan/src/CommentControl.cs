@@ -83,6 +83,7 @@ namespace Velreto.Client.CarePlan
 			if (readOnly)
 			{
 				btnEdit.Visible = btnDelete.Visible = btn24Hour.Visible = false;
+				contextMenuStrip1.Enabled = false;
 			}
 		}
 		/// <summary>
