@@ -74,7 +74,7 @@ namespace Velreto.Client.CarePlan
 		{
 			// Fill in the controls with setting passed in
 			cmbField.SelectedValue = FieldValue;
-			if (FieldType == 3) // Longtext
+			if (FieldType == 3 || FieldType == 5) // Longtext and Numeric
 			{
 				this.txtResponse.Text = ResponseValue;
 			}
