@@ -357,6 +357,7 @@ namespace Velreto.Client.CarePlan
 			// 1 requests recent meetings and 0 requests all. Initialize passes 1 to match
 			// rbRecent, which starts checked.
 			ds  = (DataSet)ServerMethods.MeetingSelect(((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID, (Recent ? 1 : 0),((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			CommonFunctions.TZProcessDataSet(ds, "server", "facility"); 
 			dgMeeting.DataSource = null;
 			dv = new DataView(ds.Tables["CPMeeting"].Copy(), "", "MeetingDateTime", DataViewRowState.CurrentRows);
 			dgMeeting.DataSource = dv;
