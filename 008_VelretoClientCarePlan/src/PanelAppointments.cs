@@ -102,10 +102,10 @@ namespace Velreto.Client.CarePlan
                 //Configure Calendarcontrol
                 calendarControl1.Initialize("Scheduled Appointments", Color.Tan, "Multiple Appointments", Color.Salmon, true);
 
-                // Builds the first day of the current month as "month/1/year" text, e.g. month 3
-                // of year Y gives "3/1/Y". DateTime.Parse reads it with the current culture.
+                // Builds the first day of the current month from the year and month numbers, so
+                // the client culture does not affect it.
                 calendarControl1.FirstDate =
-                    DateTime.Parse(DateTime.Today.Month.ToString() + "/1/" + DateTime.Today.Year.ToString());
+                    new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
                 try
                 {
                     // Handlers are removed before being added so that calling Initialize again
