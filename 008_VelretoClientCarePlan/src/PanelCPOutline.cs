@@ -247,7 +247,7 @@ namespace Velreto.Client.CarePlan {
 			StringBuilder sbParent = new StringBuilder();
 
 			//Add Approaches
-			if (chkShowAll.Checked == true) {
+			if (chkShowAll.Checked == true && dsWorksheet != null) {
 				DataView dvGoal = new DataView(dsWorksheet.Tables["CPGoal"], "Version=9999 AND CPParentID=" + CPProblemSetID.ToString(), "CreateDate", DataViewRowState.CurrentRows);
 				foreach (DataRowView dr in dvGoal) {
 					sbParent.Append(Convert.ToString(dr["CPSetID"]) + ",");
@@ -259,7 +259,7 @@ namespace Velreto.Client.CarePlan {
 			}
 
 			// An empty list would leave an empty IN (), so the approach panel is left blank.
-			if (sbParent.Length > 0) {
+			if (sbParent.Length > 0 && dsWorksheet != null) {
 				DataView dvAp = new DataView(dsWorksheet.Tables["CPApproach"], "Version = 9999 AND CPParentID IN (" + sbParent.ToString().TrimEnd(',') + ")", "CreateDate", DataViewRowState.CurrentRows);
 				foreach (DataRowView dr in dvAp) {
 					CtrlOutlineItem ctlGoal = new CtrlOutlineItem();
