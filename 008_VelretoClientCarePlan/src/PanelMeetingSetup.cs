@@ -802,6 +802,12 @@ namespace Velreto.Client.CarePlan
                     ctrlCalendar.SetDateSelected(dtSelectedDateTime);
                     PopulateDateClick(newMeetingID);
                 }
+                else
+                {
+                    dsClinicians.Tables.Remove("CPMeetingResidents");
+                    System.Windows.Forms.MessageBox.Show("The meeting could not be saved.");
+                    return;
+                }
 				ctrlCalendar.Enabled = true;
 				btnAdd.Enabled = true;
 				btnEdit.Enabled = true;				
@@ -1015,6 +1021,8 @@ namespace Velreto.Client.CarePlan
 				}
 				else
 				{
+					btnEdit.Enabled = true;
+					btnDelete.Enabled = true;
 					if(dt.Rows.Count > 0)
 					{
 						// When the ID is 0, RowIndex is left as it was.

@@ -588,6 +588,12 @@ namespace Velreto.Client.Tests
                 Assert.DoesNotContain("Cole", Field<TextBox>(panel, "tbxResidents").Text);
                 Assert.Contains("Baker, Alice", Field<TextBox>(panel, "tbxResidents").Text);
                 Assert.Equal(2, Field<DataSet>(panel, "ds").Tables["CPMeetingClinicians"].Select("CPMeetingID = " + panel.GetType().GetField("MeetingID", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(panel)).Length);
+
+                // an edit cancelled leaves Edit and Delete on
+                save("btnEdit_Click");
+                using (Timer yes = AnswerYesSoon())
+                    save("btnCancel_Click");
+                Assert.True(Field<Button>(panel, "btnEdit").Enabled && Field<Button>(panel, "btnDelete").Enabled);
             }
         }
 
