@@ -444,6 +444,9 @@ namespace Velreto.Client.CarePlan
 				{
 					lblMeeting.ForeColor = Color.Black;
 					lblMeeting.Text = dr["Description"].ToString();
+					CPMeetingTitle = dr["Description"].ToString();
+					CPMeetingDateTime = (DateTime)dr["MeetingDate"];
+					CPMeetingLocation = dr["Location"].ToString();
 					btnDownload.Enabled = true;
 				}
 			}
