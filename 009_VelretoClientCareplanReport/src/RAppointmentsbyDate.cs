@@ -51,15 +51,15 @@ namespace Velreto.Client.CareplanReport
 			rpt.SetDataSource(dsStatus);
 
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)rpt.ReportDefinition.
-				ReportObjects["fldFacility"].DataSource).Text = "'" + x.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+				ReportObjects["fldFacility"].DataSource).Text = "'" + x.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)rpt.ReportDefinition.
-				ReportObjects["fldUsername"].DataSource).Text = "'" + "Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+				ReportObjects["fldUsername"].DataSource).Text = "'" + "Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)rpt.ReportDefinition.
-				ReportObjects["fldClinician"].DataSource).Text = "'" + x.SelectSingleNode("/Report/Parameter[@name='Clinician']/@textvalue").Value + "'";
+				ReportObjects["fldClinician"].DataSource).Text = "'" + x.SelectSingleNode("/Report/Parameter[@name='Clinician']/@textvalue").Value.Replace("'", "''") + "'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)rpt.ReportDefinition.
 				ReportObjects["fldBeginDate"].DataSource).Text = "'" + BeginDate.ToString("MM/dd/yyyy") + "'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)rpt.ReportDefinition.
-				ReportObjects["fldUnit"].DataSource).Text = "'" + x.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+				ReportObjects["fldUnit"].DataSource).Text = "'" + x.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)rpt.ReportDefinition.
 				ReportObjects["fldEndDate"].DataSource).Text = "'" + EndDate.ToString("MM/dd/yyyy") + "'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)rpt.ReportDefinition.
