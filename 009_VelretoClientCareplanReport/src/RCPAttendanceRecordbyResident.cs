@@ -42,7 +42,7 @@ namespace Velreto.Client.CareplanReport
             // Header fields are Crystal formula fields, so each value is wrapped in single quotes
             // to become a string literal in the formula.
             FieldDefinition f = ((FieldObject)Report.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource;
-            ((FormulaFieldDefinition)f).Text = "'" + xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)f).Text = "'" + xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 
             f = ((FieldObject)Report.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource;
             ((FormulaFieldDefinition)f).Text = "'Attendance Record by Resident'";
@@ -51,10 +51,10 @@ namespace Velreto.Client.CareplanReport
             ((FormulaFieldDefinition)f).Text = "'CLN302'";
 
             f = ((FieldObject)Report.ReportDefinition.ReportObjects["fldUser"]).DataSource;
-            ((FormulaFieldDefinition)f).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)f).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
             f = ((FieldObject)Report.ReportDefinition.ReportObjects["fldParameter1"]).DataSource;
-			((FormulaFieldDefinition)f).Text = "'Meeting: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Meeting']/@MeetingDate").Value + " - " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Meeting']/@MeetingTitle").Value + "'";
+			((FormulaFieldDefinition)f).Text = "'Meeting: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Meeting']/@MeetingDate").Value + " - " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Meeting']/@MeetingTitle").Value.Replace("'", "''") + "'";
 
 
 			return Report;
