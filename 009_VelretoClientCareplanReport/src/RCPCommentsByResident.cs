@@ -87,7 +87,7 @@ namespace Velreto.Client.CareplanReport
             ((FormulaFieldDefinition)f).Text = "'" + endDate.Date.ToString("MM/dd/yyyy") + "'";
 
             f = ((FieldObject)createReport.ReportDefinition.ReportObjects["fldClinician"]).DataSource;
-            ((FormulaFieldDefinition)f).Text = "'" + clinicianName + "'";
+            ((FormulaFieldDefinition)f).Text = "'" + clinicianName.Replace("'", "''") + "'";
 
             f = ((FieldObject)createReport.ReportDefinition.ReportObjects["fldSource"]).DataSource;
             ((FormulaFieldDefinition)f).Text = "'" + sourceText + "'";
@@ -96,10 +96,10 @@ namespace Velreto.Client.CareplanReport
             ((FormulaFieldDefinition)f).Text = "'Progress Notes by Resident'";
             
             f = ((FieldObject)createReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource;
-            ((FormulaFieldDefinition)f).Text = "'" + facilityName + "'";
+            ((FormulaFieldDefinition)f).Text = "'" + facilityName.Replace("'", "''") + "'";
 
             f = ((FieldObject)createReport.ReportDefinition.ReportObjects["fldUsername"]).DataSource;
-            ((FormulaFieldDefinition)f).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)f).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
             f = ((FieldObject)createReport.ReportDefinition.ReportObjects["fldType"]).DataSource;
             ((FormulaFieldDefinition)f).Text = "'" + types + "'";
