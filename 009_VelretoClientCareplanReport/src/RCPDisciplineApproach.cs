@@ -31,8 +31,7 @@ namespace Velreto.Client.CareplanReport
 
             DateTime AsOfDate = DateTime.SpecifyKind(DateTime.Parse(xmlDoc.SelectSingleNode("/Report/Parameter[@name='As of Date']/@value").Value.ToString()), DateTimeKind.Unspecified);
             int DisciplineID = int.Parse(xmlDoc.SelectSingleNode("/Report/Parameter[@name='Discipline']/@value").Value.ToString());
-            // ShowInfo is parsed so that a bad value still fails, but the server always receives 0
-            // in its place and the text label is printed instead.
+            // ShowInfo is passed to the server, and its text label is printed in the header.
             int ShowInfo = int.Parse(xmlDoc.SelectSingleNode("/Report/Parameter[@name='Show Info']/@value").Value.ToString());
             int ShowClosed = int.Parse(xmlDoc.SelectSingleNode("/Report/Parameter[@name='Include Closed Approaches']/@value").Value.ToString());
             DateTime ClosedBeginDate;
@@ -58,7 +57,7 @@ namespace Velreto.Client.CareplanReport
             int FacilityID = Convert.ToInt32(xmlDoc.SelectSingleNode("/Report/@FacilityID").Value.ToString());
 
             RptCPDisciplineApproach Report = new RptCPDisciplineApproach();
-            DataSet ds = Rpt.GetDisciplineApproachReport(AsOfDate, FacilityID, DisciplineID, 0, ShowClosed, ClosedBeginDate, ClosedEndDate, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            DataSet ds = Rpt.GetDisciplineApproachReport(AsOfDate, FacilityID, DisciplineID, ShowInfo, ShowClosed, ClosedBeginDate, ClosedEndDate, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
             //Time Zone offsets
             string currentServerTZ = xmlDoc.SelectSingleNode("/Report/@TimeZone").Value.ToString();
             // AdmissionDate is excluded from the time-zone shift, so that date column is printed
@@ -69,7 +68,7 @@ namespace Velreto.Client.CareplanReport
             Report.SetDataSource(ds);
 
             FieldDefinition f = ((FieldObject)Report.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource;
-            ((FormulaFieldDefinition)f).Text = "'" + xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)f).Text = "'" + xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 
             f = ((FieldObject)Report.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource;
             ((FormulaFieldDefinition)f).Text = "'Discipline Approach Report'";
@@ -78,7 +77,7 @@ namespace Velreto.Client.CareplanReport
             ((FormulaFieldDefinition)f).Text = "'CLN304'";
 
             f = ((FieldObject)Report.ReportDefinition.ReportObjects["fldUser"]).DataSource;
-            ((FormulaFieldDefinition)f).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)f).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
             f = ((FieldObject)Report.ReportDefinition.ReportObjects["fldParameter1"]).DataSource;
             ((FormulaFieldDefinition)f).Text = "'As Of Date: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='As of Date']/@value").Value + "'";
