@@ -42,7 +42,7 @@ namespace Velreto.Client.CareplanReport
             Report.SetDataSource(ds);
 
             FieldDefinition f = ((FieldObject)Report.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource;
-            ((FormulaFieldDefinition)f).Text = "'" + xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)f).Text = "'" + xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 
             f = ((FieldObject)Report.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource;
             ((FormulaFieldDefinition)f).Text = "'Resident Meetings'";
@@ -51,11 +51,11 @@ namespace Velreto.Client.CareplanReport
             ((FormulaFieldDefinition)f).Text = "'CLN303'";
 
             f = ((FieldObject)Report.ReportDefinition.ReportObjects["fldUser"]).DataSource;
-            ((FormulaFieldDefinition)f).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)f).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
             f = ((FieldObject)Report.ReportDefinition.ReportObjects["fldParameter1"]).DataSource;
             ((FormulaFieldDefinition)f).Text = "'Resident Name:" +
-                xmlDoc.SelectSingleNode("/Report/Parameter[@name='Episode']/Episode/@EpisodeName").Value.ToString() + 
+                xmlDoc.SelectSingleNode("/Report/Parameter[@name='Episode']/Episode/@EpisodeName").Value.ToString().Replace("'", "''") + 
                 "    Episode #: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Episode']/Episode/@EpisodeNumber").Value.ToString() +
                 "'";
 
