@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Xml;
@@ -50,11 +51,12 @@ namespace Velreto.Client.Census
             { // Transitional MDS records have no assessment ID of their own.  Make a dummy value
                 objNode.Attributes["MDS3AssessmentID"].Value = "-1";
                 objNode = objNode.NextSibling;
-                if (objNode.Attributes["assessment"] != null)
+                if (objNode != null && objNode.Attributes["assessment"] != null)
                     break;
             }
             
             XmlNode objAssessmentNode = null;
+            List<XmlNode> lstHiddenNodes = new List<XmlNode>();
             foreach (XmlNode objChildNode in pAcuity.DocumentElement.ChildNodes)
             {
                 if (objChildNode.Attributes["assessment"] == null && objChildNode.Attributes["transferReason"] == null)
@@ -64,7 +66,10 @@ namespace Velreto.Client.Census
                 if (objChildNode.Attributes["isEOT"] != null
                     && Convert.ToBoolean(objChildNode.Attributes["isEOT"].Value) == true
                     && pAcuity.DocumentElement.SelectSingleNode("date[@MDS3AssessmentID = " + objChildNode.Attributes["MDS3AssessmentID"].Value + " and @assessment and not(@isEOT)]") != null)
+                {
+                    lstHiddenNodes.Add(objChildNode);
                     continue;   // Don't show isEOTs that are associated with other visible assessments (they are used merely to raise the payout day)
+                }
                 if (objChildNode.Attributes["assessment"] != null)
                     objAssessmentNode = objChildNode;
                 // A transfer row followed by a row with the same payoutDay is a skip day, where
@@ -107,7 +112,8 @@ namespace Velreto.Client.Census
             }
 
             foreach (System.Xml.XmlNode objChildNode in pAcuity.DocumentElement.SelectNodes("date[@assessment or @transferReason]"))
-                AddAcuityDetailLine(objChildNode);
+                if (!lstHiddenNodes.Contains(objChildNode))
+                    AddAcuityDetailLine(objChildNode);
             pnlPaid.ResumeLayout(true);
 
             XmlDocument xmlSortableSchedule = new XmlDocument();
