@@ -1036,7 +1036,7 @@ namespace Velreto.Client.Census
 			//View the Original Admit Date
 			System.Data.DataSet SpanDS = objClient.GetOriginalAdmitDate((int)((System.Data.DataView)this.dgSearchResults.DataSource)[this.dgSearchResults.CurrentRowIndex].Row["ClientID"], this.FacilityID, sContext.GenerateKey());
 			CommonFunctions.TZProcessDataSet(SpanDS, "server", "facility");
-			if (SpanDS.Tables["Span"].Rows[0]["BeginDate"] != System.DBNull.Value)
+			if ((SpanDS.Tables["Span"].Rows.Count > 0) && (SpanDS.Tables["Span"].Rows[0]["BeginDate"] != System.DBNull.Value))
 			{
 				SqlDateTime.Parse((SpanDS.Tables["Span"].Rows[0]["BeginDate"].ToString()));
 			}
