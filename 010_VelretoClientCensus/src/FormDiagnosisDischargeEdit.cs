@@ -605,9 +605,9 @@ namespace Velreto.Client.Census
 			// If an updated record, move back to the edit screen
 			if (this.iDiagnosisID != 0)
 			{
-				for (int i=0; i<dsDiagnosis.Tables["EpisodeDiagnosis"].Rows.Count; i++)
+				for (int i=0; i<dvDiagnosis.Count; i++)
 				{
-					if ((int)dsDiagnosis.Tables["EpisodeDiagnosis"].Rows[i]["EpisodeDiagnosisID"] == iDiagnosisID)
+					if ((int)dvDiagnosis[i]["EpisodeDiagnosisID"] == iDiagnosisID)
 					{
 						dgDiagnosis.BindingContext[dgDiagnosis.DataSource].Position = i;
 					}

@@ -556,6 +556,7 @@ namespace Velreto.Client.Tests
                 using (Timer closer = CloseMessageBoxes(texts))
                     Click(dialog, "btnSave_Click");
                 Assert.Empty(texts);
+                Assert.Equal(0, grid.CurrentRowIndex); // the saved row stays chosen
                 Assert.Equal(new[] { "Diabetes II", "Hip arthritis" },
                     Field<DataView>(dialog, "dvDiagnosis").Cast<DataRowView>().Select(r => (string)r["DiagnosisDescription"]).ToArray());
             }
