@@ -485,7 +485,7 @@ namespace Velreto.Client.Census
 			{
 				// An empty box is written as zero so that the unguarded parses in btnSave_Click
 				// succeed.
-				this.txtMonthlyList.Text = "$0.00";
+				this.txtMonthlyList.Text = 0m.ToString("C");
 			}
 			if ( this.txtMonthlyReimb.Text.Length > 0)
 			{
@@ -500,7 +500,7 @@ namespace Velreto.Client.Census
 			}
 			else
 			{
-				this.txtMonthlyReimb.Text = "$0.00";
+				this.txtMonthlyReimb.Text = 0m.ToString("C");
 			}
 			if ( this.txtDailyList.Text.Length > 0)
 			{
@@ -515,7 +515,7 @@ namespace Velreto.Client.Census
 			}
 			else
 			{
-				this.txtDailyList.Text = "$0.00";
+				this.txtDailyList.Text = 0m.ToString("C");
 			}
 			if ( this.txtDailyReimb.Text.Length > 0)
 			{
@@ -530,7 +530,7 @@ namespace Velreto.Client.Census
 			}
 			else
 			{
-				this.txtDailyReimb.Text = "$0.00";
+				this.txtDailyReimb.Text = 0m.ToString("C");
 			}
 
 			if (error.Length > 0)
