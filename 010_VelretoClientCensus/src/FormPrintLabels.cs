@@ -73,15 +73,18 @@ namespace Velreto.Client.Census
         private void btnDecNumLabels_Click(object sender, EventArgs e)
         {
             // The count stops at 1 only when the box holds exactly "1" (spaces ignored).
-            if (tbxNumOfLabels.Text.Trim() != "1")
+            int count;
+            if (tbxNumOfLabels.Text.Trim() != "1" && int.TryParse(tbxNumOfLabels.Text, out count))
             {
-                tbxNumOfLabels.Text = Convert.ToString(Convert.ToInt32(tbxNumOfLabels.Text) - 1);                
+                tbxNumOfLabels.Text = Convert.ToString(count - 1);                
             }
         }
 
         private void btnIncNumLabels_Click(object sender, EventArgs e)
         {
-            tbxNumOfLabels.Text = Convert.ToString(Convert.ToInt32(tbxNumOfLabels.Text) + 1);
+            int count;
+            if (int.TryParse(tbxNumOfLabels.Text, out count))
+                tbxNumOfLabels.Text = Convert.ToString(count + 1);
         }
 
         private void btnChangePrinter_Click(object sender, EventArgs e)
