@@ -414,7 +414,7 @@ namespace Velreto.Client.Census
 					// combo is sent as AM.
 					DateTime dDate = DateTime.Parse(dtpEndDate.Text + " " + txtTime.Text + " " + ((cmbAMPM.Text.Length == 0) ? "AM" : cmbAMPM.Text));
 
-					CommonFunctions.TZConvertDate( dDate, "facility", "server");
+					dDate = CommonFunctions.TZConvertDate( dDate, "facility", "server");
 
 					Velreto.Server.Client objClient = new Velreto.Server.Client();
 					try
