@@ -154,6 +154,7 @@ namespace Velreto.Client.Census
 
             DataRow dr = dt.NewRow();
             dr["SpanID"] = SpanID;
+            dr["EntryType"] = drCache["EntryType"];
             dt.Rows.Add(dr);
 
             return true;
