@@ -552,6 +552,7 @@ namespace Velreto.Client.Census {
 								frmUnityError f = new frmUnityError();
 								f.Initialize(ex);
 								f.ShowDialog();
+								CommonFunctions.TZProcessDataSet(dsAdmissionWizard, "server", "facility", new String[] { }, new String[] { "DOB", "ResInsurance~BeginDate", "ResInsurance~EndDate", "OnsetDate", "ExacerbationDate" });
 								// On a server error the entered data is kept, so the user can
 								// correct it and save again. The finally block still removes the
 								// temporary address tables.
