@@ -731,11 +731,11 @@ namespace Velreto.Client.Census
             txtEndTime.Text = "";
             cmbAMPM.SelectedIndex = 0;
             cmbEndAMPM.SelectedIndex = 0;
-			// These indexes assume each list is non-empty. The AM/PM combos start with a blank
+			// An empty lookup list is left with no selection. The AM/PM combos start with a blank
 			// entry at index 0.
-			cmbReferringOrg.SelectedIndex = 0;
-			cmbReferringCat.SelectedIndex = 0;
-			cmbReferringPhysician.SelectedIndex = 0;
+			cmbReferringOrg.SelectedIndex = cmbReferringOrg.Items.Count > 0 ? 0 : -1;
+			cmbReferringCat.SelectedIndex = cmbReferringCat.Items.Count > 0 ? 0 : -1;
+			cmbReferringPhysician.SelectedIndex = cmbReferringPhysician.Items.Count > 0 ? 0 : -1;
 			cmbCloseReason.SelectedIndex = 0;
 			txtNotes.Text = "";
 			btnExtendedNote.Visible = false;
@@ -969,9 +969,16 @@ namespace Velreto.Client.Census
 				dr["OrgUnitID"] = drCache["FacilityID"];
 				dr["ClientID"] = drCache["ClientID"];
 				// Builds the start from the picker's date, the time text and AM/PM, for example
-				// "03/14/2024 02:30 PM". A malformed time throws here, after IsValid has passed,
-				// because IsValid does not check the time text.
-				dr["BeginDate"] = DateTime.Parse(dtpBeginDate.Text + " " + txtTime.Text + " " + cmbAMPM.Text);
+				// "03/14/2024 02:30 PM". IsValid does not check the time text, so a malformed time
+				// shows a message here and the save stops.
+				DateTime dtBegin;
+				if (!DateTime.TryParse(dtpBeginDate.Text + " " + txtTime.Text + " " + cmbAMPM.Text, out dtBegin))
+				{
+					MessageBox.Show("Invalid Start Time", "Error: Admission");
+					Cursor.Current = Cursors.Default;
+					return;
+				}
+				dr["BeginDate"] = dtBegin;
 				try
 				{
 					// A hidden end-date picker means the record is neither span type 10 nor 11, so
@@ -1000,8 +1007,8 @@ namespace Velreto.Client.Census
 				{
 					dr["xReferringOrgID"] = DBNull.Value;
 				}
-                dr["xReferringCatID"] = cmbReferringCat.SelectedValue;
-				dr["ReferringPhysician"] = cmbReferringPhysician.SelectedValue;
+                dr["xReferringCatID"] = cmbReferringCat.SelectedValue ?? DBNull.Value;
+				dr["ReferringPhysician"] = cmbReferringPhysician.SelectedValue ?? DBNull.Value;
                 // Only when the record both started and still ends with an extended note are both
                 // note columns blanked. Once btnExtendedNote_Click brings the long note back,
                 // HasExtendedNote is false and the text box content is saved.
