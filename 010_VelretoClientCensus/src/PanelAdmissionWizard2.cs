@@ -418,6 +418,11 @@ namespace Velreto.Client.Census
 			// If GetUnseededEpisodes threw in b_DoWork, Result was never set, so dsUnseeded is
 			// null here.
 			DataSet dsUnseeded = (DataSet)e.Result;
+			if (dsUnseeded == null)
+			{
+				this.lblHistorical.Text = "No Historical Episodes exist for this resident";
+				return;
+			}
 
 			// Sorting by BeginDate keeps each episode's rows together for the grid, which is
 			// grouped on cBeginDate.
