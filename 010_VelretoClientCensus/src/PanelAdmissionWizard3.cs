@@ -502,7 +502,7 @@ namespace Velreto.Client.Census
 			ds = ((PanelAdmission) Parent).dsAdmissionWizard;
 
 			// This runs after the data sources are bound, so SelectedIndex 0 picks the first bound
-			// row. An empty list makes that assignment throw.
+			// row. An empty list is left with no selection.
 			ClearUI();
 
 		    c = new Server.Client();
@@ -533,8 +533,8 @@ namespace Velreto.Client.Census
 		public bool SaveChanges()
 		{
 			DataRow row = ds.Tables["Episode"].Rows[0];
-			row["xReferringOrgID"] = (int) cmbRefOrg.SelectedValue;
-			row["xReferringCatID"] = (int) cmbRefCat.SelectedValue;
+			row["xReferringOrgID"] = cmbRefOrg.SelectedValue ?? DBNull.Value;
+			row["xReferringCatID"] = cmbRefCat.SelectedValue ?? DBNull.Value;
 
 			try
 			{
@@ -557,7 +557,7 @@ namespace Velreto.Client.Census
 			// This stays 0 unless a bed was found at start-up or picked in the select dialog.
 			row["PreferredOrgUnitID"] = OrgUnitID;
 
-			row["ReferringPhysician"] = cmbReferringPhysician.SelectedValue;
+			row["ReferringPhysician"] = cmbReferringPhysician.SelectedValue ?? DBNull.Value;
 
 
 			// Update ResidentID
@@ -607,13 +607,14 @@ namespace Velreto.Client.Census
 		{
 			txtEpisode.Text = "";
 			txtResidentID.Text = "";
-			cmbRefOrg.SelectedIndex = 0;
-			cmbRefCat.SelectedIndex = 0;
+			cmbRefOrg.SelectedIndex = cmbRefOrg.Items.Count > 0 ? 0 : -1;
+			cmbRefCat.SelectedIndex = cmbRefCat.Items.Count > 0 ? 0 : -1;
 			txtPreferredRoom.Text = "";
 			txtPreferredUnit.Text = "";
 			txtPreferredBed.Text = "";
+			OrgUnitID = 0;
 
-			cmbReferringPhysician.SelectedIndex = 0;
+			cmbReferringPhysician.SelectedIndex = cmbReferringPhysician.Items.Count > 0 ? 0 : -1;
 		}
 
 		/// <summary>
