@@ -450,7 +450,7 @@ namespace Velreto.Client.Census
                             }
                         }
 
-                        if (dsPrev.Tables[2].Rows.Count > 0)
+                        if ((dsPrev.Tables[2].Rows.Count > 0) && (ds.Tables["ResFund"].Rows.Count == 0))
                         {
                             foreach (DataRow prevFund in dsPrev.Tables[2].Rows)
                             {
