@@ -1057,6 +1057,7 @@ namespace Velreto.Client.Census
 				else
 				{
 					MessageBox.Show("There was a problem saving your changes.", "Error: Diagnosis");
+					dsDiagnosis.Tables["EpisodeDiagnosis"].RejectChanges();
 				}
 			}
 		}

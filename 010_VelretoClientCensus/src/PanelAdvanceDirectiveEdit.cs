@@ -466,6 +466,7 @@ namespace Velreto.Client.Census
                 else
                 {
                     MessageBox.Show("There was a problem saving your changes.", "Error: Directive");
+                    ds.Tables["AdvanceDirective"].RejectChanges();
                     // Edit mode stays on so the user can correct the entry and save again without
                     // losing input.
                     EditMode = true;

@@ -1407,6 +1407,9 @@ namespace Velreto.Client.Census
 					return;
 
 				}else{
+					mblnSuspendCellChange = true;
+					dsDiagnosis.Tables["EpisodeDiagnosis"].RejectChanges();
+					mblnSuspendCellChange = false;
 					MessageBox.Show("There was a problem saving your changes.","Error: Diagnosis");
 				}
 			}

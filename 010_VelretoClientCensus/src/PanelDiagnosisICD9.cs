@@ -1411,6 +1411,9 @@ namespace Velreto.Client.Census {
 				this.Initialize(this.CurrentClient);
 
 			} else {
+				mblnSuspendCellChange = true;
+				dsDiagnosis.Tables["EpisodeDiagnosis"].RejectChanges();
+				mblnSuspendCellChange = false;
 				MessageBox.Show("There was a problem saving your changes.", "Error: Diagnosis");
 			}
 
