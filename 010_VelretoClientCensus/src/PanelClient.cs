@@ -1784,6 +1784,7 @@ namespace Velreto.Client.Census
 			}
 			catch
 			{
+				cmbUniqueID1.SelectedIndex = 0;
 				tbxUniqueID1.Text = "";
 			}
 
@@ -1794,6 +1795,7 @@ namespace Velreto.Client.Census
 			}
 			catch
 			{
+				cmbUniqueID2.SelectedIndex = 0;
 				tbxUniqueID2.Text = "";
 			}
 
@@ -1804,6 +1806,7 @@ namespace Velreto.Client.Census
 			}
 			catch
 			{
+				cmbUniqueID3.SelectedIndex = 0;
 				tbxUniqueID3.Text = "";
 			}
 
@@ -2239,6 +2242,9 @@ namespace Velreto.Client.Census
 					//Ensure all temp tables are removed
 					if (ds.Tables["AddressUpdate"] != null) ds.Tables.Remove("AddressUpdate");
 					if (ds.Tables["AddressDelete"] != null) ds.Tables.Remove("AddressDelete");
+					ds.Tables["PhoneNumber"].Clear();
+					ds.Tables["PhoneNumberDelete"].Clear();
+					ds.Tables["UniqueIdentifier"].Clear();
 				}
 			}
 			// Also reached when validation fails or the save threw, after the error form has been
