@@ -53,7 +53,10 @@ namespace Velreto.Client.Census
             if (this.Parent.Name.ToString() == "FormEMRDocLinkView")
             {
                 TabPage tp = tabMain.TabPages["tabICD10"];
-                tabMain.TabPages.Remove(tp);
+                if (tp != null)
+                {
+                    tabMain.TabPages.Remove(tp);
+                }
             }
 
             if (tabMain.TabPages.Count > 0)
@@ -73,6 +76,7 @@ namespace Velreto.Client.Census
                     tabMain.SelectedIndex = 0;
                 }
 
+                iTabIndex = tabMain.SelectedIndex;
                 this.bInitialize = false;
                 return true;
             }
