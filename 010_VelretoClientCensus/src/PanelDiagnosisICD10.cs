@@ -1557,7 +1557,7 @@ namespace Velreto.Client.Census
 			}
 			btnUp.Enabled = (intCurrentRow > 0);
 			btnDown.Enabled = (intCurrentRow < dvDiagnosis.Count - 1);
-			midxCurrentRow = Int32.MinValue;
+			midxCurrentRow = intCurrentRow;
 			InRefresh = false;
 		}
 
