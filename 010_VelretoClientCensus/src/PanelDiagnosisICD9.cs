@@ -1561,8 +1561,8 @@ namespace Velreto.Client.Census {
 			btnUp.Enabled = idxSelectedRow > 0 ? true : false;
 			btnDown.Enabled = idxSelectedRow < dvDiagnosis.Count-1 ? true : false;
 
-			// Reset so the next cell change is handled as a new selection.
-			this.midxCurrentRow = int.MinValue;
+			// Remember the shown row so a declined discard can return to it.
+			this.midxCurrentRow = idxSelectedRow;
 
 			InRefresh = false;
 
