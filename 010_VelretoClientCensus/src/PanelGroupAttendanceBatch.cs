@@ -675,6 +675,8 @@ namespace Velreto.Client.Census
 
 			sContext.SetPanelSecurity(Controls,"Group Attendance Batch");
 
+			iIndex = dgBatch.BindingContext[dvData].Position;
+
 			bInitialized = true;
 
             Cursor.Current = Cursors.Default;
@@ -1193,6 +1195,10 @@ namespace Velreto.Client.Census
 				}
 				else
 				{
+					if (Action == "Add")
+						dsBatch.Tables["GroupAttendanceBatch"].Rows.Remove(drFinal);
+					editmode = true;
+					mblnSuspendCellChange = false;
 					MessageBox.Show("There was a problem saving your changes.", "Error: Group Attendance Batch");
 				}
 			}
