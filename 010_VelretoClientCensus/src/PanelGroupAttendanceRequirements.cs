@@ -683,7 +683,7 @@ namespace Velreto.Client.Census
 			{
 				// Raised so that CurrentCellChanged, fired while the row is added or edited and
 				// the grid rebinds, does not prompt to discard or reload the UI partway through
-				// saving. It is cleared only on success.
+				// saving. It is cleared once the save succeeds or fails.
 				mblnSuspendCellChange = true;
 
 				//Update DataSet
@@ -763,6 +763,8 @@ namespace Velreto.Client.Census
 				}
 				else
 				{
+					dsReq.RejectChanges();
+					mblnSuspendCellChange = false;
 					MessageBox.Show("There was a problem saving your changes.", "Error: Group Attendance Requirement");
 				}
 			}
