@@ -724,6 +724,10 @@ namespace Velreto.Client.Census
         private void cmbPayor_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             DataRowView drvView = (DataRowView)cmbPayor.SelectedItem;
+            if (drvView == null)
+            {
+                return;
+            }
 
             DataView dvInsLevel = new DataView(dsCache.Tables["PayorSubplans"], "PayorID = " +
                 (int)drvView["PayorID"], "Description ASC", DataViewRowState.CurrentRows);
