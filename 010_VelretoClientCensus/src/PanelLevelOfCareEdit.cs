@@ -565,6 +565,8 @@ namespace Velreto.Client.Census {
 						dr["Description"] = txtDescription.Text;
 					}
 				}
+				else
+					dr["Description"] = txtDescription.Text;
 				// Perform an addition validation mimicking the service component
 				int iLocData = objClient.CheckActivityState(2, 0, (int)dr["SpanID"], Common.CommonFunctions.TZConvertDate((DateTime)dr["BeginDate"], "facility", "server"),
 					((ClientContext) Cache.GetCacheObject("ClientContext")).ID,

@@ -249,6 +249,7 @@ namespace Velreto.Client.Tests
                 Field<DateTimePickerCustom>(care, "dtpBeginDate").Text = "03/01/2024";
                 Field<TextBox>(care, "txtTime").Text = "09:00";
                 Field<CustomComboBox>(care, "cmbType").SelectedValue = 2;
+                Field<TextBox>(care, "txtDescription").Text = "Needs skilled nursing";
                 var texts = new System.Collections.Generic.List<string>();
                 Timer closer = CloseMessageBoxes(texts);
                 try { Click(care, "btnSave_Click"); }
@@ -262,6 +263,7 @@ namespace Velreto.Client.Tests
                 DataRow stored = panel.dsActivity.Tables["LevelOfCare"].Select("LevelOfCareID=" + saved).Single();
                 Assert.Equal(2, Convert.ToInt32(stored["xLevelOfCareID"]));
                 Assert.Equal(new DateTime(2024, 3, 1), ((DateTime)stored["BeginDate"]).Date);
+                Assert.Equal("Needs skilled nursing", stored["Description"]);
             }
         }
 
