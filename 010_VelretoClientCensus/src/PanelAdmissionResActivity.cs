@@ -949,6 +949,8 @@ namespace Velreto.Client.Census
 			// of this panel reloading itself.
 			if(SpanID != 0)
 			{
+				if (HadExtendedNote)
+					drActivity["HasExNote"] = 1;
 				ClearUI();
 				PopulateUI();
 				SetReadOnly(this.Controls, true);

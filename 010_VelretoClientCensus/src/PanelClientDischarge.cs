@@ -904,6 +904,8 @@ namespace Velreto.Client.Census
 			// A reason id of "0" is read as no saved discharge, so the parent panel reinitializes
 			// instead of reloading this form read-only.
 			if(drCache["xDischargeReasonID"].ToString()!="0"){
+				if (HadExtendedNote)
+					drActivity["HasExNote"] = 1;
 				ClearUI();
 				PopulateUI();
 				SetReadOnly(Controls, true);

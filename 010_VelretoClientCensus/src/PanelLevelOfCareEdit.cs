@@ -498,6 +498,8 @@ namespace Velreto.Client.Census {
 			// control back to the parent panel.
 			if (SpanID != 0)
 			{
+				if (HadExtendedNote)
+					drActivity["HasExNote"] = 1;
 				ClearUI();
 				PopulateUI();
 				SetReadOnly(true);

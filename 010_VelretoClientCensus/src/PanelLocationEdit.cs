@@ -510,6 +510,8 @@ namespace Velreto.Client.Census
 			// nothing to go back to, so the parent panel is reinitialised.
 			if ( SpanID != 0 )
 			{
+				if (HadExtendedNote)
+					this.drActivity["HasExNote"] = 1;
 				ClearUI();
 				PopulateUI();
 				SetReadOnly(true);

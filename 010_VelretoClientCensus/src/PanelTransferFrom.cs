@@ -1025,6 +1025,8 @@ namespace Velreto.Client.Census
 
             if (SpanID != 0)
             {
+                if (HadExtendedNote)
+                    drActivity["HasExNote"] = 1;
                 ClearUI();
                 PopulateUI();
 

@@ -835,6 +835,8 @@ namespace Velreto.Client.Census
             // makes the parent reinitialize instead.
             if (SpanID != 0)
             {
+                if (HadExtendedNote)
+                    drActivity["HasExNote"] = 1;
                 ClearUI();
                 PopulateUI();
                 SetReadOnly(true);
