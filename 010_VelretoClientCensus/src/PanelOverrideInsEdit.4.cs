@@ -13,9 +13,9 @@ namespace Velreto.Client.Census {
         /// <summary>
         /// Copies the first Override row into the controls after clearing them. Most date, number
         /// and money fields sit in empty catch blocks. A null or unparsable value there just leaves
-        /// the control as ClearUI set it. The direct casts and Convert calls outside a try still
-        /// throw on DBNull. That includes gender, marital status, the source, insurance and
-        /// admission-source codes, and patient status.
+        /// the control as ClearUI set it. Gender, marital status, the source, insurance and
+        /// admission-source codes, and patient status are guarded the same way, so a null there
+        /// leaves the combo as ClearUI set it.
         /// </summary>
         private void PopulateUI() {
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
@@ -35,8 +35,8 @@ namespace Velreto.Client.Census {
                 try {
                     dtpcBirthDate.Text = DateTime.Parse(row["PatientBirthDate"].ToString()).ToString("MM/dd/yyyy");
                 } catch { }
-                cmbSex.SelectedValue = (int)row["xGenderID"];
-                cmbMaritalStatus.SelectedValue = (int)row["xMaritalStatusID"];
+                try { cmbSex.SelectedValue = (int)row["xGenderID"]; } catch { }
+                try { cmbMaritalStatus.SelectedValue = (int)row["xMaritalStatusID"]; } catch { }
 
                 try {
                     dtpcAdmissionDate.Text = DateTime.Parse(row["AdmissionDate"].ToString()).ToString("MM/dd/yyyy");
@@ -199,12 +199,12 @@ namespace Velreto.Client.Census {
                 txtPayorID1.Text = row["PayorID1"].ToString();
                 txtPayorID2.Text = row["PayorID2"].ToString();
                 txtPayorID3.Text = row["PayorID3"].ToString();
-                cmbSourceCode1.SelectedValue = Convert.ToInt32(row["xMedicareSourceCodeID1"]);
-                cmbSourceCode2.SelectedValue = Convert.ToInt32(row["xMedicareSourceCodeID2"]);
-                cmbSourceCode3.SelectedValue = Convert.ToInt32(row["xMedicareSourceCodeID3"]);
-                cmbInsuranceCode1.SelectedValue = Convert.ToInt32(row["xMedicareInsuranceCodeID1"]);
-                cmbInsuranceCode2.SelectedValue = Convert.ToInt32(row["xMedicareInsuranceCodeID2"]);
-                cmbInsuranceCode3.SelectedValue = Convert.ToInt32(row["xMedicareInsuranceCodeID3"]);
+                try { cmbSourceCode1.SelectedValue = Convert.ToInt32(row["xMedicareSourceCodeID1"]); } catch { }
+                try { cmbSourceCode2.SelectedValue = Convert.ToInt32(row["xMedicareSourceCodeID2"]); } catch { }
+                try { cmbSourceCode3.SelectedValue = Convert.ToInt32(row["xMedicareSourceCodeID3"]); } catch { }
+                try { cmbInsuranceCode1.SelectedValue = Convert.ToInt32(row["xMedicareInsuranceCodeID1"]); } catch { }
+                try { cmbInsuranceCode2.SelectedValue = Convert.ToInt32(row["xMedicareInsuranceCodeID2"]); } catch { }
+                try { cmbInsuranceCode3.SelectedValue = Convert.ToInt32(row["xMedicareInsuranceCodeID3"]); } catch { }
                 txtProviderNum1.Text = row["ProviderNum1"].ToString();
                 txtProviderNum2.Text = row["ProviderNum2"].ToString();
                 txtProviderNum3.Text = row["ProviderNum3"].ToString();
@@ -346,8 +346,8 @@ namespace Velreto.Client.Census {
                     cmbClinician4.SelectedValue = Convert.ToInt32(row["xClinicianID4"]);
                 } catch { }
                 txtAdmissionType.Text = row["AdmissionType"].ToString();
-                cmbAdmissionSource.SelectedValue = Convert.ToInt32(row["xReferringCatID"]);
-                cmbPatientStatus.SelectedValue = Convert.ToInt32(row["xDischargeReasonID"]);
+                try { cmbAdmissionSource.SelectedValue = Convert.ToInt32(row["xReferringCatID"]); } catch { }
+                try { cmbPatientStatus.SelectedValue = Convert.ToInt32(row["xDischargeReasonID"]); } catch { }
 
                 TreatAuthCode1.Text = row["TreatAuthCode1"].ToString();
                 TreatAuthCode2.Text = row["TreatAuthCode2"].ToString();
@@ -382,7 +382,7 @@ namespace Velreto.Client.Census {
                 cmbClinician4.DataSource = dvActiveClinicians;
                 cmbClinician4.SelectedIndex = 0;
             }
-            // On an exception from an unguarded cast above, this is never reached and the wait
+            // On an exception above, this is never reached and the wait
             // cursor remains.
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
         }
