@@ -41,26 +41,29 @@ namespace Velreto.Client.Census {
                 try {
                     dtpcAdmissionDate.Text = DateTime.Parse(row["AdmissionDate"].ToString()).ToString("MM/dd/yyyy");
                 } catch { }
-                // Hours are stored on a 0–23 clock and shown as an hour plus an AM/PM index. Above
+                // Hours are stored on a 0–23 clock and shown as an hour plus an AM/PM index. From
                 // 12, index 1 is chosen and 12 is subtracted, so 15 shows as 3 with index 1.
-                // Exactly 12 stays 12 with index 0, and 0 shows as 0.
+                // A 0 left then shows as 12, so noon (12) shows as 12 with index 1 and midnight (0)
+                // as 12 with index 0.
                 int tmpInt = 0;
                 try {
                     tmpInt = Convert.ToInt32(row["AdmissionHour"]);
-                    if (tmpInt > 12) {
+                    if (tmpInt >= 12) {
                         cmbAdmissionHour.SelectedIndex = 1;
                         tmpInt = tmpInt - 12;
                     } else { cmbAdmissionHour.SelectedIndex = 0; }
+                    if (tmpInt == 0) { tmpInt = 12; }
                     txtAdmissionHour.Text = tmpInt.ToString();
                 } catch { }
                 // This uses the same 24-hour split as the admission hour. tmpInt is reused, and on
                 // a parse failure the previous value is not written back to the control.
                 try {
                     tmpInt = Convert.ToInt32(row["DischargeHour"]);
-                    if (tmpInt > 12) {
+                    if (tmpInt >= 12) {
                         cmbDischargeHour.SelectedIndex = 1;
                         tmpInt = tmpInt - 12;
                     } else { cmbDischargeHour.SelectedIndex = 0; }
+                    if (tmpInt == 0) { tmpInt = 12; }
                     txtDischargeHour.Text = tmpInt.ToString();
                 } catch { }
                 txtMedicalRecordNumber.Text = row["MedicalRecordNumber"].ToString();

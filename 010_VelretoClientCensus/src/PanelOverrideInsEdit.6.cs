@@ -272,7 +272,14 @@ namespace Velreto.Client.Census
 					// stays 3. Any other index also leaves the typed value unchanged.
 					if (cmbAdmissionHour.SelectedIndex == 1)
 					{
-						intHour = intHour + 12;
+						if (intHour != 12)
+						{
+							intHour = intHour + 12;
+						}
+					}
+					else if (cmbAdmissionHour.SelectedIndex == 0 && intHour == 12)
+					{
+						intHour = 0;
 					}
 					drOverride["AdmissionHour"] = intHour;
 				}
@@ -287,7 +294,14 @@ namespace Velreto.Client.Census
 					intHour = Convert.ToInt32(txtDischargeHour.Text);
 					if (cmbDischargeHour.SelectedIndex == 1)
 					{
-						intHour = intHour + 12;
+						if (intHour != 12)
+						{
+							intHour = intHour + 12;
+						}
+					}
+					else if (cmbDischargeHour.SelectedIndex == 0 && intHour == 12)
+					{
+						intHour = 0;
 					}
 					drOverride["DischargeHour"] = intHour;
 				}
@@ -736,7 +750,7 @@ namespace Velreto.Client.Census
 				{
 					drOverride["OccSpanCodeDate3b"] = System.DBNull.Value;
 				}
-				drOverride["OccSpanCode4"] = txtOccSpanCode3.Text;
+				drOverride["OccSpanCode4"] = txtOccSpanCode4.Text;
 				if (dtpcOccSpanCodeDate4a.Text.Length > 0)
 				{
 					drOverride["OccSpanCodeDate4a"] = DateTime.Parse(dtpcOccSpanCodeDate4a.Text);
