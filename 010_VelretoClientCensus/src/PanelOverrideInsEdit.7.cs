@@ -658,8 +658,11 @@ namespace Velreto.Client.Census
             if (bFound)
             {
                 btnX4.Enabled = true;
-                // The tag is set on the box being left even when the X4 sits in a different box.
-                tb.Tag = 1;
+                // The tag is set on the box being left only when that box itself holds X4.
+                if (tb.Text.ToUpper() == "X4")
+                {
+                    tb.Tag = 1;
+                }
             }
             else
             {
