@@ -263,7 +263,7 @@ namespace Velreto.Client.Census
         public delegate void CloseFormEventHandler(object OverridePanel, EventArgs CloseArgs);
         public event CloseFormEventHandler OnCloseForm;
         /// <summary>
-        /// Collects every bad field into one message. Empty boxes are filled with "$0.00" even when
+        /// Collects every bad field into one message. Empty boxes are filled with a zero amount even when
         /// validation fails, so the user sees them change.
         /// </summary>
         private bool IsValid()
@@ -282,7 +282,7 @@ namespace Velreto.Client.Census
             }
             else
             {
-                txtMonthlyList.Text = "$0.00";
+                txtMonthlyList.Text = (0m).ToString("C");
             }
             if (txtMonthlyReimb.Text.Length > 0)
             {
@@ -297,7 +297,7 @@ namespace Velreto.Client.Census
             }
             else
             {
-                txtMonthlyReimb.Text = "$0.00";
+                txtMonthlyReimb.Text = (0m).ToString("C");
             }
             if (txtDailyList.Text.Length > 0)
             {
@@ -312,7 +312,7 @@ namespace Velreto.Client.Census
             }
             else
             {
-                txtDailyList.Text = "$0.00";
+                txtDailyList.Text = (0m).ToString("C");
             }
             if (txtDailyReimb.Text.Length > 0)
             {
@@ -327,7 +327,7 @@ namespace Velreto.Client.Census
             }
             else
             {
-                txtDailyReimb.Text = "$0.00";
+                txtDailyReimb.Text = (0m).ToString("C");
             }
             if (strError.Length > 0)
             {
