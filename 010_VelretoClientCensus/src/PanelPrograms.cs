@@ -84,6 +84,7 @@ namespace Velreto.Client.Census {
                 frmUnityError fe = new frmUnityError();
                 fe.Initialize(ex);
                 fe.ShowDialog();
+                return;
             }
             // dsAllProgs supplies program durations for the calculator. dsPrograms tables 0 and 1
             // feed the program picker.
