@@ -446,6 +446,7 @@ namespace Velreto.Client.Census
             this.cmnuActivity.Name = "contextMenuStrip1";
             this.cmnuActivity.ShowImageMargin = false;
             this.cmnuActivity.Size = new System.Drawing.Size(117, 92);
+            this.cmnuActivity.Opened += new System.EventHandler(this.cmnuActivity_Opened);
             // 
             // cmnuEdit
             // 
@@ -1240,7 +1241,7 @@ namespace Velreto.Client.Census
 					break;
 
 				case ResidentActivityType.ClientBed:
-					switch ((int)dsActivity.Tables["Activity"].Rows[r]["xClientBedID"])
+					switch ((int)row["xClientBedID"])
 					{
 						case (int)ClientBedType.CommunityBed:
 							sContext.SetPanelSecurity(this.Controls, "Bed Change");
@@ -2369,7 +2370,7 @@ namespace Velreto.Client.Census
 				}
 				else
 				{
-					cmnuRefresh.Enabled = true;
+					cmnuRefresh.Enabled = !ReadOnly;
 				}
 			}
 			else
@@ -2614,7 +2615,7 @@ namespace Velreto.Client.Census
 		{
 			Velreto.Server.Client c = new Velreto.Server.Client();
 
-			mdsInsurance = c.GetResIns(cContext.EpisodeID, sContext.GenerateKey());
+			mdsInsurance = c.GetResIns(EpisodeID, sContext.GenerateKey());
 
 			mdtResInsurance = new DataTable("ResIns");
 			mdtResInsurance.Columns.Add("PayorID", typeof(int));
