@@ -67,6 +67,7 @@ namespace Velreto.Client.Census
 
                 }
                 tabMain.SelectedIndex = 0;
+                iTabIndex = 0;
 
                 bInitialize = false;
                 
