@@ -1341,9 +1341,16 @@ namespace Velreto.Client.Census
 
                 mintSavedRecordID = SaveToServer();
 
+                // A return of int.MinValue means the save failed, so the panel stays in edit with
+                // the user's values.
+                if (mintSavedRecordID == int.MinValue)
+                {
+                    editmode = true;
+                    mblnSuppressGrid = false;
+                }
                 // A return of -1 means the server found an overlapping span for this plan. The
                 // whole panel is reinitialized from server data rather than kept in edit.
-                if (mintSavedRecordID == -1)
+                else if (mintSavedRecordID == -1)
                 {
 
                     System.Windows.Forms.MessageBox.Show("An Insurance record for this plan was found in the system, Insurance plans cannot have overlapping dates.\r\n\r\nThis panel will be refreshed to match the existing system data.", "Duplicate Insurance Error");
@@ -1831,8 +1838,8 @@ namespace Velreto.Client.Census
                 frmUnityError unityError = new frmUnityError();
                 unityError.Initialize(ex);
                 unityError.ShowDialog();
-                // On an exception, the error form is shown and 0 is returned.
-                return 0;
+                // On an exception, the error form is shown and int.MinValue is returned.
+                return int.MinValue;
             }
 
 
