@@ -264,7 +264,11 @@ public class PanelTabular : CustomUserControl, global::iSearch
 			}
 			RadTreeNode rtd = new RadTreeNode(strDiag);
 			rtd.Tag = xnDiag.SelectSingleNode("name/text()").Value.ToString();
+			// A diag whose own text matches keeps all of its children, so it is not shown as a leaf.
+			bool blnSaved = blnFiltered;
+			if (bln) { blnFiltered = false; }
 			AddDiag(rtd, xnDiag);
+			blnFiltered = blnSaved;
 			// While filtering, a diag is kept if its own text matches or any descendant was kept,
 			// so the path to each match stays visible.
 			if (!blnFiltered | bln | rtd.Nodes.Count > 0)
@@ -570,11 +574,9 @@ public class PanelTabular : CustomUserControl, global::iSearch
 		else
 		{
 			// 7th character code: combine the parent's description with the extension's
-			string strPt1 = radTreeView1.SelectedNode.Parent.ToString();
-			// From "<HTML><B>S52.521</B> - Fracture", the text after the first '-' and its space
-			// gives "Fracture". xPath keeps the value set when the node was selected.
-			strPt1 = strPt1.Substring(strPt1.IndexOf('-'));
-			strPt1 = strPt1.Substring(2);
+			string strPt1 = xdICD10.SelectSingleNode("//diag[name/text()='" + radTreeView1.SelectedNode.Parent.Tag.ToString() + "']/desc").InnerText;
+			// From "<HTML><B>S52.5XXA</B> - Initial", the text after the first '-' and its space
+			// gives "Initial". xPath keeps the value set when the node was selected.
 			Description = radTreeView1.SelectedNode.ToString();
 			Description = Description.Substring(Description.IndexOf('-'));
 			Description = Description.Substring(2);
