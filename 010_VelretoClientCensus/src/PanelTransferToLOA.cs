@@ -807,6 +807,10 @@ namespace Velreto.Client.Census
 			editmode=false;
 			if(SpanID!=0)
 			{
+				if (HadExtendedNote)
+				{
+					drActivity["HasExNote"] = 1;
+				}
 				this.ClearUI();
 				this.PopulateUI();
 				SetReadOnly(true);
