@@ -244,9 +244,9 @@ namespace Velreto.Client.Census
             }
             else
             {
-                // New rows get negative ids from the row count, e.g. 2 existing rows give -3; an
-                // empty table gives 0.
-                this.CASAMT_ID = (view.Count + 1) * -1;
+                // New rows get negative ids from the row count, e.g. 2 existing rows give -3, or one
+                // below the smallest existing id if that is lower; an empty table gives 0.
+                this.CASAMT_ID = Math.Min((view.Count + 1) * -1, ((int) view[0]["OverrideMedicaidInsuranceCASAMTID"]) - 1);
             }
             this.EnableUI();
         }
