@@ -237,7 +237,7 @@ namespace Velreto.Client.Census
             {
                 if (this.cmbHospital.SelectedIndex > -1)
                 {
-                    return this.cmbHospital.SelectedText;
+                    return this.cmbHospital.Text;
                 }
 
                 return String.Empty;
@@ -247,7 +247,7 @@ namespace Velreto.Client.Census
                 // If the text cannot be set, the selection is cleared instead of raising an error.
                 try
                 {
-                    this.cmbHospital.SelectedText = value;
+                    this.cmbHospital.Text = value;
                 }
                 catch
                 {
@@ -680,6 +680,7 @@ namespace Velreto.Client.Census
             this.dtpcActiveCareEnd.Name = "dtpcActiveCareEnd";
             this.dtpcActiveCareEnd.Size = new System.Drawing.Size(96, 24);
             this.dtpcActiveCareEnd.TabIndex = 13;
+            this.dtpcActiveCareEnd.DateChanged += new System.EventHandler(this.FormDataChanged);
             // 
             // pnlResidentInsuranceDetailMedicareA
             // 
