@@ -51,19 +51,19 @@ namespace Velreto.Client.CensusReport
             // returned document is rendered with both.
             reportDocument.SetDataSource(result);
             #region Report Parameter
-            ((FormulaFieldDefinition)((FieldObject)reportDocument.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + reportParameter.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)((FieldObject)reportDocument.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + reportParameter.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)reportDocument.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'" + "Group Attendance Entry Details By Resident" + "'";
             ((FormulaFieldDefinition)((FieldObject)reportDocument.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'" + "CEN135" + "'";
-            ((FormulaFieldDefinition)((FieldObject)reportDocument.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
-            ((FormulaFieldDefinition)((FieldObject)reportDocument.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'" + "Unit Selected: " + reportParameter.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+            ((FormulaFieldDefinition)((FieldObject)reportDocument.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
+            ((FormulaFieldDefinition)((FieldObject)reportDocument.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'" + "Unit Selected: " + reportParameter.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)reportDocument.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'" + "Begin Date: " + reportParameter.SelectSingleNode("/Report/Parameter[@name='Begin Date']/@value").Value + "'";
             ((FormulaFieldDefinition)((FieldObject)reportDocument.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'" + "End Date: " + reportParameter.SelectSingleNode("/Report/Parameter[@name='End Date']/@value").Value + "'";
             ((FormulaFieldDefinition)((FieldObject)reportDocument.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'" + "Sort Order 1: " + reportParameter.SelectSingleNode("/Report/Parameter[@name='Sort Order 1']/@textvalue").Value + "'";
             ((FormulaFieldDefinition)((FieldObject)reportDocument.ReportDefinition.ReportObjects["fldParameter5"]).DataSource).Text = "'" + "Sort Order 2: " + reportParameter.SelectSingleNode("/Report/Parameter[@name='Sort Order 2']/@textvalue").Value + "'";
-            ((FormulaFieldDefinition)((FieldObject)reportDocument.ReportDefinition.ReportObjects["fldParameter6"]).DataSource).Text = "'" + "Group: " + reportParameter.SelectSingleNode("/Report/Parameter[@name='Group Type/Session']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)((FieldObject)reportDocument.ReportDefinition.ReportObjects["fldParameter6"]).DataSource).Text = "'" + "Group: " + reportParameter.SelectSingleNode("/Report/Parameter[@name='Group Type/Session']/@textvalue").Value.Replace("'", "''") + "'";
             #endregion
             // The header formulas wrap each value in single quotes to make a Crystal string
-            // literal, so a value containing a quote would break the formula.
+            // literal, so a quote inside a name is doubled to keep the formula whole.
             return reportDocument;
         }
     }
