@@ -61,12 +61,12 @@ namespace Velreto.Client.AdminReport
             rpt.SetDataSource(ds);
 
             //Set the report header.
-            ((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource.Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource.Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             ((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource.Text = "'Bed Pricing Report'";
             ((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource.Text = "'ADM301'";
-            ((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource.Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
-            ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter1"]).DataSource.Text = "'Insurance: " + masterPayorText + "/" + payorText + "'";
-            ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter2"]).DataSource.Text = "'Service: " + doc.SelectSingleNode("/Report/Parameter[@name='Service']/@textvalue").Value + "'";
+            ((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource.Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
+            ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter1"]).DataSource.Text = "'Insurance: " + masterPayorText.Replace("'", "''") + "/" + payorText.Replace("'", "''") + "'";
+            ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter2"]).DataSource.Text = "'Service: " + doc.SelectSingleNode("/Report/Parameter[@name='Service']/@textvalue").Value.Replace("'", "''") + "'";
             ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter3"]).DataSource.Text = "'Begin Date: " + doc.SelectSingleNode("/Report/Parameter[@name='Begin Date']/@value").Value + "'";
             ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter4"]).DataSource.Text = "'End Date: " + doc.SelectSingleNode("/Report/Parameter[@name='End Date']/@value").Value + "'";
             ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter5"]).DataSource.Text = "'Sort Order: " + doc.SelectSingleNode("/Report/Parameter[@name='Sort Order']/@textvalue").Value.ToString() + "'";

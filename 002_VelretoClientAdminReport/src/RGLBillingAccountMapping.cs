@@ -51,13 +51,13 @@ namespace Velreto.Client.AdminReport
             rpt.SetDataSource(ds);
        
             //Set the report header.
-            ((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource.Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource.Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             ((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportName"]).DataSource.Text = "'General Ledger Billing Account Mapping'";
             ((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource.Text = "'ADM403'";
-            ((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource.Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
-            ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter1"]).DataSource.Text = "'Payor: " + masterPayorText + " - " + payorText + "'";
-            ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter2"]).DataSource.Text = "'Service Group: " + doc.SelectSingleNode("/Report/Parameter[@name='Service']/@parenttextvalue").Value + "'";
-            ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter3"]).DataSource.Text = "'Service: " + doc.SelectSingleNode("/Report/Parameter[@name='Service']/@textvalue").Value + "'";
+            ((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource.Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
+            ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter1"]).DataSource.Text = "'Payor: " + masterPayorText.Replace("'", "''") + " - " + payorText.Replace("'", "''") + "'";
+            ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter2"]).DataSource.Text = "'Service Group: " + doc.SelectSingleNode("/Report/Parameter[@name='Service']/@parenttextvalue").Value.Replace("'", "''") + "'";
+            ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter3"]).DataSource.Text = "'Service: " + doc.SelectSingleNode("/Report/Parameter[@name='Service']/@textvalue").Value.Replace("'", "''") + "'";
 
             return rpt;
         }
