@@ -118,7 +118,7 @@ namespace Velreto.Client.BillingReport {
 			{
                 RptARAgingbyMonthResident rpt = new RptARAgingbyMonthResident();
 
-                ((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldFacilityName"])).DataSource).Text = "'" + params2.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+                ((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldFacilityName"])).DataSource).Text = "'" + params2.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 			//Set Title 
 
 				((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldReportTitle"])).DataSource).Text = "'A/R Aging by Month by Resident'";
@@ -126,12 +126,12 @@ namespace Velreto.Client.BillingReport {
                 ((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldReportNumber"])).DataSource).Text = "'FIN329'";
 
                 
-				((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldUser"])).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).UserName.ToString() + "'";
-				((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldParameter1"])).DataSource).Text = "'Unit Selected: " + params2.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+				((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldUser"])).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).UserName.ToString().Replace("'", "''") + "'";
+				((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldParameter1"])).DataSource).Text = "'Unit Selected: " + params2.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 				((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldParameter2"])).DataSource).Text = "'As of Date: " + AgeDate.ToString("MM/dd/yyyy") + "'";
                 ((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldParameter3"])).DataSource).Text = "'Aging Begin Date: " + AgeDate1.ToString("MM/dd/yyyy") + "'";
                 ((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldParameter8"])).DataSource).Text = "'Aging End Date: " + AgeDate2.ToString("MM/dd/yyyy") + "'";
-                ((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldParameter4"])).DataSource).Text = "'Payor: " + maxPayorMasterText + " - " + PayorText + "'";
+                ((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldParameter4"])).DataSource).Text = "'Payor: " + maxPayorMasterText.Replace("'", "''") + " - " + PayorText.Replace("'", "''") + "'";
                 ((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldParameter5"])).DataSource).Text = "'AR Status: " + params2.SelectSingleNode("/Report/Parameter/Parameter[@name='AR Status']/@textvalue").Value + "'";
                 
 				((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldTotal"])).DataSource).Text = "'Total Due'";
@@ -172,7 +172,7 @@ namespace Velreto.Client.BillingReport {
 			{
 				RptARAgingbyMonth rpt = new RptARAgingbyMonth();
 
-				((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldFacilityName"])).DataSource).Text = "'" + params2.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+				((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldFacilityName"])).DataSource).Text = "'" + params2.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 				//Set Title 
 				((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldReportTitle"])).DataSource).Text = "'A/R Aging by Month'";
 
@@ -193,13 +193,13 @@ namespace Velreto.Client.BillingReport {
 				}
 			
 
-				((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldUser"])).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).UserName.ToString() + "'";
-				((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldParameter1"])).DataSource).Text = "'Unit Selected: " + params2.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+				((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldUser"])).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).UserName.ToString().Replace("'", "''") + "'";
+				((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldParameter1"])).DataSource).Text = "'Unit Selected: " + params2.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 				((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldParameter2"])).DataSource).Text = "'As of Date: " + AgeDate.ToString("MM/dd/yyyy") + "'";
 
                 ((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldParameter3"])).DataSource).Text = "'Aging Begin Date: " + AgeDate1.ToString("MM/dd/yyyy") + "'";
                 ((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldParameter8"])).DataSource).Text = "'Aging End Date: " + AgeDate2.ToString("MM/dd/yyyy") + "'";
-                ((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldParameter4"])).DataSource).Text = "'Payor: " + maxPayorMasterText + " - " + PayorText + "'";
+                ((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldParameter4"])).DataSource).Text = "'Payor: " + maxPayorMasterText.Replace("'", "''") + " - " + PayorText.Replace("'", "''") + "'";
 				
 				((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldTotal"])).DataSource).Text = "'Total Due'";
 				((FormulaFieldDefinition)(object)((FieldObject)(object)(rpt.ReportDefinition.ReportObjects["fldParameter7"])).DataSource).Text = "'Include Adv. Payments: " + advPayments + "'";

@@ -77,15 +77,15 @@ namespace Velreto.Client.BillingReport
             // of the tables the service returns.
             rpt.SetDataSource(ds);
 
-            ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldFacilityName"].DataSource).Text = "'" + xDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldFacilityName"].DataSource).Text = "'" + xDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldReportTitle"].DataSource).Text = "'A/R Days And Revenue'";
             ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldReportNumber"].DataSource).Text = "'FIN330'";
-            ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldUser"].DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString()+ "'";
+            ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldUser"].DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''")+ "'";
             ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter2"].DataSource).Text = "'Begin Date: " + dtBegin.ToString("MM/dd/yyyy") + "'";
             ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter3"].DataSource).Text = "'End Date: " + dtEnd.ToString("MM/dd/yyyy") + "'";
-            ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter1"].DataSource).Text = "'Unit Selected: " + xDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
-            ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter4"].DataSource).Text = "'Payor: " + MasterName + " - " + PayorName + "'";
-            ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter5"].DataSource).Text = "'Level of Care: " + xDoc.SelectSingleNode("/Report/Parameter[@name='Level of Care']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter1"].DataSource).Text = "'Unit Selected: " + xDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
+            ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter4"].DataSource).Text = "'Payor: " + MasterName.Replace("'", "''") + " - " + PayorName.Replace("'", "''") + "'";
+            ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter5"].DataSource).Text = "'Level of Care: " + xDoc.SelectSingleNode("/Report/Parameter[@name='Level of Care']/@textvalue").Value.Replace("'", "''") + "'";
             
             return rpt;
         }

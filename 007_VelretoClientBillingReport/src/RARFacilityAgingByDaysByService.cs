@@ -111,16 +111,16 @@ namespace Velreto.Client.BillingReport
             rpt.Subreports["SummaryByService"].Database.Tables["FacilityAgingByDaysService"].SetDataSource(ds.Tables["FacilityAgingByDaysService"]);
             rpt.Subreports["SummaryByService"].Database.Tables["Ranges"].SetDataSource(ds.Tables["Ranges"]);
 
-            ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldFacilityName"].DataSource).Text = "'" + xDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldFacilityName"].DataSource).Text = "'" + xDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldReportTitle"].DataSource).Text = "'A/R Facility Aging by Days By Service'";
             ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldReportNumber"].DataSource).Text = "'FIN327'";
-            ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldUser"].DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldUser"].DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
-            ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter1"].DataSource).Text = "'Unit Selected: " + xDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+            ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter1"].DataSource).Text = "'Unit Selected: " + xDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter2"].DataSource).Text = "'As of Date: " + dtAsOfDate.ToString("MM/dd/yyyy") + "'";
             ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter3"].DataSource).Text = "'Aging Begin Date: " + dtAgingBegin.ToString("MM/dd/yyyy") + "'";
             ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter8"].DataSource).Text = "'Aging End Date: " + dtAgingEnd.ToString("MM/dd/yyyy") + "'";
-            ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter4"].DataSource).Text = "'Payor: " + MasterName + " - " + PayorName + "'";
+            ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter4"].DataSource).Text = "'Payor: " + MasterName.Replace("'", "''") + " - " + PayorName.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter5"].DataSource).Text = "'AR Status: " + xDoc.SelectSingleNode("/Report/Parameter/Parameter[@name='AR Status']/@textvalue").Value + "'";
             ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldTotal"].DataSource).Text = "'Total Due'";
             ((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldParameter6"].DataSource).Text = "'Aging Date: " + xDoc.SelectSingleNode("/Report/Parameter/Parameter[@name='Aging Date']/@textvalue").Value + "'";

@@ -110,7 +110,7 @@ namespace Velreto.Client.BillingReport
  
 			RptARFacilityAgingbyMonth rpt = new RptARFacilityAgingbyMonth();
 
-			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" +xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" +xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'A/R Facility Aging by Month'";
 			// The report number and the Aging Date header line must follow the same ReportID test
 			// as the parameter parsing above, or the header will not match the data.
@@ -124,12 +124,12 @@ namespace Velreto.Client.BillingReport
 				((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'FIN335'";
 				((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter6"]).DataSource).Text = "'Aging Date: " +"Bill Date'";
 			}
-			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
-			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
+			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'As of Date: " + AsOfDate.ToString("MM/dd/yyyy") + "'";
 			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'Aging End Date: " + AgingEndDate.ToString("MM/dd/yyyy") + "'";
 			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter8"]).DataSource).Text = "'Aging Begin Date: " + AgingBeginDate.ToString("MM/dd/yyyy") + "'";
-			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'Payor: " + InsurancePayorMasterText + " - " + InsurancePayorText + "'";
+			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'Payor: " + InsurancePayorMasterText.Replace("'", "''") + " - " + InsurancePayorText.Replace("'", "''") + "'";
 			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldTotal"]).DataSource).Text = "'Total Due'";
 			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter7"]).DataSource).Text = "'Advance Payments: " + AdvancePayment+ "'";
 			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter9"]).DataSource).Text = "'Advance Adjustments: " + AdvanceAdjustment+ "'";

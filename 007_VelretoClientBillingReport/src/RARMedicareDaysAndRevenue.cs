@@ -49,16 +49,16 @@ using Velreto.ServerProxy;
 				dsData = ds;
 
 				// The formula texts that follow are Crystal string literals wrapped in single
-				// quotes. A value that contains a quote would break the formula.
+				// quotes. A quote inside a name is doubled so it does not break the formula.
 				r.SetDataSource(ds);
-				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + x.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + x.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'A/R Medicare Days And Revenue'";
 				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'FIN341'";
-				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Begin Date: " + x.SelectSingleNode("/Report/Parameter[@name='Service Begin Date']/@value").Value + "'";
 				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'End Date: " + x.SelectSingleNode("/Report/Parameter[@name='Service End Date']/@value").Value + "'";
-				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + x.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
-				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'Level of Care: " + x.SelectSingleNode("/Report/Parameter[@name='Level of Care']/@textvalue").Value + "'";
+				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + x.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
+				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'Level of Care: " + x.SelectSingleNode("/Report/Parameter[@name='Level of Care']/@textvalue").Value.Replace("'", "''") + "'";
 
 				return r; 
 			}

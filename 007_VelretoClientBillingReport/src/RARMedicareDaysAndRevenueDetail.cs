@@ -56,15 +56,15 @@ using Velreto.ServerProxy;
 				BuildSummary();
 
 				r.SetDataSource(ds);
-				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + x.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + x.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'A/R Medicare Days And Revenue Detail'";
 				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'FIN344'";
-				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Begin Date: " + x.SelectSingleNode("/Report/Parameter[@name='Service Begin Date']/@value").Value + "'";
 				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'End Date: " + x.SelectSingleNode("/Report/Parameter[@name='Service End Date']/@value").Value + "'";
-				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + x.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
-				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'Acuity: " + x.SelectSingleNode("/Report/Parameter[@name='Acuity']/@textvalue").Value + "'";
-				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldParameter5"]).DataSource).Text = "'Level of Care: " + x.SelectSingleNode("/Report/Parameter[@name='Level of Care']/@textvalue").Value + "'";
+				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + x.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
+				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'Acuity: " + x.SelectSingleNode("/Report/Parameter[@name='Acuity']/@textvalue").Value.Replace("'", "''") + "'";
+				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldParameter5"]).DataSource).Text = "'Level of Care: " + x.SelectSingleNode("/Report/Parameter[@name='Level of Care']/@textvalue").Value.Replace("'", "''") + "'";
 				return r; 
 			}
 			/// <summary>

@@ -59,14 +59,14 @@ using Velreto.ServerProxy;
 				// (fldFacility, fldReportName and so on), so the names cannot be shared between
 				// them.
 				r.SetDataSource(ds);
-				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + x.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + x.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'Payment/Adjustment Journal'";
 				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'FIN310'";
-				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
-				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldPayor"]).DataSource).Text = "'" + PayorMasterText + " - " + PayorText + "'";
+				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
+				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldPayor"]).DataSource).Text = "'" + PayorMasterText.Replace("'", "''") + " - " + PayorText.Replace("'", "''") + "'";
 				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldBeginDate"]).DataSource).Text = "'" + dateBegin.ToString("MM/dd/yyyy") + "'";
 				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldEndDate"]).DataSource).Text = "'" + dateEnd.ToString("MM/dd/yyyy") + "'";
-				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldTransactionType"]).DataSource).Text = "'" + x.SelectSingleNode("/Report/Parameter[@name='Transaction Code']/@textvalue").Value + "'";
+				((FormulaFieldDefinition)((FieldObject)r.ReportDefinition.ReportObjects["fldTransactionType"]).DataSource).Text = "'" + x.SelectSingleNode("/Report/Parameter[@name='Transaction Code']/@textvalue").Value.Replace("'", "''") + "'";
 
 				return r; 
 			}

@@ -45,13 +45,13 @@ namespace Velreto.Client.BillingReport
             
             RptARPayorSummary report = new RptARPayorSummary();
             report.SetDataSource(this.dsData);
-            ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldFacilityName"].DataSource).Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldFacilityName"].DataSource).Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldReportTitle"].DataSource).Text = "'AR Payor Summary'";
             ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldReportNumber"].DataSource).Text = "'FIN320'";
-            ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldUser"].DataSource).Text = "'" + doc.SelectSingleNode("/Report/@UserName").Value.ToString() + "'";
-            ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldParameter1"].DataSource).Text = "'Unit: " + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldUser"].DataSource).Text = "'" + doc.SelectSingleNode("/Report/@UserName").Value.ToString().Replace("'", "''") + "'";
+            ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldParameter1"].DataSource).Text = "'Unit: " + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldParameter2"].DataSource).Text = "'Date Range: " + date1.ToString("MM/dd/yyyy") + " - " + date2.ToString("MM/dd/yyyy") + "'";
-            ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldParameter3"].DataSource).Text = "'Level of Care: " + doc.SelectSingleNode("/Report/Parameter[@name='Level of Care']/@textvalue").Value.ToString() + "'";
+            ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldParameter3"].DataSource).Text = "'Level of Care: " + doc.SelectSingleNode("/Report/Parameter[@name='Level of Care']/@textvalue").Value.ToString().Replace("'", "''") + "'";
             return report;
         }
     }

@@ -52,7 +52,7 @@ namespace Velreto.Client.BillingReport
                 ds = proxy.GetARReconciliationDays(transBeginDate, transEndDate, facilityID, parentPayorID, dayType, masterPayorID, 1, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
             dsData = ds;
             report.SetDataSource(ds);
-            ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldFacility"].DataSource).Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldFacility"].DataSource).Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             // Title and number follow the ReportID test: 134 prints FIN303, anything else prints
             // FIN393.
             if (ReportID == 134)
@@ -65,10 +65,10 @@ namespace Velreto.Client.BillingReport
                 ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldReportName"].DataSource).Text = "'Archive AR Days Reconciliation by Payor'";
                 ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldReportNum"].DataSource).Text = "'FIN393'";
             }
-            ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldUsername"].DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldUsername"].DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldStartDate"].DataSource).Text = "'" + doc.SelectSingleNode("/Report/Parameter[@name='Transaction Begin Date']/@value").Value + "'";
             ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldEndDate"].DataSource).Text = "'" + doc.SelectSingleNode("/Report/Parameter[@name='Transaction End Date']/@value").Value + "'";
-            ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldPayor"].DataSource).Text = "'" + masterPayorText + " - " + parentPayorText + "'";
+            ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldPayor"].DataSource).Text = "'" + masterPayorText.Replace("'", "''") + " - " + parentPayorText.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldDayType"].DataSource).Text = "'" + doc.SelectSingleNode("/Report/Parameter[@name='Day Type']/@textvalue").Value + "'";
             return report;
         }

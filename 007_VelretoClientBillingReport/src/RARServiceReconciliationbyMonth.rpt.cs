@@ -93,23 +93,23 @@ namespace Velreto.Client.BillingReport
             oReport.SetDataSource(dsData);
             
             //This goes to the Report.
-            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + p.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + p.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             
             //This is the first parameter in the Header.
             ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text="'Service Reconciliation by Month'";
             ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text="'FIN316'";
-            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text="'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text="'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
             //This is the second parameter in the Header.
-            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text="'Unit Selected: "+ p.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value +"'";
+            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text="'Unit Selected: "+ p.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") +"'";
             ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text="'Year: "+ nYear.ToString() +"'";
             ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text="'Payment End Date: "+  p.SelectSingleNode("/Report/Parameter[@name='Payment End Date']/@value").Value +"'";
-            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'Payor: " + sPayorMasterText + " - " + sPayorTypeText + "'";
-            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldParameter5"]).DataSource).Text="'Service Group: "+ p.SelectSingleNode("/Report/Parameter[@name='Service']/@parenttextvalue").Value + "'";
-            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldParameter6"]).DataSource).Text="'Service: "+ p.SelectSingleNode("/Report/Parameter[@name='Service']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'Payor: " + sPayorMasterText.Replace("'", "''") + " - " + sPayorTypeText.Replace("'", "''") + "'";
+            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldParameter5"]).DataSource).Text="'Service Group: "+ p.SelectSingleNode("/Report/Parameter[@name='Service']/@parenttextvalue").Value.Replace("'", "''") + "'";
+            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldParameter6"]).DataSource).Text="'Service: "+ p.SelectSingleNode("/Report/Parameter[@name='Service']/@textvalue").Value.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldParameter7"]).DataSource).Text="'Date Filter: "+ p.SelectSingleNode("/Report/Parameter[@name='Date Filter']/@textvalue").Value + "'";
             ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldParameter8"]).DataSource).Text="'Month: "+ p.SelectSingleNode("/Report/Parameter[@name='Month']/@textvalue").Value + "'";
-            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldParameter9"]).DataSource).Text= "'Level of Care: "+ p.SelectSingleNode("/Report/Parameter[@name='Level of Care']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldParameter9"]).DataSource).Text= "'Level of Care: "+ p.SelectSingleNode("/Report/Parameter[@name='Level of Care']/@textvalue").Value.Replace("'", "''") + "'";
 
             return oReport;
         

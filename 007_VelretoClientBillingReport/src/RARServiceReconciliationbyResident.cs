@@ -117,12 +117,12 @@ namespace Velreto.Client.BillingReport
                                                              GenerateKey());
 
             // The data source is set before the formula captions, and each caption is wrapped in
-            // single quotes so Crystal reads it as a string literal; a quote inside a name would
-            // end the literal early.
+            // single quotes so Crystal reads it as a string literal; a quote inside a name is
+            // doubled so it does not end the literal early.
             report.SetDataSource(dsData);
 
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition) report.ReportDefinition.ReportObjects["fldFacilityName"].DataSource).Text = "'" +
-                domParameter.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+                domParameter.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldReportTitle"].DataSource).Text =
                 "'Service Reconciliation by Resident'";
@@ -131,11 +131,11 @@ namespace Velreto.Client.BillingReport
                 "'FIN315'";
 
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition) report.ReportDefinition.ReportObjects["fldUser"].DataSource).Text =
-                "'" + ((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+                "'" + ((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition) report.ReportDefinition.ReportObjects["fldParameter1"].DataSource).Text =
                 "'Unit Selected: " +
-                domParameter.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+                domParameter.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldParameter2"].DataSource).Text =
                 "'Begin Date: " +
                 domParameter.SelectSingleNode("/Report/Parameter[@name='Begin Date']/@value").Value + "'";
@@ -146,19 +146,19 @@ namespace Velreto.Client.BillingReport
                 domParameter.SelectSingleNode("/Report/Parameter[@name='Payment End Date']/@value").Value +
                 "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldParameter5"].DataSource).Text =
-                "'Payor: " + iMasterPayorName + " - " + iPayorName + "'";
+                "'Payor: " + iMasterPayorName.Replace("'", "''") + " - " + iPayorName.Replace("'", "''") + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldParameter6"].DataSource).Text =
                 "'Service Group: " +
-                domParameter.SelectSingleNode("/Report/Parameter[@name='Service']/@parenttextvalue").Value + "'";
+                domParameter.SelectSingleNode("/Report/Parameter[@name='Service']/@parenttextvalue").Value.Replace("'", "''") + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldParameter7"].DataSource).Text =
                 "'Service: " +
-                domParameter.SelectSingleNode("/Report/Parameter[@name='Service']/@textvalue").Value + "'";
+                domParameter.SelectSingleNode("/Report/Parameter[@name='Service']/@textvalue").Value.Replace("'", "''") + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldParameter8"].DataSource).Text =
                 "'Date Filter: " +
                 domParameter.SelectSingleNode("/Report/Parameter[@name='Date Filter']/@textvalue").Value + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldParameter9"].DataSource).Text =
                 "'Level of Care: " +
-                domParameter.SelectSingleNode("/Report/Parameter[@name='Level of Care']/@textvalue").Value +
+                domParameter.SelectSingleNode("/Report/Parameter[@name='Level of Care']/@textvalue").Value.Replace("'", "''") +
                 "'";
 
             // The caller owns the returned report and the data it holds.

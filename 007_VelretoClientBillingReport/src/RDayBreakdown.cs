@@ -61,21 +61,21 @@ namespace Velreto.Client.BillingReport
             report.SetDataSource(dsReport);
 
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldFacility"].DataSource).Text = 
-                "'" + domParameter.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+                "'" + domParameter.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldReportName"].DataSource).Text = 
                 "'Resident Day Breakdown'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldReportNum"].DataSource).Text = 
                 "'FIN223'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldUsername"].DataSource).Text = 
-                "'" + domParameter.SelectSingleNode("/Report/@UserName").Value.ToString() + "'";
+                "'" + domParameter.SelectSingleNode("/Report/@UserName").Value.ToString().Replace("'", "''") + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldBeginDate"].DataSource).Text = 
                 "'" + dtFrom.ToString("MM/dd/yyyy") + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldEndDate"].DataSource).Text = 
                 "'" + dtTo.ToString("MM/dd/yyyy") + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldPayor"].DataSource).Text = 
-                "'" + iMasterPayorName + " - " + iPayorName + "'";
+                "'" + iMasterPayorName.Replace("'", "''") + " - " + iPayorName.Replace("'", "''") + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldUnitSelection"].DataSource).Text = 
-                "'" + domParameter.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.ToString() + "'";
+                "'" + domParameter.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.ToString().Replace("'", "''") + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldChargeStatus"].DataSource).Text = 
                 "'" + domParameter.SelectSingleNode("/Report/Parameter[@name='Charge Status']/@textvalue").Value.ToString() + "'";
            

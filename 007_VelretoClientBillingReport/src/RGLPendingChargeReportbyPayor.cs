@@ -46,13 +46,13 @@ namespace Velreto.Client.BillingReport
             report.SetDataSource(dsReport);
 
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldFacilityName"].DataSource).Text = "'" +
-                domParameter.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+                domParameter.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldReportTitle"].DataSource).Text =
                 "'Pending Charge Report by Payor'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldReportNumber"].DataSource).Text =
                 "'FIN381'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldUser"].DataSource).Text =
-                "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+                "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)report.ReportDefinition.ReportObjects["fldParameter1"].DataSource).Text =
                 "'Month: " +
                 domParameter.SelectSingleNode("/Report/Parameter[@name='Month']/@textvalue").Value + "'";

@@ -94,15 +94,15 @@ namespace Velreto.Client.BillingReport
             rptIncomeJournal.SetDataSource(returnDS);
 
             // Assign Text to all Label Fields
-            ((FormulaFieldDefinition)((FieldObject)rptIncomeJournal.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + objDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptIncomeJournal.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + objDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)rptIncomeJournal.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'Income Journal'";
             ((FormulaFieldDefinition)((FieldObject)rptIncomeJournal.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'FIN219'";
-            ((FormulaFieldDefinition)((FieldObject)rptIncomeJournal.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + objDoc.SelectSingleNode("/Report/@UserName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptIncomeJournal.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + objDoc.SelectSingleNode("/Report/@UserName").Value.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)rptIncomeJournal.ReportDefinition.ReportObjects["fldBeginDate"]).DataSource).Text = "'" + dtBegin.ToString("MM/dd/yyyy") + "'";
             ((FormulaFieldDefinition)((FieldObject)rptIncomeJournal.ReportDefinition.ReportObjects["fldEndDate"]).DataSource).Text = "'" + dtEnd.ToString("MM/dd/yyyy") + "'";
-            ((FormulaFieldDefinition)((FieldObject)rptIncomeJournal.ReportDefinition.ReportObjects["fldUnitSelection"]).DataSource).Text = "'" + objDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.ToString() + "'";
-            ((FormulaFieldDefinition)((FieldObject)rptIncomeJournal.ReportDefinition.ReportObjects["fldPayor"]).DataSource).Text = "'" + CompareName + " - " + PayorName + "'"; 
-            ((FormulaFieldDefinition)((FieldObject)rptIncomeJournal.ReportDefinition.ReportObjects["fldLevelofCare"]).DataSource).Text = "'" + objDoc.SelectSingleNode("/Report/Parameter[@name='Level of Care']/@textvalue").Value.ToString() + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptIncomeJournal.ReportDefinition.ReportObjects["fldUnitSelection"]).DataSource).Text = "'" + objDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.ToString().Replace("'", "''") + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptIncomeJournal.ReportDefinition.ReportObjects["fldPayor"]).DataSource).Text = "'" + CompareName.Replace("'", "''") + " - " + PayorName.Replace("'", "''") + "'"; 
+            ((FormulaFieldDefinition)((FieldObject)rptIncomeJournal.ReportDefinition.ReportObjects["fldLevelofCare"]).DataSource).Text = "'" + objDoc.SelectSingleNode("/Report/Parameter[@name='Level of Care']/@textvalue").Value.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)rptIncomeJournal.ReportDefinition.ReportObjects["fldDateType"]).DataSource).Text = "'" + objDoc.SelectSingleNode("/Report/Parameter[@name='Date Type']/@textvalue").Value + "'";
 
             return rptIncomeJournal;       

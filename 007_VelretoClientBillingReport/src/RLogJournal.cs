@@ -60,10 +60,10 @@ namespace Velreto.Client.BillingReport
             rptLogJournal.SetDataSource(returnDS);
 
             // Assign Text to all Label Fields
-            ((FormulaFieldDefinition)((FieldObject)rptLogJournal.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + objDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptLogJournal.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + objDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)rptLogJournal.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'Log Journal'";
             ((FormulaFieldDefinition)((FieldObject)rptLogJournal.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'FIN220'";
-            ((FormulaFieldDefinition)((FieldObject)rptLogJournal.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + objDoc.SelectSingleNode("/Report/@UserName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptLogJournal.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + objDoc.SelectSingleNode("/Report/@UserName").Value.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)rptLogJournal.ReportDefinition.ReportObjects["fldBeginDate"]).DataSource).Text = "'" + dtBegin.ToString("MM/dd/yyyy") + "'";
             ((FormulaFieldDefinition)((FieldObject)rptLogJournal.ReportDefinition.ReportObjects["fldEndDate"]).DataSource).Text = "'" + dtEnd.ToString("MM/dd/yyyy") + "'";
 

@@ -44,10 +44,10 @@ namespace Velreto.Client.BillingReport
 			RptMedicaidManagedCareBreakout rptMedicaidManagedCareBreakout = new RptMedicaidManagedCareBreakout();
 			rptMedicaidManagedCareBreakout.SetDataSource(dsData);
 
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptMedicaidManagedCareBreakout.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + XmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptMedicaidManagedCareBreakout.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + XmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptMedicaidManagedCareBreakout.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'Medicaid and Managed Care Breakout Report'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptMedicaidManagedCareBreakout.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'FIN232'";
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptMedicaidManagedCareBreakout.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + XmlDoc.SelectSingleNode("/Report/@UserName").Value.ToString() + "'";
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptMedicaidManagedCareBreakout.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + XmlDoc.SelectSingleNode("/Report/@UserName").Value.ToString().Replace("'", "''") + "'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptMedicaidManagedCareBreakout.ReportDefinition.ReportObjects["Parm1"]).DataSource).Text = "'Begin Date: " + BeginDate.ToString("MM/dd/yyyy") + "'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptMedicaidManagedCareBreakout.ReportDefinition.ReportObjects["Parm2"]).DataSource).Text = "'End Date: " + EndDate.ToString("MM/dd/yyyy") + "'";
 			

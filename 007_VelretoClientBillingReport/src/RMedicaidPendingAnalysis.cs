@@ -60,10 +60,10 @@ namespace Velreto.Client.BillingReport
             rptMedicaidPendingAnalysis.SetDataSource(dsData);
 
             // Assign Text to all Label Fields
-            ((FormulaFieldDefinition)((FieldObject)rptMedicaidPendingAnalysis.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + objDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptMedicaidPendingAnalysis.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + objDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)rptMedicaidPendingAnalysis.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'Medicaid Pending Analysis'";
             ((FormulaFieldDefinition)((FieldObject)rptMedicaidPendingAnalysis.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'FIN226'";
-            ((FormulaFieldDefinition)((FieldObject)rptMedicaidPendingAnalysis.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + objDoc.SelectSingleNode("/Report/@UserName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptMedicaidPendingAnalysis.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + objDoc.SelectSingleNode("/Report/@UserName").Value.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)rptMedicaidPendingAnalysis.ReportDefinition.ReportObjects["fldBeginDate"]).DataSource).Text = "'" + dtBegin.ToString("MM/dd/yyyy") + "'";
             ((FormulaFieldDefinition)((FieldObject)rptMedicaidPendingAnalysis.ReportDefinition.ReportObjects["fldEndDate"]).DataSource).Text = "'" + dtEnd.ToString("MM/dd/yyyy") + "'";
 

@@ -52,13 +52,13 @@ namespace Velreto.Client.BillingReport
             rptMedicareRevenueProjection.SetDataSource(returnDS);
 
             // Assign Text to all Label Fields
-            ((FormulaFieldDefinition)((FieldObject)rptMedicareRevenueProjection.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + objDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptMedicareRevenueProjection.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + objDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)rptMedicareRevenueProjection.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Medicare Revenue Projection'";
             ((FormulaFieldDefinition)((FieldObject)rptMedicareRevenueProjection.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'FIN343'";
-            ((FormulaFieldDefinition)((FieldObject)rptMedicareRevenueProjection.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptMedicareRevenueProjection.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)rptMedicareRevenueProjection.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Service Begin Date: " + objDoc.SelectSingleNode("/Report/Parameter[@name='Service Begin Date']/@value").Value + "'";
             ((FormulaFieldDefinition)((FieldObject)rptMedicareRevenueProjection.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'Service End Date: " + objDoc.SelectSingleNode("/Report/Parameter[@name='Service End Date']/@value").Value + "'";
-            ((FormulaFieldDefinition)((FieldObject)rptMedicareRevenueProjection.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + objDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptMedicareRevenueProjection.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + objDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 
             return rptMedicareRevenueProjection;
         }

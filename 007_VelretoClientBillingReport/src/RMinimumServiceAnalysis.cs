@@ -89,11 +89,11 @@ namespace Velreto.Client.BillingReport
             rptMinimumServiceAnalysis.SetDataSource(returnDS);
 
             // Assign Text to all Label Fields
-            ((FormulaFieldDefinition)((FieldObject)rptMinimumServiceAnalysis.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + objDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptMinimumServiceAnalysis.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + objDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)rptMinimumServiceAnalysis.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Minimum Service Analysis'";
             ((FormulaFieldDefinition)((FieldObject)rptMinimumServiceAnalysis.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'FIN107'";
-            ((FormulaFieldDefinition)((FieldObject)rptMinimumServiceAnalysis.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + objDoc.SelectSingleNode("/Report/@UserName").Value.ToString() + "'";
-            ((FormulaFieldDefinition)((FieldObject)rptMinimumServiceAnalysis.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selection: " + objDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptMinimumServiceAnalysis.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + objDoc.SelectSingleNode("/Report/@UserName").Value.ToString().Replace("'", "''") + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptMinimumServiceAnalysis.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selection: " + objDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)rptMinimumServiceAnalysis.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Begin Date: " + dtBegin.ToString("MM/dd/yyyy") + "'";
             ((FormulaFieldDefinition)((FieldObject)rptMinimumServiceAnalysis.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'End Date: " + dtEnd.ToString("MM/dd/yyyy") + "'";
             ((FormulaFieldDefinition)((FieldObject)rptMinimumServiceAnalysis.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'Minimum Minutes: " + MinimumMinutes.ToString() + "'";

@@ -115,7 +115,7 @@ namespace Velreto.Client.BillingReport
 	    }
 	    
 	    cryRpt.SetDataSource(dsData);
-	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + XmlDoc.SelectSingleNode("/Report/@FacilityName").Value + "'";
+	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + XmlDoc.SelectSingleNode("/Report/@FacilityName").Value.Replace("'", "''") + "'";
 	    // Each ID pair (44/269, 45/270, 268/other) shares a layout but prints a different report
 	    // number; the level-of-care layouts alone have fldLevelofCare, the plain layout alone has
 	    // fldIncludeNotes.
@@ -133,13 +133,13 @@ namespace Velreto.Client.BillingReport
 	    {
 		((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'Resident Insurance by Level of Care'";
 		((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'FIN203'";
-		((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldLevelofCare"]).DataSource).Text = "'" + XmlDoc.SelectSingleNode("/Report/Parameter[@name='Level of Care']/@textvalue").Value + "'";
+		((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldLevelofCare"]).DataSource).Text = "'" + XmlDoc.SelectSingleNode("/Report/Parameter[@name='Level of Care']/@textvalue").Value.Replace("'", "''") + "'";
 	    }
 	    else if (ReportID == 270)
 	    {
 		((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'Resident Insurance by Level of Care'";
 		((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'CEN163'";
-		((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldLevelofCare"]).DataSource).Text = "'" + XmlDoc.SelectSingleNode("/Report/Parameter[@name='Level of Care']/@textvalue").Value + "'";
+		((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldLevelofCare"]).DataSource).Text = "'" + XmlDoc.SelectSingleNode("/Report/Parameter[@name='Level of Care']/@textvalue").Value.Replace("'", "''") + "'";
 	    }
 	    else if (ReportID == 268)
 	    {
@@ -153,10 +153,10 @@ namespace Velreto.Client.BillingReport
 		((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'FIN201'";
 		((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldIncludeNotes"]).DataSource).Text = "'" + (intIncludeNotes == 0 ? "Include Notes: No" : "Include Notes: Yes") + "'";
 	    }
-	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + XmlDoc.SelectSingleNode("/Report/@UserName").Value + "'";
+	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + XmlDoc.SelectSingleNode("/Report/@UserName").Value.Replace("'", "''") + "'";
 	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldEffectiveDate"]).DataSource).Text = "'" + dtAsOfDate.ToString("MM/dd/yyyy") + "'";
-	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldUnitSelection"]).DataSource).Text = "'" + XmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
-	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldPayor"]).DataSource).Text = "'" + XmlDoc.SelectSingleNode("/Report/Parameter[@name='Payor']/@textvalue").Value + "'";
+	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldUnitSelection"]).DataSource).Text = "'" + XmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
+	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldPayor"]).DataSource).Text = "'" + XmlDoc.SelectSingleNode("/Report/Parameter[@name='Payor']/@textvalue").Value.Replace("'", "''") + "'";
 	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldResidentStatus"]).DataSource).Text = "'" + XmlDoc.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value + "'";
 	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldPrimaryOnly"]).DataSource).Text = "'" + (intPrimary == 0 ? "No" : "Yes") + "'";
 

@@ -51,15 +51,15 @@ namespace Velreto.Client.BillingReport
 	{  });
 	    cryRpt.SetDataSource(ds);
 
-	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + XmlDoc.SelectSingleNode("/Report/@FacilityName").Value + "'";
+	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + XmlDoc.SelectSingleNode("/Report/@FacilityName").Value.Replace("'", "''") + "'";
 	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Resident Listing by County'";
 	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'CEN148'";
-	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
-	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + XmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
+	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + XmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'As of Date: " + XmlDoc.SelectSingleNode("/Report/Parameter[@name='As of Date']/@value").Value + "'";
-	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'Primary Payor: " + XmlDoc.SelectSingleNode("/Report/Parameter[@name='Primary Payor']/@textvalue").Value + "'";
+	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'Primary Payor: " + XmlDoc.SelectSingleNode("/Report/Parameter[@name='Primary Payor']/@textvalue").Value.Replace("'", "''") + "'";
 	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldParameter5"]).DataSource).Text = "'Status: " + XmlDoc.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value + "'";
-	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'County: " + XmlDoc.SelectSingleNode("/Report/Parameter[@name='County']/@textvalue").Value + "'";
+	    ((FormulaFieldDefinition) ((FieldObject) cryRpt.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'County: " + XmlDoc.SelectSingleNode("/Report/Parameter[@name='County']/@textvalue").Value.Replace("'", "''") + "'";
 	   
 	    return cryRpt;
 	}

@@ -66,20 +66,20 @@ namespace Velreto.Client.BillingReport
             Content.Database.Tables[1].SetDataSource(dsData.Tables[1]);
 
             ((FormulaFieldDefinition)((FieldObject)Content.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text =
-                    "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+                    "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)Content.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text =
                     "'Service Detail Report'";
             ((FormulaFieldDefinition)((FieldObject)Content.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text =
                     "'FIN105'";
             ((FormulaFieldDefinition)((FieldObject)Content.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text =
-                    "'" + doc.SelectSingleNode("/Report/@UserName").Value.ToString() + "'";
+                    "'" + doc.SelectSingleNode("/Report/@UserName").Value.ToString().Replace("'", "''") + "'";
 
             ((FormulaFieldDefinition)((FieldObject)Content.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text =
                 "'Begin Date: " + dBeginDate.ToString("MM/dd/yyyy") + "'";
             ((FormulaFieldDefinition)((FieldObject)Content.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text =
                 "'End Date: " + dEndDate.ToString("MM/dd/yyyy") + "'";
             ((FormulaFieldDefinition)((FieldObject)Content.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text =
-                "'Service Group: " + doc.SelectSingleNode("/Report/Parameter[@name='Service Group']/@textvalue").Value.ToString() + "'";
+                "'Service Group: " + doc.SelectSingleNode("/Report/Parameter[@name='Service Group']/@textvalue").Value.ToString().Replace("'", "''") + "'";
 
             string sBillingType;
             // Only 0 prints No; every other value prints Yes.

@@ -63,23 +63,23 @@ namespace Velreto.Client.BillingReport
 			Content.SetDataSource(dsData);
 
 			((FormulaFieldDefinition)((FieldObject)Content.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text =
-					"'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+					"'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 			((FormulaFieldDefinition)((FieldObject)Content.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text =
 					"'Therapy Cap by Resident'";
 			((FormulaFieldDefinition)((FieldObject)Content.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text =
 					"'FIN227'";
 			((FormulaFieldDefinition)((FieldObject)Content.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text =
-					"'" + doc.SelectSingleNode("/Report/@UserName").Value.ToString() + "'";
+					"'" + doc.SelectSingleNode("/Report/@UserName").Value.ToString().Replace("'", "''") + "'";
 			((FormulaFieldDefinition)((FieldObject)Content.ReportDefinition.ReportObjects["fldPayor"]).DataSource).Text =
-					"'" + doc.SelectSingleNode("/Report/Parameter[@name='Payor']/@textvalue").Value.ToString() + "'";
+					"'" + doc.SelectSingleNode("/Report/Parameter[@name='Payor']/@textvalue").Value.ToString().Replace("'", "''") + "'";
 			((FormulaFieldDefinition)((FieldObject)Content.ReportDefinition.ReportObjects["fldRestorative"]).DataSource).Text =
-					"'" + doc.SelectSingleNode("/Report/Parameter[@name='Restorative']/@textvalue").Value.ToString() + "'";
+					"'" + doc.SelectSingleNode("/Report/Parameter[@name='Restorative']/@textvalue").Value.ToString().Replace("'", "''") + "'";
 			((FormulaFieldDefinition)((FieldObject)Content.ReportDefinition.ReportObjects["fldBeginDate"]).DataSource).Text =
 					"'" + dBeginDate.ToString("MM/dd/yyyy") + "'";
 			((FormulaFieldDefinition)((FieldObject)Content.ReportDefinition.ReportObjects["fldEndDate"]).DataSource).Text =
 					"'" + dEndDate.ToString("MM/dd/yyyy") + "'";
 			((FormulaFieldDefinition)((FieldObject)Content.ReportDefinition.ReportObjects["fldUnit"]).DataSource).Text =
-					"'" + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.ToString() + "'";
+					"'" + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.ToString().Replace("'", "''") + "'";
 			((FormulaFieldDefinition)((FieldObject)Content.ReportDefinition.ReportObjects["fldBilledStatus"]).DataSource).Text =
 					"'" + doc.SelectSingleNode("/Report/Parameter[@name='Billed Status']/@textvalue").Value.ToString() + "'";
 
