@@ -49,12 +49,12 @@ public class RGroupAttendanceEntryDetailsByGroupList
          dsetPaycodeMaintReport.SetDataSource(ds);
 
 
-         ((FormulaFieldDefinition)((FieldObject)dsetPaycodeMaintReport.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + (xmldoc.SelectSingleNode("/Report/@FacilityName").Value.ToString()) + "'";
+         ((FormulaFieldDefinition)((FieldObject)dsetPaycodeMaintReport.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + (xmldoc.SelectSingleNode("/Report/@FacilityName").Value.ToString()).Replace("'", "''") + "'";
          ((FormulaFieldDefinition)((FieldObject)dsetPaycodeMaintReport.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Group Attendance Entry Details By Group'";
          ((FormulaFieldDefinition)((FieldObject)dsetPaycodeMaintReport.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'CEN137'";
-         ((FormulaFieldDefinition)((FieldObject)dsetPaycodeMaintReport.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+         ((FormulaFieldDefinition)((FieldObject)dsetPaycodeMaintReport.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
-         ((FormulaFieldDefinition)((FieldObject)dsetPaycodeMaintReport.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + xmldoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+         ((FormulaFieldDefinition)((FieldObject)dsetPaycodeMaintReport.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + xmldoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
          ((FormulaFieldDefinition)((FieldObject)dsetPaycodeMaintReport.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Begin Date: " + xmldoc.SelectSingleNode("/Report/Parameter[@name='Begin Date']/@value").Value + "'";
          ((FormulaFieldDefinition)((FieldObject)dsetPaycodeMaintReport.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'End Date: " + xmldoc.SelectSingleNode("/Report/Parameter[@name='End Date']/@value").Value + "'";
          ((FormulaFieldDefinition)((FieldObject)dsetPaycodeMaintReport.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'Sort Order: " + xmldoc.SelectSingleNode("/Report/Parameter[@name='Sort Order']/@textvalue").Value + "'";

@@ -90,16 +90,16 @@ namespace Velreto.Client.CensusReport
             dsData = dsdata;
             RptResidentAllergiesListing rpt = new RptResidentAllergiesListing();
             // Crystal formula text must be a quoted literal, which is why each header value is
-            // wrapped in single quotes. A value that contains a quote breaks the formula.
+            // wrapped in single quotes. A quote inside a name is doubled so it does not break the formula.
             rpt.SetDataSource(dsdata);
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(rpt.ReportDefinition.ReportObjects["fldFacilityName"].DataSource)).Text = "'" + xDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(rpt.ReportDefinition.ReportObjects["fldFacilityName"].DataSource)).Text = "'" + xDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(rpt.ReportDefinition.ReportObjects["fldReportTitle"].DataSource)).Text = "'Resident Allergies Listing'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(rpt.ReportDefinition.ReportObjects["fldReportNumber"].DataSource)).Text = "'CEN159'";
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(rpt.ReportDefinition.ReportObjects["fldUser"].DataSource)).Text = "'" + ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(rpt.ReportDefinition.ReportObjects["fldParameter1"].DataSource)).Text = "'Unit Selected: " + xDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(rpt.ReportDefinition.ReportObjects["fldUser"].DataSource)).Text = "'" + ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(rpt.ReportDefinition.ReportObjects["fldParameter1"].DataSource)).Text = "'Unit Selected: " + xDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(rpt.ReportDefinition.ReportObjects["fldParameter3"].DataSource)).Text = "'Status: " + xDoc.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(rpt.ReportDefinition.ReportObjects["fldParameter2"].DataSource)).Text = "'As of Date: " + xDoc.SelectSingleNode("/Report/Parameter[@name='As of Date']/@value").Value + "'";
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(rpt.ReportDefinition.ReportObjects["fldParameter4"].DataSource)).Text = "'Allergy Type: " + xDoc.SelectSingleNode("/Report/Parameter[@name='Allergy Type']/@textvalue").Value + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(rpt.ReportDefinition.ReportObjects["fldParameter4"].DataSource)).Text = "'Allergy Type: " + xDoc.SelectSingleNode("/Report/Parameter[@name='Allergy Type']/@textvalue").Value.Replace("'", "''") + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(rpt.ReportDefinition.ReportObjects["fldParameter5"].DataSource)).Text = "'Sort Order: " + xDoc.SelectSingleNode("/Report/Parameter[@name='Sort Order']/@textvalue").Value + "'";
             return rpt;
         }

@@ -127,16 +127,16 @@ namespace Velreto.Client.CensusReport
             this.objReport.Database.Tables["ContactAddress"].SetDataSource(dsData.Tables["ContactAddress"]);
             this.objReport.Database.Tables["ContactPhone"].SetDataSource(dsData.Tables["ContactPhone"]);
 
-            ((FormulaFieldDefinition)((FieldObject)this.objReport.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + xd.SelectSingleNode("/Report/@FacilityName").Value + "'";
+            ((FormulaFieldDefinition)((FieldObject)this.objReport.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + xd.SelectSingleNode("/Report/@FacilityName").Value.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)this.objReport.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Resident Contact Listing'";
             ((FormulaFieldDefinition)((FieldObject)this.objReport.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'CEN152'";
-            ((FormulaFieldDefinition)((FieldObject)this.objReport.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)(Cache.GetCacheObject("SecurityContext"))).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)((FieldObject)this.objReport.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)(Cache.GetCacheObject("SecurityContext"))).UserName.ToString().Replace("'", "''") + "'";
 
-            ((FormulaFieldDefinition)((FieldObject)this.objReport.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + xd.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
-            ((FormulaFieldDefinition)((FieldObject)this.objReport.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'Contact Type: " + xd.SelectSingleNode("/Report/Parameter[@name='Contact Type']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)((FieldObject)this.objReport.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + xd.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
+            ((FormulaFieldDefinition)((FieldObject)this.objReport.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'Contact Type: " + xd.SelectSingleNode("/Report/Parameter[@name='Contact Type']/@textvalue").Value.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)this.objReport.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'As of Date: " + xd.SelectSingleNode("/Report/Parameter[@name='As of Date']/@value").Value + "'";
-            ((FormulaFieldDefinition)((FieldObject)this.objReport.ReportDefinition.ReportObjects["fldParameter5"]).DataSource).Text = "'Contact Relationship: " + xd.SelectSingleNode("/Report/Parameter[@name='Contact Relationship']/@textvalue").Value + "'";
-            ((FormulaFieldDefinition)((FieldObject)this.objReport.ReportDefinition.ReportObjects["fldParameter6"]).DataSource).Text = "'Contact Address Type: " + xd.SelectSingleNode("/Report/Parameter[@name='Contact Address Type']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)((FieldObject)this.objReport.ReportDefinition.ReportObjects["fldParameter5"]).DataSource).Text = "'Contact Relationship: " + xd.SelectSingleNode("/Report/Parameter[@name='Contact Relationship']/@textvalue").Value.Replace("'", "''") + "'";
+            ((FormulaFieldDefinition)((FieldObject)this.objReport.ReportDefinition.ReportObjects["fldParameter6"]).DataSource).Text = "'Contact Address Type: " + xd.SelectSingleNode("/Report/Parameter[@name='Contact Address Type']/@textvalue").Value.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)this.objReport.ReportDefinition.ReportObjects["fldParameter7"]).DataSource).Text = "'Sort Order: " + xd.SelectSingleNode("/Report/Parameter[@name='Sort Order']/@textvalue").Value + "'";
             ((FormulaFieldDefinition)((FieldObject)this.objReport.ReportDefinition.ReportObjects["fldParameter8"]).DataSource).Text = "'Status: " + xd.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value + "'";
             

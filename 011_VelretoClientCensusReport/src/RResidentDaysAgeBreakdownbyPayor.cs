@@ -39,10 +39,10 @@ namespace Velreto.Client.CensusReport
             // The whole DataSet is bound at once, so its table names must match those in the
             // layout.
             rReport.SetDataSource(dsReport);
-            ((FormulaFieldDefinition)((FieldObject)rReport.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + xd.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)((FieldObject)rReport.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + xd.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)rReport.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Resident Days Age Breakdown by Payor'";
             ((FormulaFieldDefinition)((FieldObject)rReport.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'CEN153'";
-            ((FormulaFieldDefinition)((FieldObject)rReport.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)(Cache.GetCacheObject("SecurityContext"))).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)((FieldObject)rReport.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)(Cache.GetCacheObject("SecurityContext"))).UserName.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)rReport.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Begin Date: " + xd.SelectSingleNode("/Report/Parameter[@name='Begin Date']/@value").Value + "'";
             ((FormulaFieldDefinition)((FieldObject)rReport.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'End Date: " + xd.SelectSingleNode("/Report/Parameter[@name='End Date']/@value").Value + "'";
             ((FormulaFieldDefinition)((FieldObject)rReport.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'Gender: " + xd.SelectSingleNode("/Report/Parameter[@name='Gender']/@textvalue").Value + "'";

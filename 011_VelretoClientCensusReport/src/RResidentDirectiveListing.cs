@@ -79,9 +79,9 @@ namespace Velreto.Client.CensusReport
             dsData = ds;
             ((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Resident Directives Listing'";
             ((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'CEN 156'";
-            ((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
-            ((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
-            ((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'Unit Selected:  " + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+            ((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
+            ((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
+            ((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'Unit Selected:  " + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
             // Any value other than 1 is labelled "No".
             if (intComments == 1)
             {
@@ -92,7 +92,7 @@ namespace Velreto.Client.CensusReport
                 ((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'Show Comments: No'";
             }
             ((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldParameter5"]).DataSource).Text = "'Status:  " + doc.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value + "'";
-            ((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldParameter6"]).DataSource).Text = "'Directive Type:  " + doc.SelectSingleNode("/Report/Parameter[@name='Advance Directive Type']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldParameter6"]).DataSource).Text = "'Directive Type:  " + doc.SelectSingleNode("/Report/Parameter[@name='Advance Directive Type']/@textvalue").Value.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldParameter7"]).DataSource).Text = "'Sort Order:  " + doc.SelectSingleNode("/Report/Parameter[@name='Sort Order']/@textvalue").Value + "'";
 
             // The table names must match both the report definition and the tables the server
