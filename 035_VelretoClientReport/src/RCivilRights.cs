@@ -44,10 +44,10 @@ namespace Velreto.Client.Report
             crysDoc.Database.Tables["ResidentInfo"].SetDataSource(ds.Tables["ResidentInfo"]);
             crysDoc.Database.Tables["ResidentInfoPrior"].SetDataSource(ds.Tables["ResidentInfoPrior"]);
             crysDoc.Database.Tables["RoomAssignments"].SetDataSource(ds.Tables["RoomAssignments"]);
-            ((FormulaFieldDefinition)((FieldObject)crysDoc.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)((FieldObject)crysDoc.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)crysDoc.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'Civil Rights Report'";
             ((FormulaFieldDefinition)((FieldObject)crysDoc.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'CEN145'";
-            ((FormulaFieldDefinition)((FieldObject)crysDoc.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)((FieldObject)crysDoc.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)crysDoc.ReportDefinition.ReportObjects["fldAsofDate"]).DataSource).Text = "'" + AsOfDate.ToString("MM/dd/yyyy") + "'";
             // The printed date uses MM/dd/yyyy, so 2024-03-05 prints as 03/05/2024 rather than the
             // raw parameter text.

@@ -64,21 +64,21 @@ namespace Velreto.Client.Report
 
             // Step 5
             // Disply facility name and report name
-            ((FormulaFieldDefinition)((FieldObject)rptReport.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + oDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptReport.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + oDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)rptReport.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Resident Address List By Address Type'";
             ((FormulaFieldDefinition)((FieldObject)rptReport.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'CEN114'";
-            ((FormulaFieldDefinition)((FieldObject)rptReport.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptReport.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
             // Step 6
             // Display Parameters
-            ((FormulaFieldDefinition)((FieldObject)rptReport.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + oDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptReport.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + oDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
             // Parameter 4 carries Level of Care and parameter 3 carries Address Type, so field
             // numbers do not follow the on-page order set here.
             Object objParam2 = ((FieldObject)rptReport.ReportDefinition.ReportObjects["fldParameter2"]).DataSource;
             ((FormulaFieldDefinition)objParam2).Text = "'Status: " + oDoc.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value + "'";
             Object objParam4 = ((FieldObject)rptReport.ReportDefinition.ReportObjects["fldParameter4"]).DataSource;
-            ((FormulaFieldDefinition)objParam4).Text = "'Level of Care: " + oDoc.SelectSingleNode("/Report/Parameter[@name='Level Of Care']/@textvalue").Value + "'";
-            ((FormulaFieldDefinition)((FieldObject)rptReport.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'Address Type: " + oDoc.SelectSingleNode("/Report/Parameter[@name='Address Type']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)objParam4).Text = "'Level of Care: " + oDoc.SelectSingleNode("/Report/Parameter[@name='Level Of Care']/@textvalue").Value.Replace("'", "''") + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptReport.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'Address Type: " + oDoc.SelectSingleNode("/Report/Parameter[@name='Address Type']/@textvalue").Value.Replace("'", "''") + "'";
             // Step 7
             // Display report
             return rptReport;

@@ -86,13 +86,13 @@ namespace Velreto.Client.Report
 			report.SetDataSource( ds );
 		
 			// Set formula fields
-			((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + _xmlParams.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+			((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + _xmlParams.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 			((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Resident Admission/Referral/Preadmit Roster by Diagnosis'";
-			((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
-			((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + _xmlParams.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+			((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
+			((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + _xmlParams.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 			((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Date Range: " + _xmlParams.SelectSingleNode("/Report/Parameter[@name='Begin Date']/@value").Value + " - " + _xmlParams.SelectSingleNode("/Report/Parameter[@name='End Date']/@value").Value + "'";
-			((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'Admission Type: " + _xmlParams.SelectSingleNode("/Report/Parameter[@name='Admission Type']/@textvalue").Value + "'";
-			((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'Level Of Care: " + _xmlParams.SelectSingleNode("/Report/Parameter[@name='Level of Care']/@textvalue").Value + "'";
+			((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'Admission Type: " + _xmlParams.SelectSingleNode("/Report/Parameter[@name='Admission Type']/@textvalue").Value.Replace("'", "''") + "'";
+			((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'Level Of Care: " + _xmlParams.SelectSingleNode("/Report/Parameter[@name='Level of Care']/@textvalue").Value.Replace("'", "''") + "'";
 			((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldParameter5"]).DataSource).Text = "'Diagnosis Rank: " + _xmlParams.SelectSingleNode("/Report/Parameter[@name='Rank']/@textvalue").Value + "'";
 			((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldParameter5"]).DataSource).Text = "'Admitting Facility'";
 			((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldParameter6"]).DataSource).Text = "'County'";
@@ -103,7 +103,7 @@ namespace Velreto.Client.Report
 			// It is also numbered FIN211 instead of CEN120.
 			if (ReportID == 53) {
 				((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["PayorHeader"]).DataSource).Text = "'Payor'";
-				((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldParameter9"]).DataSource).Text = "'Primary Payor: " + _xmlParams.SelectSingleNode("/Report/Parameter[@name='Primary Payor']/@textvalue").Value + "'";
+				((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldParameter9"]).DataSource).Text = "'Primary Payor: " + _xmlParams.SelectSingleNode("/Report/Parameter[@name='Primary Payor']/@textvalue").Value.Replace("'", "''") + "'";
 				((FormulaFieldDefinition)((FieldObject)report.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'FIN211'";
 			}
 			else

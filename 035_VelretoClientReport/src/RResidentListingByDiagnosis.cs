@@ -141,7 +141,7 @@ namespace Velreto.Client.Report
 
             fldDef = ((FieldObject)rptResidentList.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource;
 
-            ((FormulaFieldDefinition)fldDef).Text = "'" + xdoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)fldDef).Text = "'" + xdoc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 
             fldDef = ((FieldObject)rptResidentList.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource;
 
@@ -162,11 +162,11 @@ namespace Velreto.Client.Report
 
             fldDef = ((FieldObject)rptResidentList.ReportDefinition.ReportObjects["fldUser"]).DataSource;
 
-            ((FormulaFieldDefinition)fldDef).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)fldDef).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
             fldDef = ((FieldObject)rptResidentList.ReportDefinition.ReportObjects["fldParameter1"]).DataSource;
 
-            ((FormulaFieldDefinition)fldDef).Text = "'Unit Selected: " + xdoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+            ((FormulaFieldDefinition)fldDef).Text = "'Unit Selected: " + xdoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 
             fldDef = ((FieldObject)rptResidentList.ReportDefinition.ReportObjects["fldParameter2"]).DataSource;
 
@@ -174,7 +174,7 @@ namespace Velreto.Client.Report
 
             fldDef = ((FieldObject)rptResidentList.ReportDefinition.ReportObjects["fldParameter3"]).DataSource;
 
-            ((FormulaFieldDefinition)fldDef).Text = "'L/C: " + xdoc.SelectSingleNode("/Report/Parameter[@name='Level Of Care']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)fldDef).Text = "'L/C: " + xdoc.SelectSingleNode("/Report/Parameter[@name='Level Of Care']/@textvalue").Value.Replace("'", "''") + "'";
 
             fldDef = ((FieldObject)rptResidentList.ReportDefinition.ReportObjects["fldParameter4"]).DataSource;
 
@@ -184,7 +184,7 @@ namespace Velreto.Client.Report
             // parameters 1 to 4 and 6 get text here.
             fldDef = ((FieldObject)rptResidentList.ReportDefinition.ReportObjects["fldParameter6"]).DataSource;
 
-            ((FormulaFieldDefinition)fldDef).Text = "'Diagnosis Type: " + xdoc.SelectSingleNode("/Report/Parameter[@name='Diagnosis Type']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)fldDef).Text = "'Diagnosis Type: " + xdoc.SelectSingleNode("/Report/Parameter[@name='Diagnosis Type']/@textvalue").Value.Replace("'", "''") + "'";
 
             return rptResidentList;
         }

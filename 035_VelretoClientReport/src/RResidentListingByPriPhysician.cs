@@ -46,13 +46,13 @@ namespace Velreto.Client.Report
             // The data source is bound before the formula texts are set. The header fields below
             // are single-quoted Crystal string literals.
             rptclass.SetDataSource(residentListingByPriPhysician);
-            ((FormulaFieldDefinition)((FieldObject)rptclass.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + node.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptclass.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + node.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)rptclass.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Resident Listing By Primary Physician '";
             ((FormulaFieldDefinition)((FieldObject)rptclass.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'CEN158'";
-            ((FormulaFieldDefinition)((FieldObject)rptclass.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
-            ((FormulaFieldDefinition)((FieldObject)rptclass.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + node.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptclass.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptclass.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + node.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)rptclass.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Status: " + node.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value + "'";
-            ((FormulaFieldDefinition)((FieldObject)rptclass.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'L/C: " + node.SelectSingleNode("/Report/Parameter[@name='Level Of Care']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptclass.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'L/C: " + node.SelectSingleNode("/Report/Parameter[@name='Level Of Care']/@textvalue").Value.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)rptclass.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'As of Date: " + node.SelectSingleNode("/Report/Parameter[@name='As of Date']/@value").Value + "'";
             ((FormulaFieldDefinition)((FieldObject)rptclass.ReportDefinition.ReportObjects["fldDemographicValue"]).DataSource).Text = "'Primary Physician'";
             // The physician report reuses the demographic template; only its titles and the

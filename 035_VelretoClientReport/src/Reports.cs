@@ -114,18 +114,18 @@ namespace Velreto.Client.Report
 				RptResidentInsuranceListing rResidentInsuranceListing = new RptResidentInsuranceListing();
 				rResidentInsuranceListing.SetDataSource(ds);
 
-				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Resident Insurance Listing by Payor'";
 				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'CEN142'";
-				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
-				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Begin Date: " + doc.SelectSingleNode("/Report/Parameter[@name='Begin Date']/@value").Value + "'";
 				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'End Date: " + doc.SelectSingleNode("/Report/Parameter[@name='End Date']/@value").Value + "'";
-				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'Payor: " + sMasterName + " - " + sPayorName + "'";
+				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'Payor: " + sMasterName.Replace("'", "''") + " - " + sPayorName.Replace("'", "''") + "'";
 				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter5"]).DataSource).Text = "'Status: " + doc.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value + "'";
-				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter6"]).DataSource).Text = "'Service Group: " + doc.SelectSingleNode("/Report/Parameter[@name='Service Group']/@parenttextvalue").Value + "'";
-				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter7"]).DataSource).Text = "'Service: " + doc.SelectSingleNode("/Report/Parameter[@name='Service Group']/@textvalue").Value + "'";
+				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter6"]).DataSource).Text = "'Service Group: " + doc.SelectSingleNode("/Report/Parameter[@name='Service Group']/@parenttextvalue").Value.Replace("'", "''") + "'";
+				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter7"]).DataSource).Text = "'Service: " + doc.SelectSingleNode("/Report/Parameter[@name='Service Group']/@textvalue").Value.Replace("'", "''") + "'";
 				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter8"]).DataSource).Text = "'Verified: " + doc.SelectSingleNode("/Report/Parameter[@name='Verified']/@textvalue").Value + "'";
 				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter9"]).DataSource).Text = "'Pending: " + doc.SelectSingleNode("/Report/Parameter[@name='Pending']/@textvalue").Value + "'";
 				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter10"]).DataSource).Text = "'" + ((iIncludeNotes == 0) ? "Include Notes: No'" : "Include Notes: Yes'");
@@ -142,19 +142,19 @@ namespace Velreto.Client.Report
 				RptResidentInsuranceListing175 rResidentInsuranceListing = new RptResidentInsuranceListing175();
 				rResidentInsuranceListing.SetDataSource(ds);
 
-				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Resident Insurance Listing by Resident'";
 				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'CEN175'";
 				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter11"]).DataSource).Text = "'" + ((iSuppressPolicyNumber == 0) ? "Suppress Policy Number: No'" : "Suppress Policy Number: Yes'");
-				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
-				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Begin Date: " + doc.SelectSingleNode("/Report/Parameter[@name='Begin Date']/@value").Value + "'";
 				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'End Date: " + doc.SelectSingleNode("/Report/Parameter[@name='End Date']/@value").Value + "'";
-				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'Payor: " + sMasterName + " - " + sPayorName + "'";
+				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'Payor: " + sMasterName.Replace("'", "''") + " - " + sPayorName.Replace("'", "''") + "'";
 				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter5"]).DataSource).Text = "'Status: " + doc.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value + "'";
-				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter6"]).DataSource).Text = "'Service Group: " + doc.SelectSingleNode("/Report/Parameter[@name='Service Group']/@parenttextvalue").Value + "'";
-				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter7"]).DataSource).Text = "'Service: " + doc.SelectSingleNode("/Report/Parameter[@name='Service Group']/@textvalue").Value + "'";
+				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter6"]).DataSource).Text = "'Service Group: " + doc.SelectSingleNode("/Report/Parameter[@name='Service Group']/@parenttextvalue").Value.Replace("'", "''") + "'";
+				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter7"]).DataSource).Text = "'Service: " + doc.SelectSingleNode("/Report/Parameter[@name='Service Group']/@textvalue").Value.Replace("'", "''") + "'";
 				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter8"]).DataSource).Text = "'Verified: " + doc.SelectSingleNode("/Report/Parameter[@name='Verified']/@textvalue").Value + "'";
 				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter9"]).DataSource).Text = "'Pending: " + doc.SelectSingleNode("/Report/Parameter[@name='Pending']/@textvalue").Value + "'";
 				((FormulaFieldDefinition)((FieldObject)rResidentInsuranceListing.ReportDefinition.ReportObjects["fldParameter10"]).DataSource).Text = "'" + ((iIncludeNotes == 0) ? "Include Notes: No'" : "Include Notes: Yes'");
@@ -250,15 +250,15 @@ namespace Velreto.Client.Report
 			// depend on the data.
 			rResidentLevelOfCareChanges.SetDataSource(dsRLC);
 
-			((FormulaFieldDefinition)((FieldObject)rResidentLevelOfCareChanges.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+			((FormulaFieldDefinition)((FieldObject)rResidentLevelOfCareChanges.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 			((FormulaFieldDefinition)((FieldObject)rResidentLevelOfCareChanges.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Resident Level Changes'";
-			((FormulaFieldDefinition)((FieldObject)rResidentLevelOfCareChanges.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+			((FormulaFieldDefinition)((FieldObject)rResidentLevelOfCareChanges.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
-			((FormulaFieldDefinition)((FieldObject)rResidentLevelOfCareChanges.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+			((FormulaFieldDefinition)((FieldObject)rResidentLevelOfCareChanges.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 			// A use flag of 1 prints the chosen text; any other value prints "No".
 			if (iUseLevelOfCare == 1)
 			{
-				((FormulaFieldDefinition)((FieldObject)rResidentLevelOfCareChanges.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Level of Care: " + sLevelOfCareTextValue + "'";
+				((FormulaFieldDefinition)((FieldObject)rResidentLevelOfCareChanges.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Level of Care: " + sLevelOfCareTextValue.Replace("'", "''") + "'";
 			}
 			else
 			{
@@ -268,7 +268,7 @@ namespace Velreto.Client.Report
 			// fldParameter field.
 			if (iUseInsuranceLevel == 1)
 			{
-				((FormulaFieldDefinition)((FieldObject)rResidentLevelOfCareChanges.ReportDefinition.ReportObjects["Parm6"]).DataSource).Text = "'Insurance Level: " + sInsuranceLevelTextValue + "'";
+				((FormulaFieldDefinition)((FieldObject)rResidentLevelOfCareChanges.ReportDefinition.ReportObjects["Parm6"]).DataSource).Text = "'Insurance Level: " + sInsuranceLevelTextValue.Replace("'", "''") + "'";
 			}
 			else
 			{
@@ -281,7 +281,7 @@ namespace Velreto.Client.Report
 			if (ReportID == 58) //Resident Level of Care Changes by Payor (FIN217)
 			{
 				((FormulaFieldDefinition)((FieldObject)rResidentLevelOfCareChanges.ReportDefinition.ReportObjects["PayorHeader"]).DataSource).Text = "'Payor'";
-				((FormulaFieldDefinition)((FieldObject)rResidentLevelOfCareChanges.ReportDefinition.ReportObjects["fldParameter5"]).DataSource).Text = "'Primary Payor: " + doc.SelectSingleNode("/Report/Parameter[@name='Primary Payor']/@textvalue").Value + "'";
+				((FormulaFieldDefinition)((FieldObject)rResidentLevelOfCareChanges.ReportDefinition.ReportObjects["fldParameter5"]).DataSource).Text = "'Primary Payor: " + doc.SelectSingleNode("/Report/Parameter[@name='Primary Payor']/@textvalue").Value.Replace("'", "''") + "'";
 
 				((FormulaFieldDefinition)((FieldObject)rResidentLevelOfCareChanges.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'FIN217'";
 			}
@@ -357,14 +357,14 @@ namespace Velreto.Client.Report
 
 			rResidentListing.SetDataSource(dsRL);
 
-			((FormulaFieldDefinition)((FieldObject)rResidentListing.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+			((FormulaFieldDefinition)((FieldObject)rResidentListing.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + doc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 			((FormulaFieldDefinition)((FieldObject)rResidentListing.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Resident Listing By Age'";
 			((FormulaFieldDefinition)((FieldObject)rResidentListing.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'CEN103'";
-			((FormulaFieldDefinition)((FieldObject)rResidentListing.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+			((FormulaFieldDefinition)((FieldObject)rResidentListing.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
-			((FormulaFieldDefinition)((FieldObject)rResidentListing.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+			((FormulaFieldDefinition)((FieldObject)rResidentListing.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 			((FormulaFieldDefinition)((FieldObject)rResidentListing.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Status: " + doc.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value  + "'";
-			((FormulaFieldDefinition)((FieldObject)rResidentListing.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'L/C: " + doc.SelectSingleNode("/Report/Parameter[@name='Level Of Care']/@textvalue").Value + "'";
+			((FormulaFieldDefinition)((FieldObject)rResidentListing.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'L/C: " + doc.SelectSingleNode("/Report/Parameter[@name='Level Of Care']/@textvalue").Value.Replace("'", "''") + "'";
 			((FormulaFieldDefinition)((FieldObject)rResidentListing.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'As of Date: " + doc.SelectSingleNode("/Report/Parameter[@name='As of Date']/@value").Value + "'";
 
 			((FormulaFieldDefinition)((FieldObject)rResidentListing.ReportDefinition.ReportObjects["fldDemographicValue"]).DataSource).Text = "'Age'";

@@ -205,7 +205,7 @@ namespace Velreto.Client.Report
 
         /// <summary>
         /// Values are wrapped in single quotes as a Crystal string literal, and embedded quotes are
-        /// not escaped. An unknown field name throws ArgumentException.
+        /// doubled. An unknown field name throws ArgumentException.
         /// </summary>
         public void AddParameter(string fieldName, string value)
         {
@@ -213,7 +213,7 @@ namespace Velreto.Client.Report
             {
                 if (reportObject.Name == fieldName)
                 {
-                    ((FormulaFieldDefinition)((FieldObject)reportObject).DataSource).Text = "'" + value + "'";
+                    ((FormulaFieldDefinition)((FieldObject)reportObject).DataSource).Text = "'" + value.Replace("'", "''") + "'";
                     return;
                 }
             }
