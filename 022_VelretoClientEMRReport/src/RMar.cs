@@ -106,11 +106,11 @@ namespace Velreto.Client.EMRReport
 
             // Formula text in Crystal needs a quoted literal, so every value is wrapped in single
             // quotes.
-            rpt.ReportDefinition.ReportObjects["fldFacility"].DataSource.Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.ToString() + "'";
+            rpt.ReportDefinition.ReportObjects["fldFacility"].DataSource.Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.ToString().Replace("'", "''") + "'";
             rpt.ReportDefinition.ReportObjects["ReportNumber"].DataSource.Text = "'Report #: EMR401'";
-            rpt.ReportDefinition.ReportObjects["fldUser"].DataSource.Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            rpt.ReportDefinition.ReportObjects["fldUser"].DataSource.Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
-            rpt.ReportDefinition.ReportObjects["fldParam1"].DataSource.Text = "'Unit Selected:  " + xmldoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+            rpt.ReportDefinition.ReportObjects["fldParam1"].DataSource.Text = "'Unit Selected:  " + xmldoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
             rpt.ReportDefinition.ReportObjects["fldParam2"].DataSource.Text = "'Status:  " + xmldoc.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value.ToString() + "'";
             rpt.ReportDefinition.ReportObjects["fldParam3"].DataSource.Text = "'Begin Date:  " + BeginDate.ToString("MM/dd/yyyy") + "'";
             rpt.ReportDefinition.ReportObjects["fldParam4"].DataSource.Text = "'End Date:  " + EndDate.ToString("MM/dd/yyyy") + "'";

@@ -142,16 +142,16 @@ namespace Velreto.Client.EMRReport
 
             // Formula text is a Crystal string literal, so each value is wrapped in single quotes.
             CrystalDecisions.CrystalReports.Engine.FieldDefinition oFld = ((CrystalDecisions.CrystalReports.Engine.FieldObject)oRpt.ReportDefinition.ReportObjects["fldFacility"]).DataSource;
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)oFld).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)oFld).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 
             oFld = ((CrystalDecisions.CrystalReports.Engine.FieldObject)oRpt.ReportDefinition.ReportObjects["fldUser"]).DataSource;
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)oFld).Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)oFld).Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 
             oFld = ((CrystalDecisions.CrystalReports.Engine.FieldObject)oRpt.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource;
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)oFld).Text = "'Report #: EMR408'";
 
             oFld = ((CrystalDecisions.CrystalReports.Engine.FieldObject)oRpt.ReportDefinition.ReportObjects["fldPrmOrgUnit"]).DataSource;
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)oFld).Text = "'Unit Selected:  " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)oFld).Text = "'Unit Selected:  " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 
             oFld = ((CrystalDecisions.CrystalReports.Engine.FieldObject)oRpt.ReportDefinition.ReportObjects["fldPrmDateRange"]).DataSource;
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)oFld).Text = "'Begin Date:  " + dtBegin.ToString("M/d/yyyy") + "    End Date:  " + dtEnd.ToString("M/d/yyyy") + "'";

@@ -117,12 +117,12 @@ namespace Velreto.Client.EMRReport
             FormulaFieldDefinition myField;
             myField = ((FormulaFieldDefinition)((FieldObject)objRpt.ReportDefinition.ReportObjects["fldFacility"]).DataSource);
             // Each formula is written as a quoted Crystal string literal.
-            myField.Text = "'" + ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+            myField.Text = "'" + ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
             myField = ((FormulaFieldDefinition)((FieldObject)objRpt.ReportDefinition.ReportObjects["fldUser"]).DataSource);
-            myField.Text = "'Username: " + ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName + "'";
+            myField.Text = "'Username: " + ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 
             myField = ((FormulaFieldDefinition)((FieldObject)objRpt.ReportDefinition.ReportObjects["fldPrmOrgUnit"]).DataSource);
-            myField.Text = "'Unit Selected:  " + objXML.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+            myField.Text = "'Unit Selected:  " + objXML.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
             myField = ((FormulaFieldDefinition)((FieldObject)objRpt.ReportDefinition.ReportObjects["fldPrmDateRange"]).DataSource);
             // The header shows only the day part of both dates.
             myField.Text = "'Begin Date:  " + dtBeginDate.ToString("M/d/yyyy") + "    End Date:  " + dtEndDate.ToString("M/d/yyyy") + "'";

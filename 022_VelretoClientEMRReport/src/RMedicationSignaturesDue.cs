@@ -71,13 +71,13 @@ namespace Velreto.Client.EMRReport
             dsData = dsResult;
             
             CrystalDecisions.CrystalReports.Engine.FieldDefinition oFld = ((CrystalDecisions.CrystalReports.Engine.FieldObject)rptMedicationSignaturesDue.ReportDefinition.ReportObjects["fldFacility"]).DataSource;
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)oFld).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)oFld).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 
             oFld = ((CrystalDecisions.CrystalReports.Engine.FieldObject)rptMedicationSignaturesDue.ReportDefinition.ReportObjects["fldUser"]).DataSource;
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)oFld).Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)oFld).Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 
             oFld = ((CrystalDecisions.CrystalReports.Engine.FieldObject)rptMedicationSignaturesDue.ReportDefinition.ReportObjects["fldUnit"]).DataSource;
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)oFld).Text = "'" + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)oFld).Text = "'" + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 
             oFld = ((CrystalDecisions.CrystalReports.Engine.FieldObject)rptMedicationSignaturesDue.ReportDefinition.ReportObjects["fldDateRange"]).DataSource;
             // With no begin date, the header reads "Dates through" followed by the end date alone.
@@ -90,10 +90,10 @@ namespace Velreto.Client.EMRReport
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)oFld).Text = "'" + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Signature Type']/@textvalue").Value + "'";
 
             oFld = ((CrystalDecisions.CrystalReports.Engine.FieldObject)rptMedicationSignaturesDue.ReportDefinition.ReportObjects["fldOrderTypes"]).DataSource;
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)oFld).Text = "'" + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Order Type']/@textvalue").Value + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)oFld).Text = "'" + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Order Type']/@textvalue").Value.Replace("'", "''") + "'";
 
             oFld = ((CrystalDecisions.CrystalReports.Engine.FieldObject)rptMedicationSignaturesDue.ReportDefinition.ReportObjects["fldClinician"]).DataSource;
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)oFld).Text = "'" + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Clinician']/@textvalue").Value + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)oFld).Text = "'" + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Clinician']/@textvalue").Value.Replace("'", "''") + "'";
 
             // The attribute is passed as raw text inside quotes, so the report formula receives a
             // string, not a number.

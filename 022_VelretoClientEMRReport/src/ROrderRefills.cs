@@ -37,13 +37,13 @@ namespace Velreto.Client.EMRReport
             RptOrderRefills rptOrderRefills = new RptOrderRefills();
 
             CrystalDecisions.CrystalReports.Engine.FieldDefinition oFld = ((CrystalDecisions.CrystalReports.Engine.FieldObject)rptOrderRefills.ReportDefinition.ReportObjects["fldFacility"]).DataSource;
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)oFld).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)oFld).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 
             oFld = ((CrystalDecisions.CrystalReports.Engine.FieldObject)rptOrderRefills.ReportDefinition.ReportObjects["fldUser"]).DataSource;
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)oFld).Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)oFld).Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 
             oFld = ((CrystalDecisions.CrystalReports.Engine.FieldObject)rptOrderRefills.ReportDefinition.ReportObjects["fldPrmOrgUnit"]).DataSource;
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)oFld).Text = "'Unit Selected:  " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)oFld).Text = "'Unit Selected:  " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 
             // The format is zero-padded, so month 3, day 5 prints as 03/05 followed by the
             // four-digit year.

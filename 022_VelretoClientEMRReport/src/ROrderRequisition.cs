@@ -78,10 +78,10 @@ namespace Velreto.Client.EMRReport
             // in place.
             this.dsData = dsData;
 
-            ((FormulaFieldDefinition)((FieldObject)rptOrders.ReportDefinition.ReportObjects[ "fldFacility" ]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
-            ((FormulaFieldDefinition)((FieldObject)rptOrders.ReportDefinition.ReportObjects[ "fldUser" ]).DataSource).Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
-            ((FormulaFieldDefinition)((FieldObject)rptOrders.ReportDefinition.ReportObjects[ "fldPrmOrgUnit" ]).DataSource).Text = "'Unit:  " + docParameters.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
-            ((FormulaFieldDefinition)((FieldObject)rptOrders.ReportDefinition.ReportObjects[ "fldPrmOrderTypes" ]).DataSource).Text = "'Order Types:  " + docParameters.SelectSingleNode("/Report/Parameter[@name='Order Type']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptOrders.ReportDefinition.ReportObjects[ "fldFacility" ]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptOrders.ReportDefinition.ReportObjects[ "fldUser" ]).DataSource).Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptOrders.ReportDefinition.ReportObjects[ "fldPrmOrgUnit" ]).DataSource).Text = "'Unit:  " + docParameters.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptOrders.ReportDefinition.ReportObjects[ "fldPrmOrderTypes" ]).DataSource).Text = "'Order Types:  " + docParameters.SelectSingleNode("/Report/Parameter[@name='Order Type']/@textvalue").Value.Replace("'", "''") + "'";
             
             ((FormulaFieldDefinition)((FieldObject)rptOrders.ReportDefinition.ReportObjects[ "fldPrmBeginDate" ]).DataSource).Text = "'Begin Date:  " + datBeginDate.ToString( "MM/dd/yyyy" ) + "'";
             ((FormulaFieldDefinition)((FieldObject)rptOrders.ReportDefinition.ReportObjects["fldPrmEndDate" ]).DataSource).Text = "'End Date:  " + datEndDate.ToString( "MM/dd/yyyy" ) + "'";

@@ -62,10 +62,10 @@ namespace Velreto.Client.EMRReport
             // in place.
             this.dsData = dsData;
                      			
-            ((FormulaFieldDefinition)((FieldObject)rptPhySignatures.ReportDefinition.ReportObjects[ "fldFacility" ]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
-            ((FormulaFieldDefinition)((FieldObject)rptPhySignatures.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
-            ((FormulaFieldDefinition)((FieldObject)rptPhySignatures.ReportDefinition.ReportObjects[ "fldPrmOrderType" ]).DataSource).Text = "'Order Type:  " + xmldoc.SelectSingleNode("/Report/Parameter[@name='Order Type']/@textvalue").Value + "'";
-            ((FormulaFieldDefinition)((FieldObject)rptPhySignatures.ReportDefinition.ReportObjects[ "fldPrmOrgUnit" ]).DataSource).Text = "'Unit:  " + xmldoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptPhySignatures.ReportDefinition.ReportObjects[ "fldFacility" ]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptPhySignatures.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptPhySignatures.ReportDefinition.ReportObjects[ "fldPrmOrderType" ]).DataSource).Text = "'Order Type:  " + xmldoc.SelectSingleNode("/Report/Parameter[@name='Order Type']/@textvalue").Value.Replace("'", "''") + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptPhySignatures.ReportDefinition.ReportObjects[ "fldPrmOrgUnit" ]).DataSource).Text = "'Unit:  " + xmldoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)rptPhySignatures.ReportDefinition.ReportObjects[ "fldPrmAsOfDate" ]).DataSource).Text = "'Date Range: " + datBeginDate.ToString( "MM/dd/yyyy" )+" to "+datEndDate.ToString("MM/dd/yyyy")+ "'";
             ((FormulaFieldDefinition)((FieldObject)rptPhySignatures.ReportDefinition.ReportObjects[ "fldPrmSortOrder" ]).DataSource).Text = "'Sort Order:  " + xmldoc.SelectSingleNode("/Report/Parameter[@name='Sort Order']/@textvalue").Value + "'";
             ((FormulaFieldDefinition)((FieldObject)rptPhySignatures.ReportDefinition.ReportObjects["fldPageBreakByClinician"]).DataSource).Text = "'" + xmldoc.SelectSingleNode("/Report/Parameter[@name='Page Break by Clinician']/@PageBreak").Value + "'";

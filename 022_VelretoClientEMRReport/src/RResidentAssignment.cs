@@ -47,16 +47,16 @@ namespace Velreto.Client.EMRReport
 			this.dsData = objDataSet;
 
 			//Fill Report Fields
-			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" +((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
-			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" +((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
+			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 			// A selected unit whose name equals the user's own org unit name is shown as "All".
 			// Any other unit is shown by its name.
 			if (xDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value == ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName)
 				((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUnit"]).DataSource).Text = "'All'";
 			else
-				((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUnit"]).DataSource).Text = "'" + xDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.ToString() + "'";
-			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldRole"]).DataSource).Text = "'" + xDoc.SelectSingleNode("/Report/Parameter[@name='Role']/@textvalue").Value.ToString() + "'";
-			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldShift"]).DataSource).Text = "'" + xDoc.SelectSingleNode("/Report/Parameter[@name='Shift']/@textvalue").Value.ToString() + "'";
+				((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUnit"]).DataSource).Text = "'" + xDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.ToString().Replace("'", "''") + "'";
+			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldRole"]).DataSource).Text = "'" + xDoc.SelectSingleNode("/Report/Parameter[@name='Role']/@textvalue").Value.ToString().Replace("'", "''") + "'";
+			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldShift"]).DataSource).Text = "'" + xDoc.SelectSingleNode("/Report/Parameter[@name='Shift']/@textvalue").Value.ToString().Replace("'", "''") + "'";
 
 			// The data is bound after all heading formulas are filled.
 			rpt.SetDataSource(objDataSet);

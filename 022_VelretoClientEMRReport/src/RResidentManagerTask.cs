@@ -92,13 +92,13 @@ namespace Velreto.Client.EMRReport
             this.dsData.Tables.Add(this.dtFinal);
 
             // Fill ReportHeader formula fields
-            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
-            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
-            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldUnit"]).DataSource).Text = "'" + xmlParams.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
-            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldTaskType"]).DataSource).Text = "'" + xmlParams.SelectSingleNode("/Report/Parameter[@name='Task Type']/@textvalue").Value + "'";
-            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldTaskCategory"]).DataSource).Text = "'" + xmlParams.SelectSingleNode("/Report/Parameter[@name='Task Category']/@textvalue").Value + "'";
-            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldShift"]).DataSource).Text = "'" + xmlParams.SelectSingleNode("/Report/Parameter[@name='Shift']/@textvalue").Value + "'";
-            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldRole"]).DataSource).Text = "'" + xmlParams.SelectSingleNode("/Report/Parameter[@name='Role Assigned']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
+            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
+            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldUnit"]).DataSource).Text = "'" + xmlParams.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
+            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldTaskType"]).DataSource).Text = "'" + xmlParams.SelectSingleNode("/Report/Parameter[@name='Task Type']/@textvalue").Value.Replace("'", "''") + "'";
+            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldTaskCategory"]).DataSource).Text = "'" + xmlParams.SelectSingleNode("/Report/Parameter[@name='Task Category']/@textvalue").Value.Replace("'", "''") + "'";
+            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldShift"]).DataSource).Text = "'" + xmlParams.SelectSingleNode("/Report/Parameter[@name='Shift']/@textvalue").Value.Replace("'", "''") + "'";
+            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldRole"]).DataSource).Text = "'" + xmlParams.SelectSingleNode("/Report/Parameter[@name='Role Assigned']/@textvalue").Value.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldPageBreakByResident"]).DataSource).Text = "'" + xmlParams.SelectSingleNode("/Report/Parameter[@name='Page Break by Resident']/@PageBreakByResident").Value + "'";
 
             // The report is bound to the filtered table, not to the raw service DataSet.

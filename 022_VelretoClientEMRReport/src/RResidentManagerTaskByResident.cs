@@ -93,9 +93,9 @@ namespace Velreto.Client.EMRReport
     
 
       // Fill ReportHeader formula fields
-      ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+      ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 
-      ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+      ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 
       // Joins the resident names with "; "; for two residents A and B the header shows "A; B".
       StringBuilder strNames = new StringBuilder();
@@ -105,8 +105,8 @@ namespace Velreto.Client.EMRReport
           strNames.Append(xNode.Attributes["EpisodeName"].Value + "; ");
       }
       ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldResident"]).DataSource).Text = "'" + strNames.ToString().TrimEnd(new char[] { ';', ' ' }).Replace("'", "''") + "'";
-      ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldTaskType"]).DataSource).Text = "'" + xmlParams.SelectSingleNode("/Report/Parameter[@name='Task Type']/@textvalue").Value.ToString() + "'";
-      ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldTaskCategory"]).DataSource).Text = "'" + xmlParams.SelectSingleNode("/Report/Parameter[@name='Task Category']/@textvalue").Value.ToString() + "'";
+      ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldTaskType"]).DataSource).Text = "'" + xmlParams.SelectSingleNode("/Report/Parameter[@name='Task Type']/@textvalue").Value.ToString().Replace("'", "''") + "'";
+      ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldTaskCategory"]).DataSource).Text = "'" + xmlParams.SelectSingleNode("/Report/Parameter[@name='Task Category']/@textvalue").Value.ToString().Replace("'", "''") + "'";
       ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldShift"]).DataSource).Text = "'" + xmlParams.SelectSingleNode("/Report/Parameter[@name='Shift']/@textvalue").Value.ToString().Replace("'", "") + "'";
 
       ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldRole"]).DataSource).Text = "'" + xmlParams.SelectSingleNode("/Report/Parameter[@name='Role Assigned']/@textvalue").Value.ToString().Replace("'", "") + "'";

@@ -93,14 +93,14 @@ namespace Velreto.Client.EMRReport
             // Exposes the same DataSet the report is bound to.
             this.dsData = dsData;
 
-            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 
-            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 
-            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldPrmOrgUnit"]).DataSource).Text = "'Unit Selected:  " + xmlParams.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldPrmOrgUnit"]).DataSource).Text = "'Unit Selected:  " + xmlParams.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldPrmResidentStatus"]).DataSource).Text = "'Status:  " + xmlParams.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value + "'";
             ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldPrmAsOfDate"]).DataSource).Text = "'As Of Date:  " + dteAsOfDate.ToString("MM/dd/yyyy") + "'";
-            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldPrmDrugClasses"]).DataSource).Text = "'Selected Drug Classifications:  " + xmlParams.SelectSingleNode("/Report/Parameter[@name='Drug Classification']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)((FieldObject)oReport.ReportDefinition.ReportObjects["fldPrmDrugClasses"]).DataSource).Text = "'Selected Drug Classifications:  " + xmlParams.SelectSingleNode("/Report/Parameter[@name='Drug Classification']/@textvalue").Value.Replace("'", "''") + "'";
 
             // An empty or blank code is shown as "None" in the header.
             string diagnosisCode = xmlParams.SelectSingleNode("/Report/Parameter[@name='ICD-9 Code']/@DiagnosisCode").Value;

@@ -94,13 +94,13 @@ namespace Velreto.Client.EMRReport
 
             //Set Report Parameter field on Report (Because pulling from a stored procedure)
             FieldDefinition myField = ((FieldObject)myReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource;
-            ((FormulaFieldDefinition)myField).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+            ((FormulaFieldDefinition)myField).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
             // Each formula text is wrapped in single quotes so Crystal evaluates it as a string
             // literal.
             myField = ((FieldObject)myReport.ReportDefinition.ReportObjects["fldUser"]).DataSource;
-            ((FormulaFieldDefinition)myField).Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+            ((FormulaFieldDefinition)myField).Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
             myField = ((FieldObject)myReport.ReportDefinition.ReportObjects["fldPrmOrgUnit"]).DataSource;
-            ((FormulaFieldDefinition)myField).Text = "'Unit Selected:  " + docParameters.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+            ((FormulaFieldDefinition)myField).Text = "'Unit Selected:  " + docParameters.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
             myField = ((FieldObject)myReport.ReportDefinition.ReportObjects["fldPrmResidentStatus"]).DataSource;
             ((FormulaFieldDefinition)myField).Text = "'Status:  " + docParameters.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value + "'";
             // The date is always printed as MM/dd/yyyy, whatever the current culture.

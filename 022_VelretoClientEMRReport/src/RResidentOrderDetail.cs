@@ -143,13 +143,13 @@ namespace Velreto.Client.EMRReport
 			
 			//Set Report Parameter field on Report (Because pulling from a stored procedure)
 			FieldDefinition myField = ((FieldObject)myReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource;
-			((FormulaFieldDefinition)myField).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+			((FormulaFieldDefinition)myField).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 			myField = ((FieldObject)myReport.ReportDefinition.ReportObjects["fldUser"]).DataSource;
-			((FormulaFieldDefinition)myField).Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+			((FormulaFieldDefinition)myField).Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 			myField = ((FieldObject)myReport.ReportDefinition.ReportObjects["fldPrmOrgUnit"]).DataSource;
-			((FormulaFieldDefinition)myField).Text = "'Unit Selected:  " + docParameters.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+			((FormulaFieldDefinition)myField).Text = "'Unit Selected:  " + docParameters.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 			myField = ((FieldObject)myReport.ReportDefinition.ReportObjects["fldPrmOrderType"]).DataSource;
-            ((FormulaFieldDefinition)myField).Text = "'Order Type:  " + docParameters.SelectSingleNode("/Report/Parameter[@name='Order Type']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)myField).Text = "'Order Type:  " + docParameters.SelectSingleNode("/Report/Parameter[@name='Order Type']/@textvalue").Value.Replace("'", "''") + "'";
             myField = ((FieldObject)myReport.ReportDefinition.ReportObjects["fldPrmResidentStatus"]).DataSource;
             ((FormulaFieldDefinition)myField).Text = "'Status:  " + docParameters.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value + "'";
 			myField = ((FieldObject)myReport.ReportDefinition.ReportObjects["fldPrmAsOfDate"]).DataSource;
@@ -166,7 +166,7 @@ namespace Velreto.Client.EMRReport
 			((FormulaFieldDefinition)myField).Text = "'Sort Order:  " + docParameters.SelectSingleNode("/Report/Parameter[@name='Sort Order']/@textvalue").Value + "'";
 
             myField = ((FieldObject)myReport.ReportDefinition.ReportObjects["fldLibraryCategory"]).DataSource;
-            ((FormulaFieldDefinition)myField).Text = "'Library Category:  " + docParameters.SelectSingleNode("/Report/Parameter[@name='Library Category']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)myField).Text = "'Library Category:  " + docParameters.SelectSingleNode("/Report/Parameter[@name='Library Category']/@textvalue").Value.Replace("'", "''") + "'";
 
             // The raw attribute value is quoted and handed to the report, which decides how to use
             // it.

@@ -87,11 +87,11 @@ namespace Velreto.Client.EMRReport
 			
 			//Set Report Parameter field on Report (Because pulling from a stored procedure)
 			FieldDefinition myField = ((FieldObject)myReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource;
-			((FormulaFieldDefinition)myField).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+			((FormulaFieldDefinition)myField).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 			myField = ((FieldObject)myReport.ReportDefinition.ReportObjects["fldUser"]).DataSource;
-			((FormulaFieldDefinition)myField).Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+			((FormulaFieldDefinition)myField).Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 			myField = ((FieldObject)myReport.ReportDefinition.ReportObjects["fldPrmOrderType"]).DataSource;
-			((FormulaFieldDefinition)myField).Text = "'Order Type:  " + docParameters.SelectSingleNode("/Report/Parameter[@name='Order Type']/@textvalue").Value + "'";
+			((FormulaFieldDefinition)myField).Text = "'Order Type:  " + docParameters.SelectSingleNode("/Report/Parameter[@name='Order Type']/@textvalue").Value.Replace("'", "''") + "'";
             
             //Resident
             System.Text.StringBuilder strResidentList = new System.Text.StringBuilder();
@@ -105,7 +105,7 @@ namespace Velreto.Client.EMRReport
             // Names are joined with "; " and the trailing separator is trimmed, so "A; B; "
             // becomes "A; B". An empty list gives an empty string.
             myField = ((FieldObject)myReport.ReportDefinition.ReportObjects["fldResident"]).DataSource;
-            ((FormulaFieldDefinition)myField).Text = "'" + strResidentList.ToString().TrimEnd(new char[] { ';', ' ' }) + "'";
+            ((FormulaFieldDefinition)myField).Text = "'" + strResidentList.ToString().TrimEnd(new char[] { ';', ' ' }).Replace("'", "''") + "'";
             
             //Date Range
 			myField = ((FieldObject)myReport.ReportDefinition.ReportObjects["fldPrmAsOfDate"]).DataSource;

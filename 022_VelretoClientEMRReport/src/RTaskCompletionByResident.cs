@@ -145,22 +145,22 @@ namespace Velreto.Client.EMRReport
             //Add the facility and username
             CrystalDecisions.CrystalReports.Engine.FieldDefinition def = ((CrystalDecisions.CrystalReports.Engine.FieldObject)report.ReportDefinition.ReportObjects["fldFacility"]).DataSource;
 
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)def).Text = "'" + ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)def).Text = "'" + ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 
             // Formula text must be a Crystal string literal, hence the single quotes around each
             // value.
             def = ((CrystalDecisions.CrystalReports.Engine.FieldObject)report.ReportDefinition.ReportObjects["fldUser"]).DataSource;
 
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)def).Text = "'Username: " + ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)def).Text = "'Username: " + ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 
             def = ((CrystalDecisions.CrystalReports.Engine.FieldObject)report.ReportDefinition.ReportObjects["fldPrmOrgUnit"]).DataSource;
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)def).Text = "'Unit Selected:  " + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)def).Text = "'Unit Selected:  " + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 
             def = ((CrystalDecisions.CrystalReports.Engine.FieldObject)report.ReportDefinition.ReportObjects["fldPrmTaskType"]).DataSource;
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)def).Text = "'Task Type:  " + doc.SelectSingleNode("/Report/Parameter[@name='Task Type']/@textvalue").Value + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)def).Text = "'Task Type:  " + doc.SelectSingleNode("/Report/Parameter[@name='Task Type']/@textvalue").Value.Replace("'", "''") + "'";
 
             def = ((CrystalDecisions.CrystalReports.Engine.FieldObject)report.ReportDefinition.ReportObjects["fldPrmTaskCategory"]).DataSource;
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)def).Text = "'Task Category:  " + doc.SelectSingleNode("/Report/Parameter[@name='Task Category']/@textvalue").Value + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)def).Text = "'Task Category:  " + doc.SelectSingleNode("/Report/Parameter[@name='Task Category']/@textvalue").Value.Replace("'", "''") + "'";
 
             def = ((CrystalDecisions.CrystalReports.Engine.FieldObject)report.ReportDefinition.ReportObjects["fldPrmTaskCompletion"]).DataSource;
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)def).Text = "'Task Completion:  " + doc.SelectSingleNode("/Report/Parameter[@name='Task Completion']/@textvalue").Value + "'";
@@ -169,7 +169,7 @@ namespace Velreto.Client.EMRReport
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)def).Text = "'Begin Date:  " + BeginDate.ToString("M/d/yyyy") + "    End Date:  " + EndDate.ToString("M/d/yyyy") + "'";
             
             def = ((CrystalDecisions.CrystalReports.Engine.FieldObject)report.ReportDefinition.ReportObjects["fldPrmShifts"]).DataSource;
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)def).Text = "'Shifts:  " + doc.SelectSingleNode("/Report/Parameter[@name='Shift']/@textvalue").Value + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)def).Text = "'Shifts:  " + doc.SelectSingleNode("/Report/Parameter[@name='Shift']/@textvalue").Value.Replace("'", "''") + "'";
 
             def = ((CrystalDecisions.CrystalReports.Engine.FieldObject)report.ReportDefinition.ReportObjects["fldPrmSortOrder"]).DataSource;
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)def).Text = "'Sort Order:  " + doc.SelectSingleNode("/Report/Parameter[@name='Sort Order']/@textvalue").Value + "'";

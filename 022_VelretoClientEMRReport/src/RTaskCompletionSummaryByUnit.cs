@@ -154,21 +154,21 @@ namespace Velreto.Client.EMRReport
 			// Set the parameters
             FieldDefinition objField;
             objField = (objReport.ReportDefinition.ReportObjects["fldFacility"] as FieldObject).DataSource;
-            ((FormulaFieldDefinition)objField).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+            ((FormulaFieldDefinition)objField).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
             objField = (objReport.ReportDefinition.ReportObjects["fldUser"] as FieldObject).DataSource;
-            ((FormulaFieldDefinition)objField).Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+            ((FormulaFieldDefinition)objField).Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
             objField = (objReport.ReportDefinition.ReportObjects["fldPrmOrgUnit"] as FieldObject).DataSource;
-            ((FormulaFieldDefinition)objField).Text = "'Unit Selected:  " + objParams.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+            ((FormulaFieldDefinition)objField).Text = "'Unit Selected:  " + objParams.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
             objField = (objReport.ReportDefinition.ReportObjects["fldPrmTaskType"] as FieldObject).DataSource;
-            ((FormulaFieldDefinition)objField).Text = "'Task Type:  " + objParams.SelectSingleNode("/Report/Parameter[@name='Task Type']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)objField).Text = "'Task Type:  " + objParams.SelectSingleNode("/Report/Parameter[@name='Task Type']/@textvalue").Value.Replace("'", "''") + "'";
             objField = (objReport.ReportDefinition.ReportObjects["fldPrmTaskCategory"] as FieldObject).DataSource;
-            ((FormulaFieldDefinition)objField).Text = "'Task Category:  " + objParams.SelectSingleNode("/Report/Parameter[@name='Task Category']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)objField).Text = "'Task Category:  " + objParams.SelectSingleNode("/Report/Parameter[@name='Task Category']/@textvalue").Value.Replace("'", "''") + "'";
             objField = (objReport.ReportDefinition.ReportObjects["fldPrmTaskCompletion"] as FieldObject).DataSource;
             ((FormulaFieldDefinition)objField).Text = "'Task Completion:  " + objParams.SelectSingleNode("/Report/Parameter[@name='Task Completion']/@textvalue").Value + "'";
             objField = (objReport.ReportDefinition.ReportObjects["fldPrmDateRange"] as FieldObject).DataSource;
             ((FormulaFieldDefinition)objField).Text = "'Begin Date:  " + dtBegin.ToString("M/d/yyyy") + "    End Date:  " + dtEnd.ToString("M/d/yyyy") + "'"; ;
             objField = (objReport.ReportDefinition.ReportObjects["fldPrmShifts"] as FieldObject).DataSource;
-            ((FormulaFieldDefinition)objField).Text = "'Shifts:  " + objParams.SelectSingleNode("/Report/Parameter[@name='Shift']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)objField).Text = "'Shifts:  " + objParams.SelectSingleNode("/Report/Parameter[@name='Shift']/@textvalue").Value.Replace("'", "''") + "'";
 
             objReport.SetDataSource(tblSource);
 

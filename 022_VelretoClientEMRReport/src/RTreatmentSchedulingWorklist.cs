@@ -63,11 +63,11 @@ namespace Velreto.Client.EMRReport
             FieldDefinition objField2;
 
             objField1 = (objReport.ReportDefinition.ReportObjects["fldUser"] as FieldObject).DataSource;
-            ((FormulaFieldDefinition)objField1).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)objField1).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
             objField2 = (objReport.ReportDefinition.ReportObjects["fldFacility"] as FieldObject).DataSource;
-            ((FormulaFieldDefinition)objField2).Text = "'" + objParams.SelectSingleNode("/Report/@FacilityName").Value  + "'";
+            ((FormulaFieldDefinition)objField2).Text = "'" + objParams.SelectSingleNode("/Report/@FacilityName").Value.Replace("'", "''")  + "'";
             objField2 = (objReport.ReportDefinition.ReportObjects["fldUnit"] as FieldObject).DataSource;
-            ((FormulaFieldDefinition)objField2).Text = "'" + objParams.SelectSingleNode("/Report/Parameter[@name='Unit']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)objField2).Text = "'" + objParams.SelectSingleNode("/Report/Parameter[@name='Unit']/@textvalue").Value.Replace("'", "''") + "'";
 
             
             // Lists the chosen order types in a fixed order. Medication plus Labs gives

@@ -91,15 +91,15 @@ namespace Velreto.Client.EMRReport
 
             FieldDefinition objField;
             objField = (objReport.ReportDefinition.ReportObjects["fldFacility"] as FieldObject).DataSource;
-            ((FormulaFieldDefinition)objField).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+            ((FormulaFieldDefinition)objField).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
             objField = (objReport.ReportDefinition.ReportObjects["fldUser"] as FieldObject).DataSource;
-            ((FormulaFieldDefinition)objField).Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+            ((FormulaFieldDefinition)objField).Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
             objField = (objReport.ReportDefinition.ReportObjects["fldPrmBeginDate1"] as FieldObject).DataSource;
             ((FormulaFieldDefinition)objField).Text = "'Begin Date: " + dtBegin.ToString("MM/dd/yyyy") + "'";
             objField = (objReport.ReportDefinition.ReportObjects["fldPrmEndDate1"] as FieldObject).DataSource;
             ((FormulaFieldDefinition)objField).Text = "'  End Date: " + dtEnd.ToString("MM/dd/yyyy") + "'";
             objField = (objReport.ReportDefinition.ReportObjects["fldPrmClinicians1"] as FieldObject).DataSource;
-            ((FormulaFieldDefinition)objField).Text = "'Clinician(s): " + strClinicians + "'";
+            ((FormulaFieldDefinition)objField).Text = "'Clinician(s): " + strClinicians.Replace("'", "''") + "'";
             
             objReport.SetDataSource(dsData);
 

@@ -148,18 +148,18 @@ namespace Velreto.Client.EMRReport {
 
             FieldDefinition fDef;
             fDef = ((FieldObject)rptDoc.ReportDefinition.ReportObjects["fldUser"]).DataSource;
-            ((FormulaFieldDefinition)fDef).Text = "'Facility Group: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Facility Group']/@FacilityGroupName").Value + "'";
+            ((FormulaFieldDefinition)fDef).Text = "'Facility Group: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Facility Group']/@FacilityGroupName").Value.Replace("'", "''") + "'";
 
             fDef = ((FieldObject)rptDoc.ReportDefinition.ReportObjects["fldUser"]).DataSource;
-            ((FormulaFieldDefinition)fDef).Text = "'Username: " + ((Velreto.Client.SecurityContext)(Velreto.Client.Cache.GetCacheObject("SecurityContext"))).UserName + "'";
+            ((FormulaFieldDefinition)fDef).Text = "'Username: " + ((Velreto.Client.SecurityContext)(Velreto.Client.Cache.GetCacheObject("SecurityContext"))).UserName.Replace("'", "''") + "'";
 
             fDef = ((FieldObject)rptDoc.ReportDefinition.ReportObjects["fldPrmTaskType"]).DataSource;
             ((FormulaFieldDefinition)fDef).Text = "'Task Type:  " +
-                xmlDoc.SelectSingleNode("/Report/Parameter[@name='Task Type']/@textvalue").Value + "'";
+                xmlDoc.SelectSingleNode("/Report/Parameter[@name='Task Type']/@textvalue").Value.Replace("'", "''") + "'";
 
             fDef = ((FieldObject)rptDoc.ReportDefinition.ReportObjects["fldPrmTaskCategory"]).DataSource;
             ((FormulaFieldDefinition)fDef).Text = "'Task Category:  " +
-                xmlDoc.SelectSingleNode("/Report/Parameter[@name='Task Category']/@textvalue").Value + "'";
+                xmlDoc.SelectSingleNode("/Report/Parameter[@name='Task Category']/@textvalue").Value.Replace("'", "''") + "'";
 
             fDef = ((FieldObject)rptDoc.ReportDefinition.ReportObjects["fldPrmTaskCompletion"]).DataSource;
             ((FormulaFieldDefinition)fDef).Text = "'Task Completion:  " +
@@ -173,7 +173,7 @@ namespace Velreto.Client.EMRReport {
 
             fDef = ((FieldObject)rptDoc.ReportDefinition.ReportObjects["fldPrmShifts"]).DataSource;
             ((FormulaFieldDefinition)fDef).Text = "'Shifts:  " +
-                xmlDoc.SelectSingleNode("/Report/Parameter[@name='Shift']/@textvalue").Value + "'";
+                xmlDoc.SelectSingleNode("/Report/Parameter[@name='Shift']/@textvalue").Value.Replace("'", "''") + "'";
 
             // The report is bound to the expanded, filtered table, not to the raw server result.
             rptDoc.SetDataSource(dtTarget);
