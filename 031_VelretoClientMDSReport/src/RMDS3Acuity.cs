@@ -57,9 +57,9 @@ namespace Velreto.Client.MDSReport
 			FieldDefinition fd;
 			// set report header
 			fd = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource;
-			((FormulaFieldDefinition)fd).Text = "'" + xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+			((FormulaFieldDefinition)fd).Text = "'" + xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 			// Header values are written as Crystal string formulas wrapped in single quotes; a
-			// quote inside a facility or user name would end the literal early.
+			// quote inside a facility or user name is doubled so it does not end the literal early.
 			fd = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource;
 			((FormulaFieldDefinition)fd).Text = "'MDS 3.0 Acuity'";
 			fd = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource;
@@ -67,11 +67,11 @@ namespace Velreto.Client.MDSReport
 
 			// set user name
 			fd = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource;
-			((FormulaFieldDefinition)fd).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+			((FormulaFieldDefinition)fd).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
 			//Parameters
 			fd = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter1"]).DataSource;
-			((FormulaFieldDefinition)fd).Text = "'Unit Selected: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+			((FormulaFieldDefinition)fd).Text = "'Unit Selected: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 			// The parameter lines echo the raw date text from the XML, not the parsed or converted
 			// dates, so they appear exactly as the user entered them.
 			fd = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter2"]).DataSource;
@@ -81,7 +81,7 @@ namespace Velreto.Client.MDSReport
 			fd = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter4"]).DataSource;
 			((FormulaFieldDefinition)fd).Text = "'Sort Order: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Sort Order']/@textvalue").Value + "'";
 			fd = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter5"]).DataSource;
-			((FormulaFieldDefinition)fd).Text = "'Primary Payor: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Primary Payor']/@textvalue").Value + "'"; 
+			((FormulaFieldDefinition)fd).Text = "'Primary Payor: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Primary Payor']/@textvalue").Value.Replace("'", "''") + "'"; 
 
 			return rpt;
 		}

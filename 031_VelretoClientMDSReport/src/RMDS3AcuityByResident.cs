@@ -51,15 +51,15 @@ namespace Velreto.Client.MDSReport
 			myReport.SetDataSource(dsData);
 			// write out parameter values to report
 			FieldDefinition reportObj = (myReport.ReportDefinition.ReportObjects["fldFacilityName"] as FieldObject).DataSource;
-			(reportObj as FormulaFieldDefinition).Text = "'" + xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+			(reportObj as FormulaFieldDefinition).Text = "'" + xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 
 			// Each field lookup assumes the report defines that object as a formula field,
 			// otherwise the cast yields null and the Text assignment throws.
 			reportObj = (myReport.ReportDefinition.ReportObjects["fldUser"] as FieldObject).DataSource;
-			(reportObj as FormulaFieldDefinition).Text = "'" + oSC.UserName.ToString() + "'";
+			(reportObj as FormulaFieldDefinition).Text = "'" + oSC.UserName.ToString().Replace("'", "''") + "'";
 
 			reportObj = (myReport.ReportDefinition.ReportObjects["fldParameter1"] as FieldObject).DataSource;
-			(reportObj as FormulaFieldDefinition).Text = "'Unit Selected: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+			(reportObj as FormulaFieldDefinition).Text = "'Unit Selected: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 
 			reportObj = (myReport.ReportDefinition.ReportObjects["fldParameter2"] as FieldObject).DataSource;
 			(reportObj as FormulaFieldDefinition).Text = "'Acuity Begin Date: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Acuity Begin Date']/@value").Value + "'";

@@ -200,17 +200,17 @@ namespace Velreto.Client.MDSReport
 			rpt.SetDataSource(ds);
 			// set report header & footer
 			FieldDefinition fd;
-			// Header formulas are Crystal string literals in single quotes; names that contain a
-			// quote would break the formula text.
+			// Header formulas are Crystal string literals in single quotes; a quote inside a
+			// name is doubled so it does not break the formula text.
 			fd = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource;
-			((FormulaFieldDefinition)fd).Text = "'" + xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+			((FormulaFieldDefinition)fd).Text = "'" + xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 			fd = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource;
 			((FormulaFieldDefinition)fd).Text = "'MDS 3.0 Answer Evaluation'";
 			fd = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource;
 			((FormulaFieldDefinition)fd).Text = "'CLN506'";
 
 			fd = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter1"]).DataSource;
-			((FormulaFieldDefinition)fd).Text = "'Unit Selected: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+			((FormulaFieldDefinition)fd).Text = "'Unit Selected: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 			// The header lines use the display text (textvalue) while the criteria row used the
 			// codes (value), so both attributes must be supplied for each parameter.
 			fd = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter2"]).DataSource;
@@ -235,7 +235,7 @@ namespace Velreto.Client.MDSReport
 			((FormulaFieldDefinition)fd).Text = "'Code For Assessment: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Code For Assessment']/@textvalue").Value + "'";
 			// set user name
 			fd = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource;
-			((FormulaFieldDefinition)fd).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+			((FormulaFieldDefinition)fd).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
 			return rpt;
 		}

@@ -234,9 +234,9 @@ namespace Velreto.Client.MDSReport
 			// run time.
 			CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition objFormulaFacilityName = (CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objrptMDS3AnswerEvaluationDetailReport.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource;
 			// Formula text is a Crystal string literal, so the value is wrapped in single quotes.
-			// A value that itself contains a single quote ends the literal early and breaks the
-			// formula.
-			objFormulaFacilityName.Text = "'" + xmlreportParams.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+			// A single quote inside a name is doubled so it does not end the literal early and
+			// break the formula.
+			objFormulaFacilityName.Text = "'" + xmlreportParams.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 
 			CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition objFormulaReportTitle = (CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objrptMDS3AnswerEvaluationDetailReport.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource;
 			objFormulaReportTitle.Text = "'MDS 3.0 Answer Evaluation Detail'";
@@ -247,7 +247,7 @@ namespace Velreto.Client.MDSReport
 			CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition objFormulaParameter1 = (CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objrptMDS3AnswerEvaluationDetailReport.ReportDefinition.ReportObjects["fldParameter1"]).DataSource;
 			// The header shows the unit's display name (OrgUnitName), while the filter row above
 			// used OrgUnitID.
-			objFormulaParameter1.Text = "'Unit Selected: " + xmlreportParams.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+			objFormulaParameter1.Text = "'Unit Selected: " + xmlreportParams.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 
 			CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition objFormulaParameter2 = (CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objrptMDS3AnswerEvaluationDetailReport.ReportDefinition.ReportObjects["fldParameter2"]).DataSource;
 			// The header lines use the textvalue attribute, the human-readable label, while the
@@ -283,7 +283,7 @@ namespace Velreto.Client.MDSReport
 			CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition objFormulaUser = (CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objrptMDS3AnswerEvaluationDetailReport.ReportDefinition.ReportObjects["fldUser"]).DataSource;
 			// The user name is read again from the cached SecurityContext, so it reflects whoever
 			// is logged in when the report is built.
-			objFormulaUser.Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+			objFormulaUser.Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
 			return objrptMDS3AnswerEvaluationDetailReport;
 		}

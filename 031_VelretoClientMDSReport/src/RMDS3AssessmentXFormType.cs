@@ -77,7 +77,7 @@ namespace Velreto.Client.MDSReport
 			
 			objrptMDS3AssessmentXFormTypeReport.SetDataSource(dsRtnDataSet);
 			CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition objFormulaFacilityName = (CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objrptMDS3AssessmentXFormTypeReport.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource;
-			objFormulaFacilityName.Text = "'" + xmlreportParams.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+			objFormulaFacilityName.Text = "'" + xmlreportParams.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 			
 			CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition objFormulaReportTitle = (CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objrptMDS3AssessmentXFormTypeReport.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource;
 			objFormulaReportTitle.Text = "'MDS 3 Assessment Report by Form Type'";
@@ -86,10 +86,10 @@ namespace Velreto.Client.MDSReport
 			objFormulaReportNumber.Text = "'CLN508'";
 
 			CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition objFormulaUser = (CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objrptMDS3AssessmentXFormTypeReport.ReportDefinition.ReportObjects["fldUser"]).DataSource;
-			objFormulaUser.Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+			objFormulaUser.Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
 			CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition objFormulaParameter1 = (CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objrptMDS3AssessmentXFormTypeReport.ReportDefinition.ReportObjects["fldParameter1"]).DataSource;
-			objFormulaParameter1.Text = "'Unit Selected: " + xmlreportParams.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+			objFormulaParameter1.Text = "'Unit Selected: " + xmlreportParams.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 
 			CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition objFormulaParameter4 = (CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objrptMDS3AssessmentXFormTypeReport.ReportDefinition.ReportObjects["fldParameter4"]).DataSource;
 			// The Form Type line shows the label of the assessment code parameter, even though it

@@ -52,7 +52,7 @@ namespace Velreto.Client.MDSReport
 
 			// write out parameter values to report
 			FieldDefinition reportObj = (myReport.ReportDefinition.ReportObjects["fldFacilityName"] as FieldObject).DataSource;
-			(reportObj as FormulaFieldDefinition).Text = "'" + xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+			(reportObj as FormulaFieldDefinition).Text = "'" + xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 
 			reportObj = (myReport.ReportDefinition.ReportObjects["fldReportTitle"] as FieldObject).DataSource;
 			(reportObj as FormulaFieldDefinition).Text = "'MDS 3.0 Incomplete Assessments'";
@@ -61,10 +61,10 @@ namespace Velreto.Client.MDSReport
 			(reportObj as FormulaFieldDefinition).Text = "'CLN505'";
 
 			reportObj = (myReport.ReportDefinition.ReportObjects["fldUser"] as FieldObject).DataSource;
-			(reportObj as FormulaFieldDefinition).Text = "'" + (Cache.GetCacheObject("SecurityContext") as SecurityContext).UserName.ToString() + "'";
+			(reportObj as FormulaFieldDefinition).Text = "'" + (Cache.GetCacheObject("SecurityContext") as SecurityContext).UserName.ToString().Replace("'", "''") + "'";
 
 			reportObj = (myReport.ReportDefinition.ReportObjects["fldParameter1"] as FieldObject).DataSource;
-			(reportObj as FormulaFieldDefinition).Text = "'Unit Selected: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+			(reportObj as FormulaFieldDefinition).Text = "'Unit Selected: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 
 			reportObj = (myReport.ReportDefinition.ReportObjects["fldParameter2"] as FieldObject).DataSource;
 			(reportObj as FormulaFieldDefinition).Text = "'Begin Date: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Begin Date']/@value").Value + "'";

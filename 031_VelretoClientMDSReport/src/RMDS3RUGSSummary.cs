@@ -65,10 +65,10 @@ namespace Velreto.Client.MDSReport
             this.dsData = dsData;
             rdMDSReport.SetDataSource(dsData);	// Use the dataset you created
 
-            // Formula text is a Crystal string literal wrapped in single quotes, so a value that
-            // itself contains a quote breaks the formula.
+            // Formula text is a Crystal string literal wrapped in single quotes, so a quote
+            // inside a name is doubled to keep the formula valid.
             FieldDefinition def = rdMDSReport.ReportDefinition.ReportObjects["fldFacilityName"].DataSource;
-            ((FormulaFieldDefinition)def).Text = "'" + xdParams.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)def).Text = "'" + xdParams.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 
             def = rdMDSReport.ReportDefinition.ReportObjects["fldReportTitle"].DataSource;
             ((FormulaFieldDefinition)def).Text = "'MDS3 RUGS Summary by L/C'";
@@ -77,10 +77,10 @@ namespace Velreto.Client.MDSReport
             ((FormulaFieldDefinition)def).Text = "'CLN501'";
 
             def = rdMDSReport.ReportDefinition.ReportObjects["fldUser"].DataSource;
-						((FormulaFieldDefinition)def).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+						((FormulaFieldDefinition)def).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
             def = rdMDSReport.ReportDefinition.ReportObjects["fldParameter1"].DataSource;
-            ((FormulaFieldDefinition)def).Text = "'Unit Selected: " + xdParams.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+            ((FormulaFieldDefinition)def).Text = "'Unit Selected: " + xdParams.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 
             // The displayed Yes/No is worked out again from the raw attribute rather than from
             // intVELLABEXOnly, so both must keep reading the same node.
@@ -95,7 +95,7 @@ namespace Velreto.Client.MDSReport
                 ) + "'";
 
             def = rdMDSReport.ReportDefinition.ReportObjects["fldParameter4"].DataSource;
-            ((FormulaFieldDefinition)def).Text = "'L/C: " + xdParams.SelectSingleNode("/Report/Parameter[@name='Level Of Care']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)def).Text = "'L/C: " + xdParams.SelectSingleNode("/Report/Parameter[@name='Level Of Care']/@textvalue").Value.Replace("'", "''") + "'";
 
             def = rdMDSReport.ReportDefinition.ReportObjects["fldParameter5"].DataSource;
             ((FormulaFieldDefinition)def).Text = "'Assess. Ref. Begin Date: " + xdParams.SelectSingleNode("/Report/Parameter[@name='Assessment Reference Begin Date']/@value").Value + "'";

@@ -76,7 +76,7 @@ namespace Velreto.Client.MDSReport
 
             // Header values are wrapped in single quotes to make Crystal string literals.
             FieldDefinition def = rdMDSReport.ReportDefinition.ReportObjects["fldFacilityName"].DataSource;
-            ((FormulaFieldDefinition)def).Text = "'" + xdParams.SelectSingleNode("/Report/@FacilityName").Value + "'";
+            ((FormulaFieldDefinition)def).Text = "'" + xdParams.SelectSingleNode("/Report/@FacilityName").Value.Replace("'", "''") + "'";
 
             def = rdMDSReport.ReportDefinition.ReportObjects["fldReportTitle"].DataSource;
             ((FormulaFieldDefinition)def).Text = "'" + rptTitle + "'";
@@ -85,10 +85,10 @@ namespace Velreto.Client.MDSReport
             ((FormulaFieldDefinition)def).Text = "'" + rptNumber + "'";
 
             def = rdMDSReport.ReportDefinition.ReportObjects["fldUser"].DataSource;
-            ((FormulaFieldDefinition)def).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)def).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
             def = rdMDSReport.ReportDefinition.ReportObjects["fldParameter1"].DataSource;
-            ((FormulaFieldDefinition)def).Text = "'Unit Selected: " + xdParams.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+            ((FormulaFieldDefinition)def).Text = "'Unit Selected: " + xdParams.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 
             def = rdMDSReport.ReportDefinition.ReportObjects["fldParameter2"].DataSource;
             ((FormulaFieldDefinition)def).Text = "'Begin Date: " + xdParams.SelectSingleNode("/Report/Parameter[@name='Begin Date']/@value").Value + "'";

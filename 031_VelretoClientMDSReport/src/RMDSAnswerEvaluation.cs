@@ -143,9 +143,9 @@ namespace Velreto.Client.MDSReport
 
 			// Set the report header formulas
 			FormulaFieldDefinition myFieldDef = ((FieldObject)rptMDSAnswerEvaluation.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource as FormulaFieldDefinition;
-			// The name is placed inside a Crystal single-quoted string literal. A name that itself
-			// holds a quote breaks the formula.
-			myFieldDef.Text = "'" + xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+			// The name is placed inside a Crystal single-quoted string literal. A quote in the name
+			// is doubled so it does not break the formula.
+			myFieldDef.Text = "'" + xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 
 			// Each header field is cast to FieldObject and read as a FormulaFieldDefinition. If
 			// the report has no object with this name, or its source is not a formula, this line
@@ -160,13 +160,13 @@ namespace Velreto.Client.MDSReport
 			myFieldDef = ((FieldObject)rptMDSAnswerEvaluation.ReportDefinition.ReportObjects["fldUser"]).DataSource as FormulaFieldDefinition;
 			// The user name is read from the cached SecurityContext at render time, not from
 			// Params.
-			myFieldDef.Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+			myFieldDef.Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
 			// Set the report parameter formulas
 			myFieldDef = ((FieldObject)rptMDSAnswerEvaluation.ReportDefinition.ReportObjects["fldParameter1"]).DataSource as FormulaFieldDefinition;
 			// The header echoes the display text the caller supplied (OrgUnitName, textvalue), not
 			// the ids that were sent to the service.
-			myFieldDef.Text = "'Unit Selected: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+			myFieldDef.Text = "'Unit Selected: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 
 			myFieldDef = ((FieldObject)rptMDSAnswerEvaluation.ReportDefinition.ReportObjects["fldParameter2"]).DataSource as FormulaFieldDefinition;
 			myFieldDef.Text = "'Processing Status: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Processing Status']/@textvalue").Value + "'";

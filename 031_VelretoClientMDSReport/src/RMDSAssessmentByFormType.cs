@@ -59,7 +59,7 @@ namespace Velreto.Client.MDSReport
 
 			// Set the report header formulas
 			FormulaFieldDefinition myFieldDef = ((FieldObject)rptMDSAssessmentByFormType.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource as FormulaFieldDefinition;
-			myFieldDef.Text = "'" + xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+			myFieldDef.Text = "'" + xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 
 			myFieldDef = ((FieldObject)rptMDSAssessmentByFormType.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource as FormulaFieldDefinition;
 			myFieldDef.Text = "'MDS Assessment Report by Form Type'";
@@ -68,11 +68,11 @@ namespace Velreto.Client.MDSReport
 			myFieldDef.Text = "'CLN110'";
 
 			myFieldDef = ((FieldObject)rptMDSAssessmentByFormType.ReportDefinition.ReportObjects["fldUser"]).DataSource as FormulaFieldDefinition;
-			myFieldDef.Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+			myFieldDef.Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
 			// Set the report parameter formulas
 			myFieldDef = ((FieldObject)rptMDSAssessmentByFormType.ReportDefinition.ReportObjects["fldParameter1"]).DataSource as FormulaFieldDefinition;
-			myFieldDef.Text = "'Unit Selected: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+			myFieldDef.Text = "'Unit Selected: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 
 			// The field names do not follow screen order: fldParameter4 holds Form Type, and 2 and
 			// 3 hold the dates.

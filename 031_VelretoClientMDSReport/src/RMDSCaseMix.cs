@@ -92,16 +92,16 @@ namespace Velreto.Client.MDSReport
             rdMDSReport.SetDataSource(dsData);	// Use the dataset you created
 
             FieldDefinition def = rdMDSReport.ReportDefinition.ReportObjects["fldFacilityName"].DataSource;
-            ((FormulaFieldDefinition)def).Text = "'" + xdParams.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)def).Text = "'" + xdParams.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             def = rdMDSReport.ReportDefinition.ReportObjects["fldReportTitle"].DataSource;
             ((FormulaFieldDefinition)def).Text = "'MDS Case Mix'";
             def = rdMDSReport.ReportDefinition.ReportObjects["fldReportNumber"].DataSource;
             ((FormulaFieldDefinition)def).Text = "'CLN112'";
             def = rdMDSReport.ReportDefinition.ReportObjects["fldUser"].DataSource;
-            ((FormulaFieldDefinition)def).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)def).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
             def = rdMDSReport.ReportDefinition.ReportObjects["fldParameter1"].DataSource;
-            ((FormulaFieldDefinition)def).Text = "'Unit Selected: " + xdParams.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+            ((FormulaFieldDefinition)def).Text = "'Unit Selected: " + xdParams.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
             def = rdMDSReport.ReportDefinition.ReportObjects["fldParameter2"].DataSource;
             ((FormulaFieldDefinition)def).Text = "'Status: " + xdParams.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value + "'";
             def = rdMDSReport.ReportDefinition.ReportObjects["fldParameter3"].DataSource;

@@ -42,7 +42,7 @@ namespace Velreto.Client.MDSReport
 			myFieldDef.Text = "'CLN107'";
 
 			myFieldDef = ((FieldObject)rptMDSIncompleteAssessment.ReportDefinition.ReportObjects["fldUser"]).DataSource as FormulaFieldDefinition;
-			myFieldDef.Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+			myFieldDef.Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
 			// The test is an exact, case-sensitive prefix match. Leading whitespace sends XML
 			// filters down the DataSet branch.
@@ -145,7 +145,7 @@ namespace Velreto.Client.MDSReport
 				dsError.Tables.Add(dtReportInfo);
 
 				myFieldDef = ((FieldObject)rptMDSIncompleteAssessment.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource as FormulaFieldDefinition;
-				myFieldDef.Text = "'" + dsError.Tables["ReportInfo"].Rows[0]["FacilityName"].ToString() + "'";
+				myFieldDef.Text = "'" + dsError.Tables["ReportInfo"].Rows[0]["FacilityName"].ToString().Replace("'", "''") + "'";
 
 				myFieldDef = ((FieldObject)rptMDSIncompleteAssessment.ReportDefinition.ReportObjects["fldParameter1"]).DataSource as FormulaFieldDefinition;
 				// The dates are printed as MM/dd/yyyy from the parsed values, unlike the raw echo
@@ -159,7 +159,7 @@ namespace Velreto.Client.MDSReport
 				myFieldDef.Text = "'" + dsError.Tables["ReportInfo"].Rows[0]["AssessmentCount"].ToString() + "'";
 
 				myFieldDef = ((FieldObject)rptMDSIncompleteAssessment.ReportDefinition.ReportObjects["fldParameter3"]).DataSource as FormulaFieldDefinition;
-				myFieldDef.Text = "'Unit Selected: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+				myFieldDef.Text = "'Unit Selected: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 
 				myFieldDef = ((FieldObject)rptMDSIncompleteAssessment.ReportDefinition.ReportObjects["fldParameter4"]).DataSource as FormulaFieldDefinition;
 				myFieldDef.Text = "'Assessment Type: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Assessment Type']/@textvalue").Value + "'";
@@ -180,7 +180,7 @@ namespace Velreto.Client.MDSReport
 				// Unit and Assessment Type are set only in the filter branch. In this branch those
 				// fields keep their design-time text.
 				myFieldDef = ((FieldObject)rptMDSIncompleteAssessment.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource as FormulaFieldDefinition;
-				myFieldDef.Text = "'" + dsError.Tables["ReportInfo"].Rows[0]["FacilityName"].ToString() + "'";
+				myFieldDef.Text = "'" + dsError.Tables["ReportInfo"].Rows[0]["FacilityName"].ToString().Replace("'", "''") + "'";
 
 				myFieldDef = ((FieldObject)rptMDSIncompleteAssessment.ReportDefinition.ReportObjects["fldParameter1"]).DataSource as FormulaFieldDefinition;
 				myFieldDef.Text = "'Assessment Begin Date: " + Convert.ToDateTime(dsError.Tables["ReportInfo"].Rows[0]["BeginDate"]).ToString("MM/dd/yyyy") + "'";
