@@ -63,10 +63,10 @@ namespace Velreto.Client.CareplanReport
             
             // Load Report Headers
             FieldDefinition header = (FieldDefinition)(myrpt.ReportDefinition.ReportObjects["fldFacility"] as FieldObject).DataSource;
-            (header as FormulaFieldDefinition).Text = "'" + xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            (header as FormulaFieldDefinition).Text = "'" + xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
             
             header = (FieldDefinition)(myrpt.ReportDefinition.ReportObjects["fldUsername"] as FieldObject).DataSource;
-            (header as FormulaFieldDefinition).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            (header as FormulaFieldDefinition).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
             // Dates print as month/day/year.
             header = (FieldDefinition)(myrpt.ReportDefinition.ReportObjects["fldBeginDate"] as FieldObject).DataSource;

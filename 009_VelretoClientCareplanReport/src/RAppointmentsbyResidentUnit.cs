@@ -62,14 +62,14 @@ namespace Velreto.Client.CareplanReport
 
             // Load Report Headers
             FieldDefinition header = (FieldDefinition)(myrpt.ReportDefinition.ReportObjects["fldFacility"] as FieldObject).DataSource;
-            (header as FormulaFieldDefinition).Text = "'" + xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            (header as FormulaFieldDefinition).Text = "'" + xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 
             header = (FieldDefinition)(myrpt.ReportDefinition.ReportObjects["fldUsername"] as FieldObject).DataSource;
-            (header as FormulaFieldDefinition).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            (header as FormulaFieldDefinition).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
             // The header shows the unit name from the same node whose ID chose the data.
             header = (FieldDefinition)(myrpt.ReportDefinition.ReportObjects["fldUnit"] as FieldObject).DataSource;
-            (header as FormulaFieldDefinition).Text = "'" + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+            (header as FormulaFieldDefinition).Text = "'" + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
             
             header = (FieldDefinition)(myrpt.ReportDefinition.ReportObjects["fldBeginDate"] as FieldObject).DataSource;
             (header as FormulaFieldDefinition).Text = "'" + dtBegin.ToString("MM/dd/yyyy") + "'";

@@ -81,7 +81,7 @@ namespace Velreto.Client.CareplanReport
 
             // Load Report Headers
             FieldDefinition header = (FieldDefinition)(myrpt.ReportDefinition.ReportObjects["fldFacility"] as FieldObject).DataSource;
-            (header as FormulaFieldDefinition).Text = "'" + xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            (header as FormulaFieldDefinition).Text = "'" + xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 
             // Header formula texts are Crystal string literals, so each value is wrapped in single
             // quotes.
@@ -92,7 +92,7 @@ namespace Velreto.Client.CareplanReport
             (header as FormulaFieldDefinition).Text = "'CLN305'";
 
             header = (FieldDefinition)(myrpt.ReportDefinition.ReportObjects["fldUsername"] as FieldObject).DataSource;
-            (header as FormulaFieldDefinition).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            (header as FormulaFieldDefinition).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
             // The date prints as month/day/year, so the first of March 2024 shows as 03/01/2024.
             header = (FieldDefinition)(myrpt.ReportDefinition.ReportObjects["fldParam1"] as FieldObject).DataSource;

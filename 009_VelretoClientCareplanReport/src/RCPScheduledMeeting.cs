@@ -44,7 +44,7 @@ namespace Velreto.Client.CareplanReport
             Report.SetDataSource(ds);
 
             FieldDefinition f = ((FieldObject)Report.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource;
-            ((FormulaFieldDefinition)f).Text = "'" + xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)f).Text = "'" + xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 
             f = ((FieldObject)Report.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource;
             ((FormulaFieldDefinition)f).Text = "'Scheduled Meetings'";
@@ -53,7 +53,7 @@ namespace Velreto.Client.CareplanReport
             ((FormulaFieldDefinition)f).Text = "'CLN301'";
 
             f = ((FieldObject)Report.ReportDefinition.ReportObjects["fldUser"]).DataSource;
-            ((FormulaFieldDefinition)f).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)f).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
             f = ((FieldObject)Report.ReportDefinition.ReportObjects["fldParameter1"]).DataSource;
             ((FormulaFieldDefinition)f).Text = "'Begin Date: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Begin Date']/@value").Value + "'";
