@@ -116,9 +116,9 @@ namespace Velreto.Client.EMRBackUpReport
                 RptAppointmentsbyClinician ApptsbyClinician = new RptAppointmentsbyClinician();
                 ApptsbyClinician.SetDataSource(newds);
 
-                ((FormulaFieldDefinition)((FieldObject)ApptsbyClinician.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
-                ((FormulaFieldDefinition)((FieldObject)ApptsbyClinician.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
-                ((FormulaFieldDefinition)((FieldObject)ApptsbyClinician.ReportDefinition.ReportObjects["fldClinician"]).DataSource).Text = "'" + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Clinician']/@textvalue").Value + "'";
+                ((FormulaFieldDefinition)((FieldObject)ApptsbyClinician.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
+                ((FormulaFieldDefinition)((FieldObject)ApptsbyClinician.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
+                ((FormulaFieldDefinition)((FieldObject)ApptsbyClinician.ReportDefinition.ReportObjects["fldClinician"]).DataSource).Text = "'" + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Clinician']/@textvalue").Value.Replace("'", "''") + "'";
                 ((FormulaFieldDefinition)((FieldObject)ApptsbyClinician.ReportDefinition.ReportObjects["fldBeginDate"]).DataSource).Text = "'" + BeginDate.ToString("MM/dd/yyyy") + "'";
                 ((FormulaFieldDefinition)((FieldObject)ApptsbyClinician.ReportDefinition.ReportObjects["fldEndDate"]).DataSource).Text = "'" + EndDate.ToString("MM/dd/yyyy") + "'";
                 ((FormulaFieldDefinition)((FieldObject)ApptsbyClinician.ReportDefinition.ReportObjects["fldStatus"]).DataSource).Text = "'" + StatusText.ToString().Replace("'","") + "'";
@@ -132,7 +132,7 @@ namespace Velreto.Client.EMRBackUpReport
             {
                 // Build & Return Report
                 RptEmpty ClinicianAppointment = new RptEmpty();
-                ((FormulaFieldDefinition)((FieldObject)ClinicianAppointment.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+                ((FormulaFieldDefinition)((FieldObject)ClinicianAppointment.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
                 ((FormulaFieldDefinition)((FieldObject)ClinicianAppointment.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'EMRBU105'";
                 ((FormulaFieldDefinition)((FieldObject)ClinicianAppointment.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Clinician Appointment Report'";
                 return ClinicianAppointment;

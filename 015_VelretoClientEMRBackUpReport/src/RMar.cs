@@ -91,16 +91,16 @@ namespace Velreto.Client.EMRBackUpReport
             // Each header formula is set to a quoted literal, because Crystal formula text must be
             // a single-quoted string to print as text.
             FieldDefinition rptChild = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacility"]).DataSource;
-            ((FormulaFieldDefinition)rptChild).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.ToString() + "'";
+            ((FormulaFieldDefinition)rptChild).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.ToString().Replace("'", "''") + "'";
 
             rptChild = ((FieldObject)rpt.ReportDefinition.ReportObjects["ReportNumber"]).DataSource;
             ((FormulaFieldDefinition)rptChild).Text = "'Report #: EMRBU106'";
 
             rptChild = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource;
-            ((FormulaFieldDefinition)rptChild).Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)rptChild).Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
             rptChild = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParam1"]).DataSource;
-            ((FormulaFieldDefinition)rptChild).Text = "'Unit Selected:  " + xml.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+            ((FormulaFieldDefinition)rptChild).Text = "'Unit Selected:  " + xml.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 
             rptChild = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParam2"]).DataSource;
             ((FormulaFieldDefinition)rptChild).Text = "'Status:  In-House, Hospital, LOA'";

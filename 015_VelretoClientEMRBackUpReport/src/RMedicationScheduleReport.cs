@@ -146,9 +146,9 @@ namespace Velreto.Client.EMRBackUpReport
                 }
 
                 rptMedicationAdministrationBySchedule objReport = new rptMedicationAdministrationBySchedule();
-                ((FormulaFieldDefinition)((FieldObject)objReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+                ((FormulaFieldDefinition)((FieldObject)objReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
                 ((FormulaFieldDefinition)((FieldObject)objReport.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'Report #: EMRBU104'";
-                ((FormulaFieldDefinition)((FieldObject)objReport.ReportDefinition.ReportObjects["fldPrmOrgUnit"]).DataSource).Text = "'Unit Selected:  " + xmlParams.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.ToString() + "'";
+                ((FormulaFieldDefinition)((FieldObject)objReport.ReportDefinition.ReportObjects["fldPrmOrgUnit"]).DataSource).Text = "'Unit Selected:  " + xmlParams.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.ToString().Replace("'", "''") + "'";
                 ((FormulaFieldDefinition)((FieldObject)objReport.ReportDefinition.ReportObjects["fldPrmDateRange"]).DataSource).Text = "'Begin Date:  " + dtmStartDate.ToString("M/d/yyyy") + "    End Date:  " + dtmEndDate.ToString("M/d/yyyy") + "'";
                 ((FormulaFieldDefinition)((FieldObject)objReport.ReportDefinition.ReportObjects["fldPrmScheduledTime"]).DataSource).Text = "'Scheduled Time:  " + xmlParams.SelectSingleNode("/Report/Parameter[@name='Scheduled Time']/@textvalue").Value.ToString() + "'";
                 ((FormulaFieldDefinition)((FieldObject)objReport.ReportDefinition.ReportObjects["fldPrmScheduleTypes"]).DataSource).Text = "'Schedule Types:  " + xmlParams.SelectSingleNode("/Report/Parameter[@name='Schedule Type']/@textvalue").Value.ToString() + "'";
@@ -160,7 +160,7 @@ namespace Velreto.Client.EMRBackUpReport
             catch
             {
                 RptEmpty objReportEmpty = new RptEmpty();
-                ((FormulaFieldDefinition)((FieldObject)objReportEmpty.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+                ((FormulaFieldDefinition)((FieldObject)objReportEmpty.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
                 ((FormulaFieldDefinition)((FieldObject)objReportEmpty.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'EMRBU104'";
                 ((FormulaFieldDefinition)((FieldObject)objReportEmpty.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Medication Schedules Report'";
                 return objReportEmpty;

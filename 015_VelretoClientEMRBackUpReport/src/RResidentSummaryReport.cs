@@ -115,9 +115,9 @@ namespace Velreto.Client.EMRBackUpReport
 
             // Each header field is a formula. The value is wrapped in single quotes so that
             // Crystal treats it as a string literal. A quote inside the facility or unit name
-            // would end that literal early.
+            // is doubled so it does not end that literal early.
             FieldDefinition oFieldDef = ((FieldObject)oReport.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource;
-            ((FormulaFieldDefinition)oFieldDef).Text = "'" + XmlData.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)oFieldDef).Text = "'" + XmlData.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 
             oFieldDef = ((FieldObject)oReport.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource;
             ((FormulaFieldDefinition)oFieldDef).Text = "'Resident Summary Report'";
@@ -126,10 +126,10 @@ namespace Velreto.Client.EMRBackUpReport
             ((FormulaFieldDefinition)oFieldDef).Text = "'EMRBU101'";
 
             oFieldDef = ((FieldObject)oReport.ReportDefinition.ReportObjects["fldParameter1"]).DataSource;
-            ((FormulaFieldDefinition)oFieldDef).Text = "'Unit Selected: " + XmlData.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+            ((FormulaFieldDefinition)oFieldDef).Text = "'Unit Selected: " + XmlData.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 
             oFieldDef = ((FieldObject)oReport.ReportDefinition.ReportObjects["fldParameter2"]).DataSource;
-            ((FormulaFieldDefinition)oFieldDef).Text = "'Back-Up Set: " + sBackUpDir + "'";
+            ((FormulaFieldDefinition)oFieldDef).Text = "'Back-Up Set: " + sBackUpDir.Replace("'", "''") + "'";
 
             return oReport;
         }

@@ -228,11 +228,11 @@ namespace Velreto.Client.EMRBackUpReport
 
                 rsa.SetDataSource(newds);
 
-                ((FormulaFieldDefinition)((FieldObject)rsa.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+                ((FormulaFieldDefinition)((FieldObject)rsa.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + xmlDoc.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
                 ((FormulaFieldDefinition)((FieldObject)rsa.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Resident Schedules and Administrations'";
                 ((FormulaFieldDefinition)((FieldObject)rsa.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'EMRBU103'";
-                ((FormulaFieldDefinition)((FieldObject)rsa.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
-                ((FormulaFieldDefinition)((FieldObject)rsa.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Back-Up Set: " + BackupSetName + "'";
+                ((FormulaFieldDefinition)((FieldObject)rsa.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
+                ((FormulaFieldDefinition)((FieldObject)rsa.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Back-Up Set: " + BackupSetName.Replace("'", "''") + "'";
                 ((FormulaFieldDefinition)((FieldObject)rsa.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'Begin Date: " + BeginDate.ToString("MM/dd/yyyy") + "'";
                 ((FormulaFieldDefinition)((FieldObject)rsa.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'End Date: " + EndDate.ToString("MM/dd/yyyy") + "'";
                 ((FormulaFieldDefinition)((FieldObject)rsa.ReportDefinition.ReportObjects["fldParameter5"]).DataSource).Text = "'Task Type(s): " + typedesc + "'";
@@ -244,7 +244,7 @@ namespace Velreto.Client.EMRBackUpReport
             {
                 // Build & Return Report
                 RptEmpty ScheduledAdmin = new RptEmpty();
-                ((FormulaFieldDefinition)((FieldObject)ScheduledAdmin.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+                ((FormulaFieldDefinition)((FieldObject)ScheduledAdmin.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
                 ((FormulaFieldDefinition)((FieldObject)ScheduledAdmin.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'EMRBU103'";
                 ((FormulaFieldDefinition)((FieldObject)ScheduledAdmin.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Scheduled Administrations Report'";
                 return ScheduledAdmin;
