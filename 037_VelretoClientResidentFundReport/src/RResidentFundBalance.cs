@@ -58,9 +58,9 @@ namespace Velreto.Client.ResidentFundReport
 
             FieldDefinition fd;
             // Header texts are Crystal formulas, so each value is wrapped in single quotes; a
-            // quote inside a name ends the literal early.
+            // quote inside a name is doubled so it does not end the literal early.
             fd = ((FieldObject)rpt1.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource;
-            ((FormulaFieldDefinition)fd).Text = "'" + xmld.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)fd).Text = "'" + xmld.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 
             fd = ((FieldObject)rpt1.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource;
             ((FormulaFieldDefinition)fd).Text = "'Resident Fund Balance Report'";
@@ -69,11 +69,11 @@ namespace Velreto.Client.ResidentFundReport
             ((FormulaFieldDefinition)fd).Text = "'FIN402'";
 
             fd = ((FieldObject)rpt1.ReportDefinition.ReportObjects["fldUser"]).DataSource;
-            ((FormulaFieldDefinition)fd).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)fd).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
 
             fd = ((FieldObject)rpt1.ReportDefinition.ReportObjects["fldParameter1"]).DataSource;
-            ((FormulaFieldDefinition)fd).Text = "'Unit Selected: " + xmld.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+            ((FormulaFieldDefinition)fd).Text = "'Unit Selected: " + xmld.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 
             fd = ((FieldObject)rpt1.ReportDefinition.ReportObjects["fldParameter2"]).DataSource;
             ((FormulaFieldDefinition)fd).Text = "'As of Date: " + xmld.SelectSingleNode("/Report/Parameter[@name='As of Date']/@value").Value + "'";
@@ -82,7 +82,7 @@ namespace Velreto.Client.ResidentFundReport
             ((FormulaFieldDefinition)fd).Text = "'Resident Status: " + xmld.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value + "'";
 
             fd = ((FieldObject)rpt1.ReportDefinition.ReportObjects["fldParameter4"]).DataSource;
-            ((FormulaFieldDefinition)fd).Text = "'Fund Type: " + xmld.SelectSingleNode("/Report/Parameter[@name='Fund Type']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)fd).Text = "'Fund Type: " + xmld.SelectSingleNode("/Report/Parameter[@name='Fund Type']/@textvalue").Value.Replace("'", "''") + "'";
 
             fd = ((FieldObject)rpt1.ReportDefinition.ReportObjects["fldParameter5"]).DataSource;
             ((FormulaFieldDefinition)fd).Text = "'Only Show Negative Balances: " + (OnlyNegativeBalances == 1 ? "Yes" : "No") + "'";

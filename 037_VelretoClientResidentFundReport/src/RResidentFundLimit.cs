@@ -68,7 +68,7 @@ namespace Velreto.Client.ResidentFundReport
 
             FieldDefinition fd;
             fd = ((FieldObject)rpt1.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource;
-            ((FormulaFieldDefinition)fd).Text = "'" + xmld.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)fd).Text = "'" + xmld.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 
             fd = ((FieldObject)rpt1.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource;
             ((FormulaFieldDefinition)fd).Text = "'Resident Fund Limit'";
@@ -77,19 +77,19 @@ namespace Velreto.Client.ResidentFundReport
             ((FormulaFieldDefinition)fd).Text = "'FIN401'";
 
             fd = ((FieldObject)rpt1.ReportDefinition.ReportObjects["fldUser"]).DataSource;
-            ((FormulaFieldDefinition)fd).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() + "'";
+            ((FormulaFieldDefinition)fd).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
             fd = ((FieldObject)rpt1.ReportDefinition.ReportObjects["fldParameter1"]).DataSource;
-            ((FormulaFieldDefinition)fd).Text = "'Unit Selected: " + xmld.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+            ((FormulaFieldDefinition)fd).Text = "'Unit Selected: " + xmld.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 
             fd = ((FieldObject)rpt1.ReportDefinition.ReportObjects["fldParameter2"]).DataSource;
             ((FormulaFieldDefinition)fd).Text = "'As of Date: " + xmld.SelectSingleNode("/Report/Parameter[@name='As of Date']/@value").Value + "'";
 
             fd = ((FieldObject)rpt1.ReportDefinition.ReportObjects["fldParameter3"]).DataSource;
-            ((FormulaFieldDefinition)fd).Text = "'Fund Type: " + xmld.SelectSingleNode("/Report/Parameter[@name='Fund Type']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)fd).Text = "'Fund Type: " + xmld.SelectSingleNode("/Report/Parameter[@name='Fund Type']/@textvalue").Value.Replace("'", "''") + "'";
 
             fd = ((FieldObject)rpt1.ReportDefinition.ReportObjects["fldParameter4"]).DataSource;
-            ((FormulaFieldDefinition)fd).Text = "'Payor: " + xmld.SelectSingleNode("/Report/Parameter[@name='Payor']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)fd).Text = "'Payor: " + xmld.SelectSingleNode("/Report/Parameter[@name='Payor']/@textvalue").Value.Replace("'", "''") + "'";
 
             fd = ((FieldObject)rpt1.ReportDefinition.ReportObjects["fldParameter5"]).DataSource;
             ((FormulaFieldDefinition)fd).Text = "'Within Limit: " + xmld.SelectSingleNode("/Report/Parameter[@name='Within Limit Type']/@textvalue").Value + xmld.SelectSingleNode("/Report/Parameter[@name='Within Limit']/@value").Value + "'";

@@ -101,7 +101,7 @@ namespace Velreto.Client.ResidentFundReport
 
             FieldDefinition fd;
             fd = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource;
-            ((FormulaFieldDefinition)fd).Text = "'" + xmld.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+            ((FormulaFieldDefinition)fd).Text = "'" + xmld.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 
             fd = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource;
             ((FormulaFieldDefinition)fd).Text = "'Resident Fund Transaction Report'";
@@ -110,15 +110,15 @@ namespace Velreto.Client.ResidentFundReport
             ((FormulaFieldDefinition)fd).Text = "'FIN403'";
 
             fd = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource;
-            ((FormulaFieldDefinition)fd).Text = "'"+ ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString() +"'";
+            ((FormulaFieldDefinition)fd).Text = "'"+ ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") +"'";
 
             fd = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter1"]).DataSource;
-            ((FormulaFieldDefinition)fd).Text = "'Unit Selected: " + xmld.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value + "'";
+            ((FormulaFieldDefinition)fd).Text = "'Unit Selected: " + xmld.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 
             fd = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter2"]).DataSource;
-            ((FormulaFieldDefinition)fd).Text = "'Fund Code/Transaction Type: " + xmld.SelectSingleNode("/Report/Parameter[@name='Fund or Transaction Type']/@fundtextvalue").Value
+            ((FormulaFieldDefinition)fd).Text = "'Fund Code/Transaction Type: " + xmld.SelectSingleNode("/Report/Parameter[@name='Fund or Transaction Type']/@fundtextvalue").Value.Replace("'", "''")
                 + "-"
-                + xmld.SelectSingleNode("/Report/Parameter[@name='Fund or Transaction Type']/@transactiontextvalue").Value + "'";
+                + xmld.SelectSingleNode("/Report/Parameter[@name='Fund or Transaction Type']/@transactiontextvalue").Value.Replace("'", "''") + "'";
 
             fd = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter3"]).DataSource;
             ((FormulaFieldDefinition)fd).Text = "'Begin Date: " + xmld.SelectSingleNode("/Report/Parameter[@name='Begin Date']/@value").Value + "'";
