@@ -42,10 +42,10 @@ namespace Velreto.Client.Billing
 			// The formula fields below take Crystal string literals, so each value is wrapped in
 			// single quotes.
 			rpt.SetDataSource(ds);
-			((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldFacility"].DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+			((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldFacility"].DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 			((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldReportNumber"].DataSource).Text = "'FIN258'";
 			((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldReportName"].DataSource).Text = "'Claim Resubmit Post'";
-			((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldUserName"].DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+			((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldUserName"].DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 			((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldBatchNumber"].DataSource).Text = "'" + this.BatchID.ToString() + "'";
 			((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldBatchDate"].DataSource).Text = "'" + ((DateTime)ds.Tables["BaseInfo"].Rows[0]["BatchDate"]).ToString("MM/dd/yyyy") + "'";
 			((FormulaFieldDefinition)rpt.ReportDefinition.ReportObjects["fldBeginDate"].DataSource).Text = "'" + ((DateTime)ds.Tables["BaseInfo"].Rows[0]["StartDate"]).ToString("MM/dd/yyyy") + "'";

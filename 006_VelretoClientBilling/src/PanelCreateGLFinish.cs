@@ -61,7 +61,7 @@ namespace Velreto.Client.Billing
 				RptGLRFEdit objRptEdit = new RptGLRFEdit();
 
 				((FormulaFieldDefinition) objRptEdit.ReportDefinition.ReportObjects["fldFacility"].DataSource).Text = 
-					"'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+					"'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 
 				((FormulaFieldDefinition) objRptEdit.ReportDefinition.ReportObjects["fldEndDate"].DataSource).Text = 
 					"'" + ((DateTime)dsData.Tables["BatchInfo"].Rows[0]["GLDate"]).ToString("MM/dd/yyyy") + "'";
@@ -71,7 +71,7 @@ namespace Velreto.Client.Billing
 				((FormulaFieldDefinition) objRptEdit.ReportDefinition.ReportObjects["fldReportNum"].DataSource).Text = "'FIN363'";
 				
 				((FormulaFieldDefinition) objRptEdit.ReportDefinition.ReportObjects["fldUsername"].DataSource).Text = "'" + 
-					((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+					((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 
 				((FormulaFieldDefinition) objRptEdit.ReportDefinition.ReportObjects["fldBeginDate"].DataSource).Text = "'" + CycleStart.ToString("MM/dd/yyyy") + "'";
 			
@@ -89,7 +89,7 @@ namespace Velreto.Client.Billing
 
 			
 				((FormulaFieldDefinition) objRptEdit.ReportDefinition.ReportObjects["fldFacility"].DataSource).Text = 
-					"'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+					"'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 
 				((FormulaFieldDefinition) objRptEdit.ReportDefinition.ReportObjects["fldEndDate"].DataSource).Text = 
 					"'" + ((DateTime)dsData.Tables["BatchInfo"].Rows[0]["GLDate"]).ToString("MM/dd/yyyy") + "'";
@@ -100,7 +100,7 @@ namespace Velreto.Client.Billing
 				
 
 				((FormulaFieldDefinition) objRptEdit.ReportDefinition.ReportObjects["fldUsername"].DataSource).Text = "'" + 
-					((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+					((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 
 				((FormulaFieldDefinition) objRptEdit.ReportDefinition.ReportObjects["fldBeginDate"].DataSource).Text = "'" + CycleStart.ToString("MM/dd/yyyy") + "'";
 

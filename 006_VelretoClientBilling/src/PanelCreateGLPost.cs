@@ -118,11 +118,11 @@ namespace Velreto.Client.Billing
 				// literal. GLDate is cast to DateTime, so a DBNull there throws.
 				objReport = new RptGLRFEdit();
 
-				((FormulaFieldDefinition)((FieldObject)objReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+				((FormulaFieldDefinition)((FieldObject)objReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 				((FormulaFieldDefinition)((FieldObject)objReport.ReportDefinition.ReportObjects["fldEndDate"]).DataSource).Text = "'" + ((DateTime)dsData.Tables["BatchInfo"].Rows[0]["GLDate"]).ToString("MM/dd/yyyy") + "'";
                 ((FormulaFieldDefinition)((FieldObject)objReport.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'GL Resident Fund Batch Edit Report'";
                 ((FormulaFieldDefinition)((FieldObject)objReport.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'FIN362'";
-                ((FormulaFieldDefinition)((FieldObject)objReport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+                ((FormulaFieldDefinition)((FieldObject)objReport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
                 ((FormulaFieldDefinition)((FieldObject)objReport.ReportDefinition.ReportObjects["fldBeginDate"]).DataSource).Text = "'" + CycleStart.ToString("MM/dd/yyyy") + "'";
 
 				objReport.SetDataSource(dsData);
@@ -133,11 +133,11 @@ namespace Velreto.Client.Billing
 
                 objReport2 = new RptGLRFError();
 
-				((FormulaFieldDefinition)((FieldObject)objReport2.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+				((FormulaFieldDefinition)((FieldObject)objReport2.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 				((FormulaFieldDefinition)((FieldObject)objReport2.ReportDefinition.ReportObjects["fldEndDate"]).DataSource).Text = "'" + ((DateTime)dsData.Tables["BatchInfo"].Rows[0]["GLDate"]).ToString("MM/dd/yyyy") + "'";
                 ((FormulaFieldDefinition)((FieldObject)objReport2.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'GL Resident Fund Batch Error Report'";
                 ((FormulaFieldDefinition)((FieldObject)objReport2.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'FIN364'";
-                ((FormulaFieldDefinition)((FieldObject)objReport2.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+                ((FormulaFieldDefinition)((FieldObject)objReport2.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 
 				objReport2.SetDataSource(dsData);
 
@@ -168,11 +168,11 @@ namespace Velreto.Client.Billing
                 // This branch handles every ProcessType other than 1.
                 RptGLBillingEdit objReport = new RptGLBillingEdit();
 
-				((FormulaFieldDefinition)((FieldObject)objReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+				((FormulaFieldDefinition)((FieldObject)objReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 				((FormulaFieldDefinition)((FieldObject)objReport.ReportDefinition.ReportObjects["fldEndDate"]).DataSource).Text = "'" + ((DateTime)dsData.Tables["BatchInfo"].Rows[0]["GLDate"]).ToString("MM/dd/yyyy") + "'";
                 ((FormulaFieldDefinition)((FieldObject)objReport.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'GL Billing Batch Edit Report'";
                 ((FormulaFieldDefinition)((FieldObject)objReport.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'FIN359'";
-                ((FormulaFieldDefinition)((FieldObject)objReport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+                ((FormulaFieldDefinition)((FieldObject)objReport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
                 ((FormulaFieldDefinition)((FieldObject)objReport.ReportDefinition.ReportObjects["fldBeginDate"]).DataSource).Text = "'" + CycleStart.ToString("MM/dd/yyyy") + "'";
 
 				objReport.SetDataSource(dsData);
@@ -182,11 +182,11 @@ namespace Velreto.Client.Billing
 
                 RptGLBillingError objReport2 = new RptGLBillingError();
 
-				((FormulaFieldDefinition)((FieldObject)objReport2.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+				((FormulaFieldDefinition)((FieldObject)objReport2.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 				((FormulaFieldDefinition)((FieldObject)objReport2.ReportDefinition.ReportObjects["fldEndDate"]).DataSource).Text = "'" + ((DateTime)dsData.Tables["BatchInfo"].Rows[0]["GLDate"]).ToString("MM/dd/yyyy") + "'";
                 ((FormulaFieldDefinition)((FieldObject)objReport2.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'GL Billing Batch Error Report'";
                 ((FormulaFieldDefinition)((FieldObject)objReport2.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'FIN361'";
-                ((FormulaFieldDefinition)((FieldObject)objReport2.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+                ((FormulaFieldDefinition)((FieldObject)objReport2.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 
 				objReport2.SetDataSource(dsData);
 

@@ -106,12 +106,12 @@ namespace Velreto.Client.Billing
                 {
                     RptClaimGenerationException theReport = new  RptClaimGenerationException();
                     theReport.SetDataSource(dsData);
-                    ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(((CrystalDecisions.CrystalReports.Engine.FieldObject)theReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource)).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+                    ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(((CrystalDecisions.CrystalReports.Engine.FieldObject)theReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource)).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
                     ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(((CrystalDecisions.CrystalReports.Engine.FieldObject)theReport.ReportDefinition.ReportObjects["fldReportName"]).DataSource)).Text = "'Generate Claim Exception'";
                     ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(((CrystalDecisions.CrystalReports.Engine.FieldObject)theReport.ReportDefinition.ReportObjects["fldBatchDate"]).DataSource)).Text = "'" + (DateTime.Parse (dsData.Tables["BatchInfo"].Rows[0]["BatchDate"].ToString())).ToString ("MM/dd/yyyy") + "'";
-                    ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(((CrystalDecisions.CrystalReports.Engine.FieldObject)theReport.ReportDefinition.ReportObjects["fldClaimFormType"]).DataSource)).Text = "'" + dsData.Tables["BatchInfo"].Rows[0]["ClaimFormName"].ToString() + "'";
+                    ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(((CrystalDecisions.CrystalReports.Engine.FieldObject)theReport.ReportDefinition.ReportObjects["fldClaimFormType"]).DataSource)).Text = "'" + dsData.Tables["BatchInfo"].Rows[0]["ClaimFormName"].ToString().Replace("'", "''") + "'";
                     ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(((CrystalDecisions.CrystalReports.Engine.FieldObject)theReport.ReportDefinition.ReportObjects["fldReportNum"]).DataSource)).Text = "'FIN266'";
-                    ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(((CrystalDecisions.CrystalReports.Engine.FieldObject)theReport.ReportDefinition.ReportObjects["fldUsername"]).DataSource)).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+                    ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(((CrystalDecisions.CrystalReports.Engine.FieldObject)theReport.ReportDefinition.ReportObjects["fldUsername"]).DataSource)).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
                     objCurrentReport = theReport;
                     this.crystalReportViewer1.ReportSource = theReport;
                 }
@@ -119,12 +119,12 @@ namespace Velreto.Client.Billing
                 {
                     RptGenerateClaim theReport = new  RptGenerateClaim();
                     theReport.SetDataSource(dsData);
-                    ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(((CrystalDecisions.CrystalReports.Engine.FieldObject)theReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource)).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+                    ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(((CrystalDecisions.CrystalReports.Engine.FieldObject)theReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource)).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
                     ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(((CrystalDecisions.CrystalReports.Engine.FieldObject)theReport.ReportDefinition.ReportObjects["fldReportName"]).DataSource)).Text = "'Generate Claim Batch'";
                     ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(((CrystalDecisions.CrystalReports.Engine.FieldObject)theReport.ReportDefinition.ReportObjects["fldBatchDate"]).DataSource)).Text = "'" + (DateTime.Parse (dsData.Tables["BatchInfo"].Rows[0]["BatchDate"].ToString())).ToString ("MM/dd/yyyy") + "'";
-                    ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(((CrystalDecisions.CrystalReports.Engine.FieldObject)theReport.ReportDefinition.ReportObjects["fldClaimFormType"]).DataSource)).Text = "'" + dsData.Tables["BatchInfo"].Rows[0]["ClaimFormName"].ToString() + "'";
+                    ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(((CrystalDecisions.CrystalReports.Engine.FieldObject)theReport.ReportDefinition.ReportObjects["fldClaimFormType"]).DataSource)).Text = "'" + dsData.Tables["BatchInfo"].Rows[0]["ClaimFormName"].ToString().Replace("'", "''") + "'";
                     ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(((CrystalDecisions.CrystalReports.Engine.FieldObject)theReport.ReportDefinition.ReportObjects["fldReportNum"]).DataSource)).Text = "'FIN265'";
-                    ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(((CrystalDecisions.CrystalReports.Engine.FieldObject)theReport.ReportDefinition.ReportObjects["fldUsername"]).DataSource)).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+                    ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(((CrystalDecisions.CrystalReports.Engine.FieldObject)theReport.ReportDefinition.ReportObjects["fldUsername"]).DataSource)).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
                     
                     // Only the resident name has its quotes doubled, so a name such as O'Neil does
                     // not end the formula string early.

@@ -65,40 +65,40 @@ namespace Velreto.Client.Billing
             {
 
                 RptImportCharge objRptEdit = new RptImportCharge();
-                objRptEdit.ReportDefinition.ReportObjects["fldFacility"].DataSource.Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+                objRptEdit.ReportDefinition.ReportObjects["fldFacility"].DataSource.Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
                 // The batch date is read from the first BatchInfo row, so that table must hold at
                 // least one row when the file type is 0.
                 objRptEdit.ReportDefinition.ReportObjects["fldBatchDate"].DataSource.Text = "'" + ((DateTime)dsData.Tables["BatchInfo"].Rows[0]["BatchDate"]).ToString("MM/dd/yyyy") + "'";
                 objRptEdit.ReportDefinition.ReportObjects["fldReportName"].DataSource.Text = "'Import Charges Batch Report'";
                 objRptEdit.ReportDefinition.ReportObjects["fldReportNum"].DataSource.Text = "'FIN155'";
-                objRptEdit.ReportDefinition.ReportObjects["fldUsername"].DataSource.Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+                objRptEdit.ReportDefinition.ReportObjects["fldUsername"].DataSource.Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
                 objRptEdit.SetDataSource(dsData);
                 objEditReport = objRptEdit;
 
                 RptImportChargeError objRptError = new RptImportChargeError();
-                objRptError.ReportDefinition.ReportObjects["fldFacility"].DataSource.Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+                objRptError.ReportDefinition.ReportObjects["fldFacility"].DataSource.Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
                 objRptError.ReportDefinition.ReportObjects["fldBatchDate"].DataSource.Text = "'" + ((DateTime)dsData.Tables["BatchInfo"].Rows[0]["BatchDate"]).ToString("MM/dd/yyyy") + "'";
                 objRptError.ReportDefinition.ReportObjects["fldReportName"].DataSource.Text = "'Import Charges Error Report'";
                 objRptError.ReportDefinition.ReportObjects["fldReportNum"].DataSource.Text = "'FIN157'";
-                objRptError.ReportDefinition.ReportObjects["fldUsername"].DataSource.Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+                objRptError.ReportDefinition.ReportObjects["fldUsername"].DataSource.Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
                 objRptError.SetDataSource(dsData);
                 objErrorReport = objRptError;
             }
             else
             {
                 RptAncillaryReversal objRptEdit = new RptAncillaryReversal();
-                objRptEdit.ReportDefinition.ReportObjects["fldFacility"].DataSource.Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+                objRptEdit.ReportDefinition.ReportObjects["fldFacility"].DataSource.Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
                 objRptEdit.ReportDefinition.ReportObjects["fldReportName"].DataSource.Text = "'Ancillary Reversal Batch Report'";
                 objRptEdit.ReportDefinition.ReportObjects["fldReportNum"].DataSource.Text = "'FIN162'";
-                objRptEdit.ReportDefinition.ReportObjects["fldUsername"].DataSource.Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+                objRptEdit.ReportDefinition.ReportObjects["fldUsername"].DataSource.Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
                 objRptEdit.SetDataSource(dsData);
                 objEditReport = objRptEdit;
 
                 RptAncillaryReversalError objRptError = new RptAncillaryReversalError();
-                objRptError.ReportDefinition.ReportObjects["fldFacility"].DataSource.Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+                objRptError.ReportDefinition.ReportObjects["fldFacility"].DataSource.Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
                 objRptError.ReportDefinition.ReportObjects["fldReportName"].DataSource.Text = "'Ancillary Reversal Error Report'";
                 objRptError.ReportDefinition.ReportObjects["fldReportNum"].DataSource.Text = "'FIN163'";
-                objRptError.ReportDefinition.ReportObjects["fldUsername"].DataSource.Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+                objRptError.ReportDefinition.ReportObjects["fldUsername"].DataSource.Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
                 objRptError.SetDataSource(dsData);
                 objErrorReport = objRptError;
             }

@@ -144,8 +144,8 @@ namespace Velreto.Client.Billing
 
 			((FormulaFieldDefinition)(((FieldObject)rptTemp.ReportDefinition.ReportObjects["fldBatchDate"]).DataSource)).Text = "'" + ((DateTime)dsData.Tables["BaseInfo"].Rows[0]["BatchDate"]).ToString("MM/dd/yyyy")  + "'";
 
-			((FormulaFieldDefinition)(((FieldObject)rptTemp.ReportDefinition.ReportObjects["fldUsername"]).DataSource)).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
-			((FormulaFieldDefinition)(((FieldObject)rptTemp.ReportDefinition.ReportObjects["fldFacility"]).DataSource)).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+			((FormulaFieldDefinition)(((FieldObject)rptTemp.ReportDefinition.ReportObjects["fldUsername"]).DataSource)).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
+			((FormulaFieldDefinition)(((FieldObject)rptTemp.ReportDefinition.ReportObjects["fldFacility"]).DataSource)).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 
 			((FormulaFieldDefinition)(((FieldObject)rptTemp.ReportDefinition.ReportObjects["fldReportName"]).DataSource)).Text = "'A/R Manual Entry Post'";
 			((FormulaFieldDefinition)(((FieldObject)rptTemp.ReportDefinition.ReportObjects["fldReportNum"]).DataSource)).Text = "'FIN366'";

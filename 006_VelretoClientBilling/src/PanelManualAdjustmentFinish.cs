@@ -121,8 +121,8 @@ namespace Velreto.Client.Billing
 			((FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)oReport.ReportDefinition.ReportObjects["fldManualAmount"]).DataSource).Text = "'" + ManualAmount.ToString("C") + "'";
 			((FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)oReport.ReportDefinition.ReportObjects["fldCalcAmount"]).DataSource).Text = "'" + CalcAmount.ToString("C") + "'";
 			((FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)oReport.ReportDefinition.ReportObjects["fldDiffAmount"]).DataSource).Text = "'" + diffAmount.ToString("C") + "'";
-			((FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)oReport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
-			((FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)oReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+			((FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)oReport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
+			((FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)oReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 			((FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)oReport.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'Adjustment Post'";
 			((FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)oReport.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'FIN358'";
 

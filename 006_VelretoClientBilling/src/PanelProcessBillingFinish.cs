@@ -198,13 +198,13 @@ namespace Velreto.Client.Billing
 
                     RptBillingEditNew objReport2 = new RptBillingEditNew();
                     objReport2.SetDataSource(this.dsBillingEdit);
-                    ((FormulaFieldDefinition)((FieldObject)objReport2.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
-                    ((FormulaFieldDefinition)((FieldObject)objReport2.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'" + this.InsuranceName + " Billing Post'";
+                    ((FormulaFieldDefinition)((FieldObject)objReport2.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
+                    ((FormulaFieldDefinition)((FieldObject)objReport2.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'" + this.InsuranceName.Replace("'", "''") + " Billing Post'";
                     ((FormulaFieldDefinition)((FieldObject)objReport2.ReportDefinition.ReportObjects["fldServiceEndDate"]).DataSource).Text = "'" + this.LastServiceDate.ToString("MM/dd/yyyy") + "'";
                     ((FormulaFieldDefinition)((FieldObject)objReport2.ReportDefinition.ReportObjects["fldCycleStartDate"]).DataSource).Text = "'" + this.CycleStartDate.ToString("MM/dd/yyyy") + "'";
                     ((FormulaFieldDefinition)((FieldObject)objReport2.ReportDefinition.ReportObjects["fldBillDate"]).DataSource).Text = "'" + this.BillingDate.ToString("MM/dd/yyyy") + "'";
                     ((FormulaFieldDefinition)((FieldObject)objReport2.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'FIN254'";
-                    ((FormulaFieldDefinition)((FieldObject)objReport2.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+                    ((FormulaFieldDefinition)((FieldObject)objReport2.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
                     ((FormulaFieldDefinition)((FieldObject)objReport2.ReportDefinition.ReportObjects["fldBatchNumber"]).DataSource).Text = "'" + this.ProcessBillingID.ToString() + "'";
                     // Without a resident name the fldResidentName formula keeps the text the
                     // report was designed with.

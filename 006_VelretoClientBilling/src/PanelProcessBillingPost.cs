@@ -189,11 +189,11 @@ namespace Velreto.Client.Billing
 				{
 					RptBillingExceptionNew rptExceptionReport = new RptBillingExceptionNew();
 					rptExceptionReport.SetDataSource(this.dsBillingExceptionReport);
-					((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptExceptionReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text="'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
-					((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptExceptionReport.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text="'" + this.InsuranceName + " Billing Exception'";
+					((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptExceptionReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text="'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
+					((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptExceptionReport.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text="'" + this.InsuranceName.Replace("'", "''") + " Billing Exception'";
 					((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptExceptionReport.ReportDefinition.ReportObjects["fldServiceEndDate"]).DataSource).Text="'" + this.ServiceEndDate.ToString("MM/dd/yyyy") + "'";
 					((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptExceptionReport.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text="'FIN261'";
-					((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptExceptionReport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text="'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+					((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptExceptionReport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text="'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 					this.objCurrentReport=rptExceptionReport;
 					this.crystalReportViewer1.ReportSource=rptExceptionReport;
 					// Posting is allowed only while the edit report is shown. The security call
@@ -204,13 +204,13 @@ namespace Velreto.Client.Billing
 				{
 					RptBillingEditNew rptEditReport = new RptBillingEditNew();
 					rptEditReport.SetDataSource(this.dsBillingEditReport);
-					((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptEditReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text="'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
-					((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptEditReport.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text="'" + this.InsuranceName + " Billing Edit'";
+					((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptEditReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text="'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
+					((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptEditReport.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text="'" + this.InsuranceName.Replace("'", "''") + " Billing Edit'";
 					((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptEditReport.ReportDefinition.ReportObjects["fldServiceEndDate"]).DataSource).Text="'" + this.ServiceEndDate.ToString("MM/dd/yyyy") + "'";
 					((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptEditReport.ReportDefinition.ReportObjects["fldCycleStartDate"]).DataSource).Text="'" + this.CycleStartDate.ToString("MM/dd/yyyy") + "'";
 					((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptEditReport.ReportDefinition.ReportObjects["fldBillDate"]).DataSource).Text="'" + this.BillingDate.ToString("MM/dd/yyyy") + "'";
 					((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptEditReport.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text="'FIN253'";
-					((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptEditReport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text="'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+					((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptEditReport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text="'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 					((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)rptEditReport.ReportDefinition.ReportObjects["fldBatchNumber"]).DataSource).Text="'" + this.ProcessBillingID.ToString() + "'";
 					// Apostrophes are doubled so that a name such as O'Neil stays a valid quoted
 					// formula literal.

@@ -99,9 +99,9 @@ namespace Velreto.Client.Billing
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)rptSCPost.ReportDefinition.ReportObjects ["fldCalcAmount"].DataSource).Text = "\'" + calcAmount.ToString("C") + "\'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)rptSCPost.ReportDefinition.ReportObjects ["fldDiffAmount"].DataSource).Text = "\'" + diffAmount.ToString("C") + "\'";
 
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)rptSCPost.ReportDefinition.ReportObjects ["fldUsername"].DataSource).Text = "\'" + ((Velreto.Client.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).UserName + "\'";
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)rptSCPost.ReportDefinition.ReportObjects ["fldUsername"].DataSource).Text = "\'" + ((Velreto.Client.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).UserName.Replace("'", "''") + "\'";
 			
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)rptSCPost.ReportDefinition.ReportObjects ["fldFacility"].DataSource).Text = "\'" + ((Velreto.Client.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).OrgUnitName + "\'";
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)rptSCPost.ReportDefinition.ReportObjects ["fldFacility"].DataSource).Text = "\'" + ((Velreto.Client.SecurityContext)(Cache.GetCacheObject("SecurityContext"))).OrgUnitName.Replace("'", "''") + "\'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)rptSCPost.ReportDefinition.ReportObjects ["fldReportName"].DataSource).Text = "\'Ancillary Charge Entry Post\'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)rptSCPost.ReportDefinition.ReportObjects ["fldReportNumber"].DataSource).Text = "\'FIN154\'";
 

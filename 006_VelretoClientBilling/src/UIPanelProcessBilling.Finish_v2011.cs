@@ -172,13 +172,13 @@ namespace Velreto.Client.Billing
 				default:
 					RptBillingEditNew objBillingEdit = new RptBillingEditNew();
 					objBillingEdit.SetDataSource(dsBillingEdit);
-					((FormulaFieldDefinition)((FieldObject)objBillingEdit.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
-					((FormulaFieldDefinition)((FieldObject)objBillingEdit.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'" + InsuranceName + " Billing Post'";
+					((FormulaFieldDefinition)((FieldObject)objBillingEdit.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
+					((FormulaFieldDefinition)((FieldObject)objBillingEdit.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'" + InsuranceName.Replace("'", "''") + " Billing Post'";
 					((FormulaFieldDefinition)((FieldObject)objBillingEdit.ReportDefinition.ReportObjects["fldServiceEndDate"]).DataSource).Text = "'" + LastServiceDate.ToString("MM/dd/yyyy") + "'";
 					((FormulaFieldDefinition)((FieldObject)objBillingEdit.ReportDefinition.ReportObjects["fldCycleStartDate"]).DataSource).Text = "'" + CycleStartDate.ToString("MM/dd/yyyy") + "'";
 					((FormulaFieldDefinition)((FieldObject)objBillingEdit.ReportDefinition.ReportObjects["fldBillDate"]).DataSource).Text = "'" + BillingDate.ToString("MM/dd/yyyy") + "'";
 					((FormulaFieldDefinition)((FieldObject)objBillingEdit.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'FIN254'";
-					((FormulaFieldDefinition)((FieldObject)objBillingEdit.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+					((FormulaFieldDefinition)((FieldObject)objBillingEdit.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 					((FormulaFieldDefinition)((FieldObject)objBillingEdit.ReportDefinition.ReportObjects["fldBatchNumber"]).DataSource).Text = "'" + ProcessBillingID.ToString() + "'";
 					// The resident line is set only when a name was given. Single quotes are
 					// doubled so the name stays inside the formula's quoted string literal.
