@@ -200,7 +200,7 @@ namespace Velreto.Client.MDS
 			CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition oField;
 
 			oField = ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReportEdit.ReportDefinition.ReportObjects["fldFacility"]).DataSource);
-			oField.Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+			oField.Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 
 			oField = ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReportEdit.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource);
 			oField.Text = "'CLN156'";
@@ -209,7 +209,7 @@ namespace Velreto.Client.MDS
 			oField.Text = "'MDS Import'";
 
 			oField = ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReportEdit.ReportDefinition.ReportObjects["fldUser"]).DataSource);
-			oField.Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+			oField.Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
             
             oField = ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReportEdit.ReportDefinition.ReportObjects["fldMedicareProviderNumber"]).DataSource);
 			oField.Text = "'" + dsMDSImport.Tables["MDSHeader"].Rows[0]["McrProviderNumber"].ToString() + "'";
@@ -235,7 +235,7 @@ namespace Velreto.Client.MDS
 			CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition oField;
 
 			oField = ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReportError.ReportDefinition.ReportObjects["fldFacility"]).DataSource);
-			oField.Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+			oField.Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 
 			oField = ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReportError.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource);
 			oField.Text = "'CLN157'";
@@ -244,7 +244,7 @@ namespace Velreto.Client.MDS
 			oField.Text = "'MDS Import Error'";
 
 			oField = ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReportError.ReportDefinition.ReportObjects["fldUser"]).DataSource);
-			oField.Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+			oField.Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 
 			objReportError.SetDataSource(dsMDSImport);
 			objReportError.Refresh();

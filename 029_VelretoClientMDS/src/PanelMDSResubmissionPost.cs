@@ -216,7 +216,7 @@ namespace Velreto.Client.MDS
             FieldDefinition d;
 
             d = ((FieldObject)r.ReportDefinition.ReportObjects["fldFacility"]).DataSource;
-            ((FormulaFieldDefinition)d).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+            ((FormulaFieldDefinition)d).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 
             d = ((FieldObject)r.ReportDefinition.ReportObjects["fldNumber"]).DataSource;
             ((FormulaFieldDefinition)d).Text = "'" + "CLN154" + "'";
@@ -225,7 +225,7 @@ namespace Velreto.Client.MDS
             ((FormulaFieldDefinition)d).Text = "'" + "MDS Reprocessing Batch" + "'";
 
             d = ((FieldObject)r.ReportDefinition.ReportObjects["fldUser"]).DataSource;
-            ((FormulaFieldDefinition)d).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+            ((FormulaFieldDefinition)d).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 
             d = ((FieldObject)r.ReportDefinition.ReportObjects["fldBeginDate"]).DataSource;
             ((FormulaFieldDefinition)d).Text = "'" + dtBeginDate.ToString("MM/dd/yyyy") + "'";
