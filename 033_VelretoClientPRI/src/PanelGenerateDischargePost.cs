@@ -58,9 +58,9 @@ namespace Velreto.Client.PRI
 				CrystalDecisions.CrystalReports.Engine.FieldDefinition fd;
 
 				// Each header field is a formula, so its text must be a quoted string literal; a
-				// name containing a single quote would end the literal early.
+				// single quote in a name is doubled so it does not end the literal early.
 				fd = ((CrystalDecisions.CrystalReports.Engine.FieldObject)(cr.ReportDefinition.ReportObjects["fldFacility"])).DataSource;
-				((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fd).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+				((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fd).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 
 				fd = ((CrystalDecisions.CrystalReports.Engine.FieldObject)(cr.ReportDefinition.ReportObjects["fldReportName"])).DataSource;
 				((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fd).Text = "'PRI Discharge Post Report'";
@@ -69,7 +69,7 @@ namespace Velreto.Client.PRI
 				((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fd).Text = "'CLN254'";
 
 				fd = ((CrystalDecisions.CrystalReports.Engine.FieldObject)(cr.ReportDefinition.ReportObjects["fldUsername"])).DataSource;
-				((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fd).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+				((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fd).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 
 				fd = ((CrystalDecisions.CrystalReports.Engine.FieldObject)(cr.ReportDefinition.ReportObjects["fldAssessmentDate"])).DataSource;
 				((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fd).Text = "'" + this.AssessmentDate.ToString("MM/dd/yyyy") + "'";

@@ -168,13 +168,13 @@ namespace Velreto.Client.PRI
 					// Formula text is a Crystal string literal, so each value is wrapped in single
 					// quotes.
 					field = ((FieldObject)objReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource;
-					((FormulaFieldDefinition)field).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+					((FormulaFieldDefinition)field).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 					field = ((FieldObject)objReport.ReportDefinition.ReportObjects["fldReportName"]).DataSource;
 					((FormulaFieldDefinition)field).Text = "'MDS Census Roster Report'";
 					field = ((FieldObject)objReport.ReportDefinition.ReportObjects["fldReportNum"]).DataSource;
 					((FormulaFieldDefinition)field).Text = "'CLN258'";
 					field = ((FieldObject)objReport.ReportDefinition.ReportObjects["fldUsername"]).DataSource;
-					((FormulaFieldDefinition)field).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+					((FormulaFieldDefinition)field).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 
 					objCurrentReport = objReport;
 					crystalReportViewer1.ReportSource = objReport;
@@ -186,13 +186,13 @@ namespace Velreto.Client.PRI
 					rptDischarge.SetDataSource(dsBatch);
 
 					field = ((FieldObject)rptDischarge.ReportDefinition.ReportObjects["fldFacility"]).DataSource;
-					((FormulaFieldDefinition)field).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+					((FormulaFieldDefinition)field).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 					field = ((FieldObject)rptDischarge.ReportDefinition.ReportObjects["fldReportName"]).DataSource;
 					((FormulaFieldDefinition)field).Text = "'PRI Discharge Post Report'";
 					field = ((FieldObject)rptDischarge.ReportDefinition.ReportObjects["fldReportNum"]).DataSource;
 					((FormulaFieldDefinition)field).Text = "'CLN256'";
 					field = ((FieldObject)rptDischarge.ReportDefinition.ReportObjects["fldUsername"]).DataSource;
-					((FormulaFieldDefinition)field).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+					((FormulaFieldDefinition)field).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 					field = ((FieldObject)rptDischarge.ReportDefinition.ReportObjects["fldBeginDate"]).DataSource;
 					((FormulaFieldDefinition)field).Text = "'" + StartDate.ToString("MM/dd/yyyy") + "'";
 					field = ((FieldObject)rptDischarge.ReportDefinition.ReportObjects["fldEndDate"]).DataSource;
@@ -211,13 +211,13 @@ namespace Velreto.Client.PRI
 					assessorRpt.SetDataSource(dsBatch);
 
 					field = ((FieldObject)assessorRpt.ReportDefinition.ReportObjects["fldFacility"]).DataSource;
-					((FormulaFieldDefinition)field).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+					((FormulaFieldDefinition)field).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 					field = ((FieldObject)assessorRpt.ReportDefinition.ReportObjects["fldReportName"]).DataSource;
 					((FormulaFieldDefinition)field).Text = "'PRI Assessor Summary Report'";
 					field = ((FieldObject)assessorRpt.ReportDefinition.ReportObjects["fldReportNum"]).DataSource;
 					((FormulaFieldDefinition)field).Text = "'CLN257'";
 					field = ((FieldObject)assessorRpt.ReportDefinition.ReportObjects["fldUsername"]).DataSource;
-					((FormulaFieldDefinition)field).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+					((FormulaFieldDefinition)field).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 					field = ((FieldObject)assessorRpt.ReportDefinition.ReportObjects["fldBeginDate"]).DataSource;
 					((FormulaFieldDefinition)field).Text = "'" + StartDate.ToString("MM/dd/yyyy") + "'";
 					field = ((FieldObject)assessorRpt.ReportDefinition.ReportObjects["fldEndDate"]).DataSource;
@@ -236,13 +236,13 @@ namespace Velreto.Client.PRI
 					rptAdmit.SetDataSource(dsBatch);
 
 					field = ((FieldObject)rptAdmit.ReportDefinition.ReportObjects["fldFacility"]).DataSource;
-					((FormulaFieldDefinition)field).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+					((FormulaFieldDefinition)field).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 					field = ((FieldObject)rptAdmit.ReportDefinition.ReportObjects["fldReportName"]).DataSource;
 					((FormulaFieldDefinition)field).Text = "'PRI Admit Post Report'";
 					field = ((FieldObject)rptAdmit.ReportDefinition.ReportObjects["fldReportNum"]).DataSource;
 					((FormulaFieldDefinition)field).Text = "'CLN252'";
 					field = ((FieldObject)rptAdmit.ReportDefinition.ReportObjects["fldUsername"]).DataSource;
-					((FormulaFieldDefinition)field).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+					((FormulaFieldDefinition)field).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 					field = ((FieldObject)rptAdmit.ReportDefinition.ReportObjects["fldBeginDate"]).DataSource;
 					((FormulaFieldDefinition)field).Text = "'" + StartDate.ToString("MM/dd/yyyy") + "'";
 					field = ((FieldObject)rptAdmit.ReportDefinition.ReportObjects["fldEndDate"]).DataSource;

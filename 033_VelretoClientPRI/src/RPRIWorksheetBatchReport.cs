@@ -56,10 +56,10 @@ namespace Velreto.Client.PRI
 			}
 			crystalReport.SetDataSource(Result);
 			CrystalDecisions.CrystalReports.Engine.FieldDefinition fd;
-			// The header formulas are also set directly, as quoted literals, so a value containing
-			// a single quote would break the formula.
+			// The header formulas are also set directly, as quoted literals, so a single quote in
+			// a name is doubled so it does not break the formula.
 			fd = ((CrystalDecisions.CrystalReports.Engine.FieldObject)(crystalReport.ReportDefinition.ReportObjects["fldFacility"])).DataSource;
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fd).Text = "'" +xmlParams.SelectSingleNode("/Report/@FacilityName").Value.ToString() + "'";
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fd).Text = "'" +xmlParams.SelectSingleNode("/Report/@FacilityName").Value.ToString().Replace("'", "''") + "'";
 
 			fd = ((CrystalDecisions.CrystalReports.Engine.FieldObject)(crystalReport.ReportDefinition.ReportObjects["fldReportName"])).DataSource;
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fd).Text = "'PRI Worksheet Batch Report'";
@@ -70,14 +70,14 @@ namespace Velreto.Client.PRI
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fd).Text = "'CLN206'";
 
 			fd = ((CrystalDecisions.CrystalReports.Engine.FieldObject)(crystalReport.ReportDefinition.ReportObjects["fldUsername"])).DataSource;
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fd).Text = "'" +xmlParams.SelectSingleNode("/Report/@UserName").Value.ToString() + "'";
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fd).Text = "'" +xmlParams.SelectSingleNode("/Report/@UserName").Value.ToString().Replace("'", "''") + "'";
 
 
 			fd = ((CrystalDecisions.CrystalReports.Engine.FieldObject)(crystalReport.ReportDefinition.ReportObjects["fldParameter2"])).DataSource;
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fd).Text = "'As Of Date: " +AsOfDate.ToString("MM/dd/yyyy")  + "'";
 
 			fd = ((CrystalDecisions.CrystalReports.Engine.FieldObject)(crystalReport.ReportDefinition.ReportObjects["fldParameter1"])).DataSource;
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fd).Text = "'Unit: " +xmlParams.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value  + "'";
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fd).Text = "'Unit: " +xmlParams.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''")  + "'";
 
 			fd = ((CrystalDecisions.CrystalReports.Engine.FieldObject)(crystalReport.ReportDefinition.ReportObjects["fldParameter3"])).DataSource;
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)fd).Text = "'Status: " + xmlParams.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value + "'";
