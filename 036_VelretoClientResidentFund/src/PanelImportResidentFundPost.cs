@@ -194,11 +194,11 @@ namespace Velreto.Client.ResidentFund
 
 			// Report 1, Edit
 			RptImportResidentFund objEdit = new RptImportResidentFund();
-			((FormulaFieldDefinition)((FieldObject)objEdit.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+			((FormulaFieldDefinition)((FieldObject)objEdit.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 			((FormulaFieldDefinition)((FieldObject)objEdit.ReportDefinition.ReportObjects["fldBatchDate"]).DataSource).Text = "'" + ((DateTime)dsData.Tables["BatchInfo"].Rows[0]["BatchDate"]).ToString("MM/dd/yyyy") + "'";
 			((FormulaFieldDefinition)((FieldObject)objEdit.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'Import Resident Fund Batch Report'";
 			((FormulaFieldDefinition)((FieldObject)objEdit.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'FIN455'";
-			((FormulaFieldDefinition)((FieldObject)objEdit.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+			((FormulaFieldDefinition)((FieldObject)objEdit.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 			// The edit report binds only these two tables, by name. BatchInfo must have at least
 			// one row, because its BatchDate is read above for the header.
 			objEdit.Database.Tables["BatchInfo"].SetDataSource(dsData.Tables["BatchInfo"]);
@@ -208,11 +208,11 @@ namespace Velreto.Client.ResidentFund
 
 			// Report 2, Error
 			RptImportResidentFundError objError = new RptImportResidentFundError();
-			((FormulaFieldDefinition)((FieldObject)objError.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+			((FormulaFieldDefinition)((FieldObject)objError.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 			((FormulaFieldDefinition)((FieldObject)objError.ReportDefinition.ReportObjects["fldBatchDate"]).DataSource).Text = "'" + ((DateTime)dsData.Tables["BatchInfo"].Rows[0]["BatchDate"]).ToString("MM/dd/yyyy") + "'";
 			((FormulaFieldDefinition)((FieldObject)objError.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'Import Resident Fund Error Report'";
 			((FormulaFieldDefinition)((FieldObject)objError.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'FIN456'";
-			((FormulaFieldDefinition)((FieldObject)objError.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+			((FormulaFieldDefinition)((FieldObject)objError.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 			// The error report binds the whole DataSet rather than named tables.
 			objError.SetDataSource(dsData);
 			objErrorReport = objError;

@@ -51,17 +51,17 @@ namespace Velreto.Client.ResidentFund {
 			objReport.SetDataSource(ds_temp);
 			DataRow dr = ds.Tables["FundInterestBatch"].Rows[0];
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = 
-				"'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+				"'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReport.ReportDefinition.ReportObjects["fldNumber"]).DataSource).Text =
 				"'FIN453'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReport.ReportDefinition.ReportObjects["fldTitle"]).DataSource).Text =
 				"'Interest Applied Batch'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReport.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text =
-				"'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+				"'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReport.ReportDefinition.ReportObjects["fldFundType"]).DataSource).Text =
-				"'" + dr["FundDesc"].ToString() + "'";
+				"'" + dr["FundDesc"].ToString().Replace("'", "''") + "'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReport.ReportDefinition.ReportObjects["fldInterestType"]).DataSource).Text =
-				"'" + dr["InterestDesc"] + "'";
+				"'" + dr["InterestDesc"].ToString().Replace("'", "''") + "'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReport.ReportDefinition.ReportObjects["fldPostDate"]).DataSource).Text =
 				"'" + ((DateTime)dr["PostDate"]).ToString("MM/dd/yyyy") + "'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objReport.ReportDefinition.ReportObjects["fldDateRange"]).DataSource).Text =

@@ -69,10 +69,10 @@ namespace Velreto.Client.ResidentFund
 			Rpt1099Int myReport = new Rpt1099Int();
 			myReport.SetDataSource(ds);
 
-            ((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + SecurityContext.OrgUnitName + "'";
+            ((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + SecurityContext.OrgUnitName.Replace("'", "''") + "'";
 			((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'1099-INT Report'";
 			((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldYear"]).DataSource).Text = "'" + ds.Tables["BatchInfo"].Rows[0]["Year"].ToString() + "'";
-			((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldFund"]).DataSource).Text = "'" + ds.Tables["BatchInfo"].Rows[0]["Fund"].ToString() + "'";
+			((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldFund"]).DataSource).Text = "'" + ds.Tables["BatchInfo"].Rows[0]["Fund"].ToString().Replace("'", "''") + "'";
 
 			// Fixed en-US formatting keeps the minimum interest amount in dollars with a period as
 			// decimal mark regardless of machine culture, e.g. 10 becomes "$10.00".
@@ -81,7 +81,7 @@ namespace Velreto.Client.ResidentFund
 				= "'" + double.Parse(ds.Tables["BatchInfo"].Rows[0]["MinIntAmount"].ToString()).ToString("C", numInfo) + "'";
 
 			((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'FIN457'";
-			((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + SecurityContext.UserName + "'";
+			((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + SecurityContext.UserName.Replace("'", "''") + "'";
 			
 			// -----------------------------------------------------------
 			// Find a name for the temp file that doesn't already exist.

@@ -393,13 +393,13 @@ namespace Velreto.Client.ResidentFund
             reportData = r.GetResidentFundBatchReport(this.BatchID, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
             report.SetDataSource(reportData);
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(report.ReportDefinition.ReportObjects["fldFacility"] as
-                    CrystalDecisions.CrystalReports.Engine.FieldObject).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+                    CrystalDecisions.CrystalReports.Engine.FieldObject).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(report.ReportDefinition.ReportObjects["fldNumber"] as
                     CrystalDecisions.CrystalReports.Engine.FieldObject).DataSource).Text = "'FIN451'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(report.ReportDefinition.ReportObjects["fldTitle"] as
                     CrystalDecisions.CrystalReports.Engine.FieldObject).DataSource).Text = "'Resident Fund Batch'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(report.ReportDefinition.ReportObjects["fldUser"] as
-                    CrystalDecisions.CrystalReports.Engine.FieldObject).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+                    CrystalDecisions.CrystalReports.Engine.FieldObject).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(report.ReportDefinition.ReportObjects["fldManualTrans"] as
                    CrystalDecisions.CrystalReports.Engine.FieldObject).DataSource).Text = "'" + TotalItems.ToString() + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)(report.ReportDefinition.ReportObjects["fldCalculatedTrans"] as
