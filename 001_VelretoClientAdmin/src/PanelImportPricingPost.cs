@@ -119,20 +119,20 @@ namespace Velreto.Client.Admin
 					case "Edit Report":
 						RptImportPricing OpenReport = new RptImportPricing();
 						OpenReport.SetDataSource(this.dsData);
-						((FormulaFieldDefinition)((FieldObject)OpenReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text= "'" + ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+						((FormulaFieldDefinition)((FieldObject)OpenReport.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text= "'" + ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 						((FormulaFieldDefinition)((FieldObject)OpenReport.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text= "'Import Ancillary Rates Report'";
 						((FormulaFieldDefinition)((FieldObject)OpenReport.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text= "'ADM351'";
-						((FormulaFieldDefinition)((FieldObject)OpenReport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text= "'" + ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName + "'";
+						((FormulaFieldDefinition)((FieldObject)OpenReport.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text= "'" + ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 						this.objCurrentReport=OpenReport;
 						this.crystalReportViewer1.ReportSource=OpenReport;
 						break;
 					case "Error Report":
 						RptImportPricingError OpenReportOther = new RptImportPricingError();
 						OpenReportOther.SetDataSource(this.dsData);
-						((FormulaFieldDefinition)((FieldObject)OpenReportOther.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text= "'" + ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+						((FormulaFieldDefinition)((FieldObject)OpenReportOther.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text= "'" + ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
 						((FormulaFieldDefinition)((FieldObject)OpenReportOther.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text= "'Import Ancillary Rates Error Report'";
 						((FormulaFieldDefinition)((FieldObject)OpenReportOther.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text= "'ADM352'";
-						((FormulaFieldDefinition)((FieldObject)OpenReportOther.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text= "'" + ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName + "'";
+						((FormulaFieldDefinition)((FieldObject)OpenReportOther.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text= "'" + ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 						this.objCurrentReport=OpenReportOther;
 						this.crystalReportViewer1.ReportSource=OpenReportOther;
 						break;
