@@ -88,11 +88,11 @@ namespace Velreto.Client.MDS3
         public void SetupEditReport()
         {
             ((FormulaFieldDefinition)((FieldObject)objReportEdit.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text =
-                "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+                "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)objReportEdit.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'CLN158'";
             ((FormulaFieldDefinition)((FieldObject)objReportEdit.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'MDS 3 Import'";
             ((FormulaFieldDefinition)((FieldObject)objReportEdit.ReportDefinition.ReportObjects["fldUserName"]).DataSource).Text =
-                "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+                "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 
 
             objReportEdit.SetDataSource(dsResults);
@@ -102,11 +102,11 @@ namespace Velreto.Client.MDS3
         public void SetupErrorReport()
         {
             ((FormulaFieldDefinition)((FieldObject)objReportError.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource).Text =
-                "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "'";
+                "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)objReportError.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'CLN159'";
             ((FormulaFieldDefinition)((FieldObject)objReportError.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'MDS 3 Import Error'";
             ((FormulaFieldDefinition)((FieldObject)objReportError.ReportDefinition.ReportObjects["fldUserName"]).DataSource).Text =
-                "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "'";
+                "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 
 
             objReportError.SetDataSource(dsResults);
