@@ -53,18 +53,18 @@ namespace Velreto.Client
 
 			//Report field text set
 			FieldDefinition fldDef;
-			// Formula text is a quoted string literal; an embedded single quote in the value would
-			// break the formula.
+			// Formula text is a quoted string literal; an embedded single quote in a name is
+			// doubled so it does not break the formula.
 			fldDef = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacility"]).DataSource;
-			((FormulaFieldDefinition)fldDef).Text="'" + ((SecurityContext) Cache.GetCacheObject("SecurityContext")).OrgUnitName +"'";
+			((FormulaFieldDefinition)fldDef).Text="'" + ((SecurityContext) Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") +"'";
 			fldDef = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldNumber"]).DataSource;
 			((FormulaFieldDefinition)fldDef).Text = "'TRAN100'";
 			fldDef = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldTitle"]).DataSource;
 			((FormulaFieldDefinition)fldDef).Text = "'Transportation Reservation Request'";
 			fldDef = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldUserName"]).DataSource;
-			((FormulaFieldDefinition)fldDef).Text="'" + ((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName + "'";
+			((FormulaFieldDefinition)fldDef).Text="'" + ((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 			fldDef = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldTransportationCompany"]).DataSource;
-			((FormulaFieldDefinition)fldDef).Text="'" + d.SelectSingleNode("/Report/Parameter[@name='Transportation Company']/@textvalue").Value.ToString() + "'";
+			((FormulaFieldDefinition)fldDef).Text="'" + d.SelectSingleNode("/Report/Parameter[@name='Transportation Company']/@textvalue").Value.ToString().Replace("'", "''") + "'";
 			// Formatted without the time part, e.g. 03/05/2024 for 5 March.
 			fldDef = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldBeginDate"]).DataSource;
 			((FormulaFieldDefinition)fldDef).Text="'" + beginDate.ToString("MM/dd/yyyy") + "'";

@@ -65,17 +65,17 @@ namespace Velreto.Client
 			//Report field text set
 			FieldDefinition fldDef;
 			// Each formula is wrapped in single quotes to make a string literal; a quote inside
-			// the value would break it.
+			// a name is doubled so it does not break it.
 			fldDef = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldFacility"]).DataSource;
-			((FormulaFieldDefinition)fldDef).Text="'" + ((SecurityContext) Cache.GetCacheObject("SecurityContext")).OrgUnitName +"'";
+			((FormulaFieldDefinition)fldDef).Text="'" + ((SecurityContext) Cache.GetCacheObject("SecurityContext")).OrgUnitName.Replace("'", "''") +"'";
 			fldDef = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldNumber"]).DataSource;
 			((FormulaFieldDefinition)fldDef).Text = "'TRAN101'";
 			fldDef = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldTitle"]).DataSource;
 			((FormulaFieldDefinition)fldDef).Text = "'Transportation Reservation Request'";
 			fldDef = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldUserName"]).DataSource;
-			((FormulaFieldDefinition)fldDef).Text="'" + ((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName + "'";
+			((FormulaFieldDefinition)fldDef).Text="'" + ((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 			fldDef = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldTransportationCompany"]).DataSource;
-			((FormulaFieldDefinition)fldDef).Text="'" + d.SelectSingleNode("/Report/Parameter[@name='Transportation Company']/@textvalue").Value.ToString() + "'";
+			((FormulaFieldDefinition)fldDef).Text="'" + d.SelectSingleNode("/Report/Parameter[@name='Transportation Company']/@textvalue").Value.ToString().Replace("'", "''") + "'";
 			// Date only, in MM/dd/yyyy form, e.g. 03/05/2024.
 			fldDef = ((FieldObject)rpt.ReportDefinition.ReportObjects["fldBeginDate"]).DataSource;
 			((FormulaFieldDefinition)fldDef).Text="'" + beginDate.ToString("MM/dd/yyyy") + "'";
