@@ -139,16 +139,16 @@ namespace Velreto.Client.EMROrders
 			rptOrderList _oOrderList = new rptOrderList();
 			_oOrderList.SetDataSource(dvOrderList);
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrderList.ReportDefinition.ReportObjects["fldTitle"]).DataSource).Text = "'Order List View'";
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrderList.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = string.Format("'{0}'", SecurityContext.OrgUnitName);
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrderList.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = string.Format("'{0}'", SecurityContext.UserName);
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrderList.ReportDefinition.ReportObjects["fldResidentName"]).DataSource).Text = string.Format("'{0}{1}{2} {3}'", cContext.LastName.Replace("'", "''"), cContext.LastName != string.Empty ? ", " : "", cContext.FirstName, cContext.MiddleName).Trim();
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrderList.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = string.Format("'{0}'", SecurityContext.OrgUnitName.Replace("'", "''"));
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrderList.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = string.Format("'{0}'", SecurityContext.UserName.Replace("'", "''"));
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrderList.ReportDefinition.ReportObjects["fldResidentName"]).DataSource).Text = string.Format("'{0}{1}{2} {3}'", cContext.LastName.Replace("'", "''"), cContext.LastName != string.Empty ? ", " : "", cContext.FirstName.Replace("'", "''"), cContext.MiddleName.Replace("'", "''")).Trim();
 
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrderList.ReportDefinition.ReportObjects["fldDOB"]).DataSource).Text = "'" + (!cContext.DOB.IsNull ? cContext.DOB.Value.ToString("MM/dd/yyyy") : "") + "'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrderList.ReportDefinition.ReportObjects["fldResidentNumber"]).DataSource).Text = "'" + cContext.ClientNumber + "'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrderList.ReportDefinition.ReportObjects["fldEpisodeNumber"]).DataSource).Text = "'" + cContext.EpisodeNumber + "'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrderList.ReportDefinition.ReportObjects["fldAdmitDate"]).DataSource).Text = "'" + cContext.EpisodeBegin.Value.ToString("MM/dd/yyyy") + "'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrderList.ReportDefinition.ReportObjects["fldMedRec"]).DataSource).Text = "'" + cContext.MedicalRecordNumber + "'";
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrderList.ReportDefinition.ReportObjects["fldRoom"]).DataSource).Text = string.Format("'{0}/{1}/{2}'", (object)cContext.LocationUnit, (object)cContext.LocationRoom, (object)cContext.LocationBed);
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrderList.ReportDefinition.ReportObjects["fldRoom"]).DataSource).Text = string.Format("'{0}/{1}/{2}'", (object)cContext.LocationUnit.Replace("'", "''"), (object)cContext.LocationRoom.Replace("'", "''"), (object)cContext.LocationBed);
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrderList.ReportDefinition.ReportObjects["fldAllergyList"]).DataSource).Text = "'" + AllergyList.Replace("'", "''") + "'";
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrderList.ReportDefinition.ReportObjects["fldDiagnosisList"]).DataSource).Text = "'" + DiagnosisList.Replace("'", "''") + "'";
 			return _oOrderList;
@@ -168,9 +168,9 @@ namespace Velreto.Client.EMROrders
 			}
 
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrdersFilled.ReportDefinition.ReportObjects["fldTitle"]).DataSource).Text = "'Order View'";
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrdersFilled.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = string.Format("'{0}'", SecurityContext.OrgUnitName);
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrdersFilled.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = string.Format("'{0}'", SecurityContext.UserName);
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrdersFilled.ReportDefinition.ReportObjects["fldResidentName"]).DataSource).Text = string.Format("'{0}{1}{2} {3}'", cContext.LastName.Replace("'", "''"), cContext.LastName != string.Empty ? ", " : "", cContext.FirstName, cContext.MiddleName).Trim();
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrdersFilled.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = string.Format("'{0}'", SecurityContext.OrgUnitName.Replace("'", "''"));
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrdersFilled.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = string.Format("'{0}'", SecurityContext.UserName.Replace("'", "''"));
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrdersFilled.ReportDefinition.ReportObjects["fldResidentName"]).DataSource).Text = string.Format("'{0}{1}{2} {3}'", cContext.LastName.Replace("'", "''"), cContext.LastName != string.Empty ? ", " : "", cContext.FirstName.Replace("'", "''"), cContext.MiddleName.Replace("'", "''")).Trim();
 
 			// A discontinue date takes precedence over a modify date, so a discontinued order that
 			// was also rescheduled reports "Discontinued". DBNull.ToString() returns an empty
@@ -179,7 +179,7 @@ namespace Velreto.Client.EMROrders
 			if (orderDetails.Tables["Order"].Rows[0]["DiscontinueRecordDate"].ToString().Length > 0)
 			{
 				((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)
-					((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrdersFilled.ReportDefinition.ReportObjects["fldModifiedBy"]).DataSource).Text = string.Format("'{0}'", orderDetails.Tables["Order"].Rows[0]["DiscontinueUser"].ToString());
+					((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrdersFilled.ReportDefinition.ReportObjects["fldModifiedBy"]).DataSource).Text = string.Format("'{0}'", orderDetails.Tables["Order"].Rows[0]["DiscontinueUser"].ToString().Replace("'", "''"));
 				((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)
 					((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrdersFilled.ReportDefinition.ReportObjects["fldModifiedDate"]).DataSource).Text = string.Format("'{0}'", orderDetails.Tables["Order"].Rows[0]["DiscontinueRecordDate"].ToString());
 				((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)
@@ -192,7 +192,7 @@ namespace Velreto.Client.EMROrders
 				if (orderDetails.Tables["Order"].Rows[0]["ModifyDate"].ToString().Length > 0)
 				{
 					((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)
-						((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrdersFilled.ReportDefinition.ReportObjects["fldModifiedBy"]).DataSource).Text = string.Format("'{0}'", orderDetails.Tables["Order"].Rows[0]["ModifyUserFull"].ToString());
+						((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrdersFilled.ReportDefinition.ReportObjects["fldModifiedBy"]).DataSource).Text = string.Format("'{0}'", orderDetails.Tables["Order"].Rows[0]["ModifyUserFull"].ToString().Replace("'", "''"));
 					((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)
 						((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrdersFilled.ReportDefinition.ReportObjects["fldModifiedDate"]).DataSource).Text = string.Format("'{0}'", orderDetails.Tables["Order"].Rows[0]["ModifyDate"].ToString());
 					((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)
@@ -217,8 +217,8 @@ namespace Velreto.Client.EMROrders
 			string _sService = "";
 			try{_sService = _xDoc.SelectSingleNode("/OrderInfo/Service/text()").Value.ToString(); } catch{}
 
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrdersFilled.ReportDefinition.ReportObjects["fldServiceGroup"]).DataSource).Text = string.Format("'{0}'", _sServiceGroup);
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrdersFilled.ReportDefinition.ReportObjects["fldService"]).DataSource).Text = string.Format("'{0}'", _sService);
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrdersFilled.ReportDefinition.ReportObjects["fldServiceGroup"]).DataSource).Text = string.Format("'{0}'", _sServiceGroup.Replace("'", "''"));
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrdersFilled.ReportDefinition.ReportObjects["fldService"]).DataSource).Text = string.Format("'{0}'", _sService.Replace("'", "''"));
 
 			return _oOrdersFilled;
 		}
@@ -230,11 +230,11 @@ namespace Velreto.Client.EMROrders
 
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrdersFilled.ReportDefinition.ReportObjects["fldTitle"]).DataSource).Text = "'Order History'";
 
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrdersFilled.ReportDefinition.ReportObjects["fldResidentName"]).DataSource).Text = string.Format("'{0}{1}{2} {3}'", cContext.LastName.Replace("'", "''"), cContext.LastName != string.Empty ? ", " : "", cContext.FirstName, cContext.MiddleName).Trim();
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrdersFilled.ReportDefinition.ReportObjects["fldResidentName"]).DataSource).Text = string.Format("'{0}{1}{2} {3}'", cContext.LastName.Replace("'", "''"), cContext.LastName != string.Empty ? ", " : "", cContext.FirstName.Replace("'", "''"), cContext.MiddleName.Replace("'", "''")).Trim();
 
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrdersFilled.ReportDefinition.ReportObjects["fldResidentNumber"]).DataSource).Text = "'" + cContext.ClientNumber + "'";
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrdersFilled.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = string.Format("'{0}'", SecurityContext.OrgUnitName);
-			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrdersFilled.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = string.Format("'{0}'", SecurityContext.UserName);
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrdersFilled.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = string.Format("'{0}'", SecurityContext.OrgUnitName.Replace("'", "''"));
+			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrdersFilled.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = string.Format("'{0}'", SecurityContext.UserName.Replace("'", "''"));
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)_oOrdersFilled.ReportDefinition.ReportObjects["fldOrderDescription"]).DataSource).Text = string.Format("'{0}'", orderHistory.Tables[0].Rows[0]["Description"].ToString().Replace("'", "''"));
 
 			return _oOrdersFilled;
