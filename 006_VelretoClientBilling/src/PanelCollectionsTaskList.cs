@@ -162,10 +162,15 @@ namespace Velreto.Client.Billing
             }
 
             al.Add(pnl);
-            DataRowView drvTask = new DataView(dsTaskList.Tables["xCollectionStatusTask"], "xCollectionStatusTaskID = " + this.xCollectionStatusTaskID.ToString(), "", DataViewRowState.CurrentRows)[0];
+            DataRowView drvTask = ListedTask();
             // The account view receives this panel's account table, filters and the listed
             // task's description.
             pnl.SetPanelData(ref dtAccounts, drvTask["TaskDescription"].ToString(), ResidentID, CollectionAccountID, xCollectionStatusTaskID, UserID, PayorID, Priority, this.Name, this);
+        }
+        /// <summary>The row of the task whose accounts are listed (xCollectionStatusTaskID), not of the task box's current choice.</summary>
+        private DataRowView ListedTask()
+        {
+            return new DataView(dsTaskList.Tables["xCollectionStatusTask"], "xCollectionStatusTaskID = " + this.xCollectionStatusTaskID.ToString(), "", DataViewRowState.CurrentRows)[0];
         }
         private void RefreshData()
         {
@@ -425,8 +430,7 @@ namespace Velreto.Client.Billing
             // tReturn is keyed by CollectionAccountID. A duplicate account makes Add throw, so it
             // is skipped and written to the XML only once.
             Hashtable tReturn = new Hashtable();
-            DataView dvTask = new DataView(dsTaskList.Tables["xCollectionStatusTask"], "xCollectionStatusTaskID = " + this.xCollectionStatusTaskID.ToString(), "", DataViewRowState.CurrentRows);
-            DataRowView drvType = dvTask[0];
+            DataRowView drvType = ListedTask();
             DataRowView drvPayor = (DataRowView)cmbPayor.SelectedItem;
 
             // Checked rows become XML such as <Residents><Resident ResidentID="12"
