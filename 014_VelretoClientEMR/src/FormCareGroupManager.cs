@@ -413,9 +413,9 @@ namespace Velreto.Client.EMR
             dtChanges.Columns.Add(new DataColumn("EMRCareGroupID", typeof(System.Int32)));
             dtChanges.Columns.Add(new DataColumn("CriteriaID", typeof(System.Int32)));
             dtChanges.Columns.Add(new DataColumn("Mode", typeof(System.Int32)));
-            // CriteriaID is the primary key, so each value may appear once in the whole table,
-            // across all groups. A repeat makes Rows.Add throw a ConstraintException.
-            dtChanges.PrimaryKey = new DataColumn[] { dtChanges.Columns["CriteriaID"] };
+            // CriteriaID and Mode form the primary key, so each CriteriaID may appear once per mode
+            // in the whole table, across all groups. A repeat makes Rows.Add throw a ConstraintException.
+            dtChanges.PrimaryKey = new DataColumn[] { dtChanges.Columns["CriteriaID"], dtChanges.Columns["Mode"] };
             dtChanges.AcceptChanges();
             dsChanges.Tables.Add(dtChanges);
             dsChanges.AcceptChanges();
