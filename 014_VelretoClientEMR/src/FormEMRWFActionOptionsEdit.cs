@@ -592,7 +592,7 @@ namespace Velreto.Client.EMR
             //Rebuild Xml only if there are events
             if (panelEvents.Controls.Count > 0)
             {
-                this.RebuildEventsXml();
+                if (!this.RebuildEventsXml()) return;
             }
 
             XmlDocument OriginalNode = NodeEvents;
@@ -621,8 +621,8 @@ namespace Velreto.Client.EMR
             // that DisplayEvents redraws from.
             this.panelEvents.Controls.Remove(ctrl);
             //Rebuild Xml
-            this.RebuildEventsXml();
-            this.DisplayEvents();
+            if (this.RebuildEventsXml())
+                this.DisplayEvents();
         }
 
         #endregion
@@ -635,7 +635,7 @@ namespace Velreto.Client.EMR
             //Rebuild Xml only if there are actions
             if (panelActions.Controls.Count > 0)
             {
-                this.RebuildEventActionsXml();
+                if (!this.RebuildEventActionsXml()) return;
             }
 
             XmlDocument OriginalNode = NodeActions;
@@ -663,8 +663,8 @@ namespace Velreto.Client.EMR
             CtrlEMRWFEventAction ctrl = (CtrlEMRWFEventAction)ctrlEventAction;
             this.panelActions.Controls.Remove(ctrl);
 
-            this.RebuildEventActionsXml();
-            this.DisplayActions();
+            if (this.RebuildEventActionsXml())
+                this.DisplayActions();
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -781,12 +781,11 @@ namespace Velreto.Client.EMR
                         }
                         break;
                     case "Events":
-                        node.RemoveAll();
-                        // If a rebuild fails, its section has already been emptied and stays empty
-                        // in ActionParms. success turns false, but the other sections are still
-                        // written.
+                        // If a rebuild fails, its section in ActionParms is left as it was.
+                        // success turns false, but the other sections are still written.
                         if (RebuildEventsXml())
                         {
+                            node.RemoveAll();
                             node.InnerXml = NodeEvents.FirstChild.InnerXml;
                         }
                         else
@@ -795,9 +794,9 @@ namespace Velreto.Client.EMR
                         }
                         break;
                     case "Actions":
-                        node.RemoveAll();
                         if (RebuildEventActionsXml())
                         {
+                            node.RemoveAll();
                             node.InnerXml = NodeActions.FirstChild.InnerXml;
                         }
                         else
