@@ -302,6 +302,7 @@ namespace Velreto.Client.EMR
         }
         private void dgvTask_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+                if (e.RowIndex < 0) return;
                 CurrentRow = e.RowIndex;
                 // The chosen task is read only when a cell's content is clicked. Until then, the
                 // id loaded from the XML stays in force.
