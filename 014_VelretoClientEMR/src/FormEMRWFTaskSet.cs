@@ -504,6 +504,10 @@ namespace Velreto.Client.EMR
         /// </summary>
         private void dgvTaskSet_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             CurrentRow = e.RowIndex;
             EMRTaskSetID = Convert.ToInt32(dgvTaskSet[GetColumnIndex("EMRTaskSetID"), CurrentRow].Value);
 
@@ -511,6 +515,15 @@ namespace Velreto.Client.EMR
             dgvTask.AutoGenerateColumns = false;
             dgvTask.DataSource = dv;
             dgvTask.ClearSelection();
+        }
+
+        private void dgvTaskSet_SelectionChanged(object sender, EventArgs e)
+        {
+            if (dgvTaskSet.SelectedRows.Count == 0)
+            {
+                return;
+            }
+            dgvTaskSet_CellContentClick(sender, new DataGridViewCellEventArgs(0, dgvTaskSet.SelectedRows[0].Index));
         }
 
         private void chkNoEnd_CheckedChanged(object sender, EventArgs e)
@@ -714,6 +727,7 @@ namespace Velreto.Client.EMR
             this.dgvTaskSet.Size = new System.Drawing.Size(200, 354);
             this.dgvTaskSet.TabIndex = 60;
             this.dgvTaskSet.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTaskSet_CellContentClick);
+            this.dgvTaskSet.SelectionChanged += new System.EventHandler(this.dgvTaskSet_SelectionChanged);
             // 
             // dataGridViewTextBoxColumn1
             // 
