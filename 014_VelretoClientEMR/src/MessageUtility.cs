@@ -88,10 +88,11 @@ namespace Velreto.Client.EMR
             for (int i = 0; i < viewMessageList.Count; i++)
             {
                 string vim = viewMessageList[i]["Message"].ToString();
-                // Both views sort on EMRWFMessageID, so row i of each holds the same message only
-                // when both hold exactly the same set of IDs; one ID fewer in the server result
-                // shifts every later text onto the wrong row.
-                viewResultList[i].Row.SetField("Message", vim);
+                // Each text is matched to its row by EMRWFMessageID; a text whose ID is not in
+                // the list is skipped.
+                int row = viewResultList.Find(viewMessageList[i]["EMRWFMessageID"]);
+                if (row >= 0)
+                    viewResultList[row].Row.SetField("Message", vim);
             }
             
             //get our counts
@@ -185,9 +186,11 @@ namespace Velreto.Client.EMR
             for (int i = 0; i < viewMessageList.Count; i++)
             {
                 string vim = viewMessageList[i]["Message"].ToString();
-                // Pairs rows by sorted position, not by key lookup: if the server returns more
-                // rows than the list holds, the index runs past the end of viewResultList.
-                viewResultList[i].Row.SetField("Message", vim);
+                // Pairs rows by EMRWFMessageID key lookup; a text whose ID is not in the list is
+                // skipped.
+                int row = viewResultList.Find(viewMessageList[i]["EMRWFMessageID"]);
+                if (row >= 0)
+                    viewResultList[row].Row.SetField("Message", vim);
             }
             
             DataRow[] mResults = data2.MessageList.Select("MessageType=0");
