@@ -73,12 +73,18 @@ namespace Velreto.Client.EMR
             }
             if (Link == "MAR")
             {
-                tabControl1.SelectTab(tabControl1.TabPages[2]);
+                if (tabControl1.TabPages.ContainsKey("-1"))
+                {
+                    tabControl1.SelectTab("-1");
+                }
                 return;
             }
             if (Link == "TAR")
             {
-                tabControl1.SelectTab(tabControl1.TabPages[3]);
+                if (tabControl1.TabPages.ContainsKey("-2"))
+                {
+                    tabControl1.SelectTab("-2");
+                }
                 return;
             }
             // Does not return: "Tasks" also falls into the parse below, which yields TabID 0 and
