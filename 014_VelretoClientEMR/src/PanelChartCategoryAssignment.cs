@@ -307,6 +307,8 @@ namespace Velreto.Client.EMR
                 {
                     this.btnLeft.Enabled = false;
                     this.btnRight.Enabled = true;
+                    this.btnUp.Enabled = false;
+                    this.btnDown.Enabled = false;
                     // Clearing the other list raises its SelectedIndexChanged; bSwitch stops that
                     // handler from resetting the buttons just set here.
                     bSwitch = true;
@@ -479,16 +481,17 @@ namespace Velreto.Client.EMR
         }
 
         /// <summary>
-        /// Numbers rows 0 to n-1 by their position in the table, not by the view's sort order,
-        /// keeping the values contiguous after an add or remove.
+        /// Numbers rows 0 to n-1 in their current SortOrder sequence, keeping the values
+        /// contiguous after an add or remove.
         /// </summary>
         private void UpdateSortOrder()
         {
             //Resort the order to the current position of the Sort order
 
-            for (int i = 0; i <= _dtAssigned.Rows.Count-1; i++)
+            DataRow[] orderedRows = _dtAssigned.Select("", "SortOrder");
+            for (int i = 0; i <= orderedRows.Length-1; i++)
             {
-                _dtAssigned.Rows[i]["SortOrder"] = i;
+                orderedRows[i]["SortOrder"] = i;
             }
             _dtAssigned.AcceptChanges();
         }
