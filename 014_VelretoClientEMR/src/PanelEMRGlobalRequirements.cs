@@ -55,6 +55,7 @@ namespace Velreto.Client.EMR
                 // bInitialized is still false here, so the change event raised by this assignment
                 // skips the prompt and a second Initialize.
                 tabMain.SelectedIndex = 0;                
+                iTabIndex = 0;
                 bInitialized = true;
                 return true;
             }
