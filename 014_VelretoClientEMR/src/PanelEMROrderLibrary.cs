@@ -49,9 +49,9 @@ namespace Velreto.Client.EMR
         {
             LastPanelHeight = panel1.Height;
             // Each row takes about 30 pixels, and one row is held back. The designer height of 374
-            // gives floor(12.46) - 1 = 11 rows. PageCalculate divides by this value, so the panel
-            // must be at least 60 pixels tall.
-            RECORDS_PER_PAGE = Convert.ToInt32(Math.Floor(Convert.ToDecimal(LastPanelHeight) / 30)) - 1;
+            // gives floor(12.46) - 1 = 11 rows. PageCalculate divides by this value, so at least
+            // one row is always kept.
+            RECORDS_PER_PAGE = Math.Max(1, Convert.ToInt32(Math.Floor(Convert.ToDecimal(LastPanelHeight) / 30)) - 1);
         }
 
         public void Initialize()
@@ -73,13 +73,13 @@ namespace Velreto.Client.EMR
             chkShowNursing.Checked = true;
             chkShowTherapy.Checked = true;
 
-            RefreshServerData();
-
             //Default sort order
             SortOrder.Clear();
             SortOrder.AddFirst("Description");
             SortOrder.AddLast("Service");
             SortOrder.AddLast("xEMROrderLibraryCategory");
+
+            RefreshServerData();
 
             MoveToPage();
 
