@@ -189,23 +189,23 @@ namespace Velreto.Client.EMR
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            // The flags are cleared whether or not isValid passes. When it fails, nothing is sent,
-            // and the reload below replaces the form with the server's values.
+            // The flags are cleared only when isValid passes. When it fails, nothing is sent,
+            // and the form keeps its edits.
+            if (!isValid())
+            {
+                return;
+            }
             editmode = false;
             isDirty = false;
-            DataSet dsNew;
+            DataSet dsNew = ReadUI();
 
-            if (isValid())
-            {
-                dsNew = ReadUI();
-
-                new Velreto.Server.EMR().EMRTaskAdministration_Update(dsNew, ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID, ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
-            }
+            new Velreto.Server.EMR().EMRTaskAdministration_Update(dsNew, ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID, ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
             // PopulateUI only sets the shifts present in the server rows. Clearing first keeps a
             // shift that is absent on the server from staying checked.
             ClearUI();
             RefreshServerData();
+            CurrentUnitID = 0;
             PopulateUI();
             EnableButtons();
             SetGroupBoxVisibility();
@@ -329,6 +329,7 @@ namespace Velreto.Client.EMR
                     dtTaskAcceptance = dsEMR.Tables["xREFEMRTaskAcceptanceRole"].Copy();
                     // 0 matches the "All" row that PopulateUI inserts at index 0 of cboUnit.
                     CurrentUnitID = 0;
+                    ClearUI();
                     PopulateUI();
                 }
             }
@@ -426,7 +427,7 @@ namespace Velreto.Client.EMR
             {
                 msg = msg + "You must select the \"Default Chart Home Page\" Field.\n\r";
             }
-            if (cmbCareGroupAssignmentStyle.SelectedIndex < 0)
+            if (cmbCareGroupAssignmentStyle.SelectedIndex <= 0)
             {
                 msg = msg + "You must select the \"Default Care Group Assignment\" Field.\n\r";
             }
