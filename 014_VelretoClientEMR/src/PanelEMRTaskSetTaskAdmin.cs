@@ -265,8 +265,14 @@ namespace Velreto.Client.EMR
                     }
                     else
                     {
+                        int editID = xEMRTaskSetID;
+                        string editName = txtTaskSetName.Text;
+                        string editDescription = txtTaskSetDescription.Text;
                         PositionTaskSetGrid(xEMRTaskSetID);
                         SetTaskSet();
+                        xEMRTaskSetID = editID;
+                        txtTaskSetName.Text = editName;
+                        txtTaskSetDescription.Text = editDescription;
                     }
                 }
             }
@@ -430,10 +436,16 @@ namespace Velreto.Client.EMR
             {
                 if (MessageBox.Show("Are you sure you want to discard your changes?","Discard ChangesbtnCancel?", MessageBoxButtons.YesNo, MessageBoxIcon.Question,MessageBoxDefaultButton.Button1)==DialogResult.Yes )
                 {
-                    // Cancel only leaves edit mode. The text boxes keep the typed values until the
-                    // next PopulateUI.
+                    // Cancel leaves edit mode and reloads the set at the current grid row, so the
+                    // text boxes show its stored values again.
                     editmode = false;
                     SwitchUI();
+                    CurrencyManager cm = (CurrencyManager) this.BindingContext[dvTaskSets];
+                    if (cm.Position >= 0)
+                    {
+                        xEMRTaskSetID = (int) dvTaskSets[cm.Position]["xEMRTaskSetID"];
+                    }
+                    SetTaskSet();
                 }
             }
         }
