@@ -147,6 +147,7 @@ namespace Velreto.Client.EMR
         private void MoveGridItem(int CurPos, int Direction )
         {
             int NewPos = CurPos + Direction;
+            this.iChoiceID = Convert.ToInt32(((DataTable)this.lstChoices.DataSource).Rows[this.lstChoices.SelectedIndex]["ID"]);
             Velreto.ServerProxy.EMR emrs = new Velreto.Server.EMR();
             emrs.EMRChartCategorySort(this.iChoiceID, CurPos, NewPos, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
             this.Initialize();
@@ -173,6 +174,7 @@ namespace Velreto.Client.EMR
                 }
                 else
                 {
+                    this.iChoiceID = Convert.ToInt32(((DataTable)this.lstChoices.DataSource).Rows[this.lstChoices.SelectedIndex]["ID"]);
                     this.SetReadOnly(false);
                 }
             }
@@ -181,6 +183,7 @@ namespace Velreto.Client.EMR
                 // For other lists, Edit with no selection does nothing.
                 if (this.lstChoices.SelectedIndex < 0) {
                 } else {
+                    this.iChoiceID = Convert.ToInt32(((DataTable)this.lstChoices.DataSource).Rows[this.lstChoices.SelectedIndex]["ID"]);
                     this.SetReadOnly(false);
                 }
             }
