@@ -35,6 +35,7 @@ namespace Velreto.Client.EMR
         string Order;
         bool EpisodeOnly = true;
         bool bShowAll = false;
+        bool PanelWidened = false;
         
 
         public PanelInbox()
@@ -204,12 +205,21 @@ namespace Velreto.Client.EMR
                 // it used.
                 vScrollBar1.Enabled = false;
                 vScrollBar1.Visible = false;
-                this.panel1.Width += vScrollBar1.Width;
+                if (!PanelWidened)
+                {
+                    this.panel1.Width += vScrollBar1.Width;
+                    PanelWidened = true;
+                }
             }
             else
             {
                 vScrollBar1.Enabled = true;
                 vScrollBar1.Visible = true;
+                if (PanelWidened)
+                {
+                    this.panel1.Width -= vScrollBar1.Width;
+                    PanelWidened = false;
+                }
                 // The designer sets Minimum to 1 and LargeChange to 1, so scrollbar values 1 to
                 // NumPages are the page numbers themselves.
                 vScrollBar1.Maximum = NumPages;
@@ -350,6 +360,7 @@ namespace Velreto.Client.EMR
                 try
                 {
                     panel1.Controls.Remove((Control)ht[key]);
+                    ((Control)ht[key]).Dispose();
                 }
                 catch { }
             }
