@@ -106,6 +106,13 @@ namespace Velreto.Client.EMR
                     //update lists
                     PopulateUI();
                 }
+                else
+                {
+                    // put the dropdown back on the category being edited
+                    ddReportCat.SelectedIndexChanged -= ddReportCat_SelectedIndexChanged;
+                    ddReportCat.SelectedValue = categoryID;
+                    ddReportCat.SelectedIndexChanged += ddReportCat_SelectedIndexChanged;
+                }
             }
             else
             {
@@ -165,8 +172,10 @@ namespace Velreto.Client.EMR
             if (editMode)
                 if (DialogResult.Yes == MessageBox.Show("You have Pending Changes, Continuing will lose the changes\n Do you want to continue and lose your changes?", "Cancel Verification?", MessageBoxButtons.YesNo, MessageBoxIcon.Warning))
                 {
-                    // Only the list bindings are cleared here. editMode and the edited tables are
+                    // The list bindings are cleared and editMode is reset. The edited tables are
                     // left as they are.
+                    editMode = false;
+                    EnableButtons(false);
                     lstAssigned.DataSource = null;
                     lstAvailable.DataSource = null;
                     //disable arrows
