@@ -186,6 +186,15 @@ namespace Velreto.Client.EMR
             {
                 e.CellStyle.BackColor = Color.FromArgb(219, 238, 255);
             }
+            string endDateStatus = ((DataRowView)(dgvTasks.Rows[e.RowIndex].DataBoundItem))["EndDateStatus"].ToString();
+            if (endDateStatus == "1")
+            {
+                e.CellStyle.BackColor = Color.FromArgb(255, 220, 157);
+            }
+            else if (endDateStatus == "2")
+            {
+                e.CellStyle.BackColor = Color.FromArgb(255, 181, 167);
+            }
 
             if (dgvTasks.Columns[e.ColumnIndex].Name == "Documentation")
             {
