@@ -745,7 +745,6 @@ namespace Velreto.Client.EMR
                     {
                         // "No" moves the grid back to the record being edited.
                         PositionGrid(xEMRDocumentTypeID);
-                        PopulateUI();
                     }
                 }
             }
@@ -910,6 +909,10 @@ namespace Velreto.Client.EMR
             //load the xaml
             if (fName != string.Empty)
             {
+                if (!File.Exists(fName))
+                {
+                    return "Could not locate the required Layout Information file " + fName + "\n\r";
+                }
                 StreamReader sr = new StreamReader(fName);
                 //This is the XAML, as a string
                 str = sr.ReadToEnd();
