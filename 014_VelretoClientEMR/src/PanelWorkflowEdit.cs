@@ -252,8 +252,8 @@ namespace Velreto.Client.EMR
         public void RefreshData()
         {
 
-            // Cleared so the selection below is taken from the grid's current position.
-            EMRWFWorkflowID = 0;
+            // Kept so the step chosen before the refresh can be selected again after rebinding.
+            int selectedID = EMRWFWorkflowID;
 
             Velreto.Server.EMR server = new Velreto.Server.EMR();
 
@@ -364,6 +364,7 @@ namespace Velreto.Client.EMR
             // bound.
             this.dgdWorkflowItems.DataSource = null;
             this.dgdWorkflowItems.DataSource = dvGridData;
+            EMRWFWorkflowID = selectedID;
 
             CurrencyManager cm = (CurrencyManager)this.BindingContext[dvGridData];
             // The selection falls back to the first row only when nothing was picked and the grid
@@ -378,6 +379,10 @@ namespace Velreto.Client.EMR
             }
 
             PositionGrid(EMRWFWorkflowID);
+            if (cm.Position >= 0 && cm.Position < dvGridData.Count)
+            {
+                EMRWFWorkflowID = (int)dvGridData[cm.Position]["EMRWFWorkflowID"];
+            }
         }
 
         private void AddGridColumn(DataGridColumnStyle cs, DataGridTableStyle ts)
