@@ -127,8 +127,8 @@ namespace Velreto.Client.EMR
                 lstTemplates.DataSource = dsResidentManager.Tables["Templates"];
                 lstTemplates.ValueMember = "EMRCareGroupTemplateID";
                 lstTemplates.DisplayMember = "TemplateName";
-                lstTemplates.SelectedIndexChanged += new System.EventHandler(lstTemplates_SelectedIndexChanged);
                 PopulateUI();
+                lstTemplates.SelectedIndexChanged += new System.EventHandler(lstTemplates_SelectedIndexChanged);
             }
             // If the remembered id is not in the fresh Templates table, for example 0 or a deleted
             // template, the first active template is selected instead. If none is active, the
@@ -149,6 +149,9 @@ namespace Velreto.Client.EMR
                 lstTemplates.SelectValue(EMRCareGroupTemplateID);
                 panelCareGroupAssignment1.Enabled = true;
             }
+            // PopulateUI selected with the handler detached, so the fields and id follow the selection here.
+            if (UpdateList)
+                lstTemplates_SelectedIndexChanged(this, new EventArgs());
 
             //If no Templates exist, the count, form level, will not have a record, use the universe count
             if (EMRCareGroupTemplateID == 0)
