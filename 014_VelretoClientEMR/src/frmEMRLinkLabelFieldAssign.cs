@@ -55,7 +55,7 @@ namespace Velreto.Client.EMR
                 dsLinkDocument = EMR.EMRLinkLabelDocmentSelect(EMRDocumentTypeID, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
                 dtLinkFields = dsLinkDocument.Tables["EMRLinkLabelFields"];
                 // This sets the key that Rows.Find uses when a field is loaded, saved and drawn.
-                dtLinkFields.PrimaryKey = new DataColumn[2] { dtLinkFields.Columns["LLFieldName"], dtLinkFields.Columns["LLFieldNameK"]};
+                dtLinkFields.PrimaryKey = new DataColumn[1] { dtLinkFields.Columns["LLFieldName"] };
                 dtEMRROFunctions = dsLinkDocument.Tables["EMRROFunctions"];
                 dtDocumentStatus = dsLinkDocument.Tables["EMRDocumentStatus"];
                 dtLinkType = dsLinkDocument.Tables["EMRLinkLabelTypes"];
@@ -406,6 +406,10 @@ namespace Velreto.Client.EMR
                             EnableButtons();
                         }
                     }
+                    else
+                    {
+                        lstLLFields.SelectedIndex = LLFieldIndex;
+                    }
                 }
                 else
                 {
@@ -535,7 +539,7 @@ namespace Velreto.Client.EMR
                 }
                 catch
                 {
-                    dirty = false;
+                    dirty = true;
                     EnableButtons();
                 }
                 // Any status change clears the rule text so a rule is chosen again. This also
@@ -573,8 +577,8 @@ namespace Velreto.Client.EMR
                 // cleared and disabled instead.
                 try
                 {
-                    cmbLinkType.SelectedValue = (int)drFieldInfo["SourceDocumentTypeID"];
-                    cmbDocument.SelectedItem = drFieldInfo["SourceFieldName"].ToString();
+                    cmbLinkType.SelectedValue = (int)drFieldInfo["LinkTypeID"];
+                    cmbDocument.SelectedValue = (int)drFieldInfo["SourceDocumentTypeID"];
                     cmbMinimumStatus.SelectedValue = (int)drFieldInfo["StatusID"];
                     RuleID = (int)drFieldInfo["RuleID"];
                     RuleN = (int)drFieldInfo["RuleN"];
