@@ -154,7 +154,7 @@ namespace Velreto.Client.EMR
 
             this.dtReadOnlyFields = this.dsEMRRODocument.Tables["EMRReadOnlyFields"];
             // The key lets the handlers look up a stored mapping by the read-only field name.
-            this.dtReadOnlyFields.PrimaryKey = new DataColumn[] { this.dtReadOnlyFields.Columns["ROFieldName"], this.dtReadOnlyFields.Columns["ROFieldNameK"] };
+            this.dtReadOnlyFields.PrimaryKey = new DataColumn[] { this.dtReadOnlyFields.Columns["ROFieldName"] };
 
             this.dtEMRROFunctions = this.dsEMRRODocument.Tables["EMRROFunctions"];
 
