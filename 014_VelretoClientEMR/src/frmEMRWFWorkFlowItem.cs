@@ -208,13 +208,14 @@ namespace Velreto.Client.EMR
 		}
         /// <summary>
         /// True means the auto-approve check passes: either there is no approve action on the save
-        /// event, or a "Complete" Save Type condition was found. This is a field, so its last
-        /// result carries over between calls to isValid.
+        /// event, or a "Complete" Save Type condition was found. It is reset at the start of
+        /// each call to isValid.
         /// </summary>
         private bool hasApproveDocumentAction = true;
 		private Boolean isValid()
 		{
 			string errMsg = string.Empty;
+			hasApproveDocumentAction = true;
             
 			if (this.tbxWFName.Text.Length == 0) errMsg = "\"Workflow Name\" is Required";
 			if (this.tbxWFDescription.Text.Length == 0)errMsg+="\n\"Workflow Description\" is Required";
