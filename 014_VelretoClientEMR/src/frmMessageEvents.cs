@@ -82,7 +82,7 @@ namespace Velreto.Client.EMR
             this.DeleteTab(DeleteArgs.Key);
             // The tab, row and control for a step share the index Key, so each is removed at that
             // index.
-            this.dtEvent.Rows[DeleteArgs.Key].Delete();
+            this.dtEvent.Rows.RemoveAt(DeleteArgs.Key);
             this.controls.RemoveAt(DeleteArgs.Key);
 
             if (this.tabSteps.TabPages.Count == 0)
