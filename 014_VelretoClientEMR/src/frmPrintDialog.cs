@@ -344,9 +344,9 @@ namespace Velreto.Client.EMR
                 dtTypes.Columns.Add(new DataColumn("TypeID", typeof(Int32)));
                 dtTypes.Columns.Add(new DataColumn("Description", typeof(String)));
                 dtTypes.Columns.Add(new DataColumn("GroupFlag", typeof(Int32)));
-                // TypeID is the primary key, so a type linked to several checked categories is
-                // added once because of the Find check below.
-                dtTypes.PrimaryKey = new DataColumn[] { dtTypes.Columns["TypeID"] };
+                // TypeID and GroupFlag form the primary key, so a type linked to several checked
+                // categories is added once because of the Find check below.
+                dtTypes.PrimaryKey = new DataColumn[] { dtTypes.Columns["TypeID"], dtTypes.Columns["GroupFlag"] };
                 DataRow drTypes;
                 DataRow[] drDescription;
     
@@ -364,13 +364,17 @@ namespace Velreto.Client.EMR
                             Int32 iType = 0;
                             string sType = "";
                             iType = (Int32)dvTypes[j]["xEMRDocumentTypeID"];
+                            if (((EMRSecurityContext)Cache.GetCacheObject("EMRSecurityContext")).CheckFunctionalSecurity("Document Types", ((Int32)dvTypes[j]["GroupFlag"] == 1 ? "Document Group" : "Document Type"), iType.ToString(), "", "") >= 3)
+                            {
+                                continue;
+                            }
                             drDescription = dsData.Tables["xEMRDocumentType"].Select("xEMRDocumentTypeID=" + iType.ToString());
                             if (drDescription.GetLength(0) > 0)
                             {
                                 sType = drDescription[0]["Description"].ToString();
                             }
                             
-                            if (dtTypes.Rows.Find(iType) == null)
+                            if (dtTypes.Rows.Find(new object[] { iType, (Int32)dvTypes[j]["GroupFlag"] }) == null)
                             {
                                 drTypes = dtTypes.NewRow();
                                 drTypes["TypeID"] = iType;
