@@ -440,13 +440,12 @@ namespace Velreto.Client.EMR
             int iBlank = 0;
             int iTotal = 0;
 
-            // The cast in foreach assumes panel1 holds only ControlRule instances; any other
-            // control type would throw here.
-            foreach (ControlRule cr in panel1.Controls)
+            // Every row in the view is counted, across all pages, not only the rules shown.
+            foreach (DataRowView drv in dv)
             {
                 iTotal++;
                 // A new row starts with CPRuleID 0, so it counts as blank until a rule is picked.
-                if (cr.CPRuleID <= 0)
+                if ((int)drv["CPRuleID"] <= 0)
                 {
                     iBlank++;
                 }
@@ -468,13 +467,13 @@ namespace Velreto.Client.EMR
                 Hashtable h = new Hashtable();
                 try
                 {
-                    foreach (ControlRule cr in panel1.Controls)
+                    foreach (DataRowView drv in dv)
                     {
                         // Hashtable.Add throws on a key that is already present, and that
                         // exception is what flags a duplicate. This runs only after the blank
                         // check passes, so several unset rules with ID 0 are reported as blank,
                         // not as duplicates.
-                        h.Add(cr.CPRuleID, cr.CPRuleID);
+                        h.Add((int)drv["CPRuleID"], (int)drv["CPRuleID"]);
                     }
                 }
                 catch
