@@ -553,8 +553,9 @@ namespace Velreto.Client.EMR {
                 if (Cache.CheckCacheExists("xEMRDashboardAssignments"))
                     Cache.RemovefromCache("xEMRDashboardAssignments");
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("The dashboard assignments could not be saved.\n" + ex.Message);
                 // Only the row's pending values are rolled back. The grid reload below rebuilds
                 // the list from the row, so it shows the last accepted Definition.
                 currentAssignmentRow.RejectChanges();
