@@ -367,10 +367,9 @@ namespace Velreto.Client.EMRBackUpReport
                                 dr["EMRScheduleID"] = (int)drSched["EMRTaskScheduleID"];
                                 dr["EMROrderID"] = (int)drSched["EMROrderID"];
                                 dr["EMROrderAdministrationID"] = 0;
-                                // The "hh" pattern is a 12-hour clock without AM/PM, so a 14:00
-                                // occurrence is parsed back as 02:00; EMRScheduleDate on these
-                                // rows can then differ from the generated occurrence.
-                                dr["EMRScheduleDate"] = DateTime.Parse(dtRecurrence.ToString("MM/dd/yyyy hh:mm:ss"));
+                                // The "HH" pattern is a 24-hour clock, so a 14:00 occurrence is
+                                // parsed back as 14:00 and EMRScheduleDate matches the occurrence.
+                                dr["EMRScheduleDate"] = DateTime.Parse(dtRecurrence.ToString("MM/dd/yyyy HH:mm:ss"));
                                 dr["OrderDescription"] = drArrayOrders[0]["Description"];
                                 dr["EMROrderDate"] = (DateTime)drArrayOrders[0]["OrderDate"];
                                 dr["SchedDate"] = DateTime.Parse(dtRecurrence.ToString("MM/dd/yyyy"));
