@@ -91,6 +91,8 @@ namespace EMRBackUpViewer
 			this.CenterToScreen();
 
             mnuMain.MenuItems[0].MenuItems[0].Click += new System.EventHandler(OnMenuClick);
+            treeNavigate.BeforeSelect -= new TreeViewCancelEventHandler(treeNavigate_BeforeSelect);
+			treeNavigate.AfterSelect -= new TreeViewEventHandler(treeNavigate_AfterSelect);
             treeNavigate.BeforeSelect += new TreeViewCancelEventHandler(treeNavigate_BeforeSelect);
 			treeNavigate.AfterSelect += new TreeViewEventHandler(treeNavigate_AfterSelect);
 
@@ -781,7 +783,7 @@ namespace EMRBackUpViewer
 			//Recreate Navigation Bar
 			this.Controls.Remove(this.treeNavigate);
 			// The tree is replaced rather than just cleared, so its handlers must be wired again
-			// here. The handlers the constructor wired apply only to the designer's tree.
+			// here. The constructor, which wires them after this call, removes these first.
 			this.treeNavigate = new System.Windows.Forms.TreeView();
 			treeNavigate.TabStop = false;
 			treeNavigate.HideSelection = false;
@@ -950,7 +952,9 @@ namespace EMRBackUpViewer
 				lblDischargeDate1.Text = ((DateTime)cCC.EpisodeEnd).ToString("MM/dd/yyyy");
 				// Age is the year difference, less one when the month/day of the end date falls
 				// before the birthday. Example: DOB 1940-06-15 and end 2010-06-14 give 70 - 1 =
-				// 69. With an end date present, DOB is cast without a Null check.
+				// 69. With an end date present, age is shown only when DOB is not Null.
+				if (cCC.DOB.ToString() != "Null")
+				{
 				Age = ((DateTime)cCC.EpisodeEnd).Year - ((DateTime)cCC.DOB).Year;
 				if (((DateTime)cCC.EpisodeEnd).Month < ((DateTime)cCC.DOB).Month)
 				{
@@ -965,6 +969,11 @@ namespace EMRBackUpViewer
 					}
 				}
 				lblAge.Text = "Age: " + Age.ToString();
+				}
+				else
+				{
+					lblAge.Text = "Age: ";
+				}
 			}
 			else
 			{
