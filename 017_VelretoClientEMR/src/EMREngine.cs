@@ -193,9 +193,8 @@ namespace Velreto.Client.EMR
         }
 
         /// <summary>
-        /// Clears the control table, loads layout and schema from cache or server, optionally fills
-        /// dsData through reflection, builds the controls and applies field security; htROControls
-        /// is not cleared here.
+        /// Clears the control tables, loads layout and schema from cache or server, optionally fills
+        /// dsData through reflection, builds the controls and applies field security.
         /// </summary>
         public void Initialize(int DocumentTypeID, int Page)
         {
@@ -203,6 +202,7 @@ namespace Velreto.Client.EMR
             this.Page = Page;
 
             htControls.Clear();
+            htROControls.Clear();
 
             int DisplayType = 0;
 
@@ -408,14 +408,14 @@ namespace Velreto.Client.EMR
                         //Now check to see if anything in the node has changed (including subnodes such as Values and Options
                         if (!bChanged)
                         {
-                            // Only the first non-Field child decides; one InnerXml comparison then
-                            // covers all non-Field content, and nested Fields are judged
-                            // separately by the recursive call.
+                            // Only the first non-Field child decides; one comparison of the
+                            // non-Field children then covers all non-Field content, and nested
+                            // Fields are judged separately by the recursive call.
                             foreach (XmlNode xm in xn.ChildNodes)
                             {
                                 if (xm.Name != "Field")
                                 {
-                                    if (xn.InnerXml != matchingNode.InnerXml)
+                                    if (NonFieldXml(xn) != NonFieldXml(matchingNode))
                                     {
                                         bChanged = true;
                                     }
@@ -446,6 +446,17 @@ namespace Velreto.Client.EMR
                     CheckNodes(xn.ChildNodes);
                 }
             }
+        }
+
+        private static string NonFieldXml(XmlNode n)
+        {
+            StringBuilder sb = new StringBuilder();
+            foreach (XmlNode ch in n.ChildNodes)
+            {
+                if (ch.Name != "Field")
+                    sb.Append(ch.OuterXml);
+            }
+            return sb.ToString();
         }
 
         public bool GetChanged()
