@@ -525,7 +525,7 @@ namespace Velreto.Client.EMR
                         LinkOK = true;
                         break;
                     case 2:
-                        if (this.DocID.Contains("%"))
+                        if (tbxDocument.Text != "" && this.DocID.Contains("%"))
                         {
                             // A DocID with "%" holds the category and document together. For
                             // example, "7%123" gives "7:::123".
