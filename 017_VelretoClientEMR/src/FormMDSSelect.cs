@@ -74,7 +74,7 @@ namespace Velreto.Client.EMR {
             // the GroupFlag argument is ignored.
             if (DocID.Contains(":::")) {
                 string [] sFields = DocID.Replace(":::","|").Split('|');
-                this.DocID = Convert.ToInt32(sFields[0]);
+                this.DocID = Convert.ToInt32(sFields[0].Substring(sFields[0].IndexOf('%') + 1));
                 this.GroupFlag = Convert.ToInt32(sFields[1]);
             }
             else {
@@ -92,6 +92,7 @@ namespace Velreto.Client.EMR {
             // Kept for the category-document lookup.
             OrgUnitID = ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID;
 
+            int iRequestedID = this.DocID;
             if (NavLocation == 1)
             {
                 strDocIDCol = "MDSID";
@@ -100,11 +101,6 @@ namespace Velreto.Client.EMR {
                 dgDocs1.Visible = false;
                 // When rows exist, this call replaces this.DocID with the id of the first row.
                 LoadMDSGrid(strDocIDCol);
-
-                if (this.DocID > 0)
-                {
-                    PositionGrid(this.DocID);
-                }
             }
             else
             {
@@ -116,6 +112,13 @@ namespace Velreto.Client.EMR {
             }
 
             this.Visible = true;
+
+            // The grid is moved to the requested record once it is shown; Mono's DataGrid refuses
+            // a new current row before its handle exists.
+            if (NavLocation == 1 && iRequestedID > 0)
+            {
+                PositionGrid(iRequestedID);
+            }
         }
         
         private void LoadMDSGrid(string strDocIDCol)
