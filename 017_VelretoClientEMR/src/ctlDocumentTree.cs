@@ -223,6 +223,8 @@ namespace Velreto.Client.EMR
 			sContext = (SecurityContext) Cache.GetCacheObject("SecurityContext");
 
 		this.tvDocs.Nodes.Clear();
+		this.mtnSelectedType = null;
+		this.mtnSelectedDoc = null;
 		dtClass.Clear();
 		mChartData = pChartData;
 		mCurrentTreeType = pTreeType;
@@ -1191,11 +1193,12 @@ namespace Velreto.Client.EMR
 				}
 				else
 				{				
-					// Offline, the add, edit, delete, unlock and permanent-record items are hidden
-					// rather than disabled. Only the AvailableActions setter makes them visible
-					// again.
+					// Offline, the add, edit, delete, unlock and permanent-record items are hidden.
+					// Edit is also disabled so a double-click does not open it. Only the
+					// AvailableActions setter makes them visible again.
 					addToolStripMenuItem.Visible = false;
 					editToolStripMenuItem.Visible = false;
+					editToolStripMenuItem.Enabled = false;
 					deleteToolStripMenuItem.Visible = false;
 					unlockToolStripMenuItem.Visible = false;
 					permanentRecordToolStripMenuItem.Visible = false;
