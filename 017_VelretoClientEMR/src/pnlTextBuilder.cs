@@ -424,7 +424,7 @@ namespace Velreto.Client.EMR
 
 		private void XPathFromXmlParent(XmlNode pnodParent, ref string pstrXPath)
 		{
-			if (pnodParent.ParentNode != null)
+			if (pnodParent != mnodSchema && pnodParent.ParentNode != null)
 			{
 				string strItem = pnodParent.Name;
 				if (pnodParent.Attributes["Text"] != null){ strItem = strItem + "[@Text=" + QuoteSafeXPath(pnodParent.Attributes["Text"].Value) + "]"; }
@@ -567,6 +567,7 @@ namespace Velreto.Client.EMR
 							tnPeer.Checked = false;
 						}
 					}
+					tvOutline.SelectedNode = e.Node;
 				}
 			}
 			else
@@ -653,7 +654,7 @@ namespace Velreto.Client.EMR
 						break;
 				}
 
-				if (strEditError.Length > 0)
+				if (strEditError.Length > 0 && strValue != nodAttributes.Attributes["Extra"].Value)
 				{
 					MessageBox.Show(strEditError);
 					txtExtraValue.SelectAll();
