@@ -1,4 +1,5 @@
 using System;
+using System.Security;
 using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
@@ -415,12 +416,12 @@ namespace Velreto.Client.EMRData
         public string GetFormat()
         {
             string format = "";
-            // Numeric columns use the stored format string, and dates use a short date, with or
-            // without time. Every other column gets an empty format.
+            // Numeric columns use a fixed-point format with the column's precision, and dates use a
+            // short date, with or without time. Every other column gets an empty format.
             if (mblnIsNumeric || mColDataType == ColumnDataType.Numeric)
             {
 
-                format = mstrFormat;
+                format = "{0:F" + mintPrecision.ToString() + "}";
 
             }
             else if (mColDataType == ColumnDataType.DateTime)
@@ -563,12 +564,11 @@ namespace Velreto.Client.EMRData
         public virtual string GetResults()
         {
             StringBuilder strOut = new StringBuilder();
-            // Values are written without XML escaping. A quote, "<" or "&" in a display text or
-            // name produces markup that the XmlNode constructor may not be able to read back.
+            // Text values are XML escaped so that the XmlNode constructor can read them back.
             strOut.Append("<column");
-            strOut.AppendFormat(" datamember=\"{0}\"", DataMember);
-            strOut.AppendFormat(" name=\"{0}\"", Name);
-            strOut.AppendFormat(" displayText=\"{0}\"", DisplayText);
+            strOut.AppendFormat(" datamember=\"{0}\"", SecurityElement.Escape(DataMember));
+            strOut.AppendFormat(" name=\"{0}\"", SecurityElement.Escape(Name));
+            strOut.AppendFormat(" displayText=\"{0}\"", SecurityElement.Escape(DisplayText));
             strOut.AppendFormat(" width=\"{0}\"", Width);
             strOut.AppendFormat(" visible=\"{0}\"", Visible);
             strOut.AppendFormat(" visibleIndex=\"{0}\"", VisibleIndex);
