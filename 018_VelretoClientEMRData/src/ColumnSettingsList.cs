@@ -19,8 +19,8 @@ namespace Velreto.Client.EMRData
         {
             get
             {
-                // This is computed once and cached. Adding, removing or clearing columns later
-                // does not refresh the value.
+                // This is computed once and cached until the list is re-initialized. Adding,
+                // removing or clearing columns directly does not refresh the value.
                 if (_groupNames == null)
                 {
                     _groupNames = GetGroupName();
@@ -165,6 +165,7 @@ namespace Velreto.Client.EMRData
         public void Initialize(XmlNode columnsNode)
         {
             Clear();
+            _groupNames = null;
             // Any existing columns are dropped first. Only direct child column elements are read.
             foreach (XmlNode columnNode in columnsNode.SelectNodes("./column"))
             {
@@ -176,6 +177,7 @@ namespace Velreto.Client.EMRData
         public void Initialize(SummaryDataReader reader)
         {
             Clear();
+            _groupNames = null;
             switch (reader.Type)
             {
                 case SummaryDataType.CombinedSummary:
@@ -240,6 +242,7 @@ namespace Velreto.Client.EMRData
         public void Initialize(SummaryDrillDown reader)
         {
             Clear();
+            _groupNames = null;
             foreach (DataField field in reader)
             {
                 // Unlike AddReportFields, this has no try, so one bad field stops the whole load
