@@ -404,6 +404,10 @@ namespace Velreto.Client.EMRData
                 // Unlisted types leave objResponse unchanged, so the control removed above is
                 // added back.
                 default:
+                    if (this.objResponse == null)
+                    {
+                        return;
+                    }
                     break;
             }
 
