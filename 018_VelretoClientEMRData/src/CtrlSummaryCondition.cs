@@ -113,8 +113,8 @@ namespace Velreto.Client.EMRData
     public string GetCondition()
     {
       return "<Condition xEMRDataOperatorID=\"" + cmbOperator.SelectedValue.ToString()
-        + "\" ResponseValue=\"" + objResponse.GetReponseValue()
-        + "\" ResponseDisplay=\"" + objResponse.GetResponseDisplay()
+        + "\" ResponseValue=\"" + System.Security.SecurityElement.Escape(objResponse.GetReponseValue())
+        + "\" ResponseDisplay=\"" + System.Security.SecurityElement.Escape(objResponse.GetResponseDisplay())
         + "\" ResponseType=\"" + objResponse.GetResponseType() 
         + "\" xEMRDataJoinID=\"" + cmbJoin.SelectedIndex.ToString()
         + "\"/>";
