@@ -402,10 +402,17 @@ namespace Velreto.Client.EMRData
 
                 try
                 {
-                    // A missing column or a null value lands in the empty catch and leaves the
-                    // remaining value at 0, which counts as no dependency. If only hasReport
-                    // fails, hasChart keeps what was read.
+                    // A missing column or a null value lands in an empty catch and leaves that
+                    // value at 0, which counts as no dependency. Each value is read on its own,
+                    // so one failing does not skip the other.
                     hasChart = (int)dvSummary[rowIndex]["hasChart"];
+                }
+                catch
+                {
+                }
+
+                try
+                {
                     hasReport = (int)dvSummary[rowIndex]["hasReport"];
                 }
                 catch
