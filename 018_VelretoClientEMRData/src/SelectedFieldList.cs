@@ -92,9 +92,10 @@ namespace Velreto.Client.EMRData
 		{
 			if (fieldNode != null)
 			{
-				// Each of the three attributes is required. If one is missing, SelectSingleNode
-				// returns null and reading Value throws.
-				_id = fieldNode.SelectSingleNode("@SummaryID").Value;
+				// The name and display attributes are required. If one is missing, SelectSingleNode
+				// returns null and reading Value throws. A missing SummaryID leaves the id null.
+				XmlNode idNode = fieldNode.SelectSingleNode("@SummaryID");
+				_id = idNode == null ? null : idNode.Value;
 				_name = fieldNode.SelectSingleNode("@SummaryFieldName").Value;
 				_display = fieldNode.SelectSingleNode("@Display").Value;
 			}
