@@ -391,9 +391,8 @@ namespace Velreto.Client.EMRData
 						// this point to key htCache.
 						dtCache.Rows.Add(dr);
 
+						htCache.Add((int)dr["CacheID"],ds);
 					}
-
-					htCache.Add((int)dr["CacheID"],ds);
 				}
 			}
 			// Evicts entries idle for more than 1 minute. The set just returned stays, because its
@@ -431,10 +430,9 @@ namespace Velreto.Client.EMRData
 					// checked.
 					for(int i = dtCache.Rows.Count-1; i >= 0;i--)
 					{
-						// Created and LastUsed hold DateTime.Now plus Cache.tsOffset, while this
-						// compares against plain DateTime.Now. A nonzero offset therefore moves
-						// the expiry point.
-						if((DateTime.Now - DateTime.Parse(dtCache.Rows[i]["Created"].ToString())).TotalMinutes > ExpireMinutes)
+						// Created and LastUsed hold DateTime.Now plus Cache.tsOffset, and this
+						// compares against the same offset time.
+						if(((DateTime.Now + Cache.tsOffset) - DateTime.Parse(dtCache.Rows[i]["Created"].ToString())).TotalMinutes > ExpireMinutes)
 						{
 							DataSet ds = (DataSet)htCache[(int)(dtCache.Rows[i]["CacheID"])];
 							htCache.Remove((int)(dtCache.Rows[i]["CacheID"]));
@@ -465,7 +463,7 @@ namespace Velreto.Client.EMRData
 				{
 					for(int i = dtCache.Rows.Count-1; i >= 0;i--)
 					{
-						if((DateTime.Now - DateTime.Parse(dtCache.Rows[i]["LastUsed"].ToString())).TotalMinutes > UnusedMinutes)
+						if(((DateTime.Now + Cache.tsOffset) - DateTime.Parse(dtCache.Rows[i]["LastUsed"].ToString())).TotalMinutes > UnusedMinutes)
 						{
 							DataSet ds = (DataSet)htCache[(int)(dtCache.Rows[i]["CacheID"])];
 							htCache.Remove((int)(dtCache.Rows[i]["CacheID"]));
@@ -511,9 +509,9 @@ namespace Velreto.Client.EMRData
 			sb.Append("<ReportFields>");
 			foreach(DataRow row in dtFields.Rows)
 			{
-				// Field values go into the attributes without escaping, so a quote or angle
-				// bracket in a value breaks the XML.
-				sb.Append("<Field Name=\"" + Convert.ToString(row["FieldName"]) + "\" DisplayName=\"" + Convert.ToString(row["FieldDisplay"]) + "\" DataType=\"" + Convert.ToString(row["DataType"]) + "\"/>");
+				// The display name is escaped for XML; the field name and data type go into the
+				// attributes as they are.
+				sb.Append("<Field Name=\"" + Convert.ToString(row["FieldName"]) + "\" DisplayName=\"" + System.Security.SecurityElement.Escape(Convert.ToString(row["FieldDisplay"])) + "\" DataType=\"" + Convert.ToString(row["DataType"]) + "\"/>");
 			}
 			sb.Append("</ReportFields>");
 			return sb.ToString();
