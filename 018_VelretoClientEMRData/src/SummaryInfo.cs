@@ -106,7 +106,9 @@ namespace Velreto.Client.EMRData
                 // different summaries stay distinct; any failure leaves Field null.
                 try
                 {
-                    _field = new DataField(node.SelectSingleNode("Field"), (type == SummaryDataType.CombinedSummary) ? _number.ToString() : "");
+                    XmlNode fieldNode = node.SelectSingleNode("Field");
+                    if (fieldNode != null)
+                        _field = new DataField(fieldNode, (type == SummaryDataType.CombinedSummary) ? _number.ToString() : "");
                 }
                 catch{}
             }
