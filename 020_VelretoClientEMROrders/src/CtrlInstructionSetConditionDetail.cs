@@ -71,13 +71,19 @@ namespace Velreto.Client.EMROrders
 				{
 					lblConditionDetail.Text = string.Format(strField + " is Empty");
 				}
-				// The colours are never reset here, so a control first shown as passed stays blue
-				// when reinitialized with a failed node.
+				// The colours are set for both outcomes, so a reinitialized control shows the
+				// look of its current node.
 				if (!Convert.ToBoolean(mnodCondition.Attributes["isFailed"].Value)) 
 				{
 					pnlConditionDetail.BackColor = Color.White;
 					pnlConditionDetail.BorderColor = Color.RoyalBlue;
 					pnlConditionDetail.BorderColorHighlight = Color.CornflowerBlue;
+				}
+				else
+				{
+					pnlConditionDetail.BackColor = Color.LightYellow;
+					pnlConditionDetail.BorderColor = Color.Crimson;
+					pnlConditionDetail.BorderColorHighlight = Color.Red;
 				}
 			}
 		}
