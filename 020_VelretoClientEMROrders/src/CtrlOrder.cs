@@ -329,6 +329,7 @@ namespace Velreto.Client.EMROrders
 
             // Administration is disabled by default in the designer and is enabled only through
             // one of these category permissions.
+            this.administrationToolStripMenuItem.Enabled = false;
             if ((currentCategory.ToLower().Contains("medication") && mobjEMRSecurityContext.CheckOption("Orders", "Order Management", "Administer Medication") == 1)
                || (currentCategory.ToLower().Contains("nursing") && mobjEMRSecurityContext.CheckOption("Orders", "Order Management", "Administer Treatment-Nursing") == 1)
                || (currentCategory.ToLower().Contains("general") && mobjEMRSecurityContext.CheckOption("Orders", "Order Management", "Administer General") == 1))
