@@ -90,9 +90,11 @@ namespace Velreto.Client.EMROrders
 		/// </summary>
 		public void Initialize(DataTable dtTask, string Time)
 		{
+			if (this.mblnIsExpanded) CtrlTaskPlannerItem_Click(this, EventArgs.Empty);
 			ClearPanel();
 
 			this.mblnIsExpanded = false;
+			this.midxCurrentPage = 0;
 			this.dtTask = dtTask;
 
 			this.CountItems();
@@ -141,7 +143,10 @@ namespace Velreto.Client.EMROrders
 				if (Status == -999)
 				{
 					dtTask.Rows.Remove(rows[0]);
-					BuildPage(midxCurrentPage);
+					if (midxCurrentPage > 0 && midxCurrentPage * MAX_PAGE_CONTROLS >= dtTask.Rows.Count)
+						midxCurrentPage--;
+					if (mblnIsExpanded)
+						BuildPage(midxCurrentPage);
 				}
 				else
 					rows[0]["Status"] = Status;
