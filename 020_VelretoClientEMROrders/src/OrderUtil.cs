@@ -408,18 +408,18 @@ namespace Velreto.Client.EMROrders
                 
                 if (DoseInfoNode != null)
                 {
-                    if (Convert.ToInt32(DoseInfoNode.SelectSingleNode("DOSE/@WarningOff").Value.ToString()) == WarningOff)
+                    if (Convert.ToInt32(DoseInfoNode.SelectSingleNode("@WarningOff").Value.ToString()) == WarningOff)
                     {
                         return result;
                     }
                     else
                     {
                         DoseInfoNode.Attributes["WarningOff"].Value = WarningOff.ToString() ;
-                        DoseInfoNode.SelectSingleNode("DOSE/WARNINGBY").Value = sc.UserName.ToString();
-                        DoseInfoNode.SelectSingleNode("Dose/WARNINGON").Value = DateTime.Now.ToString();
+                        DoseInfoNode.SelectSingleNode("WARNINGBY").InnerText = sc.UserName.ToString();
+                        DoseInfoNode.SelectSingleNode("WARNINGON").InnerText = DateTime.Now.ToString();
 
-                        OrderInfoDoc.ReplaceChild(DoseInfoNode, OrderInfoDoc.SelectSingleNode("OrderInfo/DOSE"));
-                        result = OrderInfoDoc.ToString();
+                        OrderInfoDoc.DocumentElement.ReplaceChild(DoseInfoNode, OrderInfoDoc.SelectSingleNode("OrderInfo/DOSE"));
+                        result = OrderInfoDoc.OuterXml;
                         
                     }
                 }
