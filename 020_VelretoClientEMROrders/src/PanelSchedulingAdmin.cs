@@ -101,9 +101,10 @@ namespace Velreto.Client.EMROrders
 			{
 				// Another row with the same name and a different ID counts as a duplicate.
 				// Apostrophes are doubled so the name stays inside the filter's quoted literal.
-				// Only rows in the ModifiedCurrent state are searched.
-				if(recurrenceData.EMRRecurrence.Select(string.Format("Name LIKE \'{0}\' AND EMRRecurrenceID <> {1}",
-					row.Name.Replace("'", "''"), row.EMRRecurrenceID), "", DataViewRowState.ModifiedCurrent).Length != 0)
+				// All current rows are searched, modified or not; deleted ones (RecordStatus -1)
+				// are not listed, so their names are free again.
+				if(recurrenceData.EMRRecurrence.Select(string.Format("Name LIKE \'{0}\' AND EMRRecurrenceID <> {1} AND (RecordStatus IS NULL OR RecordStatus <> -1)",
+					row.Name.Replace("'", "''"), row.EMRRecurrenceID), "", DataViewRowState.CurrentRows).Length != 0)
 				{
 					// Thrown only to reach the shared message box below, which returns false.
 					throw new System.Exception("Row names must be unique.");
@@ -231,7 +232,7 @@ namespace Velreto.Client.EMROrders
 		}
 
 		/// <summary>
-		/// While editing, moving to another row asks first. Declining cancels the move and also
+		/// While editing, moving to another row asks first. Declining cancels the move; accepting
 		/// rolls back the dataset's unsaved changes.
 		/// </summary>
 		private void schedulingGrid_RowChanging(object sender, System.ComponentModel.CancelEventArgs e)
@@ -242,12 +243,12 @@ namespace Velreto.Client.EMROrders
 					== DialogResult.Yes)
 				{
 					e.Cancel = false;
+					recurrenceData.RejectChanges();
 					SetEditing(false);
 				}
 				else
 				{
 					e.Cancel = true;
-					recurrenceData.RejectChanges();
 				}
 			}
 		}
