@@ -549,10 +549,10 @@ namespace Velreto.Client.EMROrders
 
                     Form objMAR;
 
-                    // Every type except Order, which covers medication and labs here, opens the
-                    // medication round form. The Order/MarMgmt case opens
+                    // Only Medication opens the medication round form. Labs and the Order/MarMgmt
+                    // case (a general lab order, as the task manager takes it) open
                     // frmLabRoundResidentComplete.
-                    if (intTasktype != (int)TaskType.Order)
+                    if (intTasktype == (int)TaskType.Medication)
                     {
                         DataView dsWaste = new DataView();
 
