@@ -496,7 +496,7 @@ namespace Velreto.Client.EMROrders {
 				string code = diagSearch.DiagCode;
 				string desc = diagSearch.DiagDesc;
 
-				if (dsOrder.Tables["XREFEMROrderLibraryDiagnosis"].Select("xDiagnosisID=" + xDiagID.ToString()).GetLength(0) == 0) {
+				if (dsUpdate.Tables["XREFEMROrderLibraryDiagnosis"].Select("xDiagnosisID=" + xDiagID.ToString()).GetLength(0) == 0) {
 					DataRow dr = dsUpdate.Tables["XREFEMROrderLibraryDiagnosis"].NewRow();
 					dr["xDiagnosisID"] = xDiagID;
 					dr["Code"] = code;
@@ -688,7 +688,9 @@ namespace Velreto.Client.EMROrders {
 		private void btnSchedule_Click(object sender, System.EventArgs e) {
 			frmSelectTask SchedTask = new frmSelectTask();
 			// Fetches the tasks again so the selector sees the current frequency and amount.
+			string taskDescHold = lblSelectedTask.Text;
 			EnableScheduleTask();
+			lblSelectedTask.Text = taskDescHold;
 			// A type of 1 maps to "Library" and anything else to "Set", matching the mapping
 			// applied to the result below.
 			SchedTask.Initialize(dsTask, SelectedTaskID, SelectedTaskType == 1 ? "Library" : "Set", DateTime.Now);
