@@ -253,7 +253,12 @@ namespace Velreto.Client.EMROrders
                     // Any result but OK leaves the form with no order panel, so the navigation
                     // buttons find nothing to save.
                     if (fDispense.DialogResult != DialogResult.OK)
+                    {
+                        SetNextPrev();
+                        ResumeLayout(false);
+                        Cursor.Current = Cursors.Default;
                         return;
+                    }
 
                     // Values edited in the dispensing dialog replace the description and XML given
                     // to the panel.
