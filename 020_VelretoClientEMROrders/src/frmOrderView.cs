@@ -188,6 +188,8 @@ namespace Velreto.Client.EMROrders
 			dtFreq = new DataTable("FreqTab");
 			dtFreq.Columns.Add(new DataColumn("FREQ_INT_ID", typeof(int)));
 			dtFreq.Columns.Add(new DataColumn("FREQ_INT_TEXT_LONG", typeof(string)));
+			// Sorts the "All" placeholder ahead of every real frequency.
+			dtFreq.Columns.Add(new DataColumn("FREQ_SORT_GROUP", typeof(int), "IIF(FREQ_INT_ID = 0, 0, 1)"));
 			// Keyed on the frequency ID so RebuildFullOrder can skip repeats with Rows.Find.
 			dtFreq.PrimaryKey = new DataColumn[] { dtFreq.Columns["FREQ_INT_ID"] };
 
@@ -622,7 +624,7 @@ namespace Velreto.Client.EMROrders
 
 			cmbFreq.DisplayMember = "FREQ_INT_TEXT_LONG";
 			cmbFreq.ValueMember = "FREQ_INT_ID";
-			cmbFreq.DataSource = new DataView(dtFreq,"","FREQ_INT_TEXT_LONG",DataViewRowState.CurrentRows);
+			cmbFreq.DataSource = new DataView(dtFreq,"","FREQ_SORT_GROUP,FREQ_INT_TEXT_LONG",DataViewRowState.CurrentRows);
 
 			cmbDose.DisplayMember = "Description";
 			cmbDose.ValueMember = "DoseTabID";
