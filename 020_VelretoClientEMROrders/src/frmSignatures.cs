@@ -279,6 +279,7 @@ namespace Velreto.Client.EMROrders
             // When skip confirmation is set, the message box is never shown.
             if (this.mblnSkipConfirmation || MessageBox.Show("You are about to sign the order: '" + strDescription + "'. Continue and digitally affix your signature to the order?", "Sign Order", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
+                this.mintSignatureType = 0;
                 this.SignOrder();
             }
         }
@@ -288,6 +289,7 @@ namespace Velreto.Client.EMROrders
 
             if (this.mblnSkipConfirmation || MessageBox.Show("You are about to sign for renewal of the order: '" + strDescription + "'. Continue and digitally affix your signature to the order renewal?", "Sign Order: Renewal", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
+                this.mintSignatureType = 0;
                 this.SignOrder();
             }
         }
@@ -303,6 +305,7 @@ namespace Velreto.Client.EMROrders
             }
             if (this.mblnSkipConfirmation || MessageBox.Show("You are about to sign the " + strType + " order: '" + strDescription + "'. Continue and digitally affix your signature to the order discontinuation?", strTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
+                this.mintSignatureType = ((int)(dsSign.Tables["OrderInfo"].Rows[0]["Status"]) < 0) ? 1 : 2;
                 this.SignOrder();
             }
         }
