@@ -522,7 +522,7 @@ namespace Velreto.Client.EMROrders
 				if ((int)dv[i]["EMRTaskScheduleID"] == PreviousID && (DateTime)dv[i]["TaskDate"] == PreviousDate)
 				{
 					dsloaTasks.Tables["TaskStatus"].Rows.Remove(dv[i].Row);
-					dv[i].Delete();
+					continue;
 				}
 				PreviousID = (int)dv[i]["EMRTaskScheduleID"];
 				PreviousDate = (DateTime)dv[i]["TaskDate"];
