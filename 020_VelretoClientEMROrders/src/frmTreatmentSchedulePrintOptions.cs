@@ -47,11 +47,11 @@ namespace Velreto.Client.EMROrders
                 sb = new StringBuilder();
 
                 sb.Append("<Report FacilityID=\"" + sc.OrgUnitID + "\"");
-                sb.Append(" UserName=\"" + sc.UserName + "\"");
+                sb.Append(" UserName=\"" + System.Security.SecurityElement.Escape(sc.UserName) + "\"");
                 sb.Append(" SecurityName=\"Treatment Scheduling Worklist\"");
-                sb.Append(" FacilityName=\"" + sc.OrgUnitName + "\"");
+                sb.Append(" FacilityName=\"" + System.Security.SecurityElement.Escape(sc.OrgUnitName) + "\"");
                 sb.Append(">");
-                sb.Append("<Parameter name=\"Unit\" value=\"" + mFilter.UnitID + "\" textvalue=\"" + mFilter.UnitName + "\" />");
+                sb.Append("<Parameter name=\"Unit\" value=\"" + mFilter.UnitID + "\" textvalue=\"" + System.Security.SecurityElement.Escape(mFilter.UnitName) + "\" />");
                 sb.Append("<Parameter name=\"Show Scheduled\" value=\"" + mFilter.Scheduled.ToString() + "\" textvalue=\"" + mFilter.Scheduled.ToString() + "\" />");
                 sb.Append("<Parameter name=\"Show Unscheduled\" value=\"" + mFilter.Unscheduled.ToString() + "\" textvalue=\"" + mFilter.Unscheduled.ToString() + "\" />");
                 sb.Append("<Parameter name=\"Show Schedule Not Required\" value=\"" + mFilter.ScheduleNotRequired.ToString() + "\" textvalue=\"" + mFilter.ScheduleNotRequired.ToString() + "\" />");
