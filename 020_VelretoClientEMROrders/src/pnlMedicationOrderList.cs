@@ -427,6 +427,9 @@ namespace Velreto.Client.EMROrders {
         /// from the bound row's flags.
         /// </summary>
         private void dgOrders_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e) {
+            if (e.RowIndex < 0) {
+                return;
+            }
             DataGridViewRow currentRow = dgOrders.Rows[e.RowIndex];
             int intWarning = 0;
             int intScheduled = 0;
