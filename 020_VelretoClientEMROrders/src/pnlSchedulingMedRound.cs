@@ -80,9 +80,9 @@ namespace Velreto.Client.EMROrders
 
             // Builds the text in the list's "h:mm tt" form, so 15:xx gives "3:00 PM".
             if (System.DateTime.Now.Hour > 12)
-                cmbTime.SelectedText = (System.DateTime.Now.Hour - 12) + ":00 " + System.DateTime.Now.ToString("tt");
+                cmbTime.SelectedItem = (System.DateTime.Now.Hour - 12) + ":00 " + System.DateTime.Now.ToString("tt");
             else
-                cmbTime.SelectedText = System.DateTime.Now.Hour + ":00 " + System.DateTime.Now.ToString("tt");
+                cmbTime.SelectedItem = (System.DateTime.Now.Hour == 0 ? 12 : System.DateTime.Now.Hour) + ":00 " + System.DateTime.Now.ToString("tt");
 
             lstEndOptions.SetChecked(0, true);
             numOccurences.Value = 1;
