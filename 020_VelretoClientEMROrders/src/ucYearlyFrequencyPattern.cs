@@ -79,15 +79,19 @@ namespace Velreto.Client.EMROrders
                 {
                     if (this.cboMonth.SelectedItem == null) { throw new Exception("You must select a month."); }
                     if (string.IsNullOrEmpty(this.txtDayOfMonth.Text)) { throw new Exception("You must enter a day of the month."); }
+                    int dayOfMonth;
                     try
                     {
-                        // Only numeric text is enforced here. Range is not checked.
-                        recurrence.DayOfMonth = Convert.ToInt32(this.txtDayOfMonth.Text);
+                        // Only numeric text is enforced here. Range is checked below.
+                        dayOfMonth = Convert.ToInt32(this.txtDayOfMonth.Text);
                     }
                     catch
                     {
                         throw new Exception("Day of month must be a numeric value.");
                     }
+                    // A leap year is used so that February 29 is accepted.
+                    if (dayOfMonth < 1 || dayOfMonth > DateTime.DaysInMonth(2000, this.cboMonth.SelectedIndex + 1)) { throw new Exception("Day of month is not valid for the selected month."); }
+                    recurrence.DayOfMonth = dayOfMonth;
                 }
                 else
                 {
