@@ -416,7 +416,7 @@ namespace Velreto.Server.EMRPrint
 
                             apdf.SetTextColor(0, 0, 0, 0, pageNumber);
                             XmlNode xmlSection = xd.SelectSingleNode("Document/Field[Field/@ReferenceRange]");
-                            for (int c = 0; c < xmlSection.SelectNodes("Field").Count; c++)
+                            for (int c = 0; xmlSection != null && c < xmlSection.SelectNodes("Field").Count; c++)
                             {
 
                                 XmlNode node = xmlSection.SelectNodes("Field")[c];
@@ -432,10 +432,10 @@ namespace Velreto.Server.EMRPrint
                                     // Notes take at least two lines once present.
                                     lineCount = Math.Max(2, lineCount);
                                 }
-                                // The row is printed only if its tallest cell still fits above the
-                                // field's bottom; otherwise c-- repeats this row after the column
-                                // or page break below.
-                                if ((lastYLoc - (lineFeed * (length + lineCount))) >= fi.Bottom)
+                                // The row is printed if its tallest cell still fits above the
+                                // field's bottom or it starts a fresh column; otherwise c-- repeats
+                                // this row after the column or page break below.
+                                if ((lastYLoc - (lineFeed * (length + lineCount))) >= fi.Bottom || lastYLoc == fi.Top - lineFeed)
                                 {
 
                                     apdf.PrintMultilineText(fi.FontName, fi.FontSize, columnWidths[0] + extraOffset, lastYLoc, columnWidths[1] - columnWidths[0], (lineFeed + 3) * length, node.Attributes["Name"].Value, 0, pageNumber);
