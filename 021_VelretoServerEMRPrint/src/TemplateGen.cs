@@ -577,9 +577,8 @@ namespace Velreto.Server.EMRPrint
 
                                 // Despite its name this is the bottom Y of the table in PDF
                                 // coordinates: printable height minus the scaled bottom of the
-                                // control. It is not shifted by page, so it assumes the table sits
-                                // on one page.
-                                float pageHeight = mintPageHeight - DocPrint.ApplyScale(pPrintItem.Y + pPrintItem.Height);
+                                // control, shifted onto page i like the table top.
+                                float pageHeight = mintPageHeight - (DocPrint.ApplyScale(pPrintItem.Y + pPrintItem.Height) - i * mintPageHeight);
                                 float tableY = mintPageStart - (DocPrint.ApplyScale(pPrintItem.Y) - i * mintPageHeight);
 
                                 //subtract height of column headers.
@@ -1108,7 +1107,7 @@ namespace Velreto.Server.EMRPrint
                             // stretches to the bottom of the page, less 30 screen units kept for
                             // margins. The page height is divided by 0.62 so the result is in
                             // screen units like pintY.
-                            pintHeight = Convert.ToInt32(Convert.ToDecimal(mintPageHeight) / new decimal(62, 0, 0, false, 2)) - pintY - 30;     //subtract constant for margins
+                            pintHeight = Convert.ToInt32(Convert.ToDecimal(mintPageHeight) / new decimal(62, 0, 0, false, 2)) - (pintY % Convert.ToInt32(Convert.ToDecimal(mintPageHeight) / new decimal(62, 0, 0, false, 2))) - 30;     //subtract constant for margins
                         }
 
                     	break;
@@ -1160,10 +1159,10 @@ namespace Velreto.Server.EMRPrint
             else
                 intCurrPage = FindTabPage(DocPrint.ApplyScale(X), DocPrint.ApplyScale(Y));
 
-            // The control starts below every existing page, so pages are appended until the last
-            // page reaches the control's bottom edge. Controls that start on an existing page add
-            // no pages, even if they run past the last one.
-            if (intCurrPage == -1)
+            // The control starts below every existing page or on the last one, so pages are
+            // appended until the last page reaches the control's bottom edge. Controls that start
+            // on an earlier page add no pages, even if they run past the last one.
+            if (intCurrPage == -1 || intCurrPage == intWorkingPageCt - 1)
             {
                 PageItem pCurrPageItem = (PageItem)pWorkingHT[intWorkingPageCt - 1];
                 while (pCurrPageItem.YEnd < DocPrint.ApplyScale(Y) + DocPrint.ApplyScale(pintHeight))
