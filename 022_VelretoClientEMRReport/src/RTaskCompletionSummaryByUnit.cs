@@ -283,11 +283,11 @@ namespace Velreto.Client.EMRReport
                             break;
                         case 80: //AutoCancelled                                                            
                         case 99: //Cancelled
-                            // With mblnIncludeAutoCancelled set, an auto-cancelled occurrence is
+                            // Without mblnIncludeAutoCancelled, an auto-cancelled occurrence is
                             // not marked cancelled. The filter value becomes -1 instead, which
                             // reaches the default case below and leaves the row out whatever
                             // completion filter was chosen.
-                            if (intEMRScheduleStatusID == 80 && this.mblnIncludeAutoCancelled == true){
+                            if (intEMRScheduleStatusID == 80 && this.mblnIncludeAutoCancelled == false){
                                 intReportTaskCompleteValue = -1;
                             }
                             else {
