@@ -88,7 +88,7 @@ namespace Velreto.Client.EMRReportView
 
 			// Only a plain string column that is not free text may use LIKE; any other case with
 			// LIKE throws rather than returning false.
-			if (this.ValueType.ToString().ToLower() != "string" || IsFreeText)
+			if (this.ValueType.Name.ToLower() != "string" || IsFreeText)
 			{
 				if (_conditional == ValueConditional.Like)
 				{
