@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using Velreto.Client.EMRData;
 using System.Xml;
+using System.Security;
 using Velreto.Client.EMRSecurity;
 using Velreto.Server;
 using Velreto.ServerProxy;
@@ -217,7 +218,7 @@ namespace Velreto.Client.EMRReportView
 {1}
 {6}
 {5}
-</reportview>", this.Columns.GetResults(), this.SummaryColumns.GetResults(), this._summary, _summaryTitle, _showDetails, (string.IsNullOrEmpty(ReportDefinition) == true ? "" : ReportDefinition), this.DetailColumns.GetResults("detailcolumns"));
+</reportview>", this.Columns.GetResults(), this.SummaryColumns.GetResults(), this._summary, SecurityElement.Escape(_summaryTitle), _showDetails, (string.IsNullOrEmpty(ReportDefinition) == true ? "" : ReportDefinition), this.DetailColumns.GetResults("detailcolumns"));
 
             return rResult;
         }
