@@ -224,16 +224,17 @@ namespace Velreto.Client.EMRReportView
 			//if as of date changed refresh datatable
 			if (refreshDataTableName.Length > 0)
 			{
-				// Only the table the report is bound to is fetched again, for the new as-of date.
-				this.mdtRptData = SummaryData.GetSummaryData(this.mintSummaryID,
-					this.mintClientID,this.mintUnitID,this.mintFacilityID,this.mdtAsOfDate).Tables[refreshDataTableName];
+				// The summary data set is fetched again for the new as-of date.
+				this.mdsRptData = SummaryData.GetSummaryData(this.mintSummaryID,
+					this.mintClientID,this.mintUnitID,this.mintFacilityID,this.mdtAsOfDate);
+				this.mdtRptData = this.mdsRptData.Tables[refreshDataTableName];
 
 				//Change all system fields by adding '_sys' at the end.
-				if (refreshDataTableName == "DetailTab")
+				if (this.mdsRptData.Tables.Contains("DetailTab"))
 				{
 					// This must stay identical to the rename in Initialize, or the reloaded
 					// columns stop matching the report fields.
-					foreach (DataColumn col in this.mdtRptData.Columns)
+					foreach (DataColumn col in this.mdsRptData.Tables["DetailTab"].Columns)
 					{
 						if (col.ColumnName.Contains("~~*SYSTEM*~~") && !col.ColumnName.Contains("Group"))
 						{
