@@ -684,7 +684,7 @@ namespace Velreto.Client.EMRReportView
         /// </summary>
         private void frmReportViewer_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.Control && e.KeyCode == Keys.S)
+            if (e.Control && e.KeyCode == Keys.S && btnSave.Enabled)
             {
                 btnSave_Click(btnSave, new EventArgs());
                 // KeyPreview is on, so the form sees Ctrl+S first; suppressing the key press keeps
@@ -961,8 +961,9 @@ namespace Velreto.Client.EMRReportView
         private void btnPreview_Click(object sender, EventArgs e)
         {
             // Serialize first so the preview reflects the current designer edits, not the last
-            // saved definition.
-            SaveReport();
+            // saved definition. While a subreport is open the main definition is left as it is.
+            if (!mblnIsSubReport)
+                SaveReport();
             int cid = cContext == null ? 0 : cContext.ID;
             int uid = cContext == null ? 0 : cContext.UnitID;
 
