@@ -185,7 +185,7 @@ namespace Velreto.Client.EMR.EMRScripting
 
             intScriptStartingLine = WrapSourceAsClass(ref pstrScriptSource);
 
-            if ((st = CompileScript(pstrScriptSource)).Errors.Count > 0)
+            if ((st = CompileScript(pstrScriptSource)).Errors.HasErrors)
             {
                 return new ExecutionResults(st, intScriptStartingLine);
             }
