@@ -362,11 +362,15 @@ namespace Velreto.Client.EMRSecurity
 						xaAccess_Sec.Value = SecurityLevel.ToString();
 						xeAccess.Attributes.Append(xaAccess_Sec);
 
-						// Unlike the final group below, this pass adds default options of every
-						// xEMRSecurityOptionType, not only type 0.
+						// Like the final group below, this pass adds default options only of
+						// xEMRSecurityOptionType 0.
 						DataView dvOptions = new DataView(dtOptions,"xEMRSecuritySectionID=" + xEMRSecuritySectionID.ToString(),"",DataViewRowState.CurrentRows);
 						foreach(DataRowView drvO in dvOptions)
 						{
+							if((int)drvO["xEMRSecurityOptionType"] != 0)
+							{
+								continue;
+							}
 
 							XmlElement xeOption = xdFunctional.CreateElement("Option");
 
@@ -776,7 +780,7 @@ namespace Velreto.Client.EMRSecurity
 					{
 						string FieldName = xn.SelectSingleNode("@Name").Value.ToString();
 						string SecurityLevel = xn.SelectSingleNode("@SecurityLevel").Value.ToString();
-						string ShowSummary = xn.SelectSingleNode("@ShowSummary").Value.ToString();
+						string ShowSummary = xn.SelectSingleNode("@ShowSummary") == null ? (Convert.ToInt32(SecurityLevel) >= 3 ? "0" : "1") : xn.SelectSingleNode("@ShowSummary").Value.ToString();
 
 						XmlNode xnExisting = xd.SelectSingleNode("Fields/Field[@Name='" + FieldName + "']");
 
