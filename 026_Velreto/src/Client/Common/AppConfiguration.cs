@@ -49,9 +49,8 @@ namespace Velreto.Client.Common
                     // skipped.
                     if (line.Length >= 5 && line.Substring(0, 1) != "*" && line.IndexOf("=") > 0)
                     {
-                        // Split cuts at every "=", so for "URL=a=b" only "a" is returned; text
-                        // after a second "=" is lost.
-                        string[] configValues = line.Split('=');
+                        // Split cuts only at the first "=", so for "URL=a=b" "a=b" is returned.
+                        string[] configValues = line.Split(new char[] { '=' }, 2);
 
                         // Keys match case-insensitively; the first matching line wins.
                         if (configValues[0].ToUpper() == key.ToUpper())
@@ -88,9 +87,12 @@ namespace Velreto.Client.Common
             {
                 string fileText = File.ReadAllText(fileToWrite);
 
-                // Matching here is case-sensitive and by substring, so "XURL=" also matches key
-                // "URL", unlike the reader.
-                int intIndex = fileText.IndexOf(key + "=");
+                // Keys match case-insensitively and only at the start of a line, like the reader.
+                string upperText = fileText.ToUpper();
+                string searchKey = key.ToUpper() + "=";
+                int intIndex = upperText.IndexOf(searchKey, StringComparison.Ordinal);
+                while (intIndex > 0 && fileText[intIndex - 1] != '\n')
+                    intIndex = upperText.IndexOf(searchKey, intIndex + 1, StringComparison.Ordinal);
 
                 if (intIndex >= 0)
                 {
@@ -101,8 +103,8 @@ namespace Velreto.Client.Common
 
                     string lineToRemove = fileText.Substring(intIndex, indx - intIndex);
 
-                    // Replace rewrites every occurrence of that line text, not just the first.
-                    fileText = fileText.Replace(lineToRemove, key + "=" + value);
+                    // Only the matched line is rewritten.
+                    fileText = fileText.Substring(0, intIndex) + key + "=" + value + fileText.Substring(intIndex + lineToRemove.Length);
                 }
                 else
                     fileText += Environment.NewLine + key + "=" + value;
