@@ -282,6 +282,10 @@ namespace Velreto.Client.Common
                 // Remember the scroll offset so RedrawList can restore it after resetting to zero
                 // for relayout.
                 mintCurrentScroll = VerticalScroll.Value;
+                if (c == mCheckSelected)
+                {
+                    mCheckSelected = null;
+                }
                 alItems.Remove((CheckText)c);
                 Controls.Remove(c);
                 c.Dispose();
@@ -612,6 +616,7 @@ namespace Velreto.Client.Common
 
             Controls.Clear();
             alItems.Clear();
+            mCheckSelected = null;
 
             ResumeLayout(false);
             PerformLayout();
