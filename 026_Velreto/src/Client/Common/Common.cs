@@ -370,7 +370,7 @@ namespace Velreto.Client.Common
 				mstrIcon = value;
 				// Only a fully centred layout is switched to icon-left, text-right, so an
 				// alignment picked in the designer is kept.
-				if (value.Length > 0 && mstrIcon.Length > 0 && this.ImageAlign == System.Drawing.ContentAlignment.MiddleCenter && this.TextAlign == System.Drawing.ContentAlignment.MiddleCenter)
+				if (!string.IsNullOrEmpty(mstrIcon) && this.ImageAlign == System.Drawing.ContentAlignment.MiddleCenter && this.TextAlign == System.Drawing.ContentAlignment.MiddleCenter)
 				{
 					this.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 					this.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -406,7 +406,7 @@ namespace Velreto.Client.Common
 				bool defaultPadding = mDesignerPadding == Padding.Empty || mDesignerPadding == VelretoPadding;
 
 				base.Text = value;
-				if (value.Length > 0 && mstrIcon.Length > 0 && this.ImageAlign == System.Drawing.ContentAlignment.MiddleCenter && this.TextAlign == System.Drawing.ContentAlignment.MiddleCenter)
+				if (value.Length > 0 && !string.IsNullOrEmpty(mstrIcon) && this.ImageAlign == System.Drawing.ContentAlignment.MiddleCenter && this.TextAlign == System.Drawing.ContentAlignment.MiddleCenter)
 				{
 					this.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 					this.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
