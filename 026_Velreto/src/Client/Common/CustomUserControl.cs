@@ -38,6 +38,7 @@ namespace Velreto.Client.Common
             // from there.
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             SetButtonHandler(Controls);
+            base.OnLoad(e);
         }
 
         /// <summary>
