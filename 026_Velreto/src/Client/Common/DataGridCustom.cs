@@ -246,10 +246,9 @@ namespace Velreto.Client.Common
 		}
 		public int GetTopRow()
 		{
-			// Hit-tests one PreferredRowHeight below the control's Location. Location is in parent
-			// coordinates while HitTest expects client coordinates, so the result depends on where
-			// the grid sits in its parent.
-			return this.HitTest(this.Location.X,this.Location.Y+PreferredRowHeight).Row;
+			// Hit-tests one PreferredRowHeight below the client origin, in the client coordinates
+			// that HitTest expects.
+			return this.HitTest(0,PreferredRowHeight).Row;
 		}
 	}
 	public class DataGridShortDateColumn : DataGridTextBoxColumn
@@ -454,8 +453,8 @@ namespace Velreto.Client.Common
 			switch (imageindex)
 			{
 				case 1:
-					// A new Icon is created from the manifest resource on every paint and is never
-					// disposed. A missing resource name throws here.
+					// A new Icon is created from the manifest resource on every paint and is
+					// disposed at the end of Paint. A missing resource name throws here.
 					img=new System.Drawing.Icon(
 						System.Reflection.Assembly.GetAssembly(this.GetType()).GetManifestResourceStream("Velreto.Client.Common.CHECKMRK.ICO")
 						,8,8);
@@ -515,6 +514,7 @@ namespace Velreto.Client.Common
 						PaintText(g, Bounds, "NA" , forebrush, backbrush, AlignToRight);
 				}
 			}
+			img.Dispose();
 			
 
 		}
