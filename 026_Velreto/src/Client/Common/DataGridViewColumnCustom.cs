@@ -52,6 +52,13 @@ namespace Velreto.Client.Common
                 // exact format and swaps the value, so changing either constant use alone breaks
                 // the masking. Nothing here clears the mask once it has been set.
                 CellTemplate.Style.Format = SECURITY_MASK;
+                if (this.DataGridView != null)
+                {
+                    foreach (DataGridViewRow row in this.DataGridView.Rows)
+                    {
+                        row.Cells[this.Index].Style.Format = SECURITY_MASK;
+                    }
+                }
             }
         }
         #endregion
