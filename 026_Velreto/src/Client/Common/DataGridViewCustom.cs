@@ -114,9 +114,8 @@ namespace Velreto.Client.Common
         /// <summary>Returns the top row on the grid.</summary>
         public int GetTopRow()
         {
-            // Location is in parent coordinates while HitTest expects client coordinates, so the
-            // result depends on where the grid sits in its parent.
-            return HitTest(this.Location.X, this.Location.Y + this.RowTemplate.Height).RowIndex;
+            // HitTest expects client coordinates, so the probe starts at the grid's own origin.
+            return HitTest(0, this.RowTemplate.Height).RowIndex;
         }
         /// <summary>This function scrolls onto one row up.</summary>
         public void ScrollUp()
@@ -200,7 +199,7 @@ namespace Velreto.Client.Common
         private void DataGridViewCustom_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             // Guards against an out-of-range row index.
-            if (e.RowIndex >= this.RowCount) return;
+            if (e.RowIndex < 0 || e.RowIndex >= this.RowCount) return;
             // A column whose format was set to the mask by ApplySecurity shows the mask text in
             // place of its value.
             if (e.CellStyle.Format == DataGridViewColumnCustom.SECURITY_MASK) { e.Value = DataGridViewColumnCustom.SECURITY_MASK; return; }
