@@ -39,9 +39,9 @@ namespace Velreto.Client.Common
 		}
 		public static bool IsValidSSN(Control c)
 		{
-			// The pattern is not anchored, so any text containing a 3-2-4 digit group with dashes,
-			// such as "a123-45-6789b", matches. Digits without dashes do not.
-			Regex r = new Regex(@"[0-9][0-9][0-9]-[0-9][0-9]-[0-9][0-9][0-9][0-9]");
+			// The pattern is anchored, so only text that is exactly a 3-2-4 digit group with dashes,
+			// such as "123-45-6789", matches. Digits without dashes do not.
+			Regex r = new Regex(@"^[0-9][0-9][0-9]-[0-9][0-9]-[0-9][0-9][0-9][0-9]\z");
 			if (r.Match(c.Text).Success)
 			{
 				return true;
