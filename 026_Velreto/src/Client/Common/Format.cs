@@ -320,7 +320,10 @@ namespace Velreto.Client.Common
 				{
 					strPhone = strPhone.Remove(0,1);
 				}
-				strPhone = strPhone.Insert(3,"-");
+				if(strPhone.Length >= 3)
+				{
+					strPhone = strPhone.Insert(3,"-");
+				}
 				return strPhone;
 			}
 		}
