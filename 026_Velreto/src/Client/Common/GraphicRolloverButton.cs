@@ -82,13 +82,13 @@ namespace Velreto.Client.Common
 				if(!this.Enabled)
 				{
 					// Greyscale matrix for the disabled look: each channel takes 0.299 R + 0.587 G
-					// + 0.114 B, and the alpha column of 0.25 in every row fades the image.
+					// + 0.114 B, and alpha is scaled by 0.25 to fade the image.
 					matrix = new ColorMatrix(new float[][]{
-							new float[]{0.299f, 0.299f, 0.299f, 0.25f, 0},
-							new float[]{0.587f, 0.587f, 0.587f, 0.25f, 0},
-							new float[]{0.114f, 0.114f, 0.114f, 0.25f, 0},
+							new float[]{0.299f, 0.299f, 0.299f, 0, 0},
+							new float[]{0.587f, 0.587f, 0.587f, 0, 0},
+							new float[]{0.114f, 0.114f, 0.114f, 0, 0},
 							new float[]{0, 0, 0, 0.25f, 0},
-							new float[]{0, 0, 0, 0.25f, 1}});
+							new float[]{0, 0, 0, 0, 1}});
 					attributes = new ImageAttributes();
 					attributes.SetColorMatrix(matrix);
 					pevent.Graphics.DrawImage(imageL, 
