@@ -199,8 +199,9 @@ namespace Velreto.Client.Common
 			//present, then we don't want to do anything
 			if (mlstPayoutDays.Count > 0)
 			{
-				if (mdtAdmittance == DateTime.MinValue)
-					mdtAdmittance = mlstPayoutDays[0];
+				DateTime admittance = mdtAdmittance;
+				if (admittance == DateTime.MinValue)
+					admittance = mlstPayoutDays[0];
 
 				Bitmap bmp;
 
@@ -279,7 +280,7 @@ namespace Velreto.Client.Common
 						gb.BeginDate = mlstPayoutDays[i];
 
 					// Days before admittance are drawn grey and skip MDS and admit markers.
-					if (mlstPayoutDays[i] < mdtAdmittance)
+					if (mlstPayoutDays[i] < admittance)
 					{
 						LinearGradientBrush brush = new LinearGradientBrush(new Rectangle(0, barTop, DAY_PIXEL_WIDTH, GANTT_BAR_HEIGHT), mGreyBarTopColor, mGreyBarBottomColor, LinearGradientMode.Vertical);
 						e.Graphics.FillRectangle(brush, new Rectangle(m_x, barTop, DAY_PIXEL_WIDTH, GANTT_BAR_HEIGHT));
@@ -310,12 +311,12 @@ namespace Velreto.Client.Common
 					
 						// The admit marker is skipped on the first day, where the bar's own start
 						// already shows it.
-						if (mlstPayoutDays[i] == mdtAdmittance && i != 0)
+						if (mlstPayoutDays[i] == admittance && i != 0)
 						{
 							//Drawn after the MDS event day so that the text does not disappear
 							//behind the ARD bar (if a schedule for that day exists)
 							e.Graphics.DrawString("Admit", f, Brushes.Gray, m_x - 12, barTop + GANTT_BAR_HEIGHT);
-							e.Graphics.DrawString(mdtAdmittance.ToString(DATE_FORMAT), f, Brushes.Gray, m_x - 12, barTop + GANTT_BAR_HEIGHT + 13);
+							e.Graphics.DrawString(admittance.ToString(DATE_FORMAT), f, Brushes.Gray, m_x - 12, barTop + GANTT_BAR_HEIGHT + 13);
 							
 							//Draw a little pen next to the grey bar and mark admittance
 							e.Graphics.FillRectangle(new Pen(mBorderColor, 1).Brush, m_x, barTop, 1, GANTT_BAR_HEIGHT);
@@ -427,13 +428,12 @@ namespace Velreto.Client.Common
 						if (mCurrentMouseOverBar == gb)
 							return;
 
-						// Moving directly from one bar to another without leaving bar space does
-						// not switch the hovered bar.
-						if (mCurrentMouseOverBar == null)
-						{
-							mCurrentMouseOverBar = gb;						
-							Invalidate(gb.Dimensions);
-						}
+						// Moving directly from one bar to another switches the hovered bar and
+						// redraws both.
+						if (mCurrentMouseOverBar != null)
+							Invalidate(mCurrentMouseOverBar.Dimensions);
+						mCurrentMouseOverBar = gb;
+						Invalidate(gb.Dimensions);
 
 						return;
 					}
