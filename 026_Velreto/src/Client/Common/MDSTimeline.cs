@@ -79,6 +79,7 @@ namespace Velreto.Client.Common
             set
             {
                 mlstMDSEvents = value;
+                mBars.Clear();
             }
         }
 
