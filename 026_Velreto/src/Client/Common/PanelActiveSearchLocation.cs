@@ -352,16 +352,19 @@ namespace Velreto.Client.Common {
                         Velreto.Server.Client cl = new Velreto.Server.Client();
                         DataSet dsData2 = cl.GetClientEpisodeID(EpisodeID, sContext.GenerateKey());
                         DataTable dt2 = dsData2.Tables[0];
-                        dt2.Columns.Add(new DataColumn("AdmitDate", typeof(DateTime)));
-                        dt2.Columns.Add(new DataColumn("ResidentID", typeof(int)));
-                        dt2.Columns.Add(new DataColumn("ResidentName", typeof(string)));
-                        dr = dt2.Rows[0];
-                        dr["AdmitDate"] = dr["BeginDate"];
-                        dr["ResidentID"] = dr["ClientID"];
-                        dr["ResidentName"] = dr["Name"];
-                        // This runs on the server data set before DOB is read below, naming DOB in
-                        // the second column list.
-                        CommonFunctions.TZProcessDataSet(dsData2, "server", "facility", new string[] { }, new string[] { "DOB" });
+                        // With no row from the server, the locally cached row is kept.
+                        if (dt2.Rows.Count > 0) {
+                            dt2.Columns.Add(new DataColumn("AdmitDate", typeof(DateTime)));
+                            dt2.Columns.Add(new DataColumn("ResidentID", typeof(int)));
+                            dt2.Columns.Add(new DataColumn("ResidentName", typeof(string)));
+                            dr = dt2.Rows[0];
+                            dr["AdmitDate"] = dr["BeginDate"];
+                            dr["ResidentID"] = dr["ClientID"];
+                            dr["ResidentName"] = dr["Name"];
+                            // This runs on the server data set before DOB is read below, naming DOB in
+                            // the second column list.
+                            CommonFunctions.TZProcessDataSet(dsData2, "server", "facility", new string[] { }, new string[] { "DOB" });
+                        }
                     }
                     // A missing or unparseable date yields an empty string rather than failing the
                     // selection.
