@@ -405,7 +405,7 @@ public class VelretoListView : Telerik.WinControls.UI.RadListView
 
 
         /// <summary>
-        /// Accepts either the item itself or a key; in unbound mode it compares item values, so
+        /// Accepts either the item itself or a key; when data bound it compares item values, so
         /// every match is scrolled to in turn and the last one wins.
         /// </summary>
         public  void ScrollToItem(Object Key)
@@ -414,7 +414,7 @@ public class VelretoListView : Telerik.WinControls.UI.RadListView
             {
                 if (Key is ListViewDataItem)
                     this.ListViewElement.EnsureItemVisible((ListViewDataItem)Key);
-                else if (this.IsDataBound)
+                else if (!this.IsDataBound)
                    this.ListViewElement.EnsureItemVisible(this.FindItemByKey(Key));
                 else
                     foreach (ListViewDataItem item in this.Items)
