@@ -433,7 +433,7 @@ using System;
        }
        else
        {
-         SelectedNames[0] += " / " + item.Text;
+         SelectedNames[0] = lnkPayor.Text + " / " + lnkPlan.Text + " / " + item.Text;
          // Sub-plans are checked against the restricted list only. AllowSubPlanSelection is not
          // consulted here.
          btnSelect.Enabled = !RestrictedInsuranceIDSelections.Contains((int)item.Tag);
@@ -545,6 +545,7 @@ using System;
          SelectedNames.Clear();
          SelectedNames.Add(string.Empty);
        }
+       SelectedNames[0] = string.Empty;
        foreach (Control ctl in pnlInsurance.Controls)
        {
          if (((ctlTouchScreenListItem)ctl).IsSelected)
@@ -587,9 +588,9 @@ using System;
      private void SlideList(Control pContainer, bool pToLeft)
      {
        // SlideListAsync picks its direction from the current position, so these guards keep it
-       // consistent with pToLeft. A request for the position already held does nothing.
-       if (pToLeft && pContainer.Left == pnlInsuranceBorder.Left) return;
-       if (!pToLeft && pContainer.Left != pnlInsuranceBorder.Left) return;
+       // consistent with pToLeft. A request for the slot already targeted does nothing.
+       if (pToLeft && 0.Equals(pContainer.Controls[0].Tag)) return;
+       if (!pToLeft && 1.Equals(pContainer.Controls[0].Tag)) return;
        // Queued to run on the UI thread after the current handler returns. The Sleep calls hold
        // that thread for the whole animation.
        this.BeginInvoke(new ListControlSlide(SlideListAsync), new object[] { pContainer });
