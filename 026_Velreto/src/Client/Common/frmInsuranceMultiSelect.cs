@@ -371,7 +371,7 @@ namespace Velreto.Client.Common
                     AddInsuranceNode(inInsurance.InsuranceID.ToString(), inInsurance.xInsuranceID.ToString(), rtnInsurance.Name);
                 }
 
-                if (inInsurance.xInsuranceID == 2 && rtnInsurance.Parent.CheckState == Telerik.WinControls.Enumerations.ToggleState.Indeterminate && rtnInsurance.Parent.CheckState == Telerik.WinControls.Enumerations.ToggleState.Indeterminate)
+                if (inInsurance.xInsuranceID == 2 && rtnInsurance.Checked && rtnInsurance.Parent.CheckState == Telerik.WinControls.Enumerations.ToggleState.Indeterminate)
                 {
                     AddInsuranceNode(inInsurance.InsuranceID.ToString(), inInsurance.xInsuranceID.ToString(), rtnInsurance.Name);
                 }
