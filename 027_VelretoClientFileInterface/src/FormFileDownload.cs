@@ -186,7 +186,8 @@ namespace Velreto.Client.FileInterface
                         }
                         else
                         {
-                            Close();
+                            this.Invoke(new MethodInvoker(this.Close));
+                            return;
                         }
                         this.Invoke(new SetProgressIncDelegate(this.SetProgressInc), new object[] { progressBar2, 1 });
                     }
@@ -195,7 +196,8 @@ namespace Velreto.Client.FileInterface
                     ReadyforSave = true;
                     if ((bool)AutoClose)
                     {
-                        Close();
+                        this.Invoke(new MethodInvoker(this.Close));
+                        return;
                     }
                     this.Invoke(new SetControlEnabledDelegate(this.SetControlEnabled), new object[] { btnSave, true });
                     this.Invoke(new SetControlEnabledDelegate(this.SetControlEnabled), new object[] { btnOpen, true });
@@ -248,14 +250,16 @@ namespace Velreto.Client.FileInterface
                         }
                         else
                         {
-                            Close();
+                            this.Invoke(new MethodInvoker(this.Close));
+                            return;
                         }
                         this.Invoke(new SetProgressIncDelegate(this.SetProgressInc), new object[] { progressBar2, 1 });
                     }
                     ReadyforSave = true;
                     if ((bool)AutoClose)
                     {
-                        Close();
+                        this.Invoke(new MethodInvoker(this.Close));
+                        return;
                     }
                     this.Invoke(new SetControlEnabledDelegate(this.SetControlEnabled), new object[] { btnSave, true });
                     this.Invoke(new SetControlEnabledDelegate(this.SetControlEnabled), new object[] { btnOpen, true });
