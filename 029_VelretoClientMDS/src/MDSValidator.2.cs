@@ -3812,12 +3812,12 @@ namespace Velreto.Client.MDS {
                                             if (BinaryFormat.IsSetB(Convert.ToInt32(nSection.Attributes["s4"].Value),
                                                                     intCnt))
                                                 blnOneOfdxIsSet = true;
-                                            if (BinaryFormat.IsSetB(Convert.ToInt32(nSection.Attributes["s4"].Value),
+                                            if (BinaryFormat.IsSetB(Convert.ToInt32(nSection.Attributes["s4n"].Value),
                                                                     intCnt))
                                                 blnOneOfdxNIsSet = true;
                                         }
                                         // For S4, bits 0 to 8 are the options and bit 9 is the
-                                        // closing bit; s4n is read only for bit 9. Convert.ToInt32
+                                        // closing bit, in both s4 and s4n. Convert.ToInt32
                                         // throws on non-numeric attribute text.
                                         if (blnOneOfdxIsSet && (BinaryFormat.IsSetB(
                                                                     Convert.ToInt32(nSection.Attributes["s4"].Value), 9) ||
@@ -3980,12 +3980,13 @@ namespace Velreto.Client.MDS {
                     drMDS["RecordType"].ToString() == "QO" |
                     drMDS["RecordType"].ToString() == "D" |
                     drMDS["RecordType"].ToString() == "OM") {
-                    // The reference date is R4 for discharges and A3A otherwise. DateTime.Parse
-                    // throws on an empty or unparsable value, and nothing catches it.
+                    // The reference date is R4 for discharges and A3A otherwise. An empty or
+                    // unparsable value leaves DateTime.MinValue, so the W items are skipped; the
+                    // date itself was already reported above.
                     if (drMDS["RecordType"].ToString() == "D") {
-                        dtTmp1 = DateTime.Parse(drMDS["R4"].ToString());
+                        DateTime.TryParse(drMDS["R4"].ToString(), out dtTmp1);
                     } else {
-                        dtTmp1 = DateTime.Parse(drMDS["A3A"].ToString());
+                        DateTime.TryParse(drMDS["A3A"].ToString(), out dtTmp1);
                     }
                     dtTmp2 = new DateTime(2005, 10, 1);
 
