@@ -44,7 +44,7 @@ namespace Velreto.Client.MDS
                     MDSTable.Rows[i]["RecordType"].ToString() == "QM" ||
                     MDSTable.Rows[i]["RecordType"].ToString() == "QO")
                 {
-                    if (MDSTable.Rows[i]["R2B"] == DBNull.Value)
+                    if (MDSTable.Rows[i]["R2B"] != DBNull.Value)
                     {
                         Valid = false;
 
@@ -111,7 +111,7 @@ namespace Velreto.Client.MDS
                     MDSTable.Rows[i]["RecordType"].ToString() == "YM" ||
                     MDSTable.Rows[i]["RecordType"].ToString() == "YO")
                 {
-                    if (MDSTable.Rows[i]["R2B"] == DBNull.Value)
+                    if (MDSTable.Rows[i]["R2B"] != DBNull.Value)
                     {
                         Valid = false;
 
