@@ -1483,10 +1483,9 @@ namespace Velreto.Client.MDS
 			if (IsValid())
 			{
 				DataRow dr = ds.Tables[ "MDS" ].Rows[0];
-				// The stored discharge date is read before the edit block overwrites R4. The W2
-				// season check further down therefore uses the previously saved date, not the one
-				// now on screen.
-				DateTime o1=DateTime.Parse(dr[ "R4" ].ToString());
+				// The discharge date for the W2 season check is taken after the edit block sets R4,
+				// so it matches the date being saved.
+				DateTime o1=DateTime.MinValue;
 		
 				dr.BeginEdit();
                 dr["AA1C"] = txtLastName.Text.Trim();
@@ -1506,9 +1505,9 @@ namespace Velreto.Client.MDS
 						dr["AA3"] = DBNull.Value;
 					}
 				}
-				// Dashes are stripped from a normal SSN before saving. A record whose stored SSN
-				// is the dash placeholder keeps the text as typed.
-				if (dr["AA5A"].ToString() != "-----------")
+				// Dashes are stripped from a normal SSN before saving. An SSN entered as the dash
+				// placeholder keeps the text as typed.
+				if (txtSSN.Text.Trim() != "-----------")
 				{
 					dr["AA5A"] = txtSSN.Text.Trim().Replace("-","");
 				}
@@ -1535,6 +1534,7 @@ namespace Velreto.Client.MDS
 				// being cleared.
 				try{dr["R4"] = DateTime.Parse(dtpR4.Text.Trim());}
 				catch{}
+				if (dr["R4"] != DBNull.Value) o1 = (DateTime)dr["R4"];
 				dr["W1"] = txtW1.Text;
 				// Months 7 through 9 (July to September) skip W2, so both W2 items are saved as
 				// -1. For example, a stored R4 of 08/15 gives month 8, which sets W2A = W2B = -1.
