@@ -674,11 +674,10 @@ namespace Velreto.Client.MDS
 			
 			try
 			{
-				// The sender is either the A tab or the P tab. Whichever cast fails throws into
-				// the empty catch, so only the matching date label changes; when the sender is the
-				// A tab, the R2B assignment never runs.
-				this.lblARD.Text = ((PanelVELLABEXTabA)sender).dtpReferenceDate.Text;
-				this.lblR2B.Text = ((PanelVELLABEXTabP)sender).dtpR2B.Text;
+				// The sender is either the A tab or the P tab. Only the date label matching the
+				// sender's type changes.
+				if (sender is PanelVELLABEXTabA) this.lblARD.Text = ((PanelVELLABEXTabA)sender).dtpReferenceDate.Text;
+				if (sender is PanelVELLABEXTabP) this.lblR2B.Text = ((PanelVELLABEXTabP)sender).dtpR2B.Text;
 			}
 			catch{}
 		}
