@@ -781,12 +781,12 @@ namespace Velreto.Client.MDS
 					}
 				}
 			}
-			// The sender is either tab A or tab P. The cast that does not match throws and is
-			// ignored, so only the matching label update runs.
+			// The sender is either tab A or tab P. Only the label update that matches the
+			// sender's type runs.
 			try
 			{
-				this.lblARD.Text = ((PanelQTabA)sender).dtpReferenceDate.Text;
-				this.lblARD.Text = ((PanelQTabP)sender).dtpR2B.Text;
+				if (sender is PanelQTabA) this.lblARD.Text = ((PanelQTabA)sender).dtpReferenceDate.Text;
+				if (sender is PanelQTabP) this.lblR2B.Text = ((PanelQTabP)sender).dtpR2B.Text;
 			}
 			catch
 			{}
