@@ -1730,7 +1730,7 @@ namespace Velreto.Client.MDS
                                     iQuarterly++;
                                 }
 
-                                if (r["xMDSPrimaryReasonID"] != DBNull.Value && ((int)r["xMDSPrimaryReasonID"] == 2 || (int)r["xMDSPrimaryReasonID"] == 3 || (int)r["xMDSPrimaryReasonID"] == 4))
+                                if (r["xMDSPrimaryReasonID"] != DBNull.Value && ((int)r["xMDSPrimaryReasonID"] == 1 || (int)r["xMDSPrimaryReasonID"] == 2 || (int)r["xMDSPrimaryReasonID"] == 3 || (int)r["xMDSPrimaryReasonID"] == 4))
                                 {
                                     iQuarterly = 0;
                                 }
@@ -1782,6 +1782,7 @@ namespace Velreto.Client.MDS
                                                 drLast = dt.Rows[k];
                                                 iQuarterly = 0;
                                                 bFound = true;
+                                                break;
                                             }
                                         }
                                         catch
