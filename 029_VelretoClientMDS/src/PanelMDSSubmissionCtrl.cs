@@ -25,6 +25,7 @@ namespace Velreto.Client.MDS
 		int iCurrent=0;
 		private System.ComponentModel.Container components = null;
 		private int changestatus;
+		private int lastStatus;
 		public PanelMDSSubmissionCtrl()
 		{
 			//
@@ -73,6 +74,7 @@ namespace Velreto.Client.MDS
 			// iCurrent is set only here, so a refused choice always reverts to the starting
 			// status, not to the last accepted one.
 			iCurrent = (int)cmbStatus.SelectedValue;
+			lastStatus = iCurrent;
 			changestatus = ChangeStatus;
 			this.p = p;
 		}
@@ -218,9 +220,13 @@ namespace Velreto.Client.MDS
 					return;
 				}
 			}
-			// The owner gets +1 when the new value is 3 and -1 for any other value, including a
-			// change between two non-3 values.
-			p.UpdateItems(((int)cmbStatus.SelectedValue==3?1:-1));
+			// The owner gets +1 when the value moves to 3 and -1 when it moves away from 3.
+			int newStatus = (int)cmbStatus.SelectedValue;
+			if (newStatus == 3 && lastStatus != 3)
+				p.UpdateItems(1);
+			else if (newStatus != 3 && lastStatus == 3)
+				p.UpdateItems(-1);
+			lastStatus = newStatus;
 		}
 		public int SubmissionStatus
 		{
