@@ -32,6 +32,7 @@ namespace Velreto.Client.MDS
 
 
             string sPath = System.AppDomain.CurrentDomain.BaseDirectory;
+            Directory.CreateDirectory(sPath + @"temp");
 
             
 
