@@ -968,10 +968,9 @@ namespace Velreto.Client.MDS
                     else { row["AA3"] = DBNull.Value; }
                 }
 
-                // This tests the stored value, not the text box. A normal SSN has its dashes
-                // removed, so "123-45-6789" is saved as "123456789", while a stored placeholder is
-                // saved as typed.
-                if (row["AA5A"].ToString() != "-----------")
+                // This tests the text box. A normal SSN has its dashes removed, so "123-45-6789"
+                // is saved as "123456789", while the placeholder is saved as typed.
+                if (txtSSN.Text.Trim() != "-----------")
                 {
                     row["AA5A"] = txtSSN.Text.Trim().Replace("-", "");
                 }
