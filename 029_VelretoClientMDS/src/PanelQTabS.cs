@@ -693,9 +693,14 @@ namespace Velreto.Client.MDS
             if (IsValid())
             {
                 DataRow dr = ds.Tables["MDS"].Rows[0];
-                // A3A holds a date string; DateTime.Parse throws if it is empty or unparseable, so
-                // save requires A3A to be set before this tab can be saved.
-                DateTime a3b = DateTime.Parse(dr["A3A"].ToString());
+                // A3A holds a date string; save requires A3A to be a valid date before this tab
+                // can be saved.
+                DateTime a3b;
+                if (!DateTime.TryParse(dr["A3A"].ToString(), out a3b))
+                {
+                    MessageBox.Show("A3a must be a valid date before Section W can be saved.\n", "Error: MDS Section W");
+                    return;
+                }
 
                 dr.BeginEdit();
 
