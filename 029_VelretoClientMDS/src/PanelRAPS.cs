@@ -822,7 +822,7 @@ namespace Velreto.Client.MDS
 				SetReadOnly(true);
 
 				// Here Signatures is also disabled, unlike in Initialize. A locked submission
-				// status is not checked here.
+				// status disables only Edit, as in Initialize.
 				if(ds.Tables["MDS"].Rows[0]["SubmissionDate"] != System.DBNull.Value)
 				{
 					btnEdit.Enabled = false;
@@ -832,6 +832,10 @@ namespace Velreto.Client.MDS
 				{
 					btnEdit.Enabled = false;
 					btnSignatures.Enabled = false;
+				}
+				if (ds.Tables["MDS"].Rows[0]["SubmissionStatus"] != System.DBNull.Value && (int)ds.Tables["MDS"].Rows[0]["SubmissionStatus"] == 3 && (int)ds.Tables["FacilityAttribute"].Rows[0]["MDSEnableLocking"] == 1)
+				{
+					btnEdit.Enabled = false;
 				}
 				((SecurityContext)Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(this.Controls, "MDS RAPS");
 			}
