@@ -1090,10 +1090,10 @@ using Velreto.Client.Dashboard;
 					}
 
 				}
-				// The stored AA5A value, not the text box, decides whether dashes are stripped: an
-				// SSN already saved as the all-dash marker is written back as typed, while any
+				// The text box decides whether dashes are stripped: an SSN entered as the
+				// all-dash marker is written back as typed, while any
 				// other value loses its formatting dashes before storage.
-				if (dr["AA5A"].ToString() != "-----------")
+				if (txtSSN.Text.Trim() != "-----------")
 				{
 					dr["AA5A"] = txtSSN.Text.Trim().Replace("-", "");
 				}
