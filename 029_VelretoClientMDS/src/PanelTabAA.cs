@@ -955,10 +955,10 @@ namespace Velreto.Client.MDS
                         dr["AA3"] = System.DBNull.Value;
                 }
 
-                // The dashes are kept only when the stored value was already dashed; otherwise
-                // separators are stripped, so the formatted 11-character display is saved as
+                // The dashes are kept only when the entered value is the dashed not-applicable value;
+                // otherwise separators are stripped, so the formatted 11-character display is saved as
                 // digits only.
-                if (dr["AA5A"].ToString() != "-----------")
+                if (txtSSN.Text.Trim() != "-----------")
                     dr["AA5A"] = txtSSN.Text.Trim().Replace("-", "");
                 else
                     dr["AA5A"] = txtSSN.Text.Trim();
