@@ -1160,10 +1160,10 @@ namespace Velreto.Client.MDS
 
 				//Calculate RIC
 				xCMIRow = ds.Tables["xCMI"].Rows.Find(new object[] {1,ds.Tables["FacilityAttribute"].Rows[0]["MDSCMICalculation"]});
-				// The category 1 row sets the default xCMIID kept when no listed code reaches the
-				// starting index; xAcuityID is not reset here, so in that case it keeps its
-				// earlier value.
+				// The category 1 row sets the default xCMIID and xAcuityID kept when no listed
+				// code reaches the starting index.
 				xCMIID = (int)xCMIRow["xCMIID"];
+				xAcuityID = 1;
 				for (int i = 0; i < CMIArray.Count; i++)
 				{
 					//Before the cutoff date, skip the adjusted categories
