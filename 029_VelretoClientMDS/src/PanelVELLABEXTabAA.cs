@@ -945,8 +945,8 @@ namespace Velreto.Client.MDS
 				}
 
 				// Dashes are removed for storage, for example 123-45-6789 becomes 123456789,
-				// unless the stored value is the not applicable marker.
-				if (dr["AA5A"].ToString() != "-----------")
+				// unless the entered value is the not applicable marker.
+				if (txtSSN.Text.Trim() != "-----------")
 					dr["AA5A"] = txtSSN.Text.Trim().Replace("-",""); //- not na
 				else
 					dr["AA5A"] = txtSSN.Text.Trim(); //--na
