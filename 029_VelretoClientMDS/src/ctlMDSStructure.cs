@@ -430,11 +430,10 @@ namespace Velreto.Client.MDS
                                 ltrS[0].Nodes.Add(lstrMDSField, lstrMDSField);
                             }
 
-                            if (lstrAnswer.Length > 0)
+                            if (lstrAnswer.Length > 0 && ldrQ.Length > 0)
                             {
-                                // This indexes ldrQ[0] without checking it. It needs a question
-                                // row for this field and state, either directly or through the NA
-                                // code.
+                                // This reads ldrQ[0] only when there is a question row for this
+                                // field and state, either directly or through the NA code.
                                 switch (Convert.ToInt32(ldrQ[0]["xMDSQuestionTypeID"]))
                                 {
                                     //single select
