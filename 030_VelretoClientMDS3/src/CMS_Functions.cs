@@ -25,6 +25,12 @@ namespace Velreto.Client.MDS3
 
             // When there isn't enough information the ISC stays empty ("--").
 
+            if (!IsCode(pA0310A, "01,02,03,04,05,06,99") ||
+                !IsCode(pA0310B, "01,02,03,04,05,06,07,99") ||
+                !IsCode(pA0310C, "0,1,2,3,4") ||
+                !IsCode(pA0310F, "01,10,11,12,99"))
+                return mstrISC;
+
             if ("99".Contains(pA0310A) &&
                 "99".Contains(pA0310B) && 
                 "0".Contains(pA0310C) && 
@@ -329,6 +335,11 @@ namespace Velreto.Client.MDS3
 		}
 
 		 
+		private static bool IsCode(string code, string list)
+		{
+			return Array.IndexOf(list.Split(','), code) >= 0;
+		}
+
 		/// <summary>
         /// Updated GetISC that also takes A0310H into account.
 		/// </summary>
@@ -344,6 +355,13 @@ namespace Velreto.Client.MDS3
           // Initialize to "--".
 			string mstrISC = "--"; 
             
+            if (!IsCode(pA0310A, "01,02,03,04,05,06,99") ||
+                !IsCode(pA0310B, "01,02,03,04,05,07,99") ||
+                !IsCode(pA0310C, "0,1,2,3,4") ||
+                !IsCode(pA0310F, "01,10,11,12,99") ||
+                !IsCode(pA0310H, "0,1"))
+                return mstrISC;
+
           //  Medicare(01), A0310C 0
             if  
 				("01".Contains(pA0310A) && 
