@@ -23,13 +23,20 @@ namespace Velreto.Client.MDS3
             // 03/05/2010.
             if (new Regex(@"^\d{4}$|^\d{4}/{0,1}\d{2}$|^\d{8}$").IsMatch(AnswerString))
             {
-                if (new Regex(@"^\d{4}$").IsMatch(AnswerString))
-                    dtTest = new DateTime(Convert.ToInt32(AnswerString), 7, 2);
+                try
+                {
+                    if (new Regex(@"^\d{4}$").IsMatch(AnswerString))
+                        dtTest = new DateTime(Convert.ToInt32(AnswerString), 7, 2);
 
-                else if (new Regex(@"^\d{4}/{0,1}\d{2}$").IsMatch(AnswerString))
-                    dtTest = new DateTime(Convert.ToInt32(AnswerString.Substring(0, 4)), Convert.ToInt32(AnswerString.Substring(4).TrimStart('/')), 15);
-                else
-                    dtTest = new DateTime(Convert.ToInt32(AnswerString.Substring(0, 4)), Convert.ToInt32(AnswerString.Substring(4, 2)), Convert.ToInt32(AnswerString.Substring(6)));
+                    else if (new Regex(@"^\d{4}/{0,1}\d{2}$").IsMatch(AnswerString))
+                        dtTest = new DateTime(Convert.ToInt32(AnswerString.Substring(0, 4)), Convert.ToInt32(AnswerString.Substring(4).TrimStart('/')), 15);
+                    else
+                        dtTest = new DateTime(Convert.ToInt32(AnswerString.Substring(0, 4)), Convert.ToInt32(AnswerString.Substring(4, 2)), Convert.ToInt32(AnswerString.Substring(6)));
+                }
+                catch (ArgumentOutOfRangeException)
+                {
+                    dtTest = DateTime.MinValue;
+                }
             }
             else
                 DateTime.TryParse(AnswerString, out dtTest);
@@ -42,7 +49,7 @@ namespace Velreto.Client.MDS3
                 @" Name=""" + QuestionID + @"""" +
                 @" Value=""" + strAnsVal + @"""" +
                 @" TextValue=""" + strTextVal + @"""" +
-                @" DateValue=""" + AnswerString + @"""" +
+                @" DateValue=""" + System.Security.SecurityElement.Escape(AnswerString) + @"""" +
                 @" ModifyUser=""" + strUserName + @"""" +
                 @" />";
         }
