@@ -111,13 +111,18 @@ namespace Velreto.Client.MDS3.Questions
 
         public override void Initialize()
         {
-            // Capacity 7 matches the seven AddQuestion calls below.
-            mlstQuestions = new System.Collections.Generic.List<MDS3Question>(7);
+            // Capacity 12 matches the twelve AddQuestion calls below.
+            mlstQuestions = new System.Collections.Generic.List<MDS3Question>(12);
             this.AddQuestion(new MDS3Question("M0300B1", "Number of Stage 2 pressure ulcers"));
+            this.AddQuestion(new MDS3Question("M0300B2", "Number of Stage 2 present admission/reentry"));
             this.AddQuestion(new MDS3Question("M0300C1", "Number of Stage 3 pressure ulcers"));
+            this.AddQuestion(new MDS3Question("M0300C2", "Number of Stage 3 present admission/reentry"));
             this.AddQuestion(new MDS3Question("M0300D1", "Number of Stage 4 pressure ulcers"));
+            this.AddQuestion(new MDS3Question("M0300D2", "Number of Stage 4 present admission/reentry"));
             this.AddQuestion(new MDS3Question("M0300E1", "Number of unstageable pressure ulcers, non-removable dressing"));
+            this.AddQuestion(new MDS3Question("M0300E2", "Number of unstageable present admission/reentry, non-removable dressing"));
             this.AddQuestion(new MDS3Question("M0300F1", "Number of unstageable pressure ulcers, slough/eschar"));
+            this.AddQuestion(new MDS3Question("M0300F2", "Number of unstageable present admission/reentry, slough/eschar"));
             this.AddQuestion(new MDS3Question("M0300G1", "Number of unstageable pressure ulcers, suspected deep tissue injury"));
             this.AddQuestion(new MDS3Question("M0300G2", "Number of unstageable present admission/reentry, sdti"));
             // Every answer that is not a date is switched to free text, so the digit rules are
@@ -129,7 +134,7 @@ namespace Velreto.Client.MDS3.Questions
         //-----check if the entry of box value is valid
         public override void ChangeAnswer(object sender, System.EventArgs e)
         {
-            // TextChanged handler shared by the B1, C1, D1, E1, F1, G1 and G2 boxes.
+            // TextChanged handler shared by the B1, B2, C1, C2, D1, D2, E1, E2, F1, F2, G1 and G2 boxes.
             TextBox lTextBox;
             lTextBox = (TextBox)sender;
             // A single dash or exactly eight dashes skip the digit checks and are stored as typed.
@@ -823,6 +828,7 @@ namespace Velreto.Client.MDS3.Questions
             this.M0300B2.Name = "M0300B2";
             this.M0300B2.Size = new System.Drawing.Size(29, 22);
             this.M0300B2.TabIndex = 1;
+            this.M0300B2.TextChanged += new System.EventHandler(this.ChangeAnswer);
             // 
             // pictureBox1
             // 
@@ -880,6 +886,7 @@ namespace Velreto.Client.MDS3.Questions
             this.M0300C2.Name = "M0300C2";
             this.M0300C2.Size = new System.Drawing.Size(29, 22);
             this.M0300C2.TabIndex = 3;
+            this.M0300C2.TextChanged += new System.EventHandler(this.ChangeAnswer);
             // 
             // pictureBox2
             // 
@@ -947,6 +954,7 @@ namespace Velreto.Client.MDS3.Questions
             this.M0300D2.Name = "M0300D2";
             this.M0300D2.Size = new System.Drawing.Size(29, 22);
             this.M0300D2.TabIndex = 5;
+            this.M0300D2.TextChanged += new System.EventHandler(this.ChangeAnswer);
             // 
             // ctlHTMLLabel21
             // 
@@ -976,6 +984,7 @@ namespace Velreto.Client.MDS3.Questions
             this.M0300E2.Name = "M0300E2";
             this.M0300E2.Size = new System.Drawing.Size(29, 22);
             this.M0300E2.TabIndex = 7;
+            this.M0300E2.TextChanged += new System.EventHandler(this.ChangeAnswer);
             // 
             // label5
             // 
@@ -1043,6 +1052,7 @@ namespace Velreto.Client.MDS3.Questions
             this.M0300F2.Name = "M0300F2";
             this.M0300F2.Size = new System.Drawing.Size(29, 22);
             this.M0300F2.TabIndex = 9;
+            this.M0300F2.TextChanged += new System.EventHandler(this.ChangeAnswer);
             // 
             // pictureBox7
             // 
