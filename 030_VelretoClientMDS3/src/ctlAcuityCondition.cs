@@ -74,7 +74,9 @@ namespace Velreto.Client.MDS3
       // condition, and its parent holds the field Name and an optional Text.
       if ( pCondition.Name == "Question" )
       {
-        sb.Append( pCondition.Attributes[ "Name" ].Value + " (\"" + pCondition.Attributes[ "Text" ].Value + "\")" );
+        sb.Append( pCondition.Attributes[ "Name" ].Value );
+        if ( pCondition.Attributes[ "Text" ] != null )
+          sb.Append( " (\"" + pCondition.Attributes[ "Text" ].Value + "\")" );
         if ( pCondition.ChildNodes.Count > 0 )
         {
           sb.Append( " must " );
