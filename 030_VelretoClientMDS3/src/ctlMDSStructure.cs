@@ -100,9 +100,9 @@ namespace Velreto.Client.MDS3
             if (mdvFormStructure == null)
                 mdvFormStructure = new DataView();
 
-            // The tree is rebuilt only when the form ID changes; another assessment of the same
-            // form keeps the existing tree.
-            if (pSkipTreeLoad == false && (mintCurrentxMDSFormID != pxMDSFormID))
+            // The tree is rebuilt when the form ID or the ARD changes; another assessment of the same
+            // form and ARD keeps the existing tree.
+            if (pSkipTreeLoad == false && (mintCurrentxMDSFormID != pxMDSFormID || dtLoadedARD != dtARD))
             {
                 this.mintCurrentxMDSFormID = pxMDSFormID;
                 this.dtLoadedARD = this.dtARD;
@@ -172,13 +172,13 @@ namespace Velreto.Client.MDS3
 
         public void LoadAnswers()
         {
+            foreach (TreeNode node in this.tvStructure.Nodes)
+            {
+                foreach (TreeNode treeNode in node.Nodes)
+                    treeNode.Nodes.Clear();
+            }
             if (this.mdtAnswers != null && this.mdtAnswers.Rows.Count > 0)
             {
-                foreach (TreeNode node in this.tvStructure.Nodes)
-                {
-                    foreach (TreeNode treeNode in node.Nodes)
-                        treeNode.Nodes.Clear();
-                }
                 foreach (DataRow row in (InternalDataCollectionBase)this.mdtAnswers.Rows)
                 {
                     if (row["AnswerDocument"].ToString().Length > 0)
