@@ -248,8 +248,9 @@ namespace Velreto.Client.MDS3
 						if (pnl != null)
 						{
 							// This compares the displayed value, floored, with the floored
-							// maximum. Every window that ties is highlighted.
-							if (Math.Floor(Convert.ToDouble(lblWt.Text)) == Math.Floor(dblMaxMinutes[iAccType]))
+							// maximum, which for indexes 3 to 5 is first rounded to a whole
+							// number as their labels are. Every window that ties is highlighted.
+							if (Math.Floor(Convert.ToDouble(lblWt.Text)) == Math.Floor(iAccType < 3 ? dblMaxMinutes[iAccType] : Convert.ToInt32(dblMaxMinutes[iAccType])))
 							{
 								formatControls(pnl.Controls, Color.Blue, FontStyle.Regular);
 								lblWk.Font = new System.Drawing.Font(lblWk.Font, FontStyle.Bold);
