@@ -134,14 +134,14 @@ namespace Velreto.Client.CensusReport
 
             ((FormulaFieldDefinition)((FieldObject)this.objReport.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + xd.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)this.objReport.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'Contact Type: " + xd.SelectSingleNode("/Report/Parameter[@name='Contact Type']/@textvalue").Value.Replace("'", "''") + "'";
-            ((FormulaFieldDefinition)((FieldObject)this.objReport.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'As of Date: " + xd.SelectSingleNode("/Report/Parameter[@name='As of Date']/@value").Value + "'";
+            ((FormulaFieldDefinition)((FieldObject)this.objReport.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'As of Date: " + xd.SelectSingleNode("/Report/Parameter[@name='As of Date']/@value").Value.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)this.objReport.ReportDefinition.ReportObjects["fldParameter5"]).DataSource).Text = "'Contact Relationship: " + xd.SelectSingleNode("/Report/Parameter[@name='Contact Relationship']/@textvalue").Value.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)this.objReport.ReportDefinition.ReportObjects["fldParameter6"]).DataSource).Text = "'Contact Address Type: " + xd.SelectSingleNode("/Report/Parameter[@name='Contact Address Type']/@textvalue").Value.Replace("'", "''") + "'";
-            ((FormulaFieldDefinition)((FieldObject)this.objReport.ReportDefinition.ReportObjects["fldParameter7"]).DataSource).Text = "'Sort Order: " + xd.SelectSingleNode("/Report/Parameter[@name='Sort Order']/@textvalue").Value + "'";
-            ((FormulaFieldDefinition)((FieldObject)this.objReport.ReportDefinition.ReportObjects["fldParameter8"]).DataSource).Text = "'Status: " + xd.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)((FieldObject)this.objReport.ReportDefinition.ReportObjects["fldParameter7"]).DataSource).Text = "'Sort Order: " + xd.SelectSingleNode("/Report/Parameter[@name='Sort Order']/@textvalue").Value.Replace("'", "''") + "'";
+            ((FormulaFieldDefinition)((FieldObject)this.objReport.ReportDefinition.ReportObjects["fldParameter8"]).DataSource).Text = "'Status: " + xd.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value.Replace("'", "''") + "'";
             
-            // Header formulas are set as quoted literals, so a quote in a facility, user or option
-            // name would break the formula.
+            // Header formulas are set as quoted literals, so quotes in a facility, user or option
+            // name are doubled to stay inside the literal.
             return this.objReport;
         }
     }
