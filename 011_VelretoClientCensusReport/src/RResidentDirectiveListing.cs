@@ -91,9 +91,9 @@ namespace Velreto.Client.CensusReport
             {
                 ((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'Show Comments: No'";
             }
-            ((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldParameter5"]).DataSource).Text = "'Status:  " + doc.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldParameter5"]).DataSource).Text = "'Status:  " + doc.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldParameter6"]).DataSource).Text = "'Directive Type:  " + doc.SelectSingleNode("/Report/Parameter[@name='Advance Directive Type']/@textvalue").Value.Replace("'", "''") + "'";
-            ((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldParameter7"]).DataSource).Text = "'Sort Order:  " + doc.SelectSingleNode("/Report/Parameter[@name='Sort Order']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldParameter7"]).DataSource).Text = "'Sort Order:  " + doc.SelectSingleNode("/Report/Parameter[@name='Sort Order']/@textvalue").Value.Replace("'", "''") + "'";
 
             // The table names must match both the report definition and the tables the server
             // returns. The subreports named address and phone each bind their own table.
