@@ -73,9 +73,9 @@ namespace Velreto.Client.CensusReport
             ((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'Report #: CEN166'";
             ((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldOrgUnitName"]).DataSource).Text = "'Unit Selected: " + doc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
-            ((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldStatus"]).DataSource).Text = "'Status: " + doc.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldStatus"]).DataSource).Text = "'Status: " + doc.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldAsofDate"]).DataSource).Text = "'As of Date: " + doc.SelectSingleNode("/Report/Parameter[@name='As of Date']/@value").Value + "'";
-            ((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldSortOrder"]).DataSource).Text = "'Sort Order: " + doc.SelectSingleNode("/Report/Parameter[@name='Sort Order']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)((FieldObject)myReport.ReportDefinition.ReportObjects["fldSortOrder"]).DataSource).Text = "'Sort Order: " + doc.SelectSingleNode("/Report/Parameter[@name='Sort Order']/@textvalue").Value.Replace("'", "''") + "'";
             return myReport;
         }
     }
