@@ -55,9 +55,8 @@ namespace Velreto.Client.EMRBackUpReport
                 // removes a comma left by the earlier entries.
                 StatusText += "'Cancelled'";
             }
-            // If no status box is ticked, the text is empty and Substring(-1) throws outside the
-            // try.
-            if (StatusText.Substring(StatusText.Length - 1, 1) == ",")
+            // If no status box is ticked, the text stays empty.
+            if (StatusText.EndsWith(","))
             {
                 StatusText = StatusText.Substring(0, StatusText.Length - 1);
             }
