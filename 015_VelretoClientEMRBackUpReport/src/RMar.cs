@@ -483,7 +483,7 @@ namespace Velreto.Client.EMRBackUpReport
                                 row["ColumnDate"] = DateTime.Parse(item.ToString("MM/dd/yyyy"));
                                 row["EMROrderAdministrationID"] = 0;
                                 row["EMROrderID"] = (int)Schedule["EMROrderID"];
-                                row["EMRScheduleDate"] = DateTime.Parse(item.ToString("MM/dd/yyyy hh:mm:ss"));
+                                row["EMRScheduleDate"] = DateTime.Parse(item.ToString("MM/dd/yyyy HH:mm:ss"));
                                 row["OrderDescription"] = Order[0]["Description"];
                                 row["OrderDate"] = (DateTime)Order[0]["OrderDate"];
                                 row["isPRN"] = (int)Order[0]["isPRN"];
@@ -565,7 +565,7 @@ namespace Velreto.Client.EMRBackUpReport
                         row["ColumnDate"] = DateTime.Parse(xBeginDate.ToString("MM/dd/yyyy"));
                         row["EMROrderID"] = (int)Order["EMROrderID"];
                         row["EMROrderAdministrationID"] = 0;
-                        row["EMRScheduleDate"] = DateTime.Parse(xBeginDate.ToString("MM/dd/yyyy hh:mm:ss"));
+                        row["EMRScheduleDate"] = DateTime.Parse(xBeginDate.ToString("MM/dd/yyyy HH:mm:ss"));
                         row["OrderDescription"] = Order["Description"];
                         row["OrderDate"] = (DateTime)Order["OrderDate"];
                         row["SchedDate"] = DateTime.Parse(xBeginDate.ToString("MM/dd/yyyy"));
