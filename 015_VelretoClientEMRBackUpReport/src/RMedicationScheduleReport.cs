@@ -100,9 +100,10 @@ namespace Velreto.Client.EMRBackUpReport
                         // A null occurrence list adds no rows for this schedule.
                         if (liOccurrences != null)
                         {
+                            object[] aobjOriginal = drowSource.ItemArray;
                             foreach (DateTime item in liOccurrences)
                             {
-                                if (intHour > 0)
+                                if (intHour != int.MinValue)
                                 {
                                     if (item.Hour != intHour) 
                                     {
@@ -113,6 +114,7 @@ namespace Velreto.Client.EMRBackUpReport
                                 // run before ImportRow copies that row. Each occurrence then gets
                                 // its own copy with the completion fields as they stand at that
                                 // moment.
+                                drowSource.ItemArray = aobjOriginal;
                                 if (SetCompletionData(ref drowSource, item, "EMRTaskScheduleID=" + intScheduleID + " AND TaskDate='" + item.ToString() + "'"))
                                 {
                                     tblSchedule.ImportRow(drowSource);
