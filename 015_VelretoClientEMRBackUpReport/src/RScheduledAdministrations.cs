@@ -90,14 +90,14 @@ namespace Velreto.Client.EMRBackUpReport
                 typefilter += "6,";
                 typedesc += "Medication Rounds, ";
             }
-            // If no type box is ticked, typefilter is empty and Substring(-1) throws. This happens
-            // before the try, so the empty-report fallback does not catch it.
-            if (typefilter.Substring(typefilter.Length - 1, 1) == ",")
+            // If no type box is ticked, typefilter stays empty and the schedule filter below fails
+            // inside the try, so the empty-report fallback handles it.
+            if (typefilter.EndsWith(","))
             {
                 typefilter = typefilter.Substring(0, typefilter.Length - 1);
             }
             // The description needs the same trimming, with a two-character ", " separator.
-            if (typedesc.Substring(typedesc.Length - 2, 2) == ", ")
+            if (typedesc.EndsWith(", "))
             {
                 typedesc = typedesc.Substring(0, typedesc.Length - 2);
             }
@@ -122,12 +122,12 @@ namespace Velreto.Client.EMRBackUpReport
                 StatusFilter += "80,";
                 StatusDesc += "Cancelled, ";
             }
-            // This trim runs outside the try, so an empty status selection throws here as well.
-            if (StatusFilter.Substring(StatusFilter.Length - 1, 1) == ",")
+            // This trim runs outside the try, so it must tolerate an empty status selection.
+            if (StatusFilter.EndsWith(","))
             {
                 StatusFilter = StatusFilter.Substring(0, StatusFilter.Length - 1);
             }
-            if (StatusDesc.Substring(StatusDesc.Length - 2, 2) == ", ")
+            if (StatusDesc.EndsWith(", "))
             {
                 StatusDesc = StatusDesc.Substring(0, StatusDesc.Length - 2);
             }
@@ -281,10 +281,9 @@ namespace Velreto.Client.EMRBackUpReport
                 drR["Status"] = ConvertStatus((int)drAdmins[0]["EMROrderAdministrationStatusID"]);
                 drR["AdminBy"] = drAdmins[0]["ClinicianName"].ToString();
                 drR["AdminDate"] = Convert.ToDateTime(drAdmins[0]["AdminDate"].ToString()).ToString("MM/dd/yy hh:mm tt");
-                // Complete and Incomplete both receive isComplete, so they always hold the same
-                // value.
+                // Complete receives isComplete and Incomplete receives its opposite.
                 drR["Complete"] = isComplete((int)drAdmins[0]["EMROrderAdministrationStatusID"]);
-                drR["Incomplete"] = isComplete((int)drAdmins[0]["EMROrderAdministrationStatusID"]);
+                drR["Incomplete"] = isComplete((int)drAdmins[0]["EMROrderAdministrationStatusID"]) == 1 ? 0 : 1;
                 drR["CancelReason"] = drAdmins[0]["TaskCancelReason"].ToString();
                 dtSR.Rows.Add(drR);
             }
@@ -292,7 +291,7 @@ namespace Velreto.Client.EMRBackUpReport
             else
             {
                 // Not Administered
-                if (StatusDesc.Contains("No Administration"))
+                if (StatusDesc.Contains("No Administration") && dtAdmin.Select("TaskScheduleDate = '" + ApptDate.ToString() + "' AND EMRScheduleID = " + (int)drSched["EMRScheduleID"]).Length == 0)
                 {
                     drR["Status"] = "No Administration";
                     drR["AdminBy"] = "";
