@@ -105,9 +105,17 @@ namespace Velreto.Client.EMRReport
                     if (oList != null)
                     {
                         mstrRowDefaultIncompleteReason = Convert.ToString(dRow["IncompleteReason"]);
+                        object objDefaultCancelled = dRow["IsCancelled"];
+                        object objDefaultComplete = dRow["IsComplete"];
+                        object objDefaultStatusDate = dRow["StatusDate"];
+                        object objDefaultAdministeredBy = dRow["AdministeredBy"];
 
                         foreach (DateTime dt in oList)
                         {
+                            dRow["IsCancelled"] = objDefaultCancelled;
+                            dRow["IsComplete"] = objDefaultComplete;
+                            dRow["StatusDate"] = objDefaultStatusDate;
+                            dRow["AdministeredBy"] = objDefaultAdministeredBy;
                             // SetCompletionData writes into the source row itself for every
                             // occurrence. ImportRow copies its values at this moment, so each
                             // output row keeps the values of its own occurrence.
@@ -127,6 +135,7 @@ namespace Velreto.Client.EMRReport
                 {
                     // The status is looked up by StartDate, but the printed time comes from
                     // ScheduledDate.
+                    mstrRowDefaultIncompleteReason = Convert.ToString(dRow["IncompleteReason"]);
                     if (SetCompletionData(ref dRow, Convert.ToDateTime(dRow["StartDate"]), "EMRTaskScheduleID=" + intEMRTaskScheduleID, intEMRTaskScheduleID, false))
                     {
                         dtSource.ImportRow(dRow);
