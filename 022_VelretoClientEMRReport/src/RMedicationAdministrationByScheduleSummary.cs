@@ -237,6 +237,7 @@ namespace Velreto.Client.EMRReport
                 return false;
             }
             // Any status code not listed below keeps the row included and counted as completed.
+            prowTarget["IsCancelled"] = 0;
             bool blnCompleted = (rowStatus.Length > 0);
             bool blnReturnValue = true;
             if (blnCompleted)
@@ -316,6 +317,10 @@ namespace Velreto.Client.EMRReport
                 {
                     blnReturnValue = false;
                 }
+            }
+            else
+            {
+                prowTarget["IsComplete"] = 1;
             }
 
             return blnReturnValue;
