@@ -67,7 +67,7 @@ namespace Velreto.Client.EMRReport
             ((FormulaFieldDefinition)((FieldObject)rptPhySignatures.ReportDefinition.ReportObjects[ "fldPrmOrderType" ]).DataSource).Text = "'Order Type:  " + xmldoc.SelectSingleNode("/Report/Parameter[@name='Order Type']/@textvalue").Value.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)rptPhySignatures.ReportDefinition.ReportObjects[ "fldPrmOrgUnit" ]).DataSource).Text = "'Unit:  " + xmldoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)rptPhySignatures.ReportDefinition.ReportObjects[ "fldPrmAsOfDate" ]).DataSource).Text = "'Date Range: " + datBeginDate.ToString( "MM/dd/yyyy" )+" to "+datEndDate.ToString("MM/dd/yyyy")+ "'";
-            ((FormulaFieldDefinition)((FieldObject)rptPhySignatures.ReportDefinition.ReportObjects[ "fldPrmSortOrder" ]).DataSource).Text = "'Sort Order:  " + xmldoc.SelectSingleNode("/Report/Parameter[@name='Sort Order']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptPhySignatures.ReportDefinition.ReportObjects[ "fldPrmSortOrder" ]).DataSource).Text = "'Sort Order:  " + xmldoc.SelectSingleNode("/Report/Parameter[@name='Sort Order']/@textvalue").Value.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)rptPhySignatures.ReportDefinition.ReportObjects["fldPageBreakByClinician"]).DataSource).Text = "'" + xmldoc.SelectSingleNode("/Report/Parameter[@name='Page Break by Clinician']/@PageBreak").Value + "'";
             // The narcotic header is set only when the filter is on; otherwise the field keeps
             // whatever the report template defines.
