@@ -86,10 +86,10 @@ namespace Velreto.Client.EMRReport
 			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'Username: " + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.Replace("'", "''") + "'";
 			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldPrmOrgUnit"]).DataSource).Text = "'Unit Selected:  " + xdoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
 			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldPrmDateRange"]).DataSource).Text = "'Begin Date:  " + dtBeginDate.ToString("M/d/yyyy") + "    End Date:  " + dtEndDate.ToString("M/d/yyyy") + "'";
-			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldPrmResidentStatus"]).DataSource).Text = "'Status:  " +  xdoc.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value + "'";
+			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldPrmResidentStatus"]).DataSource).Text = "'Status:  " +  xdoc.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value.Replace("'", "''") + "'";
 			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldPrmClinicians"]).DataSource).Text = "'Ordering Clinician:  " +  xdoc.SelectSingleNode("/Report/Parameter[@name='Ordering Clinician']/@textvalue").Value.Replace("'", "''") + "    Administering Clinician:  " + xdoc.SelectSingleNode("/Report/Parameter[@name='Administering Clinician']/@textvalue").Value.Replace("'", "''") + "'";
-			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldPrmOrderStatus"]).DataSource).Text = "'Administration Status:  " +  xdoc.SelectSingleNode("/Report/Parameter[@name='Administration Status']/@textvalue").Value + "'";
-			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldPrmSortOrder"]).DataSource).Text = "'Sort Order:  " +  xdoc.SelectSingleNode("/Report/Parameter[@name='Sort Order']/@textvalue").Value + "'";
+			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldPrmOrderStatus"]).DataSource).Text = "'Administration Status:  " +  xdoc.SelectSingleNode("/Report/Parameter[@name='Administration Status']/@textvalue").Value.Replace("'", "''") + "'";
+			((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldPrmSortOrder"]).DataSource).Text = "'Sort Order:  " +  xdoc.SelectSingleNode("/Report/Parameter[@name='Sort Order']/@textvalue").Value.Replace("'", "''") + "'";
 			// The data is bound after the formula texts are set. Every formula text is wrapped in
 			// single quotes so the report treats it as a string literal.
 			rpt.SetDataSource(objDataSet);
