@@ -428,7 +428,7 @@ namespace Velreto.Client.EMRReport
                                 newRow["EMRScheduleID"] = (int)schedRow["EMRTaskScheduleID"];
                                 newRow["EMROrderID"] = (int)schedRow["EMROrderID"];
                                 newRow["EMROrderAdministrationID"] = 0;
-                                newRow["EMRScheduleDate"] = DateTime.Parse(s.ToString("MM/dd/yyyy hh:mm:ss"));
+                                newRow["EMRScheduleDate"] = DateTime.Parse(s.ToString("MM/dd/yyyy HH:mm:ss"));
                                 newRow["OrderDescription"] = ordRows[0]["Description"];
                                 newRow["EMROrderDate"] = (DateTime)ordRows[0]["OrderDate"];
                                 newRow["SchedDate"] = DateTime.Parse(s.ToString("MM/dd/yyyy"));
@@ -501,7 +501,7 @@ namespace Velreto.Client.EMRReport
                         newRow["EMRScheduleID"] = 0;
                         newRow["EMROrderID"] = (int)ordRow["EMROrderID"];
                         newRow["EMROrderAdministrationID"] = 0;
-                        newRow["EMRScheduleDate"] = DateTime.Parse(BeginDate.ToString("MM/dd/yyyy hh:mm:ss"));
+                        newRow["EMRScheduleDate"] = DateTime.Parse(BeginDate.ToString("MM/dd/yyyy HH:mm:ss"));
                         newRow["OrderDescription"] = ordRow["Description"];
                         newRow["EMROrderDate"] = (DateTime)ordRow["OrderDate"];
                         newRow["SchedDate"] = DateTime.Parse(BeginDate.ToString("MM/dd/yyyy"));
