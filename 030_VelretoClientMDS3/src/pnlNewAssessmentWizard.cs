@@ -1082,7 +1082,7 @@ namespace Velreto.Client.MDS3
 						msbSectionX.AppendLine("<Field Name=\"X0300\" Value=\"" + ansValue + "\" ModifyUser=\"" + sContext.UserName + "\">");
 						msbSectionX.AppendLine("<Field Name=\"" + ansValue + "\" TextValue=\"" + textValue + "\" Value=\"" + ansValue + "\" ModifyUser=\"" + sContext.UserName + "\" /></Field>");
 						ansValue = GetNodeValue(eRootNode, "A0900", out textValue, out dateValue);
-						msbSectionX.AppendLine("<Field Name=\"X0400\" Value=\"" + ansValue + "\" TextValue=\"" + textValue + "\" DateValue=\"" + dateValue + "\" ModifyUser=\"" + sContext.UserName + "\" />");
+						msbSectionX.AppendLine("<Field Name=\"X0400\" Value=\"" + HtmlEncoding.HtmlEncode(ansValue) + "\" TextValue=\"" + HtmlEncoding.HtmlEncode(textValue) + "\" DateValue=\"" + HtmlEncoding.HtmlEncode(dateValue) + "\" ModifyUser=\"" + sContext.UserName + "\" />");
 						msbSectionX.AppendLine("<Field Name=\"X0500\" Value=\"" + GetNodeValue(eRootNode, "A0600A") + "\" ModifyUser=\"" + sContext.UserName + "\" />");
 
 						// X06A
@@ -1179,9 +1179,9 @@ namespace Velreto.Client.MDS3
 								nodeX7 = GetNodeValue(eRootNode, "A1600", out dateXb);
 								break;
 						}
-						msbSectionX.AppendLine("<Field Name=\"X0700A\" Value=\"" + nodeXa + "\" TextValue=\"" + textXa + "\" ModifyUser=\"" + sContext.UserName + "\" />");
-						msbSectionX.AppendLine("<Field Name=\"X0700B\" Value=\"" + nodeXb + "\" TextValue=\"" + textXb + "\" ModifyUser=\"" + sContext.UserName + "\" />");
-						msbSectionX.AppendLine("<Field Name=\"X0700C\" Value=\"" + nodeX7 + "\" TextValue=\"" + dateXb + "\" ModifyUser=\"" + sContext.UserName + "\" />");
+						msbSectionX.AppendLine("<Field Name=\"X0700A\" Value=\"" + HtmlEncoding.HtmlEncode(nodeXa) + "\" TextValue=\"" + HtmlEncoding.HtmlEncode(textXa) + "\" ModifyUser=\"" + sContext.UserName + "\" />");
+						msbSectionX.AppendLine("<Field Name=\"X0700B\" Value=\"" + HtmlEncoding.HtmlEncode(nodeXb) + "\" TextValue=\"" + HtmlEncoding.HtmlEncode(textXb) + "\" ModifyUser=\"" + sContext.UserName + "\" />");
+						msbSectionX.AppendLine("<Field Name=\"X0700C\" Value=\"" + HtmlEncoding.HtmlEncode(nodeX7) + "\" TextValue=\"" + HtmlEncoding.HtmlEncode(dateXb) + "\" ModifyUser=\"" + sContext.UserName + "\" />");
 
 						// X0800
 						//
