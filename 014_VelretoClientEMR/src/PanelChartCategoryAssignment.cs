@@ -341,8 +341,8 @@ namespace Velreto.Client.EMR
         }
 
         /// <summary>
-        /// Hiding the panel with pending edits asks whether to drop them; on Yes only the lists are
-        /// cleared.
+        /// Hiding the panel with pending edits asks whether to drop them; on Yes the lists are
+        /// cleared and edit mode ends.
         /// </summary>
         private void PanelChartCategoryAssignment_VisibleChanged(object sender, EventArgs e)
         {
@@ -351,6 +351,8 @@ namespace Velreto.Client.EMR
                 if (DialogResult.Yes == MessageBox.Show("You have Pending Changes, Continuing will lose the changes\n Do you want to continue and lose your changes?",
                     "Cancel Verification?", MessageBoxButtons.YesNo, MessageBoxIcon.Warning))
                 {
+                    editmode = false;
+                    EnableButtons(false);
                     lstAssigned.DataSource = null;
                     lstAvailable.DataSource = null;
                     btnLeft.Enabled = false;
