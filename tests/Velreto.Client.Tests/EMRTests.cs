@@ -511,6 +511,17 @@ namespace Velreto.Client.Tests
                 DataTable categories = Field<DataSet>(again, "dsGlobalFields").Tables["Categories"];
                 Assert.Contains("Wound Care", categories.Rows.Cast<DataRow>().Select(r => r["Description"].ToString()));
                 Assert.Equal("Wound", categories.Select("Description='Wound Care'")[0]["ShortDesc"].ToString());
+
+                // Edit and Save on the first row as the screen shows it, no row clicked: that row is saved, no new one
+                int rows = categories.Rows.Count;
+                Field<Velreto.Client.Common.VelretoButton>(again, "btnEdit").PerformClick();
+                Assert.True(again.EditMode);
+                Field<TextBox>(again, "tbxDescription").Text = "Assessments";
+                Field<TextBox>(again, "tbxShortDesc").Text = "Assess";
+                using (CloseModalsSoon())
+                    Field<Velreto.Client.Common.VelretoButton>(again, "btnSave").PerformClick();
+                Assert.False(again.EditMode, "the row is saved");
+                Assert.Equal(rows, Field<DataSet>(again, "dsGlobalFields").Tables["Categories"].Rows.Count);
             }
         }
 
