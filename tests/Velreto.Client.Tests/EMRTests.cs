@@ -882,6 +882,8 @@ namespace Velreto.Client.Tests
                     Field<Velreto.Client.Common.VelretoButton>(admin, "btnTemplateSave").PerformClick();
                     Velreto.Client.Common.VelretoListView list = Field<Velreto.Client.Common.VelretoListView>(admin, "lstTemplates");
                     Assert.Contains("Holiday cover", list.Items.Cast<Telerik.WinControls.UI.ListViewDataItem>().Select(i => i.Text));
+                    Assert.Equal("Holiday cover", list.SelectedItem.Text);
+                    Assert.Equal("Holiday cover", Field<TextBox>(admin, "txtTemplateName").Text);
                     Assert.True(Field<PanelCareGroupAssignment>(admin, "panelCareGroupAssignment1").Visible);
                 }
                 SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
