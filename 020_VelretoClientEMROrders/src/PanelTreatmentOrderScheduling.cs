@@ -303,6 +303,8 @@ namespace Velreto.Client.EMROrders
 		/// </summary>
 		private void dgOrders_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
 		{
+			if (e.RowIndex < 0)
+				return;
 			DataGridViewRow dgViewRow = dgOrders.Rows[e.RowIndex];
 			int intWarningFlag = 0;
 			int intScheduledFlag = 0;
