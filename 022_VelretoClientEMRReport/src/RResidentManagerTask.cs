@@ -81,9 +81,9 @@ namespace Velreto.Client.EMRReport
                 DataTable dtTmp = this.dtFinal.Copy();
                 this.dtFinal.Clear();
 
-                // If no shift attribute is set to "1" the list is empty and the filter reads
-                // "ShiftID IN ()", which DataTable.Select cannot parse.
-                this.AppendFilteredRows(dtTmp, "ShiftID IN (" + ShiftXmlToFilter(xmlParams.SelectSingleNode("/Report/Parameter[@name='Shift']")) + ")");
+                // If no shift attribute is set to "1" the table stays empty.
+                string strShiftIDs = ShiftXmlToFilter(xmlParams.SelectSingleNode("/Report/Parameter[@name='Shift']"));
+                if (strShiftIDs.Length > 0) this.AppendFilteredRows(dtTmp, "ShiftID IN (" + strShiftIDs + ")");
             }
             // Fill data set
             this.dsData = new DataSet();
