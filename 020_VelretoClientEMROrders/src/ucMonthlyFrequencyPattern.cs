@@ -43,6 +43,8 @@ namespace Velreto.Client.EMROrders
 						// together. A failure leaves the earlier value in recurrence.
 						try { this.recurrence.DayOfMonth = Convert.ToInt32(this.txtDay.Text); }
 						catch { builder.AppendLine("The Day must be numeric."); }
+						// A day past a short month's end falls on its last day; below 1 or above 31 is no day.
+						if (builder.Length == 0 && (this.recurrence.DayOfMonth < 1 || this.recurrence.DayOfMonth > 31)) { builder.AppendLine("The Day must be between 1 and 31."); }
 
 						try { this.recurrence.Interval = Convert.ToInt32(this.txtMonths.Text); }
 						catch { builder.AppendLine("Month must be numeric."); }
