@@ -272,6 +272,13 @@ namespace Velreto.Client.Tests
                 Call(editor, "btnSave_Click", editor, EventArgs.Empty);
                 Assert.False(editor.Enabled);
                 Assert.False(panel.EditMode);
+                // A name an unchanged saved schedule holds is refused (a modal box, closed), and the editor stays open.
+                Call(panel, "schedulingGrid_Adding", panel, EventArgs.Empty);
+                Field<TextBox>(editor, "txtName").Text = "Every morning";
+                using (AnswerDialog<Form>(any => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close())))
+                    Call(editor, "btnSave_Click", editor, EventArgs.Empty);
+                Assert.True(panel.EditMode);
+                Assert.Single(Schedules(panel, "Every morning"));
             }
             using (Form host = new Form())
             {
@@ -756,10 +763,8 @@ namespace Velreto.Client.Tests
             }
         }
 
-        /// <summary>orders10: an order discontinued before its first signature still asks for the discontinue
-        /// signature once the first is given (the stand-in cleared the need with the first).</summary>
-        [Fact]
-        public void OrderDiscontinuedBeforeItsFirstSignatureStillNeedsTheDiscontinueSignature()
+        // A nursing order saved for Bernard (episode 2) and discontinued from the Orders tab before any signature: its id.
+        private static int DiscontinuedUnsignedNursingOrder(string description)
         {
             int saved;
             using (Form host = new Form())
@@ -768,7 +773,7 @@ namespace Velreto.Client.Tests
                 using (Velreto.Client.Orders.frmNursingOrder frm = new Velreto.Client.Orders.frmNursingOrder())
                 {
                     frm.Initialize(true);
-                    Field<TextBox>(Field<pnlOrderEntry>(frm, "pnlEntry"), "txtDescription").Text = "Ice pack to left knee";
+                    Field<TextBox>(Field<pnlOrderEntry>(frm, "pnlEntry"), "txtDescription").Text = description;
                     Assert.True(Field<pnlOrderEntry>(frm, "pnlEntry").Save());
                     saved = frm.SavedOrderID;
                 }
@@ -777,6 +782,15 @@ namespace Velreto.Client.Tests
                 detail.SelectOrder(saved);
                 Assert.True(detail.DiscontinueSelected());
             }
+            return saved;
+        }
+
+        /// <summary>orders10: an order discontinued before its first signature still asks for the discontinue
+        /// signature once the first is given (the stand-in cleared the need with the first).</summary>
+        [Fact]
+        public void OrderDiscontinuedBeforeItsFirstSignatureStillNeedsTheDiscontinueSignature()
+        {
+            int saved = DiscontinuedUnsignedNursingOrder("Ice pack to left knee");
             using (frmSignatures sign = new frmSignatures())
                 sign.Initialize(saved, true, true);
             using (frmSignatures sign = new frmSignatures())
@@ -788,6 +802,23 @@ namespace Velreto.Client.Tests
                 sign.Initialize(saved, true, true);
                 sign.Initialize(saved);
                 Assert.Equal("Ada Admin", Field<Label>(sign, "lblExpireClinician").Text);
+            }
+        }
+
+        /// <summary>The discontinue Sign of an order with no first signature yet records the discontinue
+        /// signature, and the first signature is still needed.</summary>
+        [Fact]
+        public void DiscontinueSignOfAnOrderWithNoFirstSignatureIsTheDiscontinueSignature()
+        {
+            int saved = DiscontinuedUnsignedNursingOrder("Warm compress to right wrist");
+            using (frmSignatures sign = new frmSignatures())
+            {
+                sign.Show();
+                sign.Initialize(saved, false, true);
+                Assert.True(Field<Button>(sign, "btnSign").Visible);
+                Call(sign, "btnExpireSign_Click", sign, EventArgs.Empty);
+                Assert.Equal("Ada Admin", Field<Label>(sign, "lblExpireClinician").Text);
+                Assert.True(Field<Button>(sign, "btnSign").Visible);
             }
         }
 
