@@ -112,6 +112,30 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
+        public void Chart_PrintsAnalyteResultsAndADocumentWithoutAny()
+        {
+            string template = basePath + @"\EMRTemplate\7.pdf";
+            DataSet info = TemplateInfo();
+            info.Tables["PresInfo"].Rows[0]["Presentation"] = Layout.Replace("</CtrlEMRUserControl>",
+                "<CtrlEMRAnalyte Name=\"Labs\" Location.X=\"0\" Location.Y=\"120\" Size.Width=\"900\" Size.Height=\"150\" /></CtrlEMRUserControl>");
+            new TemplateGen().BuildTemplate(template, info);
+
+            // The first document has no results; the second one's result name wraps taller than the whole table.
+            DataSet charts = Chart("182 lbs", "179 lbs");
+            charts.Tables["EMRDocument"].Rows[1]["Document"] = "<Document><Field Name=\"Weight\" Value=\"179 lbs\" /><Field Name=\"Labs\">"
+                + "<Field Name=\"HbA1c " + new string('x', 2000) + "\" AbnormalFlag=\"H\" Result=\"7.1\" Units=\"%\" ReferenceRange=\"4.0-5.6\" Notes=\"\" />"
+                + "</Field></Document>";
+            string chart = Path.Combine(basePath, "chart.pdf");
+            System.Threading.Tasks.Task print = System.Threading.Tasks.Task.Run(() => new DocPrint().GeneratePDF(charts, chart, basePath, 0, 1));
+            Assert.True(print.Wait(TimeSpan.FromSeconds(60)), "the print ends");
+
+            string pdf = Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(chart));
+            Assert.Contains("(182", pdf);
+            Assert.Contains("(HbA1c", pdf);
+            Assert.Contains("(7.1", pdf);
+        }
+
+        [Fact]
         public void Chart_SkipsADocumentWhoseTemplateIsMissing()
         {
             string chart = Path.Combine(basePath, "chart.pdf");
