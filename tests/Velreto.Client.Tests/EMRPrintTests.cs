@@ -136,6 +136,23 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
+        public void Chart_PrintsAFieldThatRunsPastThePage()
+        {
+            string template = basePath + @"\EMRTemplate\7.pdf";
+            DataSet info = TemplateInfo();
+            info.Tables["PresInfo"].Rows[0]["Presentation"] = Layout.Replace("Size.Width=\"300\" Size.Height=\"40\"", "Size.Width=\"300\" Size.Height=\"1500\"");
+            new TemplateGen().BuildTemplate(template, info);
+
+            DataSet charts = Chart("182 lbs");
+            charts.Tables["EMRDocument"].Rows[0]["Document"] = "<Document><Field Name=\"Weight\" Value=\"182 lbs\" /><Field Name=\"Notes\" Value=\"After breakfast\" /></Document>";
+            string chart = Path.Combine(basePath, "chart.pdf");
+            new DocPrint().GeneratePDF(charts, chart, basePath, 0, 1);
+
+            string pdf = Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(chart));
+            Assert.Contains("(After", pdf);
+        }
+
+        [Fact]
         public void Chart_SkipsADocumentWhoseTemplateIsMissing()
         {
             string chart = Path.Combine(basePath, "chart.pdf");
