@@ -477,6 +477,16 @@ namespace Velreto.Client.Tests
             Assert.Contains("Weekly Weights", reopened.C1Document.Lines);
             Assert.Equal(new[] { "Baker, Alice 142", "Cole, Bernard 171" },
                 reopened.C1Document.Rows.Rows.Cast<DataRow>().Select(r => r["fldResidentName"] + " " + r["fldWeight"]).ToArray());
+
+            // The view as saved (its summary's name with an ampersand) opens again from the saved views.
+            view.SetSummary(1, "Falls & Injuries", null);
+            DataTable saved = new DataTable("EMRReportView");
+            foreach (string column in new[] { "EMRReportViewID", "EMRDataSummaryID", "Title", "Description", "RecordStatus", "ReportType", "Definition" })
+                saved.Columns.Add(column);
+            saved.Rows.Add(1, 1, view.Title, "", 1, 1, view.GetType().GetMethod("GetResult", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, null));
+            var again = new Velreto.Client.EMRReportView.ReportView();
+            again.Initialize(saved.Rows[0]);
+            Assert.Equal("Falls & Injuries", again.SummaryTitle);
         }
 
         /// <summary>
