@@ -446,7 +446,7 @@ namespace Velreto.Client.EMRBackUpReport
                         dr["EMRScheduleID"] = 0;
                         dr["EMROrderID"] = (int)drOrder["EMROrderID"];
                         dr["EMROrderAdministrationID"] = 0;
-                        dr["EMRScheduleDate"] = DateTime.Parse(BeginDate.ToString("MM/dd/yyyy hh:mm:ss"));
+                        dr["EMRScheduleDate"] = DateTime.Parse(BeginDate.ToString("MM/dd/yyyy HH:mm:ss"));
                         dr["OrderDescription"] = drOrder["Description"];
                         dr["EMROrderDate"] = (DateTime)drOrder["OrderDate"];
                         dr["SchedDate"] = DateTime.Parse(BeginDate.ToString("MM/dd/yyyy"));
