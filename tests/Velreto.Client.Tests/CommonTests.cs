@@ -44,6 +44,19 @@ namespace Velreto.Client.Tests
             Assert.DoesNotContain("8080", File.ReadAllText(configFile));
         }
 
+        [Fact]
+        public void AppConfiguration_KeepsValuesWithEqualsSignsAndWritesTheLineTheReaderReads()
+        {
+            File.WriteAllText(configFile, "REPORTURL=http://127.0.0.1:8080/report?id=7\r\nurl=http://127.0.0.1:8080\r\n");
+
+            Assert.Equal("http://127.0.0.1:8080/report?id=7", AppConfiguration.ReadConfigurationValue("REPORTURL", null, configFile));
+
+            AppConfiguration.WriteConfigurationValue("URL", "http://127.0.0.1:9090", configFile);
+
+            Assert.Equal("http://127.0.0.1:9090", AppConfiguration.ReadConfigurationValue("URL", null, configFile));
+            Assert.Equal("http://127.0.0.1:8080/report?id=7", AppConfiguration.ReadConfigurationValue("REPORTURL", null, configFile));
+        }
+
         [Theory]
         [InlineData("1/2/45", "01/02/1945")]
         [InlineData("1/2/03", "01/02/2003")]
