@@ -543,15 +543,14 @@ namespace Velreto.Client.Report
             }
             else
             {
-                // Each sub-plan pick appends " / name" to the shared name. That name is rewritten
-                // only when BuildBreadCrumb runs after a pick at a higher level.
+                // A sub-plan pick names its payor, plan and sub-plan.
                 if (!AllowMultiSelect)
                 {
-                    SelectedNames[0] += " / " + thisItem.Text;
+                    SelectedNames[0] = lnkPayor.Text + " / " + lnkPlan.Text + " / " + thisItem.Text;
                 }
                 else
                 {
-                    SelectedNames[0] += " / " + thisItem.Text;
+                    SelectedNames[0] = lnkPayor.Text + " / " + lnkPlan.Text + " / " + thisItem.Text;
                 }
             }
 
@@ -723,6 +722,7 @@ namespace Velreto.Client.Report
                 SelectedNames.Clear();
                 SelectedNames.Add(string.Empty);
             }
+            SelectedNames[0] = string.Empty;
 
             foreach (Control ChildControl in pnlInsurance.Controls)
             {
@@ -781,10 +781,11 @@ namespace Velreto.Client.Report
         {
             // Leave the panel where it is.
 
-            if ((pToLeft) && (pContainer.Left == pnlInsuranceBorder.Left)) { return; }
+            if ((pToLeft) && (0.Equals(pContainer.Controls[0].Tag))) { return; }
             // With the check above, a slide is queued only when it changes columns. A panel moves
-            // left only from the right column and back only from the left one.
-            if ((!pToLeft) && (pContainer.Left != pnlInsuranceBorder.Left)) { return; }
+            // left only from the right column and back only from the left one; the Tag below
+            // holds the column already targeted, as Left keeps its old value until a queued slide runs.
+            if ((!pToLeft) && (1.Equals(pContainer.Controls[0].Tag))) { return; }
 
             // The slide is queued, so it starts only after the current event has finished. Left
             // keeps its old value until then, and a second call in the same event still sees the
