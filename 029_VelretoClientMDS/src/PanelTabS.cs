@@ -1427,9 +1427,13 @@ namespace Velreto.Client.MDS
 			if (IsValid())
 			{
 				DataRow r = ds.Tables["MDS"].Rows[0];
-				// A3A must hold a parseable date, or DateTime.Parse throws before any field is
-				// written.
-				DateTime a3a = DateTime.Parse(r["A3A"].ToString());
+				// A3A must hold a valid date before any field is written.
+				DateTime a3a;
+				if (!DateTime.TryParse(r["A3A"].ToString(), out a3a))
+				{
+					MessageBox.Show("A3a must be a valid date before Section W can be saved.\n", "Error: MDS Section S/T/W");
+					return;
+				}
 
 				r.BeginEdit();
                 r["T1AA"] = cmbT1AA.SelectedValue;

@@ -904,8 +904,13 @@ namespace Velreto.Client.MDS
 			if (IsValid())
 			{
 				DataRow dr = ds.Tables["MDS"].Rows[0];
-				// A3A decides whether the W2 influenza answers are stored.
-				DateTime A3A = DateTime.Parse(dr["A3A"].ToString());
+				// A3A decides whether the W2 influenza answers are stored, so it must be a valid date.
+				DateTime A3A;
+				if (!DateTime.TryParse(dr["A3A"].ToString(), out A3A))
+				{
+					MessageBox.Show("A3a must be a valid date before Section W can be saved.\n", "Error: MDS Section S/T/W");
+					return;
+				}
 				dr.BeginEdit();
 
 				//T1B
