@@ -293,6 +293,7 @@ namespace Velreto.Client.MDS
 
 			
 			string sFile;
+			Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + @"temp");
 			for(int iFileCt=0;iFileCt<999999;iFileCt++)
 			{
 				try
