@@ -851,12 +851,12 @@ namespace Velreto.Client.MDS
 
             }
 
-            // The header labels change only when these casts succeed. Any exception is swallowed,
-            // and whatever label text was already set stays as it was.
+            // The header label that matches the sender, tab A or tab P, changes; any other
+            // sender leaves both labels as they were.
             try
             {
-                this.lblARD.Text = ((PanelVELLABEXTabA)sender).dtpReferenceDate.Text;
-                this.lblR2B.Text = ((PanelVELLABEXTabP)sender).dtpR2B.Text;
+                if (sender is PanelVELLABEXTabA) this.lblARD.Text = ((PanelVELLABEXTabA)sender).dtpReferenceDate.Text;
+                if (sender is PanelVELLABEXTabP) this.lblR2B.Text = ((PanelVELLABEXTabP)sender).dtpR2B.Text;
             }
             catch { }
 

@@ -840,12 +840,12 @@ namespace Velreto.Client.MDS
 				}
 			} 
 
-			// The sender is whichever section panel raised the event. Casts that do not match
-			// throw and are ignored here.
+			// The sender is whichever section panel raised the event. Only the label that
+			// matches tab A or tab P changes.
 			try
 			{
-				lblARD.Text = ((PanelQTabA)sender).dtpReferenceDate.Text;
-				lblARD.Text = ((PanelQTabP)sender).dtpR2B.Text;
+				if (sender is PanelQTabA) lblARD.Text = ((PanelQTabA)sender).dtpReferenceDate.Text;
+				if (sender is PanelQTabP) lblR2B.Text = ((PanelQTabP)sender).dtpR2B.Text;
 			}
 			catch
 			{
