@@ -3839,8 +3839,8 @@ namespace Velreto.Client.MDS {
 
                                     // S5 to S7 are required only when A3A is on or after the
                                     // cutoff date. The cutoff string is parsed with the current
-                                    // culture. The cast to DateTime throws if A3A is null.
-                                    if (!(DateTime.Compare((DateTime)drMDS["A3A"],
+                                    // culture. An empty A3A, already reported above, skips them.
+                                    if (drMDS["A3A"] != DBNull.Value && !(DateTime.Compare((DateTime)drMDS["A3A"],
                                                            Convert.ToDateTime("09/15/2008")) < 0)) {
                                         // 4rd part, item S.5
                                         if ((nSection.Attributes["s5"].Value == "") ||
