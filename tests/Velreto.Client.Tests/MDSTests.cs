@@ -368,6 +368,68 @@ namespace Velreto.Client.Tests
             }
         }
 
+        // The main page in a host window for the resident's episode, then its record mdsID opened: the form it opens in.
+        private static Control OpenRecord(Form host, int episode, int mdsID)
+        {
+            ClientContext resident = new ClientContext();
+            resident.Set(episode, 0);
+            Cache.SetCacheObject("ClientContext", resident);
+            PanelMDSMain main = new PanelMDSMain();
+            host.Controls.Add(main);
+            host.Show();
+            ((ArrayList)Cache.GetCacheObject("PanelList")).Add(main);
+            Assert.True(main.Initialize());
+            CurrencyManager cm = (CurrencyManager)main.BindingContext[main.Assessments];
+            cm.Position = main.Assessments.Cast<DataRowView>().ToList().FindIndex(r => (int)r["MDSID"] == mdsID);
+            Click(main, "btnOpen");
+            return host.Controls.Cast<Control>().Single(c => c is MDSFormBase);
+        }
+
+        // Clara Dunn's episode 3 assessments were completed (R2B) in 2023, so the timing checks find
+        // the next ones overdue.
+        [Fact]
+        public void OverdueAssessmentsAreReportedOnTheValidationTab()
+        {
+            using (Form host = new Form())
+            {
+                TabControl tabs = Field<TabControl>(OpenRecord(host, 3, 3), "tabMDSSections");
+                tabs.SelectedTab = tabs.TabPages["tabValidation"];
+                string[] messages = ((PanelTabValidate)tabs.TabPages["tabValidation"].Controls[0]).Errors.Rows.Cast<DataRow>().Select(r => r["Description"].ToString()).ToArray();
+                Assert.Contains("Invalid Record Timing: A standard MDS assessment is due every quarter.", messages);
+                Assert.Contains("Invalid Record Timing: A full assessment is due every year.", messages);
+            }
+        }
+
+        // W2 (influenza vaccine) is skipped for a discharge in July to September: the discharge date
+        // being saved decides it, not the one saved before.
+        [Fact]
+        public void W2IsKeptOrSkippedByTheDischargeDateSaved()
+        {
+            using (Form host = new Form())
+            {
+                TabControl tabs = Field<TabControl>(OpenRecord(host, 3, 7), "tabMDSSections");
+                tabs.SelectedTab = tabs.TabPages["tabAA"];
+                PanelDischargeTabAA aa = (PanelDischargeTabAA)tabs.TabPages["tabAA"].Controls[0];
+                Assert.Equal("09/30/2023", aa.dtpR4.Text);
+
+                Click(aa, "btnEdit");
+                Field<TextBox>(aa, "txtMedicaidNumber").Text = "";
+                aa.dtpR4.Text = "11/15/2023";
+                Field<ComboBox>(aa, "cmbW2a").SelectedValue = 0;
+                Field<ComboBox>(aa, "cmbW2b").SelectedValue = 4;
+                Click(aa, "btnSave");
+                Assert.False(aa.EditMode);
+                Assert.Equal(0, Field<ComboBox>(aa, "cmbW2a").SelectedValue);
+                Assert.Equal(4, Field<ComboBox>(aa, "cmbW2b").SelectedValue);
+
+                Click(aa, "btnEdit");
+                aa.dtpR4.Text = "09/30/2023";
+                Click(aa, "btnSave");
+                Assert.Equal(-1, Field<ComboBox>(aa, "cmbW2a").SelectedValue);
+                Assert.Equal(-1, Field<ComboBox>(aa, "cmbW2b").SelectedValue);
+            }
+        }
+
         // Clara Dunn's assessments: episode 3 (2023) and her readmission, episode 4 (2024).
         [Theory]
         [InlineData(3, 3, typeof(PanelMDSQuarterlyForm))]
@@ -380,20 +442,9 @@ namespace Velreto.Client.Tests
         [InlineData(3, 12, typeof(PanelMDSPPSCorrectionRequestForm))]
         public void EachKindOfAssessmentOpensInItsFormAndEveryTabLoads(int episode, int mdsID, Type formType)
         {
-            ClientContext resident = new ClientContext();
-            resident.Set(episode, 0);
-            Cache.SetCacheObject("ClientContext", resident);
             using (Form host = new Form())
             {
-                PanelMDSMain main = new PanelMDSMain();
-                host.Controls.Add(main);
-                host.Show();
-                ((ArrayList)Cache.GetCacheObject("PanelList")).Add(main);
-                Assert.True(main.Initialize());
-                CurrencyManager cm = (CurrencyManager)main.BindingContext[main.Assessments];
-                cm.Position = main.Assessments.Cast<DataRowView>().ToList().FindIndex(r => (int)r["MDSID"] == mdsID);
-                Click(main, "btnOpen");
-                Control form = host.Controls.Cast<Control>().Single(c => c is MDSFormBase);
+                Control form = OpenRecord(host, episode, mdsID);
                 Assert.IsType(formType, form);
                 TabControl tabs = Field<TabControl>(form, "tabMDSSections");
                 foreach (TabPage page in tabs.TabPages)
