@@ -65,12 +65,13 @@ namespace Velreto.Client.Billing
 			((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)objRpt1.ReportDefinition.ReportObjects["fldClaimFormName"]).DataSource).Text = "'" + dsBatch.Tables["BaseInfo"].Rows[0]["ClaimFormName"].ToString().Replace("'", "''") + "'";
 
 			// Finds the first unused temp\reportN.pdf name. Only FileNotFoundException stops the
-			// search; any other open failure, such as a missing temp folder or a locked file,
-			// moves on to the next number.
+			// search; any other open failure, such as a locked file, moves on to the next number. The
+			// temp folder is made first when it is missing.
 			string strFileName;
 			int i = 0;
 			// If every name up to 999998 exists or fails to open, i ends at 999999 and that name
 			// is used without being checked.
+			Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + @"temp");
 			for (; i < 999999; i++)
 			{
 				try

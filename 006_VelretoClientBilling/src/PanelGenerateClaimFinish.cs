@@ -95,6 +95,7 @@ namespace Velreto.Client.Billing
 			// Probes report0.pdf, report1.pdf and so on under the application's temp folder and
 			// stops at the first name whose open throws FileNotFoundException. Any other failure,
 			// such as a file locked by an earlier viewer, moves on to the next number.
+			Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + @"temp");
 			for (FileNameCounter = 0; FileNameCounter < 999999; FileNameCounter++)
 			{
 				try 

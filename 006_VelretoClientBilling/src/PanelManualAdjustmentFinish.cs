@@ -133,6 +133,7 @@ namespace Velreto.Client.Billing
 			// FileNotFoundException. Any other failure, such as a file held open elsewhere, moves
 			// on to the next index. If every name up to 999998 exists, the loop ends with i =
 			// 999999 and that name is used.
+			Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + @"temp");
 			for (i = 0; i < 999999; i++)
 			{
 				try

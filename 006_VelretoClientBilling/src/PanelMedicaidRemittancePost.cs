@@ -450,6 +450,7 @@ namespace Velreto.Client.Billing
 			// Probes report0.pdf, report1.pdf and so on, and stops at the first name that is not
 			// found, so the export gets a fresh file name. Any other open failure, such as a file
 			// held by another process, counts that name as taken and moves on to the next number.
+			Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + @"temp");
 			for(i2=0;i2<999999;i2++)
 			{
 				string tip;
@@ -489,6 +490,7 @@ namespace Velreto.Client.Billing
 			// Upload Error Report
 			SetupErrorReport();
 			Cursor.Current = Cursors.WaitCursor;
+			Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + @"temp");
 			for(i2=0;i2<999999;i2++)
 			{
 				string tip;

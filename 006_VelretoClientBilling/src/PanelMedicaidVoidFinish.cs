@@ -75,6 +75,7 @@ namespace Velreto.Client.Billing
 			// Finds the first free index by opening temp\reportN.pdf until FileNotFoundException;
 			// any other failure, such as a locked file, counts as taken and moves on. Example:
 			// with report0 and report1 present, the loop stops at I = 2.
+			Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + @"temp");
 			for (I=0;I<999999;I++)
 			{
 				try

@@ -226,6 +226,7 @@ namespace Velreto.Client.Billing
 				int i = 0;
 				// Finds the first reportN.pdf that does not exist. A file that exists or fails to
 				// open for any reason other than not found moves on to the next number.
+				Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + @"temp");
 				for (; i < 999999; i++)
 				{
 					try

@@ -69,6 +69,7 @@ namespace Velreto.Client.Billing
             // Probes report0.pdf, report1.pdf and so on until one cannot be opened because it does
             // not exist. Any other open failure, such as a locked file, moves on to the next
             // number.
+            System.IO.Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + @"temp");
             for (; i < 999999; i++)
             {
                 try

@@ -67,6 +67,7 @@ namespace Velreto.Client.Census
          // is taken. FileNotFoundException means the name is free. For example, if report0 and
          // report1 exist, the report goes to report2.pdf.
          int i = 0;
+         Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + @"temp");
          while (i < 999999)
          {
             try

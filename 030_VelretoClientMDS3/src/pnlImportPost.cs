@@ -197,6 +197,7 @@ namespace Velreto.Client.MDS3
             // With report0 and report1 present, i becomes 2. A file that exists but cannot be
             // opened counts as taken. If no name below 999999 is free, i ends at 999999 and that
             // name is used.
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + @"temp");
             for (i = 0; i < 999999; i++)
             {
                 try
@@ -259,6 +260,7 @@ namespace Velreto.Client.MDS3
             ExportOptions objExportOptions = new ExportOptions();
             DiskFileDestinationOptions objDestinationOptions = new DiskFileDestinationOptions();
             int i;
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + @"temp");
             for (i = 0; i < 999999; i++)
             {
                 try

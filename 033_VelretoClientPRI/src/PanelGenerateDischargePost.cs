@@ -86,6 +86,7 @@ namespace Velreto.Client.PRI
 				// Probes report0.pdf, report1.pdf and so on until one cannot be opened because it
 				// does not exist; with report0 to report2 present, file ends at 3. Any other open
 				// failure, such as a locked file, counts as taken and the probe moves on.
+				System.IO.Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + @"temp");
 				for(file=0;file<999999;file++)
 				{
 					try

@@ -266,6 +266,7 @@ namespace Velreto.Client.PRI
 				// Only FileNotFoundException marks a name as free. Any other failure, such as a
 				// locked file, is treated as taken and the search moves on. If no free name turns
 				// up, i stops at 999999 and that name is used.
+				System.IO.Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + @"temp");
 				while(i < 999999)
 				{
 					try

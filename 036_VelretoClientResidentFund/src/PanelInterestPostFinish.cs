@@ -36,6 +36,7 @@ namespace Velreto.Client.ResidentFund
 			// Probes report0.pdf, report1.pdf, ... in the temp folder and stops at the first index
 			// whose open throws FileNotFoundException; any other open failure counts as taken and
 			// moves on, so a locked file is skipped rather than reused.
+			Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + @"temp");
 			for(;i<999999;i++) 
 			{
 				try 

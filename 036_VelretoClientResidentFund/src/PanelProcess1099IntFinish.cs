@@ -90,6 +90,7 @@ namespace Velreto.Client.ResidentFund
 			int i = 0;
 			// Probing by opening for read means a file that exists but can't be opened lands in
 			// the general catch and is skipped like an existing one.
+			Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + @"temp");
 			for (i=0; i<999999; i++)
 			{
 				// see if this fileName exists already

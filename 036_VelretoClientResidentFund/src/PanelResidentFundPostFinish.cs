@@ -68,6 +68,7 @@ namespace Velreto.Client.ResidentFund
 			// beside the executable. A name counts as free only when opening it throws
 			// FileNotFoundException; any other failure, such as a locked file, moves on to the
 			// next number.
+			Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + @"temp");
 			for(x = 0; x < 999999; x ++)
 			{
 				try
