@@ -177,6 +177,7 @@ namespace Velreto.Client.EMR
             this.dgvTask.Size = new System.Drawing.Size(735, 354);
             this.dgvTask.TabIndex = 57;
             this.dgvTask.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTask_CellContentClick);
+            this.dgvTask.SelectionChanged += new System.EventHandler(this.dgvTask_SelectionChanged);
             this.dgvTask.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvTask_CellFormatting);
             // 
             // TaskName

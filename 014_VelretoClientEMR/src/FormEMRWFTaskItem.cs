@@ -304,9 +304,15 @@ namespace Velreto.Client.EMR
         {
                 if (e.RowIndex < 0) return;
                 CurrentRow = e.RowIndex;
-                // The chosen task is read only when a cell's content is clicked. Until then, the
-                // id loaded from the XML stays in force.
+                // The chosen task is read when a cell's content is clicked or the selected row
+                // changes. Until then, the id loaded from the XML stays in force.
                 EMRTaskLibraryID = Convert.ToInt32(dgvTask[GetColumnIndex("TaskLibraryID"), CurrentRow].Value);
+        }
+
+        private void dgvTask_SelectionChanged(object sender, EventArgs e)
+        {
+                if (dgvTask.SelectedRows.Count == 0) return;
+                dgvTask_CellContentClick(sender, new DataGridViewCellEventArgs(0, dgvTask.SelectedRows[0].Index));
         }
 
         private void btnSave_Click(object sender, EventArgs e)
