@@ -852,6 +852,27 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
+        public void OrderLibraryOpensSortedByDescriptionAndAShrunkPanelStillShowsARow()
+        {
+            using (Form host = new Form())
+            {
+                PanelEMROrderLibrary library = new PanelEMROrderLibrary();
+                host.Controls.Add(library);
+                host.Show();
+                library.Initialize();
+                DataTable items = Field<DataSet>(library, "ds").Tables["EMROrderLibraryItem"];
+                Panel page = Field<Panel>(library, "panel1");
+                string[] shown = page.Controls.OfType<CtrlOrderLibraryItem>()
+                    .Select(c => items.Select("EMROrderLibraryItemID = " + c.EMROrderLibraryItemID)[0]["Description"].ToString()).ToArray();
+                Assert.True(shown.Length > 1);
+                Assert.Equal(shown.OrderBy(d => d, StringComparer.CurrentCultureIgnoreCase).ToArray(), shown);
+
+                page.Height = 40;
+                Assert.Single(page.Controls.OfType<CtrlOrderLibraryItem>());
+            }
+        }
+
+        [Fact]
         public void EndedScheduleNoLongerCountsAndAPrnSlotIsNoSchedule()
         {
             using (frmTreatmentSchedule f = new frmTreatmentSchedule())

@@ -318,6 +318,36 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
+        public void TaskSetMovedToWithTheKeyboardIsTheOneSaved()
+        {
+            DataSet action = new DataSet();
+            action.Tables.Add("xEMRWFActionType");
+            DataTable tasks = action.Tables.Add("Tasks");
+            foreach (string column in new[] { "TaskName", "RecurDescription", "TaskCategoryDescription", "TaskType", "Recipients", "TaskSetDescription" })
+                tasks.Columns.Add(column);
+            tasks.Columns.Add("xEMRTaskSetID", typeof(int));
+            tasks.Columns.Add("EMRTaskLibraryID", typeof(int));
+            tasks.Rows.Add("Weigh resident", "Daily", "Vitals", "Task", "Role:Nurse Aide", "Admission", 1, 1);
+            tasks.Rows.Add("Offer fluids", "Daily", "Care", "Task", "Role:Nurse Aide", "Bedtime", 2, 2);
+            XmlDocument parms = new XmlDocument();
+            parms.LoadXml("<Parameters><TaskSetID>0</TaskSetID><StartIn>1</StartIn><FinishOn>2</FinishOn></Parameters>");
+            using (FormEMRWFTaskSet form = new FormEMRWFTaskSet())
+            {
+                // as InitializeXML sets it up for a caller's parameters, with the action type's tasks
+                BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                typeof(FormEMRWFTaskSet).GetField("dsAction", flags).SetValue(form, action);
+                typeof(FormEMRWFTaskSet).GetField("EMRWFWorkflowID", flags).SetValue(form, -1);
+                form.ActionParms = parms;
+                form.Show();
+                typeof(FormEMRWFTaskSet).GetMethod("LoadUI", flags).Invoke(form, null);
+                DataGridView sets = Field<DataGridView>(form, "dgvTaskSet");
+                sets.CurrentCell = sets[0, 1];   // the down arrow: Admission to Bedtime
+                Field<Button>(form, "btnSave").PerformClick();
+                Assert.Equal("2", parms.SelectSingleNode("/Parameters/TaskSetID").InnerText);
+            }
+        }
+
+        [Fact]
         public void WorkflowWithoutANameIsNotSaved()
         {
             DataSet events = new Velreto.Server.EMR().EMRWFEventsSelect(((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
@@ -416,6 +446,28 @@ namespace Velreto.Client.Tests
                     Assert.Equal(values[0], Field<TextBox>(again, "txtShift2Name").Text);
                     Assert.Equal(values[1], Field<ComboBox>(again, "cmbHomePage").SelectedItem);
                 }
+        }
+
+        [Fact]
+        public void TaskAdministrationRefusedSaveKeepsTheEditsOnScreen()
+        {
+            if (!Cache.CheckCacheExists("OrgUnitSupport"))
+                Cache.AddtoCache("OrgUnitSupport", "GetOrgUnitSupport", 0);
+            using (Form host = new Form())
+            {
+                host.Show();
+                PanelEMRTaskAdministration panel = new PanelEMRTaskAdministration();
+                host.Controls.Add(panel);
+                panel.Initialize();
+                Field<Button>(panel, "btnEdit").PerformClick();
+                Field<TextBox>(panel, "txtShift1Name").Text = "Early";
+                Field<TextBox>(panel, "txtShift2Name").Text = "";
+                using (CloseModalsSoon())
+                    Field<Button>(panel, "btnSave").PerformClick();
+                Assert.True(Field<Button>(panel, "btnSave").Enabled, "the form stays in edit mode to be corrected");
+                Assert.Equal("Early", Field<TextBox>(panel, "txtShift1Name").Text);
+                Assert.Equal("", Field<TextBox>(panel, "txtShift2Name").Text);
+            }
         }
 
         [Fact]
