@@ -274,6 +274,7 @@ namespace Velreto.Client.EMROrders
 
 		private void dgOrders_CellContentClick(object sender, DataGridViewCellEventArgs e)
 		{
+			if (e.RowIndex < 0) return;
 			if (e.ColumnIndex == 0)
 			{
 				DataGridViewRow dgViewRow = dgOrders.Rows[e.RowIndex];

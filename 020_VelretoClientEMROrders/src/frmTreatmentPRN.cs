@@ -314,6 +314,7 @@ namespace Velreto.Client.EMROrders
         }
         private void dgNotes_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0) return;
             // Column 0 is the note icon column. Clicking it shows the note's RTF text.
             if (e.ColumnIndex == 0)
             {

@@ -412,6 +412,7 @@ namespace Velreto.Client.EMROrders {
             RebindData();
         }
         private void dgOrders_CellContentClick(object sender, DataGridViewCellEventArgs e) {
+            if (e.RowIndex < 0) return;
             if (dgOrders.Columns[e.ColumnIndex].Name == "EditIcon") {
                 DataGridViewRow row = dgOrders.Rows[e.RowIndex];
 
