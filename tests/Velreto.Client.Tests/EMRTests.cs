@@ -131,6 +131,18 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
+        public void MdsPickerOpenedOnAnAssessmentSelectsThatAssessment()
+        {
+            // Dunn's first episode holds several assessments; MDS 4 (a discharge) is not the earliest.
+            using (FormMDSSelect pick = new FormMDSSelect())
+            {
+                pick.Initialize("4", 0, 1, 3, "");
+                DataView listed = Field<DataView>(pick, "dvGridData");
+                Assert.Equal(4, Convert.ToInt32(((DataRowView)pick.BindingContext[listed].Current)["MDSID"]));
+            }
+        }
+
+        [Fact]
         public void ReadWriteDocumentTypeOffersAddInTheChartsDocumentTree()
         {
             using (Form host = new Form())
