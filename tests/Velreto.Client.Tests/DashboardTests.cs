@@ -429,6 +429,36 @@ namespace Velreto.Client.Tests
             }
         }
 
+        /// <summary>
+        /// A summary condition's text and a detail field's display name holding "&amp;", a quote and
+        /// "&lt;" are saved as XML that reads back as typed (the summary set's Save loads the
+        /// condition's XML; the detail set's fields are read back from theirs).
+        /// </summary>
+        [Fact]
+        public void ReportData_ConditionTextAndFieldNameWithMarkupCharacters_ReadBackAsTyped()
+        {
+            string typed = "Full Code & \"DNR\" <72h";
+            DataTable operators = new DataTable();
+            operators.Columns.Add("xEMRDataOperatorID", typeof(int));
+            operators.Columns.Add("Description");
+            operators.Rows.Add(1, "Equals");
+            CtrlSummaryCondition condition = new CtrlSummaryCondition();
+            condition.Initialize(null, "TextString", "txtCodeStatus", operators, "", 1, "", "", "", 0, null);
+            Field<iConditionValueControl>(condition, "objResponse").SetResponse(typed, typed, "Value");
+            System.Xml.XmlDocument saved = new System.Xml.XmlDocument();
+            saved.LoadXml(condition.GetCondition());
+            Assert.Equal(typed, saved.DocumentElement.GetAttribute("ResponseValue"));
+            Assert.Equal(typed, saved.DocumentElement.GetAttribute("ResponseDisplay"));
+
+            DataTable reported = new DataTable();
+            foreach (string column in new[] { "FieldName", "FieldDisplay", "DataType" })
+                reported.Columns.Add(column);
+            reported.Rows.Add("txtDiet", typed, "TextString");
+            System.Xml.XmlDocument fields = new System.Xml.XmlDocument();
+            fields.LoadXml(SummaryData.GetReportFieldsXml(reported));
+            Assert.Equal(typed, ((System.Xml.XmlElement)fields.SelectSingleNode("//ReportFields/Field")).GetAttribute("DisplayName"));
+        }
+
         /// <summary>A detail set saved without a name is refused with a message and nothing is stored.</summary>
         [Fact]
         public void ReportData_DetailWithoutName_IsRefusedAndNotSaved()
