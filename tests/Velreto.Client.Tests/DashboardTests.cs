@@ -459,6 +459,28 @@ namespace Velreto.Client.Tests
             Assert.Equal(typed, ((System.Xml.XmlElement)fields.SelectSingleNode("//ReportFields/Field")).GetAttribute("DisplayName"));
         }
 
+        /// <summary>
+        /// With the client's clock behind the server's (a negative time offset), summary data just
+        /// fetched stays cached for the next chart instead of being dropped at once.
+        /// </summary>
+        [Fact]
+        public void SummaryDataFetchedWithTheClockBehindTheServerStaysCached()
+        {
+            TimeSpan before = Cache.tsOffset;
+            try
+            {
+                Cache.tsOffset = TimeSpan.FromMinutes(-5);
+                SummaryData.FlushCache();
+                Assert.NotNull(SummaryData.GetSummaryData(2, 0, 0, 1));
+                Assert.True(SummaryData.CheckCache(2, 0, 0, 1));
+            }
+            finally
+            {
+                Cache.tsOffset = before;
+                SummaryData.FlushCache();
+            }
+        }
+
         /// <summary>A detail set saved without a name is refused with a message and nothing is stored.</summary>
         [Fact]
         public void ReportData_DetailWithoutName_IsRefusedAndNotSaved()
