@@ -156,6 +156,13 @@ namespace Velreto.Client.Tests
                 docs.SelectedNode = docs.Nodes.Cast<TreeNode>().Single(n => n.Text == "Weekly Weight");
                 // Baker's "Weekly Weight" type is read/write, so its "Add Document" option takes DefaultReadWrite (1)
                 Assert.True(Field<ToolStripMenuItem>(tree, "addToolStripMenuItem").Enabled);
+
+                // a rebuild on a document reselects it; the one a delete makes (no document to reselect) selects its type
+                NodeChart document = (NodeChart)docs.Nodes[0].Nodes[0];
+                tree.BuildTree(document.DocumentTypeID, document.DocumentID, 0);
+                Assert.Equal(document.DocumentID, ((NodeChart)docs.SelectedNode).DocumentID);
+                tree.BuildTree(document.DocumentTypeID, 0, 0);
+                Assert.Same(docs.Nodes[0], docs.SelectedNode);
             }
         }
 
