@@ -218,12 +218,11 @@ namespace Velreto.Client.EMRReportView
 
         public override string GetResults()
         {
-            // Values are written unescaped, so quotes or angle brackets in DisplayText will
-            // produce invalid XML.
+            // Text values are XML escaped, so quotes or angle brackets in DisplayText read back.
             return string.Format(@"<column datamember=""{0}"" name=""{1}"" displaytext=""{2}"" width=""{3}"" visible=""{4}"" functiontype=""{5}"">{6}</column>",
-                DataMember,
-                Name,
-                DisplayText,
+                System.Security.SecurityElement.Escape(DataMember),
+                System.Security.SecurityElement.Escape(Name),
+                System.Security.SecurityElement.Escape(DisplayText),
                 Width,
                 Visible,
                 (int)FunctionType,
