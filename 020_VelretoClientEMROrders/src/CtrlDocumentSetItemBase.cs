@@ -185,7 +185,7 @@ namespace Velreto.Client.EMROrders
                             else
                             {
                                 // the text value may be held by a matching child node instead of an attribute
-                                XmlNode xnReferenceField = xnRequiredField.SelectSingleNode("Field[@Value=" + XPathLiteral(strValue) + "]");
+                                XmlNode xnReferenceField = xnRequiredField.SelectSingleNode("Field[@Value=" + Velreto.Client.Charting.FieldContainer.ToXPathLiteral(strValue) + "]");
                                 if (xnReferenceField != null && xnReferenceField.Attributes["TextValue"] != null)
                                 {
                                     xeField.Attributes["valueDisplay"].Value = xnReferenceField.Attributes["TextValue"].Value.Trim();
@@ -377,15 +377,6 @@ namespace Velreto.Client.EMROrders
 		
 			// Paints control border.
 			ControlPaint.DrawBorder(e.Graphics, e.ClipRectangle, ControlState, ButtonBorderStyle.Solid);
-		}
-		/// <summary>
-		/// Quotes a value as an XPath string literal, using concat when it holds both quote kinds.
-		/// </summary>
-		private static string XPathLiteral(string pValue)
-		{
-			if (pValue.IndexOf('\'') < 0) return "'" + pValue + "'";
-			if (pValue.IndexOf('"') < 0) return "\"" + pValue + "\"";
-			return "concat('" + pValue.Replace("'", "',\"'\",'") + "')";
 		}
 		private void picState_Click(object sender, EventArgs e)
 		{

@@ -699,7 +699,7 @@ namespace Velreto.Client.Charting
         /// each single quote and join the pieces with concat. For example, a'b"c becomes
         /// concat('a',"'",'b"c'). Null becomes the empty literal.
         /// </summary>
-        private static string ToXPathLiteral(string value)
+        internal static string ToXPathLiteral(string value)
         {
             if (value == null)
                 return "''";
