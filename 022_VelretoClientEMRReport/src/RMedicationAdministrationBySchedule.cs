@@ -105,17 +105,11 @@ namespace Velreto.Client.EMRReport
                     if (oList != null)
                     {
                         mstrRowDefaultIncompleteReason = Convert.ToString(dRow["IncompleteReason"]);
-                        object objDefaultCancelled = dRow["IsCancelled"];
-                        object objDefaultComplete = dRow["IsComplete"];
-                        object objDefaultStatusDate = dRow["StatusDate"];
-                        object objDefaultAdministeredBy = dRow["AdministeredBy"];
+                        object[] aobjOriginal = dRow.ItemArray;
 
                         foreach (DateTime dt in oList)
                         {
-                            dRow["IsCancelled"] = objDefaultCancelled;
-                            dRow["IsComplete"] = objDefaultComplete;
-                            dRow["StatusDate"] = objDefaultStatusDate;
-                            dRow["AdministeredBy"] = objDefaultAdministeredBy;
+                            dRow.ItemArray = aobjOriginal;
                             // SetCompletionData writes into the source row itself for every
                             // occurrence. ImportRow copies its values at this moment, so each
                             // output row keeps the values of its own occurrence.
