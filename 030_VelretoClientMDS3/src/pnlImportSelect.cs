@@ -125,6 +125,7 @@ namespace Velreto.Client.MDS3
                 catch (Exception ex)
                 {
                     string error = ex.Message;
+                    MessageBox.Show(error);
                 }
             }
         }
