@@ -871,7 +871,8 @@ namespace Velreto.Client.MDSReport
                                                             {
                                                                 if (drMDS["xMDSPrimaryReasonID"] != System.DBNull.Value && ((int)drMDS["xMDSPrimaryReasonID"] == 7 ||
                                                                     ((int)drMDS["xMDSPrimaryReasonID"] != 6 &&
-                                                                     (int)drMDS["xMDSPrimaryReasonID"] != 8)))
+                                                                     (int)drMDS["xMDSPrimaryReasonID"] != 8 &&
+                                                                     (int)drMDS["xMDSPrimaryReasonID"] != 9)))
                                                                 {
                                                                     bSkipDate = false;
                                                                 }
