@@ -660,7 +660,7 @@ namespace patchsupport
             }
             catch (Exception ex)
             {
-                CatchTheadError(ex);
+                this.Invoke(new CatchTheadErrorDelegate(this.CatchTheadError), new object[] { ex });
             }
         }
 
