@@ -67,9 +67,9 @@ namespace Velreto.Client.PrintDoc
             dtColumns.Columns.Add("DisplayIndex", typeof(int));
                            
             pDial.Document = pd;
-            // With OriginAtMargins, drawing coordinates are measured from the margins. The layout
-            // in BuildGrid also adds LeftMargin and TopMargin itself.
-            pd.OriginAtMargins = true;
+            // Drawing coordinates are measured from the page edge, since the layout in BuildGrid
+            // adds LeftMargin and TopMargin itself.
+            pd.OriginAtMargins = false;
             pd.DefaultPageSettings.Landscape = true;
             pd.DefaultPageSettings.Margins.Top = TopMargin;
             pd.DefaultPageSettings.Margins.Bottom = BottomMargin;
