@@ -119,6 +119,7 @@ namespace Velreto.Client.PrintDoc
             this.toolBar1.ShowToolTips = true;
             this.toolBar1.Size = new System.Drawing.Size(648, 32);
             this.toolBar1.TabIndex = 2;
+            this.toolBar1.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.btnPrint_Click);
             // 
             // tb1
             // 
