@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Runtime.CompilerServices;
+using System.Security;
 using System.Windows.Forms;
 using System.Xml;
 
@@ -155,7 +156,7 @@ namespace Velreto.Client.Report
 				"\" value=\"",
 				text,
 				"\" textvalue=\"",
-				text2,
+				SecurityElement.Escape(text2),
 				"\"/>"
 			});
 		}
