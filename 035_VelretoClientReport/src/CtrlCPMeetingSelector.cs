@@ -14,7 +14,7 @@ namespace Velreto.Client.Report
 	{
 		private System.Windows.Forms.GroupBox groupBox1;
 		
-		private int MeetingID;
+		private int MeetingID = -999;
         private string MeetingTitle;
         private DateTime MeetingDate;
         private int Required;
@@ -84,7 +84,7 @@ namespace Velreto.Client.Report
             // written "02:05:PM".
             strMeetingDate = MeetingDate.ToString("MM/dd/yyyy hh:mm:tt");
 
-            return "<Parameter name=\"" + groupBox1.Text + "\" MeetingID=\"" + strMeetingID + "\" MeetingTitle=\"" + strMeetingTitle + "\" MeetingDate=\"" + strMeetingDate + "\"/>"; 
+            return "<Parameter name=\"" + System.Security.SecurityElement.Escape(groupBox1.Text) + "\" MeetingID=\"" + strMeetingID + "\" MeetingTitle=\"" + System.Security.SecurityElement.Escape(strMeetingTitle) + "\" MeetingDate=\"" + strMeetingDate + "\"/>"; 
 		}
 
 		public void SetResult(string Node) 
