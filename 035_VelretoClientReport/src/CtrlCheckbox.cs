@@ -131,11 +131,10 @@ namespace Velreto.Client.Report
 		}
 
 		public string GetResult() {
-            // Caption and choice names go into the XML unescaped, so quotes or angle brackets in
-            // them make output that SetResult cannot load.
-            string result = "<Parameter name=\"" + this.groupBox1.Text + "\">";
+            // Caption and choice names are escaped for XML so that SetResult can load the output.
+            string result = "<Parameter name=\"" + System.Security.SecurityElement.Escape(this.groupBox1.Text) + "\">";
 			foreach(System.Windows.Forms.Control child in groupBox1.Controls) {
-                result += "<Choice name=\"" + child.Text + "\" value=\"" + (((System.Windows.Forms.CheckBox)child).Checked ? "1" : "0") + "\"/>";
+                result += "<Choice name=\"" + System.Security.SecurityElement.Escape(child.Text) + "\" value=\"" + (((System.Windows.Forms.CheckBox)child).Checked ? "1" : "0") + "\"/>";
 			}
 			result += "</Parameter>";
 			return result;
