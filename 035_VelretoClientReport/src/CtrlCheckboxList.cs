@@ -310,11 +310,10 @@ namespace Velreto.Client.Report
 
             for (int i = 0; i < val.Count; i++)
             {
-                // Values are escaped but the caption is not, so a caption with an apostrophe
-                // breaks the single-quoted attribute.
+                // Values and the caption are escaped so they fit the single-quoted attributes.
                 result += String.Format("<Choice value='{0}'/>", EncodeXML(val[i]));
             }
-            return String.Format("<Parameter name='{0}' valuemember='{2}'>{1}</Parameter>", name, result, valuemember);
+            return String.Format("<Parameter name='{0}' valuemember='{2}'>{1}</Parameter>", EncodeXML(name), result, EncodeXML(valuemember));
         }
 
         /// <summary>
