@@ -135,7 +135,7 @@ namespace Velreto.Client.Report
                 }
                 try
                 {
-                    string sFilter = "xClaimFormTypeID = " + sValue;
+                    string sFilter = "xClaimFormID = " + sValue;
                     DataView dvTemp = new DataView(dsData.Tables[0], sFilter, "",
                         DataViewRowState.CurrentRows);
                     if (dvTemp.Count > 0)
