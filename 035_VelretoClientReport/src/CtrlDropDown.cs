@@ -383,10 +383,10 @@ namespace Velreto.Client.Report
 				}
 			}
 		
-			// Nothing selected gives empty value and textvalue; the name and texts are not
+			// Nothing selected gives empty value and textvalue; the name and texts are
 			// XML-escaped.
-			return "<Parameter name=\"" + groupBox1.Text + 
-					"\" value=\"" + ReturnValue + "\" textvalue=\"" + TextValue + "\"/>";
+			return "<Parameter name=\"" + System.Security.SecurityElement.Escape(groupBox1.Text) + 
+					"\" value=\"" + System.Security.SecurityElement.Escape(ReturnValue) + "\" textvalue=\"" + System.Security.SecurityElement.Escape(TextValue) + "\"/>";
 		}
 
 		public virtual void SetResult(string Node)
