@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Text;
+using System.Security;
 using System.Windows.Forms;
 using System.Xml;
 
@@ -103,7 +104,7 @@ namespace Velreto.Client.Report
 			int iChecked = 0;
 
 			//Start the parameter
-			sbResult.Append("<Parameter name=\"" + gpFieldName.Text + "\" ");
+			sbResult.Append("<Parameter name=\"" + SecurityElement.Escape(gpFieldName.Text) + "\" ");
 			//Add the boolean results of each checkbox
 			foreach(Control ctl in gpFieldName.Controls )
 			{
@@ -131,7 +132,7 @@ namespace Velreto.Client.Report
 				sbChoices.Append("All");
 			}
 
-            sbResult.Append(" textvalue=\"" + sbChoices.ToString() + "\" />");
+            sbResult.Append(" textvalue=\"" + SecurityElement.Escape(sbChoices.ToString()) + "\" />");
 
             return sbResult.ToString();
 		}
