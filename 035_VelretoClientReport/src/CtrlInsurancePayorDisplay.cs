@@ -522,11 +522,11 @@ namespace Velreto.Client.Report
         {
             return String.Format(
                 "<Parameter name=\"{0}\" MasterID=\"{1}\" MasterText=\"{2}\" PayorID=\"{3}\" PayorText=\"{4}\" />",
-                this.groupBox1.Text,
+                System.Security.SecurityElement.Escape(this.groupBox1.Text),
                 MasterID,
-                (MasterName.Length == 0 ? "All" : MasterName),
+                System.Security.SecurityElement.Escape(MasterName.Length == 0 ? "All" : MasterName),
                 (this.InsuranceID == int.MinValue ? 0 : this.InsuranceID),
-                (this.InsuranceID == int.MinValue ? "All" : PayorName)
+                System.Security.SecurityElement.Escape(this.InsuranceID == int.MinValue ? "All" : PayorName)
             );
         }
 
