@@ -134,8 +134,8 @@ namespace Velreto.Client.Report {
         }
 
 		/// <summary>
-		/// Builds the Parameter element by string concatenation. Resident names and dates go into
-		/// the attribute values without escaping. SetResult reads this same shape back.
+		/// Builds the Parameter element by string concatenation. Resident names are escaped for
+		/// the attribute values; dates go in without escaping. SetResult reads this same shape back.
 		/// </summary>
 		public string GetResult() {
 
@@ -201,7 +201,7 @@ namespace Velreto.Client.Report {
             // cleared, so the Episodes element is empty.
             foreach (DataRow row in dt.Rows)
             {
-                Node += "<Episode" + " ResidentNumber=\"" + row["ClientNumber"].ToString() + "\"" +" EpisodeNumber=\"" + row["EpisodeNumber"].ToString() + "\"" +" EpisodeName=\"" + row["ResidentName"].ToString() + "\"" +" EpisodeID=\"" + row["EpisodeID"].ToString() + "\"" +"/>";
+                Node += "<Episode" + " ResidentNumber=\"" + System.Security.SecurityElement.Escape(row["ClientNumber"].ToString()) + "\"" +" EpisodeNumber=\"" + System.Security.SecurityElement.Escape(row["EpisodeNumber"].ToString()) + "\"" +" EpisodeName=\"" + System.Security.SecurityElement.Escape(row["ResidentName"].ToString()) + "\"" +" EpisodeID=\"" + row["EpisodeID"].ToString() + "\"" +"/>";
             }
             Node += "</Episodes>";
 
