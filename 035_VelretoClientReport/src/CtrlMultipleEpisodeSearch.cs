@@ -140,9 +140,9 @@ namespace Velreto.Client.Report
 			string R = "<Parameter name=\"" + groupBox1.Text + "\">";
 			foreach(DataRow dr in dt.Rows)
 			{
-				R = R + "<Episode ResidentNumber=\"" + dr["ClientNumber"].ToString() + "\" "
-					+ "EpisodeNumber=\"" + dr["EpisodeNumber"].ToString() + "\" "
-					+ "EpisodeName=\"" + dr["ResidentName"].ToString() + "\" "
+				R = R + "<Episode ResidentNumber=\"" + SecurityElement.Escape(dr["ClientNumber"].ToString()) + "\" "
+					+ "EpisodeNumber=\"" + SecurityElement.Escape(dr["EpisodeNumber"].ToString()) + "\" "
+					+ "EpisodeName=\"" + SecurityElement.Escape(dr["ResidentName"].ToString()) + "\" "
 					+ "EpisodeID=\"" + dr["EpisodeID"].ToString() + "\""
 					+ "/>";
 			}
