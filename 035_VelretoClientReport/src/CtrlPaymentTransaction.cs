@@ -125,7 +125,7 @@ namespace Velreto.Client.Report
 					DataRow[] drs = dtChoice.Select("Value='" + ReportParm + "'");
 					if (drs.GetLength(0)>0)
 					{
-						TextValue = drs[0]["Name"].ToString();
+						TextValue = SecurityElement.Escape(drs[0]["Name"].ToString());
 					}
 				}
 				catch{}
