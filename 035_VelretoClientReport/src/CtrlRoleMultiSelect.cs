@@ -83,7 +83,7 @@ namespace Velreto.Client.Report
             StringBuilder strResult = new StringBuilder();
             StringBuilder strName = new StringBuilder();
 
-            strResult.Append("<Parameter name=\"" + this.gpFieldName.Text + "\" ");
+            strResult.Append("<Parameter name=\"" + System.Security.SecurityElement.Escape(this.gpFieldName.Text) + "\" ");
 
             XmlDocument xmlChoices = new XmlDocument();
             xmlChoices.LoadXml("<Roles />");
@@ -108,7 +108,7 @@ namespace Velreto.Client.Report
 
             // UNLIKE THE OTHER CONTROLS, THIS Parameter ELEMENT HAS A CHILD, WHICH SETRESULT READS
             // BACK AS "Roles/Role".
-            strResult.Append(" textvalue=\"" + strName.ToString() + "\">" + xmlChoices.OuterXml + "</Parameter>");
+            strResult.Append(" textvalue=\"" + System.Security.SecurityElement.Escape(strName.ToString()) + "\">" + xmlChoices.OuterXml + "</Parameter>");
 
             return strResult.ToString();
         }
