@@ -386,7 +386,7 @@ namespace Velreto.Client.Report
 								}
 							}
 
-							return "<Parameter name=\"" + groupBox1.Text + "\" value=\"" + sValue.ToString() + "\" textvalue=\"" + sTextValue.ToString() + "\" parentvalue =\"" + sParentValue.ToString() + "\" parenttextvalue =\"" + sTextParentValue.ToString() + "\"/>";
+							return "<Parameter name=\"" + System.Security.SecurityElement.Escape(groupBox1.Text) + "\" value=\"" + System.Security.SecurityElement.Escape(sValue.ToString()) + "\" textvalue=\"" + System.Security.SecurityElement.Escape(sTextValue.ToString()) + "\" parentvalue =\"" + System.Security.SecurityElement.Escape(sParentValue.ToString()) + "\" parenttextvalue =\"" + System.Security.SecurityElement.Escape(sTextParentValue.ToString()) + "\"/>";
 
 						}
 						catch{}
@@ -416,7 +416,7 @@ namespace Velreto.Client.Report
 							{
 								sTextValue = dvService[0]["ServiceIDName"].ToString();
 
-								return "<Parameter name=\"" + groupBox1.Text + "\" value=\"" + sValue.ToString() + "\" textvalue=\"" + sTextValue.ToString() + "\"/>";
+								return "<Parameter name=\"" + System.Security.SecurityElement.Escape(groupBox1.Text) + "\" value=\"" + sValue.ToString() + "\" textvalue=\"" + System.Security.SecurityElement.Escape(sTextValue.ToString()) + "\"/>";
 							}
 
 						}
@@ -425,7 +425,7 @@ namespace Velreto.Client.Report
 				}
 			}
 			catch{}
-			return "<Parameter name=\"" + groupBox1.Text + "\" value=\"" + sValue.ToString() + "\" textvalue=\"" + sTextValue.ToString() + "\"/>";
+			return "<Parameter name=\"" + System.Security.SecurityElement.Escape(groupBox1.Text) + "\" value=\"" + sValue.ToString() + "\" textvalue=\"" + System.Security.SecurityElement.Escape(sTextValue.ToString()) + "\"/>";
 		}
 		
 		/// <summary>
@@ -552,7 +552,7 @@ namespace Velreto.Client.Report
 					sFilter = "((ParentID = " + sValue.ToString() + " AND ListPriceCount > 0) OR (" + SelectByGroup.ToString() + "= 1 AND ParentID = -1) OR (" + AddBlankRow.ToString() + "= 1 AND ParentID = -10))";
 				}
 				else 
-					sFilter = "((ParentID = " + sValue.ToString() + ") OR (" + SelectByGroup.ToString() + "= 1 AND ParentID = -1) OR (" + AddBlankRow.ToString() + "= 1 AND ParentID = -10))";
+					sFilter = "((ParentID = 2 AND ServiceID <> 14) OR ServiceID = 24 OR ServiceID = 27 OR (" + all.ToString() + "= 1 AND ParentID = -1))";
 
 		
 				DataView dvService = new DataView(dtServices,
