@@ -234,15 +234,15 @@ namespace Velreto.Client.Report
 				catch{}
 			}
 
-			// Values are concatenated without XML escaping, so a name or description containing a
-			// quote or ampersand yields a string SetResult cannot load.
-			return "<Parameter name=\""+this.groupBox1.Text+"\" "
+			// Values are XML-escaped before concatenation, so a name or description containing a
+			// quote or ampersand still yields a string SetResult can load.
+			return "<Parameter name=\""+System.Security.SecurityElement.Escape(this.groupBox1.Text)+"\" "
 				+"uselevelofcare=\""+uselevelofcare+"\" "
-				+"levelofcarevalue=\""+lovalue+"\" "
-				+"levelofcaretextvalue=\""+lotextvalue+"\" "
+				+"levelofcarevalue=\""+System.Security.SecurityElement.Escape(lovalue)+"\" "
+				+"levelofcaretextvalue=\""+System.Security.SecurityElement.Escape(lotextvalue)+"\" "
 				+"useinsurancelevel=\""+useinsurancelevel+"\" "
-				+"insurancelevelvalue=\""+iavalue+"\" "
-				+"insuranceleveltextvalue=\""+iatextvalue+"\"/>";
+				+"insurancelevelvalue=\""+System.Security.SecurityElement.Escape(iavalue)+"\" "
+				+"insuranceleveltextvalue=\""+System.Security.SecurityElement.Escape(iatextvalue)+"\"/>";
 		}
 
 		public void SetResult(string Node)
