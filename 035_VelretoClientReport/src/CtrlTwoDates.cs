@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Data.SqlClient;
+using System.Security;
 using System.Windows.Forms ;
 using System.Xml;
 
@@ -53,10 +54,9 @@ namespace Velreto.Client.Report
                 switch (DefaultVal) 
 				{
                     case "month":
-                        // The text is built month first, and DateTime.Parse reads it with the
-                        // current culture. It gives the first of the month only where that culture
-                        // puts the month first.
-                        StartDate = DateTime.Parse(DateTime.Now.ToString("MM") + "/01/" + DateTime.Now.ToString("yyyy"));
+                        // The first of the current month is built from its year and month, so the
+                        // current culture does not affect it.
+                        StartDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
                         // One month on, less one day, is the last day of the start month. A
                         // February start ends on the 28th or 29th.
                         EndDate = StartDate.AddMonths(1).AddDays(-1);
@@ -66,14 +66,14 @@ namespace Velreto.Client.Report
                     case "monthprevious":
                         // The year is taken from the shifted date too, so in January this gives
                         // December of the previous year.
-                        StartDate = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("MM") + "/01/" + DateTime.Now.AddMonths(-1).ToString("yyyy"));
+                        StartDate = new DateTime(DateTime.Now.AddMonths(-1).Year, DateTime.Now.AddMonths(-1).Month, 1);
                         EndDate = StartDate.AddMonths(1).AddDays(-1);
                         dtpcDate1.Text = StartDate.ToString("MM/dd/yyyy");
                         dtpcDate2.Text = EndDate.ToString("MM/dd/yyyy");
                         break;
                     // Runs from the first of the previous month through today.
                     case "monthprevioustocurrent":
-                        StartDate = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("MM") + "/01/" + DateTime.Now.AddMonths(-1).ToString("yyyy"));
+                        StartDate = new DateTime(DateTime.Now.AddMonths(-1).Year, DateTime.Now.AddMonths(-1).Month, 1);
                         dtpcDate1.Text = StartDate.ToString("MM/dd/yyyy");
                         dtpcDate2.Text = DateTime.Now.ToString("MM/dd/yyyy");
                         break;
@@ -152,9 +152,9 @@ namespace Velreto.Client.Report
                 }
 
 
-                sRet = "<Parameter name=\"" + groupBox1.Text.ToString() + 
-					"\" lbldate1=\"" + lblDate1.Text.ToString() + "\" date1=\"" + sDate1 +
-					"\" lbldate2=\"" + lblDate2.Text.ToString() + "\" date2=\"" + sDate2 + 
+                sRet = "<Parameter name=\"" + SecurityElement.Escape(groupBox1.Text.ToString()) + 
+					"\" lbldate1=\"" + SecurityElement.Escape(lblDate1.Text.ToString()) + "\" date1=\"" + sDate1 +
+					"\" lbldate2=\"" + SecurityElement.Escape(lblDate2.Text.ToString()) + "\" date2=\"" + sDate2 + 
 					"\" />";
             }
 			return sRet;
