@@ -937,23 +937,23 @@ namespace Velreto.Client.Report
 
                 StringBuilder Params = new StringBuilder();
 
-                Params.Append("<Report DisplayName=\"" + BaseDoc.SelectSingleNode("/Report/@DisplayName").Value + "\"");
+                Params.Append("<Report DisplayName=\"" + XmlAttr(BaseDoc.SelectSingleNode("/Report/@DisplayName").Value) + "\"");
                 // Unlike in Initialize, DisplayMode must be present in the definition here, or
                 // this line throws.
-                Params.Append(" DisplayMode=\"" + BaseDoc.SelectSingleNode("/Report/@DisplayMode").Value + "\"");
-                Params.Append(" SecurityName=\"" + BaseDoc.SelectSingleNode("/Report/@SecurityName").Value + "\"");
-                Params.Append(" TypeDisplayName=\"" + BaseDoc.SelectSingleNode("/Report/@TypeDisplayName").Value + "\"");
-                Params.Append(" TypeSecurityName=\"" + BaseDoc.SelectSingleNode("/Report/@TypeSecurityName").Value + "\"");
-                Params.Append(" ModuleName=\"" + BaseDoc.SelectSingleNode("/Report/@ModuleName").Value + "\"");
-                Params.Append(" ClassName=\"" + BaseDoc.SelectSingleNode("/Report/@ClassName").Value + "\"");
+                Params.Append(" DisplayMode=\"" + XmlAttr(BaseDoc.SelectSingleNode("/Report/@DisplayMode").Value) + "\"");
+                Params.Append(" SecurityName=\"" + XmlAttr(BaseDoc.SelectSingleNode("/Report/@SecurityName").Value) + "\"");
+                Params.Append(" TypeDisplayName=\"" + XmlAttr(BaseDoc.SelectSingleNode("/Report/@TypeDisplayName").Value) + "\"");
+                Params.Append(" TypeSecurityName=\"" + XmlAttr(BaseDoc.SelectSingleNode("/Report/@TypeSecurityName").Value) + "\"");
+                Params.Append(" ModuleName=\"" + XmlAttr(BaseDoc.SelectSingleNode("/Report/@ModuleName").Value) + "\"");
+                Params.Append(" ClassName=\"" + XmlAttr(BaseDoc.SelectSingleNode("/Report/@ClassName").Value) + "\"");
                 // Facility, user and time zone come from the cached session, not from the
                 // definition, so they reflect who runs the report.
-                Params.Append(" FacilityName=\"" + sc.OrgUnitName + "\"");
-                Params.Append(" UserName=\"" + sc.UserName + "\"");
-                Params.Append(" FacilityID=\"" + sc.OrgUnitID + "\"");
-                Params.Append(" TimeZone=\"" + sc.TimeZone + "\"");
-                Params.Append(" TypeSecurity=\"" + TypeSecurity + "\"");
-                Params.Append(" ReportSecurity=\"" + ReportSecurity + "\"");
+                Params.Append(" FacilityName=\"" + XmlAttr(sc.OrgUnitName) + "\"");
+                Params.Append(" UserName=\"" + XmlAttr(sc.UserName) + "\"");
+                Params.Append(" FacilityID=\"" + XmlAttr(sc.OrgUnitID) + "\"");
+                Params.Append(" TimeZone=\"" + XmlAttr(sc.TimeZone) + "\"");
+                Params.Append(" TypeSecurity=\"" + XmlAttr(TypeSecurity) + "\"");
+                Params.Append(" ReportSecurity=\"" + XmlAttr(ReportSecurity) + "\"");
                 Params.Append(">");
 
                 // Each control adds its own XML fragment through GetResult, called by reflection,
@@ -1037,6 +1037,11 @@ namespace Velreto.Client.Report
 
         }
 
+        private static string XmlAttr(object value)
+        {
+            return System.Security.SecurityElement.Escape(Convert.ToString(value));
+        }
+
         /// <summary>
         /// Runs on the UI thread once the background report call ends. It closes the wait form,
         /// then reports an error, reports no rows, or offers the file for download.
@@ -1051,11 +1056,16 @@ namespace Velreto.Client.Report
                     fWait.Close();
                 }
                 catch { }
+                if (e.Error != null)
+                {
+                    MessageBox.Show("Error creating form using parameters specified." + System.Environment.NewLine + e.Error.Message);
+                    return;
+                }
                 if (!e.Cancelled)
                 {
 
-                    // Reading Result after the worker threw rethrows that error here. When it
-                    // succeeds, the array holds the locations of the produced files.
+                    // A worker that threw was reported above. When it succeeds, the array holds
+                    // the locations of the produced files.
                     string[] URLToOpen = (string[])e.Result;
 
                     // An empty array is the failure signal from GetReport.
