@@ -783,6 +783,11 @@ namespace Velreto.Client.Report
 			return true;
 		}
 
+		private static string XmlAttr(object value)
+		{
+			return System.Security.SecurityElement.Escape(Convert.ToString(value));
+		}
+
 		/// <summary>
 		/// As long as the parms are valid, aggregate the results and fire off the report
 		/// </summary>
@@ -795,21 +800,21 @@ namespace Velreto.Client.Report
 				StringBuilder sbXml = new StringBuilder();
 
 				// The request root copies the report's attributes from BaseDoc and adds the
-				// current user and facility from the security context. Values are inserted as they
-				// are, with no escaping.
-				sbXml.Append("<Report DisplayName=\"" + BaseDoc.SelectSingleNode("/Report/@DisplayName").Value + "\"");
+				// current user and facility from the security context. Values are escaped for use
+				// as XML attribute text.
+				sbXml.Append("<Report DisplayName=\"" + XmlAttr(BaseDoc.SelectSingleNode("/Report/@DisplayName").Value) + "\"");
 				// DisplayMode is required here, although Initialize treats it as optional. A
 				// report without the attribute throws at this line.
-				sbXml.Append(" DisplayMode=\"" + BaseDoc.SelectSingleNode("/Report/@DisplayMode").Value + "\"");
-				sbXml.Append(" SecurityName=\"" + BaseDoc.SelectSingleNode("/Report/@SecurityName").Value + "\"");
-				sbXml.Append(" TypeDisplayName=\"" + BaseDoc.SelectSingleNode("/Report/@TypeDisplayName").Value + "\"");
-				sbXml.Append(" TypeSecurityName=\"" + BaseDoc.SelectSingleNode("/Report/@TypeSecurityName").Value + "\"");
-				sbXml.Append(" ModuleName=\"" + BaseDoc.SelectSingleNode("/Report/@ModuleName").Value + "\"");
-				sbXml.Append(" ClassName=\"" + BaseDoc.SelectSingleNode("/Report/@ClassName").Value + "\"");
-				sbXml.Append(" FacilityName=\"" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "\"");
-				sbXml.Append(" UserName=\"" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "\"");
-				sbXml.Append(" FacilityID=\"" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID + "\"");
-				sbXml.Append(" TimeZone=\"" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).TimeZone + "\"");
+				sbXml.Append(" DisplayMode=\"" + XmlAttr(BaseDoc.SelectSingleNode("/Report/@DisplayMode").Value) + "\"");
+				sbXml.Append(" SecurityName=\"" + XmlAttr(BaseDoc.SelectSingleNode("/Report/@SecurityName").Value) + "\"");
+				sbXml.Append(" TypeDisplayName=\"" + XmlAttr(BaseDoc.SelectSingleNode("/Report/@TypeDisplayName").Value) + "\"");
+				sbXml.Append(" TypeSecurityName=\"" + XmlAttr(BaseDoc.SelectSingleNode("/Report/@TypeSecurityName").Value) + "\"");
+				sbXml.Append(" ModuleName=\"" + XmlAttr(BaseDoc.SelectSingleNode("/Report/@ModuleName").Value) + "\"");
+				sbXml.Append(" ClassName=\"" + XmlAttr(BaseDoc.SelectSingleNode("/Report/@ClassName").Value) + "\"");
+				sbXml.Append(" FacilityName=\"" + XmlAttr(((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName) + "\"");
+				sbXml.Append(" UserName=\"" + XmlAttr(((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName) + "\"");
+				sbXml.Append(" FacilityID=\"" + XmlAttr(((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID) + "\"");
+				sbXml.Append(" TimeZone=\"" + XmlAttr(((SecurityContext)Cache.GetCacheObject("SecurityContext")).TimeZone) + "\"");
 				sbXml.Append(">");
 				// Each control's GetResult fragment is appended in Hashtable enumeration order,
 				// not in the order the controls appear on screen. Empty results are left out.
