@@ -159,7 +159,14 @@ namespace Velreto.Client.Report
         private void b_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Runs on the UI thread, so the viewer and the buttons can be updated safely here.
-            crystalReportViewer1.ReportSource = objReport;
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+            }
+            else
+            {
+                crystalReportViewer1.ReportSource = objReport;
+            }
             try
             {
                 f.Close();
@@ -167,8 +174,8 @@ namespace Velreto.Client.Report
             catch
             {
             }
-            // The buttons stay disabled from the designer until the report is ready, so they
-            // cannot reach objReport while it is still null.
+            // The buttons stay disabled from the designer until the build finishes; after a
+            // failed build objReport may still be null.
             this.btnBack.Enabled = this.btnCancel.Enabled = this.btnExport.Enabled = true;
             this.Visible = true;
         }
@@ -303,7 +310,8 @@ namespace Velreto.Client.Report
 			}
             // The report is disposed before going back to the selector panel, whose Initialize
             // reloads the report list.
-            objReport.Dispose();
+            if (objReport != null)
+                objReport.Dispose();
             dsData = null;
             prevPane.Add(ParentPanel.ParentPanel);
 			ParentPanel.ParentPanel.Initialize(ReportType);
@@ -317,7 +325,8 @@ namespace Velreto.Client.Report
 				((Control)prevPane[0]).Visible = false;
 				prevPane.RemoveAt(0);
 			}
-            objReport.Dispose();
+            if (objReport != null)
+                objReport.Dispose();
             dsData = null;
 			prevPane.Add(ParentPanel);
 			ParentPanel.Initialize(ReportType,ReportID,ParentPanel.ParentPanel,TypeSecurity,ReportSecurity,Params);
