@@ -63,7 +63,8 @@ namespace Velreto.Client.Report
         {
             Assembly aSembly = typeof(SpinnerFrameGenerator).Assembly;
             using (Stream ballStream = aSembly.GetManifestResourceStream("Velreto.Client.Report.SigmaCareBall.gif"))
-                m_Ball = Image.FromStream(ballStream);
+            using (Image ballImage = Image.FromStream(ballStream))
+                m_Ball = new Bitmap(ballImage);
         }
 
         private void StartGenerator()
