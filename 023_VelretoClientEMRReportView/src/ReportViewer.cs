@@ -10,6 +10,8 @@ namespace Velreto.Client.EMRReportView
         public static frmReportPreview GetReportPreview(ReportView view, int clientID, int unitID, int facilityID)
         {
             // The wait notice runs on its own thread while the preview is built on this one.
+            // The stop flag is cleared before the wait thread starts, so a stop asked for at once is kept.
+            Velreto.Client.Report.StatusClassMulti.StopThread = 0;
             Thread pleasewaitThread = new Thread(new ThreadStart(Velreto.Client.Report.StatusClassMulti.ShowPleaseWait));
             pleasewaitThread.Start();
 

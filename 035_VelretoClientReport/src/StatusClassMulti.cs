@@ -15,7 +15,6 @@ namespace Velreto.Client.Report
         public static void ShowPleaseWait()
         {
             frmStatus = new frmWaitMulti();
-            StopThread = 0;
             try
             {
                 frmStatus.Show();
