@@ -774,9 +774,9 @@ namespace Velreto.Client.ResidentFund {
 			}
 			else{
 				// For "%", commas and the percent sign are stripped first. The pattern then allows
-				// digits with up to two decimals, for example "2.5" or "12.75". The dot is
-				// unescaped, so it matches any single character.
-				Regex regex = new Regex("(^([0-9]+)?(.[0-9]([0-9])?)?(%)?$)|(^$)");	
+				// digits with up to two decimals, for example "2.5" or "12.75". At least one
+				// digit is required.
+				Regex regex = new Regex("(^([0-9]+)(\\.[0-9]([0-9])?)?(%)?$)|(^\\.[0-9]([0-9])?(%)?$)");	
 				
 				if(!regex.Match(this.txtAmount.Text.Replace(",", "").Replace("%","")).Success){
 					bSave = false;
@@ -850,6 +850,8 @@ namespace Velreto.Client.ResidentFund {
 					Initialize();
 				}
 				else{
+					ds.RejectChanges();
+					mblnSuppressCellChange = false;
 					MessageBox.Show("There was a problem saving your changes.", "Error: Resident Fund Interest Processing");	
 				}
 			} //isValid()
