@@ -1113,11 +1113,12 @@ namespace Velreto.Client.ResidentFund
 				}
 				else 
 				{
-					// Whether adding or editing, the row just written is deleted and the table's
-					// changes accepted. For an Add this drops the unsaved new row. For an Edit it
-					// also removes the existing batch from the local view until Initialize
-					// reloads.
-					dr.Delete();
+					// For an Add the unsaved new row is deleted; for an Edit the existing batch's
+					// values are restored. The table's changes are then accepted.
+					if (Action == "Add")
+						dr.Delete();
+					else
+						dr.RejectChanges();
 					ds.Tables["FundBatch"].AcceptChanges();
 					// -74 is the only server return given its own message: a closed transaction
 					// period. Every other non-positive result gets the generic save error.
