@@ -615,13 +615,13 @@ namespace Velreto.Client.ResidentFund
 
 			if(cmbFund.Text == "All")
 			{
-				// Unlike btnUpdate_Click, the end bound here has no time of day, so it compares as
-				// midnight and transactions later that day are left out of the first load.
-				dvTransaction.RowFilter = "TransactionDate >= '" + dtpStartDate.Text + "' AND TransactionDate <= '" + dtpEndDate.Text + "'";
+				// As in btnUpdate_Click, the end bound includes 11:59:59 PM so transactions later
+				// that day are part of the first load.
+				dvTransaction.RowFilter = "TransactionDate >= '" + dtpStartDate.Text + "' AND TransactionDate <= '" + dtpEndDate.Text + " 11:59:59 PM'";
 			}
 			else
 			{
-				dvTransaction.RowFilter = "FundID = " + cmbFund.SelectedValue.ToString() + " AND TransactionDate >= '" + dtpStartDate.Text + "' AND TransactionDate <= '" + dtpEndDate.Text + "'";
+				dvTransaction.RowFilter = "FundID = " + cmbFund.SelectedValue.ToString() + " AND TransactionDate >= '" + dtpStartDate.Text + "' AND TransactionDate <= '" + dtpEndDate.Text + " 11:59:59 PM'";
 			}
 
 			CalculateRunningBalance();
