@@ -345,8 +345,9 @@ namespace Velreto.Client.RFID
         public bool Connect()
         {
             // One-shot timer; after 30 seconds it sets the cancel flag and both wait loops below
-            // give up. The flag is never reset, so after one timeout every later Connect returns
-            // false at the first check.
+            // give up. Any timer left from an earlier call is disposed and the flag is reset here.
+            if (mtmrCancelConnect != null) mtmrCancelConnect.Dispose();
+            mblnCancelConnect = false;
             mtmrCancelConnect = new System.Threading.Timer(CancelConnect, null, 30000, -1);
 
             if (!ScanNetworkForReaderIP()) { return false; }
