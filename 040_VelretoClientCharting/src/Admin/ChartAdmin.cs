@@ -153,7 +153,15 @@ namespace Velreto.Client.Charting.Admin
                 // Soft delete: status -1 is saved to the server. The row stays in the table, and
                 // the view filter hides it.
                 row.RecordStatus = -1;
-                ModifyChart(row);
+                try
+                {
+                    ModifyChart(row);
+                }
+                catch (Exception ex)
+                {
+                    row.RejectChanges();
+                    MessageBox.Show("Unable to save.\n" + ex.Message);
+                }
                 ResetChartGrid();
             }
             else
