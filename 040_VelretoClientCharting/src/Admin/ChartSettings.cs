@@ -146,7 +146,7 @@ namespace Velreto.Client.Charting.Admin
             // reads back.
             return string.Format("borderlinestyle=\"{0}\" groupbypercent=\"{1}\" datalabelposition=\"{2}\" " +
                 "showdatapoints=\"{3}\" mingroupingvalue=\"{4}\" legendvisible=\"{5}\" legendtitle=\"{6}\" displayPointAsPercent=\"{7}\" ",
-                (int)_borderLineStyle,_groupingPercent,(int)_labelPosition,_showPointLabels,_minGroupingValue,_showLegend,_legendTitle,
+                (int)_borderLineStyle,_groupingPercent,(int)_labelPosition,_showPointLabels,_minGroupingValue,_showLegend,System.Security.SecurityElement.Escape(_legendTitle),
                 _displayPointAsPercent);
         }
 
