@@ -326,7 +326,7 @@ namespace Velreto.Client.Charting.Admin
 				Double.IsNaN(_yMax) ? "" : Convert.ToString(_yMax),
 				Double.IsNaN(_majorTick) ? "" : Convert.ToString(_majorTick),
 				Double.IsNaN(_minorTick) ? "" : Convert.ToString(_minorTick), _interlaceX, _interlaceY,
-				_showDataPoints, _showLegend, _legendTitle, _showX, _showY);
+				_showDataPoints, _showLegend, System.Security.SecurityElement.Escape(_legendTitle), _showX, _showY);
 		}
 
 		protected override void InitializeInheritedProperties(XmlDocument doc)
