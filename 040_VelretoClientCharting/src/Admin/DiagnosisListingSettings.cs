@@ -27,8 +27,8 @@ namespace Velreto.Client.Charting.Admin
             if (edSvc != null)
             {
 
-                // The list box is built once per editor instance, so the preselection comes from
-                // the first value edited.
+                // The list box is built once per editor instance; the preselection is refreshed
+                // from the value being edited each time.
                 if (bx == null)
                 {
                     bx = new System.Windows.Forms.ListBox();
@@ -38,14 +38,20 @@ namespace Velreto.Client.Charting.Admin
                     {
                         string item = lbItems[i];
                         bx.Items.Add(item);
-                        // Selection uses substring matching on the flags text, so a name contained
-                        // in another selected name is also checked.
-                        bx.SetSelected(i, value.ToString().Contains(item));
                     }
                     // Any change of selection closes the drop-down, so each opening effectively
                     // takes one click.
                     bx.SelectedIndexChanged += new EventHandler(bx_SelectedIndexChanged);
                 }
+
+                bx.SelectedIndexChanged -= new EventHandler(bx_SelectedIndexChanged);
+                for (int i = 0; i < bx.Items.Count; i++)
+                {
+                    // Selection uses substring matching on the flags text, so a name contained
+                    // in another selected name is also checked.
+                    bx.SetSelected(i, value.ToString().Contains(bx.Items[i].ToString()));
+                }
+                bx.SelectedIndexChanged += new EventHandler(bx_SelectedIndexChanged);
 
                 //Now show the list box as a dropdown:
                 edSvc.DropDownControl(bx);
