@@ -126,10 +126,8 @@ namespace Velreto.Client.Charting.Admin
 
             try
             {
-                // The four colour lookups use "//@...", which searches the whole document rather
-                // than this node, so they can pick up the first matching attribute on another
-                // element. The other attributes are read from this node only.
-                _color = ColorTranslator.FromHtml(node.SelectSingleNode("//@color").Value);
+                // The four colour lookups, like the other attributes, are read from this node only.
+                _color = ColorTranslator.FromHtml(node.SelectSingleNode("@color").Value);
             }
             catch { }
 
@@ -137,19 +135,19 @@ namespace Velreto.Client.Charting.Admin
             {
                 // Colours are HTML strings; ToHtml in GetResult writes named colours by name and
                 // others as #RRGGBB, and FromHtml reads both back.
-                _backColor = ColorTranslator.FromHtml(node.SelectSingleNode("//@backcolor").Value);
+                _backColor = ColorTranslator.FromHtml(node.SelectSingleNode("@backcolor").Value);
             }
             catch { }
 
             try
             {
-                _labelcolor = ColorTranslator.FromHtml(node.SelectSingleNode("//@labelcolor").Value);
+                _labelcolor = ColorTranslator.FromHtml(node.SelectSingleNode("@labelcolor").Value);
             }
             catch { }
 
             try
             {
-                _labelBackColor = ColorTranslator.FromHtml(node.SelectSingleNode("//@labelbackcolor").Value);
+                _labelBackColor = ColorTranslator.FromHtml(node.SelectSingleNode("@labelbackcolor").Value);
             }
             catch { }
 
