@@ -322,7 +322,7 @@ namespace Velreto.Client.Charting.Admin
 
         internal string GetTemplate()
         {
-            return string.Format("<value dbvalue=\"{0}\" rangevalue=\"{1}\" />", this.DataValue, this.RangeValue);
+            return string.Format("<value dbvalue=\"{0}\" rangevalue=\"{1}\" />", System.Security.SecurityElement.Escape(this.DataValue), this.RangeValue);
         }
     }
 
