@@ -15,7 +15,7 @@ namespace Velreto.Client.Charting.Admin
         private Color _alternateRowColor;
         private Color _rowColor;
         private BorderStyle _borderStyle;
-        bool mblnUseDataGrid;
+        bool mblnUseDataGrid = true;
 
         
 
