@@ -474,7 +474,7 @@ namespace Velreto.Client.Charting.Admin
 
         /// <summary>
         /// Writes the element Initialize reads back; placeholder {3} holds the nested label
-        /// element. Values are inserted without XML escaping.
+        /// element. The name and label text are XML-escaped.
         /// </summary>
         public virtual string GetResult()
         {
@@ -483,13 +483,13 @@ namespace Velreto.Client.Charting.Admin
             string xml = @"<range name=""{0}"" startvalue=""{1}"" endvalue=""{2}"" startcolor=""{4}"" endcolor=""{5}"" gradienttype=""{6}"" startwidth=""{7}"" endwidth=""{8}"" >{3}</range>";
 
             string labelXml = string.Format(@"<label parent=""{0}"" font=""{1}"" textcolor=""{2}"" text=""{3}"" />",
-                                            this.Name,
+                                            System.Security.SecurityElement.Escape(this.Name),
                                             converter.ConvertToString(this._labelFont),
-                                            System.Drawing.ColorTranslator.ToHtml(this.label.TextColor),
-                                            this.Text);
+                                            System.Drawing.ColorTranslator.ToHtml(this._foreColor),
+                                            System.Security.SecurityElement.Escape(this.Text));
 
             return string.Format(xml,
-                                 this.Name,
+                                 System.Security.SecurityElement.Escape(this.Name),
                                  this.StartValue,
                                  this.EndValue,
                                  labelXml,
@@ -507,12 +507,12 @@ namespace Velreto.Client.Charting.Admin
 
         /// <summary>
         /// The offsets widen the drawn range, lowering the start and raising the end, without
-        /// changing the stored values. Requires a parent gauge with at least one gauge of the
-        /// matching type.
+        /// changing the stored values. Does nothing without a parent; the parent gauge needs at
+        /// least one gauge of the matching type.
         /// </summary>
         public void RedrawControls(double pStartValOffset, double pEndValOffset)
         {
-            if (this.mblnIsLoading)
+            if (this.mblnIsLoading || this._parent == null)
                 return;
 
             Dundas.Gauges.WinControl.RangeBase range;
