@@ -100,14 +100,14 @@ namespace Velreto.Client.Charting.Admin
                 else
                 {
                     objSetting = ((ChartContainer)mobjChart).GetPieChartSettings();
-                    this.EnableSeriesAddition(mobjChart.Mapping.DataSources.Count <= 1);
+                    this.EnableSeriesAddition(mobjChart.Mapping == null || mobjChart.Mapping.DataSources.Count <= 1);
                 }
             }
             else if (mobjChart is GaugeContainer)
             {
                 objSetting = ((GaugeContainer)mobjChart).GetSettings();
                 // A gauge takes one series, so adding is allowed only while none exists.
-                this.EnableSeriesAddition(mobjChart.Mapping.DataSources.Count < 1);
+                this.EnableSeriesAddition(mobjChart.Mapping == null || mobjChart.Mapping.DataSources.Count < 1);
             }
             
             pnlSeries.Controls.Clear();
@@ -144,6 +144,7 @@ namespace Velreto.Client.Charting.Admin
             propBasic.SelectedObject = objSetting;
             propBasic.PropertyValueChanged += new PropertyValueChangedEventHandler(propBasic_PropertyValueChanged);
             // Range collection edits are handled the same way as grid property edits.
+            LabelledRangeCollectionEditor.CollectionChanged -= new PropertyValueChangedEventHandler(propBasic_PropertyValueChanged);
             LabelledRangeCollectionEditor.CollectionChanged += new PropertyValueChangedEventHandler(propBasic_PropertyValueChanged);
         }
 
@@ -247,7 +248,7 @@ namespace Velreto.Client.Charting.Admin
                                 string strMaxValue = ((ColumnChartSettings)propBasic.SelectedObject).YMaxValue;
                                 if (strMaxValue.Length > 0)
                                 {
-                                    intMaxVal = Convert.ToInt32(strMaxValue);
+                                    intMaxVal = (int)Convert.ToDouble(strMaxValue);
                                 }
                             }
                         }
@@ -611,6 +612,12 @@ namespace Velreto.Client.Charting.Admin
             // This re-applies appearance settings without rebuilding series or data.
             ApplyPropertyChanges();
             RefreshChart();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            LabelledRangeCollectionEditor.CollectionChanged -= new PropertyValueChangedEventHandler(propBasic_PropertyValueChanged);
+            base.OnFormClosed(e);
         }
 
     }
