@@ -124,7 +124,7 @@ namespace Velreto.Client.Charting.Admin
             ruleSelect.RuleChanged += new EventHandler<DocumentFieldRuleEventArgs>(ruleSelect_RuleChanged);
             ruleSelect.StartPosition = FormStartPosition.CenterParent;
             ruleSelect.ShowDialog(this);
-            mblnHasFormDataChanged = (ruleSelect.DialogResult == DialogResult.OK);
+            mblnHasFormDataChanged |= (ruleSelect.DialogResult == DialogResult.OK);
         }
 
         private void ruleSelect_RuleChanged(object sender, DocumentFieldRuleEventArgs e)
@@ -284,8 +284,9 @@ namespace Velreto.Client.Charting.Admin
         {
             try
             {
-                // These checks read the field held by the container; the combo selections are
-                // written into it only afterwards by UpdateChart.
+                // These checks read the field held by the container, except the field name, which
+                // is read from the combo; the combo selections are written into it only afterwards
+                // by UpdateChart.
                 bool isValid = (mobjFieldContainer.Field != null);
 
                 if (!isValid) throw new Exception("The field definition has not been set.");
@@ -294,7 +295,7 @@ namespace Velreto.Client.Charting.Admin
 
                 if (!isValid) throw new Exception("No document type has been selected.");
 
-                isValid &= !string.IsNullOrEmpty(mobjFieldContainer.Field.Field);
+                isValid &= (cboField.SelectedValue != null) && !string.IsNullOrEmpty(cboField.SelectedValue.ToString());
 
                 if (!isValid) throw new Exception("No field has been selected.");
 
@@ -341,7 +342,10 @@ namespace Velreto.Client.Charting.Admin
 
         private void txtLabel_TextChanged(object sender, EventArgs e)
         {
-            mobjFieldContainer.Field.Label = txtLabel.Text;
+            if (mobjFieldContainer.Field != null)
+            {
+                mobjFieldContainer.Field.Label = txtLabel.Text;
+            }
             mblnHasFormDataChanged = true;
 
             if (propFieldContainer.SelectedObject is FieldContainerSettings)
@@ -354,7 +358,7 @@ namespace Velreto.Client.Charting.Admin
         private void cboField_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Skipped while Initialize runs; the changed flag is still set below.
-            if ((mobjFieldContainer.Field != null) && !mblnIsLoading)
+            if ((mobjFieldContainer.Field != null) && !mblnIsLoading && (cboField.SelectedValue != null))
             {
                 int documentType = (int)cboDocumentType.SelectedValue;
                 string fieldName = cboField.SelectedValue.ToString();
