@@ -144,9 +144,9 @@ namespace Velreto.Client.Charting.Admin
 				}
 			}
 
-			// IsValid shows a message box when it fails, so this check can prompt the user during
-			// loading.
-			if (mobjList.Mapping.DataSources.Count > 0 && IsValid())
+			// Only the report selection is checked here; the name is validated on save, so loading
+			// does not prompt the user.
+			if (mobjList.Mapping.DataSources.Count == 1)
 			{
 				// The first source is kept before clearing and is set again with fresh data, so
 				// the mapping ends with exactly one source.
