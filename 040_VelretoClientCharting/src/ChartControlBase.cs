@@ -1007,7 +1007,7 @@ namespace Velreto.Client.Charting
                 {
                     if (row.Table.Columns.Contains(x.Trim()))
                     {
-                        sortValue += Convert.ToString(row[x]) + " - ";
+                        sortValue += Convert.ToString(row[x.Trim()]) + " - ";
                     }
                 }
 
@@ -1055,7 +1055,7 @@ namespace Velreto.Client.Charting
                 // The detail data is fetched for summaryID, not for the source's own report ID.
                 DataSet data = EMRWeb.EMRDataSummarySelect(summaryID, ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
-                if (!data.Tables.Contains("SummaryInfo"))
+                if (!data.Tables.Contains("SummaryInfo") || data.Tables["SummaryInfo"].Rows.Count == 0)
                 {
                     // Clears the drilling state before leaving so that later drilldowns are not
                     // blocked.
