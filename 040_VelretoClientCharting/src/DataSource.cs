@@ -349,19 +349,19 @@ namespace Velreto.Client.Charting
 		public string GetResult()
 		{
 			StringBuilder sb = new StringBuilder("");
-			sb.AppendFormat("<source name=\"{0}\" ", this.Name);
-			sb.AppendFormat("tablename=\"{0}\" ", this.TableName);
-			sb.AppendFormat("reportid=\"{0}\" ", this.ReportID);
-			sb.AppendFormat("xvalue=\"{0}\" ", this.xValue);
-			sb.AppendFormat("yvalue=\"{0}\" ", this.yValue);
-			sb.AppendFormat("ylabel=\"{0}\" ", this.LegendText);
+			sb.AppendFormat("<source name=\"{0}\" ", System.Security.SecurityElement.Escape(this.Name));
+			sb.AppendFormat("tablename=\"{0}\" ", System.Security.SecurityElement.Escape(this.TableName));
+			sb.AppendFormat("reportid=\"{0}\" ", System.Security.SecurityElement.Escape(this.ReportID));
+			sb.AppendFormat("xvalue=\"{0}\" ", System.Security.SecurityElement.Escape(this.xValue));
+			sb.AppendFormat("yvalue=\"{0}\" ", System.Security.SecurityElement.Escape(this.yValue));
+			sb.AppendFormat("ylabel=\"{0}\" ", System.Security.SecurityElement.Escape(this.LegendText));
 			// An empty colour is written through ToString, not as an HTML colour code.
 			sb.AppendFormat("color=\"{0}\" ", this.Color.IsEmpty ? this.Color.ToString() : System.Drawing.ColorTranslator.ToHtml(this.Color));
             // Written as 1 or 0, not True or False.
             sb.AppendFormat("allowdrilldown=\"{0}\" ", Convert.ToInt16(_allowDrilldown));
             sb.AppendFormat("summaryFunction=\"{0}\">\n", mSummaryFunctionType.ToString());
-			sb.AppendFormat("\t<sort>{0}</sort>\n", this.Sort);
-			sb.AppendFormat("\t<filter>{0}</filter>\n", this.Filter);
+			sb.AppendFormat("\t<sort>{0}</sort>\n", System.Security.SecurityElement.Escape(this.Sort));
+			sb.AppendFormat("\t<filter>{0}</filter>\n", System.Security.SecurityElement.Escape(this.Filter));
 			sb.AppendLine("</source>");
 
 			return sb.ToString();
@@ -398,9 +398,6 @@ namespace Velreto.Client.Charting
                     string[] strFltVals = pFilter.Split("||".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
                     for (int i = 0; i < strXVals.Length; i++)
                     {
-                        if (i > 0 && sbFilter.Length > 0)
-                            sbFilter.Append(" AND ");
-
                         // With fewer values than fields, the out-of-range index is caught and that
                         // field gets no clause.
                         try
@@ -409,7 +406,10 @@ namespace Velreto.Client.Charting
                                 strXVals[i] = "~~*SYSTEM*~~" + strXVals[i];
                             // Single quotes are doubled so the value stays inside the quoted
                             // filter literal.
-                            sbFilter.AppendFormat("([{0}] = '{1}')", strXVals[i].Trim(), strFltVals[i].Trim().Replace("'", "''"));
+                            string strClause = string.Format("([{0}] = '{1}')", strXVals[i].Trim(), strFltVals[i].Trim().Replace("'", "''"));
+                            if (i > 0 && sbFilter.Length > 0)
+                                sbFilter.Append(" AND ");
+                            sbFilter.Append(strClause);
                         }
                         catch { }
                     }
@@ -488,7 +488,9 @@ namespace Velreto.Client.Charting
             }
 
             foreach (DataColumn col in dtFltCopy.Columns)
-                dtResult.Columns.Add(col.ColumnName, col.DataType);
+                dtResult.Columns.Add(col.ColumnName, col.Ordinal == 0 && SummaryFunctionType == SummaryFunctionTypes.Average ? typeof(double)
+                    : col.Ordinal == 0 && (SummaryFunctionType == SummaryFunctionTypes.CountAll || SummaryFunctionType == SummaryFunctionTypes.CountDistinct) ? typeof(int)
+                    : col.DataType);
             // RowCount is a short, so a group with more than 32767 rows overflows on increment.
             dtResult.Columns.Add("RowCount", typeof(short));
 
