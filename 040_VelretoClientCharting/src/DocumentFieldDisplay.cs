@@ -1,5 +1,6 @@
 using System;
 using System.Xml;
+using System.Security;
 
 namespace Velreto.Client.Charting
 {
@@ -143,9 +144,8 @@ namespace Velreto.Client.Charting
         }
         public string GetResult()
         {
-            // Values are inserted without XML escaping, so a quote or angle bracket in the label
-            // or field name yields output the XmlNode constructor cannot read back.
-            return string.Format("<field label=\"{0}\" documenttype=\"{1}\" fieldname=\"{2}\" fieldtype=\"{3}\">{4}</field>", _label, _documentType, _field, _fieldType, _rule == null ? string.Empty : _rule.GetResult());
+            // The label and field name are XML-escaped so the XmlNode constructor can read them back.
+            return string.Format("<field label=\"{0}\" documenttype=\"{1}\" fieldname=\"{2}\" fieldtype=\"{3}\">{4}</field>", SecurityElement.Escape(_label), _documentType, SecurityElement.Escape(_field), _fieldType, _rule == null ? string.Empty : _rule.GetResult());
         }
 
     }
