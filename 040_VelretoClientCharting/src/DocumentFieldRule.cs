@@ -71,9 +71,9 @@ namespace Velreto.Client.Charting
 
             try
             {
-                // Status is stored as a number here, but GetResult writes the enum name, so a
-                // saved non-numeric name falls back to InProgress on reload.
-                _minStatus = (EMRDocumentStatus) Convert.ToInt32(node.SelectSingleNode("@status").Value);
+                // Status may be stored as a number or as the enum name that GetResult writes;
+                // both forms are read.
+                _minStatus = (EMRDocumentStatus) Enum.Parse(typeof(EMRDocumentStatus), node.SelectSingleNode("@status").Value);
             }
 
             catch
