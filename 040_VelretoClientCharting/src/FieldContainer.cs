@@ -314,7 +314,10 @@ namespace Velreto.Client.Charting
                     // from the spacing.
                     if (!Settings.LabelVisible)
                     {
-                        firstWidth = 0;
+                        if (first == lblTitle)
+                            firstWidth = 0;
+                        else
+                            secondWidth = 0;
                     }
 
                     first.AutoSize = false;
@@ -732,10 +735,12 @@ namespace Velreto.Client.Charting
             {
                 int documentID = (int)rows[0]["DocumentID"];
                 // A DocumentID of 0 in the rule map means no document matched the rule. Only
-                // checkbox or text box text is cleared in that case.
+                // checkbox, text box or label content is cleared in that case.
                 if (documentID == 0)
                 {                    
-                    if (displayControl is System.Windows.Forms.CheckBox || displayControl is System.Windows.Forms.TextBox)
+                    if (displayControl is ReadOnlyCheckBox)
+                        ((ReadOnlyCheckBox)displayControl).Checked = false;
+                    if (displayControl is System.Windows.Forms.CheckBox || displayControl is System.Windows.Forms.TextBox || displayControl is System.Windows.Forms.Label)
                         displayControl.Text = string.Empty;
                     return;
                 }
