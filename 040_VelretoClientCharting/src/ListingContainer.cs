@@ -304,7 +304,7 @@ namespace Velreto.Client.Charting
       ListContainerSettings settings = GetSettings();
 
       StringBuilder attributes = new StringBuilder();
-      attributes.AppendFormat("name=\"{0}\" ", DisplayName);
+      attributes.AppendFormat("name=\"{0}\" ", System.Security.SecurityElement.Escape(DisplayName));
       attributes.AppendFormat("allowdrilldown=\"{0}\" ", AllowDrilldown);
       attributes.AppendFormat("listtype=\"{0}\" ", ListType);
       // The list type is written into the template, and GetListContainer reads it back to choose
