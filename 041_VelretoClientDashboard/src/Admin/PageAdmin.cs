@@ -73,7 +73,7 @@ namespace Velreto.Client.Dashboard.Admin
                     "Value"));
 
             }
-            pageCurrent = GetPage(name, doc);
+            SetPage(GetPage(name, doc));
         }
 
         /// <summary>
@@ -370,7 +370,7 @@ namespace Velreto.Client.Dashboard.Admin
             XmlNode nd = doc.DocumentElement.SelectSingleNode("/page");
             // When name is null or empty, the page name comes from the document. Otherwise the
             // given name is used.
-            string pageDesc = string.IsNullOrEmpty(name) ? doc.SelectSingleNode("/page[@name]").Value : name;
+            string pageDesc = string.IsNullOrEmpty(name) ? doc.SelectSingleNode("/page/@name").Value : name;
 
             Page page = new Page(pageDesc);
             page.Initialize(true, doc.DocumentElement);
