@@ -87,7 +87,15 @@ namespace Velreto.Client.Dashboard.Admin
 		#region SetChart
 		public void SetChart(int chartId)
 		{
-			chartId = (int)this.cboChartName.SelectedValue;
+			// With no chart requested, the chart the combo shows first is previewed.
+			if (chartId == -1 && this.cboChartName.SelectedValue is int)
+				chartId = (int)this.cboChartName.SelectedValue;
+			else if (chartId != -1 && !chartId.Equals(this.cboChartName.SelectedValue))
+			{
+				this.cboChartName.SelectedIndexChanged -= new EventHandler(cboChartName_SelectedIndexChanged);
+				this.cboChartName.SelectedValue = chartId;
+				this.cboChartName.SelectedIndexChanged += new EventHandler(cboChartName_SelectedIndexChanged);
+			}
 			// -1 leaves the current preview in place.
 			if (chartId != -1)
 			{
