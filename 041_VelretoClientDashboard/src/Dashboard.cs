@@ -415,6 +415,7 @@ namespace Velreto.Client.Dashboard
                 // Order always equals the page's list position after this call.
                 Pages[i].Order = i;
             }
+            indexes.Clear();
         }
 
         public string GetPageDefinitions()
@@ -457,7 +458,7 @@ namespace Velreto.Client.Dashboard
                 // The lock is needed because LoadAllAsync adds to the same dictionary from a pool
                 // thread.
                 lock(mdicReportData)
-                    mdicReportData.Add(id, ds);
+                    mdicReportData[id] = ds;
             }
 
             return mdicReportData[id];
@@ -538,11 +539,13 @@ namespace Velreto.Client.Dashboard
             {
                 string name;
                 Page page;
-                foreach (XmlNode pageNode in pNode.SelectNodes("/dashboard/pages"))
+                foreach (XmlNode pageNode in pNode.SelectNodes("/dashboard/pages/page"))
                 {
-                    name = pageNode.SelectSingleNode("@name").Value;
-                    // In this path a page is added when the access check returns less than 3.
-                    if (mobjEMRSecurity.CheckFunctionalSecurity("Digital Dashboard", "Dashboard", ID.ToString(), "Page", name) < 3)
+                    name = (pageNode.SelectSingleNode("@id") ?? pageNode.SelectSingleNode("@name")).Value;
+                    // In this path a page is added when the access check returns more than 0 and
+                    // less than 3.
+                    int access = mobjEMRSecurity.CheckFunctionalSecurity("Digital Dashboard", "Dashboard", ID.ToString(), "Page", name);
+                    if (access > 0 && access < 3)
                     {
                         page = new Page(name, this);
                         page.Initialize(pageNode);
@@ -810,7 +813,7 @@ namespace Velreto.Client.Dashboard
                     {
                         // Each page's areas are mapped only once, and indexes remembers which
                         // pages were mapped. DocumentDataLoadAsync uses the same list to decide
-                        // which pages get document data. The list is never cleared.
+                        // which pages get document data. ReorderPages clears the list.
                         if(!indexes.Contains(Pages.IndexOf(page)))
                         {
                             MapPageAreaReports(page);
@@ -956,14 +959,15 @@ namespace Velreto.Client.Dashboard
                 if (!IsDashHandleValid())
                     return;
 
-                this.BeginInvoke(new DataLoad(DataLoadAsync), new object[] { reportType, reportId, mdicReportData[reportId] });
+                if (mdicReportData.ContainsKey(reportId))
+                    this.BeginInvoke(new DataLoad(DataLoadAsync), new object[] { reportType, reportId, mdicReportData[reportId] });
 
                 UpdateDashProgress(Convert.ToInt32(multiplier * increment));
             }
 
             // Documents are fetched in one call after all reports, even when no document IDs were
             // collected.
-            documents = summary.EMRProcessChartROFields(mobjClientContext.EpisodeID, mobjClientContext.ID, mobjSecurity.OrgUnitID, ChartLibrary.FormatDocumentXml(mlistDocIDs), mobjSecurity.GenerateKey());
+            documents = summary.EMRProcessChartROFields(mobjClientContext == null ? 0 : mobjClientContext.EpisodeID, clientID, mobjSecurity.OrgUnitID, ChartLibrary.FormatDocumentXml(mlistDocIDs), mobjSecurity.GenerateKey());
 
             if (!IsDashHandleValid())
                 return;
@@ -1196,8 +1200,8 @@ namespace Velreto.Client.Dashboard
         {
             get
             {
-                // This relies on CurrentPosition having been clamped into range by its setter.
-                if (mlistPages.Count > 0) return mlistPages[CurrentPosition]; else return null;
+                // A position outside the list, such as -1 before any is set, returns null.
+                if (CurrentPosition >= 0 && CurrentPosition < mlistPages.Count) return mlistPages[CurrentPosition]; else return null;
             }
         }
 
