@@ -26,7 +26,13 @@ namespace Velreto.Client.Dashboard
 
         public void Save()
         {
-            foreach (DashboardAssignment assignment in this) { assignment.Save(); }
+            for (int i = 0; i < this.Count; i++)
+            {
+                DashboardAssignment assignment = this[i];
+                bool deleted = (assignment.Action == EditAction.Delete);
+                assignment.Save();
+                if (deleted) { this.RemoveAt(i); i--; }
+            }
         }
 
         public void Initialize(string xml)
