@@ -20,10 +20,11 @@ namespace Velreto.Client.Dashboard
             Velreto.Server.EMR serverEMR = new Velreto.Server.EMR();
             if (!Cache.CheckCacheExists("xEMRDashboardAssignments"))
             {
-                // The entry is created empty before the server call, so if that call throws, the
-                // empty entry stays and later checks skip the load.
+                // The server call runs before the entry is created, so if that call throws, no
+                // entry is left and a later check retries the load.
+                var assignments = serverEMR.GetEMRDashboardAssignmentList(sc.OrgUnitID, sc.GenerateKey());
                 Cache.AddtoCache("xEMRDashboardAssignments", "", -1);
-                Cache.SetCacheObject("xEMRDashboardAssignments", serverEMR.GetEMRDashboardAssignmentList(sc.OrgUnitID, sc.GenerateKey()));
+                Cache.SetCacheObject("xEMRDashboardAssignments", assignments);
             }
             if (!Cache.CheckCacheExists("EMRDashboard"))
             {
@@ -93,16 +94,19 @@ namespace Velreto.Client.Dashboard
                 {
                     dashIds.AddRange(undefinedDashIds);
                 }
-                // Last resort: the first -1 assignment is taken without the active or access
-                // checks.
+                // Last resort: the first active -1 assignment the user has access to is taken.
                 if (dashIds.Count == 0 && !hasDefinedSubsection)
                 {
-                    // no explicit or undefined sections were matched, so just use the first one we find
+                    // no explicit or undefined sections were matched, so just use the first permitted one we find
                     foreach (XmlNode node in doc.SelectNodes("//assignment[@subsectionid=-1]"))
                     {
                         String dashId = node.SelectSingleNode("@emrdashboardid").Value;
-                        dashIds.Add(dashId);
-                        break;
+                        if (DashboardActive(Convert.ToInt32(dashId)) &&
+                            sec.CheckFunctionalSecurity("Digital Dashboard", "Dashboard", dashId, "", "") <= 2)
+                        {
+                            dashIds.Add(dashId);
+                            break;
+                        }
                     }
                 }
             }
