@@ -347,7 +347,7 @@ namespace Velreto.Client.Dashboard
                         converter.ConvertToString(((Label)mobjChart).Font),
                         ColorTranslator.ToHtml(mobjChart.ForeColor),
                         ColorTranslator.ToHtml(mobjChart.BackColor),
-                        ((Label)mobjChart).Text);
+                        System.Security.SecurityElement.Escape(((Label)mobjChart).Text));
                 }
             }
             else if (mnodChartSource != null)
