@@ -1163,6 +1163,15 @@ namespace Velreto.Client
 						bBack = false;
 						return;
 					}
+
+					// A row left over from a failed save is dropped with the discarded input.
+					if (drFinal != null)
+					{
+						bBack = true;
+						ds.RejectChanges();
+						bBack = false;
+						drFinal = null;
+					}
 				}
 
 				// The new position is remembered, and iValue is cleared so a later reload selects
