@@ -531,7 +531,7 @@ namespace Velreto.Client.USB
             int indx;
             string sch = "";
             indx = 0;
-            while (RecvBuff[indx] != 0)
+            while (indx < 10 && RecvBuff[indx] != 0)
             {
                 sch = sch + Chr(RecvBuff[indx]);
                 indx = indx + 1;
@@ -564,7 +564,7 @@ namespace Velreto.Client.USB
             }
             sch = "";
             indx = 0;
-            while (RecvBuff[indx] != 0)
+            while (indx < 8 && RecvBuff[indx] != 0)
             {
                 sch = sch + RecvBuff[indx].ToString();
                 indx = indx + 1;
@@ -610,7 +610,7 @@ namespace Velreto.Client.USB
                 PerformTransmitAPDU64(ref apdu64);
                 if (retcode != ModWinsCard64.SCARD_S_SUCCESS)
                     return;
-                if (RecvBuff[0] != 144 && RecvBuff[1] != 0)
+                if (RecvBuff[0] != 144 || RecvBuff[1] != 0)
                 {
                     MessageBox.Show("Error Writing to Smart Card");
 
@@ -629,7 +629,7 @@ namespace Velreto.Client.USB
             PerformTransmitAPDU64(ref apdu64);
             if (retcode != ModWinsCard64.SCARD_S_SUCCESS)
                 return;
-            if (RecvBuff[0] != 144 && RecvBuff[1] != 0)
+            if (RecvBuff[0] != 144 || RecvBuff[1] != 0)
             {
                 MessageBox.Show("Error Writing to Smart Card");
 
@@ -655,7 +655,7 @@ namespace Velreto.Client.USB
                 PerformTransmitAPDU32(ref apdu32);
                 if (retcode != ModWinsCard.SCARD_S_SUCCESS)
                     return;
-                if (RecvBuff[0] != 144 && RecvBuff[1] != 0)
+                if (RecvBuff[0] != 144 || RecvBuff[1] != 0)
                 {
                     MessageBox.Show("Error Writing to Smart Card");
 
@@ -674,7 +674,7 @@ namespace Velreto.Client.USB
             PerformTransmitAPDU32(ref apdu32);
             if (retcode != ModWinsCard.SCARD_S_SUCCESS)
                 return;
-            if (RecvBuff[0] != 144 && RecvBuff[1] != 0)
+            if (RecvBuff[0] != 144 || RecvBuff[1] != 0)
             {
                 MessageBox.Show("Error Writing to Smart Card");
 
