@@ -137,8 +137,12 @@ namespace Velreto.Client.USB
                 throw (new Exception("Cannot Listen without a valid DeviceID to detect."));
 
             //Use to toggle step 1...
+            if (mWatchInsert != null) { mWatchInsert.Stop(); mWatchInsert.Dispose(); }
+            mblnIsListeningForInsert = false;
             mWatchInsert = null;
             // Both watchers are replaced on every call to Listen.
+            if (mWatchRemove != null) { mWatchRemove.Stop(); mWatchRemove.Dispose(); }
+            mblnIsListeningForRemove = false;
             mWatchRemove = null;
 
             // initialize the insert watcher AND remove watcher
@@ -190,7 +194,7 @@ namespace Velreto.Client.USB
                     mblnIsListeningForInsert = false;
                     // This runs on a thread-pool thread, so the exception never reaches the code
                     // that called Listen.
-                    throw (e);
+                    System.Diagnostics.Trace.WriteLine(e.ToString());
                 }
             }
 
@@ -207,7 +211,7 @@ namespace Velreto.Client.USB
                 catch (Exception e)
                 {
                     mblnIsListeningForRemove = false;
-                    throw (e);
+                    System.Diagnostics.Trace.WriteLine(e.ToString());
                 }  
             }
         }
@@ -222,6 +226,8 @@ namespace Velreto.Client.USB
                 throw (new Exception("Cannot Listen without a valid DeviceID to detect."));
 
             //Use to toggle step 1...
+            if (mWatchInsert != null) { mWatchInsert.Stop(); mWatchInsert.Dispose(); }
+            mblnIsListeningForInsert = false;
             mWatchInsert = null;
 
             // initialize the insert watcher ONLY
@@ -248,6 +254,8 @@ namespace Velreto.Client.USB
                 throw (new Exception("Cannot Listen without a valid DeviceID to detect."));
 
             //Use to toggle step 1...
+            if (mWatchRemove != null) { mWatchRemove.Stop(); mWatchRemove.Dispose(); }
+            mblnIsListeningForRemove = false;
             mWatchRemove = null;
 
             // initialize the remove watcher ONLY
