@@ -236,7 +236,7 @@ namespace Velreto.Client.WpfCommon
                 // item with that text and value, for example "Red|1" gives text "Red" and value
                 // "1". A string without '|' uses the text as its value.
                 foreach(object o in value)
-                    if (o is VelretoCheckedItemBase) stack.Children.Add((VelretoCheckedItemBase)o);
+                    if (o is VelretoCheckedItemBase) AddListItem((VelretoCheckedItemBase)o);
                     else if (o is string)
                     {
                         string thisO = o.ToString();
@@ -335,7 +335,7 @@ namespace Velreto.Client.WpfCommon
             {
                 // Matching uses the string forms, so a value of 5 checks an item whose value is
                 // "5". Every item is written, so non-matching items are unchecked.
-                foreach (object o in Items) ((VelretoCheckedItemBase)o).Checked = ((VelretoCheckedItemBase)o).Value.ToString() == value.ToString();
+                foreach (object o in Items) ((VelretoCheckedItemBase)o).Checked = value != null && ((VelretoCheckedItemBase)o).Value.ToString() == value.ToString();
                 ScrollSelectedIntoView();
             }
         }
@@ -383,6 +383,8 @@ namespace Velreto.Client.WpfCommon
             get { return mstrValueMember; }
             set
             {
+                if (mstrKeyMember == mstrValueMember) mstrKeyMember = string.Empty;
+                if (mstrTagMember == mstrValueMember) mstrTagMember = string.Empty;
                 mstrValueMember = value;
                 TryDataLoad();
             }
@@ -935,6 +937,7 @@ namespace Velreto.Client.WpfCommon
             item.ShowCheck = ShowCheck;
             item.VerticalAlignment = VerticalAlignment.Top;
             item.Width = double.NaN;
+            item.ItemCheckedChanged -= item_CheckedChanged;
             item.ItemCheckedChanged += item_CheckedChanged;
             // Radio items share the list's Name as their group, so exclusivity spans every list
             // with that name.
