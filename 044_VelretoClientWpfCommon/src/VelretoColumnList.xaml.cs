@@ -218,7 +218,7 @@ namespace Velreto.Client.WpfCommon
 
 		/// <summary>
 		/// Removes the first heading whose text is exactly pText, everything after it in that
-		/// column, and every later column. Columns left empty are dropped as well. Each column's
+		/// column, and every later column. Columns left empty, other than the first, are dropped as well. Each column's
 		/// StackPanel must sit at the same index in Children as its ColumnDefinition.
 		/// </summary>
 		public void ClearFromLabel(string pText)
@@ -254,7 +254,7 @@ namespace Velreto.Client.WpfCommon
 							}
 						}
 					}
-					if (curStack.Children.Count == 0)
+					if (curStack.Children.Count == 0 && colIndex > 0)
 					{
 						this.gridList.Children.Remove(curStack);
 						this.gridList.ColumnDefinitions.RemoveAt(colIndex);
