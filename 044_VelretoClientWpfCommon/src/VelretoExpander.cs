@@ -98,7 +98,7 @@ namespace Velreto.Client.WpfCommon
 
 				if (value && this.gridMain.RowDefinitions[1].ActualHeight == 0)
 					this.rowContent.Height = (GridLength)new GridLengthConverter().ConvertFromString("*");
-				else if (!value && this.gridMain.RowDefinitions[1].ActualHeight > 0)
+				else if (!value)
 					this.rowContent.Height = (GridLength)new GridLengthConverter().ConvertFromString("0");
 			}
 		}
