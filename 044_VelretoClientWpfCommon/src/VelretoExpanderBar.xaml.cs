@@ -94,7 +94,7 @@ namespace Velreto.Client.WpfCommon
 		private static void OnTitleChanged(DependencyObject obj, DependencyPropertyChangedEventArgs args)
 		{
 			VelretoExpanderBar expander = (VelretoExpanderBar)obj;
-			expander.lblTitle.Content = expander.Title;
+			expander.Title = args.NewValue;
 		}
 
 		public string Detail
@@ -110,7 +110,7 @@ namespace Velreto.Client.WpfCommon
 		private static void OnDetailChanged(DependencyObject obj, DependencyPropertyChangedEventArgs args)
 		{
 			VelretoExpanderBar expander = (VelretoExpanderBar)obj;
-			expander.txtDetail.Text = expander.Detail;
+			expander.Detail = System.Convert.ToString(args.NewValue);
 		}
 
 		public string BoldDetail
@@ -126,7 +126,7 @@ namespace Velreto.Client.WpfCommon
 		private static void OnBoldDetailChanged(DependencyObject obj, DependencyPropertyChangedEventArgs args)
 		{
 			VelretoExpanderBar expander = (VelretoExpanderBar)obj;
-			expander.txtBoldDetail.Text = expander.BoldDetail;
+			expander.BoldDetail = System.Convert.ToString(args.NewValue);
 		}
 
 		//TitleWidth
@@ -156,7 +156,7 @@ namespace Velreto.Client.WpfCommon
 		private static void OnTitleWidthChanged(DependencyObject obj, DependencyPropertyChangedEventArgs args)
 		{
 			VelretoExpanderBar expander = (VelretoExpanderBar)obj;
-			expander.colTitle.Width = (GridLength)new GridLengthConverter().ConvertFromString(expander.TitleWidth.ToString());
+			expander.TitleWidth = args.NewValue;
 		}
 
 		public double ArrowCollapsedAngle
