@@ -53,7 +53,8 @@ namespace Velreto.Client.WpfCommon
 				else
 					ixSender++;
 
-				this.SetCurrentPanel(ixSender);
+				if (ixSender >= 0)
+					this.SetCurrentPanel(ixSender);
 			}
 		}
 
