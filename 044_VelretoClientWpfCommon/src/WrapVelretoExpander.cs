@@ -159,6 +159,7 @@ namespace Velreto.Client.WpfCommon
 
 			while (this.Height != intEndMotionValue)
 			{
+				int intPreviousHeight = this.Height;
 				if (this.Height < intEndMotionValue)
 				{
 					if (this.Height + intMotion > intEndMotionValue) 
@@ -166,7 +167,7 @@ namespace Velreto.Client.WpfCommon
 
 					this.Height += intMotion;
 
-					if (this.Height >= intEndMotionValue)
+					if (this.Height >= intEndMotionValue || this.Height == intPreviousHeight)
 						break;
 				}
 				else
@@ -176,7 +177,7 @@ namespace Velreto.Client.WpfCommon
 
 					this.Height -= intMotion;
 
-					if (this.Height <= intEndMotionValue)
+					if (this.Height <= intEndMotionValue || this.Height == intPreviousHeight)
 						break;
 				}
 
@@ -230,7 +231,7 @@ namespace Velreto.Client.WpfCommon
 		protected override void OnPaintBackground(PaintEventArgs e)
 		{
 			base.OnPaintBackground(e);
-			ControlPaint.DrawBorder(e.Graphics, e.ClipRectangle, Color.FromArgb(0x00, 0x93, 0xff), ButtonBorderStyle.Solid);
+			ControlPaint.DrawBorder(e.Graphics, this.ClientRectangle, Color.FromArgb(0x00, 0x93, 0xff), ButtonBorderStyle.Solid);
 		
 			// The designer hint appears only while the header host is the sole child.
 			if (this.DesignMode && this.Controls.Count == 1)
