@@ -60,9 +60,9 @@ namespace Velreto.Client.PrintDoc
             this.dtColumns.Columns.Add("MappingName", typeof(string));
             this.dtColumns.Columns.Add("Type", typeof(string));
 
-            // With OriginAtMargins set, drawing coordinates are measured from the margin corner.
-            // Margins are in hundredths of an inch, so 50 is half an inch.
-            this.pd.OriginAtMargins = true;
+            // Drawing coordinates are measured from the page edge, since BuildGrid adds LeftMargin
+            // and TopMargin itself. Margins are in hundredths of an inch, so 50 is half an inch.
+            this.pd.OriginAtMargins = false;
             this.pd.DefaultPageSettings.Landscape = true;
             this.pd.DefaultPageSettings.Margins.Top = this.TopMargin;
             this.pd.DefaultPageSettings.Margins.Bottom = this.BottomMargin;
