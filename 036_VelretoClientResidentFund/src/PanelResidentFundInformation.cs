@@ -897,7 +897,7 @@ namespace Velreto.Client.ResidentFund
 				else if(dtpStartDate.Text.Length == 0)
 				{
 					// With no start date, rows with no TransactionDate are kept as well.
-					dvTransaction.RowFilter = "TransactionDate <= '" + dtpEndDate.Text + "' OR ISNULL(TransactionDate,'') = ''";
+					dvTransaction.RowFilter = "TransactionDate <= '" + dtpEndDate.Text + " 11:59:59 PM' OR ISNULL(TransactionDate,'') = ''";
 				}
 				else
 				{
@@ -916,7 +916,7 @@ namespace Velreto.Client.ResidentFund
 				}
 				else if(dtpStartDate.Text.Length == 0)
 				{
-					dvTransaction.RowFilter = "FundID = " + cmbFund.SelectedValue.ToString() + " AND (TransactionDate <= '" + dtpEndDate.Text + "' OR  ISNULL(TransactionDate,'') = '')";
+					dvTransaction.RowFilter = "FundID = " + cmbFund.SelectedValue.ToString() + " AND (TransactionDate <= '" + dtpEndDate.Text + " 11:59:59 PM' OR  ISNULL(TransactionDate,'') = '')";
 				}
 				else
 				{
