@@ -55,7 +55,7 @@ namespace Velreto.Client.ResidentFundReport
             // any other field kind makes the cast throw.
             FieldDefinition fldFacilityName = ((FieldObject)oRpt.ReportDefinition.ReportObjects["fldFacilityName"]).DataSource;
             FormulaFieldDefinition frmFldFacilityName = (FormulaFieldDefinition)fldFacilityName;
-            frmFldFacilityName.Text = "'" + FormulaText(xml.SelectSingleNode("/Report/@FacilityName").Value.ToString()).Replace("'", "''") + "'";
+            frmFldFacilityName.Text = "'" + FormulaText(xml.SelectSingleNode("/Report/@FacilityName").Value.ToString()) + "'";
 
             FieldDefinition fldReportTitle = ((FieldObject)oRpt.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource;
             FormulaFieldDefinition frmFldReportTitle = (FormulaFieldDefinition)fldReportTitle;
@@ -67,7 +67,7 @@ namespace Velreto.Client.ResidentFundReport
 
             FieldDefinition fldUser = ((FieldObject)oRpt.ReportDefinition.ReportObjects["fldUser"]).DataSource;
             FormulaFieldDefinition frmFldUser = (FormulaFieldDefinition)fldUser;
-            frmFldUser.Text = "'" + FormulaText(((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName.ToString()).Replace("'", "''") + "'";
+            frmFldUser.Text = "'" + FormulaText(((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).UserName.ToString()) + "'";
 
             FieldDefinition fldParameter1 = ((FieldObject)oRpt.ReportDefinition.ReportObjects["fldParameter1"]).DataSource;
             FormulaFieldDefinition frmFldParameter1 = (FormulaFieldDefinition)fldParameter1;
