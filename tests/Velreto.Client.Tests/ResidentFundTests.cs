@@ -236,6 +236,9 @@ namespace Velreto.Client.Tests
                 Field<Velreto.Client.Common.DateTimePickerCustom>(panel, "dtpEndDate").Text = "09/30/2024";
                 Field<Velreto.Client.Common.DateTimePickerCustom>(panel, "dtpPostDate").Text = "10/01/2024";
                 Field<ComboBox>(panel, "cmbInterestType").SelectedValue = 1;
+                // A mistyped percent is refused by the check, not failed in the save.
+                Field<TextBox>(panel, "txtAmount").Text = "2 5";
+                Click(panel, "btnSave");
                 Field<TextBox>(panel, "txtAmount").Text = "2.5";
                 Field<TextBox>(panel, "txtNotes").Text = "Third quarter";
                 Click(panel, "btnSave");
