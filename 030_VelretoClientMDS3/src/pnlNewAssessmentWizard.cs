@@ -1075,15 +1075,15 @@ namespace Velreto.Client.MDS3
 						// Section X copies identifying fields from the corrected record's Section
 						// A: X0150 from A0200, X0200A/C from A0500A/C, X0300 from A0800, X0400
 						// from A0900 and X0500 from A0600A.
-						msbSectionX.AppendLine("<Field Name=\"X0150\" Value=\"" + GetNodeValue(eRootNode, "A0200") + "\" ModifyUser=\"" + sContext.UserName + "\" />");
-						msbSectionX.AppendLine("<Field Name=\"X0200A\" Value=\"" + GetNodeValue(eRootNode, "A0500A") + "\" ModifyUser=\"" + sContext.UserName + "\" />");
-						msbSectionX.AppendLine("<Field Name=\"X0200C\" Value=\"" + GetNodeValue(eRootNode, "A0500C") + "\" ModifyUser=\"" + sContext.UserName + "\" />");
+						msbSectionX.AppendLine("<Field Name=\"X0150\" Value=\"" + HtmlEncoding.HtmlEncode(GetNodeValue(eRootNode, "A0200")) + "\" ModifyUser=\"" + sContext.UserName + "\" />");
+						msbSectionX.AppendLine("<Field Name=\"X0200A\" Value=\"" + HtmlEncoding.HtmlEncode(GetNodeValue(eRootNode, "A0500A")) + "\" ModifyUser=\"" + sContext.UserName + "\" />");
+						msbSectionX.AppendLine("<Field Name=\"X0200C\" Value=\"" + HtmlEncoding.HtmlEncode(GetNodeValue(eRootNode, "A0500C")) + "\" ModifyUser=\"" + sContext.UserName + "\" />");
 						ansValue = GetNodeValue(eRootNode, "A0800", out textValue);
-						msbSectionX.AppendLine("<Field Name=\"X0300\" Value=\"" + ansValue + "\" ModifyUser=\"" + sContext.UserName + "\">");
-						msbSectionX.AppendLine("<Field Name=\"" + ansValue + "\" TextValue=\"" + textValue + "\" Value=\"" + ansValue + "\" ModifyUser=\"" + sContext.UserName + "\" /></Field>");
+						msbSectionX.AppendLine("<Field Name=\"X0300\" Value=\"" + HtmlEncoding.HtmlEncode(ansValue) + "\" ModifyUser=\"" + sContext.UserName + "\">");
+						msbSectionX.AppendLine("<Field Name=\"" + HtmlEncoding.HtmlEncode(ansValue) + "\" TextValue=\"" + HtmlEncoding.HtmlEncode(textValue) + "\" Value=\"" + HtmlEncoding.HtmlEncode(ansValue) + "\" ModifyUser=\"" + sContext.UserName + "\" /></Field>");
 						ansValue = GetNodeValue(eRootNode, "A0900", out textValue, out dateValue);
 						msbSectionX.AppendLine("<Field Name=\"X0400\" Value=\"" + HtmlEncoding.HtmlEncode(ansValue) + "\" TextValue=\"" + HtmlEncoding.HtmlEncode(textValue) + "\" DateValue=\"" + HtmlEncoding.HtmlEncode(dateValue) + "\" ModifyUser=\"" + sContext.UserName + "\" />");
-						msbSectionX.AppendLine("<Field Name=\"X0500\" Value=\"" + GetNodeValue(eRootNode, "A0600A") + "\" ModifyUser=\"" + sContext.UserName + "\" />");
+						msbSectionX.AppendLine("<Field Name=\"X0500\" Value=\"" + HtmlEncoding.HtmlEncode(GetNodeValue(eRootNode, "A0600A")) + "\" ModifyUser=\"" + sContext.UserName + "\" />");
 
 						// X06A
 						//
@@ -1165,7 +1165,7 @@ namespace Velreto.Client.MDS3
 
 						// At most one of X0700A, X0700B and X0700C gets a value. The other two are
 						// written with empty Value and TextValue.
-						switch(ansValue)
+						switch(GetNodeValue(eRootNode, "A0310F"))
 						{
 							case "99":
 								nodeXa = GetNodeValue(eRootNode, "A2300", out textXa);
