@@ -155,13 +155,16 @@ namespace Velreto.Client.MDS3
                 MessageBox.Show("There were no MDS assessments imported.", "Error: MDS 3.0 Import");
             }
 
-            // Export Edit Report
+            if (dsResults.Tables[0].Rows.Count > 0)
+            {
+                // Export Edit Report
 
-            ExportEditReport();
+                ExportEditReport();
 
-            // Export Error Report
+                // Export Error Report
 
-            ExportErrorReport();
+                ExportErrorReport();
+            }
 
             // Go back
             Cursor.Current = Cursors.Default;
