@@ -461,6 +461,34 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
+        public void ACorrectionOfANoneOfTheAboveEntryDischargeRecordTakesItsAssessmentReferenceDate()
+        {
+            SecurityContext sContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+            Velreto.Server.MDS mds = new Velreto.Server.MDS();
+            int sectionA = (int)MDS3QuestionBase.SectionTypes.Section_A;
+            string original = (string)mds.MDS3_AssessmentSection_Select(1, sectionA, sContext.GenerateKey()).Tables[0].Rows[0]["AnswerDocument"];
+            // Baker, Alice's quarterly (A0310F 99) with its ARD and A0310H answered: X0700A takes the ARD.
+            mds.MDS3_AssessmentSection_Update(1, sectionA, original.Replace("</Document>",
+                "<Field Name=\"A0310H\" Value=\"0\" ModifyUser=\"admin\" /><Field Name=\"A2300\" Value=\"20240415\" TextValue=\"04/15/2024\" ModifyUser=\"admin\" /></Document>"),
+                sContext.UserID, sContext.GenerateKey());
+            try
+            {
+                using (Form host = new Form())
+                {
+                    pnlCorrectionWizard wizard = new pnlCorrectionWizard();
+                    host.Controls.Add(wizard);
+                    host.Show();
+                    wizard.Initialize(1, true, "");
+                    Assert.Contains("Name=\"X0700A\" Value=\"20240415\" TextValue=\"04/15/2024\"", Field<System.Text.StringBuilder>(wizard, "msbSectionX").ToString());
+                }
+            }
+            finally
+            {
+                mds.MDS3_AssessmentSection_Update(1, sectionA, original, sContext.UserID, sContext.GenerateKey());
+            }
+        }
+
+        [Fact]
         public void AnImportedFileShowsItsEditAndErrorReportsAndPostingPutsItsAssessmentInTheResidentsHistory()
         {
             if (!Cache.CheckCacheExists("PanelList"))
