@@ -259,7 +259,7 @@ namespace Velreto.Client.Charting.Admin
                             {
                                 if (objGaugeSetting.MaxValue.Length > 0)
                                 {
-                                    intMaxVal = Convert.ToInt32(objGaugeSetting.MaxValue);
+                                    intMaxVal = (int)Convert.ToDouble(objGaugeSetting.MaxValue);
                                 }
                             }
                         }
