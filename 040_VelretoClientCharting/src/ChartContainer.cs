@@ -198,7 +198,7 @@ namespace Velreto.Client.Charting
             // serialized chart element, so that the Replace below can swap the serializer's own
             // opening tag for this text. The chart's attributes then follow on from the trailing
             // space.
-            string header = string.Format(@"<chartcontainer id=""{0}"" displayname=""{1}"" type=""{2}"" recordstatus=""{3}"" description=""{4}"" displaytype=""{5}""><{2} ", ID, DisplayName, Type.ToString(), RecordStatus, Description, Convert.ToInt32(this.DisplayType));
+            string header = string.Format(@"<chartcontainer id=""{0}"" displayname=""{1}"" type=""{2}"" recordstatus=""{3}"" description=""{4}"" displaytype=""{5}""><{2} ", ID, System.Security.SecurityElement.Escape(DisplayName), Type.ToString(), RecordStatus, Description, Convert.ToInt32(this.DisplayType));
             System.Xml.XmlWriter writer = System.Xml.XmlWriter.Create(sb);
             // TemplateMode makes the serializer write the chart's appearance for reuse as a
             // template. The order here matters: TemplateMode is set before Save, and Save comes

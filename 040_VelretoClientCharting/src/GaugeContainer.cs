@@ -370,7 +370,7 @@ namespace Velreto.Client.Charting
 		public override string GetTemplate()
 		{
 			var sb = new StringBuilder();
-			string template = string.Format("<chartarea id='{0}' type='{1}' displaytype='{2}'><{1}", this.DisplayName, Type.ToString(), (int)this.currentType);
+			string template = string.Format("<chartarea id='{0}' type='{1}' displaytype='{2}'><{1}", System.Security.SecurityElement.Escape(this.DisplayName), Type.ToString(), (int)this.currentType);
 			
 
 			XmlWriter writer = XmlWriter.Create(sb);
