@@ -58,9 +58,6 @@ namespace Velreto.Client.Charting.Admin
                     for (Int32 i = 0; i < disciplines.Count;i++ )
                     {
                         cbx.Items.Add(disciplines[i].Description);
-                        // Only "All" starts selected; earlier picks are not restored from the
-                        // incoming value.
-                        cbx.SetSelected(i, i == 0);
                     }
 
                     // Any change in selection closes the drop-down, so each opening effectively
@@ -68,6 +65,13 @@ namespace Velreto.Client.Charting.Admin
                     cbx.SelectedValueChanged += new EventHandler(cbx_SelectedValueChanged);
 
                 }
+
+                // The preselection comes from the value being edited; with none, only "All".
+                List<ApproachDiscipline> current = value as List<ApproachDiscipline>;
+                cbx.SelectedValueChanged -= new EventHandler(cbx_SelectedValueChanged);
+                for (Int32 i = 0; i < disciplines.Count; i++)
+                    cbx.SetSelected(i, (current == null || current.Count == 0) ? i == 0 : current.Contains(disciplines[i]));
+                cbx.SelectedValueChanged += new EventHandler(cbx_SelectedValueChanged);
 
                 edSvc.DropDownControl(cbx);
 
