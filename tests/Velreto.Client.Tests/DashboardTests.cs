@@ -210,6 +210,19 @@ namespace Velreto.Client.Tests
             }
         }
 
+        /// <summary>A chart titled with an ampersand and quotes: its definition is still written and read back.</summary>
+        [Fact]
+        public void ChartTitleWithAmpersandAndQuotes_DefinitionReadsBack()
+        {
+            dsChart charts = new dsChart();
+            charts.EMRChart.Merge(new Velreto.Server.EMR().GetEMRChartList(((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()).Tables[0]);
+            dsChart.EMRChartRow row = charts.EMRChart.Cast<dsChart.EMRChartRow>().First(r => r.DisplayName == "Falls by Unit");
+            ChartControlBase chart = ChartControlBase.GetChartFromRow(row);
+            chart.DisplayName = "Falls & \"Near Misses\"";
+            row.ChartDefinitions = chart.GetTemplate();
+            Assert.Equal("Count", ChartControlBase.GetChartFromRow(row).Mapping.DataSources.Single().yValue);
+        }
+
         /// <summary>Chart admin, "Falls by Unit" edited with Baker chosen: View Live Data redraws the preview with the live columns at once.</summary>
         [Fact]
         public void ChartAdmin_ViewLiveData_RedrawsThePreview()
