@@ -28,13 +28,15 @@ namespace Velreto.Client.Dashboard
             }
             if (!Cache.CheckCacheExists("EMRDashboard"))
             {
+                var dashboards = serverEMR.GetEMRDashboardList(sc.GenerateKey());
                 Cache.AddtoCache("EMRDashboard", "", -1);
-                Cache.SetCacheObject("EMRDashboard", serverEMR.GetEMRDashboardList(sc.GenerateKey()));
+                Cache.SetCacheObject("EMRDashboard", dashboards);
             }
             if (!Cache.CheckCacheExists("EMRChart"))
             {
+                var charts = serverEMR.GetEMRChartList(sc.GenerateKey());
                 Cache.AddtoCache("EMRChart", "", -1);
-                Cache.SetCacheObject("EMRChart", serverEMR.GetEMRChartList(sc.GenerateKey()));
+                Cache.SetCacheObject("EMRChart", charts);
             }
 
             serverEMR = null;
