@@ -572,6 +572,9 @@ namespace Velreto.Client.Tests
                 Assert.Equal(new[] { "1" }, DashboardHelper.GetDashboardIds(DashboardAssignmentSection.MDS, new[] { 9, -1 }).ToArray());
                 // subsection 8's dashboard is deleted, so the undefined one stands in for it
                 Assert.Equal(new[] { "1" }, DashboardHelper.GetDashboardIds(DashboardAssignmentSection.MDS, new[] { 8, -1 }).ToArray());
+                // a single subsection with none of its own falls back to an undefined dashboard that is not deleted
+                t.Rows[0]["Definition"] = "<assignments><assignment emrdashboardid='3' subsectionid='-1' /><assignment emrdashboardid='1' subsectionid='-1' /></assignments>";
+                Assert.Equal(new[] { "1" }, DashboardHelper.GetDashboardIds(DashboardAssignmentSection.MDS, new[] { 9 }).ToArray());
             }
             finally
             {
