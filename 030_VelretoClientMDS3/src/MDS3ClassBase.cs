@@ -267,8 +267,9 @@ namespace Velreto.Client.MDS3
             // cache. Later forms reuse it for as long as the cache entry exists.
             if (!Cache.CheckCacheExists("xEMRDashboardAssignments"))
             {
+                DataSet assignments = wsEMR.GetEMRDashboardAssignmentList(sContext.OrgUnitID, sContext.GenerateKey());
                 Cache.AddtoCache("xEMRDashboardAssignments", "", -1);
-                Cache.SetCacheObject("xEMRDashboardAssignments", wsEMR.GetEMRDashboardAssignmentList(sContext.OrgUnitID, sContext.GenerateKey()));
+                Cache.SetCacheObject("xEMRDashboardAssignments", assignments);
             }
             // One document is reused for every definition. Each LoadXml call replaces the previous
             // contents.
