@@ -843,7 +843,7 @@ namespace Velreto.Client.Report
                 Thread.Sleep(20);
                 this.Invalidate(new Rectangle(0, pnlInsuranceBorder.Top, this.Width, pnlInsuranceBorder.Height));
             }
-            // Steps overshoot the end point, so the final position is set exactly here. SlideList
+            // Steps overshoot the end point, so the final position is set exactly here. SlideListAsync
             // tells the columns apart by exact equality with pnlInsuranceBorder.Left.
             thisControl.Left = intEndPos;
 
