@@ -54,7 +54,7 @@ namespace Velreto.Client.Report
 
 		public string GetResult()
 		{
-			string stResult = @"<Parameter name=""" + groupBox1.Text +
+			string stResult = @"<Parameter name=""" + System.Security.SecurityElement.Escape(groupBox1.Text) +
 				@""" AccountID=""" + xGLChartAccountID.ToString() +
 				@""" AccountNumber=""" + AccountNumber + @"""/>";
 

@@ -145,11 +145,11 @@ namespace Velreto.Client.Report
 			return string.Concat(new string[]
 			{
 				"<Parameter name=\"",
-				this.groupBox1.Text,
+				System.Security.SecurityElement.Escape(this.groupBox1.Text),
 				"\" value=\"",
 				text,
 				"\" textvalue=\"",
-				text2,
+				System.Security.SecurityElement.Escape(text2),
 				"\"/>"
 			});
 		}

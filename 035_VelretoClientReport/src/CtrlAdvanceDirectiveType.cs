@@ -152,7 +152,7 @@ namespace Velreto.Client.Report
 			return string.Concat(new string[]
 			{
 				"<Parameter name=\"",
-				this.groupBox1.Text,
+				SecurityElement.Escape(this.groupBox1.Text),
 				"\" value=\"",
 				text,
 				"\" textvalue=\"",

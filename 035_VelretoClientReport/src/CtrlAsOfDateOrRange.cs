@@ -138,7 +138,7 @@ namespace Velreto.Client.Report
 				{
 					stAsOfDate = DateTime.Parse(dtpcAsOfDate.Text).ToString("MM/dd/yyyy");
 				}
-				stResult = @"<Parameter name=""" + groupBox1.Text + 
+				stResult = @"<Parameter name=""" + System.Security.SecurityElement.Escape(groupBox1.Text) + 
 					@""" AsOfDate=""" + stAsOfDate + @""" BeginDate="""" EndDate="""" />";
 			}
 			else
@@ -148,7 +148,7 @@ namespace Velreto.Client.Report
 				if (dtpcBeginDate.Text.Trim().Length > 0 &&
 					dtpcEndDate.Text.Trim().Length > 0)
 				{
-					stResult = @"<Parameter name=""" + groupBox1.Text + 
+					stResult = @"<Parameter name=""" + System.Security.SecurityElement.Escape(groupBox1.Text) + 
 						@""" BeginDate=""" + DateTime.Parse(dtpcBeginDate.Text).ToString("MM/dd/yyyy") + 
 						@""" EndDate=""" + DateTime.Parse(dtpcEndDate.Text).ToString("MM/dd/yyyy") + @""" AsOfDate="""" />";
 				}

@@ -148,7 +148,7 @@ namespace Velreto.Client.Report
                 }
             }
 			// With nothing chosen, value and textvalue are empty strings.
-			return "<Parameter name=\"" + groupBox1.Text + "\" value=\"" + sValue + "\" textvalue=\"" + sTextValue + "\"/>";
+			return "<Parameter name=\"" + System.Security.SecurityElement.Escape(groupBox1.Text) + "\" value=\"" + sValue + "\" textvalue=\"" + System.Security.SecurityElement.Escape(sTextValue) + "\"/>";
 		}
 		public void SetResult(string Node)
 		{

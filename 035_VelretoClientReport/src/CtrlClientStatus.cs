@@ -115,7 +115,7 @@ namespace Velreto.Client.Report
 
 				value = chklStatus.GetChecked()[0].ToString();
 			}
-			return "<Parameter name=\"" + this.gpStatus.Text + "\" value=\"" + value + "\" textvalue=\"" + textvalue + "\" />";
+			return "<Parameter name=\"" + System.Security.SecurityElement.Escape(this.gpStatus.Text) + "\" value=\"" + value + "\" textvalue=\"" + System.Security.SecurityElement.Escape(textvalue) + "\" />";
 		}
 
         public void SetResult(string Node)

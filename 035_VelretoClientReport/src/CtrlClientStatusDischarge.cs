@@ -127,7 +127,7 @@ namespace Velreto.Client.Report
 			}
 		    // Boolean.GetHashCode returns 1 for true and 0 for false, so value is "1" or "0",
 		    // which is the form SetResult compares against.
-		    return "<Parameter name=\"" + groupBox1.Text + "\" value=\"" + chkDischarged.Checked.GetHashCode().ToString() + "\" textvalue=\"" + groupBox1.Text 
+		    return "<Parameter name=\"" + System.Security.SecurityElement.Escape(groupBox1.Text) + "\" value=\"" + chkDischarged.Checked.GetHashCode().ToString() + "\" textvalue=\"" + System.Security.SecurityElement.Escape(groupBox1.Text) 
 				 + "\" DischargeBeginDate=\"" + beginDate + "\" DischargeEndDate=\"" + endDate + "\" />";
 		}
         public void SetResult(string Node)

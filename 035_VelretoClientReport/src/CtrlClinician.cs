@@ -217,7 +217,7 @@ namespace Velreto.Client.Report
 			// Required of iReportParam  - return a 
 			// <Parameter ...> string containing what the user selected in this control will become a part of this string
 			//
-	        return "<Parameter name=\"" + groupBox1.Text + "\" value=\"" + strValue + "\" textvalue=\"" + strText + "\"/>";
+	        return "<Parameter name=\"" + System.Security.SecurityElement.Escape(groupBox1.Text) + "\" value=\"" + strValue + "\" textvalue=\"" + System.Security.SecurityElement.Escape(strText) + "\"/>";
 		}
         public void SetResult(string Node)
         {

@@ -123,9 +123,8 @@ namespace Velreto.Client.Report
 
             }
 
-            // Label, value and text value go into attributes unescaped, so SetResult can reparse
-            // this only while they hold no quotes or ampersands.
-            return "<Parameter name=\"" + groupBox1.Text + "\" value=\"" + Value + "\" textvalue=\"" + TextValue + "\"/>";
+            // Label and text value are XML-escaped, so SetResult can reparse them.
+            return "<Parameter name=\"" + System.Security.SecurityElement.Escape(groupBox1.Text) + "\" value=\"" + Value + "\" textvalue=\"" + System.Security.SecurityElement.Escape(TextValue) + "\"/>";
         }
 
         public void SetResult(string Node)

@@ -81,10 +81,8 @@ namespace Velreto.Client.Report
 				Value = DateTime.Parse(this.dtpcDate.Text).ToString("MM/dd/yyyy") ; 
 			}
 
-			// The group caption doubles as the parameter name and is inserted without XML
-			// escaping, so a caption containing a quote or ampersand yields a fragment LoadXml
-			// cannot parse.
-			return "<Parameter name=\"" + this.groupBox1.Text + "\" value=\"" + Value + "\"/>" ; 
+			// The group caption doubles as the parameter name and is XML-escaped.
+			return "<Parameter name=\"" + System.Security.SecurityElement.Escape(this.groupBox1.Text) + "\" value=\"" + Value + "\"/>" ; 
 		}
 
 		public void SetResult(string Node) {

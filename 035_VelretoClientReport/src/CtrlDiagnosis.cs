@@ -79,9 +79,9 @@ namespace Velreto.Client.Report
 			if (this.txtText10.Text.Length > 0) { 
 				this.xDiagnosisVersionID10 = 2 ; 
 			}
-			// Attribute values are concatenated without XML escaping; free-typed codes containing
+			// The codes are concatenated without XML escaping; free-typed codes containing
 			// quotes break SetResult later.
-			return "<Parameter name=\"" + this.groupBox1.Text + "\" DiagnosisCode=\"" + this.txtText.Text + "\" xDiagnosisVersionID=\"" + this.xDiagnosisVersionID + "\" xDiagnosisID=\"" + this.xDiagnosisID.ToString() + "\" DiagnosisCode10=\"" + this.txtText10.Text + "\" xDiagnosisVersionID10=\"" + this.xDiagnosisVersionID10 + "\"/>" ; 
+			return "<Parameter name=\"" + System.Security.SecurityElement.Escape(this.groupBox1.Text) + "\" DiagnosisCode=\"" + this.txtText.Text + "\" xDiagnosisVersionID=\"" + this.xDiagnosisVersionID + "\" xDiagnosisID=\"" + this.xDiagnosisID.ToString() + "\" DiagnosisCode10=\"" + this.txtText10.Text + "\" xDiagnosisVersionID10=\"" + this.xDiagnosisVersionID10 + "\"/>" ; 
 		}
 
 		public void SetResult(string Node) {

@@ -97,7 +97,7 @@ namespace Velreto.Client.Report
 			}
 			// textvalue carries the display name alongside the ID for use when the report is
 			// shown.
-			return "<Parameter name=\"" + this.groupBox1.Text + "\" value=\"" + Value + "\" textvalue=\"" + System.Security.SecurityElement.Escape(TextValue) + "\"/>" ; 
+			return "<Parameter name=\"" + System.Security.SecurityElement.Escape(this.groupBox1.Text) + "\" value=\"" + Value + "\" textvalue=\"" + System.Security.SecurityElement.Escape(TextValue) + "\"/>" ; 
 		}
 
 		public void SetResult(string Node) {

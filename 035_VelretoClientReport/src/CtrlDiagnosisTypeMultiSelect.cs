@@ -43,7 +43,7 @@ namespace Velreto.Client.Report
 
 		public string GetResult()
 		{
-			string Result = "<Parameter name=\"" + groupBox1.Text + "\"";
+			string Result = "<Parameter name=\"" + System.Security.SecurityElement.Escape(groupBox1.Text) + "\"";
 			string TextValue = "";
 			for (int i = 0; i < chkType.Length; i++)
 			{

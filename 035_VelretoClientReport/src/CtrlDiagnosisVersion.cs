@@ -40,7 +40,7 @@ namespace Velreto.Client.Report
 		public string GetResult()
 		{
 			string TextValue = chkICD9.Checked && chkICD10.Checked ? "ICD-9, ICD-10" : chkICD9.Checked ? "ICD-9" : chkICD10.Checked ? "ICD-10" : "";
-			return "<Parameter name=\"" + groupBox1.Text + "\" ICD-9=\"" + (chkICD9.Checked ? "1" : "0") + "\" ICD-10=\"" + (chkICD10.Checked ? "1" : "0") + "\" textvalue=\"" + TextValue + "\"/>";
+			return "<Parameter name=\"" + System.Security.SecurityElement.Escape(groupBox1.Text) + "\" ICD-9=\"" + (chkICD9.Checked ? "1" : "0") + "\" ICD-10=\"" + (chkICD10.Checked ? "1" : "0") + "\" textvalue=\"" + TextValue + "\"/>";
 		}
 
 		public void SetResult(string Node)

@@ -65,9 +65,8 @@ namespace Velreto.Client.Report
 
 		public string GetResult()
 		{
-			// Values are written without escaping, so a quote or ampersand in a client name
-			// produces XML that SetResult cannot load back.
-			return "<Parameter name=\"" + groupBox1.Text + "\" EpisodeID=\"" + EpisodeID.ToString() + "\" EpisodeNumber=\"" + lblNumber.Text + "\" EpisodeName=\"" + lblName.Text + "\"/>";
+			// The name, number and client name are XML-escaped so that SetResult can load them back.
+			return "<Parameter name=\"" + System.Security.SecurityElement.Escape(groupBox1.Text) + "\" EpisodeID=\"" + EpisodeID.ToString() + "\" EpisodeNumber=\"" + System.Security.SecurityElement.Escape(lblNumber.Text) + "\" EpisodeName=\"" + System.Security.SecurityElement.Escape(lblName.Text) + "\"/>";
 		}
 
 		public void SetResult(string Node)

@@ -87,7 +87,7 @@ namespace Velreto.Client.Report
 				catch { }
 			}
 
-			return "<Parameter name=\"" + groupBox1.Text + "\" value=\"" + Velreto.Client.Common.Format.XMLAddSpecialChar(Value) + "\" textvalue=\"" + Velreto.Client.Common.Format.XMLAddSpecialChar(TextValue) + "\"/>";
+			return "<Parameter name=\"" + Velreto.Client.Common.Format.XMLAddSpecialChar(groupBox1.Text) + "\" value=\"" + Velreto.Client.Common.Format.XMLAddSpecialChar(Value) + "\" textvalue=\"" + Velreto.Client.Common.Format.XMLAddSpecialChar(TextValue) + "\"/>";
 		}
 
 		public void SetResult(string Node)

@@ -123,9 +123,8 @@ namespace Velreto.Client.Report
 				catch { }
 			}
 
-			// Unlike the fund and field controls, this output is not escaped; it relies on gender
-			// descriptions having no XML special characters.
-			return "<Parameter name=\"" + groupBox1.Text + "\" value=\"" + Value + "\" textvalue=\"" + TextValue + "\"/>";
+			// The label and gender description are XML-escaped, as in the fund and field controls.
+			return "<Parameter name=\"" + System.Security.SecurityElement.Escape(groupBox1.Text) + "\" value=\"" + Value + "\" textvalue=\"" + System.Security.SecurityElement.Escape(TextValue) + "\"/>";
 		}
 
 		public void SetResult(string Node)

@@ -134,7 +134,7 @@ namespace Velreto.Client.Report
         public string GetResult()
         {
             StringBuilder strResult = new StringBuilder();
-            strResult.Append("<Parameter name=\"" + this.gpFieldName.Text + "\" ");
+            strResult.Append("<Parameter name=\"" + System.Security.SecurityElement.Escape(this.gpFieldName.Text) + "\" ");
             // VALUE AND TEXTVALUE ARE THE SAME DISPLAY STRING, E.G. "01:30 PM". WITH NO SELECTION
             // BOTH ARE EMPTY.
             strResult.Append(" value=\"" + Convert.ToString(this.cboTimes.SelectedItem) + "\" ");

@@ -160,7 +160,7 @@ namespace Velreto.Client.Report
 				controlDate=DateTime.Parse(this.dtpcDate1.Text);
 			}
 		
-			return "<Parameter name=\"" + this.groupBox1.Text +"\" includeafterdate=\"" + includeAfterDate + "\" controllabel=\"" + this.ControlLabel+ "\" controldate=\"" + controlDate +   "\"/>";
+			return "<Parameter name=\"" + System.Security.SecurityElement.Escape(this.groupBox1.Text) +"\" includeafterdate=\"" + includeAfterDate + "\" controllabel=\"" + System.Security.SecurityElement.Escape(this.ControlLabel)+ "\" controldate=\"" + controlDate +   "\"/>";
 
 		}  
 		

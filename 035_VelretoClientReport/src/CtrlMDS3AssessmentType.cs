@@ -157,7 +157,7 @@ namespace Velreto.Client.Report
 				{
 				}
 			}
-			return("<Parameter name=\"" + groupBox1.Text + "\" value=\"" + RetValue + "\" textvalue=\"" + TextValue + "\"/>");
+			return("<Parameter name=\"" + System.Security.SecurityElement.Escape(groupBox1.Text) + "\" value=\"" + RetValue + "\" textvalue=\"" + System.Security.SecurityElement.Escape(TextValue) + "\"/>");
 		}
 		/// <summary>
 		/// Wraps the fragment in a root element to parse it. Any failure keeps the current

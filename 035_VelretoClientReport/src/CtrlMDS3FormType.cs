@@ -145,7 +145,7 @@ namespace Velreto.Client.Report
 				{
 				}
 			}
-			return("<Parameter name=\"" + groupBox1.Text + "\" value=\"" + RetValue + "\" textvalue=\"" + TextValue + "\"/>");
+			return("<Parameter name=\"" + System.Security.SecurityElement.Escape(groupBox1.Text) + "\" value=\"" + RetValue + "\" textvalue=\"" + System.Security.SecurityElement.Escape(TextValue) + "\"/>");
 		}
 		/// <summary>
 		/// Wraps the fragment in a root element so it parses as a document. Any failure leaves the

@@ -38,7 +38,7 @@ namespace Velreto.Client.Report
 		public override string GetResult()
 		{
 			DataRow choice = cmbChoice.SelectedIndex > -1 ? ((DataRowView)cmbChoice.SelectedItem).Row : dtChoice.Rows[0];
-			return "<Parameter name=\"" + groupBox1.Text + "\" questiontype=\"" + choice["QuestionType"] + "\" mdsfield=\"" + choice["MDSField"] +
+			return "<Parameter name=\"" + System.Security.SecurityElement.Escape(groupBox1.Text) + "\" questiontype=\"" + choice["QuestionType"] + "\" mdsfield=\"" + choice["MDSField"] +
 				"\" value=\"" + System.Security.SecurityElement.Escape(choice["AnswerValue"].ToString()) + "\" questionid=\"" + choice["QuestionID"] +
 				"\" answerid=\"" + choice["Value"] + "\" textvalue=\"" + System.Security.SecurityElement.Escape(choice["Name"].ToString()) + "\"/>";
 		}

@@ -12,7 +12,7 @@ namespace Velreto.Client.Report
 	{
 		public override string GetResult()
 		{
-			return "<Parameter name=\"" + groupBox1.Text + "\" monthvalue=\"" + (cmbMonth.SelectedIndex + 1).ToString() + "\" monthtextvalue=\"" + cmbMonth.Text
+			return "<Parameter name=\"" + System.Security.SecurityElement.Escape(groupBox1.Text) + "\" monthvalue=\"" + (cmbMonth.SelectedIndex + 1).ToString() + "\" monthtextvalue=\"" + cmbMonth.Text
 				+ "\" yearvalue=\"" + cmbYear.Text + "\" yeartextvalue=\"" + cmbYear.Text + "\"/>";
 		}
 

@@ -137,7 +137,7 @@ namespace Velreto.Client.Report
 		{
 			// Writes one Episode element per row, so an empty table gives an empty Parameter
 			// element.
-			string R = "<Parameter name=\"" + groupBox1.Text + "\">";
+			string R = "<Parameter name=\"" + SecurityElement.Escape(groupBox1.Text) + "\">";
 			foreach(DataRow dr in dt.Rows)
 			{
 				R = R + "<Episode ResidentNumber=\"" + SecurityElement.Escape(dr["ClientNumber"].ToString()) + "\" "

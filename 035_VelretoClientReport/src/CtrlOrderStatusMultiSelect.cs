@@ -115,7 +115,7 @@ namespace Velreto.Client.Report
             StringBuilder strTextResult = new StringBuilder();
             int intCount = 0;
 
-            strResult.Append("<Parameter name=\"" + this.gpFieldName.Text + "\" ");
+            strResult.Append("<Parameter name=\"" + System.Security.SecurityElement.Escape(this.gpFieldName.Text) + "\" ");
 
             // BOOLEAN.GETHASHCODE IS 1 FOR TRUE AND 0 FOR FALSE. THIS GIVES THE "1" OR "0" THAT
             // SETRESULT COMPARES AGAINST.

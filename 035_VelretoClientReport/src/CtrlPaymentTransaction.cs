@@ -131,7 +131,7 @@ namespace Velreto.Client.Report
 				catch{}
 			}
 			// With no selection this gives value="" and textvalue="".
-			return "<Parameter name=\"" + groupBox1.Text + "\" value=\"" + ReportParm + "\" textvalue=\"" + TextValue + "\"/>";
+			return "<Parameter name=\"" + SecurityElement.Escape(groupBox1.Text) + "\" value=\"" + ReportParm + "\" textvalue=\"" + TextValue + "\"/>";
 		}
 
 		public void SetResult(string Node)

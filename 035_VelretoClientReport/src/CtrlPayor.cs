@@ -137,7 +137,7 @@ namespace Velreto.Client.Report
 				catch{}
 			}
 			// With no selection this gives value="" and textvalue="".
-			return "<Parameter name=\"" + groupBox1.Text + "\" value=\"" + ReportParm + "\" textvalue=\"" + System.Security.SecurityElement.Escape(TextValue) + "\"/>";
+			return "<Parameter name=\"" + System.Security.SecurityElement.Escape(groupBox1.Text) + "\" value=\"" + ReportParm + "\" textvalue=\"" + System.Security.SecurityElement.Escape(TextValue) + "\"/>";
 		}
 
 		public void SetResult(string Node)

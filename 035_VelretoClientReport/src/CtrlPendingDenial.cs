@@ -88,7 +88,7 @@ namespace Velreto.Client.Report
 			ReportParm2 = txtTextCode2.Text;
 
 			// Returns the text as typed. It is checked only by IsValid.
-			return "<Parameter name=\"" + groupBox1.Text + "\" value1=\"" + ReportParm1 + "\" value2=\"" + ReportParm2 + "\"/>";
+			return "<Parameter name=\"" + SecurityElement.Escape(groupBox1.Text) + "\" value1=\"" + ReportParm1 + "\" value2=\"" + ReportParm2 + "\"/>";
 		}
 
 		public void SetResult(string Node)

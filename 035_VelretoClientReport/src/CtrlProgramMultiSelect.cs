@@ -84,7 +84,7 @@ namespace Velreto.Client.Report
         {
             string Result;
 
-            Result = "<Parameter name=\"" + groupBox1.Text + "\">";
+            Result = "<Parameter name=\"" + SecurityElement.Escape(groupBox1.Text) + "\">";
             // An empty list produces a Parameter element with no Program children, which the
             // report reads as all programs.
             foreach (DataRow dr in dtProg.Rows)

@@ -75,7 +75,7 @@ namespace Velreto.Client.Report
 
         public string GetResult()
         {
-            return "<Parameter name=\"" + groupBox1.Text + "\" Program_ID=\"" + SecurityElement.Escape(Program_ID) + "\" Description=\"" + SecurityElement.Escape(Description) + "\"/>";
+            return "<Parameter name=\"" + SecurityElement.Escape(groupBox1.Text) + "\" Program_ID=\"" + SecurityElement.Escape(Program_ID) + "\" Description=\"" + SecurityElement.Escape(Description) + "\"/>";
         }
         public void SetResult(string Node)
         {

@@ -227,7 +227,7 @@ namespace Velreto.Client.Report
 
 		public string GetResult() 
 		{
-			string s="<Parameter name=\"" + groupBox1.Text + "\">";
+			string s="<Parameter name=\"" + System.Security.SecurityElement.Escape(groupBox1.Text) + "\">";
             for (int t = 1; t <= MaxRange; t++)
             {
 

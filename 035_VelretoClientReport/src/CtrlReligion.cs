@@ -124,8 +124,7 @@ namespace Velreto.Client.Report
 
         /// <summary>
         /// Returns a single Parameter element holding the selected value and its display name. With
-        /// nothing selected both attributes are empty strings. Values and names are inserted
-        /// without XML escaping.
+        /// nothing selected both attributes are empty strings. The label and name are XML-escaped.
         /// </summary>
         public string GetResult()
         {
@@ -163,7 +162,7 @@ namespace Velreto.Client.Report
             }
 
 
-            return "<Parameter name=\"" + this.groupBox1.Text + "\" value=\"" + value + "\" textvalue=\"" + textvalue + "\"/>";
+            return "<Parameter name=\"" + System.Security.SecurityElement.Escape(this.groupBox1.Text) + "\" value=\"" + value + "\" textvalue=\"" + System.Security.SecurityElement.Escape(textvalue) + "\"/>";
         }
 
 

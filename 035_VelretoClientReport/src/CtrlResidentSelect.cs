@@ -13,7 +13,7 @@ namespace Velreto.Client.Report
 	{
 		public new string GetResult()
 		{
-			return "<Parameter name=\"" + groupBox1.Text + "\" ResidentID=\"" + ResidentID.ToString() + "\" ResidentName=\"" + SecurityElement.Escape(lblName.Text) + "\"/>";
+			return "<Parameter name=\"" + SecurityElement.Escape(groupBox1.Text) + "\" ResidentID=\"" + ResidentID.ToString() + "\" ResidentName=\"" + SecurityElement.Escape(lblName.Text) + "\"/>";
 		}
 
 		public new void SetResult(string Node)

@@ -163,7 +163,7 @@ namespace Velreto.Client.Report
 
         /// <summary>
         /// Returns a single Parameter element holding the selected value and its display name,
-        /// including the synthetic "0" and "999" entries. Values are inserted without XML escaping.
+        /// including the synthetic "0" and "999" entries. The label and name are XML-escaped.
         /// </summary>
         public string GetResult()
         {
@@ -199,7 +199,7 @@ namespace Velreto.Client.Report
             }
 
 
-            return "<Parameter name=\"" + this.groupBox1.Text + "\" value=\"" + value + "\" textvalue=\"" + textvalue + "\"/>";
+            return "<Parameter name=\"" + System.Security.SecurityElement.Escape(this.groupBox1.Text) + "\" value=\"" + value + "\" textvalue=\"" + System.Security.SecurityElement.Escape(textvalue) + "\"/>";
         }
 
         /// <summary>

@@ -264,9 +264,9 @@ namespace Velreto.Client.Report
 			// The date attributes are added only in showDates mode. SetResult reads them back
 			// under the same names, so renaming them on one side breaks restore.
 			if(showDates == 1)
-			return "<Parameter name=\"" + gpStatus.Text + "\" InHouse=\"" + sInHouse + "\" Hospital=\"" + sHospital + "\" LOA=\"" + sLOA + "\" Referral=\"" + sReferral + "\" Preadmit=\"" + sPreadmit + "\" Discharged=\"" + sDischarged + "\" textvalue=\"" + result + "\" DischargeBeginDate =\"" +  dtpcBeginDate.Text.ToString() + "\" DischargeEndDate = \"" +  dtpcEndDate.Text.ToString()  + "\" />";
+			return "<Parameter name=\"" + System.Security.SecurityElement.Escape(gpStatus.Text) + "\" InHouse=\"" + sInHouse + "\" Hospital=\"" + sHospital + "\" LOA=\"" + sLOA + "\" Referral=\"" + sReferral + "\" Preadmit=\"" + sPreadmit + "\" Discharged=\"" + sDischarged + "\" textvalue=\"" + result + "\" DischargeBeginDate =\"" +  dtpcBeginDate.Text.ToString() + "\" DischargeEndDate = \"" +  dtpcEndDate.Text.ToString()  + "\" />";
 			else
-				return "<Parameter name=\"" + gpStatus.Text + "\" InHouse=\"" + sInHouse + "\" Hospital=\"" + sHospital + "\" LOA=\"" + sLOA + "\" Referral=\"" + sReferral + "\" Preadmit=\"" + sPreadmit + "\" Discharged=\"" + sDischarged + "\" textvalue=\"" + result + "\"/>";
+				return "<Parameter name=\"" + System.Security.SecurityElement.Escape(gpStatus.Text) + "\" InHouse=\"" + sInHouse + "\" Hospital=\"" + sHospital + "\" LOA=\"" + sLOA + "\" Referral=\"" + sReferral + "\" Preadmit=\"" + sPreadmit + "\" Discharged=\"" + sDischarged + "\" textvalue=\"" + result + "\"/>";
 
 		}
 		

@@ -58,7 +58,7 @@ namespace Velreto.Client.Report
 
 		public string GetResult()
 		{
-			return "<Parameter name=\"" + groupBox1.Text + "\" value=\"" + SecurityElement.Escape(txtValue.Text) + "\"/>";
+			return "<Parameter name=\"" + SecurityElement.Escape(groupBox1.Text) + "\" value=\"" + SecurityElement.Escape(txtValue.Text) + "\"/>";
 		}
 
 		public void SetResult(string Node)

@@ -141,10 +141,10 @@ namespace Velreto.Client.Report
 			// Output is produced only when all three pickers hold text, otherwise the result is
 			// empty. DateTime.Parse throws on text it cannot read.
 			if (dtpcDate2.Text.Trim().Length>0 && dtpcDate1.Text.Trim().Length>0 && dtpcDate3.Text.Trim().Length>0)
-				sRet = "<Parameter name=\"" + groupBox1.Text.ToString() + 
-					"\" lbldate1=\"" + lblDate1.Text.ToString() + "\" date1=\"" + DateTime.Parse(dtpcDate1.Text).ToString("MM/dd/yyyy") +
-                    "\" lbldate2=\"" + lblDate2.Text.ToString() + "\" date2=\"" + DateTime.Parse(dtpcDate2.Text).ToString("MM/dd/yyyy") +
-                    "\" lbldate3=\"" + lblDate3.Text.ToString() + "\" date3=\"" + DateTime.Parse(dtpcDate3.Text).ToString("MM/dd/yyyy") + "\"/>";
+				sRet = "<Parameter name=\"" + System.Security.SecurityElement.Escape(groupBox1.Text.ToString()) + 
+					"\" lbldate1=\"" + System.Security.SecurityElement.Escape(lblDate1.Text.ToString()) + "\" date1=\"" + DateTime.Parse(dtpcDate1.Text).ToString("MM/dd/yyyy") +
+                    "\" lbldate2=\"" + System.Security.SecurityElement.Escape(lblDate2.Text.ToString()) + "\" date2=\"" + DateTime.Parse(dtpcDate2.Text).ToString("MM/dd/yyyy") +
+                    "\" lbldate3=\"" + System.Security.SecurityElement.Escape(lblDate3.Text.ToString()) + "\" date3=\"" + DateTime.Parse(dtpcDate3.Text).ToString("MM/dd/yyyy") + "\"/>";
             return sRet;
 		}
 

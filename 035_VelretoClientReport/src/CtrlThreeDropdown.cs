@@ -82,7 +82,7 @@ namespace Velreto.Client.Report
 
 		public string GetResult()
 		{
-			string stResult = "<Parameter name=\"" + groupBox1.Text + "\">";
+			string stResult = "<Parameter name=\"" + System.Security.SecurityElement.Escape(groupBox1.Text) + "\">";
 			stResult = stResult + ctrlDropDown1.GetResult();
 			stResult = stResult + ctrlDropDown2.GetResult();
 			stResult = stResult + ctrlDropDown3.GetResult();

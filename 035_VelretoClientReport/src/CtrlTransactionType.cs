@@ -120,7 +120,7 @@ namespace Velreto.Client.Report
 				TransactionText = cmbTransaction.Text;
 			}
 
-			return "<Parameter name=\"" + groupBox1.Text + "\" fundvalue=\"" + FundValue + "\" transactionvalue=\"" + TransactionValue
+			return "<Parameter name=\"" + Velreto.Client.Common.Format.XMLAddSpecialChar(groupBox1.Text) + "\" fundvalue=\"" + FundValue + "\" transactionvalue=\"" + TransactionValue
 				+ "\" fundtextvalue=\"" + Velreto.Client.Common.Format.XMLAddSpecialChar(FundText) + "\" transactiontextvalue=\"" + Velreto.Client.Common.Format.XMLAddSpecialChar(TransactionText) + "\"/>";
 		}
 

@@ -65,7 +65,7 @@ namespace Velreto.Client.Report
 
 		public string GetResult()
 		{
-			return "<Parameter name=\"" + groupBox1.Text + "\" OrgUnitID=\"" + cmbUnit.SelectedValue.ToString() + "\" OrgUnitName=\"" + SecurityElement.Escape(cmbUnit.Text) + "\"/>";
+			return "<Parameter name=\"" + SecurityElement.Escape(groupBox1.Text) + "\" OrgUnitID=\"" + cmbUnit.SelectedValue.ToString() + "\" OrgUnitName=\"" + SecurityElement.Escape(cmbUnit.Text) + "\"/>";
 		}
 
 		public void SetResult(string Node)
