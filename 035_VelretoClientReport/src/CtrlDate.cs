@@ -37,9 +37,8 @@ namespace Velreto.Client.Report
 							this.dtpcDate.Text = DateTime.Now.ToString("MM/dd/yyyy");
 							break; 
 						case "firstofmonth" :
-							// Builds "M/01/yyyy" and parses it with the current culture, so on a
-							// day-first culture month 3 becomes 1 March only by chance of format.
-							DateTime d = DateTime.Parse(DateTime.Now.Month.ToString() + "/01/" + DateTime.Now.Year.ToString());
+							// Built from the year and month, so the current culture does not affect it.
+							DateTime d = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
 							this.dtpcDate.Text = d.ToString("MM/dd/yyyy");
 							break; 
 						case "backoneweek" :
