@@ -223,6 +223,12 @@ namespace Velreto.Client.Tests
             Choose(religion, "Jewish");
             Assert.Equal("", religion.IsValid());
             Assert.Contains("value=\"3\" textvalue=\"Jewish\"", religion.GetResult());
+
+            // a required meeting not yet selected
+            definition.LoadXml("<Parameter type=\"CPMeetingSelect\" name=\"Meeting\" required=\"1\" />");
+            CtrlCPMeetingSelector meeting = new CtrlCPMeetingSelector();
+            meeting.Initialize(definition.DocumentElement);
+            Assert.Equal("Meeting required", meeting.IsValid());
         }
 
         [Fact]
