@@ -75,7 +75,7 @@ namespace Velreto.Client.Report
             // Parameter 4 carries Level of Care and parameter 3 carries Address Type, so field
             // numbers do not follow the on-page order set here.
             Object objParam2 = ((FieldObject)rptReport.ReportDefinition.ReportObjects["fldParameter2"]).DataSource;
-            ((FormulaFieldDefinition)objParam2).Text = "'Status: " + oDoc.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)objParam2).Text = "'Status: " + oDoc.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value.Replace("'", "''") + "'";
             Object objParam4 = ((FieldObject)rptReport.ReportDefinition.ReportObjects["fldParameter4"]).DataSource;
             ((FormulaFieldDefinition)objParam4).Text = "'Level of Care: " + oDoc.SelectSingleNode("/Report/Parameter[@name='Level Of Care']/@textvalue").Value.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)rptReport.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'Address Type: " + oDoc.SelectSingleNode("/Report/Parameter[@name='Address Type']/@textvalue").Value.Replace("'", "''") + "'";
