@@ -51,7 +51,7 @@ namespace Velreto.Client.Report
             ((FormulaFieldDefinition)((FieldObject)rptclass.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'CEN158'";
             ((FormulaFieldDefinition)((FieldObject)rptclass.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)rptclass.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + node.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
-            ((FormulaFieldDefinition)((FieldObject)rptclass.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Status: " + node.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptclass.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Status: " + node.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)rptclass.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'L/C: " + node.SelectSingleNode("/Report/Parameter[@name='Level Of Care']/@textvalue").Value.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)rptclass.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'As of Date: " + node.SelectSingleNode("/Report/Parameter[@name='As of Date']/@value").Value + "'";
             ((FormulaFieldDefinition)((FieldObject)rptclass.ReportDefinition.ReportObjects["fldDemographicValue"]).DataSource).Text = "'Primary Physician'";
