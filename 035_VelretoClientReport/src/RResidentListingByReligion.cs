@@ -77,15 +77,15 @@ namespace Velreto.Client.Report
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)Rpt1.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'CEN143'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)Rpt1.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)Rpt1.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + XMLParams.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)Rpt1.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Status: " + XMLParams.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)Rpt1.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Status: " + XMLParams.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value.Replace("'", "''") + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)Rpt1.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'L/C: " + XMLParams.SelectSingleNode("/Report/Parameter[@name='Level Of Care']/@textvalue").Value.Replace("'", "''") + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)Rpt1.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'As of Date: " + XMLParams.SelectSingleNode("/Report/Parameter[@name='As of Date']/@value").Value + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)Rpt1.ReportDefinition.ReportObjects["fldParameter5"]).DataSource).Text = "'Religion: " + XMLParams.SelectSingleNode("/Report/Parameter[@name='Religion']/@textvalue").Value.Replace("'", "''") + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)Rpt1.ReportDefinition.ReportObjects["fldDemographicValue"]).DataSource).Text = "'Religion'";
 
 
-            // Formula text is set as quoted literals, so a facility, unit or user name holding a
-            // single quote would break the formula.
+            // Formula text is set as quoted literals, so single quotes in facility, unit, user or
+            // option names are doubled to keep the formula valid.
             return (RptResidentListingByReligion)Rpt1;
         }
 
