@@ -93,7 +93,7 @@ namespace Velreto.Client.Report
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)Rpt1.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + XMLParams.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)Rpt1.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Begin Date: " + XMLParams.SelectSingleNode("/Report/Parameter[@name='Begin Date']/@value").Value + "'";
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)Rpt1.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'End Date: " + XMLParams.SelectSingleNode("/Report/Parameter[@name='End Date']/@value").Value + "'";
-            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)Rpt1.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'Transfer Type: " + XMLParams.SelectSingleNode("/Report/Parameter[@name='Transfer Type']/@textvalue").Value + "'";
+            ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)Rpt1.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'Transfer Type: " + XMLParams.SelectSingleNode("/Report/Parameter[@name='Transfer Type']/@textvalue").Value.Replace("'", "''") + "'";
             // The report number and payor heading depend on the same ReportID test as the data
             // fetch, so both branches must change together.
             if (ReportID == 55)
@@ -106,8 +106,8 @@ namespace Velreto.Client.Report
             {
                 ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)((CrystalDecisions.CrystalReports.Engine.FieldObject)Rpt1.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'CEN122'";
             }
-            // The header formulas are quoted literals, so a name holding a single quote would
-            // break the formula text.
+            // The header formulas are quoted literals, so single quotes in names are doubled
+            // before they are placed in the formula text.
             return (RptResidentOutOfFacility)Rpt1;
         }
 
