@@ -81,11 +81,11 @@ namespace Velreto.Client.Report
 
                     // The display name is split at the first space only, so "CEN158 Resident
                     // Listing" gives Number "CEN158" and DisplayName "Resident Listing". A name
-                    // with no space leaves a one-element array, and reading index 1 throws
-                    // IndexOutOfRangeException.
+                    // with no space leaves a one-element array, and that element is then used as
+                    // the DisplayName as well.
                     string[] nameArray = this.FullName.Split(new Char[] { ' ' }, 2);
                     this.Number = nameArray[0];
-                    this.DisplayName = nameArray[1];
+                    this.DisplayName = nameArray.Length > 1 ? nameArray[1] : nameArray[0];
                 }
             }
         }
