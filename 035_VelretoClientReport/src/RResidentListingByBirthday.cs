@@ -70,7 +70,7 @@ namespace Velreto.Client.Report
             ((FormulaFieldDefinition)((FieldObject)rptResidentList.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'" + ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
 
             ((FormulaFieldDefinition)((FieldObject)rptResidentList.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Unit Selected: " + xdoc.SelectSingleNode("/Report/Parameter[@name='Unit Selection']/@OrgUnitName").Value.Replace("'", "''") + "'";
-            ((FormulaFieldDefinition)((FieldObject)rptResidentList.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Status: " + xdoc.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)((FieldObject)rptResidentList.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Status: " + xdoc.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)rptResidentList.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'L/C: " + xdoc.SelectSingleNode("/Report/Parameter[@name='Level Of Care']/@textvalue").Value.Replace("'", "''") + "'";
             ((FormulaFieldDefinition)((FieldObject)rptResidentList.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'As of Date: " + xdoc.SelectSingleNode("/Report/Parameter[@name='As of Date']/@value").Value + "'";
 

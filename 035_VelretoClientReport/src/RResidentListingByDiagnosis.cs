@@ -170,7 +170,7 @@ namespace Velreto.Client.Report
 
             fldDef = ((FieldObject)rptResidentList.ReportDefinition.ReportObjects["fldParameter2"]).DataSource;
 
-            ((FormulaFieldDefinition)fldDef).Text = "'Status: " + xdoc.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value + "'";
+            ((FormulaFieldDefinition)fldDef).Text = "'Status: " + xdoc.SelectSingleNode("/Report/Parameter[@name='Status']/@textvalue").Value.Replace("'", "''") + "'";
 
             fldDef = ((FieldObject)rptResidentList.ReportDefinition.ReportObjects["fldParameter3"]).DataSource;
 
