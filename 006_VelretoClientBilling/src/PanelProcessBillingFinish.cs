@@ -158,8 +158,8 @@ namespace Velreto.Client.Billing
 					param += " ModuleName=\"dlls/Velreto.Client.dll\"";
 					param += " ClassName=\"Velreto.Client.BillingReport.RLogJournal\"";
 					param += " FacilityID=\"" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString() + "\"";
-					param += " FacilityName=\"" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "\"";
-					param += " UserName=\""+((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName+"\"";
+					param += " FacilityName=\"" + System.Security.SecurityElement.Escape(((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName) + "\"";
+					param += " UserName=\""+System.Security.SecurityElement.Escape(((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName)+"\"";
 					param += ">";
 					// Both dates are the billing date, so the journal covers that single day.
 					param += "<Parameter name=\"Begin Date\" value=\"" + this.BillingDate.ToString("MM/dd/yyyy") + "\"/>";
@@ -180,15 +180,15 @@ namespace Velreto.Client.Billing
 					param += " ModuleName=\"dlls/Velreto.Client.dll\"";
 					param += " ClassName=\"Velreto.Client.BillingReport.RIncomeJournal\"";
 					param += " FacilityID=\"" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString() + "\"";
-					param += " FacilityName=\"" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "\"";
-					param += " UserName=\"" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "\"";
+					param += " FacilityName=\"" + System.Security.SecurityElement.Escape(((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName) + "\"";
+					param += " UserName=\"" + System.Security.SecurityElement.Escape(((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName) + "\"";
 					param += ">";
 					param += "<Parameter name=\"Level of Care\" value=\"0\" textvalue=\"All\"/>";
 					param += "<Parameter name=\"Insurance Payor\" MasterID=\"0\" MasterText=\"All\" PayorID=\"0\" PayorText=\"All\" />";
 					param += "<Parameter name=\"Begin Date\" value=\"" + this.BillingDate.ToString("MM/dd/yyyy") + "\"/>";
 					param += "<Parameter name=\"End Date\" value=\"" + this.BillingDate.ToString("MM/dd/yyyy") + "\"/>";
 					param += "<Parameter name=\"Date Type\" value=\"1\" textvalue=\"Billing Date\"/>";
-					param += "<Parameter name=\"Unit Selection\" OrgUnitID=\"0\" OrgUnitName=\"" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "\"/>";
+					param += "<Parameter name=\"Unit Selection\" OrgUnitID=\"0\" OrgUnitName=\"" + System.Security.SecurityElement.Escape(((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName) + "\"/>";
 					param += "</Report>";
 
 					objReport = new Velreto.Client.BillingReport.RIncomeJournal().GetReport(4, 88, param);

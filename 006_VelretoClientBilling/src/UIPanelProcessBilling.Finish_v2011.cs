@@ -129,8 +129,8 @@ namespace Velreto.Client.Billing
 					strFilterXml += " ClassName=\"Velreto.Client.BillingReport.RLogJournal\"";
 
 					strFilterXml += " FacilityID=\"" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString() + "\"";
-					strFilterXml += " FacilityName=\"" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "\"";
-					strFilterXml += " UserName=\"" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "\"";
+					strFilterXml += " FacilityName=\"" + System.Security.SecurityElement.Escape(((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName) + "\"";
+					strFilterXml += " UserName=\"" + System.Security.SecurityElement.Escape(((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName) + "\"";
 					strFilterXml += ">";
 					// Begin Date and End Date are both the billing date, so the journal covers
 					// that single day.
@@ -153,8 +153,8 @@ namespace Velreto.Client.Billing
 					strFilterXml += " ClassName=\"Velreto.Client.BillingReport.RIncomeJournal\"";
 
 					strFilterXml += " FacilityID=\"" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString() + "\"";
-					strFilterXml += " FacilityName=\"" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "\"";
-					strFilterXml += " UserName=\"" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName + "\"";
+					strFilterXml += " FacilityName=\"" + System.Security.SecurityElement.Escape(((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName) + "\"";
+					strFilterXml += " UserName=\"" + System.Security.SecurityElement.Escape(((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName) + "\"";
 					strFilterXml += ">";
 
 					strFilterXml += "<Parameter name=\"Level of Care\" value=\"0\" textvalue=\"All\"/>";
@@ -162,7 +162,7 @@ namespace Velreto.Client.Billing
 					strFilterXml += "<Parameter name=\"Begin Date\" value=\"" + BillingDate.ToString("MM/dd/yyyy") + "\"/>";
 					strFilterXml += "<Parameter name=\"End Date\" value=\"" + BillingDate.ToString("MM/dd/yyyy") + "\"/>";
 					strFilterXml += "<Parameter name=\"Date Type\" value=\"1\" textvalue=\"Billing Date\"/>";
-					strFilterXml += "<Parameter name=\"Unit Selection\" OrgUnitID=\"0\" OrgUnitName=\"" + ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName + "\"/>";
+					strFilterXml += "<Parameter name=\"Unit Selection\" OrgUnitID=\"0\" OrgUnitName=\"" + System.Security.SecurityElement.Escape(((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName) + "\"/>";
 					strFilterXml += "</Report>";
 
 					objReport = new RIncomeJournal().GetReport(4, 88, strFilterXml);
