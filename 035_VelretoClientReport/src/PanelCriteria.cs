@@ -1037,7 +1037,7 @@ namespace Velreto.Client.Report
 
         }
 
-        private static string XmlAttr(object value)
+        internal static string XmlAttr(object value)
         {
             return System.Security.SecurityElement.Escape(Convert.ToString(value));
         }

@@ -783,11 +783,6 @@ namespace Velreto.Client.Report
 			return true;
 		}
 
-		private static string XmlAttr(object value)
-		{
-			return System.Security.SecurityElement.Escape(Convert.ToString(value));
-		}
-
 		/// <summary>
 		/// As long as the parms are valid, aggregate the results and fire off the report
 		/// </summary>
@@ -802,19 +797,19 @@ namespace Velreto.Client.Report
 				// The request root copies the report's attributes from BaseDoc and adds the
 				// current user and facility from the security context. Values are escaped for use
 				// as XML attribute text.
-				sbXml.Append("<Report DisplayName=\"" + XmlAttr(BaseDoc.SelectSingleNode("/Report/@DisplayName").Value) + "\"");
+				sbXml.Append("<Report DisplayName=\"" + PanelCriteria.XmlAttr(BaseDoc.SelectSingleNode("/Report/@DisplayName").Value) + "\"");
 				// DisplayMode is required here, although Initialize treats it as optional. A
 				// report without the attribute throws at this line.
-				sbXml.Append(" DisplayMode=\"" + XmlAttr(BaseDoc.SelectSingleNode("/Report/@DisplayMode").Value) + "\"");
-				sbXml.Append(" SecurityName=\"" + XmlAttr(BaseDoc.SelectSingleNode("/Report/@SecurityName").Value) + "\"");
-				sbXml.Append(" TypeDisplayName=\"" + XmlAttr(BaseDoc.SelectSingleNode("/Report/@TypeDisplayName").Value) + "\"");
-				sbXml.Append(" TypeSecurityName=\"" + XmlAttr(BaseDoc.SelectSingleNode("/Report/@TypeSecurityName").Value) + "\"");
-				sbXml.Append(" ModuleName=\"" + XmlAttr(BaseDoc.SelectSingleNode("/Report/@ModuleName").Value) + "\"");
-				sbXml.Append(" ClassName=\"" + XmlAttr(BaseDoc.SelectSingleNode("/Report/@ClassName").Value) + "\"");
-				sbXml.Append(" FacilityName=\"" + XmlAttr(((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName) + "\"");
-				sbXml.Append(" UserName=\"" + XmlAttr(((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName) + "\"");
-				sbXml.Append(" FacilityID=\"" + XmlAttr(((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID) + "\"");
-				sbXml.Append(" TimeZone=\"" + XmlAttr(((SecurityContext)Cache.GetCacheObject("SecurityContext")).TimeZone) + "\"");
+				sbXml.Append(" DisplayMode=\"" + PanelCriteria.XmlAttr(BaseDoc.SelectSingleNode("/Report/@DisplayMode").Value) + "\"");
+				sbXml.Append(" SecurityName=\"" + PanelCriteria.XmlAttr(BaseDoc.SelectSingleNode("/Report/@SecurityName").Value) + "\"");
+				sbXml.Append(" TypeDisplayName=\"" + PanelCriteria.XmlAttr(BaseDoc.SelectSingleNode("/Report/@TypeDisplayName").Value) + "\"");
+				sbXml.Append(" TypeSecurityName=\"" + PanelCriteria.XmlAttr(BaseDoc.SelectSingleNode("/Report/@TypeSecurityName").Value) + "\"");
+				sbXml.Append(" ModuleName=\"" + PanelCriteria.XmlAttr(BaseDoc.SelectSingleNode("/Report/@ModuleName").Value) + "\"");
+				sbXml.Append(" ClassName=\"" + PanelCriteria.XmlAttr(BaseDoc.SelectSingleNode("/Report/@ClassName").Value) + "\"");
+				sbXml.Append(" FacilityName=\"" + PanelCriteria.XmlAttr(((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName) + "\"");
+				sbXml.Append(" UserName=\"" + PanelCriteria.XmlAttr(((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName) + "\"");
+				sbXml.Append(" FacilityID=\"" + PanelCriteria.XmlAttr(((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID) + "\"");
+				sbXml.Append(" TimeZone=\"" + PanelCriteria.XmlAttr(((SecurityContext)Cache.GetCacheObject("SecurityContext")).TimeZone) + "\"");
 				sbXml.Append(">");
 				// Each control's GetResult fragment is appended in Hashtable enumeration order,
 				// not in the order the controls appear on screen. Empty results are left out.
