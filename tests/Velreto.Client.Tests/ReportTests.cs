@@ -155,21 +155,31 @@ namespace Velreto.Client.Tests
         [Fact]
         public void FacilityNameWithAnAmpersandAndAnApostropheRunsIntoTheReportHeader()
         {
-            ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitName = "Maple & O'Neil Care";
-            PanelSelectReport select = new PanelSelectReport();
-            using (Form host = Host(select))
+            SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+            string facility = sc.OrgUnitName;
+            sc.OrgUnitName = "Maple & O'Neil Care";
+            try
             {
-                select.Initialize(1);
-                Field<ComboBox>(select, "cmbCategory").SelectedValue = 1;
-                ListBox reports = Field<ListBox>(select, "lstReport");
-                reports.SelectedIndex = reports.Items.Cast<DataRowView>().ToList().FindIndex(r => r["DisplayName"].ToString() == "Resident Listing By Religion");
-                Click(select, "btnNext");
-                PanelCriteria criteria = host.Controls.OfType<PanelCriteria>().Single();
-                Choose((Control)Field<Hashtable>(criteria, "htControls")["Religion"], "Catholic");
-                ClickInProgramFolder(criteria, "btnNext");
+                PanelSelectReport select = new PanelSelectReport();
+                using (Form host = Host(select))
+                {
+                    select.Initialize(1);
+                    Field<ComboBox>(select, "cmbCategory").SelectedValue = 1;
+                    ListBox reports = Field<ListBox>(select, "lstReport");
+                    reports.SelectedIndex = reports.Items.Cast<DataRowView>().ToList().FindIndex(r => r["DisplayName"].ToString() == "Resident Listing By Religion");
+                    Click(select, "btnNext");
+                    PanelCriteria criteria = host.Controls.OfType<PanelCriteria>().Single();
+                    Choose((Control)Field<Hashtable>(criteria, "htControls")["Religion"], "Catholic");
+                    ClickInProgramFolder(criteria, "btnNext");
 
-                CrystalReportViewer viewer = Viewer(host.Controls.OfType<PanelViewReport>().Single());
-                Assert.Equal("'Maple & O''Neil Care'", Formula(viewer.ReportSource, "fldFacilityName"));
+                    CrystalReportViewer viewer = Viewer(host.Controls.OfType<PanelViewReport>().Single());
+                    Assert.Equal("'Maple & O''Neil Care'", Formula(viewer.ReportSource, "fldFacilityName"));
+                }
+            }
+            finally
+            {
+                // Later tests share this session and build their requests from its name.
+                sc.OrgUnitName = facility;
             }
         }
 
