@@ -16,7 +16,7 @@ namespace Velreto.Client.CarePlan
         SingleTypeVisit
     }
 
-    // frmComments for the order dialogs (020 frmTreatmentPRN): in SingleTypeVisit mode the notes
+    // frmComments for the order dialogs (frmTreatmentPRN): in SingleTypeVisit mode the notes
     // added while the dialog is open are handed back in dtSelected (the columns the caller's note
     // list keeps: CPCommentSetID, CommentRTF, ModifyDate, Clinician, Type, Source, OrderType).
     public partial class frmComments
