@@ -2,9 +2,8 @@ using System;
 
 namespace Velreto.Client.Census {
 	/// <summary>
-	/// Which activity a progress note (frmComments) is written from. The activity panels pass the
-	/// bed change as 6 and the discharge as 8 themselves; the other kinds take the numbers between
-	/// and after them.
+	/// Which activity a progress note (frmComments) is written from. The bed change is 6 and the
+	/// discharge 8; the other kinds take the numbers between and after them.
 	/// </summary>
 	public enum CommentType {
 		Admission = 1,

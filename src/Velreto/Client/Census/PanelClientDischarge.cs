@@ -1018,7 +1018,7 @@ namespace Velreto.Client.Census
         private void btnNote_Click(object sender, EventArgs e)
         {
             frmComments frm = new frmComments();
-            frm.Initialize(8, ((ClientContext)Cache.GetCacheObject("ClientContext")),
+            frm.Initialize((int)CommentType.Discharge, ((ClientContext)Cache.GetCacheObject("ClientContext")),
                 (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Discharge", "Progress Note") > 0 ? false : true)
                 );
             frm.StartPosition = FormStartPosition.CenterParent;

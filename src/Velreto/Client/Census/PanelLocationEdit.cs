@@ -827,7 +827,7 @@ namespace Velreto.Client.Census
 		private void btnNote_Click(object sender, System.EventArgs e)
 		{
 			frmComments formComments = new frmComments();
-			formComments.Initialize(6, (ClientContext)(Cache.GetCacheObject("ClientContext")), ((((SecurityContext)(Cache.GetCacheObject("SecurityContext"))).CheckAccess("Bed Change", "Progress Note", 0, false) == (int)AccessLevel.READ_WRITE) ? 0 : 1) == 1);
+			formComments.Initialize((int)CommentType.BedChange, (ClientContext)(Cache.GetCacheObject("ClientContext")), ((((SecurityContext)(Cache.GetCacheObject("SecurityContext"))).CheckAccess("Bed Change", "Progress Note", 0, false) == (int)AccessLevel.READ_WRITE) ? 0 : 1) == 1);
 			formComments.StartPosition = FormStartPosition.CenterParent;
 			formComments.ShowDialog(this.ParentForm);
 		}
