@@ -230,7 +230,7 @@ namespace Velreto.Client.CarePlan {
 			ClientContext csClientContext = (ClientContext)Cache.GetCacheObject("ClientContext");
 			// Kept last so it overrides the enables set earlier in this method. It is skipped when
 			// dsWorksheet is null.
-			if (csSecurityContext.CheckAccess("Careplan Worksheet", "Action Add", csClientContext.EpisodeID, false) == 3) {
+			if (csSecurityContext.CheckAccess("Careplan Worksheet", "Action Add", csClientContext.EpisodeID, false) == (int)AccessLevel.NO_ACCESS) {
 				//Disable
 				btnAddApproach.Enabled = false;
 				btnAddGoal.Enabled = false;
@@ -312,7 +312,7 @@ namespace Velreto.Client.CarePlan {
 			ClientContext csClientContext = (ClientContext)Cache.GetCacheObject("ClientContext");
 			// Runs after the enables above, so a result of 3 always leaves both add buttons off,
 			// even after a new goal is picked.
-			if (csSecurityContext.CheckAccess("Careplan Worksheet", "Action Add", csClientContext.EpisodeID, false) == 3) {
+			if (csSecurityContext.CheckAccess("Careplan Worksheet", "Action Add", csClientContext.EpisodeID, false) == (int)AccessLevel.NO_ACCESS) {
 				//Disable
 				btnAddApproach.Enabled = false;
 				btnAddGoal.Enabled = false;

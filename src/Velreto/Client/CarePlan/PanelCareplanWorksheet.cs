@@ -66,7 +66,7 @@ namespace Velreto.Client.CarePlan
 		{
 			SecurityContext sContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
 			ClientContext cContext = (ClientContext)Cache.GetCacheObject("ClientContext");
-			if (sContext.CheckAccess("Careplan Worksheet", "", cContext.EpisodeID, true) > 2)
+			if (sContext.CheckAccess("Careplan Worksheet", "", cContext.EpisodeID, true) > (int)AccessLevel.READ_WRITE)
 			{
 				//User Has No Access To This Panel
 				this.Visible = false;

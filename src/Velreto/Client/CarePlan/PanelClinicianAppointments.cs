@@ -39,7 +39,7 @@ namespace Velreto.Client.CarePlan
 
             // A result above 2 hides the panel and returns before any combo, calendar or handler
             // is set up.
-            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Clinician Appointments", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > 2)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Clinician Appointments", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > (int)AccessLevel.READ_WRITE)
             {
                 Visible = false;
                 return;

@@ -82,7 +82,7 @@ namespace Velreto.Client.CarePlan
             sContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
             // Any access result above 2 hides the panel and returns before loading anything, so
             // dsLibrary stays null and DataLoaded stays at its previous value.
-            if (sContext.CheckAccess("Careplan Library", "", 0, true) > 2)
+            if (sContext.CheckAccess("Careplan Library", "", 0, true) > (int)AccessLevel.READ_WRITE)
             {
                 this.Visible = false;
                 return;

@@ -475,7 +475,7 @@ namespace Velreto.Client.CarePlan
 			SecurityContext sc = (SecurityContext)(Cache.GetCacheObject("SecurityContext"));
 
 			// set panel visible
-			if (sc.CheckAccess("Careplan Meeting Setup","",0,true) > 2)
+			if (sc.CheckAccess("Careplan Meeting Setup","",0,true) > (int)Velreto.Client.Common.AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return;

@@ -671,7 +671,7 @@ namespace Velreto.Client.CarePlan
         {
             // A level above 2 on "Add/Edit Progress Notes" refuses the dialog before any field is
             // set. The caller must check the result.
-            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Add/Edit Progress Notes", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > 2)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Add/Edit Progress Notes", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > (int)AccessLevel.READ_WRITE)
             {
                 return false;
             }
@@ -705,7 +705,7 @@ namespace Velreto.Client.CarePlan
                 // type. Lacking "Type Disciplinary" and "Type Monthly Summary" gives
                 // "xCPCommentTypeID <> 2 AND xCPCommentTypeID <> 3".
                 string oPTIONS = "";
-                if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Add/Edit Progress Notes", "Type Disciplinary", 0, false) > 2)
+                if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Add/Edit Progress Notes", "Type Disciplinary", 0, false) > (int)AccessLevel.READ_WRITE)
                 {
                     if (oPTIONS.Length > 0)
                     {
@@ -713,7 +713,7 @@ namespace Velreto.Client.CarePlan
                     }
                     oPTIONS = oPTIONS + "xCPCommentTypeID <> 2";
                 }
-                if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Add/Edit Progress Notes", "Type Interdisciplinary", 0, false) > 2)
+                if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Add/Edit Progress Notes", "Type Interdisciplinary", 0, false) > (int)AccessLevel.READ_WRITE)
                 {
                     if (oPTIONS.Length > 0)
                     {
@@ -721,7 +721,7 @@ namespace Velreto.Client.CarePlan
                     }
                     oPTIONS = oPTIONS + "xCPCommentTypeID <> 1";
                 }
-                if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Add/Edit Progress Notes", "Type Monthly Summary", 0, false) > 2)
+                if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Add/Edit Progress Notes", "Type Monthly Summary", 0, false) > (int)AccessLevel.READ_WRITE)
                 {
                     if (oPTIONS.Length > 0)
                     {
@@ -729,7 +729,7 @@ namespace Velreto.Client.CarePlan
                     }
                     oPTIONS = oPTIONS + "xCPCommentTypeID <> 3";
                 }
-                if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Add/Edit Progress Notes", "Type Administrative", 0, false) > 2)
+                if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Add/Edit Progress Notes", "Type Administrative", 0, false) > (int)AccessLevel.READ_WRITE)
                 {
                     if (oPTIONS.Length > 0)
                     {
@@ -737,7 +737,7 @@ namespace Velreto.Client.CarePlan
                     }
                     oPTIONS = oPTIONS + "xCPCommentTypeID <> 4";
                 }
-                if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Add/Edit Progress Notes", "Type 24 Hour", 0, false) > 2)
+                if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Add/Edit Progress Notes", "Type 24 Hour", 0, false) > (int)AccessLevel.READ_WRITE)
                 {
                     if (oPTIONS.Length > 0)
                     {
@@ -747,7 +747,7 @@ namespace Velreto.Client.CarePlan
                 }
                 // The discipline list, "Set All" and the clinician list are enabled only at level
                 // exactly 2.
-                if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Add/Edit Progress Notes", "Discipline Select", 0, false) == 2)
+                if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Add/Edit Progress Notes", "Discipline Select", 0, false) == (int)AccessLevel.READ_WRITE)
                 {
                     ((Control)this.chkDiscipline).Enabled = true;
                 }
@@ -755,7 +755,7 @@ namespace Velreto.Client.CarePlan
                 {
                     ((Control)this.chkDiscipline).Enabled = false;
                 }
-                if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Add/Edit Progress Notes", "Set All", 0, false) == 2)
+                if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Add/Edit Progress Notes", "Set All", 0, false) == (int)AccessLevel.READ_WRITE)
                 {
                     ((Control)this.btnSetAll).Enabled = true;
                 }
@@ -763,7 +763,7 @@ namespace Velreto.Client.CarePlan
                 {
                     ((Control)this.btnSetAll).Enabled = false;
                 }
-                if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Add/Edit Progress Notes", "Clinician Select", 0, false) == 2)
+                if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Add/Edit Progress Notes", "Clinician Select", 0, false) == (int)AccessLevel.READ_WRITE)
                 {
                     ((Control)this.chkClinician).Enabled = true;
                 }
@@ -1141,7 +1141,7 @@ namespace Velreto.Client.CarePlan
                 // a note timed 23.5 hours ago passes and one 24 hours ago fails. With 0, every
                 // note fails, because any past time gives TotalHours >= 0 and future times are
                 // already rejected above.
-                if ((this.LockPeriod >= 0) && (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Progress Note Lock Override", "", 0, false) != 2))
+                if ((this.LockPeriod >= 0) && (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Progress Note Lock Override", "", 0, false) != (int)AccessLevel.READ_WRITE))
                 {
                     time = time2.Subtract(time3);
                     if (time.TotalHours >= this.LockPeriod)

@@ -358,7 +358,7 @@ namespace Velreto.Client.CarePlan
             dgLibrary.DataSource = ds.Tables["Library"];
 
             // When this access check returns 1, the add, edit and delete buttons are disabled.
-            if (((SecurityContext)(Cache.GetCacheObject("SecurityContext"))).CheckAccess("Careplan Administration", "", 0, true) == 1)
+            if (((SecurityContext)(Cache.GetCacheObject("SecurityContext"))).CheckAccess("Careplan Administration", "", 0, true) == (int)AccessLevel.READ_ONLY)
             {
                 this.btnAdd.Enabled = false;
                 this.btnEdit.Enabled = false;

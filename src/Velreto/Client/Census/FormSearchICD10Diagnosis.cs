@@ -59,7 +59,7 @@ namespace Velreto.Client.Census
 				SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
 				// All three pages share the AccessibleName "Diagnosis", so every page gets the
 				// same access check. Any page that does not get 2 back is dropped.
-				if (sc.CheckAccess(p.AccessibleName.ToString(), "", 0, false) != 2)
+				if (sc.CheckAccess(p.AccessibleName.ToString(), "", 0, false) != (int)Velreto.Client.Common.AccessLevel.READ_WRITE)
 					tabMain.TabPages.Remove(p);
 			}
 

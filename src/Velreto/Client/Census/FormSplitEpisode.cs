@@ -306,7 +306,7 @@ namespace Velreto.Client.Census
 		private void btnDiagnosis_Click(object sender, System.EventArgs e)
 		{
 			// Only an access level of exactly 2 may edit diagnoses.
-			if (((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Diagnosis", "", ((Velreto.Client.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) == 2)
+			if (((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Diagnosis", "", ((Velreto.Client.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) == (int)AccessLevel.READ_WRITE)
 			{
 				frmSearch = new FormDiagnosisDischargeEdit();
 				frmSearch.Initialize();

@@ -48,7 +48,7 @@ namespace Velreto.Client.Census
             CurrentClient = (ClientContext)Cache.GetCacheObject("ClientContext");
             // An access level of 3 hides the whole panel and returns false. Callers should treat
             // false as "panel not shown", not as a load error.
-            if (sContext.CheckAccess("Directives", "", CurrentClient.EpisodeID, true) == 3)
+            if (sContext.CheckAccess("Directives", "", CurrentClient.EpisodeID, true) == (int)AccessLevel.NO_ACCESS)
             {
                 this.Visible = false;
                 return false;
@@ -87,7 +87,7 @@ namespace Velreto.Client.Census
                 dgAD.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
                 // Drag and drop is allowed only at Rank access level 2. The episode-independent
                 // check further down can still turn it off.
-                dgAD.AllowDrop = sContext.CheckAccess("Directives", "Rank", CurrentClient.EpisodeID, true) == 2;
+                dgAD.AllowDrop = sContext.CheckAccess("Directives", "Rank", CurrentClient.EpisodeID, true) == (int)AccessLevel.READ_WRITE;
                 dgAD.PanelName = "Directives";
 
                 DataGridViewColumnCustom colDDP = new DataGridViewColumnCustom();
@@ -155,7 +155,7 @@ namespace Velreto.Client.Census
             SetReadOnly(true);
             // This second check uses episode 0 and can only take drop permission away, never grant
             // it.
-            if (sContext.CheckAccess("Directives", "Rank", 0, false) != 2)
+            if (sContext.CheckAccess("Directives", "Rank", 0, false) != (int)AccessLevel.READ_WRITE)
             {
                 dgAD.AllowDrop = false;
             }
@@ -165,7 +165,7 @@ namespace Velreto.Client.Census
             // ConsentMod are read from its first row.
             if ((int)ds.Tables["Consent"].Rows[0]["ConsentSupport"] > 0)
             {
-                if (sContext.CheckAccess("Directives", "ConsentButton", this.CurrentClient.EpisodeID, true) == 2)
+                if (sContext.CheckAccess("Directives", "ConsentButton", this.CurrentClient.EpisodeID, true) == (int)AccessLevel.READ_WRITE)
                 {
                     btnConsent.Visible = true;
                 }
@@ -317,8 +317,8 @@ namespace Velreto.Client.Census
                 btnEdit.TabStop = b;
                 btnDelete.Enabled = b;
                 btnDelete.TabStop = b;
-                btnUp.Enabled = b && pos > 0 && sContext.CheckAccess("Directives", "Rank", CurrentClient.EpisodeID, true) == 2;
-                btnDown.Enabled = b && pos < (dvAD.Count - 1) && sContext.CheckAccess("Directives", "Rank", CurrentClient.EpisodeID, true) == 2;
+                btnUp.Enabled = b && pos > 0 && sContext.CheckAccess("Directives", "Rank", CurrentClient.EpisodeID, true) == (int)AccessLevel.READ_WRITE;
+                btnDown.Enabled = b && pos < (dvAD.Count - 1) && sContext.CheckAccess("Directives", "Rank", CurrentClient.EpisodeID, true) == (int)AccessLevel.READ_WRITE;
             }
             else
             {
@@ -621,7 +621,7 @@ namespace Velreto.Client.Census
 
                 txtNotes.Text = AD["Notes"].ToString();
             }
-            if (sContext.CheckAccess("Directives", "Rank", CurrentClient.EpisodeID, true) == 2)
+            if (sContext.CheckAccess("Directives", "Rank", CurrentClient.EpisodeID, true) == (int)AccessLevel.READ_WRITE)
             {
                 btnUp.Enabled = (pos > 0);
                 btnDown.Enabled = (pos < (dvAD.Count - 1));

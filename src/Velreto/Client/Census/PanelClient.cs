@@ -1367,7 +1367,7 @@ namespace Velreto.Client.Census
             ds.Clear();
             // An access level above 2 hides the panel, and the caller gets false without anything
             // being loaded.
-            if (sContext.CheckAccess("Demographics", "", cContext.EpisodeID, true) > 2)
+            if (sContext.CheckAccess("Demographics", "", cContext.EpisodeID, true) > (int)AccessLevel.READ_WRITE)
             {
                 this.Visible = false;
                 return false;

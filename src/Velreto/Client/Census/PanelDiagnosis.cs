@@ -35,7 +35,7 @@ namespace Velreto.Client.Census
             {
                 // Both tabs share the AccessibleName "Diagnosis", so one check result above 2
                 // hides both of them together.
-                if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(tp.AccessibleName.ToString(), "", 0, false) > 2)
+                if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(tp.AccessibleName.ToString(), "", 0, false) > (int)AccessLevel.READ_WRITE)
                 {
                     tabMain.TabPages.Remove(tp);
                 }

@@ -734,7 +734,7 @@ namespace Velreto.Client.Census
 			CurrentClient = cc;
 			// Access levels above 2 hide the panel and stop initialization. Only level 2 allows
 			// drag ranking.
-			if(sContext.CheckAccess("Diagnosis","",CurrentClient.EpisodeID,true) > 2){
+			if(sContext.CheckAccess("Diagnosis","",CurrentClient.EpisodeID,true) > (int)AccessLevel.READ_WRITE){
 				this.Visible = false;
 				return false;
 			}else{
@@ -745,7 +745,7 @@ namespace Velreto.Client.Census
 			xdICD10 = new XmlDocument();
 			xdICD10.Load(Application.StartupPath + "\\icd10Tabular.xml");
 				
-			btnNotes.Visible = !(sContext.CheckAccess("Diagnosis","Progress Note",0,false) == 3);
+			btnNotes.Visible = !(sContext.CheckAccess("Diagnosis","Progress Note",0,false) == (int)AccessLevel.NO_ACCESS);
 
 			// Insert a refresh widget
 			string EventData = EMR.Common.BuildEventData("",CurrentClient.EpisodeID);
@@ -760,7 +760,7 @@ namespace Velreto.Client.Census
 				dgDiagnosis.RowHeadersVisible = false;
 				dgDiagnosis.AutoGenerateColumns= false;
 				dgDiagnosis.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
-				dgDiagnosis.AllowDrop = (sContext.CheckAccess("Diagnosis","",CurrentClient.EpisodeID,true) == 2);
+				dgDiagnosis.AllowDrop = (sContext.CheckAccess("Diagnosis","",CurrentClient.EpisodeID,true) == (int)AccessLevel.READ_WRITE);
 				dgDiagnosis.PanelName = "Diagnosis";
 
 				DataGridViewColumnCustom dgcRank = new DataGridViewColumnCustom();
@@ -849,7 +849,7 @@ namespace Velreto.Client.Census
 
 			ClearUI();
 			SetReadOnly(true);
-			if(sContext.CheckAccess("Diagnosis","Rank",0,false) != 2){
+			if(sContext.CheckAccess("Diagnosis","Rank",0,false) != (int)AccessLevel.READ_WRITE){
 				dgDiagnosis.AllowDrop =false;
 			}
 			sContext.SetPanelSecurity(this.Controls,"Diagnosis");
@@ -1086,8 +1086,8 @@ namespace Velreto.Client.Census
 				btnDelete.TabStop = b;
 				// Rank buttons work only in read-only mode, with rank access 2, and not at the top
 				// or bottom row.
-				btnUp.Enabled = (b && i > 0 && sContext.CheckAccess("Diagnosis","Rank",0,false) == 2);
-				btnDown.Enabled = (b && i < dvDiagnosis.Count - 1 && sContext.CheckAccess("Diagnosis","Rank",0,false) == 2);
+				btnUp.Enabled = (b && i > 0 && sContext.CheckAccess("Diagnosis","Rank",0,false) == (int)AccessLevel.READ_WRITE);
+				btnDown.Enabled = (b && i < dvDiagnosis.Count - 1 && sContext.CheckAccess("Diagnosis","Rank",0,false) == (int)AccessLevel.READ_WRITE);
 			}
 			else
 			{
@@ -1719,7 +1719,7 @@ namespace Velreto.Client.Census
 		private void btnNotes_Click(object sender, System.EventArgs e)
 		{
 			Velreto.Client.CarePlan.frmComments f = new Velreto.Client.CarePlan.frmComments();
-			f.Initialize((int)Velreto.Client.EMR.Common.DocumentType.Diagnosis,CurrentClient,!(sContext.CheckAccess("Diagnosis","Progress Note",0,false) == 2));
+			f.Initialize((int)Velreto.Client.EMR.Common.DocumentType.Diagnosis,CurrentClient,!(sContext.CheckAccess("Diagnosis","Progress Note",0,false) == (int)AccessLevel.READ_WRITE));
 			f.StartPosition = FormStartPosition.CenterParent;
 			f.ShowDialog(this.ParentForm);
 		}

@@ -555,7 +555,7 @@ namespace Velreto.Client.Census
 
 			// An access level above 2 hides the panel and reports failure, so the caller can skip
 			// registering it.
-			if (sContext.CheckAccess("Group Attendance Batch", "", 0, true) > 2)
+			if (sContext.CheckAccess("Group Attendance Batch", "", 0, true) > (int)AccessLevel.READ_WRITE)
 			{
 				Visible = false;
 				return false;

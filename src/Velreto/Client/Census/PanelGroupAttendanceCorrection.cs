@@ -52,7 +52,7 @@ namespace Velreto.Client.Census
 
             // An access level above 2 hides the panel and returns before anything is bound. In
             // that case Initialized stays false and dsDetail is never loaded.
-            if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess("Group Attendance Correction", "", 0, true) > 2)
+            if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess("Group Attendance Correction", "", 0, true) > (int)AccessLevel.READ_WRITE)
             {
                 this.Visible = false;
                 return;

@@ -44,7 +44,7 @@ namespace Velreto.Client.Census {
             sC = (SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext");
 
             // An access level above 2 hides the panel entirely.
-            if (sC.CheckAccess("Programs", "", cC.EpisodeID, true) > 2) {
+            if (sC.CheckAccess("Programs", "", cC.EpisodeID, true) > (int)AccessLevel.READ_WRITE) {
                 this.Visible = false;
                 return false;
             }
@@ -118,7 +118,7 @@ namespace Velreto.Client.Census {
             EnableUI(false);
             // Level 2 is the only level that allows add, edit and delete. Initialize hides the
             // panel above 2.
-            if (sC.CheckAccess("Programs", "", cC.EpisodeID, true) != 2) {
+            if (sC.CheckAccess("Programs", "", cC.EpisodeID, true) != (int)AccessLevel.READ_WRITE) {
                 btnAdd.Enabled = btnEdit.Enabled = btnDelete.Enabled = false;
             }
             this.midxCurrentRow = Int32.MinValue;
@@ -271,17 +271,17 @@ namespace Velreto.Client.Census {
 
             // The per-button access checks can only turn buttons off, never on.
             if (btnAdd.Enabled) {
-                if (sC.CheckAccess("Programs", "Add Button", cC.EpisodeID, true) != 2) {
+                if (sC.CheckAccess("Programs", "Add Button", cC.EpisodeID, true) != (int)AccessLevel.READ_WRITE) {
                     btnAdd.Enabled = false;
                 }
             }
             if (btnEdit.Enabled) {
-                if (sC.CheckAccess("Programs", "Edit Button", cC.EpisodeID, true) != 2) {
+                if (sC.CheckAccess("Programs", "Edit Button", cC.EpisodeID, true) != (int)AccessLevel.READ_WRITE) {
                     btnEdit.Enabled = false;
                 }
             }
             if (btnDelete.Enabled) {
-                if (sC.CheckAccess("Programs", "Delete Button", cC.EpisodeID, true) != 2) {
+                if (sC.CheckAccess("Programs", "Delete Button", cC.EpisodeID, true) != (int)AccessLevel.READ_WRITE) {
                     btnDelete.Enabled = false;
                 }
             }

@@ -596,7 +596,7 @@ namespace Velreto.Client.Census
 		/// </summary>
 		private bool ContinueInit()
 		{
-			if (sContext.CheckAccess("Census Activity", "", EpisodeID, true) > 2)
+			if (sContext.CheckAccess("Census Activity", "", EpisodeID, true) > (int)AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return false;
@@ -894,15 +894,15 @@ namespace Velreto.Client.Census
 			if ((int)dr["SpanID"] == EpisodeID || (int)dr["Parent"] == EpisodeID)
 			{
 				mnuTransfer.Enabled = true;
-				mnuLC.Enabled = sContext.CheckAccess("Level Of Care", "Add", EpisodeID, false) == 2 && sContext.CheckAccess("Level Of Care", "", EpisodeID, false) == 2;
-				mnuToHospital.Enabled = sContext.CheckAccess("Transfer To", "Add", EpisodeID, false) == 2 && sContext.CheckAccess("Transfer To", "", EpisodeID, false) == 2;
-				mnuLOA.Enabled = sContext.CheckAccess("Transfer To", "Add", EpisodeID, false) == 2 && sContext.CheckAccess("Transfer To", "", EpisodeID, false) == 2;
-				mnuFromHospital.Enabled = sContext.CheckAccess("Transfer From", "Add", EpisodeID, false) == 2 && sContext.CheckAccess("Transfer From", "", EpisodeID, false) == 2;
-				mnuFromLeaveOfAbsence.Enabled = sContext.CheckAccess("Transfer From", "Add", EpisodeID, false) == 2 && sContext.CheckAccess("Transfer From", "", EpisodeID, false) == 2;
-				mnuBedChange.Enabled = sContext.CheckAccess("Bed Change", "Add", EpisodeID, false) == 2 && sContext.CheckAccess("Bed Change", "", EpisodeID, false) == 2;
-				mnuDischarge.Enabled = sContext.CheckAccess("Discharge", "Add", EpisodeID, false) == 2 && sContext.CheckAccess("Discharge", "", EpisodeID, false) == 2;
-				mnuAcuity.Enabled = sContext.CheckAccess("Acuity", "Add", EpisodeID, false) == 2 && sContext.CheckAccess("Acuity", "", EpisodeID, false) == 2;
-				mnuInsLevel.Enabled = sContext.CheckAccess("Insurance Level", "Add", EpisodeID, false) == 2 && sContext.CheckAccess("Insurance Level", "", EpisodeID, false) == 2;
+				mnuLC.Enabled = sContext.CheckAccess("Level Of Care", "Add", EpisodeID, false) == (int)AccessLevel.READ_WRITE && sContext.CheckAccess("Level Of Care", "", EpisodeID, false) == (int)AccessLevel.READ_WRITE;
+				mnuToHospital.Enabled = sContext.CheckAccess("Transfer To", "Add", EpisodeID, false) == (int)AccessLevel.READ_WRITE && sContext.CheckAccess("Transfer To", "", EpisodeID, false) == (int)AccessLevel.READ_WRITE;
+				mnuLOA.Enabled = sContext.CheckAccess("Transfer To", "Add", EpisodeID, false) == (int)AccessLevel.READ_WRITE && sContext.CheckAccess("Transfer To", "", EpisodeID, false) == (int)AccessLevel.READ_WRITE;
+				mnuFromHospital.Enabled = sContext.CheckAccess("Transfer From", "Add", EpisodeID, false) == (int)AccessLevel.READ_WRITE && sContext.CheckAccess("Transfer From", "", EpisodeID, false) == (int)AccessLevel.READ_WRITE;
+				mnuFromLeaveOfAbsence.Enabled = sContext.CheckAccess("Transfer From", "Add", EpisodeID, false) == (int)AccessLevel.READ_WRITE && sContext.CheckAccess("Transfer From", "", EpisodeID, false) == (int)AccessLevel.READ_WRITE;
+				mnuBedChange.Enabled = sContext.CheckAccess("Bed Change", "Add", EpisodeID, false) == (int)AccessLevel.READ_WRITE && sContext.CheckAccess("Bed Change", "", EpisodeID, false) == (int)AccessLevel.READ_WRITE;
+				mnuDischarge.Enabled = sContext.CheckAccess("Discharge", "Add", EpisodeID, false) == (int)AccessLevel.READ_WRITE && sContext.CheckAccess("Discharge", "", EpisodeID, false) == (int)AccessLevel.READ_WRITE;
+				mnuAcuity.Enabled = sContext.CheckAccess("Acuity", "Add", EpisodeID, false) == (int)AccessLevel.READ_WRITE && sContext.CheckAccess("Acuity", "", EpisodeID, false) == (int)AccessLevel.READ_WRITE;
+				mnuInsLevel.Enabled = sContext.CheckAccess("Insurance Level", "Add", EpisodeID, false) == (int)AccessLevel.READ_WRITE && sContext.CheckAccess("Insurance Level", "", EpisodeID, false) == (int)AccessLevel.READ_WRITE;
 				
 				// While the resident is out at a hospital or on leave, no bed change or new
 				// transfer can be added.
@@ -1046,7 +1046,7 @@ namespace Velreto.Client.Census
 			sContext.SetPanelSecurity(currPanel.Controls, "Level Of Care");
  			              
 			// Notes stay available unless the Progress Note check returns 3.
-			btnNotes.Enabled = !(sContext.CheckAccess("Level Of Care", "Progress Note", 0, false) == 3);
+			btnNotes.Enabled = !(sContext.CheckAccess("Level Of Care", "Progress Note", 0, false) == (int)AccessLevel.NO_ACCESS);
 			currPanel.Visible = true;
             currPanel.Focus(); 
 
@@ -1059,7 +1059,7 @@ namespace Velreto.Client.Census
 			((iResActivityPanel)currPanel).SetReadOnly(currPanel.Controls, false);
 			sContext.SetPanelSecurity(currPanel.Controls, "Transfer From");
 
-			btnNotes.Enabled = !(sContext.CheckAccess("Transfer From", "Progress Note", 0, false) == 3);
+			btnNotes.Enabled = !(sContext.CheckAccess("Transfer From", "Progress Note", 0, false) == (int)AccessLevel.NO_ACCESS);
 			currPanel.Visible = true;
 			currPanel.Focus(); 
 		}
@@ -1071,7 +1071,7 @@ namespace Velreto.Client.Census
 			((iResActivityPanel)currPanel).SetReadOnly(currPanel.Controls, false);
 			sContext.SetPanelSecurity(currPanel.Controls, "Transfer From");
 
-			btnNotes.Enabled = !(sContext.CheckAccess("Transfer From", "Progress Note", 0, false) == 3);
+			btnNotes.Enabled = !(sContext.CheckAccess("Transfer From", "Progress Note", 0, false) == (int)AccessLevel.NO_ACCESS);
 			currPanel.Visible = true;
 			currPanel.Focus();  
 		}
@@ -1083,7 +1083,7 @@ namespace Velreto.Client.Census
 			((iResActivityPanel)currPanel).SetReadOnly(currPanel.Controls, false);
 			sContext.SetPanelSecurity(currPanel.Controls, "Transfer To");
 
-			btnNotes.Enabled = !(sContext.CheckAccess("Transfer To", "Progress Note", 0, false) == 3);
+			btnNotes.Enabled = !(sContext.CheckAccess("Transfer To", "Progress Note", 0, false) == (int)AccessLevel.NO_ACCESS);
 			currPanel.Visible = true;
 			currPanel.Focus(); 
 		}
@@ -1095,7 +1095,7 @@ namespace Velreto.Client.Census
 			((iResActivityPanel)currPanel).SetReadOnly(currPanel.Controls, false);
 			sContext.SetPanelSecurity(currPanel.Controls, "Transfer To");
 
-			btnNotes.Enabled = !(sContext.CheckAccess("Transfer To", "Progress Note", 0, false) == 3);
+			btnNotes.Enabled = !(sContext.CheckAccess("Transfer To", "Progress Note", 0, false) == (int)AccessLevel.NO_ACCESS);
 			currPanel.Visible = true;
 			currPanel.Focus(); 
 		}
@@ -1107,7 +1107,7 @@ namespace Velreto.Client.Census
 			((iResActivityPanel)currPanel).SetReadOnly(currPanel.Controls, false);
 			sContext.SetPanelSecurity(currPanel.Controls, "Discharge");
 
-			btnNotes.Enabled = !(sContext.CheckAccess("Discharge", "Progress Note", 0, false) == 3);
+			btnNotes.Enabled = !(sContext.CheckAccess("Discharge", "Progress Note", 0, false) == (int)AccessLevel.NO_ACCESS);
 			currPanel.Visible = true;
 			currPanel.Focus();
 		}
@@ -1119,7 +1119,7 @@ namespace Velreto.Client.Census
 			((iResActivityPanel)currPanel).SetReadOnly(currPanel.Controls, false);
 			sContext.SetPanelSecurity(currPanel.Controls, "Bed Change");
 
-			btnNotes.Enabled = !(sContext.CheckAccess("Bed Change", "Progress Note", 0, false) == 3);
+			btnNotes.Enabled = !(sContext.CheckAccess("Bed Change", "Progress Note", 0, false) == (int)AccessLevel.NO_ACCESS);
 			currPanel.Visible = true;
 			currPanel.Focus();  
 		}		
@@ -1414,7 +1414,7 @@ namespace Velreto.Client.Census
 					case ResidentActivityType.Referral:
 						// With the episode-less check at 3 the detail panel is not loaded, and
 						// edit and delete are both disabled.
-						if (sContext.CheckAccess("Admission/Referral/Preadmit", "", 0, false) != 3)
+						if (sContext.CheckAccess("Admission/Referral/Preadmit", "", 0, false) != (int)AccessLevel.NO_ACCESS)
 						{
 							if (ht.Contains("Admission"))
 							{
@@ -1431,19 +1431,19 @@ namespace Velreto.Client.Census
 							((PanelAdmissionResActivity)currPanel).Initialize((int)dr["SpanID"]);
 							((PanelAdmissionResActivity)currPanel).SetReadOnly(currPanel.Controls, true);
 							sContext.SetPanelSecurity(currPanel.Controls, "Admission/Referral/Preadmit");
-							btnNotes.Enabled = !ReadOnly && !(sContext.CheckAccess("Admission/Referral/Preadmit", "Progress Note", 0, false) == 3);
+							btnNotes.Enabled = !ReadOnly && !(sContext.CheckAccess("Admission/Referral/Preadmit", "Progress Note", 0, false) == (int)AccessLevel.NO_ACCESS);
 							currPanel.Visible = true;
 
-							if (sContext.CheckAccess("Admission/Referral/Preadmit", "", EpisodeID, false) == 1)
+							if (sContext.CheckAccess("Admission/Referral/Preadmit", "", EpisodeID, false) == (int)AccessLevel.READ_ONLY)
 							{
 								tEditEnabled = false;
 								tDeleteEnabled = false;
 							}
-							if (sContext.CheckAccess("Admission/Referral/Preadmit", "Edit", EpisodeID, false) != 2)
+							if (sContext.CheckAccess("Admission/Referral/Preadmit", "Edit", EpisodeID, false) != (int)AccessLevel.READ_WRITE)
 							{
 								tEditEnabled = false;
 							}
-							if (sContext.CheckAccess("Admission/Referral/Preadmit", "Delete", EpisodeID, false) != 2)
+							if (sContext.CheckAccess("Admission/Referral/Preadmit", "Delete", EpisodeID, false) != (int)AccessLevel.READ_WRITE)
 							{
 								tDeleteEnabled = false;
 							}
@@ -1465,7 +1465,7 @@ namespace Velreto.Client.Census
 						}
 						break;
 					case ResidentActivityType.LevelOfCare:
-						if (sContext.CheckAccess("Level Of Care", "", 0, false) != 3)
+						if (sContext.CheckAccess("Level Of Care", "", 0, false) != (int)AccessLevel.NO_ACCESS)
 						{
 							if (ht.Contains("Level Of Care"))
 							{
@@ -1481,19 +1481,19 @@ namespace Velreto.Client.Census
 							((PanelLevelOfCareEdit)currPanel).Initialize((int)dr["SpanID"]);
 							((PanelLevelOfCareEdit)currPanel).SetReadOnly(currPanel.Controls, true);
 							sContext.SetPanelSecurity(currPanel.Controls, "Level Of Care");
-							btnNotes.Enabled = !ReadOnly && !(sContext.CheckAccess("Level Of Care", "Progress Note", 0, false) == 3);
+							btnNotes.Enabled = !ReadOnly && !(sContext.CheckAccess("Level Of Care", "Progress Note", 0, false) == (int)AccessLevel.NO_ACCESS);
 							currPanel.Visible = true;
 
-							if (sContext.CheckAccess("Level Of Care", "", EpisodeID, false) == 1)
+							if (sContext.CheckAccess("Level Of Care", "", EpisodeID, false) == (int)AccessLevel.READ_ONLY)
 							{
 								tEditEnabled = false;
 								tDeleteEnabled = false;
 							}
-							if (sContext.CheckAccess("Level Of Care", "Edit", EpisodeID, false) != 2)
+							if (sContext.CheckAccess("Level Of Care", "Edit", EpisodeID, false) != (int)AccessLevel.READ_WRITE)
 							{
 								tEditEnabled = false;
 							}
-							if (sContext.CheckAccess("Level Of Care", "Delete", EpisodeID, false) != 2)
+							if (sContext.CheckAccess("Level Of Care", "Delete", EpisodeID, false) != (int)AccessLevel.READ_WRITE)
 							{
 								tDeleteEnabled = false;
 							}
@@ -1505,7 +1505,7 @@ namespace Velreto.Client.Census
 						}
 						break;
 					case ResidentActivityType.InsuranceLevel:
-						if (sContext.CheckAccess("Insurance Level", "", 0, false) != 3)
+						if (sContext.CheckAccess("Insurance Level", "", 0, false) != (int)AccessLevel.NO_ACCESS)
 						{
 							if (ht.Contains("Insurance Level"))
 							{
@@ -1524,16 +1524,16 @@ namespace Velreto.Client.Census
 							btnNotes.Enabled = false;
 							currPanel.Visible = true;
 
-							if (sContext.CheckAccess("Insurance Level", "", EpisodeID, false) == 1)
+							if (sContext.CheckAccess("Insurance Level", "", EpisodeID, false) == (int)AccessLevel.READ_ONLY)
 							{
 								tEditEnabled = false;
 								tDeleteEnabled = false;
 							}
-							if (sContext.CheckAccess("Insurance Level", "Edit", EpisodeID, false) != 2)
+							if (sContext.CheckAccess("Insurance Level", "Edit", EpisodeID, false) != (int)AccessLevel.READ_WRITE)
 							{
 								tEditEnabled = false;
 							}
-							if (sContext.CheckAccess("Insurance Level", "Delete", EpisodeID, false) != 2)
+							if (sContext.CheckAccess("Insurance Level", "Delete", EpisodeID, false) != (int)AccessLevel.READ_WRITE)
 							{
 								tDeleteEnabled = false;
 							}
@@ -1545,7 +1545,7 @@ namespace Velreto.Client.Census
 						}
 						break;
 					case ResidentActivityType.Discharge:
-						if (sContext.CheckAccess("Discharge", "", 0, false) != 3)
+						if (sContext.CheckAccess("Discharge", "", 0, false) != (int)AccessLevel.NO_ACCESS)
 						{
 							if (ht.Contains("Discharge"))
 							{
@@ -1561,19 +1561,19 @@ namespace Velreto.Client.Census
 							((PanelClientDischarge)currPanel).Initialize((int)dr["SpanID"], false);
 							((PanelClientDischarge)currPanel).SetReadOnly(currPanel.Controls, true);
 							sContext.SetPanelSecurity(currPanel.Controls, "Discharge");
-							btnNotes.Enabled = !ReadOnly && !(sContext.CheckAccess("Discharge", "Progress Note", 0, false) == 3);
+							btnNotes.Enabled = !ReadOnly && !(sContext.CheckAccess("Discharge", "Progress Note", 0, false) == (int)AccessLevel.NO_ACCESS);
 							currPanel.Visible = true;
 
-							if (sContext.CheckAccess("Discharge", "", EpisodeID, false) == 1)
+							if (sContext.CheckAccess("Discharge", "", EpisodeID, false) == (int)AccessLevel.READ_ONLY)
 							{
 								tEditEnabled = false;
 								tDeleteEnabled = false;
 							}
-							if (sContext.CheckAccess("Discharge", "Edit", EpisodeID, false) != 2)
+							if (sContext.CheckAccess("Discharge", "Edit", EpisodeID, false) != (int)AccessLevel.READ_WRITE)
 							{
 								tEditEnabled = false;
 							}
-							if (sContext.CheckAccess("Discharge", "Delete", EpisodeID, false) != 2)
+							if (sContext.CheckAccess("Discharge", "Delete", EpisodeID, false) != (int)AccessLevel.READ_WRITE)
 							{
 								tDeleteEnabled = false;
 							}
@@ -1595,7 +1595,7 @@ namespace Velreto.Client.Census
 						switch ((int)dr["xClientBedID"])
 						{
 							case (int)ClientBedType.CommunityBed:
-								if (sContext.CheckAccess("Bed Change", "", 0, false) != 3)
+								if (sContext.CheckAccess("Bed Change", "", 0, false) != (int)AccessLevel.NO_ACCESS)
 								{
 									if (ht.Contains("Bed Change"))
 									{
@@ -1611,19 +1611,19 @@ namespace Velreto.Client.Census
 									((PanelLocationEdit)currPanel).Initialize((int)dr["SpanID"]);
 									((PanelLocationEdit)currPanel).SetReadOnly(currPanel.Controls, true);
 									sContext.SetPanelSecurity(currPanel.Controls, "Bed Change");
-									btnNotes.Enabled = !ReadOnly && !(sContext.CheckAccess("Bed Change", "Progress Note", 0, false) == 3);
+									btnNotes.Enabled = !ReadOnly && !(sContext.CheckAccess("Bed Change", "Progress Note", 0, false) == (int)AccessLevel.NO_ACCESS);
 									currPanel.Visible = true;
 
-									if (sContext.CheckAccess("Bed Change", "", EpisodeID, false) == 1)
+									if (sContext.CheckAccess("Bed Change", "", EpisodeID, false) == (int)AccessLevel.READ_ONLY)
 									{
 										tEditEnabled = false;
 										tDeleteEnabled = false;
 									}
-									if (sContext.CheckAccess("Bed Change", "Edit", EpisodeID, false) != 2)
+									if (sContext.CheckAccess("Bed Change", "Edit", EpisodeID, false) != (int)AccessLevel.READ_WRITE)
 									{
 										tEditEnabled = false;
 									}
-									if (sContext.CheckAccess("Bed Change", "Delete", EpisodeID, false) != 2)
+									if (sContext.CheckAccess("Bed Change", "Delete", EpisodeID, false) != (int)AccessLevel.READ_WRITE)
 									{
 										tDeleteEnabled = false;
 									}
@@ -1645,7 +1645,7 @@ namespace Velreto.Client.Census
 
 							case (int)ClientBedType.Hospital:
 							case (int)ClientBedType.LOA:
-								if (sContext.CheckAccess("Transfer From", "", 0, false) != 3)
+								if (sContext.CheckAccess("Transfer From", "", 0, false) != (int)AccessLevel.NO_ACCESS)
 								{
 									if (ht.Contains("Transfer From"))
 									{
@@ -1661,19 +1661,19 @@ namespace Velreto.Client.Census
 									((PanelTransferFrom)currPanel).Initialize((int)dr["SpanID"], (int)dr["xClientBedID"]);
 									((PanelTransferFrom)currPanel).SetReadOnly(currPanel.Controls, true);
 									sContext.SetPanelSecurity(currPanel.Controls, "Transfer From");
-									btnNotes.Enabled = !ReadOnly && !(sContext.CheckAccess("Transfer From", "Progress Note", 0, false) == 3);
+									btnNotes.Enabled = !ReadOnly && !(sContext.CheckAccess("Transfer From", "Progress Note", 0, false) == (int)AccessLevel.NO_ACCESS);
 									currPanel.Visible = true;
 
-									if (sContext.CheckAccess("Transfer From", "", EpisodeID, false) == 1)
+									if (sContext.CheckAccess("Transfer From", "", EpisodeID, false) == (int)AccessLevel.READ_ONLY)
 									{
 										tEditEnabled = false;
 										tDeleteEnabled = false;
 									}
-									if (sContext.CheckAccess("Transfer From", "Edit", EpisodeID, false) != 2)
+									if (sContext.CheckAccess("Transfer From", "Edit", EpisodeID, false) != (int)AccessLevel.READ_WRITE)
 									{
 										tEditEnabled = false;
 									}
-									if (sContext.CheckAccess("Transfer From", "Delete", EpisodeID, false) != 2)
+									if (sContext.CheckAccess("Transfer From", "Delete", EpisodeID, false) != (int)AccessLevel.READ_WRITE)
 									{
 										tDeleteEnabled = false;
 									}
@@ -1701,7 +1701,7 @@ namespace Velreto.Client.Census
 						{
 							case (int)TransferToType.Hospital:
                                 
-								if (sContext.CheckAccess("Transfer To", "", 0, false) != 3)
+								if (sContext.CheckAccess("Transfer To", "", 0, false) != (int)AccessLevel.NO_ACCESS)
 								{
 									if (ht.Contains("Transfer To Hospital"))
 									{
@@ -1717,19 +1717,19 @@ namespace Velreto.Client.Census
 									((PanelTransferToHospital)currPanel).Initialize((int)dr["SpanID"]);
 									((PanelTransferToHospital)currPanel).SetReadOnly(currPanel.Controls, true);
 									sContext.SetPanelSecurity(currPanel.Controls, "Transfer To");
-									btnNotes.Enabled = !ReadOnly && !(sContext.CheckAccess("Transfer To", "Progress Note", 0, false) == 3);
+									btnNotes.Enabled = !ReadOnly && !(sContext.CheckAccess("Transfer To", "Progress Note", 0, false) == (int)AccessLevel.NO_ACCESS);
 									currPanel.Visible = true;
                                     
-									if (sContext.CheckAccess("Transfer To", "", EpisodeID, false) == 1)
+									if (sContext.CheckAccess("Transfer To", "", EpisodeID, false) == (int)AccessLevel.READ_ONLY)
 									{
 										tEditEnabled = false;
 										tDeleteEnabled = false;
 									}
-									if (sContext.CheckAccess("Transfer To", "Edit", EpisodeID, false) != 2)
+									if (sContext.CheckAccess("Transfer To", "Edit", EpisodeID, false) != (int)AccessLevel.READ_WRITE)
 									{
 										tEditEnabled = false;
 									}
-									if (sContext.CheckAccess("Transfer To", "Delete", EpisodeID, false) != 2)
+									if (sContext.CheckAccess("Transfer To", "Delete", EpisodeID, false) != (int)AccessLevel.READ_WRITE)
 									{
 										tDeleteEnabled = false;
 									}
@@ -1769,7 +1769,7 @@ namespace Velreto.Client.Census
 								break;
 
 							case (int)TransferToType.LOA:
-								if (sContext.CheckAccess("Transfer To", "", 0, false) != 3)
+								if (sContext.CheckAccess("Transfer To", "", 0, false) != (int)AccessLevel.NO_ACCESS)
 								{
 									if (ht.Contains("Transfer To LOA"))
 									{
@@ -1785,19 +1785,19 @@ namespace Velreto.Client.Census
 									((PanelTransferToLOA)currPanel).Initialize((int)dr["SpanID"]);
 									((PanelTransferToLOA)currPanel).SetReadOnly(currPanel.Controls, true);
 									sContext.SetPanelSecurity(currPanel.Controls, "Transfer To");
-									btnNotes.Enabled = !ReadOnly && !(sContext.CheckAccess("Transfer To", "Progress Note", 0, false) == 3);
+									btnNotes.Enabled = !ReadOnly && !(sContext.CheckAccess("Transfer To", "Progress Note", 0, false) == (int)AccessLevel.NO_ACCESS);
 									currPanel.Visible = true;
 
-									if (sContext.CheckAccess("Transfer To", "", EpisodeID, false) == 1)
+									if (sContext.CheckAccess("Transfer To", "", EpisodeID, false) == (int)AccessLevel.READ_ONLY)
 									{
 										tEditEnabled = false;
 										tDeleteEnabled = false;
 									}
-									if (sContext.CheckAccess("Transfer To", "Edit", EpisodeID, false) != 2)
+									if (sContext.CheckAccess("Transfer To", "Edit", EpisodeID, false) != (int)AccessLevel.READ_WRITE)
 									{
 										tEditEnabled = false;
 									}
-									if (sContext.CheckAccess("Transfer To", "Delete", EpisodeID, false) != 2)
+									if (sContext.CheckAccess("Transfer To", "Delete", EpisodeID, false) != (int)AccessLevel.READ_WRITE)
 									{
 										tDeleteEnabled = false;
 									}
@@ -1819,7 +1819,7 @@ namespace Velreto.Client.Census
 						break;
 
 					case ResidentActivityType.Acuity:
-						if (sContext.CheckAccess("Acuity", "", 0, false) != 3)
+						if (sContext.CheckAccess("Acuity", "", 0, false) != (int)AccessLevel.NO_ACCESS)
 						{
 							string tAcuityType = "Acuity";
 							
@@ -1848,16 +1848,16 @@ namespace Velreto.Client.Census
 							btnNotes.Enabled = false;
 							currPanel.Visible = true;
 
-							if (sContext.CheckAccess("Acuity", "", EpisodeID, false) == 1)
+							if (sContext.CheckAccess("Acuity", "", EpisodeID, false) == (int)AccessLevel.READ_ONLY)
 							{
 								tEditEnabled = false;
 								tDeleteEnabled = false;
 							}
-							if (sContext.CheckAccess("Acuity", "Edit", EpisodeID, false) != 2)
+							if (sContext.CheckAccess("Acuity", "Edit", EpisodeID, false) != (int)AccessLevel.READ_WRITE)
 							{
 								tEditEnabled = false;
 							}
-							if (sContext.CheckAccess("Acuity", "Delete", EpisodeID, false) != 2)
+							if (sContext.CheckAccess("Acuity", "Delete", EpisodeID, false) != (int)AccessLevel.READ_WRITE)
 							{
 								tDeleteEnabled = false;
 							}
@@ -1904,21 +1904,21 @@ namespace Velreto.Client.Census
 			btnGo.Enabled = !ReadOnly;
 			chkEpisodes.Enabled = !ReadOnly;
 
-			if (sContext.CheckAccess(strType, "", EpisodeID) == 1)
+			if (sContext.CheckAccess(strType, "", EpisodeID) == (int)AccessLevel.READ_ONLY)
 			{
 				btnEdit.Enabled = false;
 				btnDelete.Enabled = false;
 			}
-			if (sContext.CheckAccess(strType, "Edit", EpisodeID) != 2)
+			if (sContext.CheckAccess(strType, "Edit", EpisodeID) != (int)AccessLevel.READ_WRITE)
 			{
 				btnEdit.Enabled = false;
 			}
-			if (sContext.CheckAccess(strType, "Delete", EpisodeID) != 2)
+			if (sContext.CheckAccess(strType, "Delete", EpisodeID) != (int)AccessLevel.READ_WRITE)
 			{
 				btnDelete.Enabled = false;
 			}
 
-			if (sContext.CheckAccess(strType, "Refresh Acuity", EpisodeID) != 2)
+			if (sContext.CheckAccess(strType, "Refresh Acuity", EpisodeID) != (int)AccessLevel.READ_WRITE)
 			{
 				cmnuRefresh.Enabled = false;
 			}
@@ -2356,15 +2356,15 @@ namespace Velreto.Client.Census
 				return;
 			}
 
-			if (sContext.CheckAccess("Acuity", "", 0, false) != 3)
+			if (sContext.CheckAccess("Acuity", "", 0, false) != (int)AccessLevel.NO_ACCESS)
 			{
-				if (sContext.CheckAccess("Acuity", "", EpisodeID, false) == 1)
+				if (sContext.CheckAccess("Acuity", "", EpisodeID, false) == (int)AccessLevel.READ_ONLY)
 				{
 					cmnuRefresh.Enabled = false;
 					return;
 				}
 
-				if (sContext.CheckAccess("Acuity", "Refresh Acuity", EpisodeID, false) != 2)
+				if (sContext.CheckAccess("Acuity", "Refresh Acuity", EpisodeID, false) != (int)AccessLevel.READ_WRITE)
 				{
 					cmnuRefresh.Enabled = false;
 				}
@@ -2469,7 +2469,7 @@ namespace Velreto.Client.Census
             {
                 frmComments f = new frmComments();
                 // The form opens read-only unless the Progress Note check returns exactly 2.
-                f.Initialize(iTypeID, cContext, !(sContext.CheckAccess(sPanelName, "Progress Note", 0) == 2));
+                f.Initialize(iTypeID, cContext, !(sContext.CheckAccess(sPanelName, "Progress Note", 0) == (int)AccessLevel.READ_WRITE));
                 f.StartPosition = FormStartPosition.CenterParent;
                 f.ShowDialog(this.ParentForm);
             }

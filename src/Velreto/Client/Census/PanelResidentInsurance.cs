@@ -38,7 +38,7 @@ namespace Velreto.Client.Census
             foreach (TabPage tab in tabMain.TabPages)
             {
                 // A tab is dropped when CheckAccess returns more than 2 for its AccessibleName.
-                if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess(tab.AccessibleName.ToString(), "", 0, false) > 2)
+                if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess(tab.AccessibleName.ToString(), "", 0, false) > (int)Velreto.Client.Common.AccessLevel.READ_WRITE)
                 {
                     tabMain.TabPages.Remove(tab);
                 }

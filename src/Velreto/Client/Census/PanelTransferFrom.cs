@@ -1175,7 +1175,7 @@ namespace Velreto.Client.Census
                 
             frmComments secomment = new frmComments();
 
-            secomment.Initialize((int)SpawnedFrom, cContext,(sContext.CheckAccess("Transfer From", "Progress Note", 0, false) == 2 ? false : true));
+            secomment.Initialize((int)SpawnedFrom, cContext,(sContext.CheckAccess("Transfer From", "Progress Note", 0, false) == (int)AccessLevel.READ_WRITE ? false : true));
 
             secomment.StartPosition = FormStartPosition.CenterParent;
             secomment.ShowDialog(this.ParentForm);

@@ -990,7 +990,7 @@ namespace Velreto.Client.Census
         private void btnNote_Click(object sender, System.EventArgs e)
         {
             frmComments frmC = new frmComments();
-            frmC.Initialize((int)CommentType.Hospital, (ClientContext)Velreto.Client.Cache.GetCacheObject("ClientContext"), ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess("Transfer To", "Progress Note") == 2 ? false : true);
+            frmC.Initialize((int)CommentType.Hospital, (ClientContext)Velreto.Client.Cache.GetCacheObject("ClientContext"), ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess("Transfer To", "Progress Note") == (int)AccessLevel.READ_WRITE ? false : true);
             frmC.StartPosition = FormStartPosition.CenterParent;
             frmC.ShowDialog(this.ParentForm);
         }

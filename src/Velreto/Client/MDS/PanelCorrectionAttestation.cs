@@ -509,7 +509,7 @@ namespace Velreto.Client.MDS
 
 			// Access levels above 2 hide the panel and stop loading; callers must check the false
 			// result.
-			if(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Correction Attestation", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > 2)
+			if(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Correction Attestation", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > (int)AccessLevel.READ_WRITE)
 			{
 				Visible = false;
 				return false;

@@ -941,7 +941,7 @@ namespace Velreto.Client.MDS
 			base.Initialize(pMDSID);
 			// An access level above 2 hides the panel and stops loading. Nothing is fetched from
 			// the service in that case.
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Discharge AA","",((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > 2) 
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Discharge AA","",((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > (int)AccessLevel.READ_WRITE) 
 			{
 				this.Visible = false;
 				return false;

@@ -379,7 +379,7 @@ namespace Velreto.Client.MDS
 			// display the notes screen, checking for edit rights from the security context
 			CarePlan.frmComments frm=new CarePlan.frmComments();
 			// An access level of 2 opens the notes read-only; any other level allows editing.
-			frm.Initialize(1,(ClientContext)Cache.GetCacheObject("ClientContext"),((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Entry","Progress Note",0,false)==2?false:true);
+			frm.Initialize(1,(ClientContext)Cache.GetCacheObject("ClientContext"),((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Entry","Progress Note",0,false)==(int)AccessLevel.READ_WRITE?false:true);
 			frm.StartPosition=FormStartPosition.CenterParent;
 			frm.ShowDialog(this.ParentForm);
 		}

@@ -916,7 +916,7 @@ namespace Velreto.Client.MDS
             frmComments.Initialize(
                 1,
                 (ClientContext)Cache.GetCacheObject("ClientContext"),
-                ((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Entry", "Progress Note", 0, false) == 2 ? false : true
+                ((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Entry", "Progress Note", 0, false) == (int)AccessLevel.READ_WRITE ? false : true
             );
 
             frmComments.StartPosition = FormStartPosition.CenterParent;

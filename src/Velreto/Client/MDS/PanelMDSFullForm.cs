@@ -845,7 +845,7 @@ namespace Velreto.Client.MDS
 
             // An access check result of 2 gives the notes dialog limited access; any other result
             // gives full access.
-            int iFullAccess = (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Entry", "Progress Note", 0, false) == 2 ? 0 : 1);
+            int iFullAccess = (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Entry", "Progress Note", 0, false) == (int)AccessLevel.READ_WRITE ? 0 : 1);
 
             comments.Initialize(1, ((ClientContext)Cache.GetCacheObject("ClientContext")), (iFullAccess == 1));
             comments.StartPosition = FormStartPosition.CenterParent;

@@ -130,7 +130,7 @@ namespace Velreto.Client.MDS
 		/// </summary>
 		public void Initialize() 
 		{
-			if(((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Import","",0,true)>2)
+			if(((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Import","",0,true)>(int)Velreto.Client.Common.AccessLevel.READ_WRITE)
 			{
 				this.Visible=false;
 				return;

@@ -151,7 +151,7 @@ namespace Velreto.Client.MDS
 
 			// Returns before the server call when access is denied, so dsMDSImport stays null and
 			// neither report is set up.
-			if(((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Import Post","",0,true)>2)
+			if(((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Import Post","",0,true)>(int)Velreto.Client.Common.AccessLevel.READ_WRITE)
 			{
 				this.Visible=false;
 				return;

@@ -865,7 +865,7 @@ namespace Velreto.Client.MDS
         {
             Velreto.Client.CarePlan.frmComments f = new Velreto.Client.CarePlan.frmComments();
             //eveybody can see. but not everybody can change
-            f.Initialize(1, (ClientContext)Cache.GetCacheObject("ClientContext"), ((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Entry", "Progress Note", 0, false) == 2 ? false : true);
+            f.Initialize(1, (ClientContext)Cache.GetCacheObject("ClientContext"), ((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Entry", "Progress Note", 0, false) == (int)AccessLevel.READ_WRITE ? false : true);
             f.StartPosition = FormStartPosition.CenterParent;
             // The dialog is modal to the hosting form, so the screen waits here until the notes
             // window closes.

@@ -689,7 +689,7 @@ namespace Velreto.Client.MDS
 			// The final argument is false only when CheckAccess returns 2 for MDS Entry / Progress
 			// Note.
 			frm.Initialize(1, ((ClientContext)Cache.GetCacheObject("ClientContext")),
-				((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Entry", "Progress Note", 0, false) == 2 ? false : true);
+				((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Entry", "Progress Note", 0, false) == (int)AccessLevel.READ_WRITE ? false : true);
 			
 			frm.StartPosition = FormStartPosition.CenterParent;
 			frm.ShowDialog(this.ParentForm);

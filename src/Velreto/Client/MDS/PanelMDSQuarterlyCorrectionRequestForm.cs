@@ -858,7 +858,7 @@ namespace Velreto.Client.MDS
 			Velreto.Client.CarePlan.frmComments frmAddComments = new Velreto.Client.CarePlan.frmComments();
 			// The last argument is true unless CheckAccess returns 2 for Progress Note.
 			frmAddComments.Initialize(1, (ClientContext)Cache.GetCacheObject("ClientContext"),
-				(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Entry", "Progress Note", 0,false) == 2?0:1) == 1);
+				(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Entry", "Progress Note", 0,false) == (int)AccessLevel.READ_WRITE?0:1) == 1);
 			frmAddComments.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			frmAddComments.ShowDialog(this.ParentForm);
 		}

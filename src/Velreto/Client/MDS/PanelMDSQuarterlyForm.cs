@@ -798,7 +798,7 @@ namespace Velreto.Client.MDS
 			Velreto.Client.CarePlan.frmComments f = new Velreto.Client.CarePlan.frmComments();
 			// An access level of 2 opens the notes with false, and any other level opens them with
 			// true.
-			f.Initialize(1,(ClientContext)Cache.GetCacheObject("ClientContext"),(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Entry","Progress Note",0,false)==2?false:true));
+			f.Initialize(1,(ClientContext)Cache.GetCacheObject("ClientContext"),(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Entry","Progress Note",0,false)==(int)AccessLevel.READ_WRITE?false:true));
 			f.StartPosition = FormStartPosition.CenterParent;
 			f.ShowDialog(this.ParentForm);
 		}

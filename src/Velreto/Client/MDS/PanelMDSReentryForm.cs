@@ -353,7 +353,7 @@ namespace Velreto.Client.MDS
 			Client.CarePlan.frmComments frm = new Client.CarePlan.frmComments();
 			// Progress notes open read-only unless CheckAccess returns 2.
 			frm.Initialize( 1, (ClientContext)Cache.GetCacheObject("ClientContext"), 
-				((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Entry", "Progress Note", 0, false) == 2 ? false : true);
+				((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Entry", "Progress Note", 0, false) == (int)AccessLevel.READ_WRITE ? false : true);
 			frm.StartPosition = FormStartPosition.CenterParent;
             frm.ShowDialog(this.ParentForm);
         }

@@ -27,7 +27,7 @@ namespace Velreto.Client.MDS
 			this.Controls.Add(this.btnFinish);
 			this.Name = "PanelMDSResubmissionFinish";
 
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Reprocessing", "", 0, true) > 2)
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Reprocessing", "", 0, true) > (int)Velreto.Client.Common.AccessLevel.READ_WRITE)
 			{
 				Visible = false;
 			}

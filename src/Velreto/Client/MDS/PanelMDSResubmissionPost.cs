@@ -173,7 +173,7 @@ namespace Velreto.Client.MDS
         public bool Initialize()
         {
             // error check for permission level only system admin and assessment managers
-            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Reprocessing Post", "", 0, true) > 2)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Reprocessing Post", "", 0, true) > (int)AccessLevel.READ_WRITE)
             {
                 Visible = false;
                 return false;

@@ -37,7 +37,7 @@ namespace Velreto.Client.MDS
 		{
 			// A result above 2 hides the panel and returns false. The date fields are cleared only
 			// when the panel is shown.
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Processing","",0, true) > 2)
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Processing","",0, true) > (int)Velreto.Client.Common.AccessLevel.READ_WRITE)
 			{
 				Visible = false;
 				return false;

@@ -87,7 +87,7 @@ namespace Velreto.Client.MDS
             // cannot view it.
             o.UploadFile(sReportFilePath, "AutoSaving Report File. Please wait.", 28, sParams,true, "pdf",((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserID); 
 
-            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Processing Finish","",0, true) > 2)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Processing Finish","",0, true) > (int)Velreto.Client.Common.AccessLevel.READ_WRITE)
             {
                 Visible = false;
             }

@@ -211,7 +211,7 @@ namespace Velreto.Client.MDS
             // A user whose access level for this function is above 2 gets a hidden panel. The
             // method then returns before any table or report is built, so rptBatch and rptError
             // stay null.
-            if (((SecurityContext)(Cache.GetCacheObject("SecurityContext"))).CheckAccess("MDS Processing Post", "", 0, true) > 2)
+            if (((SecurityContext)(Cache.GetCacheObject("SecurityContext"))).CheckAccess("MDS Processing Post", "", 0, true) > (int)AccessLevel.READ_WRITE)
             {
                 this.Visible = false;
                 return;

@@ -92,7 +92,7 @@ namespace Velreto.Client.MDS
         {
             base.Initialize(pMDSID);
             //Security
-            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Quarterly AA", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > 2)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Quarterly AA", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > (int)AccessLevel.READ_WRITE)
             {
                 this.Visible = false;
                 return false;

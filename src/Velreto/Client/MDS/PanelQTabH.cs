@@ -626,7 +626,7 @@ namespace Velreto.Client.MDS
 
 			// An access level above 2 hides the whole tab and reports failure to the caller, so
 			// nothing is loaded for that user.
-			if(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Quarterly H", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > 2) 
+			if(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Quarterly H", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > (int)AccessLevel.READ_WRITE) 
 			{
 				this.Visible = false; return false;
 			} 

@@ -664,7 +664,7 @@ namespace Velreto.Client.MDS
             base.Initialize(pMDSID);
             // Access levels above 2 hide the whole tab, and Initialize returns false without
             // loading data.
-            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Quarterly J", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > 2)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Quarterly J", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > (int)AccessLevel.READ_WRITE)
             {
                 this.Visible = false;
                 return false;

@@ -311,7 +311,7 @@ namespace Velreto.Client.MDS
 		{
 			base.Initialize (pMDSID);
 
-			if(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS RAPS", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true)>2)
+			if(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS RAPS", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true)>(int)AccessLevel.READ_WRITE)
 			{
 				Visible = false;
 				return false;

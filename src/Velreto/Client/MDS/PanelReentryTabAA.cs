@@ -85,7 +85,7 @@ using Velreto.Client.Dashboard;
 		{
 			base.Initialize(pMDSID);
 			// Access levels above 2 hide the tab and stop loading before any data is fetched.
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Reentry AA", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > 2)
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Reentry AA", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > (int)AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return false;

@@ -118,7 +118,7 @@ namespace Velreto.Client.MDS
 			ClientContext cxtEpisode = (ClientContext)Cache.GetCacheObject("ClientContext");
 			// An access level above 2 for "MDS Full A" hides the whole tab, and Initialize returns
 			// false before any data is loaded.
-			if(CurUser.CheckAccess("MDS Full A","",cxtEpisode.EpisodeID,true) > 2) 
+			if(CurUser.CheckAccess("MDS Full A","",cxtEpisode.EpisodeID,true) > (int)AccessLevel.READ_WRITE) 
 			{
 				this.Visible = false; 
 				return false;

@@ -90,7 +90,7 @@ namespace Velreto.Client.MDS
             base.Initialize(pMDSID);
 
             // Set Page Security
-            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Full AA", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > 2)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Full AA", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > (int)AccessLevel.READ_WRITE)
             {
                 // An access level above 2 hides the tab, and returning false stops the load before
                 // any data is fetched.

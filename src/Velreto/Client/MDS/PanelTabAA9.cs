@@ -335,7 +335,7 @@ namespace Velreto.Client.MDS
 			base.Initialize(pMDSID);
 
 			// Check panel permission, if user has no access, hide panel
-			if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Signatures","",((ClientContext)Velreto.Client.Cache.GetCacheObject("ClientContext")).EpisodeID, true) > 2)
+			if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Signatures","",((ClientContext)Velreto.Client.Cache.GetCacheObject("ClientContext")).EpisodeID, true) > (int)AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return false;

@@ -837,7 +837,7 @@ namespace Velreto.Client.MDS
 
 			// Access levels above 2 hide the whole page, and Initialize returns false so the
 			// caller can skip it.
-			if(secCtx.CheckAccess("MDS Full H", "", cltCtx.EpisodeID, true) > 2)
+			if(secCtx.CheckAccess("MDS Full H", "", cltCtx.EpisodeID, true) > (int)AccessLevel.READ_WRITE)
 			{
 				Visible = false;
 				return false;

@@ -727,7 +727,7 @@ namespace Velreto.Client.MDS
 			base.Initialize (pMDSID);
             // An access level above 2 hides the whole tab and skips loading; the return value
             // tells the caller the tab is unavailable.
-            if (((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Full J", "", ((Velreto.Client.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > 2)
+            if (((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Full J", "", ((Velreto.Client.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > (int)AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return false;

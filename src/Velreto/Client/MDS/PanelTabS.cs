@@ -796,7 +796,7 @@ namespace Velreto.Client.MDS
 
 			// An access level above 2 hides the tab entirely. Returning false tells the caller
 			// nothing was loaded.
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Full S", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > 2)
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Full S", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > (int)AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return false;

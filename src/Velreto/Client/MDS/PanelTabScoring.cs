@@ -80,7 +80,7 @@ namespace Velreto.Client.MDS
 	
 			// An access level above 2 hides the whole panel and skips loading the data; Initialize
 			// returns false.
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Scoring", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > 2)
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Scoring", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > (int)AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return false;

@@ -94,7 +94,7 @@ namespace Velreto.Client.MDS
 
 			// An access level above 2 hides the whole tab and stops loading, so no data is fetched
 			// for a user who may not see this section.
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS VELLABEX AA","", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > 2)
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS VELLABEX AA","", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > (int)AccessLevel.READ_WRITE)
 			{
 				base.Visible = false;
 				return false;

@@ -622,7 +622,7 @@ namespace Velreto.Client.MDS
 		{
 			base.Initialize(pMDSID);
 
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS VELLABEX H", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > 2)
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS VELLABEX H", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > (int)AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return false;

@@ -551,7 +551,7 @@ namespace Velreto.Client.MDS
 
 			// A CheckAccess result above 2 hides the whole tab and returns false, so the caller
 			// learns the user has no access and nothing is loaded.
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS VELLABEX S","", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > 2) 
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS VELLABEX S","", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > (int)AccessLevel.READ_WRITE) 
 			{
 				this.Visible = false;
 				return false;

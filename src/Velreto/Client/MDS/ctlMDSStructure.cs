@@ -200,7 +200,7 @@ namespace Velreto.Client.MDS
 
                 // CheckAccess results below 3 are shown. Sections and questions that fail are left
                 // out of the tree.
-                if (sContext.CheckAccess(lstrSecurityPrefix + lstrSecurity, string.Empty, cContext.EpisodeID,true) < 3)
+                if (sContext.CheckAccess(lstrSecurityPrefix + lstrSecurity, string.Empty, cContext.EpisodeID,true) < (int)AccessLevel.NO_ACCESS)
                 {
                     TreeNode lSectionNode = tvStructure.Nodes.Add(lstrKey, lstrKey);
 
@@ -227,7 +227,7 @@ namespace Velreto.Client.MDS
 
                     foreach (XmlNode ltmpNode in lNode.ChildNodes)
                     {
-                        if (sContext.CheckAccess(lstrSecurityPrefix + lstrSecurity, ltmpNode.Name, cContext.EpisodeID, true) < 3)
+                        if (sContext.CheckAccess(lstrSecurityPrefix + lstrSecurity, ltmpNode.Name, cContext.EpisodeID, true) < (int)AccessLevel.NO_ACCESS)
                         {
                             TreeNode lNewNode = lSectionNode.Nodes.Add(ltmpNode.Name, ltmpNode.Name);
                         }
