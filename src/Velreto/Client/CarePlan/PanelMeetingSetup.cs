@@ -522,7 +522,7 @@ namespace Velreto.Client.CarePlan
 			if (RowIndex > -1)
 			{
 				// get selected dataview
-				drSelected = (DataRow)dt.Rows[RowIndex];
+				drSelected = dt.Rows[RowIndex];
 
 				//Set Label
                 lblSelectedMeeting.Text = drSelected["Title"].ToString();
@@ -621,7 +621,7 @@ namespace Velreto.Client.CarePlan
 			RowIndex += 1;
 
 			// This relies on btnNext being disabled on the last row, so RowIndex stays within dt.
-			drSelected = (DataRow)dt.Rows[RowIndex];
+			drSelected = dt.Rows[RowIndex];
 			lblSelectedMeeting.Text = drSelected["Title"].ToString();
 			MeetingID = Int32.Parse(drSelected["CPMeetingID"].ToString());
 
@@ -653,7 +653,7 @@ namespace Velreto.Client.CarePlan
 
 			// This relies on btnPrev being disabled on the first row, so RowIndex never drops
 			// below 0.
-			drSelected = (DataRow)dt.Rows[RowIndex];
+			drSelected = dt.Rows[RowIndex];
 			lblSelectedMeeting.Text = drSelected["Title"].ToString();
 			MeetingID = Int32.Parse(drSelected["CPMeetingID"].ToString());
 
@@ -774,7 +774,7 @@ namespace Velreto.Client.CarePlan
 				// midnight and an empty AM/PM becomes AM. For example, "09:30" with "PM" gives
 				// 9:30 PM. It is then converted from facility time to server time, the reverse of
 				// the conversion in Reload.
-				DateTime dt = (DateTime)Common.CommonFunctions.TZConvertDate(DateTime.Parse(dtpcDate.Text + " " + (txtTime.Text.Length == 0 ? "12:00:00 AM" : txtTime.Text + " " + (cmbAMPM.Text.Length == 0 ? "AM" : cmbAMPM.Text))),"facility","server");
+				DateTime dt = Common.CommonFunctions.TZConvertDate(DateTime.Parse(dtpcDate.Text + " " + (txtTime.Text.Length == 0 ? "12:00:00 AM" : txtTime.Text + " " + (cmbAMPM.Text.Length == 0 ? "AM" : cmbAMPM.Text))),"facility","server");
                 
                 // Add Residents to the ds
                 dsClinicians.Tables.Add(dtResidents.Copy());

@@ -78,7 +78,7 @@ namespace Velreto.Client.CareplanReport
             createReport.GroupFooterSection1.SectionFormat.EnableNewPageBefore = PageBreakOnResident;
             // Only the CPComments table of the typed copy is bound; the cross-reference tables are
             // already folded into its text columns.
-            createReport.Database.Tables[0].SetDataSource((DataTable)comments.Tables["CPComments"]);
+            createReport.Database.Tables[0].SetDataSource(comments.Tables["CPComments"]);
 
             FieldDefinition f = ((FieldObject)createReport.ReportDefinition.ReportObjects["fldBeginDate"]).DataSource;
             ((FormulaFieldDefinition)f).Text = "'" + beginDate.Date.ToString("MM/dd/yyyy") + "'";

@@ -707,13 +707,13 @@ namespace Velreto.Client.Census
 						{
 							// A null date converts to an empty string, which fails to parse, so
 							// the picker stays blank.
-							this.dtpBeginDate.Text = ((DateTime)DateTime.Parse(dvNAMI[iSelected]["BeginDate"].ToString())).ToShortDateString();
+							this.dtpBeginDate.Text = DateTime.Parse(dvNAMI[iSelected]["BeginDate"].ToString()).ToShortDateString();
 						}
 						catch
 						{}
 						try
 						{
-							this.dtpEndDate.Text = ((DateTime)DateTime.Parse(dvNAMI[iSelected]["EndDate"].ToString())).ToShortDateString();
+							this.dtpEndDate.Text = DateTime.Parse(dvNAMI[iSelected]["EndDate"].ToString()).ToShortDateString();
 						}
 						catch
 						{}

@@ -133,7 +133,7 @@ namespace Velreto.Client.Census
             vw_infoTab.Columns.Add(new DataColumn("xGroupAttendanceID", typeof(int)));
             vw_infoDS.Tables.Add(vw_infoTab);
             
-            DataRow vw_row = (DataRow)vw_infoDS.Tables["InfoTab"].NewRow();
+            DataRow vw_row = vw_infoDS.Tables["InfoTab"].NewRow();
 
             vw_row["EpisodeID"] = ((ClientContext)Velreto.Client.Cache.GetCacheObject("ClientContext")).EpisodeID;
             vw_row["BeginDate"] = System.DateTime.Parse(this.BeginDate);

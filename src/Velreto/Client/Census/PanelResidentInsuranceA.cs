@@ -1283,7 +1283,7 @@ namespace Velreto.Client.Census
             decimal dec = decimal.MinValue;
             try
             {
-                dec = (decimal)Convert.ToDecimal(s);
+                dec = Convert.ToDecimal(s);
             }
             catch
             {
