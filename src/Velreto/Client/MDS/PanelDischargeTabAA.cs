@@ -1485,7 +1485,7 @@ namespace Velreto.Client.MDS
 				DataRow dr = ds.Tables[ "MDS" ].Rows[0];
 				// The discharge date for the W2 season check is taken after the edit block sets R4,
 				// so it matches the date being saved.
-				DateTime o1=DateTime.MinValue;
+				DateTime dtDischarge=DateTime.MinValue;
 		
 				dr.BeginEdit();
                 dr["AA1C"] = txtLastName.Text.Trim();
@@ -1534,12 +1534,12 @@ namespace Velreto.Client.MDS
 				// being cleared.
 				try{dr["R4"] = DateTime.Parse(dtpR4.Text.Trim());}
 				catch{}
-				if (dr["R4"] != DBNull.Value) o1 = (DateTime)dr["R4"];
+				if (dr["R4"] != DBNull.Value) dtDischarge = (DateTime)dr["R4"];
 				dr["W1"] = txtW1.Text;
 				// Months 7 through 9 (July to September) skip W2, so both W2 items are saved as
 				// -1. For example, a stored R4 of 08/15 gives month 8, which sets W2A = W2B = -1.
 				// Any other month saves the user's W2 choices.
-				if (!(o1.Month < 10 && o1.Month >6))
+				if (!(dtDischarge.Month < 10 && dtDischarge.Month >6))
 				{
 					dr["W2A"] = cmbW2a.SelectedValue;
 					// W2a = 1 (Yes) means W2b does not apply, so W2B is forced to -1 whatever the
