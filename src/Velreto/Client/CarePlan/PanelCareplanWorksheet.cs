@@ -50,12 +50,12 @@ namespace Velreto.Client.CarePlan
 			mnuItem.Items.Add("Close", null, delegate { CloseItem(); });
 
 			tvProblem.AfterSelect += delegate { outline.LoadProblem(((CareplanNode)tvProblem.SelectedNode).SetID, 0, dsWorksheet, imgStatus); };
-			btnAddProblem.Click += delegate { Pick(1, 0, null); };
-			outline.OnAddGoal += delegate { Pick(2, ((CareplanNode)tvProblem.SelectedNode).SetID, null); };
-			outline.OnAddApproach += delegate(object sender, SelectEventArgs e) { Pick(3, e.CPSetID, null); };
-			outline.OnEditProblem += delegate(object sender, EditEventArgs e) { ShowItemMenu(1, e); };
-			outline.OnEditGoal += delegate(object sender, EditEventArgs e) { ShowItemMenu(2, e); };
-			outline.OnEditApproach += delegate(object sender, EditEventArgs e) { ShowItemMenu(3, e); };
+			btnAddProblem.Click += delegate { Pick((int)CPLibraryType.Problem, 0, null); };
+			outline.OnAddGoal += delegate { Pick((int)CPLibraryType.Goal, ((CareplanNode)tvProblem.SelectedNode).SetID, null); };
+			outline.OnAddApproach += delegate(object sender, SelectEventArgs e) { Pick((int)CPLibraryType.Approach, e.CPSetID, null); };
+			outline.OnEditProblem += delegate(object sender, EditEventArgs e) { ShowItemMenu((int)CPLibraryType.Problem, e); };
+			outline.OnEditGoal += delegate(object sender, EditEventArgs e) { ShowItemMenu((int)CPLibraryType.Goal, e); };
+			outline.OnEditApproach += delegate(object sender, EditEventArgs e) { ShowItemMenu((int)CPLibraryType.Approach, e); };
 		}
 
 		/// <summary>
@@ -144,7 +144,7 @@ namespace Velreto.Client.CarePlan
 			foreach (DataRowView dr in new DataView(dsWorksheet.Tables["CPProblem"], "Version = 9999", "CreateDate", DataViewRowState.CurrentRows))
 			{
 				CareplanNode node = new CareplanNode(dr["Title"].ToString());
-				node.SetInformation(1, dr);
+				node.SetInformation((int)CPLibraryType.Problem, dr);
 				tvProblem.Nodes.Add(node);
 				if (node.SetID == CPSetID || tvProblem.SelectedNode == null)
 					tvProblem.SelectedNode = node;
@@ -205,7 +205,7 @@ namespace Velreto.Client.CarePlan
 			if (Item != null)
 				ParentSetID = (int)Item["CPParentID"];
 			frmLibrarySelect frm = new frmLibrarySelect();
-			frm.Intialize(TypeID, TypeID == 1 ? 0 : ((CareplanNode)tvProblem.SelectedNode).LibraryID, TypeID == 3 ? LibraryID(2, Row(2, ParentSetID)) : 0);
+			frm.Intialize(TypeID, TypeID == (int)CPLibraryType.Problem ? 0 : ((CareplanNode)tvProblem.SelectedNode).LibraryID, TypeID == (int)CPLibraryType.Approach ? LibraryID((int)CPLibraryType.Goal, Row((int)CPLibraryType.Goal, ParentSetID)) : 0);
 			if (Item != null)
 				frm.SelectLibraryItem(LibraryID(TypeID, Item));
 			frm.ShowDialog(this);
@@ -219,7 +219,7 @@ namespace Velreto.Client.CarePlan
 				dt.Columns.Add(column, typeof(string));
 			dt.Rows.Add(Item == null ? 0 : (int)Item["CPSetID"], ParentSetID, frm.LibraryID, frm.StrengthFlag, frm.Title, frm.Description, frm.DescriptionRTF);
 			DataSet dsApproachDiscipline = null;
-			if (TypeID == 3)
+			if (TypeID == (int)CPLibraryType.Approach)
 			{
 				dsApproachDiscipline = new DataSet();
 				dsApproachDiscipline.Tables.Add(frm.Disciplines);
@@ -240,7 +240,7 @@ namespace Velreto.Client.CarePlan
 		private void Saved(int TypeID, int CPSetID, bool bAdd)
 		{
 			Reload();
-			if (TypeID == 1)
+			if (TypeID == (int)CPLibraryType.Problem)
 				ShowProblems(CPSetID);
 			else
 				outline.UpdateInfo(CPSetID, TypeID, bAdd);
