@@ -1,7 +1,7 @@
 namespace Velreto.ServerProxy {
     
     
-    // Web methods the Billing screens (006) call: a partial piece of the generated Billing proxy.
+    // Web methods the Billing screens call: a partial piece of the generated Billing proxy.
     public partial class Billing {
         
         /// <remarks/>

@@ -1,7 +1,7 @@
 namespace Velreto.ServerProxy {
     
     
-    // Web methods the automatic billing schedules (006) call: a partial piece of the generated Billing proxy.
+    // Web methods the automatic billing schedules call: a partial piece of the generated Billing proxy.
     public partial class Billing {
         
         /// <remarks/>

@@ -1,8 +1,8 @@
 namespace Velreto.ServerProxy {
     
     
-    // Web methods the AR inquiry (006 PanelARInquiry, frmARInquiryDetail, frmGLDetailInquiry) and the collections
-    // task list (006 PanelCollectionsTaskList and the panels it opens) call: a partial piece of the generated Billing proxy.
+    // Web methods the AR inquiry (PanelARInquiry, frmARInquiryDetail, frmGLDetailInquiry) and the collections
+    // task list (PanelCollectionsTaskList and the panels it opens) call: a partial piece of the generated Billing proxy.
     public partial class Billing {
         
         /// <remarks/>

@@ -1,7 +1,7 @@
 namespace Velreto.ServerProxy {
     
     
-    // Web methods retro billing and import charges (006) call: a partial piece of the generated Billing proxy.
+    // Web methods retro billing and import charges call: a partial piece of the generated Billing proxy.
     public partial class Billing {
         
         /// <remarks/>

@@ -1,7 +1,7 @@
 namespace Velreto.ServerProxy {
     
     
-    // Web methods the payment batches (006: PanelPaymentBatch, its standard and by-episode detail, post and finish) call: a partial piece of the generated Billing proxy.
+    // Web methods the payment batches (PanelPaymentBatch, its standard and by-episode detail, post and finish) call: a partial piece of the generated Billing proxy.
     public partial class Billing {
         
         /// <remarks/>

@@ -1,7 +1,7 @@
 namespace Velreto.ServerProxy {
     
     
-    // Web methods the manual AR, service charge and import charge batches (006) call: a partial piece of the generated Billing proxy.
+    // Web methods the manual AR, service charge and import charge batches call: a partial piece of the generated Billing proxy.
     public partial class Billing {
         
         /// <remarks/>

@@ -1,7 +1,7 @@
 namespace Velreto.ServerProxy {
     
     
-    // Web methods the Billing screens (006) call for monthly income (NAMI) processing and
+    // Web methods the Billing screens call for monthly income (NAMI) processing and
     // corrections: a partial piece of the generated Billing proxy.
     public partial class Billing {
         

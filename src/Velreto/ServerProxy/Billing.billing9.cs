@@ -1,7 +1,7 @@
 namespace Velreto.ServerProxy {
     
     
-    // Web methods the Create GL batch (006 PanelCreateGL, PanelCreateGLPost) calls: a partial piece of the generated Billing proxy.
+    // Web methods the Create GL batch (PanelCreateGL, PanelCreateGLPost) calls: a partial piece of the generated Billing proxy.
     public partial class Billing {
         
         /// <remarks/>

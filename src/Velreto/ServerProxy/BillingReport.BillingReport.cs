@@ -5,7 +5,7 @@ namespace Velreto.ServerProxy {
     using System.ComponentModel;
     using System.Web.Services.Protocols;
     
-    // Billing report (007) web methods the client's report classes call.
+    // Billing report web methods the client's report classes call.
     public partial class BillingReport : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetChargeSummary", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]

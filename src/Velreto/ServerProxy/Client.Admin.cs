@@ -1,7 +1,7 @@
 namespace Velreto.ServerProxy {
     
     
-    // Web methods the Administration screens (001, 002) call: a partial piece of the generated
+    // Web methods the Administration screens call: a partial piece of the generated
     // Client proxy.
     public partial class Client {
         

@@ -5,7 +5,7 @@ namespace Velreto.ServerProxy {
     using System.Xml.Serialization;
     
     
-    // emr5: the back-up document filter page's calls (014 PanelEMRBUDocumentFilter).
+    // The back-up document filter page's calls (PanelEMRBUDocumentFilter).
     public partial class EMR {
         
         /// <remarks/>

@@ -5,8 +5,8 @@ namespace Velreto.ServerProxy {
     using System.Xml.Serialization;
     
     
-    // emr5: the documentation and instruction set and progress note template admin pages' calls (020
-    // pnlDocumentationSetAdmin, pnlInstructionSetAdmin, PanelCPTemplateAdmin; 014 PanelEMRTaskLibrary); parameter names follow
+    // The documentation and instruction set and progress note template admin pages' calls
+    // (pnlDocumentationSetAdmin, pnlInstructionSetAdmin, PanelCPTemplateAdmin; PanelEMRTaskLibrary); parameter names follow
     // the generated InstructionSetUpdate beside them.
     public partial class EMROrder {
         

@@ -7,7 +7,7 @@ namespace Velreto.ServerProxy {
     using System.Data;
     
     
-    // Web methods of the MDS service that 029_VelretoClientMDS calls (types from its callers).
+    // Web methods of the MDS service that Velreto.Client.MDS calls (types from its callers).
     public partial class MDS {
         
         /// <remarks/>

@@ -15,7 +15,7 @@ namespace Velreto.Client.Common
         SingleColSortByValue,
         OnlyThese,
         CheckList,
-        // The names the MDS 2.0 sections (029) give these kinds: items with an NA choice are
+        // The names the MDS 2.0 sections (Velreto.Client.MDS) give these kinds: items with an NA choice are
         // TriState, one-choice lists Exclusive, plain multi-choice lists Standard.
         NA = TriState,
         NoNA = Standard,

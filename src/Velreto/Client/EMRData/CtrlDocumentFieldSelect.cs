@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace Velreto.Client.EMRData
 {
 	/// <summary>
-	/// One form field of a documentation set (020 pnlDocumentationSetAdmin): a list of the document
+	/// One form field of a documentation set (pnlDocumentationSetAdmin): a list of the document
 	/// type's fields to choose from and a Delete button that asks the owner to remove the line.
 	/// </summary>
 	public class CtrlDocumentFieldSelect : UserControl

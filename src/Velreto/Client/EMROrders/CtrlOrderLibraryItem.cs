@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace Velreto.Client.EMROrders
 {
 	/// <summary>
-	/// One order library item in the library list (014 PanelEMROrderLibrary): its description,
+	/// One order library item in the library list (PanelEMROrderLibrary): its description,
 	/// kind and category, with Edit and Delete (Delete asks first) raised to the list.
 	/// </summary>
 	public class CtrlOrderLibraryItem : UserControl
