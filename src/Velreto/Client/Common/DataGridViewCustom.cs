@@ -233,7 +233,7 @@ namespace Velreto.Client.Common
                 {
                     DataGridViewResidentActivityNotesColumn tboldcol = (DataGridViewResidentActivityNotesColumn)Columns[e.ColumnIndex];
                     // Assumes DataSource is a DataView that has SpanID and Parent columns.
-                    DataRowView CurRow = (DataRowView)((DataView)this.DataSource)[e.RowIndex];
+                    DataRowView CurRow = ((DataView)this.DataSource)[e.RowIndex];
                     // int.MinValue marks a missing ID, so a DBNull row never matches a real
                     // ContextEpisodeID and is shaded.
                     int CurRowEpisodeID = int.MinValue;
@@ -252,7 +252,7 @@ namespace Velreto.Client.Common
             else if (Columns[e.ColumnIndex] is DataGridViewResidentActivityColumn)
             {
                 DataGridViewResidentActivityColumn tboldcol = (DataGridViewResidentActivityColumn)Columns[e.ColumnIndex];
-                DataRowView CurRow = (DataRowView)((DataView)this.DataSource)[e.RowIndex];
+                DataRowView CurRow = ((DataView)this.DataSource)[e.RowIndex];
                 int CurRowEpisodeID = int.MinValue;
                 int CurRowParentEpisodeID = int.MinValue;
                 if (CurRow["SpanID"] != DBNull.Value) CurRowEpisodeID = Convert.ToInt32(CurRow["SpanID"]);

@@ -89,7 +89,7 @@ namespace Velreto.Client.Common
             // int, or the cast throws.
             if (this.Data.DataBoundItem is System.Data.DataRowView)
             {
-                if (((System.Data.DataRowView)(System.Data.DataRowView)this.Data.DataBoundItem).Row.Table.Columns.Contains("HideButton"))
+                if (((System.Data.DataRowView)this.Data.DataBoundItem).Row.Table.Columns.Contains("HideButton"))
                 {
                     if ((int)((System.Data.DataRowView)this.Data.DataBoundItem)["HideButton"] == 1)
                     {
@@ -102,7 +102,7 @@ namespace Velreto.Client.Common
             else
                 if (this.Data.DataBoundItem is System.Data.DataRow)
                 {
-                    if (((System.Data.DataRow)(System.Data.DataRow)this.Data.DataBoundItem).Table.Columns.Contains("HideButton"))
+                    if (((System.Data.DataRow)this.Data.DataBoundItem).Table.Columns.Contains("HideButton"))
                     {
                         if ((int)((System.Data.DataRow)this.Data.DataBoundItem)["HideButton"] == 1)
                         {

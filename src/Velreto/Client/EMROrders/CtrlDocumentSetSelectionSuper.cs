@@ -267,7 +267,7 @@ namespace Velreto.Client.EMROrders
                 {
                     if (marrSetIDs[i] > int.MinValue)
                     {
-                        arrSetIDs[idxSetItem] = (int)marrSetIDs[i];
+                        arrSetIDs[idxSetItem] = marrSetIDs[i];
                         idxSetItem++;
                     }
                 }

@@ -254,7 +254,7 @@ namespace Velreto.Client.EMROrders
                 ctrlItem.OnCheckChanged += new EventHandler(ctrlItem_OnCheckChanged);
 
                 // add the options control to the panel list
-                panel1.Controls.Add((Control)ctrlItem);
+                panel1.Controls.Add(ctrlItem);
                 // Items stack by row index, e.g. with 30-pixel items the third item sits at y=60.
                 ctrlItem.Location = new Point(0, (introw * ctrlItem.Height));
                 ctrlItem.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
@@ -271,7 +271,7 @@ namespace Velreto.Client.EMROrders
             // their designer positions.
             if (panel1.Controls.Count > 0) 
             {
-                CtrlResidentManagerLibraryItem ctrlItem = (CtrlResidentManagerLibraryItem)(Control)panel1.Controls[0];
+                CtrlResidentManagerLibraryItem ctrlItem = (CtrlResidentManagerLibraryItem)panel1.Controls[0];
                 //  Position the header labels
                 lblDescription.Left = ctrlItem.Column1Left;
 
@@ -311,7 +311,7 @@ namespace Velreto.Client.EMROrders
 
                 foreach (Control ctrl in panel1.Controls) 
                 {
-                    CtrlResidentManagerLibraryItem ctrlItem = (CtrlResidentManagerLibraryItem)(Control)ctrl;
+                    CtrlResidentManagerLibraryItem ctrlItem = (CtrlResidentManagerLibraryItem)ctrl;
 
                     if (ctrlItem.Checked) 
                     {
@@ -438,7 +438,7 @@ namespace Velreto.Client.EMROrders
             //  Update every list item
             foreach (Control ctrl in panel1.Controls) 
             {
-                CtrlResidentManagerLibraryItem item = (CtrlResidentManagerLibraryItem)(Control)ctrl;
+                CtrlResidentManagerLibraryItem item = (CtrlResidentManagerLibraryItem)ctrl;
                 //  Check the control
                 item.Checked = chkAll.Checked;
             }

@@ -44,7 +44,7 @@ namespace Velreto.Client.EMROrders
 		{
 			SecurityContext sContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
 			Velreto.Server.EMROrder oOrder = new Velreto.Server.EMROrder();
-			DataSet ds = ((Velreto.ServerProxy.EMROrder)oOrder).EMROrderManagementSelect(objChartData.cc.EpisodeID, 1, 0, 0, 0, sContext.GenerateKey());
+			DataSet ds = oOrder.EMROrderManagementSelect(objChartData.cc.EpisodeID, 1, 0, 0, 0, sContext.GenerateKey());
 			if (ds != null && ds.Tables.Contains("EMROrder"))
 			{
 				DataTable dt = ds.Tables["EMROrder"];

@@ -38,7 +38,7 @@ namespace Velreto.Client.EMROrders
 			this.objChartData = objChartData;
 			SecurityContext sContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
 			Velreto.Server.EMROrder oOrder = new Velreto.Server.EMROrder();
-			dsOrder = ((Velreto.ServerProxy.EMROrder)oOrder).EMROrderManagementSelect(objChartData.cc.EpisodeID, 1, 1, 1, OrderType == 100 ? 1 : 0, sContext.GenerateKey());
+			dsOrder = oOrder.EMROrderManagementSelect(objChartData.cc.EpisodeID, 1, 1, 1, OrderType == 100 ? 1 : 0, sContext.GenerateKey());
 			switch (OrderType)
 			{
 				case 1: lblTitle.Text = "Medication Orders"; break;
@@ -105,7 +105,7 @@ namespace Velreto.Client.EMROrders
 			drv.Row["Status"] = "Discontinued";
 			drv.Row["EndDate"] = DateTime.Today;
 			Velreto.Server.EMROrder oOrder = new Velreto.Server.EMROrder();
-			((Velreto.ServerProxy.EMROrder)oOrder).OrderDiscontinue(dsOrder.GetChanges(), sContext.GenerateKey());
+			oOrder.OrderDiscontinue(dsOrder.GetChanges(), sContext.GenerateKey());
 			dsOrder.AcceptChanges();
 			if (DataRowRemoved != null)
 			{

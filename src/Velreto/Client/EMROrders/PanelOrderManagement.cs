@@ -270,7 +270,7 @@ namespace Velreto.Client.EMROrders
 			}
 			// The episode comes from the cached ClientContext, not from objChartData. A new
 			// security key is generated on every fetch.
-			this.dsOrder = ((Velreto.ServerProxy.EMROrder)oOrder).EMROrderManagementSelect(((ClientContext)(Cache.GetCacheObject("ClientContext"))).EpisodeID,ShowApproved,ShowDiscontinued,ShowExpired,ShowSignature,
+			this.dsOrder = oOrder.EMROrderManagementSelect(((ClientContext)(Cache.GetCacheObject("ClientContext"))).EpisodeID,ShowApproved,ShowDiscontinued,ShowExpired,ShowSignature,
                 this.sContext.GenerateKey());
 
 			// The schedule table is rebuilt only while a detail view is showing. It uses the

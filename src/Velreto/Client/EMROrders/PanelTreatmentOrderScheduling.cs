@@ -318,31 +318,31 @@ namespace Velreto.Client.EMROrders
 				// that user here and "Schedule Changed" under Action.
 				if (e.ColumnIndex == dgOrders.Columns["Username"].Index)
 				{
-					if (((DataGridView) dgOrders).Rows[e.RowIndex].Cells["DiscontinueUser"].Value.ToString().Length > 0)
-						e.Value = ((DataGridView) dgOrders).Rows[e.RowIndex].Cells["DiscontinueUser"].Value.ToString();
+					if (dgOrders.Rows[e.RowIndex].Cells["DiscontinueUser"].Value.ToString().Length > 0)
+						e.Value = dgOrders.Rows[e.RowIndex].Cells["DiscontinueUser"].Value.ToString();
 					else
-						if (((DataGridView) dgOrders).Rows[e.RowIndex].Cells["Username"].Value.ToString().Length > 0)
-							e.Value = ((DataGridView) dgOrders).Rows[e.RowIndex].Cells["Username"].Value.ToString();
+						if (dgOrders.Rows[e.RowIndex].Cells["Username"].Value.ToString().Length > 0)
+							e.Value = dgOrders.Rows[e.RowIndex].Cells["Username"].Value.ToString();
 						else
 							e.Value = "Not Modified";
 				}
 				if (e.ColumnIndex == dgOrders.Columns["ModifyDate"].Index)
 				{
-					if (((DataGridView) dgOrders).Rows[e.RowIndex].Cells["DiscontinueDate"].Value.ToString().Length > 0)
-						e.Value = ((DataGridView) dgOrders).Rows[e.RowIndex].Cells["DiscontinueDate"].Value.ToString();
+					if (dgOrders.Rows[e.RowIndex].Cells["DiscontinueDate"].Value.ToString().Length > 0)
+						e.Value = dgOrders.Rows[e.RowIndex].Cells["DiscontinueDate"].Value.ToString();
 					else
-						if (((DataGridView) dgOrders).Rows[e.RowIndex].Cells["ModifyDate"].Value.ToString().Length > 0)
-							e.Value = ((DataGridView) dgOrders).Rows[e.RowIndex].Cells["ModifyDate"].Value.ToString();
+						if (dgOrders.Rows[e.RowIndex].Cells["ModifyDate"].Value.ToString().Length > 0)
+							e.Value = dgOrders.Rows[e.RowIndex].Cells["ModifyDate"].Value.ToString();
 						else
 							e.Value = "Not Modified";
 				}
 
 				if (e.ColumnIndex == dgOrders.Columns["Action"].Index)
 				{
-					if (((DataGridView) dgOrders).Rows[e.RowIndex].Cells["DiscontinueUser"].Value.ToString().Length > 0)
+					if (dgOrders.Rows[e.RowIndex].Cells["DiscontinueUser"].Value.ToString().Length > 0)
 						e.Value = "Discontinued";
 					else
-						if (((DataGridView) dgOrders).Rows[e.RowIndex].Cells["Username"].Value.ToString().Length > 0)
+						if (dgOrders.Rows[e.RowIndex].Cells["Username"].Value.ToString().Length > 0)
 							e.Value = "Schedule Changed";
 						else
 							e.Value = "Not Modified";

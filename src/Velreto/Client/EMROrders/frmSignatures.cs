@@ -105,7 +105,7 @@ namespace Velreto.Client.EMROrders
                 this.panel1.PerformLayout();
             }
             Velreto.Server.EMROrder oEO = new Velreto.Server.EMROrder();
-            this.dsSign = oEO.OrderSignSelect((int)EMROrderID, sContext.GenerateKey());
+            this.dsSign = oEO.OrderSignSelect(EMROrderID, sContext.GenerateKey());
             
 
             // OrderSignSelect must return at least one OrderInfo row. Otherwise Rows[0] throws.
@@ -314,7 +314,7 @@ namespace Velreto.Client.EMROrders
             System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
             Velreto.Server.EMROrder oEO = new Velreto.Server.EMROrder();
             // A negative return from OrderSign means the signature failed.
-            if (oEO.OrderSign((int)EMROrderID, (int)sContext.ClinicianID, sContext.UserName, mintSignatureType, sContext.GenerateKey()) < 0)
+            if (oEO.OrderSign(EMROrderID, sContext.ClinicianID, sContext.UserName, mintSignatureType, sContext.GenerateKey()) < 0)
             {
                 MessageBox.Show("Error Signing order", "Error",
                     MessageBoxButtons.OK,

@@ -527,7 +527,7 @@ namespace Velreto.Client.EMROrders
 				PreviousID = (int)dv[i]["EMRTaskScheduleID"];
 				PreviousDate = (DateTime)dv[i]["TaskDate"];
 			}
-			DataTable TaskStatus = (DataTable)dsloaTasks.Tables["TaskStatus"].Copy();
+			DataTable TaskStatus = dsloaTasks.Tables["TaskStatus"].Copy();
 			// This key is what CheckStatus looks up with Rows.Find.
 			TaskStatus.PrimaryKey = new DataColumn[] { TaskStatus.Columns["EMRTaskScheduleID"],  TaskStatus.Columns["TaskDate"] };
 

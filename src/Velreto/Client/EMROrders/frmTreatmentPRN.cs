@@ -318,7 +318,7 @@ namespace Velreto.Client.EMROrders
             // Column 0 is the note icon column. Clicking it shows the note's RTF text.
             if (e.ColumnIndex == 0)
             {
-                DataGridViewRow dgRow = (DataGridViewRow)dgNotes.Rows[e.RowIndex];
+                DataGridViewRow dgRow = dgNotes.Rows[e.RowIndex];
                 frmViewNote f = new frmViewNote();
                 f.Initialize(((DataRowView)dgRow.DataBoundItem)["CommentRTF"].ToString());
                 f.StartPosition = FormStartPosition.CenterParent;

@@ -600,7 +600,7 @@ namespace Velreto.Client.EMROrders {
                 RebindData();
                 // The reload replaces every row, so the edited order is found again by its ID to
                 // restore the selection.
-                bindingSource1.Position = bindingSource1.Find("EMROrderID", (int)intEMROrderID);
+                bindingSource1.Position = bindingSource1.Find("EMROrderID", intEMROrderID);
                 Cursor.Current = Cursors.Default;
             }
         }

@@ -167,7 +167,7 @@ namespace Velreto.Client.EMROrders
 			if (bSave)
 			{
 				Velreto.Server.EMROrder oOrder = new Velreto.Server.EMROrder();
-				savedOrderID = ((Velreto.ServerProxy.EMROrder)oOrder).OrderInsert(cc.ID, cc.EpisodeID, sContext.OrgUnitID, sContext.ClinicianID, sContext.UserName, mdsOrder, sContext.GenerateKey());
+				savedOrderID = oOrder.OrderInsert(cc.ID, cc.EpisodeID, sContext.OrgUnitID, sContext.ClinicianID, sContext.UserName, mdsOrder, sContext.GenerateKey());
 			}
 			if (Saved != null)
 			{

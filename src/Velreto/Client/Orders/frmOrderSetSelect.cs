@@ -31,7 +31,7 @@ namespace Velreto.Client.Orders
 			this.objChartData = objChartData;
 			SecurityContext sContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
 			Velreto.Server.EMROrder oOrder = new Velreto.Server.EMROrder();
-			dsSets = ((Velreto.ServerProxy.EMROrder)oOrder).OrderSetSelect(sContext.OrgUnitID, sContext.GenerateKey());
+			dsSets = oOrder.OrderSetSelect(sContext.OrgUnitID, sContext.GenerateKey());
 			lstSets.DisplayMember = "Description";
 			lstSets.ValueMember = "EMROrderSetID";
 			lstSets.DataSource = dsSets.Tables["EMROrderSet"];
@@ -83,7 +83,7 @@ namespace Velreto.Client.Orders
 			{
 				DataSet one = ds.Clone();
 				one.Tables["EMROrder"].ImportRow(dr);
-				((Velreto.ServerProxy.EMROrder)oOrder).OrderInsert(objChartData.cc.ID, objChartData.cc.EpisodeID, sContext.OrgUnitID, sContext.ClinicianID, sContext.UserName, one, sContext.GenerateKey());
+				oOrder.OrderInsert(objChartData.cc.ID, objChartData.cc.EpisodeID, sContext.OrgUnitID, sContext.ClinicianID, sContext.UserName, one, sContext.GenerateKey());
 			}
 			this.DialogResult = DialogResult.OK;
 			this.Close();
@@ -172,7 +172,7 @@ namespace Velreto.Client.Orders
 			{
 				DataSet one = ds.Clone();
 				one.Tables["EMROrder"].ImportRow(dr);
-				((Velreto.ServerProxy.EMROrder)oOrder).OrderInsert(objChartData.cc.ID, objChartData.cc.EpisodeID, sContext.OrgUnitID, sContext.ClinicianID, sContext.UserName, one, sContext.GenerateKey());
+				oOrder.OrderInsert(objChartData.cc.ID, objChartData.cc.EpisodeID, sContext.OrgUnitID, sContext.ClinicianID, sContext.UserName, one, sContext.GenerateKey());
 			}
 			this.DialogResult = DialogResult.OK;
 			this.Close();
