@@ -705,8 +705,8 @@ namespace Velreto.Client.Common
 			}
 			else
 			{
-				VelretoDictionary temp = (VelretoDictionary)Cache.GetCacheObject(CACHE_KEY);
-				this.AddRange(temp);
+				VelretoDictionary cachedDictionary = (VelretoDictionary)Cache.GetCacheObject(CACHE_KEY);
+				this.AddRange(cachedDictionary);
 			}
 		}
 
@@ -746,9 +746,9 @@ namespace Velreto.Client.Common
 			switch (value)
 			{
 				case SpellcheckLevels.Company:
-					VelretoDictionary temp = new VelretoDictionary(false);
-					temp.LoadCompanyDictionary();
-					returnDictionary = temp;
+					VelretoDictionary companyDictionary = new VelretoDictionary(false);
+					companyDictionary.LoadCompanyDictionary();
+					returnDictionary = companyDictionary;
 					break;
 				case SpellcheckLevels.Everything:
 					returnDictionary = new VelretoDictionary();

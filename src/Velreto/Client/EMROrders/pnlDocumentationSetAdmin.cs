@@ -60,10 +60,10 @@ namespace Velreto.Client.EMROrders
                 // is the first control.
                 for (int x = 0; x < this.pnlConditions.Controls.Count; x++)
                 {
-                    string temp = ((Client.EMRData.CtrlDocumentFieldSelect)pnlConditions.Controls[x]).IsValid();
-                    if (temp.Length > 0)
+                    string fieldError = ((Client.EMRData.CtrlDocumentFieldSelect)pnlConditions.Controls[x]).IsValid();
+                    if (fieldError.Length > 0)
                     {
-                        values.Append("Field " + x.ToString() + ": " + temp);
+                        values.Append("Field " + x.ToString() + ": " + fieldError);
                     }
                 }
             }

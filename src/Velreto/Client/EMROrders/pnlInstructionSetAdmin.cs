@@ -95,9 +95,9 @@ namespace Velreto.Client.EMROrders
 				values.AppendLine("Please add conditions to the Set.");
 			for (int x = 0; x < this.pnlConditions.Controls.Count; x++)
 			{
-				string temp = ((CtrlDocumentConditionSuper)pnlConditions.Controls[x]).IsValid();
-				if (temp.Length > 0)
-					values.Append("Condition " + (x + 1).ToString() + ": " + temp);
+				string conditionError = ((CtrlDocumentConditionSuper)pnlConditions.Controls[x]).IsValid();
+				if (conditionError.Length > 0)
+					values.Append("Condition " + (x + 1).ToString() + ": " + conditionError);
 			}
 			if (values.Length > 0)
 			{
