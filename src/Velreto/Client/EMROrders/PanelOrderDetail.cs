@@ -145,7 +145,7 @@ namespace Velreto.Client.EMROrders
 		{
 			int id = SelectedOrderID;
 			if (id == 0) return;
-			frmGeneralView f = Convert.ToInt32(SelectedOrder["OrderType"]) == 1 ? new frmMedicationView() : new frmGeneralView();
+			frmGeneralView f = Convert.ToInt32(SelectedOrder["OrderType"]) == (int)Cache.OrderType.Medication ? new frmMedicationView() : new frmGeneralView();
 			f.Initialize(id);
 			f.StartPosition = FormStartPosition.CenterParent;
 			f.ShowDialog(ParentForm);

@@ -11,7 +11,7 @@ namespace Velreto.Client.EMROrders
 	{
 		public pnlOrderGeneral()
 		{
-			this.OrderType = 3;
+			this.OrderType = (int)Cache.OrderType.General;
 			this.Name = "pnlOrderGeneral";
 		}
 

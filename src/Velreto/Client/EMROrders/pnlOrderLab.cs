@@ -15,7 +15,7 @@ namespace Velreto.Client.EMROrders
 
 		public pnlOrderLab()
 		{
-			this.OrderType = 3;
+			this.OrderType = (int)Cache.OrderType.General;
 			this.GeneralOrderType = 3;
 			this.Name = "pnlOrderLab";
 		}

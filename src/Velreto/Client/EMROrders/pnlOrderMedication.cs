@@ -18,7 +18,7 @@ namespace Velreto.Client.EMROrders
 
 		public pnlOrderMedication()
 		{
-			this.OrderType = 1;
+			this.OrderType = (int)Cache.OrderType.Medication;
 			this.Name = "pnlOrderMedication";
 			this.btnMedication = new Button();
 			this.btnMedication.Name = "btnMedication";

@@ -23,7 +23,7 @@ namespace Velreto.Client.EMROrders
 		public void Initialize(bool bSave, string Description, int ClinicianID, string BeginDate, string EndDate, int VerbalOrder, int ReadAloud,
 							   DataTable dtDiag, DataTable dtScheduleTask, DataRow drOrder, TreatmentPanelMode Mode)
 		{
-			this.OrderType = Mode == TreatmentPanelMode.TreatmentNursing ? 4 : 2;
+			this.OrderType = Mode == TreatmentPanelMode.TreatmentNursing ? (int)Cache.OrderType.Nursing : (int)Cache.OrderType.Therapy;
 			Initialize(bSave, Description, ClinicianID, BeginDate, EndDate, VerbalOrder, ReadAloud, dtDiag, dtScheduleTask, drOrder);
 		}
 	}

@@ -120,7 +120,7 @@ namespace Velreto.Client.EMROrders
 				return;
 			}
 			TaskRecurrence recurrence = GetRecurrence();
-			if ((recurrence.RecurrenceType == 3 || recurrence.RecurrenceType == 4 || recurrence.RecurrenceType == 6) && recurrence.DayOfWeekMask == 0)
+			if ((recurrence.RecurrenceType == (int)RecurType.MonthlyRelative || recurrence.RecurrenceType == (int)RecurType.Weekly || recurrence.RecurrenceType == (int)RecurType.YearlyRelative) && recurrence.DayOfWeekMask == 0)
 			{
 				MessageBox.Show("You must select at least one day.");
 				return;

@@ -10,7 +10,7 @@ namespace Velreto.Client.Orders
 	{
 		public frmGeneralOrder()
 		{
-			this.pnlEntry.OrderType = 3;
+			this.pnlEntry.OrderType = (int)Cache.OrderType.General;
 			this.Text = "General Order";
 		}
 

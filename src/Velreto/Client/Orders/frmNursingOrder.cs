@@ -9,7 +9,7 @@ namespace Velreto.Client.Orders
 	{
 		public frmNursingOrder()
 		{
-			this.pnlEntry.OrderType = 4;
+			this.pnlEntry.OrderType = (int)Cache.OrderType.Nursing;
 			this.Text = "Treatment-Nursing Order";
 		}
 	}

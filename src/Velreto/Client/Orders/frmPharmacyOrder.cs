@@ -9,7 +9,7 @@ namespace Velreto.Client.Orders
 	{
 		public frmPharmacyOrder()
 		{
-			this.pnlEntry.OrderType = 1;
+			this.pnlEntry.OrderType = (int)Cache.OrderType.Medication;
 			this.Text = "Medication Order";
 		}
 

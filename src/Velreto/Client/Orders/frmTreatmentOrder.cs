@@ -9,7 +9,7 @@ namespace Velreto.Client.Orders
 	{
 		public frmTreatmentOrder()
 		{
-			this.pnlEntry.OrderType = 2;
+			this.pnlEntry.OrderType = (int)Cache.OrderType.Therapy;
 			this.Text = "Treatment-Therapy Order";
 		}
 	}
