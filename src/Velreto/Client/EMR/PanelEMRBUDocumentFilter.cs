@@ -9,7 +9,7 @@ namespace Velreto.Client.EMR
 	/// Which documents go into the EMR back-up (Facility Requirements tab "EMR Back-up Document
 	/// Filters"): one ctrlEMRBUDocument per document type and document group; the ones backed up are the
 	/// EMRBUDocumentFilter rows (xEMRDocumentTypeID, GroupFlag 0 a type / 1 a group, BackupFlag, BackupCount,
-	/// Mode) that the back-up download (019 EMRDownload) fetches the document info of. Read with
+	/// Mode) that the back-up download (EMRDownload) fetches the document info of. Read with
 	/// EMR.EMRBUDocumentFilterSelect (the filter with the type and group lists), saved with
 	/// EMR.EMRBUDocumentFilterUpdate (the filter table: added rows for entries newly backed up, changed
 	/// rows for changed counts and modes, deleted rows for entries set to No Back-up).

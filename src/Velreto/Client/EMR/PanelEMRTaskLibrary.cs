@@ -7,7 +7,7 @@ namespace Velreto.Client.EMR
 {
 	/// <summary>
 	/// The facility's task library (Facility Requirements tab "Task Library"): the library tasks that
-	/// task sets (PanelEMRTaskSetTaskAdmin) and the task pickers (020 CtrlTaskLibraryMultiSelectForm)
+	/// task sets (PanelEMRTaskSetTaskAdmin) and the task pickers (EMROrders CtrlTaskLibraryMultiSelectForm)
 	/// list - description, type (Tasktype 0 Common, 1 Uncommon, as TaskTypeDesc names them) and
 	/// category (xEMRTaskCategory). One CtrlTaskLibraryItem row per task: its Edit fills the fields
 	/// below, Map Frequency shows its frequency (frmOrderFrequency), Delete (not offered for a task in

@@ -2,7 +2,7 @@ namespace Velreto.Client.EMRReport
 {
     /// <summary>
     /// The xEMRScheduleStatusID values RMar gives a MAR cell that has no administration (the
-    /// back-up MAR, 015 RMar, writes the same values as numbers).
+    /// back-up MAR, EMRBackUpReport's RMar, writes the same values as numbers).
     /// </summary>
     public enum OrderStatus
     {
