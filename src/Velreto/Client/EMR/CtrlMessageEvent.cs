@@ -203,19 +203,19 @@ namespace Velreto.Client.EMR
             }
             if ((this.EventType == 10) || (this.EventType == 13))
             {
-                string str2 = "";
+                string sectionID = "";
                 try
                 {
-                    // The section is optional. If it is missing, the catch leaves str2 empty and
+                    // The section is optional. If it is missing, the catch leaves sectionID empty and
                     // no section condition is added.
-                    str2 = document.SelectSingleNode("/Details/Section/text()").Value.ToString();
+                    sectionID = document.SelectSingleNode("/Details/Section/text()").Value.ToString();
                 }
                 catch
                 {
                 }
-                if (str2.Length > 0)
+                if (sectionID.Length > 0)
                 {
-                    str = str + "<Condition TestType=\"Event\" Test=\"/EventData/Section/text()\" TestDesc=\"Document\" Operator=\"=\" Value=\"" + str2 + "\" ValueType=\"\" ValueDesc=\"SectionID\"/>";
+                    str = str + "<Condition TestType=\"Event\" Test=\"/EventData/Section/text()\" TestDesc=\"Document\" Operator=\"=\" Value=\"" + sectionID + "\" ValueType=\"\" ValueDesc=\"SectionID\"/>";
                 }
             }
             str = str + "</Conditions>";

@@ -24,22 +24,22 @@ namespace Velreto.Client.EMR
 
         public FormEMRWFAdminTaskCreate()
         {
-            Label l1 = new Label();
-            l1.Text = "Subject:";
-            l1.SetBounds(12, 15, 70, 20);
+            Label lblSubject = new Label();
+            lblSubject.Text = "Subject:";
+            lblSubject.SetBounds(12, 15, 70, 20);
             txtSubject = new TextBox();
             txtSubject.Name = "txtSubject";
             txtSubject.SetBounds(88, 12, 320, 22);
-            Label l2 = new Label();
-            l2.Text = "Task:";
-            l2.SetBounds(12, 45, 70, 20);
+            Label lblTask = new Label();
+            lblTask.Text = "Task:";
+            lblTask.SetBounds(12, 45, 70, 20);
             txtMessage = new TextBox();
             txtMessage.Name = "txtMessage";
             txtMessage.Multiline = true;
             txtMessage.SetBounds(88, 42, 320, 100);
-            Label l3 = new Label();
-            l3.Text = "Due in days:";
-            l3.SetBounds(12, 153, 75, 20);
+            Label lblDueDays = new Label();
+            lblDueDays.Text = "Due in days:";
+            lblDueDays.SetBounds(12, 153, 75, 20);
             numDueDays = new NumericUpDown();
             numDueDays.Name = "numDueDays";
             numDueDays.Maximum = 365;
@@ -53,7 +53,7 @@ namespace Velreto.Client.EMR
             btnCancel.Text = "Cancel";
             btnCancel.SetBounds(333, 184, 75, 26);
             btnCancel.DialogResult = DialogResult.Cancel;
-            this.Controls.AddRange(new Control[] { l1, txtSubject, l2, txtMessage, l3, numDueDays, btnSave, btnCancel });
+            this.Controls.AddRange(new Control[] { lblSubject, txtSubject, lblTask, txtMessage, lblDueDays, numDueDays, btnSave, btnCancel });
             this.CancelButton = btnCancel;
             this.Text = "Administrative Task";
             this.ClientSize = new System.Drawing.Size(420, 220);

@@ -902,7 +902,7 @@ namespace Velreto.Client.EMR
         {
             string fName = txtFilePath.Text;
             string tmpError = "";
-            bool flag = true;
+            bool filesFound = true;
             string str = string.Empty;
 
 
@@ -942,7 +942,7 @@ namespace Velreto.Client.EMR
                     // A missing file does not stop the remaining lookups, so every missing file is
                     // listed in one message.
                     tmpError += "Could not locate the required .XML file " + fName + "\n\r";
-                    flag = false;
+                    filesFound = false;
                 }
                 fName = fName.Replace(".xml", ".6nxsd");
                 if (File.Exists(fName))
@@ -968,7 +968,7 @@ namespace Velreto.Client.EMR
                 else
                 {
                     tmpError += "Could not locate the required Schema file " + fName + "\n\r";
-                    flag = false;
+                    filesFound = false;
                 }
                 fName = fName.Replace(".6nxsd", ".dfd");
 
@@ -985,14 +985,14 @@ namespace Velreto.Client.EMR
                 else
                 {
                     tmpError += "Could not locate the required Default Document file " + fName + "\n\r";
-                    flag = false;
+                    filesFound = false;
                 }
             }
             else
             {
                 tmpError += "You must select a file to load\n\r";
             }
-            if (flag)
+            if (filesFound)
             {
                 return string.Empty;
             }

@@ -21,18 +21,18 @@ namespace Velreto.Client.EMR
 
         public frmManualMessage()
         {
-            Label l1 = new Label();
-            l1.Text = "To:";
-            l1.SetBounds(12, 12, 60, 20);
+            Label lblTo = new Label();
+            lblTo.Text = "To:";
+            lblTo.SetBounds(12, 12, 60, 20);
             lstRecipients = new ListBox();
             lstRecipients.SetBounds(76, 12, 310, 60);
             btnRecipients = new Button();
             btnRecipients.Text = "To...";
             btnRecipients.SetBounds(392, 12, 80, 26);
             btnRecipients.Click += new EventHandler(btnRecipients_Click);
-            Label l2 = new Label();
-            l2.Text = "Subject:";
-            l2.SetBounds(12, 84, 60, 20);
+            Label lblSubject = new Label();
+            lblSubject.Text = "Subject:";
+            lblSubject.SetBounds(12, 84, 60, 20);
             txtSubject = new TextBox();
             txtSubject.Name = "txtSubject";
             txtSubject.SetBounds(76, 82, 396, 22);
@@ -49,7 +49,7 @@ namespace Velreto.Client.EMR
             btnCancel.Text = "Cancel";
             btnCancel.SetBounds(397, 300, 75, 26);
             btnCancel.DialogResult = DialogResult.Cancel;
-            this.Controls.AddRange(new Control[] { l1, lstRecipients, btnRecipients, l2, txtSubject, txtMessage, btnSend, btnCancel });
+            this.Controls.AddRange(new Control[] { lblTo, lstRecipients, btnRecipients, lblSubject, txtSubject, txtMessage, btnSend, btnCancel });
             this.CancelButton = btnCancel;
             this.ClientSize = new System.Drawing.Size(484, 336);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;

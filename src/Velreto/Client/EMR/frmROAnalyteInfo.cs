@@ -17,15 +17,15 @@ namespace Velreto.Client.EMR
 
         public frmROAnalyteInfo()
         {
-            Label l1 = new Label();
-            l1.Text = "Analyte:";
-            l1.SetBounds(12, 15, 60, 20);
+            Label lblAnalyte = new Label();
+            lblAnalyte.Text = "Analyte:";
+            lblAnalyte.SetBounds(12, 15, 60, 20);
             txtAnalyte = new TextBox();
             txtAnalyte.Name = "txtAnalyte";
             txtAnalyte.SetBounds(76, 12, 220, 22);
-            Label l2 = new Label();
-            l2.Text = "Show:";
-            l2.SetBounds(12, 45, 60, 20);
+            Label lblShow = new Label();
+            lblShow.Text = "Show:";
+            lblShow.SetBounds(12, 45, 60, 20);
             cmbDetail = new ComboBox();
             cmbDetail.Name = "cmbDetail";
             cmbDetail.Items.AddRange(new object[] { "Value", "Units", "Range", "Flag", "Date" });
@@ -39,7 +39,7 @@ namespace Velreto.Client.EMR
             btnCancel.Text = "Cancel";
             btnCancel.SetBounds(221, 76, 75, 26);
             btnCancel.DialogResult = DialogResult.Cancel;
-            this.Controls.AddRange(new Control[] { l1, txtAnalyte, l2, cmbDetail, btnOK, btnCancel });
+            this.Controls.AddRange(new Control[] { lblAnalyte, txtAnalyte, lblShow, cmbDetail, btnOK, btnCancel });
             this.CancelButton = btnCancel;
             this.Text = "Analyte";
             this.ClientSize = new System.Drawing.Size(308, 112);

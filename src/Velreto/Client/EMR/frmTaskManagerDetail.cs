@@ -242,34 +242,34 @@ namespace Velreto.Client.EMR
             formRecipient.Visible = false;
             formRecipient.StartPosition = FormStartPosition.CenterParent;
             formRecipient.ShowDialog(this);
-            List<string> strs = new List<string>();
-            List<string> strs1 = new List<string>();
+            List<string> addedIDs = new List<string>();
+            List<string> removedIDs = new List<string>();
             // Collects the IDs that were present before and are missing from the dialog's result.
             // These are the removals.
             foreach (DataRow row in this.messageData.Recipient.Rows)
             {
-                string str = row["ID"].ToString();
-                if (formRecipient.dtRecipients.Select(string.Concat("ID = '", str, "'")).Length != 0)
+                string recipientID = row["ID"].ToString();
+                if (formRecipient.dtRecipients.Select(string.Concat("ID = '", recipientID, "'")).Length != 0)
                 {
                     continue;
                 }
-                strs1.Add(str);
+                removedIDs.Add(recipientID);
             }
             // Collects the IDs in the dialog's result that were not present before. These are the
             // additions.
             foreach (DataRow row1 in formRecipient.dtRecipients.Rows)
             {
-                string str1 = row1["ID"].ToString();
-                if (this.messageData.Recipient.Select(string.Concat("ID = '", str1, "'")).Length != 0)
+                string recipientID = row1["ID"].ToString();
+                if (this.messageData.Recipient.Select(string.Concat("ID = '", recipientID, "'")).Length != 0)
                 {
                     continue;
                 }
-                strs.Add(str1);
+                addedIDs.Add(recipientID);
             }
             // The task must keep at least one recipient. The count is current rows plus added
             // minus removed. For example, with 2 current recipients, removing both gives 2 + 0 - 2
             // = 0, so the change is refused and nothing is sent to the server.
-            if (this.messageData.Recipient.Rows.Count + strs.Count - strs1.Count <= 0)
+            if (this.messageData.Recipient.Rows.Count + addedIDs.Count - removedIDs.Count <= 0)
             {
                 MessageBox.Show("This task must have at least one recipient. Delete the task or mark it completed if the task is no longer valid.", "", MessageBoxButtons.OK);
             }
@@ -281,7 +281,7 @@ namespace Velreto.Client.EMR
                     eMR = new Velreto.Server.EMR();
                 }
                 // The added and removed IDs are each sent as a single "|"-joined string.
-                eMR.TaskUpdateRecipientList(eMRWFMessageID, string.Join("|", strs.ToArray()), string.Join("|", strs1.ToArray()), ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                eMR.TaskUpdateRecipientList(eMRWFMessageID, string.Join("|", addedIDs.ToArray()), string.Join("|", removedIDs.ToArray()), ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
                 // The local list is replaced with the dialog's table. AcceptChanges leaves the
                 // merged rows unmodified so they are not seen as pending edits.
                 this.messageData.Recipient.Clear();
