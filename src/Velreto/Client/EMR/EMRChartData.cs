@@ -288,11 +288,11 @@ namespace Velreto.Client.EMR
 				|| dsTaskServerData.Tables["EMRTaskStatus"].PrimaryKey.Length == 0) {
 				this.SetupKey(dsTaskServerData.Tables["EMRTaskStatus"]);
 			}
-			DataRow dr= (DataRow) dsTaskServerData.Tables["EMRTaskStatus"].Rows.Find(new object[] {EMRTaskScheduleID, pdtScheduled});
+			DataRow dr= dsTaskServerData.Tables["EMRTaskStatus"].Rows.Find(new object[] {EMRTaskScheduleID, pdtScheduled});
 			// With no status at the exact time, a status stored one hour later is also taken as a
 			// match.
 			if (dr == null)
-				dr = (DataRow) dsTaskServerData.Tables["EMRTaskStatus"].Rows.Find(new object[] {EMRTaskScheduleID, pdtScheduled.AddHours(1)});
+				dr = dsTaskServerData.Tables["EMRTaskStatus"].Rows.Find(new object[] {EMRTaskScheduleID, pdtScheduled.AddHours(1)});
 			DataRow[] z;
 			if (dr == null) {				
 				z = new DataRow[0];

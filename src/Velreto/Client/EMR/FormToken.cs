@@ -16,7 +16,7 @@ namespace Velreto.Client.EMR
     {
         private DataRow drEvent;
         System.Xml.XmlDocument xEd;
-        private IContainer components = (IContainer)null;
+        private IContainer components = null;
         private ListBox lbxEpisodeTokens;
         private Label label1;
         private Label label2;
@@ -49,7 +49,7 @@ namespace Velreto.Client.EMR
             this.part2 = Value.Substring(InsertLocation);
             Velreto.ServerProxy.EMR emrProxy = new Velreto.Server.EMR();
             DataSet dataSet = emrProxy.EMRWFEpisodeTokensSelect(0, ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
-            this.lbxEpisodeTokens.DataSource = (object)dataSet.Tables[0];
+            this.lbxEpisodeTokens.DataSource = dataSet.Tables[0];
             this.lbxEpisodeTokens.DisplayMember = "Token";
             this.lbxEpisodeTokens.ValueMember = "Token";
             this.xEd = new System.Xml.XmlDocument();
@@ -65,7 +65,7 @@ namespace Velreto.Client.EMR
                 row = dataTable.NewRow();
                 if (index.Attributes["etoken"].Value == "1")
                 {
-                    row["display"] = (object)index.Attributes["displayname"].Value;
+                    row["display"] = index.Attributes["displayname"].Value;
                     string input = index.Attributes["name"].Value;
                     // Any name containing LibraryID collapses to "LibraryID". A trailing "ID" is
                     // then stripped, so "PatientID" becomes "Patient" and every library field
@@ -76,16 +76,16 @@ namespace Velreto.Client.EMR
                     }
                     if (!input.EndsWith("ID"))
                     {
-                        row["name"] = (object)input;
+                        row["name"] = input;
                     }
                     else
                     {
-                        row["name"] = (object)input.Substring(0, input.Length - 2);
+                        row["name"] = input.Substring(0, input.Length - 2);
                     }
                     dataTable.Rows.Add(row);
                 }
             }
-            this.lbxEventTokens.DataSource = (object)dataTable;
+            this.lbxEventTokens.DataSource = dataTable;
             this.lbxEventTokens.DisplayMember = "display";
             this.lbxEventTokens.ValueMember = "name";
             this.Visible = true;
@@ -217,12 +217,12 @@ namespace Velreto.Client.EMR
             this.BackColor = System.Drawing.SystemColors.Window;
             this.ClientSize = new System.Drawing.Size(220, 398);
             this.ControlBox = false;
-            this.Controls.Add((Control)this.btnClose);
-            this.Controls.Add((Control)this.btnInsert);
-            this.Controls.Add((Control)this.label2);
-            this.Controls.Add((Control)this.lbxEventTokens);
-            this.Controls.Add((Control)this.label1);
-            this.Controls.Add((Control)this.lbxEpisodeTokens);
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.btnInsert);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.lbxEventTokens);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lbxEpisodeTokens);
             this.DoubleBuffered = true;
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.Icon = (Icon)componentResourceManager.GetObject("$this.Icon");

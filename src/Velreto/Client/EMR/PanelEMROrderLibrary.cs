@@ -485,7 +485,7 @@ namespace Velreto.Client.EMR
             // Clicking the current primary column flips the direction. Clicking another column
             // moves it to the front and leaves DescFlag as it is, so the new column keeps the
             // current direction.
-            if ((string)SortOrder.First.Value == SortName)
+            if (SortOrder.First.Value == SortName)
             {
                 if (DescFlag == 1)
                 {

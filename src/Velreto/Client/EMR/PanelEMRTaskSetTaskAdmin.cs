@@ -140,7 +140,7 @@ namespace Velreto.Client.EMR
             ClearUI();
             if (cm.Position >= 0)
             {
-                DataRowView k = (DataRowView)dvTaskSets[cm.Position];
+                DataRowView k = dvTaskSets[cm.Position];
                 txtTaskSetDescription.Text = dvTaskSets[cm.Position]["Description"].ToString();
                 txtTaskSetName.Text = dvTaskSets[cm.Position]["TaskSetName"].ToString();				
             }
@@ -339,7 +339,7 @@ namespace Velreto.Client.EMR
                 {
                     TaskRecurrence nTaskRecurrence = new TaskRecurrence();						
                     nTaskRecurrence.LoadRecurrence(row["Recurrence"].ToString());
-                    row["RecurrenceText"] = ((string) nTaskRecurrence.GetDescription());
+                    row["RecurrenceText"] = nTaskRecurrence.GetDescription();
                 }
                 else
                 {

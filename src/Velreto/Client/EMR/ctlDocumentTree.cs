@@ -976,13 +976,13 @@ namespace Velreto.Client.EMR
 				// tree is rebuilt, and subscribers are notified afterwards.
 				if (objFrm.Saved)
 				{
-					int filterType = (int) objFrm.FilterType; 
-					int filterCount = (int) objFrm.FilterCount; 
-					int filterUnit = (int) objFrm.FilterUnit; 
-					int showInprogress = (int) objFrm.ShowInprogress;
-					int showComplete = (int) objFrm.ShowComplete;
-					int showApproved = (int) objFrm.ShowApproved;
-					int showDeleted = (int) objFrm.ShowDeleted;
+					int filterType = objFrm.FilterType; 
+					int filterCount = objFrm.FilterCount; 
+					int filterUnit = objFrm.FilterUnit; 
+					int showInprogress = objFrm.ShowInprogress;
+					int showComplete = objFrm.ShowComplete;
+					int showApproved = objFrm.ShowApproved;
+					int showDeleted = objFrm.ShowDeleted;
 					DateTime beginDate = objFrm.BeginDate;
 					DateTime endDate = objFrm.EndDate;
 

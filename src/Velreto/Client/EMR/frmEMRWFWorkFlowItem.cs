@@ -313,7 +313,7 @@ namespace Velreto.Client.EMR
 			{
 				try
 				{
-					Control cc = (Control)panel1.Controls[p - 1];
+					Control cc = panel1.Controls[p - 1];
 					panel1.Controls.Remove(cc);
 					cc.Dispose();
 				}

@@ -20,7 +20,7 @@ namespace Velreto.Client.EMR
         private int _index;
 
         List<CtrlMessageEvent> controls = new List<CtrlMessageEvent>();
-        private IContainer components = (IContainer)null;
+        private IContainer components = null;
         private Velreto.Client.Common.VelretoButton btnAddEvent;
         private Velreto.Client.Common.VelretoButton btnSave;
         private Velreto.Client.Common.VelretoButton btnCancel;

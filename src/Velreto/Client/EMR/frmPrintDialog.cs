@@ -123,7 +123,7 @@ namespace Velreto.Client.EMR
                 DataView dvCategory = new DataView(dsData.Tables["xEMRChartCategory"], "xEMRChartCategoryID > 0", "ShortDesc", DataViewRowState.CurrentRows);
                 for (int iCat = 0; iCat < dvCategory.Count; iCat++)
                 {
-                    drvCategory = (DataRowView)dvCategory[iCat];
+                    drvCategory = dvCategory[iCat];
 
                     bool bDisplayCategory = true;
                     // A security result of 3 hides the category. The type checks below treat any
@@ -215,7 +215,7 @@ namespace Velreto.Client.EMR
                 
                 for (int i = 0; i < dvTypes.Count; i++)
                 {
-                    DataRowView drvTypeMatch = (DataRowView)dvTypes[i];
+                    DataRowView drvTypeMatch = dvTypes[i];
                     Int32 iGroupFlag = (Int32)drvTypeMatch["GroupFlag"];
                     if (iGroupFlag == 1)
                     {

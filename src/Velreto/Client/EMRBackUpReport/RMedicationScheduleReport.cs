@@ -173,7 +173,7 @@ namespace Velreto.Client.EMRBackUpReport
         {
             // Occurrences that fall during a transfer are left out entirely, and the row is not
             // modified.
-            if (Velreto.Client.EMRReport.Common.IsTaskOccurrenceDuringTransfer((DataRow)prowTarget, pdtScheduled, null, pstrFilter, false)) return false;
+            if (Velreto.Client.EMRReport.Common.IsTaskOccurrenceDuringTransfer(prowTarget, pdtScheduled, null, pstrFilter, false)) return false;
             // This rounds the time down to the hour for grouping. For example, 3/10/24 14:35
             // becomes "3/10/24 2:00 P" here and "03/10/2024 14:00" in the 24-hour field.
             prowTarget["ScheduleDateByHour"] = new DateTime(pdtScheduled.Year, pdtScheduled.Month, pdtScheduled.Day,pdtScheduled.Hour,0,0).ToString("M/d/yy h:mm t");

@@ -305,7 +305,7 @@ namespace Velreto.Client.EMRBackUpReport
                         // Occurrences are generated from BeginDate up to the clipped end, so no
                         // recurring row falls outside the report window or after the schedule end
                         // or order discontinuation.
-                        foreach (DateTime dtRecurrence in tr.GetOccurrences(BeginDate, dtEndDateRecurrence,(string)(drSched["Recurrence"].ToString())))
+                        foreach (DateTime dtRecurrence in tr.GetOccurrences(BeginDate, dtEndDateRecurrence,drSched["Recurrence"].ToString()))
                         {
                             DataRow dr = dt.NewRow();
                             // The admin match uses the occurrence time as text, so an

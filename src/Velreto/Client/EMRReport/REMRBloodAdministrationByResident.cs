@@ -81,13 +81,13 @@ namespace Velreto.Client.EMRReport
 					{
 						for (int j=0; j < ar.Count; j++)
 						{
-							DateTime dtScheduledDate = (DateTime)ar[j];
+							DateTime dtScheduledDate = ar[j];
 
 							if (SetCompletionData(ref drOrder, dtScheduledDate, "EMRTaskScheduleID=" + intEMRTaskScheduleID + " AND TaskDate='" + ar[j].ToString() + "'", intEMRTaskScheduleID, true))
 							{
 								dtOrders.ImportRow(drOrder);
 								DataRow dr = dtOrders.Rows[dtOrders.Rows.Count-1];
-								dr["TaskDate"] = ((DateTime)ar[j]).ToString("M/d/yy h:mm t");
+								dr["TaskDate"] = ar[j].ToString("M/d/yy h:mm t");
 							}
 						}
 					}

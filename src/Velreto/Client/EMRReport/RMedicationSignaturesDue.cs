@@ -101,7 +101,7 @@ namespace Velreto.Client.EMRReport
             ((CrystalDecisions.CrystalReports.Engine.FormulaFieldDefinition)oFld).Text = "'" + xmlDoc.SelectSingleNode("/Report/Parameter[@name='Page Break by Resident']/@PageBreakByResident").Value + "'";
 
             // Only the first result table is bound, to the report's first table.
-            rptMedicationSignaturesDue.Database.Tables[0].SetDataSource((DataTable)dsResult.Tables[0]);
+            rptMedicationSignaturesDue.Database.Tables[0].SetDataSource(dsResult.Tables[0]);
             
             return rptMedicationSignaturesDue;
         }
