@@ -150,8 +150,7 @@ namespace Velreto.Client.EMR
                     {
                         // Non-numeric or out-of-range text throws here and is reported as not
                         // numeric.
-                        int tmp = Convert.ToInt32(this.txtBackupCount.Text);
-                        BackupCount = tmp;
+                        BackupCount = Convert.ToInt32(this.txtBackupCount.Text);
                     }
                     catch
                     {

@@ -173,8 +173,7 @@ namespace Velreto.Client.EMR
                 }
                 foreach (DataRow row in this.messageData.Recipient.Rows)
                 {
-                    TextBox str = this.txtTo;
-                    str.Text = string.Concat(str.Text, row["Name"].ToString(), "\r\n");
+                    this.txtTo.Text = string.Concat(this.txtTo.Text, row["Name"].ToString(), "\r\n");
                 }
                 this.lblPriority.Text = messageInfoRow.Priority;
                 text = "";
@@ -192,12 +191,9 @@ namespace Velreto.Client.EMR
                 if (this.lblStatus.Left + this.lblStatus.Width > this.lblDue.Left)
                 {
                     int left = this.lblDue.Left - (this.lblStatus.Left + this.lblStatus.Width);
-                    int num = this.lblDue.Left;
-                    this.lblDue.Left = num + (left + 8);
-                    num = this.lblDueDate.Left;
-                    this.lblDueDate.Left = num + (left + 8);
-                    num = this.lblDueDate.Width - (left + 8);
-                    this.lblDueDate.Width = num;
+                    this.lblDue.Left = this.lblDue.Left + (left + 8);
+                    this.lblDueDate.Left = this.lblDueDate.Left + (left + 8);
+                    this.lblDueDate.Width = this.lblDueDate.Width - (left + 8);
                 }
                 this.dgCompletion.AutoGenerateColumns = false;
                 this.dgCompletion.DataSource = this.messageData.Criteria;
@@ -290,8 +286,7 @@ namespace Velreto.Client.EMR
                 this.txtTo.Clear();
                 foreach (DataRow row2 in this.messageData.Recipient.Rows)
                 {
-                    TextBox str2 = this.txtTo;
-                    str2.Text = string.Concat(str2.Text, row2["Name"].ToString(), "\r\n");
+                    this.txtTo.Text = string.Concat(this.txtTo.Text, row2["Name"].ToString(), "\r\n");
                 }
             }
             eMR = null;
