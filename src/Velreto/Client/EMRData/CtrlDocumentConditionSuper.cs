@@ -188,21 +188,17 @@ namespace Velreto.Client.EMRData
                 case "CheckGroupMulti":
                 case "Diagnosis":
                 case "":
-                    CtrlConditionText _ct1 = new CtrlConditionText(CtrlConditionText.TextValueType.AllText);
-                    this.objResponse = _ct1;
+                    this.objResponse = new CtrlConditionText(CtrlConditionText.TextValueType.AllText);
                     break;
                 case "SYSTEMInt":
                 case "TextInt":
-                    CtrlConditionText _ct2 = new CtrlConditionText(CtrlConditionText.TextValueType.Integer);
-                    this.objResponse = _ct2;
+                    this.objResponse = new CtrlConditionText(CtrlConditionText.TextValueType.Integer);
                     break;
                 case "TextDec":
-                    CtrlConditionText _ct3 = new CtrlConditionText(CtrlConditionText.TextValueType.Decimal);
-                    this.objResponse = _ct3;
+                    this.objResponse = new CtrlConditionText(CtrlConditionText.TextValueType.Decimal);
                     break;
                 case "Time":
-                    CtrlConditionText _ct4 = new CtrlConditionText(CtrlConditionText.TextValueType.Time);
-                    this.objResponse = _ct4;
+                    this.objResponse = new CtrlConditionText(CtrlConditionText.TextValueType.Time);
                     break;
                 case "CheckListSingle":
                 case "CheckListMulti":
@@ -218,20 +214,16 @@ namespace Velreto.Client.EMRData
                     break;
                 case "Location":
                 case "SYSTEMBed":
-                    CtrlConditionLocation _ccl2 = new CtrlConditionLocation(CtrlConditionLocation.LookupType.Bed);
-                    this.objResponse = _ccl2;
+                    this.objResponse = new CtrlConditionLocation(CtrlConditionLocation.LookupType.Bed);
                     break;
                 case "SYSTEMUnit":
-                    CtrlConditionLocation _ccl1 = new CtrlConditionLocation(CtrlConditionLocation.LookupType.Unit);
-                    this.objResponse = _ccl1;
+                    this.objResponse = new CtrlConditionLocation(CtrlConditionLocation.LookupType.Unit);
                     break;
                 case "Analyte":
-                    CtrlConditionAnalyte _cca1 = new CtrlConditionAnalyte();
-                    this.objResponse = _cca1;
+                    this.objResponse = new CtrlConditionAnalyte();
                     break;
                 case "SYSTEMRoom":
-                    CtrlConditionLocation _ccL3 = new CtrlConditionLocation(CtrlConditionLocation.LookupType.Room);
-                    this.objResponse = _ccL3;
+                    this.objResponse = new CtrlConditionLocation(CtrlConditionLocation.LookupType.Room);
                     break;
                 case "Date":
                 case "DateTime":
