@@ -94,35 +94,35 @@ namespace Velreto.Client.Admin
             dsServicePricing = maintenance.TripleServiceSelect(((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID, InsuranceID, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
             if (dgServicePricing.TableStyles.Count == 0)
             {
-                var tableStyle1 = new DataGridTableStyle();
-                tableStyle1.RowHeadersVisible = false;
-                tableStyle1.MappingName = "TripleService";
-                var column1 = new DataGridTextBoxColumnCustom();
-                column1.MappingName = "ServiceIDName";
-                column1.HeaderText = "Service";
-                column1.Width = 296;
-                var column2 = new DataGridShortDateColumn();
-                column2.MappingName = "StartDate";
-                column2.HeaderText = "Effective Date";
-                column2.Width = 102;
-                var column3 = new DataGridMoneyColumn();
-                column3.MappingName = "ReimbursementPrice";
-                column3.HeaderText = "Reimbursement";
-                column3.Width = 102;
-                var column4 = new DataGridTextBoxColumnCustom();
-                column4.MappingName = "Billable";
-                column4.HeaderText = "Billable Status";
-                column4.Width = 102;
-                var column5 = new DataGridMoneyColumn();
-                column5.MappingName = "Allowable";
-                column5.HeaderText = "Allowable";
-                column5.Width = 102;
-                AddGridColumn(column1, tableStyle1);
-                AddGridColumn(column2, tableStyle1);
-                AddGridColumn(column3, tableStyle1);
-                AddGridColumn(column4, tableStyle1);
-                AddGridColumn(column5, tableStyle1);
-                dgServicePricing.TableStyles.Add(tableStyle1);
+                var tableStyle = new DataGridTableStyle();
+                tableStyle.RowHeadersVisible = false;
+                tableStyle.MappingName = "TripleService";
+                var serviceColumn = new DataGridTextBoxColumnCustom();
+                serviceColumn.MappingName = "ServiceIDName";
+                serviceColumn.HeaderText = "Service";
+                serviceColumn.Width = 296;
+                var startDateColumn = new DataGridShortDateColumn();
+                startDateColumn.MappingName = "StartDate";
+                startDateColumn.HeaderText = "Effective Date";
+                startDateColumn.Width = 102;
+                var reimbursementColumn = new DataGridMoneyColumn();
+                reimbursementColumn.MappingName = "ReimbursementPrice";
+                reimbursementColumn.HeaderText = "Reimbursement";
+                reimbursementColumn.Width = 102;
+                var billableColumn = new DataGridTextBoxColumnCustom();
+                billableColumn.MappingName = "Billable";
+                billableColumn.HeaderText = "Billable Status";
+                billableColumn.Width = 102;
+                var allowableColumn = new DataGridMoneyColumn();
+                allowableColumn.MappingName = "Allowable";
+                allowableColumn.HeaderText = "Allowable";
+                allowableColumn.Width = 102;
+                AddGridColumn(serviceColumn, tableStyle);
+                AddGridColumn(startDateColumn, tableStyle);
+                AddGridColumn(reimbursementColumn, tableStyle);
+                AddGridColumn(billableColumn, tableStyle);
+                AddGridColumn(allowableColumn, tableStyle);
+                dgServicePricing.TableStyles.Add(tableStyle);
             }
             // The data source is cleared first so the grid rebinds to the newly loaded table.
             dgServicePricing.DataSource = null;
@@ -1007,10 +1007,10 @@ namespace Velreto.Client.Admin
         private bool IsValid()
         {
             var message = "";
-            var num1 = new Decimal();
-            var num2 = new Decimal();
-            var num3 = new Decimal();
-            var num4 = new Decimal();
+            var mpprAllowable = new Decimal();
+            var mpprReimbursement = new Decimal();
+            var rvuIndex = new Decimal();
+            var reimbursement = new Decimal();
             DataRow row = dsInsurance.Tables["TripleIns"].Rows.Find(ctlInsuranceDisplay1.InsuranceID);
             // Medicaid codes are required only for this payer combination; index 0 is treated as
             // "none chosen", so SelectedIndex <= 0 fails.
@@ -1029,18 +1029,18 @@ namespace Velreto.Client.Admin
                 message += "Effective Date required\r\n";
             else if (!dtpcStartDate.CheckValidDate())
                 message += "Invalid Effective Date\r\n";
-            string str1 = txtReimbursement.Text.Replace("$", "");
-            if (str1.Length > 0)
+            string reimbursementText = txtReimbursement.Text.Replace("$", "");
+            if (reimbursementText.Length > 0)
             {
                 try
                 {
-                    num4 = Convert.ToDecimal(str1);
-                    if (num4 < Decimal.Zero)
+                    reimbursement = Convert.ToDecimal(reimbursementText);
+                    if (reimbursement < Decimal.Zero)
                         message += "Invalid Reimbursement Price\r\n";
-                    else if (num4 % new Decimal(1, 0, 0, false, 2) > Decimal.Zero)
+                    else if (reimbursement % new Decimal(1, 0, 0, false, 2) > Decimal.Zero)
                         message += "Invalid Reimbursement Price\r\n";
                     else
-                        txtReimbursement.Text = str1;
+                        txtReimbursement.Text = reimbursementText;
                 }
                 catch
                 {
@@ -1049,19 +1049,19 @@ namespace Velreto.Client.Admin
             }
             else
                 message += "Reimbursement Price required\r\n";
-            string str2 = txtAllowable.Text.Replace("$", "");
-            var num5 = new Decimal();
-            if (str2.Length > 0)
+            string allowableText = txtAllowable.Text.Replace("$", "");
+            var allowable = new Decimal();
+            if (allowableText.Length > 0)
             {
                 try
                 {
-                    num5 = Convert.ToDecimal(str2);
-                    if (num5 < Decimal.Zero)
+                    allowable = Convert.ToDecimal(allowableText);
+                    if (allowable < Decimal.Zero)
                         message += "Invalid Allowable Price\r\n";
-                    else if (num5 % new Decimal(1, 0, 0, false, 2) > Decimal.Zero)
+                    else if (allowable % new Decimal(1, 0, 0, false, 2) > Decimal.Zero)
                         message += "Invalid Allowable Price\r\n";
                     else
-                        txtAllowable.Text = str2;
+                        txtAllowable.Text = allowableText;
                 }
                 catch
                 {
@@ -1070,18 +1070,18 @@ namespace Velreto.Client.Admin
             }
             else
                 message += "Allowable Price required\r\n";
-            string str3 = txtMPPRAllowable.Text.Replace("$", "");
-            if (str3.Length > 0)
+            string mpprAllowableText = txtMPPRAllowable.Text.Replace("$", "");
+            if (mpprAllowableText.Length > 0)
             {
                 try
                 {
-                    num1 = Convert.ToDecimal(str3);
-                    if (num1 < Decimal.Zero)
+                    mpprAllowable = Convert.ToDecimal(mpprAllowableText);
+                    if (mpprAllowable < Decimal.Zero)
                         message += "Invalid MPPR Allowable Price\r\n";
-                    else if (num1 % new Decimal(1, 0, 0, false, 2) > Decimal.Zero)
+                    else if (mpprAllowable % new Decimal(1, 0, 0, false, 2) > Decimal.Zero)
                         message += "Invalid MPPR Allowable Price\r\n";
                     else
-                        txtMPPRAllowable.Text = str3;
+                        txtMPPRAllowable.Text = mpprAllowableText;
                 }
                 catch
                 {
@@ -1090,18 +1090,18 @@ namespace Velreto.Client.Admin
             }
             else
                 txtMPPRAllowable.Text = "0.00";
-            string str4 = txtMPPRReimbursementPrice.Text.Replace("$", "");
-            if (str4.Length > 0)
+            string mpprReimbursementText = txtMPPRReimbursementPrice.Text.Replace("$", "");
+            if (mpprReimbursementText.Length > 0)
             {
                 try
                 {
-                    num2 = Convert.ToDecimal(str4);
-                    if (num2 < Decimal.Zero)
+                    mpprReimbursement = Convert.ToDecimal(mpprReimbursementText);
+                    if (mpprReimbursement < Decimal.Zero)
                         message += "Invalid MPPR Reimbursement Price\r\n";
-                    else if (num2 % new Decimal(1, 0, 0, false, 2) > Decimal.Zero)
+                    else if (mpprReimbursement % new Decimal(1, 0, 0, false, 2) > Decimal.Zero)
                         message += "Invalid MPPR Reimbursement Price\r\n";
                     else
-                        txtMPPRReimbursementPrice.Text = str4;
+                        txtMPPRReimbursementPrice.Text = mpprReimbursementText;
                 }
                 catch
                 {
@@ -1112,18 +1112,18 @@ namespace Velreto.Client.Admin
                 txtMPPRReimbursementPrice.Text = "0.00";
             // Stripping "$" here matters because PopulateUI and the edit path fill these boxes
             // with currency-formatted text, and Convert.ToDecimal would fail on the symbol.
-            string str5 = txtRVUIndex.Text.Replace("$", "");
-            if (str5.Length > 0)
+            string rvuIndexText = txtRVUIndex.Text.Replace("$", "");
+            if (rvuIndexText.Length > 0)
             {
                 try
                 {
-                    num3 = Convert.ToDecimal(str5);
-                    if (num3 < Decimal.Zero)
+                    rvuIndex = Convert.ToDecimal(rvuIndexText);
+                    if (rvuIndex < Decimal.Zero)
                         message += "Invalid RVU Index\r\n";
-                    else if (num3 % new Decimal(1, 0, 0, false, 2) > Decimal.Zero)
+                    else if (rvuIndex % new Decimal(1, 0, 0, false, 2) > Decimal.Zero)
                         message += "Invalid RVU Index\r\n";
                     else
-                        txtRVUIndex.Text = str5;
+                        txtRVUIndex.Text = rvuIndexText;
                 }
                 catch
                 {
@@ -1137,9 +1137,9 @@ namespace Velreto.Client.Admin
             // would otherwise match its own row and be rejected.
             if (message.Length == 0 && (EditID == 0 || EditID > 0 && EditDate != DateTime.Parse(dtpcStartDate.Text)))
             {
-                foreach (DataRow row1 in dsServicePricing.Tables["TripleService"].Rows)
+                foreach (DataRow pricingRow in dsServicePricing.Tables["TripleService"].Rows)
                 {
-                    if ((int)cmbService.SelectedValue == (int)row1["ServiceID"] && DateTime.Parse(dtpcStartDate.Text) == (DateTime)row1["StartDate"])
+                    if ((int)cmbService.SelectedValue == (int)pricingRow["ServiceID"] && DateTime.Parse(dtpcStartDate.Text) == (DateTime)pricingRow["StartDate"])
                     {
                         message += "You have already entered pricing for that Service and Effective date\r\n";
                         break;
@@ -1151,29 +1151,29 @@ namespace Velreto.Client.Admin
                 MessageBox.Show(message);
                 return false;
             }
-            var str6 = "";
-            bool flag1 = false;
-            bool flag2 = false;
+            var warning = "";
+            bool mpprAllowableZero = false;
+            bool mpprReimbursementZero = false;
             // The MPPR warning needs all three switches: the service's EnforceMPPR flag, the
             // payer's UseMPPR flag and the facility setting read in Initialize. It only warns and
             // never blocks the save, which is why true is returned after it.
             if ((int)dsService.Tables["Service"].Select("ServiceID=" + cmbService.SelectedValue, "", DataViewRowState.CurrentRows)[0]["EnforceMPPR"] == 1 && (int)row["UseMPPR"] == 1 && EnforceMPPR)
             {
-                if (num1 == Decimal.Zero)
-                    flag1 = true;
-                if (num2 == Decimal.Zero)
-                    flag2 = true;
+                if (mpprAllowable == Decimal.Zero)
+                    mpprAllowableZero = true;
+                if (mpprReimbursement == Decimal.Zero)
+                    mpprReimbursementZero = true;
                 // Only both MPPR amounts being zero triggers the warning; one non-zero value is
                 // enough.
-                if (flag1 & flag2)
+                if (mpprAllowableZero & mpprReimbursementZero)
                 {
-                    str6 += "Without correction the following errors may cause Billing Exceptions\r\n";
-                    str6 += "     A value greater than 0 should be provided for MPPR Allowable Price or MPPR Reimbursement Price\r\n";
+                    warning += "Without correction the following errors may cause Billing Exceptions\r\n";
+                    warning += "     A value greater than 0 should be provided for MPPR Allowable Price or MPPR Reimbursement Price\r\n";
                 }
             }
-            if (str6.Length > 0)
+            if (warning.Length > 0)
             {
-                MessageBox.Show(str6, "Pricing Warning...");
+                MessageBox.Show(warning, "Pricing Warning...");
             }
             return true;
         }
@@ -1229,17 +1229,17 @@ namespace Velreto.Client.Admin
         {
             var bindingContext = (CurrencyManager)BindingContext[dsServicePricing.Tables["TripleService"]];
             int position = 0;
-            bool flag1 = false;
+            bool found = false;
             foreach (DataRow row in dsServicePricing.Tables["TripleService"].Rows)
             {
                 if ((int)row["XREFInsuranceServiceLocationID"] == TripleID)
                 {
-                    flag1 = true;
+                    found = true;
                     break;
                 }
                 ++position;
             }
-            if (!flag1)
+            if (!found)
                 return;
             bindingContext.Position = position;
         }
