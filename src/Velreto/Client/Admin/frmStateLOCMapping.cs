@@ -260,21 +260,21 @@ namespace Velreto.Client.Admin
             this.ds.Tables["xStateMedicaidLOC"].Rows.Add(row);
             // Codes equal to 'X' are hidden. The blank row's empty Code sorts ahead of every other
             // code.
-            DataView view2 = new DataView(this.ds.Tables["xStateMedicaidLOC"], "Code <> 'X'", "Code ASC", DataViewRowState.CurrentRows);
-            foreach (DataRowView view3 in view)
+            DataView dvStateMedicaidLOC = new DataView(this.ds.Tables["xStateMedicaidLOC"], "Code <> 'X'", "Code ASC", DataViewRowState.CurrentRows);
+            foreach (DataRowView drvLevelOfCare in view)
             {
-                int num2 = 0;
-                int num3 = 0;
+                int xrefLevelOfCareID = 0;
+                int stateMedicaidLOCID = 0;
                 // Only the first cross-reference row for a level is used. No match gives 0 and 0,
                 // which selects the blank choice.
-                DataRow[] rowArray = this.ds.Tables["XREFStateMedicaidLOCLevelofCare"].Select("xLevelOfCareID = " + ((int) view3["xLevelOfCareID"]));
+                DataRow[] rowArray = this.ds.Tables["XREFStateMedicaidLOCLevelofCare"].Select("xLevelOfCareID = " + ((int) drvLevelOfCare["xLevelOfCareID"]));
                 if (rowArray.Length > 0)
                 {
-                    num2 = (int) rowArray[0]["XREFStateMedicaidLOCLevelofCareID"];
-                    num3 = (int) rowArray[0]["xStateMedicaidLOCID"];
+                    xrefLevelOfCareID = (int) rowArray[0]["XREFStateMedicaidLOCLevelofCareID"];
+                    stateMedicaidLOCID = (int) rowArray[0]["xStateMedicaidLOCID"];
                 }
                 ucStateLOCMapping mapping = new ucStateLOCMapping();
-                mapping.Initialize(num2, num3, view3, view2);
+                mapping.Initialize(xrefLevelOfCareID, stateMedicaidLOCID, drvLevelOfCare, dvStateMedicaidLOC);
                 this.panel1.Controls.Add(mapping);
             }
             this.RedrawControls();
