@@ -23,9 +23,9 @@ namespace Velreto.Client.AdminReport
             document.LoadXml(Params);
             Velreto.Server.MaintenanceReport report = new Velreto.Server.MaintenanceReport();
             int masterID = Convert.ToInt32(document.SelectSingleNode("/Report/Parameter[@name='Insurance Payor']/@MasterID").Value.ToString());
-            string str = document.SelectSingleNode("/Report/Parameter[@name='Insurance Payor']/@MasterText").Value.ToString();
+            string masterPayorText = document.SelectSingleNode("/Report/Parameter[@name='Insurance Payor']/@MasterText").Value.ToString();
             int payorID = Convert.ToInt32(document.SelectSingleNode("/Report/Parameter[@name='Insurance Payor']/@PayorID").Value.ToString());
-            string str2 = document.SelectSingleNode("/Report/Parameter[@name='Insurance Payor']/@PayorText").Value.ToString();
+            string payorText = document.SelectSingleNode("/Report/Parameter[@name='Insurance Payor']/@PayorText").Value.ToString();
             // When the payor matches the master (for example MasterID 5, PayorID 5), the server is
             // sent payorID 0 instead of repeating the same ID.
             if (masterID == payorID)
@@ -54,7 +54,7 @@ namespace Velreto.Client.AdminReport
             ((FormulaFieldDefinition) ((FieldObject) pricing.ReportDefinition.ReportObjects["fldReportTitle"]).DataSource).Text = "'Service Pricing Report'";
             ((FormulaFieldDefinition) ((FieldObject) pricing.ReportDefinition.ReportObjects["fldReportNumber"]).DataSource).Text = "'ADM302'";
             ((FormulaFieldDefinition) ((FieldObject) pricing.ReportDefinition.ReportObjects["fldUser"]).DataSource).Text = "'Username: " + ((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName.ToString().Replace("'", "''") + "'";
-            ((FormulaFieldDefinition) ((FieldObject) pricing.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Insurance: " + str.Replace("'", "''") + "/" + str2.Replace("'", "''") + "'";
+            ((FormulaFieldDefinition) ((FieldObject) pricing.ReportDefinition.ReportObjects["fldParameter1"]).DataSource).Text = "'Insurance: " + masterPayorText.Replace("'", "''") + "/" + payorText.Replace("'", "''") + "'";
             ((FormulaFieldDefinition) ((FieldObject) pricing.ReportDefinition.ReportObjects["fldParameter2"]).DataSource).Text = "'Service: " + document.SelectSingleNode("/Report/Parameter[@name='Service Group']/@textvalue").Value.Replace("'", "''") + "'";
             ((FormulaFieldDefinition) ((FieldObject) pricing.ReportDefinition.ReportObjects["fldParameter3"]).DataSource).Text = "'Begin Date: " + document.SelectSingleNode("/Report/Parameter[@name='Begin Date']/@value").Value + "'";
             ((FormulaFieldDefinition) ((FieldObject) pricing.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text = "'End Date: " + document.SelectSingleNode("/Report/Parameter[@name='End Date']/@value").Value + "'";
