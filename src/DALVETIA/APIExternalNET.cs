@@ -4,8 +4,9 @@ namespace DALVETIA
 {
     #region Event Structs
 
-    // The reader and tag event structures stand in PELRETEC.43.cs (the V43 layout the API
-    // returns); only the callback signatures are declared here.
+    // The reader and tag event structures (rfReaderEvent_t, rfTagEvent_t) stand with the other
+    // rf structures of this namespace (the V43 layout the API returns); only the callback
+    // signatures are declared here.
 
     #region Registered_Function
     /// <summary>

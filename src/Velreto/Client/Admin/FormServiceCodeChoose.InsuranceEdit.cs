@@ -1,8 +1,7 @@
 namespace Velreto.Client.Admin
 {
 	/// <summary>
-	/// The code chooser opened from FormInsuranceEdit (kept apart so the chooser builds while
-	/// FormInsuranceEdit waits for the billing part).
+	/// The code chooser opened from FormInsuranceEdit.
 	/// </summary>
 	public partial class FormServiceCodeChoose
 	{
