@@ -3135,7 +3135,7 @@ namespace Velreto.Client.Main
                     ExitApplication();
                     return;
                 }
-                // RespondToLoginResult can turn the result into Success and return the password to
+                // RespondToLoginResult can turn the result into LOGIN_SUCCESS and return the password to
                 // log in with.
                 if (AuthenticationReasonCode == SecurityContext.LoginReturnCodes.LOGIN_SUCCESS)
                     sContext.Login(e.Username, strPassword, -1);
