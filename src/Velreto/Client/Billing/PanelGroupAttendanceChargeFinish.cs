@@ -49,10 +49,10 @@ namespace Velreto.Client.Billing
         this.ParentPanel = ParentPanel;
         // The first BaseInfo row holds the batch header. An empty table throws here.
         DataRow row = dsData.Tables["BaseInfo"].Rows[0];
-        int num1 = (int) row["NumTrans"];
-        int num2 = dsData.Tables["DetailInfo"].Rows.Count;
+        int manualCount = (int) row["NumTrans"];
+        int autoCount = dsData.Tables["DetailInfo"].Rows.Count;
         // Manual count minus automatic count. For example, 12 entered and 10 detail rows gives 2.
-        int num3 = num1 - num2;
+        int difference = manualCount - autoCount;
         RptGroupAttendanceCharge groupAttendanceCharge = new RptGroupAttendanceCharge();
         ((ReportDocument) groupAttendanceCharge).SetDataSource((object) dsData);
         ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + (((SecurityContext) Cache.GetCacheObject("SecurityContext")).OrgUnitName ?? "").Replace("'", "''") + "'";
@@ -62,20 +62,20 @@ namespace Velreto.Client.Billing
         ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldServiceDate"]).DataSource).Text = "'" + ((DateTime) row["ServiceDate"]).ToString("MM/dd/yyyy") + "'";
         ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'Group Attendance Charge Post'";
         ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'FIN152'";
-        ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldManual"]).DataSource).Text = "'" + num1.ToString() + "'";
-        ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldAuto"]).DataSource).Text = "'" + num2.ToString() + "'";
-        ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldDiff"]).DataSource).Text = "'" + num3.ToString() + "'";
+        ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldManual"]).DataSource).Text = "'" + manualCount.ToString() + "'";
+        ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldAuto"]).DataSource).Text = "'" + autoCount.ToString() + "'";
+        ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldDiff"]).DataSource).Text = "'" + difference.ToString() + "'";
         // Fallback name used when no free slot is found. In that case the loop below also ends at
         // 999999, so both paths agree.
         string reportPDFpath1 = AppDomain.CurrentDomain.BaseDirectory + "temp\\report" + (object) 999999 + ".pdf";
-        int num4 = 0;
+        int fileNumber = 0;
         // Probes report0.pdf, report1.pdf and so on for the first name that does not exist yet, so
         // an earlier export is not overwritten.
-        while (num4 < 999999)
+        while (fileNumber < 999999)
         {
           try
           {
-            string path = AppDomain.CurrentDomain.BaseDirectory + "temp\\report" + (object) num4 + ".pdf";
+            string path = AppDomain.CurrentDomain.BaseDirectory + "temp\\report" + (object) fileNumber + ".pdf";
             // Opening succeeds only if the file exists. It is closed at once because it is only a
             // probe.
             new FileStream(path, FileMode.Open, FileAccess.Read).Close();
@@ -83,18 +83,18 @@ namespace Velreto.Client.Billing
           catch (FileNotFoundException ex)
           {
             // A missing file means this number is free.
-            reportPDFpath1 = AppDomain.CurrentDomain.BaseDirectory + "temp\\report" + (object) num4 + ".pdf";
+            reportPDFpath1 = AppDomain.CurrentDomain.BaseDirectory + "temp\\report" + (object) fileNumber + ".pdf";
             break;
           }
           catch
           {
           }
           // Any other failure, such as a locked file, also moves on to the next number.
-          ++num4;
+          ++fileNumber;
         }
         // The export target is rebuilt from the same counter, so it names the file that the upload
         // reads.
-        string reportPDFpath2 = AppDomain.CurrentDomain.BaseDirectory + "temp\\report" + (object) num4 + ".pdf";
+        string reportPDFpath2 = AppDomain.CurrentDomain.BaseDirectory + "temp\\report" + (object) fileNumber + ".pdf";
         DiskFileDestinationOptions fileDestinationOptions = new DiskFileDestinationOptions();
         ExportOptions exportOptions = ((ReportDocument) groupAttendanceCharge).ExportOptions;
         exportOptions.ExportFormatType = ExportFormatType.PortableDocFormat;

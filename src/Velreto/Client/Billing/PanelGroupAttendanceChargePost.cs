@@ -64,16 +64,16 @@ namespace Velreto.Client.Billing
         this.dsData = billing.ProcessGroupChargePostSelect(this.ProcessGroupChargeID, ((SecurityContext) Cache.GetCacheObject("SecurityContext")).GenerateKey());
         int count = this.dsData.Tables["DetailInfo"].Rows.Count;
         DataRow row = this.dsData.Tables["BaseInfo"].Rows[0];
-        int num1 = (int) row["NumTrans"];
+        int manualCount = (int) row["NumTrans"];
         // Manual count minus detail rows. For example, 12 and 12 gives 0 and enables Post, while
         // 12 and 11 gives 1 and blocks it.
-        int num2 = num1 - count;
-        this.lblManual.Text = num1.ToString();
+        int difference = manualCount - count;
+        this.lblManual.Text = manualCount.ToString();
         this.lblAuto.Text = count.ToString();
-        this.lblDifference.Text = num2.ToString();
+        this.lblDifference.Text = difference.ToString();
         // Any nonzero difference, positive or negative, disables posting and shows the difference
         // in red.
-        if (num2 != 0)
+        if (difference != 0)
         {
           this.lblDifference.ForeColor = Color.Red;
           this.btnPost.Enabled = false;
@@ -92,9 +92,9 @@ namespace Velreto.Client.Billing
         ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldServiceDate"]).DataSource).Text = "'" + ((DateTime) row["ServiceDate"]).ToString("MM/dd/yyyy") + "'";
         ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'Group Attendance Charge Batch'";
         ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'FIN151'";
-        ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldManual"]).DataSource).Text = "'" + num1.ToString() + "'";
+        ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldManual"]).DataSource).Text = "'" + manualCount.ToString() + "'";
         ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldAuto"]).DataSource).Text = "'" + count.ToString() + "'";
-        ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldDiff"]).DataSource).Text = "'" + num2.ToString() + "'";
+        ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldDiff"]).DataSource).Text = "'" + difference.ToString() + "'";
         this.objEditReport = (ReportClass) groupAttendanceCharge;
         this.crystalReportViewer1.ReportSource = (object) groupAttendanceCharge;
         ((SecurityContext) Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(this.Controls, "Group Attendance Charge Entry Post");
@@ -267,22 +267,22 @@ namespace Velreto.Client.Billing
       Cursor.Current = Cursors.WaitCursor;
       Velreto.ServerProxy.Billing billing = new Velreto.Server.Billing();
       // The fourth argument 0 asks to post without taking over a batch another user holds.
-      int num1 = billing.ProcessGroupChargePost(this.ProcessGroupChargeID, ((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName, ((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserID, 0, ((SecurityContext) Cache.GetCacheObject("SecurityContext")).GenerateKey());
+      int postResult = billing.ProcessGroupChargePost(this.ProcessGroupChargeID, ((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName, ((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserID, 0, ((SecurityContext) Cache.GetCacheObject("SecurityContext")).GenerateKey());
       Cursor.Current = Cursors.Default;
       // Negative results are failures. -2 means another user holds the batch, and -900 means the
       // batch state does not allow posting.
-      if (num1 < 0)
+      if (postResult < 0)
       {
-        if (num1 == -2)
+        if (postResult == -2)
         {
           // Choosing No leaves the panel as it is with nothing posted.
           if (MessageBox.Show("Another User has control of this batch. Would you like to take control?", "Group Charge", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
           {
             Cursor.Current = Cursors.WaitCursor;
             // Retries with 1 to take control of the batch and post it.
-            int num2 = billing.ProcessGroupChargePost(this.ProcessGroupChargeID, ((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName, ((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserID, 1, ((SecurityContext) Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            int takeOverResult = billing.ProcessGroupChargePost(this.ProcessGroupChargeID, ((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName, ((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserID, 1, ((SecurityContext) Cache.GetCacheObject("SecurityContext")).GenerateKey());
             Cursor.Current = Cursors.Default;
-            if (num2 < 0)
+            if (takeOverResult < 0)
             {
               MessageBox.Show("Error posting batch information.");
               return;
@@ -293,7 +293,7 @@ namespace Velreto.Client.Billing
         }
         else
         {
-          if (num1 == -900)
+          if (postResult == -900)
           {
             MessageBox.Show("Batch was in a state that could not be posted.");
             return;

@@ -225,12 +225,12 @@ namespace Velreto.Client.Billing
                 // BaseInfo is the combo's DataSource, so the combo index is also the row index in
                 // that table.
                 this.ApplyStatus = (int) this.dsNAMI.Tables["BaseInfo"].Rows[this.cmbPayor.SelectedIndex]["ApplyStatus"];
-                decimal num2 = 0M;
-                decimal num3 = 0M;
+                decimal deductionAmount = 0M;
+                decimal reimburseAmount = 0M;
                 try
                 {
                     // A missing or non-numeric Amount is swallowed and shows as 0.00.
-                    num2 = Convert.ToDecimal(this.dsNAMI.Tables["BaseInfo"].Rows[this.cmbPayor.SelectedIndex]["Amount"].ToString());
+                    deductionAmount = Convert.ToDecimal(this.dsNAMI.Tables["BaseInfo"].Rows[this.cmbPayor.SelectedIndex]["Amount"].ToString());
                 }
                 catch
                 {
@@ -239,7 +239,7 @@ namespace Velreto.Client.Billing
                 {
                     // When no ReimburseInfo row matches this payor, indexing [0] throws, and the
                     // reimburse amount stays 0.
-                    num3 = Convert.ToDecimal(this.dsNAMI.Tables["ReimburseInfo"].Select("PayorID=" + this.MedicaidPayorID.ToString())[0]["ReimbursePrice"].ToString());
+                    reimburseAmount = Convert.ToDecimal(this.dsNAMI.Tables["ReimburseInfo"].Select("PayorID=" + this.MedicaidPayorID.ToString())[0]["ReimbursePrice"].ToString());
                 }
                 catch
                 {
@@ -254,7 +254,7 @@ namespace Velreto.Client.Billing
                 }
                 // For example, 1234.5 shows as "1234.50" with no thousands separator, and a
                 // negative amount keeps its minus sign.
-                this.lblApplied2.Text = "$" + num2.ToString("#########0.00") + " deduction on $" + num3.ToString("#########0.00") + " reimburse";
+                this.lblApplied2.Text = "$" + deductionAmount.ToString("#########0.00") + " deduction on $" + reimburseAmount.ToString("#########0.00") + " reimburse";
             }
         }
 
