@@ -292,7 +292,7 @@ namespace Velreto.Client.Billing
                 // and btnDelete_Click sends -1 in the same "Save" table shape.
                 saveData.AcceptChanges();
 
-                Velreto.ServerProxy.Billing billing = (Velreto.ServerProxy.Billing)new Velreto.Server.Billing();
+                Velreto.ServerProxy.Billing billing = new Velreto.Server.Billing();
                 int result = billing.ProcessBillingSchedule_Update(saveData, sContext.GenerateKey());
                 // A negative result is a conflict and nothing reloads, so the user stays in edit
                 // mode with their input. -1000000 or lower means an automatic process conflict.
@@ -363,7 +363,7 @@ namespace Velreto.Client.Billing
 
         private void RefreshData()
         {
-            Velreto.ServerProxy.Billing billing = (Velreto.ServerProxy.Billing)new Velreto.Server.Billing();
+            Velreto.ServerProxy.Billing billing = new Velreto.Server.Billing();
             System.Data.DataSet scheduleData = billing.ProcessBillingSchedule_Select(sContext.OrgUnitID, sContext.GenerateKey());
             dvGridData = new System.Data.DataView(scheduleData.Tables["Schedule"], "", "", System.Data.DataViewRowState.CurrentRows);
         }
@@ -489,7 +489,7 @@ namespace Velreto.Client.Billing
                 deleteTable.Rows.Add(row);
                 deleteData.AcceptChanges();
 
-                Velreto.ServerProxy.Billing billing = (Velreto.ServerProxy.Billing)new Velreto.Server.Billing();
+                Velreto.ServerProxy.Billing billing = new Velreto.Server.Billing();
                 billing.ProcessBillingSchedule_Update(deleteData, sContext.GenerateKey());
                 ResetDataGrid();
                 DisableUI();

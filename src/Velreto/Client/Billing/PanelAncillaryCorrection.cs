@@ -595,7 +595,7 @@ namespace Velreto.Client.Billing
 
 			if (position >= 0)
 			{
-				DataRowView drv = (DataRowView)dvData[position];
+				DataRowView drv = dvData[position];
 				// Delete and Save both act on this ID, so it must always match the row shown in
 				// the form.
 				EditChargeID = (int)drv["ChargeID"];
@@ -1649,7 +1649,7 @@ namespace Velreto.Client.Billing
 				// The server resolves the typed code to an ID, and 0 means it was not found. On
 				// success the ID replaces the one loaded from the row, so Save sends the code
 				// actually typed.
-				int DiagID = ((Velreto.ServerProxy.Billing)new Velreto.Server.Billing()).ServiceChargeCheckDiag(
+				int DiagID = new Velreto.Server.Billing().ServiceChargeCheckDiag(
 					txtDiag1.Text, sContext.GenerateKey());
 				if (DiagID == 0)
 					s += "Invalid Diagnosis Code 1\r\n";
@@ -1661,7 +1661,7 @@ namespace Velreto.Client.Billing
 
 			if (txtDiag2.Text.Length > 0)
 			{
-				int DiagID = ((Velreto.ServerProxy.Billing)new Velreto.Server.Billing()).ServiceChargeCheckDiag(
+				int DiagID = new Velreto.Server.Billing().ServiceChargeCheckDiag(
 					txtDiag2.Text, sContext.GenerateKey());
 				if (DiagID == 0)
 					s += "Invalid Diagnosis Code 2\r\n";
@@ -1689,7 +1689,7 @@ namespace Velreto.Client.Billing
 				EditMode = false;
 				Cursor.Current = Cursors.WaitCursor;
 
-				((Velreto.ServerProxy.Billing)new Velreto.Server.Billing()).AncillaryCorrectionUpdate(EditChargeID,
+				new Velreto.Server.Billing().AncillaryCorrectionUpdate(EditChargeID,
 					Convert.ToInt32(txtServiceTime.Text), (int)cmbService.SelectedValue, txtDescription.Text,
 					Convert.ToInt32(txtQuantity.Text), decimal.Parse(txtOverrideAmount.Text, System.Globalization.NumberStyles.Currency),
 					(cmbPayor.SelectedIndex > 0) ?(int)cmbPayor.SelectedValue : 0, (cmbLOC.SelectedIndex > 0) ? (int)cmbLOC.SelectedValue : -1, 

@@ -250,7 +250,7 @@ namespace Velreto.Client.Billing
 			{
 				try
 				{
-					((ReportClass) objEditReport).Dispose();
+					objEditReport.Dispose();
 				}
 				catch {}
 			}

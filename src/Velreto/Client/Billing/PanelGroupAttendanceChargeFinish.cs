@@ -54,17 +54,17 @@ namespace Velreto.Client.Billing
         // Manual count minus automatic count. For example, 12 entered and 10 detail rows gives 2.
         int difference = manualCount - autoCount;
         RptGroupAttendanceCharge groupAttendanceCharge = new RptGroupAttendanceCharge();
-        ((ReportDocument) groupAttendanceCharge).SetDataSource((object) dsData);
-        ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + (((SecurityContext) Cache.GetCacheObject("SecurityContext")).OrgUnitName ?? "").Replace("'", "''") + "'";
-        ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + (((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName ?? "").Replace("'", "''") + "'";
-        ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldBatchNum"]).DataSource).Text = "'" + ProcessGroupChargeID.ToString() + "'";
-        ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldBatchDate"]).DataSource).Text = "'" + ((DateTime) row["BatchDate"]).ToString("MM/dd/yyyy") + "'";
-        ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldServiceDate"]).DataSource).Text = "'" + ((DateTime) row["ServiceDate"]).ToString("MM/dd/yyyy") + "'";
-        ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'Group Attendance Charge Post'";
-        ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'FIN152'";
-        ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldManual"]).DataSource).Text = "'" + manualCount.ToString() + "'";
-        ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldAuto"]).DataSource).Text = "'" + autoCount.ToString() + "'";
-        ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldDiff"]).DataSource).Text = "'" + difference.ToString() + "'";
+        groupAttendanceCharge.SetDataSource(dsData);
+        ((FormulaFieldDefinition) ((FieldObject) groupAttendanceCharge.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + (((SecurityContext) Cache.GetCacheObject("SecurityContext")).OrgUnitName ?? "").Replace("'", "''") + "'";
+        ((FormulaFieldDefinition) ((FieldObject) groupAttendanceCharge.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + (((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName ?? "").Replace("'", "''") + "'";
+        ((FormulaFieldDefinition) ((FieldObject) groupAttendanceCharge.ReportDefinition.ReportObjects["fldBatchNum"]).DataSource).Text = "'" + ProcessGroupChargeID.ToString() + "'";
+        ((FormulaFieldDefinition) ((FieldObject) groupAttendanceCharge.ReportDefinition.ReportObjects["fldBatchDate"]).DataSource).Text = "'" + ((DateTime) row["BatchDate"]).ToString("MM/dd/yyyy") + "'";
+        ((FormulaFieldDefinition) ((FieldObject) groupAttendanceCharge.ReportDefinition.ReportObjects["fldServiceDate"]).DataSource).Text = "'" + ((DateTime) row["ServiceDate"]).ToString("MM/dd/yyyy") + "'";
+        ((FormulaFieldDefinition) ((FieldObject) groupAttendanceCharge.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'Group Attendance Charge Post'";
+        ((FormulaFieldDefinition) ((FieldObject) groupAttendanceCharge.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'FIN152'";
+        ((FormulaFieldDefinition) ((FieldObject) groupAttendanceCharge.ReportDefinition.ReportObjects["fldManual"]).DataSource).Text = "'" + manualCount.ToString() + "'";
+        ((FormulaFieldDefinition) ((FieldObject) groupAttendanceCharge.ReportDefinition.ReportObjects["fldAuto"]).DataSource).Text = "'" + autoCount.ToString() + "'";
+        ((FormulaFieldDefinition) ((FieldObject) groupAttendanceCharge.ReportDefinition.ReportObjects["fldDiff"]).DataSource).Text = "'" + difference.ToString() + "'";
         // Fallback name used when no free slot is found. In that case the loop below also ends at
         // 999999, so both paths agree.
         string reportPDFpath1 = AppDomain.CurrentDomain.BaseDirectory + "temp\\report" + (object) 999999 + ".pdf";
@@ -96,12 +96,12 @@ namespace Velreto.Client.Billing
         // reads.
         string reportPDFpath2 = AppDomain.CurrentDomain.BaseDirectory + "temp\\report" + (object) fileNumber + ".pdf";
         DiskFileDestinationOptions fileDestinationOptions = new DiskFileDestinationOptions();
-        ExportOptions exportOptions = ((ReportDocument) groupAttendanceCharge).ExportOptions;
+        ExportOptions exportOptions = groupAttendanceCharge.ExportOptions;
         exportOptions.ExportFormatType = ExportFormatType.PortableDocFormat;
         exportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
         fileDestinationOptions.DiskFileName = reportPDFpath2;
-        exportOptions.DestinationOptions = (object) fileDestinationOptions;
-        ((ReportDocument) groupAttendanceCharge).Export();
+        exportOptions.DestinationOptions = fileDestinationOptions;
+        groupAttendanceCharge.Export();
         // Shown modeless over the parent form so the upload progress is visible while this panel
         // loads.
         FormFileUpload formFileUpload = new FormFileUpload();
@@ -116,8 +116,8 @@ namespace Velreto.Client.Billing
         stringBuilder.AppendLine("Notes: " + row["Notes"].ToString());
         formFileUpload.UploadFile(reportPDFpath1, "AutoSaving Report File. Please wait.", 33, stringBuilder.ToString(), true, "pdf", ((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserID);
         // Kept so the report can be disposed when the panel is hidden.
-        this.objEditReport = (ReportClass) groupAttendanceCharge;
-        this.crystalReportViewer1.ReportSource = (object) groupAttendanceCharge;
+        this.objEditReport = groupAttendanceCharge;
+        this.crystalReportViewer1.ReportSource = groupAttendanceCharge;
         ((SecurityContext) Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(this.Controls, "Group Attendance Charge Entry Finish");
         this.Visible = true;
         Cursor.Current = Cursors.Default;
@@ -161,8 +161,8 @@ namespace Velreto.Client.Billing
       this.btnFinish.Text = "Finish";
       this.btnFinish.UseVisualStyleBackColor = false;
       this.btnFinish.Click += new EventHandler(this.btnFinish_Click);
-      this.Controls.Add((Control) this.btnFinish);
-      this.Controls.Add((Control) this.crystalReportViewer1);
+      this.Controls.Add(this.btnFinish);
+      this.Controls.Add(this.crystalReportViewer1);
       this.Name = "PanelGroupAttendanceChargeFinish";
       this.Size = new Size(800, 600);
       this.VisibleChanged += new EventHandler(this.PanelGroupAttendanceChargeFinish_VisibleChanged);
@@ -196,7 +196,7 @@ namespace Velreto.Client.Billing
         return;
       try
       {
-        ((Component) this.objEditReport).Dispose();
+        this.objEditReport.Dispose();
       }
       catch
       {

@@ -84,19 +84,19 @@ namespace Velreto.Client.Billing
           this.btnPost.Enabled = true;
         }
         RptGroupAttendanceCharge groupAttendanceCharge = new RptGroupAttendanceCharge();
-        ((ReportDocument) groupAttendanceCharge).SetDataSource((object) this.dsData);
-        ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + (((SecurityContext) Cache.GetCacheObject("SecurityContext")).OrgUnitName ?? "").Replace("'", "''") + "'";
-        ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + (((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName ?? "").Replace("'", "''") + "'";
-        ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldBatchNum"]).DataSource).Text = "'" + this.ProcessGroupChargeID.ToString() + "'";
-        ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldBatchDate"]).DataSource).Text = "'" + ((DateTime) row["BatchDate"]).ToString("MM/dd/yyyy") + "'";
-        ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldServiceDate"]).DataSource).Text = "'" + ((DateTime) row["ServiceDate"]).ToString("MM/dd/yyyy") + "'";
-        ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'Group Attendance Charge Batch'";
-        ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'FIN151'";
-        ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldManual"]).DataSource).Text = "'" + manualCount.ToString() + "'";
-        ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldAuto"]).DataSource).Text = "'" + count.ToString() + "'";
-        ((FormulaFieldDefinition) ((FieldObject) ((ReportDocument) groupAttendanceCharge).ReportDefinition.ReportObjects["fldDiff"]).DataSource).Text = "'" + difference.ToString() + "'";
-        this.objEditReport = (ReportClass) groupAttendanceCharge;
-        this.crystalReportViewer1.ReportSource = (object) groupAttendanceCharge;
+        groupAttendanceCharge.SetDataSource(this.dsData);
+        ((FormulaFieldDefinition) ((FieldObject) groupAttendanceCharge.ReportDefinition.ReportObjects["fldFacility"]).DataSource).Text = "'" + (((SecurityContext) Cache.GetCacheObject("SecurityContext")).OrgUnitName ?? "").Replace("'", "''") + "'";
+        ((FormulaFieldDefinition) ((FieldObject) groupAttendanceCharge.ReportDefinition.ReportObjects["fldUsername"]).DataSource).Text = "'" + (((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName ?? "").Replace("'", "''") + "'";
+        ((FormulaFieldDefinition) ((FieldObject) groupAttendanceCharge.ReportDefinition.ReportObjects["fldBatchNum"]).DataSource).Text = "'" + this.ProcessGroupChargeID.ToString() + "'";
+        ((FormulaFieldDefinition) ((FieldObject) groupAttendanceCharge.ReportDefinition.ReportObjects["fldBatchDate"]).DataSource).Text = "'" + ((DateTime) row["BatchDate"]).ToString("MM/dd/yyyy") + "'";
+        ((FormulaFieldDefinition) ((FieldObject) groupAttendanceCharge.ReportDefinition.ReportObjects["fldServiceDate"]).DataSource).Text = "'" + ((DateTime) row["ServiceDate"]).ToString("MM/dd/yyyy") + "'";
+        ((FormulaFieldDefinition) ((FieldObject) groupAttendanceCharge.ReportDefinition.ReportObjects["fldReportName"]).DataSource).Text = "'Group Attendance Charge Batch'";
+        ((FormulaFieldDefinition) ((FieldObject) groupAttendanceCharge.ReportDefinition.ReportObjects["fldReportNum"]).DataSource).Text = "'FIN151'";
+        ((FormulaFieldDefinition) ((FieldObject) groupAttendanceCharge.ReportDefinition.ReportObjects["fldManual"]).DataSource).Text = "'" + manualCount.ToString() + "'";
+        ((FormulaFieldDefinition) ((FieldObject) groupAttendanceCharge.ReportDefinition.ReportObjects["fldAuto"]).DataSource).Text = "'" + count.ToString() + "'";
+        ((FormulaFieldDefinition) ((FieldObject) groupAttendanceCharge.ReportDefinition.ReportObjects["fldDiff"]).DataSource).Text = "'" + difference.ToString() + "'";
+        this.objEditReport = groupAttendanceCharge;
+        this.crystalReportViewer1.ReportSource = groupAttendanceCharge;
         ((SecurityContext) Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(this.Controls, "Group Attendance Charge Entry Post");
         this.Visible = true;
         Cursor.Current = Cursors.Default;
@@ -211,16 +211,16 @@ namespace Velreto.Client.Billing
       this.lblDifference.Name = "lblDifference";
       this.lblDifference.Size = new Size(100, 16);
       this.lblDifference.TabIndex = 9;
-      this.Controls.Add((Control) this.lblDifference);
-      this.Controls.Add((Control) this.lblAuto);
-      this.Controls.Add((Control) this.lblManual);
-      this.Controls.Add((Control) this.label4);
-      this.Controls.Add((Control) this.label3);
-      this.Controls.Add((Control) this.label2);
-      this.Controls.Add((Control) this.label1);
-      this.Controls.Add((Control) this.btnBack);
-      this.Controls.Add((Control) this.btnPost);
-      this.Controls.Add((Control) this.crystalReportViewer1);
+      this.Controls.Add(this.lblDifference);
+      this.Controls.Add(this.lblAuto);
+      this.Controls.Add(this.lblManual);
+      this.Controls.Add(this.label4);
+      this.Controls.Add(this.label3);
+      this.Controls.Add(this.label2);
+      this.Controls.Add(this.label1);
+      this.Controls.Add(this.btnBack);
+      this.Controls.Add(this.btnPost);
+      this.Controls.Add(this.crystalReportViewer1);
       this.Name = "PanelGroupAttendanceChargePost";
       this.Size = new Size(800, 600);
       this.VisibleChanged += new EventHandler(this.PanelGroupAttendanceChargePost_VisibleChanged);
@@ -238,7 +238,7 @@ namespace Velreto.Client.Billing
         ((Control) arrayList[0]).Visible = false;
         arrayList.RemoveAt(0);
       }
-      arrayList.Add((object) this.ParentPanel);
+      arrayList.Add(this.ParentPanel);
       this.ParentPanel.Initialize(this.ProcessGroupChargeID, this.ParentPanel.ParentPanel);
     }
 
@@ -251,14 +251,14 @@ namespace Velreto.Client.Billing
     {
       PanelGroupAttendanceChargeFinish attendanceChargeFinish = new PanelGroupAttendanceChargeFinish();
       attendanceChargeFinish.Dock = DockStyle.Fill;
-      this.Parent.Controls.Add((Control) attendanceChargeFinish);
+      this.Parent.Controls.Add(attendanceChargeFinish);
       ArrayList arrayList = (ArrayList) Cache.GetCacheObject("PanelList");
       if (arrayList.Count > 0)
       {
         ((Control) arrayList[0]).Visible = false;
         arrayList.RemoveAt(0);
       }
-      arrayList.Add((object) attendanceChargeFinish);
+      arrayList.Add(attendanceChargeFinish);
       attendanceChargeFinish.Initialize(this.ProcessGroupChargeID, this.ParentPanel, this.dsData);
     }
 
@@ -316,7 +316,7 @@ namespace Velreto.Client.Billing
         return;
       try
       {
-        ((Component) this.objEditReport).Dispose();
+        this.objEditReport.Dispose();
       }
       catch
       {

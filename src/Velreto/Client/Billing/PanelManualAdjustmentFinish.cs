@@ -161,7 +161,7 @@ namespace Velreto.Client.Billing
 			//...Initialize Report Export
 			ExportOptions co = new ExportOptions();
 			DiskFileDestinationOptions cdo = new DiskFileDestinationOptions();
-			ExportOptions oExportOptions = (ExportOptions)(oReport.ExportOptions);
+			ExportOptions oExportOptions = oReport.ExportOptions;
 			oExportOptions.ExportFormatType = ExportFormatType.PortableDocFormat;
 			oExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
 			cdo.DiskFileName = strFileName;

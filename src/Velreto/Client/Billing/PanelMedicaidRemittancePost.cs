@@ -76,7 +76,7 @@ namespace Velreto.Client.Billing
 			this.TransDate = TransDate;
 			Velreto.ServerProxy.Billing oServer = new Velreto.Server.Billing();
 			
-			((Velreto.ServerProxy.Billing) oServer).Timeout = 600000;
+			oServer.Timeout = 600000;
 			System.Data.DataRow[] arRows;
 			arRows= ((DataSet) Cache.GetCacheObject("InsuranceSupport")).Tables["xRemittance"].Select("xRemittanceID = " + xRemittanceID.ToString());
 			// Assumes the ID matches a row in xRemittance; an empty result throws here.

@@ -684,7 +684,7 @@ namespace Velreto.Client.Billing
 						r["ARID"] = (int)dr["FundTransactionID"];
 						r["ResidentName"] =this.ResidentName.ToString();
 						r["ServiceDate"] = TransDate;
-						r["ServiceID"] = (int)0;
+						r["ServiceID"] = 0;
 						r["ServiceName"] = dr["FundTransaction"].ToString(); 
 						r["ProcessPaymentDetailID"] = 0;
 						r["Amount"]= Convert.ToDecimal(dr["Amount"]);

@@ -30,7 +30,7 @@ namespace Velreto.Client.Billing
 		{
 			mHost = Host;
 			SecurityContext sContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
-			Velreto.ServerProxy.Billing billing = (Velreto.ServerProxy.Billing)new Velreto.Server.Billing();
+			Velreto.ServerProxy.Billing billing = new Velreto.Server.Billing();
 			DataSet dsHistory = billing.ProcessBillingAutoHistory_Select(ProcessBillingScheduleID, sContext.GenerateKey());
 			dgHistory.DataSource = dsHistory.Tables.Count > 0 ? dsHistory.Tables[0] : null;
 			this.Visible = true;

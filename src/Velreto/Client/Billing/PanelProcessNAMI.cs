@@ -208,8 +208,8 @@ namespace Velreto.Client.Billing
         serverBilling.Timeout = 300000;
         // A positive return is the record count that drives the progress form and the post panel.
         // Zero or a negative code stops here unless it is -2 and the user chooses to take control.
-        int lRecordCount = serverBilling.ProcessNAMIStart((string)((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName,
-            DateTime.SpecifyKind(DateTime.Parse(dtpcNAMIDate.Text), DateTimeKind.Unspecified), (int)((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID, 0,
+        int lRecordCount = serverBilling.ProcessNAMIStart(((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName,
+            DateTime.SpecifyKind(DateTime.Parse(dtpcNAMIDate.Text), DateTimeKind.Unspecified), ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID, 0,
             ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
         Cursor.Current = Cursors.Default;
         if (lRecordCount == -74)
@@ -236,8 +236,8 @@ namespace Velreto.Client.Billing
               Cursor.Current = Cursors.WaitCursor;
               // Repeats the start with the takeover flag set to 1 after the user agrees. The date
               // here is passed without DateTime.SpecifyKind, unlike the first call.
-              lRecordCount = serverBilling.ProcessNAMIStart((string)((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName,
-                  DateTime.Parse(this.dtpcNAMIDate.Text), (int)((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID, 1,
+              lRecordCount = serverBilling.ProcessNAMIStart(((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName,
+                  DateTime.Parse(this.dtpcNAMIDate.Text), ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID, 1,
                   ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
               Cursor.Current = Cursors.Default;
               if (lRecordCount == -74)
@@ -272,9 +272,9 @@ namespace Velreto.Client.Billing
         Thread siThread = new Thread(new ParameterizedThreadStart(StatusClass.ProcessNAMICharges));
 
         // The worker receives an int array holding the record count and a zero.
-        object objStatus = new int[2] { (int)lRecordCount, 0 };
+        object objStatus = new int[2] { lRecordCount, 0 };
         siThread.Start(objStatus);
-        FormProcessBillingProgress frmProcessBilling = new FormProcessBillingProgress((int)lRecordCount, 1);
+        FormProcessBillingProgress frmProcessBilling = new FormProcessBillingProgress(lRecordCount, 1);
         frmProcessBilling.StartPosition = FormStartPosition.CenterParent;
         frmProcessBilling.Show(this.ParentForm);
         // Busy-waits on the UI thread until the worker sets StatusClass.Stopped to a nonzero
@@ -301,7 +301,7 @@ namespace Velreto.Client.Billing
           alPanelList.RemoveAt(0);
         }
         alPanelList.Add(ppn);
-        ppn.Initialize((int)lRecordCount, dsReturn, this, DateTime.Parse(this.dtpcNAMIDate.Text));
+        ppn.Initialize(lRecordCount, dsReturn, this, DateTime.Parse(this.dtpcNAMIDate.Text));
       }
     }
 

@@ -500,10 +500,10 @@ namespace Velreto.Client.Billing
 				// Zero or below in InsuranceID is sent as 0, which is passed to the server as the
 				// payor filter when all payors are chosen.
 				drFilter["PayorID"] = ( ctrlPayor.InsuranceID <= 0 ? 0 : ctrlPayor.InsuranceID);
-				drFilter["MultiEpisode"] = (chkMultiEpisode.Checked ? (int) 1 : (int) 0);
+				drFilter["MultiEpisode"] = (chkMultiEpisode.Checked ? 1 : 0);
 				// The checkbox state is saved at fetch time, so Payor Summary follows the data
 				// actually loaded and not a later toggle.
-				LastMultiEpisode = (chkMultiEpisode.Checked ? (int) 1 : (int) 0);
+				LastMultiEpisode = (chkMultiEpisode.Checked ? 1 : 0);
 
 				dsFilter.Tables["FetchRecord"].Rows.Add(drFilter);
 

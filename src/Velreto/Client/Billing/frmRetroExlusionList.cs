@@ -32,7 +32,7 @@ namespace Velreto.Client.Billing
 		public void Initialize()
 		{
 			SecurityContext sContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
-			Velreto.ServerProxy.Billing billing = (Velreto.ServerProxy.Billing)new Velreto.Server.Billing();
+			Velreto.ServerProxy.Billing billing = new Velreto.Server.Billing();
 			dsExclusions = billing.RetroProcessExclusion_Select(sContext.OrgUnitID, sContext.GenerateKey());
 			ShowMembers(dsExclusions.Tables.Count > 0 ? dsExclusions.Tables[0] : null, false);
 		}

@@ -769,7 +769,7 @@ namespace Velreto.Client.Billing
 						DataRow drDetail = dsDetail.Tables["DetailRecord"].NewRow();
 						
 						drDetail["ServiceChargeDetailID"] = 0;
-						drDetail["BatchID"] = (int)BatchID;
+						drDetail["BatchID"] = BatchID;
 						drDetail["EpisodeID"] = EpisodeID;
 						// After saving, the public ServiceDate, Restorative, FacilityAssessment
 						// and Concurrent fields hold the values of the last line sent.

@@ -55,7 +55,7 @@ namespace Velreto.Client.BillingReport
 
                         // BuildSummary must run after this call, because it reads the ARDays table
                         // from the returned DataSet.
-                        ds = ((Velreto.ServerProxy.BillingReport)br).GetARDaysAndRevenueDetail(startDate, endDate, subBillerID, facilityID, orgUnitID, masterID, sortOrder, locID, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                        ds = br.GetARDaysAndRevenueDetail(startDate, endDate, subBillerID, facilityID, orgUnitID, masterID, sortOrder, locID, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
                         BuildSummary();
                         dsData = ds;
 

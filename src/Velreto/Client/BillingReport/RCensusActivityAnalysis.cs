@@ -41,7 +41,7 @@ namespace Velreto.Client.BillingReport
 			// The date is built from the month value and the year text, not the year value. Both
 			// have to be numbers.
 			DateTime BeginningDate = new DateTime(Int32.Parse(yearTextValue), Int32.Parse(monthValue), 1);
-			DateTime EndingDate = (DateTime)BeginningDate.AddMonths(1).AddDays(-1);
+			DateTime EndingDate = BeginningDate.AddMonths(1).AddDays(-1);
 
 			dsData = sv.RptCensusActivityAnalysis(BeginningDate, EndingDate, FacilityId, orgUnitId, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 

@@ -49,7 +49,7 @@ namespace Velreto.Client.BillingReport
             Velreto.Server.BillingReport proxy = new Velreto.Server.BillingReport();
             // Timeout is in milliseconds, so this allows five minutes for the service call.
             proxy.Timeout = 300000;
-            ds = proxy.RptPendingChargesSelect(intUnitID, BeginDate, EndDate, intInNetworkPayorID, (int)intLevelofCare, (int)intSortOrder, (int)intFacilityId, (int)intShowComments, AsOfDate, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            ds = proxy.RptPendingChargesSelect(intUnitID, BeginDate, EndDate, intInNetworkPayorID, intLevelofCare, intSortOrder, intFacilityId, intShowComments, AsOfDate, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
  
 
 			string strTimeZone = x.SelectSingleNode ( "/Report/@TimeZone" ).Value.ToString ();

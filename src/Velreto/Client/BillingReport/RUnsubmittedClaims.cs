@@ -245,7 +245,7 @@ namespace Velreto.Client.BillingReport
                 {
                     // Rows outside the merge test go straight into ARSummary, so they can be
                     // stored ahead of a run that began earlier but is still open.
-                    DataRow drNewAll = (DataRow)this.dsData.Tables["ARSummary"].NewRow();
+                    DataRow drNewAll = this.dsData.Tables["ARSummary"].NewRow();
                 
                     drNewAll["ChargeAmount"] = Convert.ToDecimal(drv["ChargeAmount"]);
                     drNewAll["AllowanceAmount"] = Convert.ToDecimal(drv["AllowanceAmount"]);
