@@ -1173,7 +1173,7 @@ namespace Velreto.Client.Admin
 				orgrow["LicenseNumber"] = txtLicenseNumber.Text.TrimEnd(' ');
                 orgrow["NationalProviderID"] = txtNationalProviderID.Text.TrimEnd(' ');
 				// The facility is tied to the org unit of the current security context.
-				orgrow["OrgUnitID"] = (Int32)((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID;
+				orgrow["OrgUnitID"] = ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID;
 				ds.Tables["ExternalOrgUnit"].Rows.Add(orgrow);
 
 				//Generate DataRows for Medical Facility Phone Numbers

@@ -37,7 +37,7 @@ namespace Velreto.Client.Admin
 			foreach (TabPage tabPage in tabServiceMain.TabPages)
 			{
 				// Only a CheckAccess result of exactly 2 keeps a tab; any other value removes it.
-				if ((int) ((Velreto.Client.SecurityContext) Cache.GetCacheObject("SecurityContext")).CheckAccess(
+				if (((Velreto.Client.SecurityContext) Cache.GetCacheObject("SecurityContext")).CheckAccess(
 					tabPage.AccessibleName.ToString(), "", 0, false) != 2)
 				{
 					tabServiceMain.TabPages.Remove(tabPage);
@@ -56,7 +56,7 @@ namespace Velreto.Client.Admin
 			}
 
 			// Check access rights.
-			if ((int) ((Velreto.Client.SecurityContext) Cache.GetCacheObject("SecurityContext")).CheckAccess(
+			if (((Velreto.Client.SecurityContext) Cache.GetCacheObject("SecurityContext")).CheckAccess(
 				"Service Administration", "", 0, true) != 2)
 			{
 				return false;

@@ -27,8 +27,8 @@ namespace Velreto.Client.Admin
 			b.Timeout = 40*60*1000; //40 minutes
 			try
 			{
-				b.GLActivate((int) ((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserID,
-							 (int) ((SecurityContext) Cache.GetCacheObject("SecurityContext")).OrgUnitID, 
+				b.GLActivate(((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserID,
+							 ((SecurityContext) Cache.GetCacheObject("SecurityContext")).OrgUnitID, 
 							 ((SecurityContext) Cache.GetCacheObject("SecurityContext")).GenerateKey());
 			}
 			catch
@@ -53,8 +53,8 @@ namespace Velreto.Client.Admin
 		
 			try 
 			{
-				ReturnStatus = b.GLProcessRecords((int) ((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserID, 
-																									(int) ((SecurityContext) Cache.GetCacheObject("SecurityContext")).OrgUnitID, 
+				ReturnStatus = b.GLProcessRecords(((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserID, 
+																									((SecurityContext) Cache.GetCacheObject("SecurityContext")).OrgUnitID, 
 																									System.DateTime.MinValue, 
 																									((SecurityContext) Cache.GetCacheObject("SecurityContext")).GenerateKey());
 			}

@@ -1858,7 +1858,7 @@ namespace Velreto.Client.Main
         private void BuildTree(XmlNode MenuNode, TreeNodeCollection StartingNode)
         {			
             //If Unable to pass security, don't add node to tree
-            if ((int)sContext.CheckAccess(MenuNode.SelectSingleNode("@SecurityName").Value) < (int)SecurityContext.Access.Disable)
+            if (sContext.CheckAccess(MenuNode.SelectSingleNode("@SecurityName").Value) < (int)SecurityContext.Access.Disable)
             {
                 // Beyond the security filter, which drops a node together with its subtree, "MDS
                 // 3.0 Import" is left out when ActiveUnityFacility is 10 or more.
