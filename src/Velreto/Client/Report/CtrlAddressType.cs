@@ -36,10 +36,10 @@ namespace Velreto.Client.Report
 			catch
 			{
 			}
-			string items = "";
+			string selectedDefault = "";
 			try
 			{
-				items = Node.SelectSingleNode("@default").Value;
+				selectedDefault = Node.SelectSingleNode("@default").Value;
 			}
 			catch
 			{
@@ -54,10 +54,10 @@ namespace Velreto.Client.Report
 				bool flag = Node.SelectSingleNode("@all").Value == "1";
 				if (flag)
 				{
-					DataRow dataRow = this.dtChoice.NewRow();
-					dataRow["Name"] = "All";
-					dataRow["Value"] = "0";
-					this.dtChoice.Rows.Add(dataRow);
+					DataRow allRow = this.dtChoice.NewRow();
+					allRow["Name"] = "All";
+					allRow["Value"] = "0";
+					this.dtChoice.Rows.Add(allRow);
 				}
 			}
 			catch
@@ -65,15 +65,15 @@ namespace Velreto.Client.Report
 			}
 			// Reads the rows of the cached table directly, not a copy. Every row present is
 			// listed, in table order.
-			foreach (DataRow dataRow2 in ((DataSet)Cache.GetCacheObject("ClientSupport")).Tables["xAddress"].Rows)
+			foreach (DataRow addressRow in ((DataSet)Cache.GetCacheObject("ClientSupport")).Tables["xAddress"].Rows)
 			{
-				bool flag4 = (int)dataRow2["xAddressID"] <= 0;
+				bool flag4 = (int)addressRow["xAddressID"] <= 0;
 				if (!flag4)
 				{
-					DataRow dataRow3 = this.dtChoice.NewRow();
-					dataRow3["Name"] = dataRow2["Description"].ToString();
-					dataRow3["Value"] = dataRow2["xAddressID"].ToString();
-					this.dtChoice.Rows.Add(dataRow3);
+					DataRow choiceRow = this.dtChoice.NewRow();
+					choiceRow["Name"] = addressRow["Description"].ToString();
+					choiceRow["Value"] = addressRow["xAddressID"].ToString();
+					this.dtChoice.Rows.Add(choiceRow);
 				}
 			}
 			// Index is cleared before and after binding, so the box opens with no selection.
@@ -82,14 +82,14 @@ namespace Velreto.Client.Report
 			this.cmbChoice.DisplayMember = "Name";
 			this.cmbChoice.ValueMember = "Value";
 			this.cmbChoice.SelectedIndex = -1;
-			bool flag7 = items.Length > 0;
+			bool flag7 = selectedDefault.Length > 0;
 			if (flag7)
 			{
 				try
 				{
 					// The default must equal an xAddressID as text. If it fails, the box stays
 					// empty.
-					this.cmbChoice.SelectedValue = items;
+					this.cmbChoice.SelectedValue = selectedDefault;
 				}
 				catch
 				{
@@ -117,25 +117,25 @@ namespace Velreto.Client.Report
 		/// </summary>
 		public string GetResult()
 		{
-			string text = "";
-			string text2 = "";
+			string returnValue = "";
+			string textValue = "";
 			bool flag = this.cmbChoice.SelectedIndex > -1;
 			if (flag)
 			{
 				try
 				{
-					text = this.cmbChoice.SelectedValue.ToString();
+					returnValue = this.cmbChoice.SelectedValue.ToString();
 				}
 				catch
 				{
 				}
 				try
 				{
-					DataRow[] array = this.dtChoice.Select("Value='" + text + "'");
-					bool flag4 = array.GetLength(0) > 0;
+					DataRow[] matchingRows = this.dtChoice.Select("Value='" + returnValue + "'");
+					bool flag4 = matchingRows.GetLength(0) > 0;
 					if (flag4)
 					{
-						text2 = array[0]["Name"].ToString();
+						textValue = matchingRows[0]["Name"].ToString();
 					}
 				}
 				catch
@@ -147,9 +147,9 @@ namespace Velreto.Client.Report
 				"<Parameter name=\"",
 				System.Security.SecurityElement.Escape(this.groupBox1.Text),
 				"\" value=\"",
-				text,
+				returnValue,
 				"\" textvalue=\"",
-				System.Security.SecurityElement.Escape(text2),
+				System.Security.SecurityElement.Escape(textValue),
 				"\"/>"
 			});
 		}

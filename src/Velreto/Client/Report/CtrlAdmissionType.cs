@@ -40,10 +40,10 @@ namespace Velreto.Client.Report
 			catch
 			{
 			}
-			string items = "";
+			string selectedDefault = "";
 			try
 			{
-				items = Node.SelectSingleNode("@default").Value;
+				selectedDefault = Node.SelectSingleNode("@default").Value;
 			}
 			catch
 			{
@@ -58,10 +58,10 @@ namespace Velreto.Client.Report
 				bool flag = Node.SelectSingleNode("@all").Value == "1";
 				if (flag)
 				{
-					DataRow dataRow = this.dtChoice.NewRow();
-					dataRow["Name"] = "All";
-					dataRow["Value"] = "0";
-					this.dtChoice.Rows.Add(dataRow);
+					DataRow allRow = this.dtChoice.NewRow();
+					allRow["Name"] = "All";
+					allRow["Value"] = "0";
+					this.dtChoice.Rows.Add(allRow);
 				}
 			}
 			catch
@@ -89,12 +89,12 @@ namespace Velreto.Client.Report
 			this.cmbChoice.ValueMember = "Value";
 			// Binding may select the first row, so the box is cleared to start with no choice.
 			this.cmbChoice.SelectedIndex = -1;
-			bool flag4 = items.Length > 0;
+			bool flag4 = selectedDefault.Length > 0;
 			if (flag4)
 			{
 				try
 				{
-					this.cmbChoice.SelectedValue = items;
+					this.cmbChoice.SelectedValue = selectedDefault;
 				}
 				catch
 				{
@@ -122,25 +122,25 @@ namespace Velreto.Client.Report
 		/// </summary>
 		public string GetResult()
 		{
-			string text = "";
-			string text2 = "";
+			string returnValue = "";
+			string textValue = "";
 			bool flag = this.cmbChoice.SelectedIndex > -1;
 			if (flag)
 			{
 				try
 				{
-					text = this.cmbChoice.SelectedValue.ToString();
+					returnValue = this.cmbChoice.SelectedValue.ToString();
 				}
 				catch
 				{
 				}
 				try
 				{
-					DataRow[] array = this.dtChoice.Select("Value='" + text + "'");
-					bool flag4 = array.GetLength(0) > 0;
+					DataRow[] matchingRows = this.dtChoice.Select("Value='" + returnValue + "'");
+					bool flag4 = matchingRows.GetLength(0) > 0;
 					if (flag4)
 					{
-						text2 = array[0]["Name"].ToString();
+						textValue = matchingRows[0]["Name"].ToString();
 					}
 				}
 				catch
@@ -152,9 +152,9 @@ namespace Velreto.Client.Report
 				"<Parameter name=\"",
 				System.Security.SecurityElement.Escape(this.groupBox1.Text),
 				"\" value=\"",
-				text,
+				returnValue,
 				"\" textvalue=\"",
-				System.Security.SecurityElement.Escape(text2),
+				System.Security.SecurityElement.Escape(textValue),
 				"\"/>"
 			});
 		}

@@ -37,10 +37,10 @@ namespace Velreto.Client.Report
 			catch
 			{
 			}
-			string items = "";
+			string selectedDefault = "";
 			try
 			{
-				items = Node.SelectSingleNode("@default").Value;
+				selectedDefault = Node.SelectSingleNode("@default").Value;
 			}
 			catch
 			{
@@ -57,10 +57,10 @@ namespace Velreto.Client.Report
 				bool flag = Node.SelectSingleNode("@all").Value == "1";
 				if (flag)
 				{
-					DataRow dataRow = this.dtChoice.NewRow();
-					dataRow["Name"] = "All";
-					dataRow["Value"] = "0";
-					this.dtChoice.Rows.Add(dataRow);
+					DataRow allRow = this.dtChoice.NewRow();
+					allRow["Name"] = "All";
+					allRow["Value"] = "0";
+					this.dtChoice.Rows.Add(allRow);
 				}
 			}
 			catch
@@ -68,15 +68,15 @@ namespace Velreto.Client.Report
 			}
 			// The view is built over a copy of the cached table, so nothing done here changes the
 			// shared cached data.
-			foreach (DataRowView dataRowView in new DataView(((DataSet)Cache.GetCacheObject("AdvanceDirectiveSupport")).Tables["xAdvanceDirective"].Copy(), "", "", DataViewRowState.CurrentRows))
+			foreach (DataRowView directiveRow in new DataView(((DataSet)Cache.GetCacheObject("AdvanceDirectiveSupport")).Tables["xAdvanceDirective"].Copy(), "", "", DataViewRowState.CurrentRows))
 			{
-				bool flag4 = (int)dataRowView["xAdvanceDirectiveID"] <= 0;
+				bool flag4 = (int)directiveRow["xAdvanceDirectiveID"] <= 0;
 				if (!flag4)
 				{
-					DataRow dataRow2 = this.dtChoice.NewRow();
-					dataRow2["Name"] = dataRowView["Description"].ToString();
-					dataRow2["Value"] = dataRowView["xAdvanceDirectiveID"].ToString();
-					this.dtChoice.Rows.Add(dataRow2);
+					DataRow choiceRow = this.dtChoice.NewRow();
+					choiceRow["Name"] = directiveRow["Description"].ToString();
+					choiceRow["Value"] = directiveRow["xAdvanceDirectiveID"].ToString();
+					this.dtChoice.Rows.Add(choiceRow);
 				}
 			}
 			// After binding, the box may show the first row. Resetting the index to -1 makes the
@@ -86,14 +86,14 @@ namespace Velreto.Client.Report
 			this.cmbChoice.DisplayMember = "Name";
 			this.cmbChoice.ValueMember = "Value";
 			this.cmbChoice.SelectedIndex = -1;
-			bool flag7 = items.Length > 0;
+			bool flag7 = selectedDefault.Length > 0;
 			if (flag7)
 			{
 				try
 				{
 					// The default is matched against Value, so it must be an ID, not a
 					// description. Any error is ignored.
-					this.cmbChoice.SelectedValue = items;
+					this.cmbChoice.SelectedValue = selectedDefault;
 				}
 				catch
 				{
@@ -122,14 +122,14 @@ namespace Velreto.Client.Report
 		/// </summary>
 		public string GetResult()
 		{
-			string text = "";
-			string text2 = "";
+			string returnValue = "";
+			string textValue = "";
 			bool flag = this.cmbChoice.SelectedIndex > -1;
 			if (flag)
 			{
 				try
 				{
-					text = this.cmbChoice.SelectedValue.ToString();
+					returnValue = this.cmbChoice.SelectedValue.ToString();
 				}
 				catch
 				{
@@ -138,11 +138,11 @@ namespace Velreto.Client.Report
 				{
 					// The label is looked up again by value. If nothing matches or the lookup
 					// fails, textvalue stays empty.
-					DataRow[] array = this.dtChoice.Select("Value='" + text + "'");
-					bool flag4 = array.GetLength(0) > 0;
+					DataRow[] matchingRows = this.dtChoice.Select("Value='" + returnValue + "'");
+					bool flag4 = matchingRows.GetLength(0) > 0;
 					if (flag4)
 					{
-						text2 = array[0]["Name"].ToString();
+						textValue = matchingRows[0]["Name"].ToString();
 					}
 				}
 				catch
@@ -154,9 +154,9 @@ namespace Velreto.Client.Report
 				"<Parameter name=\"",
 				SecurityElement.Escape(this.groupBox1.Text),
 				"\" value=\"",
-				text,
+				returnValue,
 				"\" textvalue=\"",
-				SecurityElement.Escape(text2),
+				SecurityElement.Escape(textValue),
 				"\"/>"
 			});
 		}
