@@ -82,15 +82,15 @@ namespace Velreto.Client.MDS3
         {
             // The collapsed state is read from the detail height rather than a flag, so that
             // height must be 0 exactly when collapsed.
-            bool flag = this.pnlDetail.Height == 0;
-            int num = 0;
-            if (flag)
+            bool expanding = this.pnlDetail.Height == 0;
+            int detailHeight = 0;
+            if (expanding)
             {
                 this.pnlDetail.SuspendLayout();
                 this.imgExpand.Image = this.imagesExpand.Images[1];
                 // Children stack from a 2px top gap with 2px between them. With heights 20 and 30,
-                // the tops are 2 and 24 and num ends at 56.
-                num = 2;
+                // the tops are 2 and 24 and detailHeight ends at 56.
+                detailHeight = 2;
                 foreach (XmlNode node in this.mField.ChildNodes)
                 {
                     // Nodes named "Field" nest as further field rows. Every other child node
@@ -105,18 +105,18 @@ namespace Velreto.Client.MDS3
                             child.IsAnd = node.Attributes["Join"].Value == "AND";
                         }
                         child.Anchor = AnchorStyles.Right | AnchorStyles.Left | AnchorStyles.Top;
-                        child.Location = new Point(0, num);
+                        child.Location = new Point(0, detailHeight);
                         child.Width = this.pnlDetail.Width;
                         child.Resized += new ExpandCollapseEventHandler(this.field_Resized);
                         child.Initialize(node);
                         this.pnlDetail.Controls.Add(child);
-                        num += child.Height + 2;
+                        detailHeight += child.Height + 2;
                     }
                     else
                     {
                         ctlAcuityCondition condition = new ctlAcuityCondition(this.mSpecialFields);
                         condition.Anchor = AnchorStyles.Right | AnchorStyles.Left | AnchorStyles.Top;
-                        condition.Location = new Point(0, num);
+                        condition.Location = new Point(0, detailHeight);
                         condition.Width = this.pnlDetail.Width;
                         condition.Resized += new ExpandCollapseEventHandler(this.field_Resized);
                         if ((node.NextSibling != null) && (node.Attributes["Join"].Value.Length > 0))
@@ -126,7 +126,7 @@ namespace Velreto.Client.MDS3
                         condition.Parent = this;
                         condition.Initialize(node);
                         this.pnlDetail.Controls.Add(condition);
-                        num += condition.Height + 2;
+                        detailHeight += condition.Height + 2;
                     }
                 }
                 this.pnlDetail.ResumeLayout(false);
@@ -134,14 +134,14 @@ namespace Velreto.Client.MDS3
             }
             else
             {
-                // Collapsing leaves num at 0. That zeroes and hides both panels, which marks the
+                // Collapsing leaves detailHeight at 0. That zeroes and hides both panels, which marks the
                 // row collapsed for the next click.
                 this.imgExpand.Image = this.imagesExpand.Images[0];
                 this.Cleanup();
             }
             this.pnlDetail.SuspendLayout();
-            this.pnlDetail.Height = this.pnlMargin.Height = num;
-            this.pnlDetail.Visible = this.pnlMargin.Visible = flag;
+            this.pnlDetail.Height = this.pnlMargin.Height = detailHeight;
+            this.pnlDetail.Visible = this.pnlMargin.Visible = expanding;
             this.SetHeight();
             this.pnlDetail.ResumeLayout(false);
             this.pnlDetail.PerformLayout();

@@ -155,13 +155,13 @@ namespace Velreto.Client.MDS3
         {
             int index = this.pnlDetail.Controls.IndexOf(sender);
             this.pnlDetail.SuspendLayout();
-            int num2 = this.pnlDetail.Controls[index].Bottom + 2;
+            int nextTop = this.pnlDetail.Controls[index].Bottom + 2;
             for (int i = index + 1; i < this.pnlDetail.Controls.Count; i++)
             {
-                this.pnlDetail.Controls[i].Top = num2;
-                num2 = this.pnlDetail.Controls[i].Bottom + 2;
+                this.pnlDetail.Controls[i].Top = nextTop;
+                nextTop = this.pnlDetail.Controls[i].Bottom + 2;
             }
-            this.pnlDetail.Height = num2;
+            this.pnlDetail.Height = nextTop;
             this.SetHeight();
             this.pnlDetail.ResumeLayout(false);
             this.pnlDetail.PerformLayout();
@@ -282,8 +282,8 @@ namespace Velreto.Client.MDS3
                 if (!this.DesignMode)
                 {
                     SizeF ef = this.CreateGraphics().MeasureString(value, this.lblHeader.Font);
-                    double num = Math.Ceiling((double)(ef.Width / ((float)this.lblHeader.Width)));
-                    this.lblHeader.Height = Convert.ToInt32(Math.Ceiling((double)(num * ef.Height)));
+                    double lineCount = Math.Ceiling((double)(ef.Width / ((float)this.lblHeader.Width)));
+                    this.lblHeader.Height = Convert.ToInt32(Math.Ceiling((double)(lineCount * ef.Height)));
                     // The detail panel stays 5px below however tall the header becomes.
                     this.pnlDetail.Top = this.lblHeader.Bottom + 5;
                     this.SetHeight();

@@ -149,13 +149,13 @@ namespace Velreto.Client.MDS3
             this.tvStructure.Nodes.Clear();
             foreach (DataRowView drvFormQuestion in this.mdvFormStructure)
             {
-                string str1 = drvFormQuestion["QuestionID"].ToString();
+                string questionID = drvFormQuestion["QuestionID"].ToString();
                 // The section is the first character of QuestionID, so "A2300" falls under "A".
                 // Rows are sorted by QuestionID, so each section's questions are contiguous. An
                 // empty QuestionID makes Substring throw.
-                if (lstrLastSection != str1.Substring(0, 1))
+                if (lstrLastSection != questionID.Substring(0, 1))
                 {
-                    lstrLastSection = str1.Substring(0, 1);
+                    lstrLastSection = questionID.Substring(0, 1);
                     // A level of 3 or more hides the section. trnSection then stays null, so all
                     // of that section's questions are skipped as well.
                     if (this.sContext.CheckAccess("MDS 3.0 Section " + lstrLastSection, string.Empty, this.cContext.EpisodeID, true) < 3)
@@ -165,8 +165,8 @@ namespace Velreto.Client.MDS3
                 }
                 // Questions are also checked one by one, with the question ID as the second
                 // argument.
-                if (trnSection != null && this.sContext.CheckAccess("MDS 3.0 Section " + lstrLastSection, str1, this.cContext.EpisodeID, true) < 3)
-                    trnSection.Nodes.Add(str1, str1);
+                if (trnSection != null && this.sContext.CheckAccess("MDS 3.0 Section " + lstrLastSection, questionID, this.cContext.EpisodeID, true) < 3)
+                    trnSection.Nodes.Add(questionID, questionID);
             }
         }
 
@@ -191,30 +191,30 @@ namespace Velreto.Client.MDS3
                         {
                             // Every answer element needs Name and Value attributes; a missing one
                             // throws.
-                            string str1 = selectNode.Attributes["Name"].Value;
-                            string str2 = selectNode.Attributes["Value"].Value;
+                            string questionID = selectNode.Attributes["Name"].Value;
+                            string answerText = selectNode.Attributes["Value"].Value;
                             if (selectNode.ChildNodes.Count > 0)
                             {
                                 // A child's TextValue is appended when it differs from Value, for
                                 // example Value "1" and TextValue "Yes" give "1. Yes".
-                                if (selectNode.ChildNodes[0].Attributes["TextValue"].Value != str2)
-                                    str2 = str2 + ". " + selectNode.ChildNodes[0].Attributes["TextValue"].Value;
+                                if (selectNode.ChildNodes[0].Attributes["TextValue"].Value != answerText)
+                                    answerText = answerText + ". " + selectNode.ChildNodes[0].Attributes["TextValue"].Value;
                             }
                             else if (selectNode.Attributes["TextValue"] != null)
-                                str2 = selectNode.Attributes["TextValue"].Value;
+                                answerText = selectNode.Attributes["TextValue"].Value;
 
 
-                            if (str2.Length > 0)
+                            if (answerText.Length > 0)
                             {
                                 // Questions hidden by access or by date have no node, so their
                                 // answers are dropped.
-                                TreeNode[] treeNodeArray = this.tvStructure.Nodes.Find(str1, true);
+                                TreeNode[] treeNodeArray = this.tvStructure.Nodes.Find(questionID, true);
                                 if (treeNodeArray.Length != 0)
                                 {
-                                    TreeNode treeNode = treeNodeArray[0].Nodes.Add(str2);
+                                    TreeNode treeNode = treeNodeArray[0].Nodes.Add(answerText);
                                     // Answers starting with "-" use image 1 ("na_12.gif") instead
                                     // of the default image 0.
-                                    if (str2.StartsWith("-"))
+                                    if (answerText.StartsWith("-"))
                                     {
                                         treeNode.ImageIndex = 1;
                                         treeNode.SelectedImageIndex = 1;
@@ -314,10 +314,10 @@ namespace Velreto.Client.MDS3
             
             foreach (TreeNode node in this.tvStructure.Nodes)
             {
-                int num = node.Nodes.IndexOfKey(pQuestionID);
-                if (num >= 0)
+                int index = node.Nodes.IndexOfKey(pQuestionID);
+                if (index >= 0)
                 {
-                    this.mtnCurrentSelection = node.Nodes[num];
+                    this.mtnCurrentSelection = node.Nodes[index];
                     break;
                 }
             }
