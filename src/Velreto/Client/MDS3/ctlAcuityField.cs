@@ -354,9 +354,7 @@ namespace Velreto.Client.MDS3
             }
             set
             {
-                PictureBox box = this.imgExpand;
-                bool flag = this.pnlMargin.Visible = this.pnlDetail.Visible = value;
-                box.Visible = flag;
+                this.imgExpand.Visible = this.pnlMargin.Visible = this.pnlDetail.Visible = value;
                 if (value)
                 {
                     this.Cursor = Cursors.Hand;

@@ -51,8 +51,7 @@ namespace Velreto.Client.Report
 			{
 				// The "All" row uses "0". Address IDs of 0 or less are skipped so that value stays
 				// unique.
-				bool flag = Node.SelectSingleNode("@all").Value == "1";
-				if (flag)
+				if (Node.SelectSingleNode("@all").Value == "1")
 				{
 					DataRow allRow = this.dtChoice.NewRow();
 					allRow["Name"] = "All";
@@ -67,8 +66,7 @@ namespace Velreto.Client.Report
 			// listed, in table order.
 			foreach (DataRow addressRow in ((DataSet)Cache.GetCacheObject("ClientSupport")).Tables["xAddress"].Rows)
 			{
-				bool flag4 = (int)addressRow["xAddressID"] <= 0;
-				if (!flag4)
+				if ((int)addressRow["xAddressID"] > 0)
 				{
 					DataRow choiceRow = this.dtChoice.NewRow();
 					choiceRow["Name"] = addressRow["Description"].ToString();
@@ -82,8 +80,7 @@ namespace Velreto.Client.Report
 			this.cmbChoice.DisplayMember = "Name";
 			this.cmbChoice.ValueMember = "Value";
 			this.cmbChoice.SelectedIndex = -1;
-			bool flag7 = selectedDefault.Length > 0;
-			if (flag7)
+			if (selectedDefault.Length > 0)
 			{
 				try
 				{
@@ -103,8 +100,7 @@ namespace Velreto.Client.Report
 		public string IsValid()
 		{
 			string result = "";
-			bool flag = this.Required == 1 && this.cmbChoice.SelectedIndex == -1;
-			if (flag)
+			if (this.Required == 1 && this.cmbChoice.SelectedIndex == -1)
 			{
 				result = this.groupBox1.Text + " required";
 			}
@@ -119,8 +115,7 @@ namespace Velreto.Client.Report
 		{
 			string returnValue = "";
 			string textValue = "";
-			bool flag = this.cmbChoice.SelectedIndex > -1;
-			if (flag)
+			if (this.cmbChoice.SelectedIndex > -1)
 			{
 				try
 				{
@@ -132,8 +127,7 @@ namespace Velreto.Client.Report
 				try
 				{
 					DataRow[] matchingRows = this.dtChoice.Select("Value='" + returnValue + "'");
-					bool flag4 = matchingRows.GetLength(0) > 0;
-					if (flag4)
+					if (matchingRows.GetLength(0) > 0)
 					{
 						textValue = matchingRows[0]["Name"].ToString();
 					}
@@ -173,8 +167,7 @@ namespace Velreto.Client.Report
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}

@@ -55,8 +55,7 @@ namespace Velreto.Client.Report
 			this.dtChoice.Columns.Add("Name", typeof(string));
 			try
 			{
-				bool flag = Node.SelectSingleNode("@all").Value == "1";
-				if (flag)
+				if (Node.SelectSingleNode("@all").Value == "1")
 				{
 					DataRow allRow = this.dtChoice.NewRow();
 					allRow["Name"] = "All";
@@ -89,8 +88,7 @@ namespace Velreto.Client.Report
 			this.cmbChoice.ValueMember = "Value";
 			// Binding may select the first row, so the box is cleared to start with no choice.
 			this.cmbChoice.SelectedIndex = -1;
-			bool flag4 = selectedDefault.Length > 0;
-			if (flag4)
+			if (selectedDefault.Length > 0)
 			{
 				try
 				{
@@ -109,8 +107,7 @@ namespace Velreto.Client.Report
 		public string IsValid()
 		{
 			string result = "";
-			bool flag = this.Required == 1 && this.cmbChoice.SelectedIndex == -1;
-			if (flag)
+			if (this.Required == 1 && this.cmbChoice.SelectedIndex == -1)
 			{
 				result = this.groupBox1.Text + " required";
 			}
@@ -124,8 +121,7 @@ namespace Velreto.Client.Report
 		{
 			string returnValue = "";
 			string textValue = "";
-			bool flag = this.cmbChoice.SelectedIndex > -1;
-			if (flag)
+			if (this.cmbChoice.SelectedIndex > -1)
 			{
 				try
 				{
@@ -137,8 +133,7 @@ namespace Velreto.Client.Report
 				try
 				{
 					DataRow[] matchingRows = this.dtChoice.Select("Value='" + returnValue + "'");
-					bool flag4 = matchingRows.GetLength(0) > 0;
-					if (flag4)
+					if (matchingRows.GetLength(0) > 0)
 					{
 						textValue = matchingRows[0]["Name"].ToString();
 					}
@@ -178,8 +173,7 @@ namespace Velreto.Client.Report
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}

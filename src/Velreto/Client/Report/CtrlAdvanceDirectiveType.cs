@@ -54,8 +54,7 @@ namespace Velreto.Client.Report
 			{
 				// "All" goes first with value "0". Lookup rows with an ID of 0 or less are
 				// skipped, so "0" can only mean "All".
-				bool flag = Node.SelectSingleNode("@all").Value == "1";
-				if (flag)
+				if (Node.SelectSingleNode("@all").Value == "1")
 				{
 					DataRow allRow = this.dtChoice.NewRow();
 					allRow["Name"] = "All";
@@ -70,8 +69,7 @@ namespace Velreto.Client.Report
 			// shared cached data.
 			foreach (DataRowView directiveRow in new DataView(((DataSet)Cache.GetCacheObject("AdvanceDirectiveSupport")).Tables["xAdvanceDirective"].Copy(), "", "", DataViewRowState.CurrentRows))
 			{
-				bool flag4 = (int)directiveRow["xAdvanceDirectiveID"] <= 0;
-				if (!flag4)
+				if ((int)directiveRow["xAdvanceDirectiveID"] > 0)
 				{
 					DataRow choiceRow = this.dtChoice.NewRow();
 					choiceRow["Name"] = directiveRow["Description"].ToString();
@@ -86,8 +84,7 @@ namespace Velreto.Client.Report
 			this.cmbChoice.DisplayMember = "Name";
 			this.cmbChoice.ValueMember = "Value";
 			this.cmbChoice.SelectedIndex = -1;
-			bool flag7 = selectedDefault.Length > 0;
-			if (flag7)
+			if (selectedDefault.Length > 0)
 			{
 				try
 				{
@@ -108,8 +105,7 @@ namespace Velreto.Client.Report
 		public string IsValid()
 		{
 			string result = "";
-			bool flag = this.Required == 1 && this.cmbChoice.SelectedIndex == -1;
-			if (flag)
+			if (this.Required == 1 && this.cmbChoice.SelectedIndex == -1)
 			{
 				result = this.groupBox1.Text + " required";
 			}
@@ -124,8 +120,7 @@ namespace Velreto.Client.Report
 		{
 			string returnValue = "";
 			string textValue = "";
-			bool flag = this.cmbChoice.SelectedIndex > -1;
-			if (flag)
+			if (this.cmbChoice.SelectedIndex > -1)
 			{
 				try
 				{
@@ -139,8 +134,7 @@ namespace Velreto.Client.Report
 					// The label is looked up again by value. If nothing matches or the lookup
 					// fails, textvalue stays empty.
 					DataRow[] matchingRows = this.dtChoice.Select("Value='" + returnValue + "'");
-					bool flag4 = matchingRows.GetLength(0) > 0;
-					if (flag4)
+					if (matchingRows.GetLength(0) > 0)
 					{
 						textValue = matchingRows[0]["Name"].ToString();
 					}
@@ -181,8 +175,7 @@ namespace Velreto.Client.Report
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}
