@@ -630,7 +630,7 @@ namespace Velreto.Client.MDS3
                     }
                     else if (ctl is DateTimePickerCustom)
                     {
-                        ((Control)ctl).Text = sVal;
+                        ctl.Text = sVal;
                     }
                     break;
             }
@@ -699,7 +699,7 @@ namespace Velreto.Client.MDS3
             {
                 if (((RadioButton)sender).Checked)
                 {
-                    questionObject.Answer = (object)((RadioButton)sender).Tag;
+                    questionObject.Answer = ((RadioButton)sender).Tag;
                 }
             }
             //TriState checkbox have same behavior as CheckBoxes, but can have 3 values

@@ -13,7 +13,7 @@ namespace Velreto.Client.MDS3
 
         public override string GetXmlFieldFormat()
         {
-            string strUserName = (string)((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName;
+            string strUserName = ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName;
             string strAnsVal = string.Empty, strTextVal = string.Empty;
 
             DateTime dtTest = DateTime.MinValue;

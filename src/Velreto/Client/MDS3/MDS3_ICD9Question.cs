@@ -40,7 +40,7 @@ namespace Velreto.Client.MDS3
 
         public override string GetXmlFieldFormat()
         {
-            string strUserName = (string)((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName;
+            string strUserName = ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName;
 
             return "<Field" +
                 @" Name=""" + QuestionID + @"""" +

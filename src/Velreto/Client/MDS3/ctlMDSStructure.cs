@@ -138,14 +138,14 @@ namespace Velreto.Client.MDS3
                     DataViewRowState.CurrentRows);
                 // The whole unfiltered QuestionMap table is cached per form, so a later ARD is
                 // re-filtered from it without another server call.
-                this.mhtFormStructures.Add((object)this.mintCurrentxMDSFormID, (object)rdsFormQuestions.Tables["QuestionMap"]);
+                this.mhtFormStructures.Add((object)this.mintCurrentxMDSFormID, rdsFormQuestions.Tables["QuestionMap"]);
             }
             return rdvFormQuestions;
         }
         private void BuildFormTree()
         {
             string lstrLastSection = string.Empty;
-            TreeNode trnSection = (TreeNode)null;
+            TreeNode trnSection = null;
             this.tvStructure.Nodes.Clear();
             foreach (DataRowView drvFormQuestion in this.mdvFormStructure)
             {
@@ -161,7 +161,7 @@ namespace Velreto.Client.MDS3
                     if (this.sContext.CheckAccess("MDS 3.0 Section " + lstrLastSection, string.Empty, this.cContext.EpisodeID, true) < 3)
                         trnSection = this.tvStructure.Nodes.Add(lstrLastSection, lstrLastSection);
                     else
-                        trnSection = (TreeNode)null;
+                        trnSection = null;
                 }
                 // Questions are also checked one by one, with the question ID as the second
                 // argument.
@@ -179,7 +179,7 @@ namespace Velreto.Client.MDS3
             }
             if (this.mdtAnswers != null && this.mdtAnswers.Rows.Count > 0)
             {
-                foreach (DataRow row in (InternalDataCollectionBase)this.mdtAnswers.Rows)
+                foreach (DataRow row in this.mdtAnswers.Rows)
                 {
                     if (row["AnswerDocument"].ToString().Length > 0)
                     {
@@ -257,7 +257,7 @@ namespace Velreto.Client.MDS3
             }
             if (this.mdvAssessments != null)
             {
-                this.dgvAssessments.DataSource = (object)this.mdvAssessments;
+                this.dgvAssessments.DataSource = this.mdvAssessments;
                 // Fill is switched on only after binding. The fill weights of 10 and 90 give the
                 // date column about a tenth of the width.
                 this.dgvAssessments.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
@@ -300,11 +300,11 @@ namespace Velreto.Client.MDS3
                     string pstrNodeName = this.mtnCurrentSelection.Name;
                     if (this.mtnCurrentSelection.Parent.Parent != null)
                         pstrNodeName = this.mtnCurrentSelection.Parent.Name;
-                    this.NodeLostFocus((object)this.mtnCurrentSelection, new Velreto.Client.Common.StringValueEventArgs(pstrNodeName));
+                    this.NodeLostFocus(this.mtnCurrentSelection, new Velreto.Client.Common.StringValueEventArgs(pstrNodeName));
                 }
                 this.mtnCurrentSelection.ForeColor = this.tvStructure.ForeColor;
                 this.mtnCurrentSelection.BackColor = this.tvStructure.BackColor;
-                this.mtnCurrentSelection = (TreeNode)null;
+                this.mtnCurrentSelection = null;
             }
         }
 
@@ -355,7 +355,7 @@ namespace Velreto.Client.MDS3
                 return this.mtnCurrentSelection;
             }
             else
-                return (TreeNode)null;
+                return null;
         }
 
         public void SelectNode(TreeNode pNode)

@@ -240,7 +240,7 @@ namespace Velreto.Client.PrintDoc
                 DataGridViewCustom dgv = (DataGridViewCustom)dg;                
                 List<double> widths = new List<double>();
                 
-                foreach (System.Windows.Forms.DataGridViewColumn s in ((System.Windows.Forms.DataGridView)dgv).Columns)
+                foreach (System.Windows.Forms.DataGridViewColumn s in dgv.Columns)
                 {
                     if (s.Visible == true)
                     {

@@ -152,7 +152,7 @@ namespace Velreto.Client.Report
 		private void btnSelect_Click(object sender, System.EventArgs e)
 		{
 			VelretoSecurity security = (VelretoSecurity)Cache.GetCacheObject("SecurityContext");
-			DataSet dsAccounts = ((Velreto.ServerProxy.Maintenance)new Velreto.Server.Maintenance()).GLAdminSelect(security.OrgUnitID, security.GenerateKey());
+			DataSet dsAccounts = new Velreto.Server.Maintenance().GLAdminSelect(security.OrgUnitID, security.GenerateKey());
 			// This row is inserted at index 0 with ID 0 so the dialog lists all accounts first.
 			// The column is xGLChartAccountsID, with an "s".
 			DataRow dr = dsAccounts.Tables["xGLChartAccounts"].NewRow();

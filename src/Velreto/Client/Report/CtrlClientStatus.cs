@@ -73,7 +73,7 @@ namespace Velreto.Client.Report
                 exp = exp + " AND xClientStatusID > 0";
 
             // Works on a copy so the added Active row does not enter the shared cached table.
-            DataTable dtStatus = (DataTable)((DataSet)Cache.GetCacheObject("StatusSupport")).Tables["xClientStatus"].Copy();
+            DataTable dtStatus = ((DataSet)Cache.GetCacheObject("StatusSupport")).Tables["xClientStatus"].Copy();
 
             if (this.Active == 1)
             {

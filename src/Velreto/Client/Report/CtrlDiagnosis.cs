@@ -52,7 +52,7 @@ namespace Velreto.Client.Report
 				// is accepted unchecked and its ID reset to 0.
 				if (this.xDiagnosisVersionID == 1) { 
 					// check for a valid diagnosis from the diagnosis search table
-					int xDiagCodeTableID = ((Server.Billing)(new Server.Billing())).ServiceChargeCheckDiag(this.txtText.Text, (((SecurityContext)(Cache.GetCacheObject("SecurityContext"))).GenerateKey())) ;
+					int xDiagCodeTableID = (new Server.Billing()).ServiceChargeCheckDiag(this.txtText.Text, (((SecurityContext)(Cache.GetCacheObject("SecurityContext"))).GenerateKey())) ;
 					if (xDiagCodeTableID == 0) { 
 						Valid = Valid + "Invalid " + this.groupBox1.Text;
 					}
@@ -204,7 +204,7 @@ namespace Velreto.Client.Report
 		{
 			FormDiagCodeSearch frmSearch = new FormDiagCodeSearch();
 			frmSearch.StartPosition = FormStartPosition.CenterParent;
-			frmSearch.ShowDialog((Form)this.ParentForm);
+			frmSearch.ShowDialog(this.ParentForm);
 			// The dialog reports a pick through an ID above 0; cancelling leaves the text and
 			// version unchanged.
 			if (frmSearch.xDiagnosisID > 0)
@@ -228,7 +228,7 @@ namespace Velreto.Client.Report
 			frmSearch.Initialize(xDoc, this.txtText10.Text, false);
 			frmSearch.StartPosition = FormStartPosition.CenterParent;
 			frmSearch.Visible = false;
-			frmSearch.ShowDialog((Form)this.ParentForm);
+			frmSearch.ShowDialog(this.ParentForm);
 		}
 		/// <summary>
 		/// Raised by the search form when a code is chosen; the form's ShowDialog is still running

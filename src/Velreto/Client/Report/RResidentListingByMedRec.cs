@@ -49,7 +49,7 @@ namespace Velreto.Client.Report
             ReportClass rptReport = new RptResidentListingByDemographic();
             // The security key is generated from the cached context; a missing cache entry makes
             // this call throw.
-            DataSet ds = ((Velreto.ServerProxy.Report)oServer).GetResidentListingByMedRec(iOrgUnitID, iStatus, iLOC, dAsOfDate, iOrderBy, iFacility, ((Velreto.Client.SecurityContext)(Velreto.Client.Cache.GetCacheObject("SecurityContext"))).GenerateKey());
+            DataSet ds = oServer.GetResidentListingByMedRec(iOrgUnitID, iStatus, iLOC, dAsOfDate, iOrderBy, iFacility, ((Velreto.Client.SecurityContext)(Velreto.Client.Cache.GetCacheObject("SecurityContext"))).GenerateKey());
             dsData = ds;
             // Formula texts are quoted Crystal strings, so single quotes in values are doubled,
             // e.g. O'Hara becomes 'O''Hara'.

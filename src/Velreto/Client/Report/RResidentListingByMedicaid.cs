@@ -53,7 +53,7 @@ namespace Velreto.Client.Report
             ReportClass rptReport = new RptResidentListingByDemographic();
             // The key comes from the cached security context; if that cache entry is missing, the
             // cast result is null and the call throws.
-            DataSet ds = ((Velreto.ServerProxy.Report)oServer).GetResidentListingByMedicaid(iOrgUnitID, iStatus, iLOC, dAsOfDate, iOrderBy, iFacility, ((Velreto.Client.SecurityContext)(Velreto.Client.Cache.GetCacheObject("SecurityContext"))).GenerateKey());
+            DataSet ds = oServer.GetResidentListingByMedicaid(iOrgUnitID, iStatus, iLOC, dAsOfDate, iOrderBy, iFacility, ((Velreto.Client.SecurityContext)(Velreto.Client.Cache.GetCacheObject("SecurityContext"))).GenerateKey());
             dsData = ds;
             // The data source is bound before the formula texts are set; each text must be a
             // quoted Crystal string, so embedded single quotes are doubled, e.g. O'Hara becomes

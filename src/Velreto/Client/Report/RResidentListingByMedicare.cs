@@ -51,7 +51,7 @@ namespace Velreto.Client.Report
             ReportClass rptReport = new RptResidentListingByMedicare();
             // The argument order here matches the Medicaid call, which differs from the Medicare
             // SSN call.
-            DataSet ds = ((Velreto.ServerProxy.Report)oServer).GetResidentListingByMedicare(iOrgUnitID, iStatus, iLOC, dAsOfDate, iOrderBy, iFacility, ((Velreto.Client.SecurityContext)(Velreto.Client.Cache.GetCacheObject("SecurityContext"))).GenerateKey());
+            DataSet ds = oServer.GetResidentListingByMedicare(iOrgUnitID, iStatus, iLOC, dAsOfDate, iOrderBy, iFacility, ((Velreto.Client.SecurityContext)(Velreto.Client.Cache.GetCacheObject("SecurityContext"))).GenerateKey());
             dsData = ds;
             // Formula texts must be quoted Crystal strings, so values have their single quotes
             // doubled, e.g. a'b becomes 'a''b'.

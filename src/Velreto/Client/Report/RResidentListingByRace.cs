@@ -50,7 +50,7 @@ namespace Velreto.Client.Report
             ReportClass rptReport = new RptResidentListingByDemographic();
             // The security key comes from the cached context; a missing cache entry makes this
             // call throw.
-            DataSet ds = ((Velreto.ServerProxy.Report)oServer).GetResidentListingByRace(iOrgUnitID, iStatus, iLOC, dAsOfDate, iOrderBy, iFacility, ((Velreto.Client.SecurityContext)(Velreto.Client.Cache.GetCacheObject("SecurityContext"))).GenerateKey());
+            DataSet ds = oServer.GetResidentListingByRace(iOrgUnitID, iStatus, iLOC, dAsOfDate, iOrderBy, iFacility, ((Velreto.Client.SecurityContext)(Velreto.Client.Cache.GetCacheObject("SecurityContext"))).GenerateKey());
             dsData = ds;
             // Formula texts are quoted Crystal strings, so single quotes in values are doubled.
             rptReport.SetDataSource(ds);

@@ -86,7 +86,7 @@ namespace Velreto.Client.Report
 
             // Formula text is set as quoted literals, so single quotes in facility, unit, user or
             // option names are doubled to keep the formula valid.
-            return (RptResidentListingByReligion)Rpt1;
+            return Rpt1;
         }
 
     }

@@ -46,7 +46,7 @@ namespace Velreto.Client.Report
             ReportClass rptReport = new RptResidentListingbyMedicareSSN();
             // The server method takes facility first and order second, unlike the Medicare
             // listing, so the arguments must not be reordered to match it.
-            DataSet ds = ((Velreto.ServerProxy.Report)oServer).GetResidentListingbyMedicareSSN(iFacility, iOrderBy, iOrgUnit, iStatus, dAsOfDate, ((Velreto.Client.SecurityContext)(Velreto.Client.Cache.GetCacheObject("SecurityContext"))).GenerateKey());
+            DataSet ds = oServer.GetResidentListingbyMedicareSSN(iFacility, iOrderBy, iOrgUnit, iStatus, dAsOfDate, ((Velreto.Client.SecurityContext)(Velreto.Client.Cache.GetCacheObject("SecurityContext"))).GenerateKey());
             dsData = ds;
             // Formula texts are quoted Crystal strings, so single quotes in values are doubled.
             rptReport.SetDataSource(ds);

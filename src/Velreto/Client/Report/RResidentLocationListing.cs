@@ -80,7 +80,7 @@ namespace Velreto.Client.Report
 
             // The header formulas are quoted literals, so single quotes in names and option text
             // are doubled before they go into the formula text.
-            return (RptResidentLocationListing)Rpt1;
+            return Rpt1;
         }
 
     }

@@ -108,7 +108,7 @@ namespace Velreto.Client.Report
             }
             // The header formulas are quoted literals, so single quotes in names are doubled
             // before they are placed in the formula text.
-            return (RptResidentOutOfFacility)Rpt1;
+            return Rpt1;
         }
 
     }

@@ -230,11 +230,11 @@ namespace Velreto.Client.Report
 			{
 				int iPrimaryPayor = (Int32.Parse(doc.SelectSingleNode("/Report/Parameter[@name='Primary Payor']/@value").Value.ToString()));
 
-				dsRLC = proxyRP.GetResidentLevelOfCareChanges(iOrgUnitID, dtDate1, dtDate2, iSortOrder, ((Int32)Convert.ToInt32(doc.SelectSingleNode("/Report/@FacilityID").Value.ToString())), iPrimaryPayor, 1, iUseLevelOfCare, iLevelOfCareValue, iUseInsuranceLevel, iInsuranceLevelValue, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+				dsRLC = proxyRP.GetResidentLevelOfCareChanges(iOrgUnitID, dtDate1, dtDate2, iSortOrder, (Convert.ToInt32(doc.SelectSingleNode("/Report/@FacilityID").Value.ToString())), iPrimaryPayor, 1, iUseLevelOfCare, iLevelOfCareValue, iUseInsuranceLevel, iInsuranceLevelValue, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 			}
 			else //Resident Level of Care Changes (CEN125)
 			{
-				dsRLC = proxyRP.GetResidentLevelOfCareChanges(iOrgUnitID, dtDate1, dtDate2, iSortOrder, ((Int32)Convert.ToInt32(doc.SelectSingleNode("/Report/@FacilityID").Value.ToString())), 0, 0, iUseLevelOfCare, iLevelOfCareValue, iUseInsuranceLevel, iInsuranceLevelValue, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+				dsRLC = proxyRP.GetResidentLevelOfCareChanges(iOrgUnitID, dtDate1, dtDate2, iSortOrder, (Convert.ToInt32(doc.SelectSingleNode("/Report/@FacilityID").Value.ToString())), 0, 0, iUseLevelOfCare, iLevelOfCareValue, iUseInsuranceLevel, iInsuranceLevelValue, ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 			}
 
 			// The facility time zone is applied to the data set before it is stored and bound, so

@@ -41,7 +41,7 @@ namespace Velreto.Client.Report
             Velreto.Server.Report Report = new Velreto.Server.Report();
             // The group list is fetched from the server on every Initialize, using a key from the
             // cached SecurityContext.
-            dsGroup = ((Velreto.ServerProxy.Report)Report).FacilityGroupSelect(((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+            dsGroup = Report.FacilityGroupSelect(((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 			chkGroup.Clear();
             bool Selected = false;
             if (FacilityGroupID == 0)

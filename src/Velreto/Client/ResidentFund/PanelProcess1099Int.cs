@@ -104,7 +104,7 @@ namespace Velreto.Client.ResidentFund
 
 			// The fund table is copied so the combo box binds to its own table, not the one inside
 			// the returned DataSet.
-			DataSet dsFund = ((Velreto.ServerProxy.ResidentFund) new Velreto.Server.ResidentFund()).GetResidentFund_FundType(((SecurityContext) Cache.GetCacheObject("SecurityContext")).OrgUnitID, ((SecurityContext) Cache.GetCacheObject("SecurityContext")).GenerateKey());
+			DataSet dsFund = new Velreto.Server.ResidentFund().GetResidentFund_FundType(((SecurityContext) Cache.GetCacheObject("SecurityContext")).OrgUnitID, ((SecurityContext) Cache.GetCacheObject("SecurityContext")).GenerateKey());
 			this.cmbFund.DataSource = dsFund.Tables["FundType"].Copy();
 			this.cmbFund.DisplayMember = "FullDesc";
 			this.cmbFund.ValueMember = "FundID";
@@ -383,7 +383,7 @@ namespace Velreto.Client.ResidentFund
 			{
 				// The five-minute timeout leaves room for the server-side insert to finish. The
 				// returned code is passed to the results panel as is.
-				int iErr = ((Velreto.ServerProxy.ResidentFund) new Velreto.Server.ResidentFund() { Timeout = 300000 }).Process1099IntInsert((int) cmbYear.SelectedValue, ((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserID, ((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName, ((SecurityContext) Cache.GetCacheObject("SecurityContext")).OrgUnitID, (int) cmbFund.SelectedValue, decimal.Parse(txtMinIntAmt.Text), (int) cmbSortOrder.SelectedValue, ((SecurityContext) Cache.GetCacheObject("SecurityContext")).GenerateKey());
+				int iErr = new Velreto.Server.ResidentFund() { Timeout = 300000 }.Process1099IntInsert((int) cmbYear.SelectedValue, ((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserID, ((SecurityContext) Cache.GetCacheObject("SecurityContext")).UserName, ((SecurityContext) Cache.GetCacheObject("SecurityContext")).OrgUnitID, (int) cmbFund.SelectedValue, decimal.Parse(txtMinIntAmt.Text), (int) cmbSortOrder.SelectedValue, ((SecurityContext) Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
 				PanelProcess1099IntPost pnl = new PanelProcess1099IntPost();
 				pnl.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -489,35 +489,35 @@ namespace Velreto.Client.ResidentFund
 				ctlShortDateColumn.HeaderText = "Transaction Date";
 				ctlShortDateColumn.MinimumWidth = 100;
 				ctlShortDateColumn.FillWeight= 5;
-				dgBatch.AddGridColumn((DataGridViewColumnCustom)ctlShortDateColumn);
+				dgBatch.AddGridColumn(ctlShortDateColumn);
 
 				DataGridViewColumnCustom ctlColumnCustomBatch = new DataGridViewColumnCustom();
 				ctlColumnCustomBatch.DataPropertyName = "FundBatchID";
 				ctlColumnCustomBatch.HeaderText = "Batch #";
 				ctlColumnCustomBatch.MinimumWidth = 50;
 				ctlColumnCustomBatch.FillWeight= 1;
-				dgBatch.AddGridColumn((DataGridViewColumnCustom)ctlColumnCustomBatch);
+				dgBatch.AddGridColumn(ctlColumnCustomBatch);
 
 				DataGridViewColumnCustom ctlColumnCustomDesc = new DataGridViewColumnCustom();
 				ctlColumnCustomDesc.DataPropertyName = "Description";
 				ctlColumnCustomDesc.HeaderText = "Transaction Type";
 				ctlColumnCustomDesc.MinimumWidth = 350;
 				ctlColumnCustomDesc.FillWeight= 60;
-				dgBatch.AddGridColumn((DataGridViewColumnCustom)ctlColumnCustomDesc);
+				dgBatch.AddGridColumn(ctlColumnCustomDesc);
 
 				DataGridViewColumnCustom ctlColumnCustomTotalItems = new DataGridViewColumnCustom();
 				ctlColumnCustomTotalItems.DataPropertyName = "TotalItems";
 				ctlColumnCustomTotalItems.HeaderText = "Total Items";
 				ctlColumnCustomTotalItems.MinimumWidth = 100;
 				ctlColumnCustomTotalItems.FillWeight= 5;
-				dgBatch.AddGridColumn((DataGridViewColumnCustom)ctlColumnCustomTotalItems);
+				dgBatch.AddGridColumn(ctlColumnCustomTotalItems);
 
 				DataGridViewMoneyColumn ctlColumnTotalAmount = new DataGridViewMoneyColumn();
 				ctlColumnTotalAmount.DataPropertyName = "TotalAmount";
 				ctlColumnTotalAmount.HeaderText = "Total Amount";
 				ctlColumnTotalAmount.MinimumWidth = 168;
 				ctlColumnTotalAmount.FillWeight= 30;
-				dgBatch.AddGridColumn((DataGridViewColumnCustom)ctlColumnTotalAmount);
+				dgBatch.AddGridColumn(ctlColumnTotalAmount);
 
 			}
 			dgBatch.Enabled= true;
@@ -670,7 +670,7 @@ namespace Velreto.Client.ResidentFund
 			if (iPos > -1)
 			{
 				Cursor.Current = Cursors.WaitCursor;
-				int iReturn = (int)r.SetResidentFundBatchStatus((int)dvBatch[iPos]["FundBatchID"], sContext.UserName, sContext.UserID, (int)Audit.Process.Activate, sContext.GenerateKey());
+				int iReturn = r.SetResidentFundBatchStatus((int)dvBatch[iPos]["FundBatchID"], sContext.UserName, sContext.UserID, (int)Audit.Process.Activate, sContext.GenerateKey());
 				Cursor.Current = Cursors.Default;
 				if (iReturn < 0)
 				{
@@ -687,7 +687,7 @@ namespace Velreto.Client.ResidentFund
 							// The second call with Process.None is made only after the user agrees
 							// to take over a batch that another user holds. Any negative result
 							// still aborts.
-							iReturn = (int)r.SetResidentFundBatchStatus((int)dvBatch[iPos]["FundBatchID"], sContext.UserName, sContext.UserID, (int)Audit.Process.None, sContext.GenerateKey());
+							iReturn = r.SetResidentFundBatchStatus((int)dvBatch[iPos]["FundBatchID"], sContext.UserName, sContext.UserID, (int)Audit.Process.None, sContext.GenerateKey());
 							Cursor.Current = Cursors.Default;
 							if (iReturn < 0)
 							{
@@ -825,7 +825,7 @@ namespace Velreto.Client.ResidentFund
 				Cursor.Current = Cursors.WaitCursor;
 				// The batch is activated for this user before deleting, so a batch held by someone
 				// else needs the same takeover confirmation as Edit and Details.
-				int iReturn = (int)r.SetResidentFundBatchStatus((int)dvBatch[iPos]["FundBatchID"], sContext.UserName, sContext.UserID, (int)Audit.Process.Activate, sContext.GenerateKey());
+				int iReturn = r.SetResidentFundBatchStatus((int)dvBatch[iPos]["FundBatchID"], sContext.UserName, sContext.UserID, (int)Audit.Process.Activate, sContext.GenerateKey());
 				Cursor.Current = Cursors.Default;
 				if (iReturn < 0)
 				{
@@ -835,7 +835,7 @@ namespace Velreto.Client.ResidentFund
 							"Resident Fund Batch", 
 							MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
 						{
-							iReturn = (int)r.SetResidentFundBatchStatus((int)dvBatch[iPos]["FundBatchID"], sContext.UserName, sContext.UserID, (int)Audit.Process.None, sContext.GenerateKey());
+							iReturn = r.SetResidentFundBatchStatus((int)dvBatch[iPos]["FundBatchID"], sContext.UserName, sContext.UserID, (int)Audit.Process.None, sContext.GenerateKey());
 							if (iReturn < 0)
 							{
 								MessageBox.Show("Error Resident Fund Batch");
@@ -907,7 +907,7 @@ namespace Velreto.Client.ResidentFund
 				Cursor.Current = Cursors.WaitCursor;
 				// The activation result is checked only after Notes and BatchDescription are read.
 				// A read failure on either falls back to an empty string.
-				int iReturn = (int)r.SetResidentFundBatchStatus((int)dvBatch[iPos]["FundBatchID"], sContext.UserName, sContext.UserID, (int)Audit.Process.Activate, sContext.GenerateKey());
+				int iReturn = r.SetResidentFundBatchStatus((int)dvBatch[iPos]["FundBatchID"], sContext.UserName, sContext.UserID, (int)Audit.Process.Activate, sContext.GenerateKey());
 				Cursor.Current = Cursors.Default;
 				string sDesc = "";
 				string sNotes = "";
@@ -936,7 +936,7 @@ namespace Velreto.Client.ResidentFund
 							MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
 						{
 							Cursor.Current = Cursors.WaitCursor;
-							iReturn = (int)r.SetResidentFundBatchStatus((int)dvBatch[iPos]["FundBatchID"], sContext.UserName, sContext.UserID, (int)Audit.Process.None, sContext.GenerateKey());
+							iReturn = r.SetResidentFundBatchStatus((int)dvBatch[iPos]["FundBatchID"], sContext.UserName, sContext.UserID, (int)Audit.Process.None, sContext.GenerateKey());
 							Cursor.Current = Cursors.Default;
 							if (iReturn < 0)
 							{

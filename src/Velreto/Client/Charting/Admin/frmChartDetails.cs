@@ -254,7 +254,7 @@ namespace Velreto.Client.Charting.Admin
                         }
                         else if (mobjChart is GaugeContainer)
                         {
-                            GaugeBaseSettings objGaugeSetting = (GaugeBaseSettings)((GaugeContainer)mobjChart).GetSettings();
+                            GaugeBaseSettings objGaugeSetting = ((GaugeContainer)mobjChart).GetSettings();
                             if (objGaugeSetting != null)
                             {
                                 if (objGaugeSetting.MaxValue.Length > 0)

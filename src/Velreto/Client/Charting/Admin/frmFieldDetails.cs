@@ -59,7 +59,7 @@ namespace Velreto.Client.Charting.Admin
                 {
                     // Set the document type first; its handler fills cboField, which must hold the
                     // field name before it can be selected.
-                    cboDocumentType.SelectedValue = (int)mobjFieldContainer.Field.DocumentType;
+                    cboDocumentType.SelectedValue = mobjFieldContainer.Field.DocumentType;
                     cboField.SelectedItem = mobjFieldContainer.Field.Field;
 
                     this.rule = mobjFieldContainer.Field.Rule;

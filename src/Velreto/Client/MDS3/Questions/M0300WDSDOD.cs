@@ -97,7 +97,7 @@ namespace Velreto.Client.MDS3.Questions
 			foreach (MDS3Question oQuestion in mlstQuestions)
 			{
 				// Each question ID must name a direct child of pnlThis, or the [0] index throws.
-				var qdesign = ((Control)pnlThis).Controls.Find(oQuestion.QuestionID, false)[0];
+				var qdesign = pnlThis.Controls.Find(oQuestion.QuestionID, false)[0];
 				if(qdesign.Text.Length > 0)
 				{
 					Regex oRegex = new Regex("^\\-{1}$|^\\-{8}$");

@@ -153,7 +153,7 @@ namespace Velreto.Client.MDS3.Questions
         /// </summary>
         public override void SetAnswer(string pQuestionID, object pValue, object pTextValue)
         {
-            ((Control)O0250B).Text = pTextValue.ToString();
+            O0250B.Text = pTextValue.ToString();
         }
 
         public override bool ValidateAnswers()
@@ -162,7 +162,7 @@ namespace Velreto.Client.MDS3.Questions
 
             // The date is checked only while B is shown. When B is hidden it has no answer to
             // check.
-            if ((this.pnlO0250B.Visible == true) && (MDS3Functions.IsValidDate(((Control)O0250B).Text) == false))
+            if ((this.pnlO0250B.Visible == true) && (MDS3Functions.IsValidDate(O0250B.Text) == false))
                 mstrValidation.AppendLine("O0250B: The value must be a valid date.");
 
             return this.ProcessValidationMessage(ref mstrValidation);
