@@ -1,6 +1,6 @@
 /*
  * Stand-in for the RFID reader's native API (dlls\AWI_API_C_V43.dll), which DALVETIA.APINetClass
- * (005_DALVETIA) calls. No reader is here: every scan, open and socket call reports that no reader
+ * calls. No reader is here: every scan, open and socket call reports that no reader
  * was found, so RFIDReader.Connect() returns false and the RFID login stays off. Only the entry
  * points the client calls on its connect path are present.
  *

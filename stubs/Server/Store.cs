@@ -705,7 +705,7 @@ namespace Velreto.ServerStandIn
         }
 
         // Print="Chart.pdf": the chart documents the DocumentID/GroupFlag arguments name (single documents; a group is left
-        // out) printed into a PDF of the stand-in's own by the client's own print code, as the server runs it (021 TemplateGen:
+        // out) printed into a PDF of the stand-in's own by the client's own print code, as the server runs it (EMRPrint's TemplateGen:
         // each type's template from its DocTypeInfo and presentation; DocPrint: the documents' current versions into them, the
         // episode's resident in the header). Answers its path (string[]), which FileDownload then serves.
         object Print(Operation op, XmlElement rule, object[] args, out string outcome)

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace Telerik.WinControls.UI
 {
     // Stand-in for the grid's selected rows and current column, as the automatic billing
-    // schedules (006) read and set them.
+    // schedules read and set them.
     public partial class RadGridView
     {
         /// <summary>The selected rows, in the order the grid keeps them; with none selected whole, the rows

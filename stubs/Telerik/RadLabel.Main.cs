@@ -1,5 +1,5 @@
 // Stand-in for Telerik WinControls (Telerik.WinControls.UI.RadLabel): the label sizes itself to its
-// text, as the main window's resident name label (028 FormStart, designed 49x22) expects; see README.
+// text, as the main window's resident name label (FormStart, designed 49x22) expects; see README.
 namespace Telerik.WinControls.UI
 {
     public partial class RadLabel

@@ -1,4 +1,4 @@
-// Stand-in for Telerik WinControls (Telerik.WinControls.UI.RadPageView): the members 045 (XFacilityReports) calls; see README.
+// Stand-in for Telerik WinControls (Telerik.WinControls.UI.RadPageView): the members XFacilityReports calls; see README.
 using System;
 using System.Windows.Forms;
 

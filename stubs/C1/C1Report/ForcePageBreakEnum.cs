@@ -1,4 +1,4 @@
-// Stand-in for ComponentOne Reports (C1.C1Report.ForcePageBreakEnum): the values the EMR report view (023) names; see README.
+// Stand-in for ComponentOne Reports (C1.C1Report.ForcePageBreakEnum): the values the EMR report view (EMRReportView) names; see README.
 namespace C1.C1Report
 {
     public enum ForcePageBreakEnum { None, Before, After, BeforeAndAfter }

@@ -1,4 +1,4 @@
-// Stand-in for Dundas Charting for WinForms (Dundas.Charting.WinControl; not served by any registry): the members 045 (XFacilityReports) calls.
+// Stand-in for Dundas Charting for WinForms (Dundas.Charting.WinControl; not served by any registry): the members XFacilityReports calls.
 using System;
 using System.Collections;
 using System.Collections.Generic;
