@@ -15,7 +15,7 @@ using Xunit;
 namespace Velreto.Client.Tests
 {
     /// <summary>
-    /// Administration screens (001) against the server stand-in, logged in as the administrator:
+    /// Administration screens against the server stand-in, logged in as the administrator:
     /// user/group assignments, facility counties, workstation authorization.
     /// </summary>
     [Collection("ServerStandIn")]

@@ -11,7 +11,7 @@ using Xunit;
 namespace Velreto.Client.Tests
 {
     /// <summary>
-    /// Billing (006) automatic process billing: the schedules on Process Billing's "Automatic" tab.
+    /// Billing (Velreto.Client.Billing) automatic process billing: the schedules on Process Billing's "Automatic" tab.
     /// </summary>
     [Collection("ServerStandIn")]
     public class BillingAutoTests

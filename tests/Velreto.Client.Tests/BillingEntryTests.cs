@@ -11,7 +11,7 @@ using Xunit;
 namespace Velreto.Client.Tests
 {
     /// <summary>
-    /// Billing (006) entry batches: manual A/R entries through post and finish into the resident ledger.
+    /// Billing entry batches: manual A/R entries through post and finish into the resident ledger.
     /// </summary>
     [Collection("ServerStandIn")]
     public class BillingEntryTests

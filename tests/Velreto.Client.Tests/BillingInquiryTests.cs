@@ -10,7 +10,7 @@ using Xunit;
 namespace Velreto.Client.Tests
 {
     /// <summary>
-    /// Billing (006) inquiries: the resident's A/R inquiry with its detail windows, and the collections
+    /// Billing inquiries: the resident's A/R inquiry with its detail windows, and the collections
     /// dashboard, task list and account view.
     /// </summary>
     [Collection("ServerStandIn")]

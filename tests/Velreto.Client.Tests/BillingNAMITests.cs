@@ -11,7 +11,7 @@ using Xunit;
 namespace Velreto.Client.Tests
 {
     /// <summary>
-    /// Monthly income (NAMI) screens of billing (006) against the server stand-in, logged in as the
+    /// Monthly income (NAMI) screens of billing against the server stand-in, logged in as the
     /// administrator at Maple Grove with Alice Baker's episode (1) chosen.
     /// </summary>
     [Collection("ServerStandIn")]

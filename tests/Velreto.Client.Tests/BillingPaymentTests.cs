@@ -10,7 +10,7 @@ using Xunit;
 namespace Velreto.Client.Tests
 {
     /// <summary>
-    /// Billing (006) payments: a payment batch (PanelPaymentBatch) through its detail, post and finish steps, driven in-process
+    /// Billing payments: a payment batch (PanelPaymentBatch) through its detail, post and finish steps, driven in-process
     /// against the server stand-in.
     /// </summary>
     [Collection("ServerStandIn")]

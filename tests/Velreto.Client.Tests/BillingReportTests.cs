@@ -20,7 +20,7 @@ using Xunit;
 namespace Velreto.Client.Tests
 {
     /// <summary>
-    /// The billing reports (007) as the report selection screen (Billing > Billing Reports, report type 2)
+    /// The billing reports as the report selection screen (Billing > Billing Reports, report type 2)
     /// lists them: each is chosen, run from its default criteria and shown in the viewer.
     /// </summary>
     [Collection("ServerStandIn")]

@@ -11,7 +11,7 @@ using Xunit;
 namespace Velreto.Client.Tests
 {
     /// <summary>
-    /// Billing (006): the GL account picker the insurance and GL screens open (frmAccountSelect).
+    /// Billing: the GL account picker the insurance and GL screens open (frmAccountSelect).
     /// </summary>
     public class BillingTests
     {
@@ -63,7 +63,7 @@ namespace Velreto.Client.Tests
     }
 
     /// <summary>
-    /// Billing reports (007) against the server stand-in, logged in as the administrator at Maple
+    /// Billing reports against the server stand-in, logged in as the administrator at Maple
     /// Grove: the report classes the report selection screen loads, run with its parameter XML.
     /// </summary>
     [Collection("ServerStandIn")]
@@ -135,7 +135,7 @@ namespace Velreto.Client.Tests
     }
 
     /// <summary>
-    /// Billing (006) screens against the server stand-in, logged in as the administrator at Maple
+    /// Billing screens against the server stand-in, logged in as the administrator at Maple
     /// Grove with Alice Baker's episode (1) chosen, as the menu opens them.
     /// </summary>
     [Collection("ServerStandIn")]

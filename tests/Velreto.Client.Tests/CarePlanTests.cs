@@ -9,7 +9,7 @@ using Xunit;
 namespace Velreto.Client.Tests
 {
     /// <summary>
-    /// The care plan screens (008) against the server stand-in: an appointment added from the
+    /// The care plan screens against the server stand-in: an appointment added from the
     /// resident's calendar comes back, one without a clinician is refused; then the rule the
     /// rule editor's date criteria rest on (the datediff expression).
     /// </summary>

@@ -12,7 +12,7 @@ using Xunit;
 namespace Velreto.Client.Tests
 {
     /// <summary>
-    /// Census (010) and census reports (011) against the server stand-in: the resident search the
+    /// Census and census reports against the server stand-in: the resident search the
     /// main window opens, and a census report run with its parameters.
     /// </summary>
     [Collection("ServerStandIn")]
@@ -1289,7 +1289,7 @@ namespace Velreto.Client.Tests
         }
 
         /// <summary>
-        /// Every census report (011) on the On-Demand list: its criteria built by the criteria screen from the
+        /// Every census report on the On-Demand list: its criteria built by the criteria screen from the
         /// definition, dates set to 2024, the criteria given to the report class as the screen gives them; each shows rows.
         /// </summary>
         [Fact]

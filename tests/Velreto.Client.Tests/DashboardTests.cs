@@ -13,7 +13,7 @@ using Xunit;
 namespace Velreto.Client.Tests
 {
     /// <summary>
-    /// Dashboards, charts and EMR report data (018/040/041) against the server stand-in: the main
+    /// Dashboards, charts and EMR report data (EMRData, Charting, Dashboard) against the server stand-in: the main
     /// window's Dashboards menu opens the facility dashboard with its charts drawn from summary
     /// data; then the rules the jobs rest on.
     /// </summary>

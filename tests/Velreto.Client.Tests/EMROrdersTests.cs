@@ -10,7 +10,7 @@ using Xunit;
 namespace Velreto.Client.Tests
 {
     /// <summary>
-    /// Order management (020) as the resident chart's Orders tab holds it, against the server
+    /// Order management (EMROrders) as the resident chart's Orders tab holds it, against the server
     /// stand-in: a new order, a lab order and an order set come back in the active list, a
     /// discontinued order leaves it, the TAR tab lists treatment orders; then the rules the jobs rest
     /// on (the entry check, the next administration date).

@@ -12,7 +12,7 @@ using Xunit;
 namespace Velreto.Client.Tests
 {
     /// <summary>
-    /// EMR reports (022) against the server stand-in, logged in as the administrator at Maple Grove:
+    /// EMR reports against the server stand-in, logged in as the administrator at Maple Grove:
     /// a report of the EMR Reports list (menu Reports > EMR Reports, report type 8) run from its own
     /// criteria controls as the report selection screen runs it, the MAR built from the stand-in's
     /// unit data, and the shift rule the task completion reports filter by.

@@ -9,7 +9,7 @@ using Xunit;
 namespace Velreto.Client.Tests
 {
     /// <summary>
-    /// The EMR security screens (025 PanelFunctional, PanelDocument, PanelResident) against the
+    /// The EMR security screens (PanelFunctional, PanelDocument, PanelResident) against the
     /// server stand-in: an administrator gives a user a level for a section or a document field,
     /// saves, and sees it when the screen opens again; a user's resident restrictions are listed.
     /// </summary>

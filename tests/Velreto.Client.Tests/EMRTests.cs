@@ -12,7 +12,7 @@ using Xunit;
 namespace Velreto.Client.Tests
 {
     /// <summary>
-    /// The EMR screens (014/017) against the server stand-in: document groups are added and come
+    /// The EMR screens against the server stand-in: document groups are added and come
     /// back, the inbox lists the user's messages and a message is completed; then the rules the
     /// jobs rest on (queue event data, document fields, the task filter, a message's checks).
     /// </summary>

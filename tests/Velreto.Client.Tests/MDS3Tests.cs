@@ -10,7 +10,7 @@ using Xunit;
 namespace Velreto.Client.Tests
 {
     /// <summary>
-    /// MDS 3.0 assessments (030) against the server stand-in, logged in as the administrator with
+    /// MDS 3.0 assessments against the server stand-in, logged in as the administrator with
     /// Baker, Alice (episode 1) as the current resident: the resident's MDS 3.0 history (menu MDS >
     /// MDS 3.0 Assessments) and its new-assessment wizard.
     /// </summary>

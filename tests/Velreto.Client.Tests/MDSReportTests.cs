@@ -13,7 +13,7 @@ using Xunit;
 namespace Velreto.Client.Tests
 {
     /// <summary>
-    /// MDS reports (031) against the server stand-in, logged in as the administrator at Maple Grove:
+    /// MDS reports against the server stand-in, logged in as the administrator at Maple Grove:
     /// a report of the MDS Reports list (menu MDS > MDS Reports, report type 5) run from its own
     /// criteria controls, as the report selection screen runs it, and shown in the viewer.
     /// </summary>

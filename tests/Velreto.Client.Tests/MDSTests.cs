@@ -11,7 +11,7 @@ using Xunit;
 namespace Velreto.Client.Tests
 {
     /// <summary>
-    /// MDS 2.0 assessments (029) against the server stand-in, logged in as the administrator with
+    /// MDS 2.0 assessments against the server stand-in, logged in as the administrator with
     /// Baker, J (episode 2) as the current resident: the MDS main page (menu MDS > MDS Assessments)
     /// lists the resident's assessments and opens one in its form, whose section tabs load and save.
     /// </summary>

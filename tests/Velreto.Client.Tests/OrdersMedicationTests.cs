@@ -9,7 +9,7 @@ using Xunit;
 namespace Velreto.Client.Tests
 {
 	/// <summary>
-	/// Medication orders (020) against the server stand-in: the medication order list (a medication order added in the
+	/// Medication orders (EMROrders) against the server stand-in: the medication order list (a medication order added in the
 	/// chart is listed for its resident; the warning pass flags an order scheduled more often a day than its drug allows);
 	/// a medication item deleted from the order library (an order of set -99) leaves the order sets' orders alone; a dose
 	/// round schedules only its doses, each pattern taking its share in time order.

@@ -9,7 +9,7 @@ using Xunit;
 namespace Velreto.Client.Tests
 {
 	/// <summary>
-	/// Orders (020) against the server stand-in: an order set applied to a resident through its
+	/// Orders (EMROrders) against the server stand-in: an order set applied to a resident through its
 	/// review (each order added as reviewed), the drug database's order view (a medication and one
 	/// of its full orders become the order's OrderInfo).
 	/// </summary>

@@ -13,7 +13,7 @@ using Xunit;
 namespace Velreto.Client.Tests
 {
     /// <summary>
-    /// PRI assessments (033) against the server stand-in, logged in as the administrator at Maple
+    /// PRI assessments against the server stand-in, logged in as the administrator at Maple
     /// Grove with Alice Baker (episode 1, whose PRI 1 the store holds) as the resident: a PRI
     /// section edited, saved and opened again, the assessor chosen for the diagnosis section, the
     /// PRI batch posted and finished, the generated discharge batch, and a PRI report.

@@ -16,7 +16,7 @@ using Xunit;
 namespace Velreto.Client.Tests
 {
     /// <summary>
-    /// The report part (035) against the server stand-in: the criteria controls built from a
+    /// The reports (Velreto.Client.Report) against the server stand-in: the criteria controls built from a
     /// report definition the Report service returns, their result given to the report class, and
     /// the report's rows in the viewer.
     /// </summary>

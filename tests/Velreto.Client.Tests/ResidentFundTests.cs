@@ -14,7 +14,7 @@ using Xunit;
 namespace Velreto.Client.Tests
 {
     /// <summary>
-    /// Resident funds (036) and their reports (037) against the server stand-in, logged in as the
+    /// Resident funds and their reports against the server stand-in, logged in as the
     /// administrator at Maple Grove: a resident's fund information, a batch entered, detailed,
     /// posted and finished, interest processing and posting, 1099 interest, the import of fund
     /// transactions, and the fund reports run from their parameters.

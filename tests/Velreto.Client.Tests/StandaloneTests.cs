@@ -15,8 +15,8 @@ using Xunit;
 namespace Velreto.Client.Tests
 {
     /// <summary>
-    /// The standalone programs (issue 14): EMRDownload.exe (019) downloads facility 1's back-up set
-    /// from the server stand-in; EMRBackUpViewer.exe (016) opens that set offline, the facility is
+    /// The standalone programs: EMRDownload.exe downloads facility 1's back-up set
+    /// from the server stand-in; EMRBackUpViewer.exe opens that set offline, the facility is
     /// chosen with the set's password and a resident's chart opens from its menu. Then the rules
     /// the jobs rest on: which set folders the viewer offers, and that only the set's password
     /// reads it.

@@ -1,5 +1,5 @@
 #if MAINAPP
-// Issue 4 (028 MainApp): the main window's jobs, driven in-process against the server stand-in.
+// MainApp: the main window's jobs, driven in-process against the server stand-in.
 // Compiled once MainApp.exe is in the build: the tests project then references build/MainApp and
 // defines MAINAPP (see README).
 using System;

@@ -9,7 +9,7 @@ using Xunit;
 namespace Velreto.Client.Tests
 {
     /// <summary>
-    /// Issue 4 (004 AppStart, 032 patchsupport, 043 USB): the patch mode and the hardware login
+    /// AppStart, patchsupport and USB: the patch mode and the hardware login
     /// rule, through the program's own classes.
     /// </summary>
     [Collection("ServerStandIn")]

@@ -14,7 +14,7 @@ using Xunit;
 namespace Velreto.Client.Tests
 {
     /// <summary>
-    /// Transportation (042) against the server stand-in: the Transportation Reservations screen
+    /// Transportation against the server stand-in: the Transportation Reservations screen
     /// (PanelAmbulette, opened as the Census menu opens it: Initialize for the chosen resident)
     /// books, edits and cancels a resident's ambulette reservation; the screen's checks refuse a
     /// reservation with required fields left empty or a service date outside the episode; the two
