@@ -186,7 +186,7 @@ namespace Velreto.Client.Tests
                 Assert.Single(rows.Select("EMROrderID = 711"));
                 Assert.Empty(rows.Select("ResidentName <> 'Baker, Alice'"));
                 Assert.Equal("'Penicillin'", report.ReportDefinition.ReportObjects["fldAllergy"].DataSource.Text);
-                // orders10: the chart puts the tab on a form only after Initialize; the ids stay hidden then
+                // the chart puts the tab on a form only after Initialize; the ids stay hidden then
                 using (Form host = new Form())
                 {
                     host.Controls.Add(mar);
@@ -500,7 +500,7 @@ namespace Velreto.Client.Tests
             }
         }
 
-        /// <summary>orders10: a task the Task Library page adds has no time of its own; the task set
+        /// <summary>A task the Task Library page adds has no time of its own; the task set
         /// picker offered it with none and stopped the program (RecurrenceFlag/StartTime empty).</summary>
         [Fact]
         public void TaskAddedInTheTaskLibraryIsOfferedToTaskSetsOnceADay()
@@ -523,7 +523,7 @@ namespace Velreto.Client.Tests
             Assert.Equal("Sensory", task["xEMRTaskCategory"]);
         }
 
-        /// <summary>emr5: documentation set admin as the menu opens it, driven through its own buttons.</summary>
+        /// <summary>Documentation set admin as the menu opens it, driven through its own buttons.</summary>
         private static pnlDocumentationSetAdmin DocumentationSets(Form host)
         {
             pnlDocumentationSetAdmin panel = new pnlDocumentationSetAdmin();
@@ -568,7 +568,7 @@ namespace Velreto.Client.Tests
             }
         }
 
-        // orders6: treatment order scheduling, a PRN given, administration history, signatures.
+        // Treatment order scheduling, a PRN given, administration history, signatures.
 
         /// <summary>The facility's treatment orders as the Treatment Order Scheduling page lists them.</summary>
         private static DataRowView TreatmentOrder(Form host, int EMROrderID)
@@ -612,7 +612,7 @@ namespace Velreto.Client.Tests
                 DataRowView order = TreatmentOrder(host, 2);
                 Assert.Equal(1, (int)order["ScheduledFlag"]);
                 Assert.Equal("Scheduled", order["ScheduleStat"]);
-                // orders10: "Modified Date" is when the schedule was saved, not when it starts
+                // "Modified Date" is when the schedule was saved, not when it starts
                 Assert.InRange((DateTime)order["ModifyDate"], DateTime.Now.AddMinutes(-5), DateTime.Now.AddMinutes(1));
                 // the grid reads "Schedule Changed" by its user for it, "Not Modified" for an order no one changed
                 DataGridView grid = Field<DataGridView>(host.Controls[0], "dgOrders");
@@ -649,7 +649,7 @@ namespace Velreto.Client.Tests
             }
         }
 
-        /// <summary>orders10: a treatment order entered in the chart is offered by Treatment Order Scheduling
+        /// <summary>A treatment order entered in the chart is offered by Treatment Order Scheduling
         /// (the stand-in listed its seed orders only).</summary>
         [Fact]
         public void TreatmentOrderEnteredInTheChartIsOfferedForScheduling()
@@ -785,7 +785,7 @@ namespace Velreto.Client.Tests
             return saved;
         }
 
-        /// <summary>orders10: an order discontinued before its first signature still asks for the discontinue
+        /// <summary>An order discontinued before its first signature still asks for the discontinue
         /// signature once the first is given (the stand-in cleared the need with the first).</summary>
         [Fact]
         public void OrderDiscontinuedBeforeItsFirstSignatureStillNeedsTheDiscontinueSignature()
@@ -966,7 +966,7 @@ namespace Velreto.Client.Tests
             }
         }
 
-        // orders7: performance indicators (EMR > Performance Indicators) over the planner's shift.
+        // Performance indicators (EMR > Performance Indicators) over the planner's shift.
         private static int Count(DataView view, string keyColumn, string key, string column)
         {
             foreach (DataRowView r in view)

@@ -1038,7 +1038,7 @@ namespace Velreto.Client.Tests
             }
         }
 
-        /// <summary>emr5: a facility settings page (chart filters, permanent record) as the menu opens it.</summary>
+        /// <summary>A facility settings page (chart filters, permanent record) as the menu opens it.</summary>
         private static T SettingsPage<T>(Form host) where T : PanelChartFilterAdmin, new()
         {
             T panel = new T();
