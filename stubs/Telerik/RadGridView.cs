@@ -38,8 +38,7 @@ namespace Telerik.WinControls.UI
             column.Shown = shown;
             shown.Visible = column.IsVisible;
             shown.SortMode = enableSorting ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
-            GridViewDataColumn data = column as GridViewDataColumn;
-            if (data != null) shown.DefaultCellStyle.Format = CellFormat(data.FormatString);
+            shown.DefaultCellStyle.Format = CellFormat(column.FormatString);
         }
 
         internal void HideColumn(int index)

@@ -326,7 +326,7 @@ namespace Velreto.Client.Tests
         {
             ReportClass report;
             List<DataGridView> grids = Run(70, criteria =>
-                Choose(Controls((Control)criteria.OfType<CtrlTransportationCompany>().Single()).OfType<ComboBox>().Single(), "CareVan Transit"), out report);
+                Choose(Controls(criteria.OfType<CtrlTransportationCompany>().Single()).OfType<ComboBox>().Single(), "CareVan Transit"), out report);
             DataGridView rows = grids.Single(g => ((DataTable)g.DataSource).TableName == "AmbuletteReservation");
             Assert.Contains("Cataract surgery, daughter meets him there", rows.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Notes"].Value.ToString()));
             Assert.All(rows.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(3, r.Cells["xTransportationCompanyID"].Value));
@@ -346,7 +346,7 @@ namespace Velreto.Client.Tests
             {
                 criteria.OfType<CtrlMultipleEpisodeSearch>().Single().SetResult("<Parameter name=\"Episodes\">"
                     + "<Episode ResidentNumber=\"1002\" EpisodeNumber=\"1\" EpisodeName=\"Cole, Bernard\" EpisodeID=\"2\"/></Parameter>");
-                Choose(Controls((Control)criteria.OfType<CtrlTransportationCompany>().Single()).OfType<ComboBox>().Single(), "All");
+                Choose(Controls(criteria.OfType<CtrlTransportationCompany>().Single()).OfType<ComboBox>().Single(), "All");
             }, out report);
             // the chosen residents reach the server as one episode list, "All" as company 0
             string call = server.Log.Split('\n').Last(l => l.Contains("Transportation.GetReservationReportByEpisode("));

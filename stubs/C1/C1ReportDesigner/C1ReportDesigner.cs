@@ -101,7 +101,7 @@ namespace C1.Win.C1ReportDesigner
                     {
                         Field shown = field;
                         Control box = field.Shape != null
-                            ? (Control)new Label { BackColor = Color.Black }
+                            ? new Label { BackColor = Color.Black }
                             : new Label { Text = field.Text, AutoEllipsis = true, Font = field.Font ?? Font, BorderStyle = selectedFields.Contains(field) ? System.Windows.Forms.BorderStyle.FixedSingle : System.Windows.Forms.BorderStyle.None };
                         box.Left = Pixels(field.Left);
                         box.Top = Pixels(field.Top);
