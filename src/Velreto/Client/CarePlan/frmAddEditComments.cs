@@ -125,15 +125,15 @@ namespace Velreto.Client.CarePlan
                 // The table and column names are what UpdateComments receives for the clinician,
                 // discipline and topic links.
                 DataSet dsSelections = new DataSet();
-                DataTable table = new DataTable("Clinician");
-                DataTable table2 = new DataTable("Discipline");
-                DataTable table3 = new DataTable("Topic");
-                table.Columns.Add(new DataColumn("ClinicianID", typeof(int)));
-                table2.Columns.Add(new DataColumn("xCPDisciplineID", typeof(int)));
-                table3.Columns.Add(new DataColumn("xProgressNoteTopicID", typeof(int)));
-                dsSelections.Tables.Add(table);
-                dsSelections.Tables.Add(table2);
-                dsSelections.Tables.Add(table3);
+                DataTable clinicianTable = new DataTable("Clinician");
+                DataTable disciplineTable = new DataTable("Discipline");
+                DataTable topicTable = new DataTable("Topic");
+                clinicianTable.Columns.Add(new DataColumn("ClinicianID", typeof(int)));
+                disciplineTable.Columns.Add(new DataColumn("xCPDisciplineID", typeof(int)));
+                topicTable.Columns.Add(new DataColumn("xProgressNoteTopicID", typeof(int)));
+                dsSelections.Tables.Add(clinicianTable);
+                dsSelections.Tables.Add(disciplineTable);
+                dsSelections.Tables.Add(topicTable);
                 
                 // GetChecked returns the IDs given as the fourth AddItem argument, stored as
                 // strings and parsed back to int. A non-numeric value would throw.
@@ -163,14 +163,14 @@ namespace Velreto.Client.CarePlan
                 // new note with no context, sends its value. Otherwise "Remove Source" sends 0, or
                 // else the context passed to Initialize. On edit the combo is hidden and the
                 // checkbox disabled, so SourceContextID is sent.
-                int num4 = new Velreto.Server.Careplan().UpdateComments(this.CPCommentsID, this.EpisodeID, this.ResidentID, this.CPCommentSetID, this.customRTF1.GetText(), this.EncodeRTF(this.customRTF1.GetRTF()), dt, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName, (int)this.cmbType.SelectedValue, this.cmbSource.Visible ? ((int)this.cmbSource.SelectedValue) : (this.chkRemoveSource.Checked ? 0 : this.SourceContextID), this.CPApproachID, dsSelections, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                int saveResult = new Velreto.Server.Careplan().UpdateComments(this.CPCommentsID, this.EpisodeID, this.ResidentID, this.CPCommentSetID, this.customRTF1.GetText(), this.EncodeRTF(this.customRTF1.GetRTF()), dt, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).UserName, (int)this.cmbType.SelectedValue, this.cmbSource.Visible ? ((int)this.cmbSource.SelectedValue) : (this.chkRemoveSource.Checked ? 0 : this.SourceContextID), this.CPApproachID, dsSelections, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
                 // A result of 0 or less means the server refused the save. ReturnStat becomes 0 so
                 // the caller sees a failure instead of a negative value. The dialog closes either
                 // way.
-                if (num4 <= 0)
+                if (saveResult <= 0)
                 {
                     MessageBox.Show("Save could not be completed. Another user has taken control of this note.");
-                    num4 = 0;
+                    saveResult = 0;
                 }
                 else
                 {
@@ -190,7 +190,7 @@ namespace Velreto.Client.CarePlan
                                         ",EditType=" + (this.CPCommentsID > 0 ? "Edit" : "Add"), this.EpisodeID);
                     Velreto.Client.EMR.Common.InsertQueue(12, addlData);
                 }
-                this.ReturnStat = num4;
+                this.ReturnStat = saveResult;
                 base.Close();
             }
         }
@@ -201,17 +201,17 @@ namespace Velreto.Client.CarePlan
             // All" text without changing this comparison breaks the toggle.
             if (this.btnSetAll.Text == "Set All")
             {
-                foreach (object obj2 in checkBoxes)
+                foreach (object key in checkBoxes)
                 {
-                    this.chkDiscipline.SetChecked(obj2.ToString(), true);
+                    this.chkDiscipline.SetChecked(key.ToString(), true);
                 }
                 this.btnSetAll.Text = "Clear All";
             }
             else
             {
-                foreach (object obj3 in checkBoxes)
+                foreach (object key in checkBoxes)
                 {
-                    this.chkDiscipline.SetChecked(obj3.ToString(), false);
+                    this.chkDiscipline.SetChecked(key.ToString(), false);
                 }
                 this.btnSetAll.Text = "Set All";
             }
@@ -795,18 +795,18 @@ namespace Velreto.Client.CarePlan
                     {
                         this.cmbSource.Visible = false;
                         this.chkRemoveSource.Visible = true;
-                        DataRow[] rowArray = dsData.Tables["xCPRuleType"].Select("xCPRuleTypeID=" + SourceContextID.ToString());
-                        if (rowArray.GetLength(0) > 0)
+                        DataRow[] sourceRows = dsData.Tables["xCPRuleType"].Select("xCPRuleTypeID=" + SourceContextID.ToString());
+                        if (sourceRows.GetLength(0) > 0)
                         {
-                            this.lblSource.Text = rowArray[0]["Name"].ToString();
+                            this.lblSource.Text = sourceRows[0]["Name"].ToString();
                         }
                     }
                     // Defaults for a new note use facility time. "hh" is 12-hour and AM/PM goes to
                     // the combo, so 14:05 shows "02:05" with PM at index 1.
-                    DateTime time = CommonFunctions.TZConvertDate(DateTime.Now + Cache.tsOffset, "local", "facility");
-                    this.dtpcDate.Text = time.ToString("MM/dd/yyyy");
-                    this.txtTime.Text = time.ToString("hh:mm");
-                    this.cmbAMPM.SelectedIndex = (time.ToString("tt") == "AM") ? 0 : 1;
+                    DateTime facilityNow = CommonFunctions.TZConvertDate(DateTime.Now + Cache.tsOffset, "local", "facility");
+                    this.dtpcDate.Text = facilityNow.ToString("MM/dd/yyyy");
+                    this.txtTime.Text = facilityNow.ToString("hh:mm");
+                    this.cmbAMPM.SelectedIndex = (facilityNow.ToString("tt") == "AM") ? 0 : 1;
                     // A prepopulated note copies the text and the clinician, discipline and topic
                     // links of the note in the Prepop row. SelectedText goes in as raw RTF, while
                     // stored CommentRTF is Base64 and is decoded.
@@ -821,59 +821,59 @@ namespace Velreto.Client.CarePlan
                             this.cmbType.SelectedValue = 5;
                         }
                         catch { }
-                        DataView view3 = new DataView(dsData.Tables["XREFCPCommentsClinician"], "CPCommentsID=" + row["CPCommentsID"].ToString(), "ClinicianLastName", DataViewRowState.CurrentRows);
-                        DataView view4 = new DataView(dsData.Tables["XREFCPCommentsDiscipline"], "CPCommentsID=" + row["CPCommentsID"].ToString(), "DisciplineText", DataViewRowState.CurrentRows);
-                        DataView view5 = new DataView(dsData.Tables["XREFCPCommentsTopic"], "CPCommentsID=" + row["CPCommentsID"].ToString(), "SortOrder", DataViewRowState.CurrentRows);
+                        DataView prepopClinicians = new DataView(dsData.Tables["XREFCPCommentsClinician"], "CPCommentsID=" + row["CPCommentsID"].ToString(), "ClinicianLastName", DataViewRowState.CurrentRows);
+                        DataView prepopDisciplines = new DataView(dsData.Tables["XREFCPCommentsDiscipline"], "CPCommentsID=" + row["CPCommentsID"].ToString(), "DisciplineText", DataViewRowState.CurrentRows);
+                        DataView prepopTopics = new DataView(dsData.Tables["XREFCPCommentsTopic"], "CPCommentsID=" + row["CPCommentsID"].ToString(), "SortOrder", DataViewRowState.CurrentRows);
                         // IDs already added as checked are recorded so that the full list below
                         // adds only the rest, unchecked, and never adds an item twice.
                         // Hashtable.Add throws on a duplicate key. The topic loop swallows that
                         // exception; the clinician and discipline loops do not.
-                        Hashtable hashtable = new Hashtable();
-                        foreach (DataRowView view6 in view3)
+                        Hashtable checkedIDs = new Hashtable();
+                        foreach (DataRowView clinician in prepopClinicians)
                         {
-                            this.chkClinician.AddItem(view6["ClinicianLastName"].ToString() + ", " + view6["ClinicianFirstName"].ToString(), false, true, view6["ClinicianID"].ToString(), "");
-                            hashtable.Add((int)view6["ClinicianID"], (int)view6["ClinicianID"]);
+                            this.chkClinician.AddItem(clinician["ClinicianLastName"].ToString() + ", " + clinician["ClinicianFirstName"].ToString(), false, true, clinician["ClinicianID"].ToString(), "");
+                            checkedIDs.Add((int)clinician["ClinicianID"], (int)clinician["ClinicianID"]);
                         }
-                        foreach (DataRowView view7 in new DataView(dsData.Tables["Clinician"], "ClinicianID > 0", "ClinicianName", DataViewRowState.CurrentRows))
+                        foreach (DataRowView clinician in new DataView(dsData.Tables["Clinician"], "ClinicianID > 0", "ClinicianName", DataViewRowState.CurrentRows))
                         {
-                            if (!hashtable.ContainsKey((int)view7["ClinicianID"]))
+                            if (!checkedIDs.ContainsKey((int)clinician["ClinicianID"]))
                             {
-                                this.chkClinician.AddItem(view7["ClinicianName"].ToString(), false, false, view7["ClinicianID"].ToString(), "");
+                                this.chkClinician.AddItem(clinician["ClinicianName"].ToString(), false, false, clinician["ClinicianID"].ToString(), "");
                             }
                         }
-                        hashtable.Clear();
-                        foreach (DataRowView view8 in view4)
+                        checkedIDs.Clear();
+                        foreach (DataRowView discipline in prepopDisciplines)
                         {
-                            this.chkDiscipline.AddItem(view8["DisciplineText"].ToString(), false, true, view8["xCPDisciplineID"].ToString(), "");
-                            hashtable.Add((int)view8["xCPDisciplineID"], (int)view8["xCPDisciplineID"]);
+                            this.chkDiscipline.AddItem(discipline["DisciplineText"].ToString(), false, true, discipline["xCPDisciplineID"].ToString(), "");
+                            checkedIDs.Add((int)discipline["xCPDisciplineID"], (int)discipline["xCPDisciplineID"]);
                         }
-                        foreach (DataRowView view9 in new DataView(dsData.Tables["xCPDiscipline"], "xCPDisciplineID > 0", "Description", DataViewRowState.CurrentRows))
+                        foreach (DataRowView discipline in new DataView(dsData.Tables["xCPDiscipline"], "xCPDisciplineID > 0", "Description", DataViewRowState.CurrentRows))
                         {
-                            if (!hashtable.ContainsKey((int)view9["xCPDisciplineID"]))
+                            if (!checkedIDs.ContainsKey((int)discipline["xCPDisciplineID"]))
                             {
-                                this.chkDiscipline.AddItem(view9["Description"].ToString(), false, false, view9["xCPDisciplineID"].ToString(), "");
+                                this.chkDiscipline.AddItem(discipline["Description"].ToString(), false, false, discipline["xCPDisciplineID"].ToString(), "");
                             }
                         }
-                        hashtable.Clear();
+                        checkedIDs.Clear();
                         // Topics here are added in master-list order with a check flag, unlike
                         // clinicians and disciplines, whose linked items come first.
-                        foreach (DataRowView view10 in view5)
+                        foreach (DataRowView topic in prepopTopics)
                         {
                             try
                             {
-                                hashtable.Add((int)view10["xProgressNoteTopicID"], (int)view10["xProgressNoteTopicID"]);
+                                checkedIDs.Add((int)topic["xProgressNoteTopicID"], (int)topic["xProgressNoteTopicID"]);
                             }
                             catch { }
                         }
-                        foreach (DataRowView view11 in new DataView(dsData.Tables["xProgressNoteTopic"], "xProgressNoteTopicID > 0", "SortOrder", DataViewRowState.CurrentRows))
+                        foreach (DataRowView topic in new DataView(dsData.Tables["xProgressNoteTopic"], "xProgressNoteTopicID > 0", "SortOrder", DataViewRowState.CurrentRows))
                         {
-                            if (!hashtable.ContainsKey((int)view11["xProgressNoteTopicID"]))
+                            if (!checkedIDs.ContainsKey((int)topic["xProgressNoteTopicID"]))
                             {
-                                this.chkTopic.AddItem(view11["Description"].ToString(), false, false, view11["xProgressNoteTopicID"].ToString(), "");
+                                this.chkTopic.AddItem(topic["Description"].ToString(), false, false, topic["xProgressNoteTopicID"].ToString(), "");
                             }
                             else
                             {
-                                this.chkTopic.AddItem(view11["Description"].ToString(), false, true, view11["xProgressNoteTopicID"].ToString(), "");
+                                this.chkTopic.AddItem(topic["Description"].ToString(), false, true, topic["xProgressNoteTopicID"].ToString(), "");
                             }
                         }
                     }
@@ -881,51 +881,51 @@ namespace Velreto.Client.CarePlan
                     {
                         // A fresh note checks the current user's clinician, that clinician's
                         // disciplines from the cached ClinicianSupport set, and topic ID 1.
-                        int num = ((SecurityContext)Cache.GetCacheObject("SecurityContext")).ClinicianID;
-                        foreach (DataRowView view12 in new DataView(dsData.Tables["Clinician"], "ClinicianID > 0", "ClinicianName", DataViewRowState.CurrentRows))
+                        int clinicianID = ((SecurityContext)Cache.GetCacheObject("SecurityContext")).ClinicianID;
+                        foreach (DataRowView clinician in new DataView(dsData.Tables["Clinician"], "ClinicianID > 0", "ClinicianName", DataViewRowState.CurrentRows))
                         {
-                            if ((int)view12["ClinicianID"] == num)
+                            if ((int)clinician["ClinicianID"] == clinicianID)
                             {
-                                this.chkClinician.AddItem(view12["ClinicianName"].ToString(), false, true, view12["ClinicianID"].ToString(), "");
+                                this.chkClinician.AddItem(clinician["ClinicianName"].ToString(), false, true, clinician["ClinicianID"].ToString(), "");
                             }
                             else
                             {
-                                this.chkClinician.AddItem(view12["ClinicianName"].ToString(), false, false, view12["ClinicianID"].ToString(), "");
+                                this.chkClinician.AddItem(clinician["ClinicianName"].ToString(), false, false, clinician["ClinicianID"].ToString(), "");
                             }
                         }
                         // Copy() means the view filters a private copy instead of the cached
                         // DataSet.
-                        DataView view13 = new DataView(((DataSet)Cache.GetCacheObject("ClinicianSupport")).Copy().Tables["XREFClinicianDiscipline"], "ClinicianID = " + num, "xCPDisciplineID", DataViewRowState.CurrentRows);
-                        DataView view14 = new DataView(dsData.Tables["xCPDiscipline"], "xCPDisciplineID > 0", "Description", DataViewRowState.CurrentRows);
-                        bool flag = false;
-                        foreach (DataRowView view15 in view14)
+                        DataView clinicianDisciplines = new DataView(((DataSet)Cache.GetCacheObject("ClinicianSupport")).Copy().Tables["XREFClinicianDiscipline"], "ClinicianID = " + clinicianID, "xCPDisciplineID", DataViewRowState.CurrentRows);
+                        DataView disciplines = new DataView(dsData.Tables["xCPDiscipline"], "xCPDisciplineID > 0", "Description", DataViewRowState.CurrentRows);
+                        bool matched = false;
+                        foreach (DataRowView discipline in disciplines)
                         {
-                            foreach (DataRowView view16 in view13)
+                            foreach (DataRowView clinicianDiscipline in clinicianDisciplines)
                             {
-                                if ((int)view15["xCPDisciplineID"] == (int)view16["xCPDisciplineID"])
+                                if ((int)discipline["xCPDisciplineID"] == (int)clinicianDiscipline["xCPDisciplineID"])
                                 {
-                                    this.chkDiscipline.AddItem(view15["Description"].ToString(), false, true, view15["xCPDisciplineID"].ToString(), "");
-                                    flag = true;
+                                    this.chkDiscipline.AddItem(discipline["Description"].ToString(), false, true, discipline["xCPDisciplineID"].ToString(), "");
+                                    matched = true;
                                     break;
                                 }
                             }
-                            if (!flag)
+                            if (!matched)
                             {
-                                this.chkDiscipline.AddItem(view15["Description"].ToString(), false, false, view15["xCPDisciplineID"].ToString(), "");
+                                this.chkDiscipline.AddItem(discipline["Description"].ToString(), false, false, discipline["xCPDisciplineID"].ToString(), "");
                             }
                             // The flag is reset for each discipline, so one match does not mark
                             // later ones.
-                            flag = false;
+                            matched = false;
                         }
-                        foreach (DataRowView view17 in new DataView(dsData.Tables["xProgressNoteTopic"], "xProgressNoteTopicID > 0", "SortOrder", DataViewRowState.CurrentRows))
+                        foreach (DataRowView topic in new DataView(dsData.Tables["xProgressNoteTopic"], "xProgressNoteTopicID > 0", "SortOrder", DataViewRowState.CurrentRows))
                         {
-                            if ((int)view17["xProgressNoteTopicID"] == 1)
+                            if ((int)topic["xProgressNoteTopicID"] == 1)
                             {
-                                this.chkTopic.AddItem(view17["Description"].ToString(), false, true, view17["xProgressNoteTopicID"].ToString(), "");
+                                this.chkTopic.AddItem(topic["Description"].ToString(), false, true, topic["xProgressNoteTopicID"].ToString(), "");
                             }
                             else
                             {
-                                this.chkTopic.AddItem(view17["Description"].ToString(), false, false, view17["xProgressNoteTopicID"].ToString(), "");
+                                this.chkTopic.AddItem(topic["Description"].ToString(), false, false, topic["xProgressNoteTopicID"].ToString(), "");
                             }
                         }
                     }
@@ -934,21 +934,21 @@ namespace Velreto.Client.CarePlan
                 {
                     this.cmbSource.Visible = false;
                     this.chkRemoveSource.Enabled = false;
-                    DataView view18 = new DataView(dsData.Tables["CPComments"], "CPCommentsID=" + CPCommentsID.ToString(), "", DataViewRowState.CurrentRows);
+                    DataView commentView = new DataView(dsData.Tables["CPComments"], "CPCommentsID=" + CPCommentsID.ToString(), "", DataViewRowState.CurrentRows);
                     // A null CPApproachID fails the cast and falls back to 0, meaning no approach.
                     try
                     {
-                        this.CPApproachID = (int)view18[0]["CPApproachID"];
+                        this.CPApproachID = (int)commentView[0]["CPApproachID"];
                     }
                     catch { this.CPApproachID = 0; }
                     // This is outside the try, so a missing CPComments row throws here.
-                    this.ApproachText = view18[0]["Title"].ToString();
+                    this.ApproachText = commentView[0]["Title"].ToString();
                     this.txtApproach.Text = this.ApproachText;
-                    DataView view19 = new DataView(dsData.Tables["XREFCPCommentsClinician"], "CPCommentsID=" + CPCommentsID.ToString(), "ClinicianLastName", DataViewRowState.CurrentRows);
-                    DataView view20 = new DataView(dsData.Tables["XREFCPCommentsDiscipline"], "CPCommentsID=" + CPCommentsID.ToString(), "DisciplineText", DataViewRowState.CurrentRows);
+                    DataView commentClinicians = new DataView(dsData.Tables["XREFCPCommentsClinician"], "CPCommentsID=" + CPCommentsID.ToString(), "ClinicianLastName", DataViewRowState.CurrentRows);
+                    DataView commentDisciplines = new DataView(dsData.Tables["XREFCPCommentsDiscipline"], "CPCommentsID=" + CPCommentsID.ToString(), "DisciplineText", DataViewRowState.CurrentRows);
                     // A note whose stored source differs from the caller's context opens
                     // read-only. A context of 0 or less skips this check.
-                    if (SourceContextID != (int)view18[0]["xCPRuleTypeID"] && SourceContextID > 0)
+                    if (SourceContextID != (int)commentView[0]["xCPRuleTypeID"] && SourceContextID > 0)
                     {
                         this.bReadOnly = true;
                         this.lblInfo.Text = "READ-ONLY MODE: Source does not match current context";
@@ -994,7 +994,7 @@ namespace Velreto.Client.CarePlan
                             else
                             {
                                 // Only data returned by the lock call is converted from server to
-                                // facility time here. In read-only mode view18 still reads dsData
+                                // facility time here. In read-only mode commentView still reads dsData
                                 // unchanged.
                                 CommonFunctions.TZProcessDataSet(data, "server", "facility");
                                 // This assigns the parameter, not this.CPCommentsID. Only the
@@ -1002,66 +1002,66 @@ namespace Velreto.Client.CarePlan
                                 // field keeps the caller's value, which decides Edit versus Add in
                                 // the audit data and which ID UpdateComments receives.
                                 CPCommentsID = (int)data.Tables["CPComments"].Rows[0]["CPCommentsID"];
-                                view18 = new DataView(data.Tables["CPComments"], "", "", DataViewRowState.CurrentRows);
-                                view19 = new DataView(data.Tables["XREFCPCommentsClinician"], "CPCommentsID=" + CPCommentsID.ToString(), "ClinicianLastName", DataViewRowState.CurrentRows);
-                                view20 = new DataView(data.Tables["XREFCPCommentsDiscipline"], "CPCommentsID=" + CPCommentsID.ToString(), "DisciplineText", DataViewRowState.CurrentRows);
+                                commentView = new DataView(data.Tables["CPComments"], "", "", DataViewRowState.CurrentRows);
+                                commentClinicians = new DataView(data.Tables["XREFCPCommentsClinician"], "CPCommentsID=" + CPCommentsID.ToString(), "ClinicianLastName", DataViewRowState.CurrentRows);
+                                commentDisciplines = new DataView(data.Tables["XREFCPCommentsDiscipline"], "CPCommentsID=" + CPCommentsID.ToString(), "DisciplineText", DataViewRowState.CurrentRows);
                             }
                         }
                     }
-                    if (view18.Count > 0)
+                    if (commentView.Count > 0)
                     {
-                        this.lblCreateUser.Text = view18[0]["CreateUser"].ToString();
-                        this.lblModifyUser.Text = view18[0]["ModifyUser"].ToString();
+                        this.lblCreateUser.Text = commentView[0]["CreateUser"].ToString();
+                        this.lblModifyUser.Text = commentView[0]["ModifyUser"].ToString();
                         // Date, time and AM/PM come from ModifyDate. An edit shows the
                         // last-modified time as the note time, and Save writes that time back
                         // unless staff change it.
-                        this.dtpcDate.Text = DateTime.Parse(view18[0]["ModifyDate"].ToString()).ToString("MM/dd/yyyy");
-                        this.txtTime.Text = DateTime.Parse(view18[0]["ModifyDate"].ToString()).ToString("hh:mm");
-                        this.cmbAMPM.SelectedIndex = (DateTime.Parse(view18[0]["ModifyDate"].ToString()).ToString("tt") == "PM") ? 1 : 0;
-                        this.cmbType.SelectedValue = Convert.ToInt32(view18[0]["xCPCommentTypeID"].ToString());
-                        this.customRTF1.SetRTF(DecodeRTF(view18[0]["CommentRTF"].ToString()));
-                        DataRow[] rowArray2 = dsData.Tables["xCPRuleType"].Select("xCPRuleTypeID=" + view18[0]["xCPRuleTypeID"].ToString());
-                        if (rowArray2.GetLength(0) > 0)
+                        this.dtpcDate.Text = DateTime.Parse(commentView[0]["ModifyDate"].ToString()).ToString("MM/dd/yyyy");
+                        this.txtTime.Text = DateTime.Parse(commentView[0]["ModifyDate"].ToString()).ToString("hh:mm");
+                        this.cmbAMPM.SelectedIndex = (DateTime.Parse(commentView[0]["ModifyDate"].ToString()).ToString("tt") == "PM") ? 1 : 0;
+                        this.cmbType.SelectedValue = Convert.ToInt32(commentView[0]["xCPCommentTypeID"].ToString());
+                        this.customRTF1.SetRTF(DecodeRTF(commentView[0]["CommentRTF"].ToString()));
+                        DataRow[] sourceRows = dsData.Tables["xCPRuleType"].Select("xCPRuleTypeID=" + commentView[0]["xCPRuleTypeID"].ToString());
+                        if (sourceRows.GetLength(0) > 0)
                         {
-                            this.lblSource.Text = rowArray2[0]["Name"].ToString();
+                            this.lblSource.Text = sourceRows[0]["Name"].ToString();
                         }
-                        Hashtable hashtable2 = new Hashtable();
-                        foreach (DataRowView view21 in view19)
+                        Hashtable checkedIDs = new Hashtable();
+                        foreach (DataRowView clinician in commentClinicians)
                         {
-                            this.chkClinician.AddItem(view21["ClinicianLastName"].ToString() + ", " + view21["ClinicianFirstName"].ToString(), false, true, view21["ClinicianID"].ToString(), "");
-                            hashtable2.Add((int)view21["ClinicianID"], (int)view21["ClinicianID"]);
+                            this.chkClinician.AddItem(clinician["ClinicianLastName"].ToString() + ", " + clinician["ClinicianFirstName"].ToString(), false, true, clinician["ClinicianID"].ToString(), "");
+                            checkedIDs.Add((int)clinician["ClinicianID"], (int)clinician["ClinicianID"]);
                         }
-                        foreach (DataRowView view22 in new DataView(dsData.Tables["Clinician"], "ClinicianID > 0", "ClinicianName", DataViewRowState.CurrentRows))
+                        foreach (DataRowView clinician in new DataView(dsData.Tables["Clinician"], "ClinicianID > 0", "ClinicianName", DataViewRowState.CurrentRows))
                         {
-                            if (!hashtable2.ContainsKey((int)view22["ClinicianID"]))
+                            if (!checkedIDs.ContainsKey((int)clinician["ClinicianID"]))
                             {
-                                this.chkClinician.AddItem(view22["ClinicianName"].ToString(), false, false, view22["ClinicianID"].ToString(), "");
+                                this.chkClinician.AddItem(clinician["ClinicianName"].ToString(), false, false, clinician["ClinicianID"].ToString(), "");
                             }
                         }
-                        hashtable2.Clear();
-                        foreach (DataRowView view23 in view20)
+                        checkedIDs.Clear();
+                        foreach (DataRowView discipline in commentDisciplines)
                         {
-                            this.chkDiscipline.AddItem(view23["DisciplineText"].ToString(), false, true, view23["xCPDisciplineID"].ToString(), "");
-                            hashtable2.Add((int)view23["xCPDisciplineID"], (int)view23["xCPDisciplineID"]);
+                            this.chkDiscipline.AddItem(discipline["DisciplineText"].ToString(), false, true, discipline["xCPDisciplineID"].ToString(), "");
+                            checkedIDs.Add((int)discipline["xCPDisciplineID"], (int)discipline["xCPDisciplineID"]);
                         }
-                        foreach (DataRowView view24 in new DataView(dsData.Tables["xCPDiscipline"], "xCPDisciplineID > 0", "Description", DataViewRowState.CurrentRows))
+                        foreach (DataRowView discipline in new DataView(dsData.Tables["xCPDiscipline"], "xCPDisciplineID > 0", "Description", DataViewRowState.CurrentRows))
                         {
-                            if (!hashtable2.ContainsKey((int)view24["xCPDisciplineID"]))
+                            if (!checkedIDs.ContainsKey((int)discipline["xCPDisciplineID"]))
                             {
-                                this.chkDiscipline.AddItem(view24["Description"].ToString(), false, false, view24["xCPDisciplineID"].ToString(), "");
+                                this.chkDiscipline.AddItem(discipline["Description"].ToString(), false, false, discipline["xCPDisciplineID"].ToString(), "");
                             }
                         }
-                        hashtable2.Clear();
-                        foreach (DataRowView view25 in new DataView(dsData.Tables["XREFCPCommentsTopic"], "CPCommentsID=" + CPCommentsID.ToString(), "SortOrder", DataViewRowState.CurrentRows))
+                        checkedIDs.Clear();
+                        foreach (DataRowView topic in new DataView(dsData.Tables["XREFCPCommentsTopic"], "CPCommentsID=" + CPCommentsID.ToString(), "SortOrder", DataViewRowState.CurrentRows))
                         {
-                            this.chkTopic.AddItem(view25["Description"].ToString(), false, true, view25["xProgressNoteTopicID"].ToString(), "");
-                            hashtable2.Add((int)view25["xProgressNoteTopicID"], (int)view25["xProgressNoteTopicID"]);
+                            this.chkTopic.AddItem(topic["Description"].ToString(), false, true, topic["xProgressNoteTopicID"].ToString(), "");
+                            checkedIDs.Add((int)topic["xProgressNoteTopicID"], (int)topic["xProgressNoteTopicID"]);
                         }
-                        foreach (DataRowView view26 in new DataView(dsData.Tables["xProgressNoteTopic"], "xProgressNoteTopicID > 0", "SortOrder", DataViewRowState.CurrentRows))
+                        foreach (DataRowView topic in new DataView(dsData.Tables["xProgressNoteTopic"], "xProgressNoteTopicID > 0", "SortOrder", DataViewRowState.CurrentRows))
                         {
-                            if (!hashtable2.ContainsKey((int)view26["xProgressNoteTopicID"]))
+                            if (!checkedIDs.ContainsKey((int)topic["xProgressNoteTopicID"]))
                             {
-                                this.chkTopic.AddItem(view26["Description"].ToString(), false, false, view26["xProgressNoteTopicID"].ToString(), "");
+                                this.chkTopic.AddItem(topic["Description"].ToString(), false, false, topic["xProgressNoteTopicID"].ToString(), "");
                             }
                         }
                     }
@@ -1086,24 +1086,24 @@ namespace Velreto.Client.CarePlan
         /// </summary>
         private bool IsValid()
         {
-            TimeSpan time;
-            string str = "";
+            TimeSpan elapsed;
+            string errors = "";
             if (this.dtpcDate.Text.Length > 0)
             {
                 if (!this.dtpcDate.CheckValidDate())
                 {
-                    str = str + "Invalid Date\r\n";
+                    errors = errors + "Invalid Date\r\n";
                 }
             }
             else
             {
-                str = str + "Date required\r\n";
+                errors = errors + "Date required\r\n";
             }
             if (this.txtTime.Text.Length > 0)
             {
                 if (!Format.CheckTime(this.txtTime.Text))
                 {
-                    str = str + "Invalid Time\r\n";
+                    errors = errors + "Invalid Time\r\n";
                 }
             }
             else
@@ -1113,28 +1113,28 @@ namespace Velreto.Client.CarePlan
             }
             if (this.cmbType.SelectedIndex < 0)
             {
-                str = str + "Type required\r\n";
+                errors = errors + "Type required\r\n";
             }
             if (this.customRTF1.GetText().Length == 0)
             {
-                str = str + "Note required\r\n";
+                errors = errors + "Note required\r\n";
             }
             if (this.chkTopic.GetChecked().Count <= 0)
             {
-                str = str + "Topic required\r\n";
+                errors = errors + "Topic required\r\n";
             }
             // The parse runs only when the earlier checks passed, so date and time are known to be
             // valid.
-            if (str.Length == 0)
+            if (errors.Length == 0)
             {
                 // This uses the same clock expression as the defaults set in Initialize, Now plus
                 // Cache.tsOffset converted local to facility. The future check and the lock window
                 // therefore compare facility time with facility time.
-                DateTime time2 = CommonFunctions.TZConvertDate(DateTime.Now + Cache.tsOffset, "local", "facility");
-                DateTime time3 = DateTime.Parse(this.dtpcDate.Text + " " + this.txtTime.Text + ((this.cmbAMPM.SelectedIndex == 0) ? "AM" : "PM"));
-                if (DateTime.Compare(time3, time2) > 0)
+                DateTime facilityNow = CommonFunctions.TZConvertDate(DateTime.Now + Cache.tsOffset, "local", "facility");
+                DateTime noteTime = DateTime.Parse(this.dtpcDate.Text + " " + this.txtTime.Text + ((this.cmbAMPM.SelectedIndex == 0) ? "AM" : "PM"));
+                if (DateTime.Compare(noteTime, facilityNow) > 0)
                 {
-                    str = str + "Date and Time of note cannot be in the future.\r\n";
+                    errors = errors + "Date and Time of note cannot be in the future.\r\n";
                 }
                 // LockPeriod is a window in hours, and -1 (the field default) turns the check off.
                 // Holders of "Progress Note Lock Override" at level 2 skip it. With LockPeriod 24,
@@ -1143,16 +1143,16 @@ namespace Velreto.Client.CarePlan
                 // already rejected above.
                 if ((this.LockPeriod >= 0) && (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Progress Note Lock Override", "", 0, false) != (int)AccessLevel.READ_WRITE))
                 {
-                    time = time2.Subtract(time3);
-                    if (time.TotalHours >= this.LockPeriod)
+                    elapsed = facilityNow.Subtract(noteTime);
+                    if (elapsed.TotalHours >= this.LockPeriod)
                     {
-                        str = str + "The progress note you are trying to add is outside of the approved date and time period.  Please contact your administrator for help.";
+                        errors = errors + "The progress note you are trying to add is outside of the approved date and time period.  Please contact your administrator for help.";
                     }
                 }
             }
-            if (str.Length > 0)
+            if (errors.Length > 0)
             {
-                MessageBox.Show(str);
+                MessageBox.Show(errors);
                 return false;
             }
             else return true;
