@@ -704,46 +704,46 @@ namespace Velreto.Client.CarePlan
                 // rights to, joined by " AND ". If none are removed, the empty filter shows every
                 // type. Lacking "Type Disciplinary" and "Type Monthly Summary" gives
                 // "xCPCommentTypeID <> 2 AND xCPCommentTypeID <> 3".
-                string oPTIONS = "";
+                string typeFilter = "";
                 if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Add/Edit Progress Notes", "Type Disciplinary", 0, false) > (int)AccessLevel.READ_WRITE)
                 {
-                    if (oPTIONS.Length > 0)
+                    if (typeFilter.Length > 0)
                     {
-                        oPTIONS = oPTIONS + " AND ";
+                        typeFilter = typeFilter + " AND ";
                     }
-                    oPTIONS = oPTIONS + "xCPCommentTypeID <> 2";
+                    typeFilter = typeFilter + "xCPCommentTypeID <> 2";
                 }
                 if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Add/Edit Progress Notes", "Type Interdisciplinary", 0, false) > (int)AccessLevel.READ_WRITE)
                 {
-                    if (oPTIONS.Length > 0)
+                    if (typeFilter.Length > 0)
                     {
-                        oPTIONS = oPTIONS + " AND ";
+                        typeFilter = typeFilter + " AND ";
                     }
-                    oPTIONS = oPTIONS + "xCPCommentTypeID <> 1";
+                    typeFilter = typeFilter + "xCPCommentTypeID <> 1";
                 }
                 if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Add/Edit Progress Notes", "Type Monthly Summary", 0, false) > (int)AccessLevel.READ_WRITE)
                 {
-                    if (oPTIONS.Length > 0)
+                    if (typeFilter.Length > 0)
                     {
-                        oPTIONS = oPTIONS + " AND ";
+                        typeFilter = typeFilter + " AND ";
                     }
-                    oPTIONS = oPTIONS + "xCPCommentTypeID <> 3";
+                    typeFilter = typeFilter + "xCPCommentTypeID <> 3";
                 }
                 if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Add/Edit Progress Notes", "Type Administrative", 0, false) > (int)AccessLevel.READ_WRITE)
                 {
-                    if (oPTIONS.Length > 0)
+                    if (typeFilter.Length > 0)
                     {
-                        oPTIONS = oPTIONS + " AND ";
+                        typeFilter = typeFilter + " AND ";
                     }
-                    oPTIONS = oPTIONS + "xCPCommentTypeID <> 4";
+                    typeFilter = typeFilter + "xCPCommentTypeID <> 4";
                 }
                 if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Add/Edit Progress Notes", "Type 24 Hour", 0, false) > (int)AccessLevel.READ_WRITE)
                 {
-                    if (oPTIONS.Length > 0)
+                    if (typeFilter.Length > 0)
                     {
-                        oPTIONS = oPTIONS + " AND ";
+                        typeFilter = typeFilter + " AND ";
                     }
-                    oPTIONS = oPTIONS + "xCPCommentTypeID <> 5";
+                    typeFilter = typeFilter + "xCPCommentTypeID <> 5";
                 }
                 // The discipline list, "Set All" and the clinician list are enabled only at level
                 // exactly 2.
@@ -771,7 +771,7 @@ namespace Velreto.Client.CarePlan
                 {
                     ((Control)this.chkClinician).Enabled = false;
                 }
-                DataView view = new DataView(dsData.Tables["xCPCommentType"], oPTIONS, "Description", DataViewRowState.CurrentRows);
+                DataView view = new DataView(dsData.Tables["xCPCommentType"], typeFilter, "Description", DataViewRowState.CurrentRows);
                 this.cmbType.DataSource = view;
                 this.cmbType.DisplayMember = "Description";
                 this.cmbType.ValueMember = "xCPCommentTypeID";
