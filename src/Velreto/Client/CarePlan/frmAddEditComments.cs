@@ -771,15 +771,13 @@ namespace Velreto.Client.CarePlan
                 {
                     ((Control)this.chkClinician).Enabled = false;
                 }
-                DataView view = new DataView(dsData.Tables["xCPCommentType"], typeFilter, "Description", DataViewRowState.CurrentRows);
-                this.cmbType.DataSource = view;
+                this.cmbType.DataSource = new DataView(dsData.Tables["xCPCommentType"], typeFilter, "Description", DataViewRowState.CurrentRows);
                 this.cmbType.DisplayMember = "Description";
                 this.cmbType.ValueMember = "xCPCommentTypeID";
                 // No type is preselected, so staff must choose one; IsValid rejects index -1.
                 this.cmbType.SelectedIndex = -1;
                 // "> -1" keeps the row with ID 0, so it can be chosen as a source.
-                DataView view2 = new DataView(dsData.Tables["xCPRuleType"], "xCPRuleTypeID > -1", "SortOrder, Name", DataViewRowState.CurrentRows);
-                this.cmbSource.DataSource = view2;
+                this.cmbSource.DataSource = new DataView(dsData.Tables["xCPRuleType"], "xCPRuleTypeID > -1", "SortOrder, Name", DataViewRowState.CurrentRows);
                 this.cmbSource.ValueMember = "xCPRuleTypeID";
                 this.cmbSource.DisplayMember = "Name";
                 this.cmbSource.SelectedIndex = 0;
