@@ -749,27 +749,27 @@ namespace Velreto.Client.CarePlan
                 // exactly 2.
                 if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Add/Edit Progress Notes", "Discipline Select", 0, false) == (int)AccessLevel.READ_WRITE)
                 {
-                    ((Control)this.chkDiscipline).Enabled = true;
+                    this.chkDiscipline.Enabled = true;
                 }
                 else
                 {
-                    ((Control)this.chkDiscipline).Enabled = false;
+                    this.chkDiscipline.Enabled = false;
                 }
                 if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Add/Edit Progress Notes", "Set All", 0, false) == (int)AccessLevel.READ_WRITE)
                 {
-                    ((Control)this.btnSetAll).Enabled = true;
+                    this.btnSetAll.Enabled = true;
                 }
                 else
                 {
-                    ((Control)this.btnSetAll).Enabled = false;
+                    this.btnSetAll.Enabled = false;
                 }
                 if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Add/Edit Progress Notes", "Clinician Select", 0, false) == (int)AccessLevel.READ_WRITE)
                 {
-                    ((Control)this.chkClinician).Enabled = true;
+                    this.chkClinician.Enabled = true;
                 }
                 else
                 {
-                    ((Control)this.chkClinician).Enabled = false;
+                    this.chkClinician.Enabled = false;
                 }
                 this.cmbType.DataSource = new DataView(dsData.Tables["xCPCommentType"], typeFilter, "Description", DataViewRowState.CurrentRows);
                 this.cmbType.DisplayMember = "Description";
@@ -1068,11 +1068,11 @@ namespace Velreto.Client.CarePlan
                 // SetPanelSecurity is applied last, over these settings.
                 if (this.bReadOnly)
                 {
-                    ((Control)this.btnSave).Enabled = false;
+                    this.btnSave.Enabled = false;
                 }
                 else
                 {
-                    ((Control)this.btnSave).Enabled = true;
+                    this.btnSave.Enabled = true;
                 }
                 ((SecurityContext)Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(base.Controls, "Add/Edit Progress Notes");
                 return true;
