@@ -161,38 +161,38 @@ namespace Velreto.Client.Census
             Cursor.Current = Cursors.WaitCursor;
             radTreeView1.Nodes.Clear();
 
-            foreach (XmlNode xn1 in xdIndex.SelectNodes("/ICD10CM.index/letter"))
+            foreach (XmlNode xnLetter in xdIndex.SelectNodes("/ICD10CM.index/letter"))
             {
-                RadTreeNode node1 = new RadTreeNode("<HTML><B>Letter - " + xn1.SelectSingleNode("title/text()").Value.ToString() + "</B></HTML>");
-                node1.Tag = "Letter - " + xn1.SelectSingleNode("title/text()").Value.ToString();
+                RadTreeNode nodeLetter = new RadTreeNode("<HTML><B>Letter - " + xnLetter.SelectSingleNode("title/text()").Value.ToString() + "</B></HTML>");
+                nodeLetter.Tag = "Letter - " + xnLetter.SelectSingleNode("title/text()").Value.ToString();
 
-                foreach (XmlNode xn2 in xn1.SelectNodes("mainTerm"))
+                foreach (XmlNode xnMainTerm in xnLetter.SelectNodes("mainTerm"))
                 {
-                    string strMainTerm = GetDisplayString(xn2);
+                    string strMainTerm = GetDisplayString(xnMainTerm);
                     bool blnExact = strMainTerm.ToUpper().Contains(this.FilterString.ToUpper());
 
-                    RadTreeNode node2 = new RadTreeNode(strMainTerm);
-                    node2.Tag = xn2;
+                    RadTreeNode nodeMainTerm = new RadTreeNode(strMainTerm);
+                    nodeMainTerm.Tag = xnMainTerm;
 
-                    AddTerm(node2, xn2);
+                    AddTerm(nodeMainTerm, xnMainTerm);
 
                     if ((this.blnFiltered == false) || (blnExact))
                     {
-                        radTreeView1.Nodes.Add(node2);
+                        radTreeView1.Nodes.Add(nodeMainTerm);
                     }
                     else
                     {
-                        if (node2.Nodes.Count > 0)
+                        if (nodeMainTerm.Nodes.Count > 0)
                         {
-                            radTreeView1.Nodes.Add(node2);
+                            radTreeView1.Nodes.Add(nodeMainTerm);
                         }
                     }
                 }
 
                 // Letters with nothing under them are left out.
-                if (node1.Nodes.Count > 0)
+                if (nodeLetter.Nodes.Count > 0)
                 {
-                    radTreeView1.Nodes.Add(node1);
+                    radTreeView1.Nodes.Add(nodeLetter);
                 }
             }
             Cursor.Current = Cursors.Default;
@@ -250,12 +250,12 @@ namespace Velreto.Client.Census
                 // kept because the text is cut from DisplayString itself. For "Anemia" with filter
                 // "EM", the result is "An" + highlighted "em" + "ia".
                 int pos = DisplayString.ToUpper().IndexOf(this.FilterString.ToUpper(), 0);
-                string str1 = DisplayString.Substring(0, pos);
-                string str3 = DisplayString.Substring(pos, FilterString.Length);
-                string str2 = "<B><bgcolor=255,255,0>" + str3 + "<bgcolor=255,255,255></B>";
-                string str4 = DisplayString.Substring(str1.Length + this.FilterString.Length);
+                string strBefore = DisplayString.Substring(0, pos);
+                string strMatch = DisplayString.Substring(pos, FilterString.Length);
+                string strHighlight = "<B><bgcolor=255,255,0>" + strMatch + "<bgcolor=255,255,255></B>";
+                string strAfter = DisplayString.Substring(strBefore.Length + this.FilterString.Length);
 
-                DisplayString = str1 + str2 + str4;
+                DisplayString = strBefore + strHighlight + strAfter;
             }
 
             DisplayString = "<HTML>" + DisplayString + "</HTML>";
@@ -273,12 +273,12 @@ namespace Velreto.Client.Census
                 if ((blnExact) && (this.blnFiltered))
                 {
                     int pos = DisplayString.ToUpper().IndexOf(this.FilterString.ToUpper(), 0);
-                    string str1 = DisplayString.Substring(0, pos);
-                    string str3 = DisplayString.Substring(pos, FilterString.Length);
-                    string str2 = "<B><bgcolor=255,255,0>" + str3 + "<bgcolor=255,255,255></B>";
-                    string str4 = DisplayString.Substring(str1.Length + this.FilterString.Length);
+                    string strBefore = DisplayString.Substring(0, pos);
+                    string strMatch = DisplayString.Substring(pos, FilterString.Length);
+                    string strHighlight = "<B><bgcolor=255,255,0>" + strMatch + "<bgcolor=255,255,255></B>";
+                    string strAfter = DisplayString.Substring(strBefore.Length + this.FilterString.Length);
 
-                    DisplayString = str1 + str2 + str4;
+                    DisplayString = strBefore + strHighlight + strAfter;
                 }
 
                 RadTreeNode node = new RadTreeNode(DisplayString);
