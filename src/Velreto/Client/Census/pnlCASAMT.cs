@@ -145,42 +145,42 @@ namespace Velreto.Client.Census
             // AutoGenerateColumns is off, so only these five columns show; each FieldName must
             // match a dtCASAMT column.
             this.rgvData.Columns.Clear();
-            GridViewTextBoxColumn column = new GridViewTextBoxColumn {
+            GridViewTextBoxColumn spanTypeColumn = new GridViewTextBoxColumn {
                 FieldName = "SpanType",
                 HeaderText = "Type",
                 Width = 90
             };
-            this.AddGridViewColumn(column);
-            GridViewTextBoxColumn item = new GridViewTextBoxColumn {
+            this.AddGridViewColumn(spanTypeColumn);
+            GridViewTextBoxColumn codeColumn = new GridViewTextBoxColumn {
                 FieldName = "Code",
                 HeaderText = "Code",
                 Width = 0x87
             };
-            this.AddGridViewColumn(item);
-            GridViewTextBoxColumn column3 = new GridViewTextBoxColumn {
+            this.AddGridViewColumn(codeColumn);
+            GridViewTextBoxColumn amountColumn = new GridViewTextBoxColumn {
                 FieldName = "Amount",
                 HeaderText = "Amount",
                 FormatString = "{0:c}",
                 TextAlignment = ContentAlignment.MiddleRight,
                 Width = 100
             };
-            this.AddGridViewColumn(column3);
-            GridViewTextBoxColumn column4 = new GridViewTextBoxColumn {
+            this.AddGridViewColumn(amountColumn);
+            GridViewTextBoxColumn beginDateColumn = new GridViewTextBoxColumn {
                 FieldName = "BeginDate",
                 HeaderText = "Begin Date",
                 FormatString = "{0:MM/dd/yyyy}",
                 TextAlignment = ContentAlignment.MiddleCenter,
                 Width = 0x7d
             };
-            this.AddGridViewColumn(column4);
-            GridViewTextBoxColumn column5 = new GridViewTextBoxColumn {
+            this.AddGridViewColumn(beginDateColumn);
+            GridViewTextBoxColumn endDateColumn = new GridViewTextBoxColumn {
                 FieldName = "EndDate",
                 HeaderText = "End Date",
                 FormatString = "{0:MM/dd/yyyy}",
                 TextAlignment = ContentAlignment.MiddleCenter,
                 Width = 0x7d
             };
-            this.AddGridViewColumn(column5);
+            this.AddGridViewColumn(endDateColumn);
         }
 
         private void AddGridViewColumn(GridViewDataColumn column)
@@ -261,10 +261,10 @@ namespace Velreto.Client.Census
         {
             // CASAMT_ID comes from the selected grid row. The row is removed only when exactly one
             // matches.
-            DataRow[] rowArray = this.dtCASAMT.Select("OverrideMedicaidInsuranceCASAMTID = " + this.CASAMT_ID);
-            if (rowArray.Length == 1)
+            DataRow[] matchingRows = this.dtCASAMT.Select("OverrideMedicaidInsuranceCASAMTID = " + this.CASAMT_ID);
+            if (matchingRows.Length == 1)
             {
-                DataRow row = rowArray[0];
+                DataRow row = matchingRows[0];
                 this.dtCASAMT.Rows.Remove(row);
                 this.dtCASAMT.AcceptChanges();
                 this.ClearUI();
@@ -303,22 +303,22 @@ namespace Velreto.Client.Census
                 {
                     // Any mode other than "add" edits the row whose id rgvData_SelectionChanged
                     // last stored. Nothing changes unless exactly one row matches.
-                    DataRow[] rowArray = this.dtCASAMT.Select("OverrideMedicaidInsuranceCASAMTID = " + this.CASAMT_ID);
-                    if (rowArray.Length == 1)
+                    DataRow[] matchingRows = this.dtCASAMT.Select("OverrideMedicaidInsuranceCASAMTID = " + this.CASAMT_ID);
+                    if (matchingRows.Length == 1)
                     {
-                        DataRow row2 = rowArray[0];
-                        row2["SpanType"] = this.cmbType.SelectedItem;
-                        row2["Code"] = this.cmbCode.SelectedValue;
+                        DataRow row = matchingRows[0];
+                        row["SpanType"] = this.cmbType.SelectedItem;
+                        row["Code"] = this.cmbCode.SelectedValue;
                         if (this.txtAmount.Text.Contains("("))
                         {
-                            row2["Amount"] = (Convert.ToDecimal(this.txtAmount.Text.Replace("$", "").Replace("(", "").Replace(")", "")) * new decimal(-1));
+                            row["Amount"] = (Convert.ToDecimal(this.txtAmount.Text.Replace("$", "").Replace("(", "").Replace(")", "")) * new decimal(-1));
                         }
                         else
                         {
-                            row2["Amount"] = this.txtAmount.Text.Replace("$", "");
+                            row["Amount"] = this.txtAmount.Text.Replace("$", "");
                         }
-                        row2["BeginDate"] = DateTime.Parse(this.dtpcBeginDate.Text);
-                        row2["EndDate"] = DateTime.Parse(this.dtpcEndDate.Text);
+                        row["BeginDate"] = DateTime.Parse(this.dtpcBeginDate.Text);
+                        row["EndDate"] = DateTime.Parse(this.dtpcEndDate.Text);
                     }
                 }
                 // The table is left with no pending changes, so the caller that owns dtCASAMT sees
@@ -332,75 +332,75 @@ namespace Velreto.Client.Census
 
         private bool isValid()
         {
-            string text = string.Empty;
+            string errors = string.Empty;
             if (this.cmbType.SelectedIndex < 1)
             {
-                text = text + "Type required\r\n";
+                errors = errors + "Type required\r\n";
             }
             if (this.cmbCode.SelectedIndex < 1)
             {
-                text = text + "Code required\r\n";
+                errors = errors + "Code required\r\n";
             }
             if (this.txtAmount.Text.Length == 0)
             {
-                text = text + "Amount required\r\n";
+                errors = errors + "Amount required\r\n";
             }
             else
             {
-                string str2 = this.txtAmount.Text.Replace("$", "");
+                string amountText = this.txtAmount.Text.Replace("$", "");
                 // txtAmount_Leave has already rewritten the text in currency format, so a negative
                 // is matched here by its leading parenthesis.
-                if ((this.cmbType.SelectedItem.ToString() == "AMT") && str2.StartsWith("("))
+                if ((this.cmbType.SelectedItem.ToString() == "AMT") && amountText.StartsWith("("))
                 {
-                    text = text + "An AMT span cannot have a negative Amount\r\n";
+                    errors = errors + "An AMT span cannot have a negative Amount\r\n";
                 }
                 else if (!this.CheckMoneyBox(this.txtAmount))
                 {
-                    text = text + "Invalid Amount\r\n";
+                    errors = errors + "Invalid Amount\r\n";
                 }
             }
-            DateTime minValue = DateTime.MinValue;
-            DateTime time2 = DateTime.MinValue;
+            DateTime beginDate = DateTime.MinValue;
+            DateTime endDate = DateTime.MinValue;
             if (this.dtpcBeginDate.Text.Length > 0)
             {
                 if (!this.dtpcBeginDate.CheckValidDate())
                 {
-                    text = text + "Invalid Begin Date\r\n";
+                    errors = errors + "Invalid Begin Date\r\n";
                 }
                 else
                 {
-                    minValue = DateTime.Parse(this.dtpcBeginDate.Text);
+                    beginDate = DateTime.Parse(this.dtpcBeginDate.Text);
                 }
             }
             else
             {
-                text = text + "Begin Date required\r\n";
+                errors = errors + "Begin Date required\r\n";
             }
             if (this.dtpcEndDate.Text.Length > 0)
             {
                 if (!this.dtpcEndDate.CheckValidDate())
                 {
-                    text = text + "Invalid End Date\r\n";
+                    errors = errors + "Invalid End Date\r\n";
                 }
                 else
                 {
-                    time2 = DateTime.Parse(this.dtpcEndDate.Text);
+                    endDate = DateTime.Parse(this.dtpcEndDate.Text);
                 }
             }
             else
             {
-                text = text + "End Date required\r\n";
+                errors = errors + "End Date required\r\n";
             }
             // DateTime.MinValue means the date was missing or invalid, so the order check runs
             // only when both dates parsed. Equal dates pass.
-            if ((((minValue > DateTime.MinValue) && (time2 > DateTime.MinValue)) && (time2 < minValue)))
+            if ((((beginDate > DateTime.MinValue) && (endDate > DateTime.MinValue)) && (endDate < beginDate)))
             {
-                text = text + "End Date can't be before the Begin Date\r\n";
+                errors = errors + "End Date can't be before the Begin Date\r\n";
             }
             // All messages are gathered first so the user sees every error in one box.
-            if (text != string.Empty)
+            if (errors != string.Empty)
             {
-                MessageBox.Show(text, "Please correct the following errors");
+                MessageBox.Show(errors, "Please correct the following errors");
                 return false;
             }
             return true;
@@ -447,33 +447,33 @@ namespace Velreto.Client.Census
             // The position indexes dv, the unsorted view built in RefreshData. Amount, BeginDate
             // and EndDate must be non-null or the casts below throw.
             int position = this.rgvData.BindingContext[this.dv].Position;
-            DataRowView view = this.dv[position];
-            this.CASAMT_ID = (int) view["OverrideMedicaidInsuranceCASAMTID"];
+            DataRowView selectedRow = this.dv[position];
+            this.CASAMT_ID = (int) selectedRow["OverrideMedicaidInsuranceCASAMTID"];
             // Type is set before Code because changing the type rebinds cmbCode through
             // cmbType_SelectedIndexChanged, which would drop a code chosen earlier.
-            this.cmbType.SelectedItem = view["SpanType"].ToString();
-            this.cmbCode.SelectedValue = view["Code"].ToString();
-            this.txtAmount.Text = ((decimal) view["Amount"]).ToString("C");
-            this.dtpcBeginDate.Text = ((DateTime) view["BeginDate"]).ToString("MM/dd/yyyy");
-            this.dtpcEndDate.Text = ((DateTime) view["EndDate"]).ToString("MM/dd/yyyy");
+            this.cmbType.SelectedItem = selectedRow["SpanType"].ToString();
+            this.cmbCode.SelectedValue = selectedRow["Code"].ToString();
+            this.txtAmount.Text = ((decimal) selectedRow["Amount"]).ToString("C");
+            this.dtpcBeginDate.Text = ((DateTime) selectedRow["BeginDate"]).ToString("MM/dd/yyyy");
+            this.dtpcEndDate.Text = ((DateTime) selectedRow["EndDate"]).ToString("MM/dd/yyyy");
         }
 
         private void txtAmount_Leave(object sender, EventArgs e)
         {
             if (this.txtAmount.Text.Length > 0)
             {
-                string str = this.txtAmount.Text.Replace("$", "");
-                if (str.StartsWith("("))
+                string amountText = this.txtAmount.Text.Replace("$", "");
+                if (amountText.StartsWith("("))
                 {
                     // "(12.5)" becomes "-12.5" so Convert.ToDecimal can parse it.
-                    str = str.Replace("(", "-").Replace(")", "");
+                    amountText = amountText.Replace("(", "-").Replace(")", "");
                 }
-                decimal num = 0M;
-                if (str.Length > 0)
+                decimal amount = 0M;
+                if (amountText.Length > 0)
                 {
                     try
                     {
-                        num = Convert.ToDecimal(str);
+                        amount = Convert.ToDecimal(amountText);
                     }
                     catch
                     {
@@ -483,7 +483,7 @@ namespace Velreto.Client.Census
                     }
                     // On a sub-cent amount the text stays as typed and focus returns so the user
                     // can correct it.
-                    if ((num % 0.01M) > 0M)
+                    if ((amount % 0.01M) > 0M)
                     {
                         MessageBox.Show("Amount was not a valid monetary amount.");
                         this.txtAmount.Focus();
@@ -491,7 +491,7 @@ namespace Velreto.Client.Census
                     else
                     {
                         // Valid amounts are rewritten in the current culture's currency format.
-                        this.txtAmount.Text = num.ToString("C");
+                        this.txtAmount.Text = amount.ToString("C");
                     }
                 }
             }
