@@ -264,8 +264,7 @@ namespace Velreto.Client.Census
             DataRow[] matchingRows = this.dtCASAMT.Select("OverrideMedicaidInsuranceCASAMTID = " + this.CASAMT_ID);
             if (matchingRows.Length == 1)
             {
-                DataRow row = matchingRows[0];
-                this.dtCASAMT.Rows.Remove(row);
+                this.dtCASAMT.Rows.Remove(matchingRows[0]);
                 this.dtCASAMT.AcceptChanges();
                 this.ClearUI();
                 this.RefreshData();
