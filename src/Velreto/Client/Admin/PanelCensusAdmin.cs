@@ -55,7 +55,7 @@ namespace Velreto.Client.Admin
 			{
 				// A tab stays only when CheckAccess on its AccessibleName returns 2. Any other
 				// result removes it.
-				if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess(tp.AccessibleName.ToString(),"",0,false) != 2)
+				if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess(tp.AccessibleName.ToString(),"",0,false) != (int)AccessLevel.READ_WRITE)
 					tabMain.TabPages.Remove(tp);
 			}
 
@@ -70,7 +70,7 @@ namespace Velreto.Client.Admin
 
 			// Even with tabs left, the method returns false unless the user also has level 2 on
 			// "Global Admin". Visible is already set by then.
-			if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess("Global Admin","", 0, false) != 2)
+			if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess("Global Admin","", 0, false) != (int)AccessLevel.READ_WRITE)
 			{
               bInitialize = false;
               return false;

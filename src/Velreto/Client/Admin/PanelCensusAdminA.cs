@@ -128,7 +128,7 @@ namespace Velreto.Client.Admin
         {
             sc = (SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext");
             //Verify security permissions
-            if (sc.CheckAccess("Data Choices Administration", "", 0, true) > 2)
+            if (sc.CheckAccess("Data Choices Administration", "", 0, true) > (int)AccessLevel.READ_WRITE)
             {
                 this.Visible = false;
                 return false;

@@ -41,7 +41,7 @@ namespace Velreto.Client.Admin
             
             // An access level above 2 hides the panel, and Initialize returns false before any
             // data is loaded.
-            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Payor Mapping Administration", "", 0, true) > 2)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Payor Mapping Administration", "", 0, true) > (int)AccessLevel.READ_WRITE)
             {
                 Visible = false;
                 return false;

@@ -84,7 +84,7 @@ namespace Velreto.Client.Admin
 
 			// Access levels above 2 hide the panel and return false, so callers must check the
 			// result before using it.
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Pending/Denial Code Administration", "", 0, true) > 2)
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Pending/Denial Code Administration", "", 0, true) > (int)Velreto.Client.Common.AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return false;

@@ -406,7 +406,7 @@ namespace Velreto.Client.Admin
         {
             // Only an access level of exactly 2 shows the panel. Any other result hides it and
             // returns false, and the maintenance object and grid styles are left unset.
-            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Billing Clinical Codes", "", 0, true) != 2)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Billing Clinical Codes", "", 0, true) != (int)AccessLevel.READ_WRITE)
             {
                 this.Visible = false;
                 return false;

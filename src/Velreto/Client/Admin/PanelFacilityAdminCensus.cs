@@ -52,7 +52,7 @@ namespace Velreto.Client.Admin
 		{
 			// Only access level 2 shows the panel; any other level hides it, and nothing is
 			// loaded.
-			if (((SecurityContext)(Cache.GetCacheObject("SecurityContext"))).CheckAccess(this.AccessibleName, "", 0, true) != 2)
+			if (((SecurityContext)(Cache.GetCacheObject("SecurityContext"))).CheckAccess(this.AccessibleName, "", 0, true) != (int)AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return false;

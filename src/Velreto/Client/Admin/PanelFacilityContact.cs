@@ -118,7 +118,7 @@ namespace Velreto.Client.Admin
     {
       sContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
       // Access levels above 2 hide the whole panel and return false without loading any data.
-      if (sContext.CheckAccess("Global Contacts", "", 0, true) > 2)
+      if (sContext.CheckAccess("Global Contacts", "", 0, true) > (int)AccessLevel.READ_WRITE)
       {
         Visible = false;
         return false;
@@ -627,7 +627,7 @@ namespace Velreto.Client.Admin
     {
       // Access level 1 is view-only, so every change button is disabled but skipping to a contact
       // still works.
-      if (sContext.CheckAccess("Global Contacts", "", 0, true) != 1)
+      if (sContext.CheckAccess("Global Contacts", "", 0, true) != (int)AccessLevel.READ_ONLY)
       {
         btnMergeFacility.Enabled = true;
         btnAdd.Enabled = true;

@@ -293,7 +293,7 @@ namespace Velreto.Client.Admin
 		{
 			// Only access level 2 shows the panel; any other level hides it and reports failure to
 			// the caller.
-			if(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Fund Limit Administration", "", 0, true) != 2)
+			if(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Fund Limit Administration", "", 0, true) != (int)AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return false;

@@ -381,12 +381,12 @@ namespace Velreto.Client.Admin
 
             // Access levels work as follows: above 2 hides the panel, 1 is read-only, and any
             // other value gives full use.
-            if (sContext.CheckAccess(AccessibleName, "", 0, true) > 2)
+            if (sContext.CheckAccess(AccessibleName, "", 0, true) > (int)AccessLevel.READ_WRITE)
             {
                Visible = false;
                 return false;
             }
-            if (sContext.CheckAccess(AccessibleName, "", 0, true) == 1)
+            if (sContext.CheckAccess(AccessibleName, "", 0, true) == (int)AccessLevel.READ_ONLY)
             {
                 Visible = true;
                 ReadOnly = true;
@@ -395,7 +395,7 @@ namespace Velreto.Client.Admin
                 Visible = true;
 
             // The copy button is shown only at access level 2 for "Copy Button".
-            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(AccessibleName, "Copy Button", 0, false) == 2)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(AccessibleName, "Copy Button", 0, false) == (int)AccessLevel.READ_WRITE)
                 btnCopy.Visible = true;
             else
                 btnCopy.Visible = false;

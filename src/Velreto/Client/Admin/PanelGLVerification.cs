@@ -42,7 +42,7 @@ namespace Velreto.Client.Admin
         public void Initialize()
         {
             // An access level of 3 hides the panel and skips loading entirely.
-            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("General Ledger Admin", "", 0, true) == 3)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("General Ledger Admin", "", 0, true) == (int)AccessLevel.NO_ACCESS)
             {
                 this.Visible = false;//do not display tab if no access at all.
                 return;

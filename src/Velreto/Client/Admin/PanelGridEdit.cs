@@ -57,7 +57,7 @@ namespace Velreto.Client.Admin
 		public bool Initialize()
 		{
 			SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
-			if (sc.CheckAccess(SecurityName, "", 0, true) != 2)
+			if (sc.CheckAccess(SecurityName, "", 0, true) != (int)AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return false;

@@ -75,7 +75,7 @@ namespace Velreto.Client.Admin
 				(Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext");
 			// Only access level 2 on "Group Assignments" shows the panel. Any other level hides it
 			// and skips loading data.
-			if(objSecurity.CheckAccess("Group Assignments", "",0, true)   != 2)
+			if(objSecurity.CheckAccess("Group Assignments", "",0, true)   != (int)AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return false;

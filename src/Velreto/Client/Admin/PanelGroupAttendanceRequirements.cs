@@ -63,7 +63,7 @@ namespace Velreto.Client.Admin
 
 			Velreto.Client.SecurityContext scontext = (Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext");
 			int iSecurityLevel = scontext.CheckAccess("Facility Group Attendance Requirements", "", 0, true);
-			if( iSecurityLevel > 2 )
+			if( iSecurityLevel > (int)AccessLevel.READ_WRITE )
 			{
 				this.Visible = false;
 				return false;

@@ -63,7 +63,7 @@ namespace Velreto.Client.Admin {
 			Initialized = false;
 
 			//check user for correct permissions
-			if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess("Security Assignments","",0,true) != 2){
+			if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess("Security Assignments","",0,true) != (int)AccessLevel.READ_WRITE){
 				this.Visible=false;
 				return;
 			}

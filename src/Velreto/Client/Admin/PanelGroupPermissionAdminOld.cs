@@ -71,7 +71,7 @@ namespace Velreto.Client.Admin
             // Only a result of 2 opens this screen; any other access result hides the control and
             // returns false.
             int result = context.CheckAccess("Security Assignments", "", 0, true);
-            if (result != 2)
+            if (result != (int)AccessLevel.READ_WRITE)
             {
                 this.Visible = false;
                 return false;

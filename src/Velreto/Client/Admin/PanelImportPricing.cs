@@ -44,7 +44,7 @@ namespace Velreto.Client.Admin
 
 		public bool Initialize()
 		{
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Import Ancillary Rates", "", 0, true) != 2)
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Import Ancillary Rates", "", 0, true) != (int)AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return false;

@@ -77,7 +77,7 @@ namespace Velreto.Client.Admin
 
             // Only an access level of exactly 2 shows the panel. Any other value hides it and
             // skips loading.
-            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Insurance Administration", "", 0, true) != 2)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Insurance Administration", "", 0, true) != (int)AccessLevel.READ_WRITE)
             {
                 this.Visible = false;
                 return false;

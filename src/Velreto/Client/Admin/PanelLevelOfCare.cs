@@ -122,7 +122,7 @@ public void SetDataChanged(bool b)
 		{
 			// Only an access level of exactly 2 allows this panel. Any other level hides it and
 			// returns false before any data is loaded.
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Level Of Care Administration","",0,true) != 2) // Ensure edit permissions
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Level Of Care Administration","",0,true) != (int)AccessLevel.READ_WRITE) // Ensure edit permissions
 			{
 				Visible = false;
 				return false;

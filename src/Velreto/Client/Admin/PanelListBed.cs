@@ -47,7 +47,7 @@ namespace Velreto.Client.Admin
 
 			// Only an access level of exactly 2 shows the panel. Any other result hides it and
 			// returns false without loading data.
-			if (((SecurityContext) Cache.GetCacheObject("SecurityContext")).CheckAccess("List Price Bed", "", 0, true) != 2)
+			if (((SecurityContext) Cache.GetCacheObject("SecurityContext")).CheckAccess("List Price Bed", "", 0, true) != (int)Velreto.Client.Common.AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return false;

@@ -100,7 +100,7 @@ namespace Velreto.Client.Admin
 		public bool Initialize()
 		{
 			//Check for access to this page
-			if(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS RAPS Administration","",0,true)!=2)
+			if(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS RAPS Administration","",0,true)!=(int)AccessLevel.READ_WRITE)
 			{
 				Visible=false;
 				return false;

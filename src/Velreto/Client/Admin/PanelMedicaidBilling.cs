@@ -463,7 +463,7 @@ namespace Velreto.Client.Admin
 			SecurityContext context = (SecurityContext)Cache.GetCacheObject("SecurityContext");
 			// Only an access level of exactly 2 shows the panel; any other level hides it and
 			// skips loading, and callers get false.
-			if (context.CheckAccess("Medicaid Administration", "", 0, true) != 2) 
+			if (context.CheckAccess("Medicaid Administration", "", 0, true) != (int)AccessLevel.READ_WRITE) 
 			{
 				this.Visible = false;
 				return false;

@@ -29,7 +29,7 @@ namespace Velreto.Client.Admin
             sContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
             // Access level 2 is required. At any other level the panel hides itself and returns
             // false before any data is loaded.
-            if (sContext.CheckAccess("Medicare Administration", "", 0, true) != 2)
+            if (sContext.CheckAccess("Medicare Administration", "", 0, true) != (int)AccessLevel.READ_WRITE)
             {
                 this.Visible = false;
                 return false;

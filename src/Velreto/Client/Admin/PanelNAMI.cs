@@ -228,7 +228,7 @@ namespace Velreto.Client.Admin
         {
             // Only an access level of exactly 2 shows the panel. Any other level hides it and
             // returns false, and no data is loaded.
-            if ((((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("NAMI Administration", "", 0, true) != 2))
+            if ((((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("NAMI Administration", "", 0, true) != (int)AccessLevel.READ_WRITE))
             {
                 Visible = false;
                 return false;

@@ -231,7 +231,7 @@ namespace Velreto.Client.Admin
 			SecurityContext objSecurityContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
 			// Only an access level of exactly 2 shows and loads the panel; any other level hides
 			// it and reports failure to the caller.
-			if (objSecurityContext.CheckAccess("PRI Administration", "",0,true) != 2)
+			if (objSecurityContext.CheckAccess("PRI Administration", "",0,true) != (int)AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return false;

@@ -426,7 +426,7 @@ namespace Velreto.Client.Admin
         public bool Initialize()
         {
             if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("PRI Assessor Administration", "", 0, true)
-                != 2)
+                != (int)AccessLevel.READ_WRITE)
             {
                 Visible = false;
 

@@ -242,7 +242,7 @@ namespace Velreto.Client.Admin
 		{			
 			// Only access level 2 shows the panel; any other result hides it and returns false, so
 			// callers should not go on to load or edit.
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Private Bill Override Administration", "", 0, true) != 2)
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Private Bill Override Administration", "", 0, true) != (int)AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return false;

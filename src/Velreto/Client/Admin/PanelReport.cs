@@ -762,7 +762,7 @@ namespace Velreto.Client.Admin
 		{
 			// Only an access level of exactly 2 shows the panel; any other result hides it, and
 			// the caller learns this from the false return.
-			if (((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess("AR Reports", "", 0, true) != 2) 
+			if (((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess("AR Reports", "", 0, true) != (int)AccessLevel.READ_WRITE) 
 			{
 				//Hide and return false to indicate no access.
 				this.Visible = false;

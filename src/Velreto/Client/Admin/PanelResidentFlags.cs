@@ -31,7 +31,7 @@ namespace Velreto.Client.Admin
         {            
             sContext = (SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext");            
             //set security access
-            if (sContext.CheckAccess("Resident Flag Administration", "", 0, true) > 2)
+            if (sContext.CheckAccess("Resident Flag Administration", "", 0, true) > (int)AccessLevel.READ_WRITE)
             {
                 this.Visible = false;
                 return false;

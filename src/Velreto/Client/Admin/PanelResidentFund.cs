@@ -442,7 +442,7 @@ namespace Velreto.Client.Admin
 		public bool Initialize()
 		{
 			//check user access first; without the required access level the panel is not visible and we return false
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Resident Fund Administration", "",0, true) != 2)
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Resident Fund Administration", "",0, true) != (int)Velreto.Client.Common.AccessLevel.READ_WRITE)
 			{
 				// Any access level other than 2 hides the panel.
 				Visible=false;

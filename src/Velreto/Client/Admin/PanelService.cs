@@ -38,7 +38,7 @@ namespace Velreto.Client.Admin
 			{
 				// Only a CheckAccess result of exactly 2 keeps a tab; any other value removes it.
 				if (((Velreto.Client.SecurityContext) Cache.GetCacheObject("SecurityContext")).CheckAccess(
-					tabPage.AccessibleName.ToString(), "", 0, false) != 2)
+					tabPage.AccessibleName.ToString(), "", 0, false) != (int)AccessLevel.READ_WRITE)
 				{
 					tabServiceMain.TabPages.Remove(tabPage);
 				}
@@ -57,7 +57,7 @@ namespace Velreto.Client.Admin
 
 			// Check access rights.
 			if (((Velreto.Client.SecurityContext) Cache.GetCacheObject("SecurityContext")).CheckAccess(
-				"Service Administration", "", 0, true) != 2)
+				"Service Administration", "", 0, true) != (int)AccessLevel.READ_WRITE)
 			{
 				return false;
 			}

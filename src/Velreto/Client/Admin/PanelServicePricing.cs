@@ -132,7 +132,7 @@ namespace Velreto.Client.Admin
         public bool Initialize()
         {
             // Only access level 2 shows the panel; any other result hides it and returns false.
-            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Service Pricing", "", 0, true) != 2)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Service Pricing", "", 0, true) != (int)AccessLevel.READ_WRITE)
             {
                 Visible = false;
                 return false;

@@ -60,7 +60,7 @@ namespace Velreto.Client.Admin
 			dtService = null;
 			// Access level 2 is the only value that shows the panel; any other result hides it and
 			// skips loading.
-			if(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Services","",0,true) != 2)
+			if(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Services","",0,true) != (int)AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return false;

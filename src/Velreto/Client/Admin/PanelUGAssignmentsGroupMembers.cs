@@ -64,7 +64,7 @@ namespace Velreto.Client.Admin
 		/// </summary>
 		public bool Initialize()
 		{
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(SecurityName, "", 0, true) != 2)
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(SecurityName, "", 0, true) != (int)AccessLevel.READ_WRITE)
 			{ this.Visible = false; return false; }
 			bLoading = true;
 			dsUA = objUA.GetGroupAdmin(((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());

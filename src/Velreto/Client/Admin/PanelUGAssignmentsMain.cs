@@ -79,7 +79,7 @@ namespace Velreto.Client.Admin
             bInitialized = false;
             PanelSecurityCheck();
             bInitialized = true;
-            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("User/Group Assignments", "", 0, false) != 2)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("User/Group Assignments", "", 0, false) != (int)AccessLevel.READ_WRITE)
             {
                 this.Visible = false;
                 return false;
@@ -204,7 +204,7 @@ namespace Velreto.Client.Admin
         /// </summary>
         private void PanelSecurityCheck()
         {
-            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(tpGrouptoUser.AccessibleName.ToString(), "", 0, true) != 2)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(tpGrouptoUser.AccessibleName.ToString(), "", 0, true) != (int)AccessLevel.READ_WRITE)
                 tabControl1.TabPages.Remove(tpGrouptoUser);
             else
             {
@@ -212,7 +212,7 @@ namespace Velreto.Client.Admin
                 pGU.Dock = DockStyle.Fill;
                 tpGrouptoUser.Controls.Add(pGU);
             }
-            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(tpGrouptoGroup.AccessibleName.ToString(), "", 0, true) != 2)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(tpGrouptoGroup.AccessibleName.ToString(), "", 0, true) != (int)AccessLevel.READ_WRITE)
                 tabControl1.TabPages.Remove(tpGrouptoGroup);
             else
             {
@@ -220,7 +220,7 @@ namespace Velreto.Client.Admin
                 pGG.Dock = DockStyle.Fill;
                 tpGrouptoGroup.Controls.Add(pGG);
             }
-            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(tpUsertoGroup.AccessibleName.ToString(), "", 0, true) != 2)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(tpUsertoGroup.AccessibleName.ToString(), "", 0, true) != (int)AccessLevel.READ_WRITE)
                 tabControl1.TabPages.Remove(tpUsertoGroup);
             else
             {

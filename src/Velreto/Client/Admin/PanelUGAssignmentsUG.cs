@@ -84,7 +84,7 @@ namespace Velreto.Client.Admin
 		/// </summary>
 		public bool Initialize()
 		{
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("UsertoGroupAssignments", "", 0, true) != 2)
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("UsertoGroupAssignments", "", 0, true) != (int)AccessLevel.READ_WRITE)
 			{this.Visible = false; return false;}
 			lstGroups.Items.Clear();
 			arrGroupIndex.Clear();

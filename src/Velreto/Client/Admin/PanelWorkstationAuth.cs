@@ -48,7 +48,7 @@ namespace Velreto.Client.Admin
         public bool Initialize()
         {
             // An access level above 2 denies entry. The panel then stays hidden and returns false.
-            if (((SecurityContext) Cache.GetCacheObject("SecurityContext")).CheckAccess("Workstation Authorization", "", 0, true) > 2)
+            if (((SecurityContext) Cache.GetCacheObject("SecurityContext")).CheckAccess("Workstation Authorization", "", 0, true) > (int)AccessLevel.READ_WRITE)
             {
                 return false;
             }
