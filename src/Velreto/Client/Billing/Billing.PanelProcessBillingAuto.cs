@@ -46,7 +46,7 @@ namespace Velreto.Client.Billing
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             // An access level above 2 hides the panel and returns false before any data is loaded.
             sContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
-            if (sContext.CheckAccess("Process Billing", "", 0, true) > 2)
+            if (sContext.CheckAccess("Process Billing", "", 0, true) > (int)Velreto.Client.Common.AccessLevel.READ_WRITE)
             {
                 this.Visible = false;
                 return false;

@@ -107,7 +107,7 @@ namespace Velreto.Client.Billing
 			lblReimb.Text = "$0.00";
 			lblTotalCharge.Text = "$0.00";
 			// Access level 3 hides the whole panel and skips the remaining setup.
-			if (sContext.CheckAccess("AR Inquiry","",cContext.EpisodeID,true) == 3)
+			if (sContext.CheckAccess("AR Inquiry","",cContext.EpisodeID,true) == (int)Velreto.Client.Common.AccessLevel.NO_ACCESS)
 			{
 				this.Visible = false;
 				return;
@@ -1325,7 +1325,7 @@ namespace Velreto.Client.Billing
 		/// </summary>
 		private void AddGridViewColumn(Telerik.WinControls.UI.GridViewDataColumn column)
 		{
-			if (sContext.CheckAccess("AR Inquiry", column.FieldName, 0, false) > 2)
+			if (sContext.CheckAccess("AR Inquiry", column.FieldName, 0, false) > (int)Velreto.Client.Common.AccessLevel.READ_WRITE)
 			{
                 column.FormatString = "********";
 			}

@@ -99,7 +99,7 @@ namespace Velreto.Client.Billing
             sContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
 
             // A result of 3 hides the panel entirely and skips all setup.
-            if (sContext.CheckAccess("Unbilled Ancillary Correction", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) == 3)
+            if (sContext.CheckAccess("Unbilled Ancillary Correction", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) == (int)AccessLevel.NO_ACCESS)
             {
                 Visible = false;
                 return;

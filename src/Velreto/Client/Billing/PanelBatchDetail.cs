@@ -99,7 +99,7 @@ namespace Velreto.Client.Billing
 		public void Initialize(int BatchID, TStart ParentPanel)
 		{
 			// Access levels above 2 hide the step before anything is loaded.
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(this.SecurityName, "", 0, true) > 2)
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(this.SecurityName, "", 0, true) > (int)AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return;

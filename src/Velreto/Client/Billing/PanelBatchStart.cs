@@ -97,7 +97,7 @@ namespace Velreto.Client.Billing
 		public void Initialize()
 		{
 			// Access levels above 2 hide the panel.
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(this.SecurityName, "", 0, true) > 2)
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(this.SecurityName, "", 0, true) > (int)AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return;

@@ -34,7 +34,7 @@ namespace Velreto.Client.Billing
 		{
             // An access level above 2 hides the panel and returns before any field is set, so
             // BatchID and ParentPanel stay unset.
-            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Claims Omission Finish", "", 0, true) > 2)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Claims Omission Finish", "", 0, true) > (int)AccessLevel.READ_WRITE)
             {
                 Visible = false;
                 return;

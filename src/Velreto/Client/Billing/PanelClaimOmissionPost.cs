@@ -27,7 +27,7 @@ namespace Velreto.Client.Billing
 		{
             // An access level above 2 hides the panel before BatchID and ParentPanel are set,
             // which would leave Back and Cancel with null parents.
-            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Claims Omission Post", "", 0, true) > 2)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Claims Omission Post", "", 0, true) > (int)AccessLevel.READ_WRITE)
             {
                 Visible = false;
                 return;

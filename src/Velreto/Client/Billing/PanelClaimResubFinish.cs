@@ -27,7 +27,7 @@ namespace Velreto.Client.Billing
 		{
 			// An access level above 2 hides the panel and returns before any server call, so no
 			// report is built and nothing is uploaded.
-			if(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Claims Resubmit Finish",System.String.Empty,SystemDefiniedStatus.New,true) > 2)
+			if(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Claims Resubmit Finish",System.String.Empty,SystemDefiniedStatus.New,true) > (int)AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return;

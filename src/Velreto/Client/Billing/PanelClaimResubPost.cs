@@ -36,7 +36,7 @@ namespace Velreto.Client.Billing
 		/// </summary>
 		public void Initialize(int BatchID, PanelClaimResubDetail ParentPanel)
 		{
-			if(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Claims Resubmit Post",System.String.Empty,SystemDefiniedStatus.New,true) > 2)
+			if(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Claims Resubmit Post",System.String.Empty,SystemDefiniedStatus.New,true) > (int)AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return;

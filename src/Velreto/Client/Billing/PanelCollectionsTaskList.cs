@@ -88,7 +88,7 @@ namespace Velreto.Client.Billing
             sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
 
             // Make sure user has acccess to object
-            if (sc.CheckAccess("Collections Task List", "", 0, true) > 2)
+            if (sc.CheckAccess("Collections Task List", "", 0, true) > (int)AccessLevel.READ_WRITE)
             {
                 // A CheckAccess result above 2 hides the panel and returns before any lists load,
                 // so dvPayor and the grid stay unset.

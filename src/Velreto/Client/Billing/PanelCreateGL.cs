@@ -178,7 +178,7 @@ namespace Velreto.Client.Billing
 		{
 			sc = (Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext");
 			// Access level 3 hides the whole panel.
-			if (sc.CheckAccess(this.AccessibleName, "", 0,true) == 3)
+			if (sc.CheckAccess(this.AccessibleName, "", 0,true) == (int)Velreto.Client.Common.AccessLevel.NO_ACCESS)
 			{
 				this.Visible = false;
 				return;
@@ -938,7 +938,7 @@ namespace Velreto.Client.Billing
                 this.AddGridViewColumn(dc31);
 				// Level 2 on "Lock" makes the lock column editable. Columns are rebuilt only when
 				// the view has rows, so an empty result leaves the grid with no columns.
-				if (sc.CheckAccess(this.AccessibleName, "Lock", 0, false) == 2)
+				if (sc.CheckAccess(this.AccessibleName, "Lock", 0, false) == (int)Velreto.Client.Common.AccessLevel.READ_WRITE)
 				{
                     Telerik.WinControls.UI.GridViewCheckBoxColumn cbc41 = new Telerik.WinControls.UI.GridViewCheckBoxColumn();
                     cbc41.FieldName = "Lock";
@@ -1017,7 +1017,7 @@ namespace Velreto.Client.Billing
 			}
             if (e.CellElement.ColumnIndex == 8) //Enable Lock checkbox
 			{
-				if (sc.CheckAccess(this.AccessibleName, "Lock", 0, false) == 2)
+				if (sc.CheckAccess(this.AccessibleName, "Lock", 0, false) == (int)Velreto.Client.Common.AccessLevel.READ_WRITE)
 				{
                     e.CellElement.Enabled = true;
 				}
@@ -1047,7 +1047,7 @@ namespace Velreto.Client.Billing
 			}
 			// Sending is allowed only for unlocked batches, and only when the user has level 2
 			// access to "Send".
-			if ((int)dvGridData[i]["Lock"] == 0 && sc.CheckAccess(this.AccessibleName, "Send", 0, false) == 2)
+			if ((int)dvGridData[i]["Lock"] == 0 && sc.CheckAccess(this.AccessibleName, "Send", 0, false) == (int)Velreto.Client.Common.AccessLevel.READ_WRITE)
 			{
 				btnSend.Enabled = true;
 			}

@@ -41,7 +41,7 @@ namespace Velreto.Client.Billing
 		
 			// An access level of 3 hides the panel and skips report building, export and upload.
 			// objEditReport then stays null until a later call sets it.
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Create GL Finish", "", 0, true) == 3)
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Create GL Finish", "", 0, true) == (int)AccessLevel.NO_ACCESS)
 			{
 				this.Visible = false;
 				return;

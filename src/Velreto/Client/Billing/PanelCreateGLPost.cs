@@ -74,7 +74,7 @@ namespace Velreto.Client.Billing
 				"Create GL Post",
 				"",
 				0,
-				true) == 3)
+				true) == (int)AccessLevel.NO_ACCESS)
 			{
 				this.Visible = false;
 				return;

@@ -38,7 +38,7 @@ namespace Velreto.Client.Billing
 			this.NAMIDate = NAMIDate;
 			
 			// Access levels above 2 hide the panel, so no report is built, exported or uploaded.
-			if (sc.CheckAccess("Finish Monthly Income", "", 0, true) > 2)
+			if (sc.CheckAccess("Finish Monthly Income", "", 0, true) > (int)Velreto.Client.Common.AccessLevel.READ_WRITE)
 				this.Visible = false;
 			else
 			{

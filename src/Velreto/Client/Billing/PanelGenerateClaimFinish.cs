@@ -52,7 +52,7 @@ namespace Velreto.Client.Billing
 		public void Initialize(DataSet dsData, PanelGenerateClaim ParentPanel)
 		{
 			// check if user has access to this panel
-			if (((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Claim Generation Finish", "", 0, true) > 2)
+			if (((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Claim Generation Finish", "", 0, true) > (int)AccessLevel.READ_WRITE)
 			{
 				// hide this panel
 				this.Visible = false;

@@ -40,7 +40,7 @@ namespace Velreto.Client.Billing
 			this.RegenFlag = RegenFlag;
 			// Access levels above 2 hide the whole step; level 1 is the only one that enables the
 			// report picker below.
-			if(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Claim Generation Post", "", 0, true) > 2)
+			if(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Claim Generation Post", "", 0, true) > (int)AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return;
@@ -81,7 +81,7 @@ namespace Velreto.Client.Billing
 
 			this.Visible = true;
 
-			if((((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Claim Generation Post", "", 0, true) == 1))
+			if((((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Claim Generation Post", "", 0, true) == (int)AccessLevel.READ_ONLY))
 			{
 				cmbReport.Enabled = true;
 			}

@@ -39,7 +39,7 @@ namespace Velreto.Client.Billing
     /// </summary>
     public void Initialize(int ProcessGroupChargeID, PanelGroupAttendanceChargeDetail ParentPanel, DataSet dsData)
     {
-      if (((SecurityContext) Cache.GetCacheObject("SecurityContext")).CheckAccess("Group Attendance Charge Entry Finish", "", 0, true) > 2)
+      if (((SecurityContext) Cache.GetCacheObject("SecurityContext")).CheckAccess("Group Attendance Charge Entry Finish", "", 0, true) > (int)AccessLevel.READ_WRITE)
       {
         this.Visible = false;
       }

@@ -49,7 +49,7 @@ namespace Velreto.Client.Billing
     /// </summary>
     public void Initialize(int ProcessGroupChargeID, PanelGroupAttendanceChargeDetail ParentPanel)
     {
-      if (((SecurityContext) Cache.GetCacheObject("SecurityContext")).CheckAccess("Group Attendance Charge Entry Post", "", 0, true) > 2)
+      if (((SecurityContext) Cache.GetCacheObject("SecurityContext")).CheckAccess("Group Attendance Charge Entry Post", "", 0, true) > (int)AccessLevel.READ_WRITE)
       {
         this.Visible = false;
       }

@@ -42,7 +42,7 @@ namespace Velreto.Client.Billing
             this.FileType = FileType;
             // An access level of 3 hides the panel and returns before any report is built, so
             // Initialized stays false and the report fields stay as they were.
-            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Import Ancillary Charges Post", "", 0, true) == 3)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Import Ancillary Charges Post", "", 0, true) == (int)AccessLevel.NO_ACCESS)
             {
                 Visible = false;
                 return;

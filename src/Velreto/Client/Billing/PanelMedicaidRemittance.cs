@@ -48,7 +48,7 @@ namespace Velreto.Client.Billing
         {
            
             // Check visible
-            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Payment Remittance", "", 0, true) > 2)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Payment Remittance", "", 0, true) > (int)AccessLevel.READ_WRITE)
             {
                 this.Visible = false;
                 return;

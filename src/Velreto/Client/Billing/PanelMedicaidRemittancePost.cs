@@ -63,7 +63,7 @@ namespace Velreto.Client.Billing
 			this.ParentPanel = ParentPanel;
 			SecurityContext objSecurity=(SecurityContext) Cache.GetCacheObject("SecurityContext");
 			// An access level above 2 hides the panel and skips loading the remittance.
-			if(objSecurity.CheckAccess("Payment Remittance Post","",0,true) > 2)
+			if(objSecurity.CheckAccess("Payment Remittance Post","",0,true) > (int)AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return;

@@ -36,7 +36,7 @@ namespace Velreto.Client.Billing
 		{
             // An access level above 2 hides the panel and returns before the cursor changes, so
             // nothing is built, exported or uploaded.
-            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Medicaid Electronic Void Finish") > 2)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Medicaid Electronic Void Finish") > (int)AccessLevel.READ_WRITE)
             {
                 this.Visible = false;
                 return;

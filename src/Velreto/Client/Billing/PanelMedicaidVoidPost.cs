@@ -60,7 +60,7 @@ namespace Velreto.Client.Billing
 			Initialized = false;
 			// Access levels above 2 hide the whole panel and skip loading, so no report or server
 			// call happens for those users.
-			if(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Medicaid Electronic Void Post", "", 0, true) > 2)
+			if(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Medicaid Electronic Void Post", "", 0, true) > (int)AccessLevel.READ_WRITE)
 			{
 				Visible = false;
 				return;
@@ -102,7 +102,7 @@ namespace Velreto.Client.Billing
 			}
 			Visible = true ;
 			// Only access level 1 gets the selector enabled.
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Medicaid Electronic Void Post", "", 0, true) == 1)
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Medicaid Electronic Void Post", "", 0, true) == (int)AccessLevel.READ_ONLY)
 			{
 				cmbReportType.Enabled = true;
 			}

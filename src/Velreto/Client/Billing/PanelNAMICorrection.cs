@@ -60,7 +60,7 @@ namespace Velreto.Client.Billing
             this.sContext = (SecurityContext) Cache.GetCacheObject("SecurityContext");
             // A CheckAccess result of 3 for this area hides the whole panel, and nothing else is
             // loaded.
-            if (this.sContext.CheckAccess("Monthly Income Corrections", "", ((ClientContext) Cache.GetCacheObject("ClientContext")).EpisodeID, true) == 3)
+            if (this.sContext.CheckAccess("Monthly Income Corrections", "", ((ClientContext) Cache.GetCacheObject("ClientContext")).EpisodeID, true) == (int)AccessLevel.NO_ACCESS)
             {
                 base.Visible = false;
             }
@@ -327,7 +327,7 @@ namespace Velreto.Client.Billing
             this.btnCancel.Enabled = false;
             // The payor combo is enabled only at access level 1 and only when there is more than
             // one payor to choose from.
-            if ((this.sContext.CheckAccess("Monthly Income Corrections", "", ((ClientContext)  Cache.GetCacheObject("ClientContext")).EpisodeID, true) == 1) && (this.cmbPayor.Items.Count > 1))
+            if ((this.sContext.CheckAccess("Monthly Income Corrections", "", ((ClientContext)  Cache.GetCacheObject("ClientContext")).EpisodeID, true) == (int)AccessLevel.READ_ONLY) && (this.cmbPayor.Items.Count > 1))
             {
                 this.cmbPayor.Enabled = true;
             }

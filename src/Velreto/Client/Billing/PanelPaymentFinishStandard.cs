@@ -68,7 +68,7 @@ namespace Velreto.Client.Billing
 
 			// Access levels above 2 hide the panel and return an empty path, with nothing exported
 			// or uploaded.
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Process Payment Finish Standard", "", 0, true)>2)
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Process Payment Finish Standard", "", 0, true)>(int)AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return string.Empty;

@@ -116,7 +116,7 @@ namespace Velreto.Client.Billing
 		{
 			// An access level above 2 hides the panel and loads nothing.
 			if (((Velreto.Client.SecurityContext)
-				Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess("Process Payment Post Standard", "", 0, true) > 2)
+				Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess("Process Payment Post Standard", "", 0, true) > (int)AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 			}

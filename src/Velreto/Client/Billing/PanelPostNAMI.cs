@@ -33,7 +33,7 @@ namespace Velreto.Client.Billing
     {
       SecurityContext sc = (SecurityContext) Cache.GetCacheObject("SecurityContext");
       this.ParentPanel = ParentPanel;
-      if (sc.CheckAccess("Post Monthly Income", "", 0, true) > 2)
+      if (sc.CheckAccess("Post Monthly Income", "", 0, true) > (int)AccessLevel.READ_WRITE)
       {
         this.Visible = false;
         return;

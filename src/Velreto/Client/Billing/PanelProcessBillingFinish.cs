@@ -75,7 +75,7 @@ namespace Velreto.Client.Billing
 			cmbReport.SelectedIndex = 0;
 
 			// Check security
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Finish Billing", "", 0, true) > 2)
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Finish Billing", "", 0, true) > (int)AccessLevel.READ_WRITE)
 			{
 				// A result above 2 hides the panel and returns before any report is built or
 				// uploaded.

@@ -80,7 +80,7 @@ namespace Velreto.Client.Billing
 
 			// A CheckAccess result above 2 hides the panel entirely and loads no data. A result of
 			// 1 is treated as read-only further down.
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Post Billing","",0,true) > 2)
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Post Billing","",0,true) > (int)AccessLevel.READ_WRITE)
 			{
 				this.Visible=false;
 				return;
@@ -142,7 +142,7 @@ namespace Velreto.Client.Billing
 			
 			//Re-set any security that needs it
 			((SecurityContext)Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(this.Controls,"Post Billing");
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Post Billing","",0,true) == 1)
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Post Billing","",0,true) == (int)AccessLevel.READ_ONLY)
 			{
 				//Read Only Access
 				this.cmbReport.Enabled=true;

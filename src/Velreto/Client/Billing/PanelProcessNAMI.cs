@@ -35,7 +35,7 @@ namespace Velreto.Client.Billing
     {
       // Access levels above 2 hide the panel, and it stays hidden for them.
       int iAccessLevel = ((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Process Monthly Income", "", 0, true);
-      if (iAccessLevel > 2)
+      if (iAccessLevel > (int)AccessLevel.READ_WRITE)
         Visible = false;
       ((SecurityContext)Cache.GetCacheObject("SecurityContext")).SetPanelSecurity(this.Controls, "Process Monthly Income");
 
@@ -44,7 +44,7 @@ namespace Velreto.Client.Billing
       dtpcNAMIDate.MonthOnly = true;
       
 
-      this.Visible = iAccessLevel <= 2;
+      this.Visible = iAccessLevel <= (int)AccessLevel.READ_WRITE;
     }
 		/// <summary> 
 		/// Clean up any resources being used.

@@ -40,7 +40,7 @@ namespace Velreto.Client.Billing
             sContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
             // An access level of 3 hides the whole panel and skips the rest of setup, so the grid
             // is never loaded.
-            if (sContext.CheckAccess("Process Retro", "", 0, true) == 3)
+            if (sContext.CheckAccess("Process Retro", "", 0, true) == (int)AccessLevel.NO_ACCESS)
             {
                 this.Visible = false;
                 return;

@@ -80,7 +80,7 @@ namespace Velreto.Client.Billing
             sContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
             // An access level of 3 hides the panel and returns before any data loads. In that case
             // dsServiceChargeBatch and the combo sources are never set.
-            if (sContext.CheckAccess("Service Charge Batch", "", 0, true) == 3)
+            if (sContext.CheckAccess("Service Charge Batch", "", 0, true) == (int)AccessLevel.NO_ACCESS)
             {
                 Visible = false;
                 return;

@@ -33,7 +33,7 @@ namespace Velreto.Client.Billing
 		{
 			this.ProcessPaymentLogID = ProcessPaymentLogID;
 			this.ParentPanel = ParentPanel;
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Process Payment Detail Standard", "", 0, true) > 2)
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Process Payment Detail Standard", "", 0, true) > (int)AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return;

@@ -54,7 +54,7 @@ namespace Velreto.Client.Billing
 
 			// A CheckAccess result above 2 hides the panel and skips loading. Initialized then
 			// stays false, so later combo changes show no report.
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Finish Billing", "", 0, true) > 2)
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Finish Billing", "", 0, true) > (int)Velreto.Client.Common.AccessLevel.READ_WRITE)
             {
                 this.Visible = false;
                 return;
