@@ -206,7 +206,7 @@ namespace Velreto.Client.EMR
         {
             // A menu item is shown only when CheckAccess returns less than 3. Children are checked
             // only under a shown parent, so a hidden item hides its whole subtree.
-            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(MenuNode.SelectSingleNode("@SecurityName").Value.ToString(), "", 0, false) < 3)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(MenuNode.SelectSingleNode("@SecurityName").Value.ToString(), "", 0, false) < (int)AccessLevel.NO_ACCESS)
             {
                 int icon = 0;
                 int selicon = 0;
@@ -311,7 +311,7 @@ namespace Velreto.Client.EMR
                 // Non-admin users may pick or remove a document only when the "MDS Entry" check
                 // for this episode returns 2 or less. The same check applies to the resident
                 // chart.
-                if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Entry", "", EpisodeID, true) > 2)
+                if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS Entry", "", EpisodeID, true) > (int)AccessLevel.READ_WRITE)
                 {
                     btnDoc.Enabled = false;
                     lblDoc.Enabled = false;

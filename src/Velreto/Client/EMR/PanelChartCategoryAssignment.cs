@@ -49,7 +49,7 @@ namespace Velreto.Client.EMR
             // A CheckAccess result above 2 hides the panel and skips loading any data.
             SecurityContext lcontext = (SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext");
 
-            if (lcontext.CheckAccess("EMR Chart Category Assignment", "", 0, true) > 2)
+            if (lcontext.CheckAccess("EMR Chart Category Assignment", "", 0, true) > (int)AccessLevel.READ_WRITE)
             {
                 this.Visible = false;
                 return;

@@ -52,7 +52,7 @@ namespace Velreto.Client.EMR
             SecurityContext iSecurityContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
             // A level above 2 hides the panel without loading any data. Otherwise the grid is
             // filled before the panel is shown.
-            if (iSecurityContext.CheckAccess("EMR Document Groups", "", 0, true) > 2)
+            if (iSecurityContext.CheckAccess("EMR Document Groups", "", 0, true) > (int)AccessLevel.READ_WRITE)
             {
                 Visible = false;
             }

@@ -52,7 +52,7 @@ namespace Velreto.Client.EMR
 
         public void Initialize()
         {
-            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(SecurityName, "", 0, true) > 2)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(SecurityName, "", 0, true) > (int)AccessLevel.READ_WRITE)
             {
                 Visible = false;
                 return;

@@ -65,7 +65,7 @@ namespace Velreto.Client.EMR
 			{
 				// A tab stays only when CheckAccess on its AccessibleName returns 2, so changing a
 				// page's AccessibleName changes the permission it needs.
-				if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess(page.AccessibleName.ToString(), "",0,true) != 2)
+				if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess(page.AccessibleName.ToString(), "",0,true) != (int)Velreto.Client.Common.AccessLevel.READ_WRITE)
 					tabMain.TabPages.Remove(page);
 			}
 			
@@ -78,7 +78,7 @@ namespace Velreto.Client.EMR
 
 			// The tab filtering and visibility above still apply when this check fails, and the
 			// method then returns false.
-			if( ((Velreto.Client.SecurityContext) Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess("EMR Facility Requirements","",0,true)!=2)
+			if( ((Velreto.Client.SecurityContext) Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess("EMR Facility Requirements","",0,true)!=(int)Velreto.Client.Common.AccessLevel.READ_WRITE)
 			{
 				bInitialized = true;
 				return false;

@@ -57,13 +57,13 @@ namespace Velreto.Client.EMR
         public void Initialize()
         {
             // An access level above 2 hides the panel and skips loading.
-            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Order Library", "", 0, true) > 2)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Order Library", "", 0, true) > (int)Velreto.Client.Common.AccessLevel.READ_WRITE)
             {
                 Visible = false;
                 return;
             }
             // The designer leaves Add off and nothing else turns it on: full access (2) adds items.
-            btnAdd.Enabled = ((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Order Library", "", 0, false) == 2;
+            btnAdd.Enabled = ((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Order Library", "", 0, false) == (int)Velreto.Client.Common.AccessLevel.READ_WRITE;
 
             // Rows must be counted before RefreshServerData, because it ends in PageCalculate,
             // which divides by RECORDS_PER_PAGE.

@@ -37,7 +37,7 @@ namespace Velreto.Client.EMR
         {
 
             // An access level above 2 hides the panel and skips loading altogether.
-            if (((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess("Task Administration", "", 0, true) > 2)
+            if (((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess("Task Administration", "", 0, true) > (int)AccessLevel.READ_WRITE)
             {
                 this.Visible = false;
                 return;

@@ -70,7 +70,7 @@ namespace Velreto.Client.EMR
         {            
             // Any access level above 2 hides the panel and returns before any data is fetched or
             // bound.
-            if (((SecurityContext) Cache.GetCacheObject("SecurityContext")).CheckAccess("Task Set Administration", "", 0, true ) > 2  )
+            if (((SecurityContext) Cache.GetCacheObject("SecurityContext")).CheckAccess("Task Set Administration", "", 0, true ) > (int)AccessLevel.READ_WRITE  )
             { 			
                 this.Visible = false;
                 return;

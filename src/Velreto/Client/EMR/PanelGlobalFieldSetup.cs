@@ -65,7 +65,7 @@ namespace Velreto.Client.EMR
         public void Initialize()
         {
             // The panel is hidden when the access check returns 3 or more. Data is still loaded.
-            this.Visible = ((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("EMR Global Field Setup", "", 0, true) < 3;
+            this.Visible = ((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("EMR Global Field Setup", "", 0, true) < (int)AccessLevel.NO_ACCESS;
             
             Velreto.ServerProxy.EMR emrs = new Velreto.Server.EMR();
             this.dsGlobalFields = emrs.EMRGlobalAdmin_Select(((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());

@@ -55,7 +55,7 @@ namespace Velreto.Client.EMR
             bInitialized = false;
             //Check read/write access - hide the form if no access permitted
             if (((SecurityContext)Cache.GetCacheObject("SecurityContext"))
-                .CheckAccess("EMR Report Category Assignment", String.Empty, 0, true) > 2)
+                .CheckAccess("EMR Report Category Assignment", String.Empty, 0, true) > (int)AccessLevel.READ_WRITE)
             {
                 // Returning here leaves bInitialized false, which keeps the radio handlers inert
                 // for a user without access.

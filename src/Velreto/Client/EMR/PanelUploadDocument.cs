@@ -96,7 +96,7 @@ namespace Velreto.Client.EMR
         {
             // Access levels above 2 hide the panel and skip all setup.
             if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).
-                CheckAccess("Upload Documents", "", 0, true) > 2)
+                CheckAccess("Upload Documents", "", 0, true) > (int)AccessLevel.READ_WRITE)
             {
                 this.Visible = false;
                 return;

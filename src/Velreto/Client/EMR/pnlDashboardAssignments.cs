@@ -186,7 +186,7 @@ namespace Velreto.Client.EMR {
 
             // Access levels above 2 leave the panel hidden and skip all loading, so the data
             // fields stay null.
-            if (sc.CheckAccess("Dashboard Assignments", "", 0, true) > 2)
+            if (sc.CheckAccess("Dashboard Assignments", "", 0, true) > (int)AccessLevel.READ_WRITE)
             {
                 this.Visible = false;
                 return;

@@ -72,7 +72,7 @@ namespace Velreto.Client.EMRSecurity {
 
       // Check access to tab
 
-      bool AccessAllowed = ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("EMR Document Security", "", 0, true) == 2;
+      bool AccessAllowed = ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("EMR Document Security", "", 0, true) == (int)AccessLevel.READ_WRITE;
 
       if (AccessAllowed == false) {
         this.Visible = false;

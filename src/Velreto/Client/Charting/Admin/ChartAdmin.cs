@@ -45,7 +45,7 @@ namespace Velreto.Client.Charting.Admin
             SecurityContext security = (SecurityContext)Cache.GetCacheObject("SecurityContext");
 
             // Check to see if user does not have rights to view page
-            if (security.CheckAccess("Dashboard Charts", "", 0, true) > 2)
+            if (security.CheckAccess("Dashboard Charts", "", 0, true) > (int)AccessLevel.READ_WRITE)
             {
                 Visible = false;
             }
