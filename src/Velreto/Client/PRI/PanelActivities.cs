@@ -77,7 +77,7 @@ namespace Velreto.Client.PRI
 
 		public bool Initialize(int PRIID, bool AlwaysReadOnly)
 		{
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("PRI Activities of Daily Living", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > 2)
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("PRI Activities of Daily Living", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > (int)AccessLevel.READ_WRITE)
 			{
 				Visible = false;
 				return false;

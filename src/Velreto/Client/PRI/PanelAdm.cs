@@ -662,7 +662,7 @@ namespace Velreto.Client.PRI
 
 			// A CheckAccess level above 2 hides the panel and returns false. In that case no data
 			// is loaded and the rest of the setup is skipped.
-			if(CurrentSecurity.CheckAccess("PRI Administrative Data", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > 2)
+			if(CurrentSecurity.CheckAccess("PRI Administrative Data", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > (int)AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return false;

@@ -308,7 +308,7 @@ namespace Velreto.Client.PRI
 		{
 			// A level above 2 from the access check hides the whole panel. Returning false tells
 			// the caller the panel was not set up.
-			if(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("PRI Behaviors","",((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > 2)
+			if(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("PRI Behaviors","",((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > (int)AccessLevel.READ_WRITE)
 			{
 				Visible = false;
 				return false;

@@ -78,7 +78,7 @@ namespace Velreto.Client.PRI
 		{
             // A CheckAccess result above 2 hides the panel and skips loading entirely, so dsPRI,
             // PRIID and ParentPanel keep whatever they held before.
-            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("PRI Discharge Edit", "", 0, true) > 2)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("PRI Discharge Edit", "", 0, true) > (int)AccessLevel.READ_WRITE)
             {
                 this.Visible = false;
             }

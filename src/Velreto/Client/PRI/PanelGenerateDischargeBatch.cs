@@ -72,7 +72,7 @@ namespace Velreto.Client.PRI
 
 		public bool Initialize()
 		{
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("PRI Generate Discharge", "", 0, true) > 2)
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("PRI Generate Discharge", "", 0, true) > (int)AccessLevel.READ_WRITE)
 			{
 				Visible = false;
 				return false;

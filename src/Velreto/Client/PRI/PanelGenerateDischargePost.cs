@@ -45,7 +45,7 @@ namespace Velreto.Client.PRI
 			this.dsPRI = dsPRI;
 			// A level above 2 from CheckAccess hides the panel and skips building, exporting and
 			// uploading the report entirely.
-			if (((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("PRI Generate Discharge Finish", "", 0, true) > 2)
+			if (((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("PRI Generate Discharge Finish", "", 0, true) > (int)AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 			}

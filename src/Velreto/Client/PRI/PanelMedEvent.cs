@@ -667,7 +667,7 @@ namespace Velreto.Client.PRI
 			// A CheckAccess result above 2 hides the panel and returns false before any data is
 			// loaded, so dsPRIMed stays an empty DataSet and the Edit and Save paths must not be
 			// reached.
-			if(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("PRI Medical Events", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > 2)
+			if(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("PRI Medical Events", "", ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > (int)Velreto.Client.Common.AccessLevel.READ_WRITE)
 			{
 				this.Visible=false;
 				return false;

@@ -77,7 +77,7 @@ namespace Velreto.Client.PRI
 
 			// An access level above 2 hides the panel and returns. No report is built or uploaded
 			// in that case.
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("PRI Submission Finish", "", 0, true) > 2)
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("PRI Submission Finish", "", 0, true) > (int)AccessLevel.READ_WRITE)
 			{
 				Visible = false;
 				return;

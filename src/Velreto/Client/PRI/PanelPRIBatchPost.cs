@@ -85,7 +85,7 @@ namespace Velreto.Client.PRI
 
 		public bool Initialize()
 		{
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("PRI Submission", "", 0, true) > 2)
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("PRI Submission", "", 0, true) > (int)AccessLevel.READ_WRITE)
 			{
 				Visible = false;
 				return false;

@@ -376,7 +376,7 @@ namespace Velreto.Client.PRI
 			sContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
 
 			//check access
-			if (sContext.CheckAccess("PRI Main", "", CurrentClient.EpisodeID, true) > 2)
+			if (sContext.CheckAccess("PRI Main", "", CurrentClient.EpisodeID, true) > (int)AccessLevel.READ_WRITE)
 			{
 				Visible = false;
 				return false;
@@ -1019,7 +1019,7 @@ namespace Velreto.Client.PRI
 
 			// An access level of exactly 2 for Progress Note passes false to the comments form.
 			// All other levels pass true.
-			if (sContext.CheckAccess("PRI Main", "Progress Note", 0, false) == 2)
+			if (sContext.CheckAccess("PRI Main", "Progress Note", 0, false) == (int)AccessLevel.READ_WRITE)
 			{
 				_frmComments.Initialize(2, (ClientContext)Cache.GetCacheObject("ClientContext"), false);
 			}

@@ -321,7 +321,7 @@ namespace Velreto.Client.PRI
             this.rPrev = TabCtrlPRI.GetTabRect(0);
            
             if (((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("PRI Details", "",
-                ((Velreto.Client.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > 2)
+                ((Velreto.Client.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > (int)AccessLevel.READ_WRITE)
             {
                 this.Visible = false;
                 return false;
@@ -334,7 +334,7 @@ namespace Velreto.Client.PRI
                 // A tab's AccessibleName is the security key checked for that section.
                 foreach (TabPage oTab in TabCtrlPRI.TabPages)
                 {
-                    if (((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(oTab.AccessibleName, "", ((Velreto.Client.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > 2)
+                    if (((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(oTab.AccessibleName, "", ((Velreto.Client.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > (int)AccessLevel.READ_WRITE)
                     {
                         TabCtrlPRI.TabPages.Remove(oTab);
                     }
@@ -434,7 +434,7 @@ namespace Velreto.Client.PRI
             Velreto.Client.CarePlan.frmComments oForm = new Velreto.Client.CarePlan.frmComments();
             // Notes open editable only when progress-note access is exactly level 2. Any other
             // level opens them read-only.
-            oForm.Initialize(2, (Velreto.Client.ClientContext)Cache.GetCacheObject("ClientContext"), (((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("PRI Details", "Progress Note", 0, false) == 2 ? false : true));
+            oForm.Initialize(2, (Velreto.Client.ClientContext)Cache.GetCacheObject("ClientContext"), (((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("PRI Details", "Progress Note", 0, false) == (int)AccessLevel.READ_WRITE ? false : true));
             oForm.StartPosition = FormStartPosition.CenterParent;
             oForm.ShowDialog(this.ParentForm);
         }

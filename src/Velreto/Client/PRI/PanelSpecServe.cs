@@ -443,7 +443,7 @@ namespace Velreto.Client.PRI
 			AccessLevel=((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("PRI Specialized Services","",((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID ,true);
 			// Access levels above 2 hide the whole panel and return false without loading data, so
 			// PRIID and AlwaysReadOnly keep their earlier values.
-			if (AccessLevel>2)
+			if (AccessLevel>(int)Velreto.Client.Common.AccessLevel.READ_WRITE)
 			{
 				this.Visible =false;
 				return false;
