@@ -610,7 +610,7 @@ namespace Velreto.Client.MDS3
         {
             // An access level above 2 hides the whole section; lower levels leave access control
             // to each question.
-            if (SecurityContext.CheckAccess("MDS 3.0 Section " + SectionName, "", ClientContext.EpisodeID, true) > 2)
+            if (SecurityContext.CheckAccess("MDS 3.0 Section " + SectionName, "", ClientContext.EpisodeID, true) > (int)AccessLevel.READ_WRITE)
             {
                 // Trigger lockdown event for form to take overall action
                 if (SecurityLockdown != null)

@@ -158,14 +158,14 @@ namespace Velreto.Client.MDS3
                     lstrLastSection = questionID.Substring(0, 1);
                     // A level of 3 or more hides the section. trnSection then stays null, so all
                     // of that section's questions are skipped as well.
-                    if (this.sContext.CheckAccess("MDS 3.0 Section " + lstrLastSection, string.Empty, this.cContext.EpisodeID, true) < 3)
+                    if (this.sContext.CheckAccess("MDS 3.0 Section " + lstrLastSection, string.Empty, this.cContext.EpisodeID, true) < (int)Velreto.Client.Common.AccessLevel.NO_ACCESS)
                         trnSection = this.tvStructure.Nodes.Add(lstrLastSection, lstrLastSection);
                     else
                         trnSection = null;
                 }
                 // Questions are also checked one by one, with the question ID as the second
                 // argument.
-                if (trnSection != null && this.sContext.CheckAccess("MDS 3.0 Section " + lstrLastSection, questionID, this.cContext.EpisodeID, true) < 3)
+                if (trnSection != null && this.sContext.CheckAccess("MDS 3.0 Section " + lstrLastSection, questionID, this.cContext.EpisodeID, true) < (int)Velreto.Client.Common.AccessLevel.NO_ACCESS)
                     trnSection.Nodes.Add(questionID, questionID);
             }
         }

@@ -57,7 +57,7 @@ namespace Velreto.Client.MDS3
                 // An access level above 2 hides the panel and returns with bInitialized still
                 // false.
                 if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).
-                    CheckAccess("MDS 3.0 Import", "", 0, true) > 2)
+                    CheckAccess("MDS 3.0 Import", "", 0, true) > (int)AccessLevel.READ_WRITE)
                 {
                     this.Visible = false;
                     return;

@@ -29,7 +29,7 @@ namespace Velreto.Client.MDS3
         /// </summary>
         public void Initialize()
         {
-            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS 3.0 Import", "", 0, true) > 2)
+            if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("MDS 3.0 Import", "", 0, true) > (int)AccessLevel.READ_WRITE)
             {
                 this.Visible = false;
                 return;
