@@ -173,7 +173,7 @@ namespace Velreto.Client.ResidentFund
 			Initialized = false;
 			// Access level 3 hides the panel and returns before dsData and ParentPanel are stored,
 			// so any values from an earlier call are left in place.
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Import Resident Fund Post", "", 0, true) == 3)
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Import Resident Fund Post", "", 0, true) == (int)AccessLevel.NO_ACCESS)
 			{
 				this.Visible = false;
 				return;

@@ -188,7 +188,7 @@ namespace Velreto.Client.ResidentFund {
 		{
 			// Access level 3 hides the panel and returns false. Any other level shows it and
 			// applies panel security to its controls.
-			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Resident Fund Interest Post", "", 0, true) == 3)
+			if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Resident Fund Interest Post", "", 0, true) == (int)AccessLevel.NO_ACCESS)
 			{
 				this.Visible = false;
 				return false;

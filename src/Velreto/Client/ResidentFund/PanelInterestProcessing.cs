@@ -448,7 +448,7 @@ namespace Velreto.Client.ResidentFund {
 			sContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
 			// Access level 3 from CheckAccess hides the panel and makes Initialize return false;
 			// callers should not show the panel then.
-			if(sContext.CheckAccess("Resident Fund Interest Processing","",0,true) == 3){
+			if(sContext.CheckAccess("Resident Fund Interest Processing","",0,true) == (int)AccessLevel.NO_ACCESS){
                 this.Visible = false;
                 return false;
             }

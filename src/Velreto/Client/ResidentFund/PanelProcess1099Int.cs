@@ -48,7 +48,7 @@ namespace Velreto.Client.ResidentFund
 		public void Initialize()  
 		{
 			// Access levels above 2 hide the whole panel and skip all loading.
-			if ( ((SecurityContext) Cache.GetCacheObject("SecurityContext")).CheckAccess("1099 Reporting", "", 0, true) > 2)
+			if ( ((SecurityContext) Cache.GetCacheObject("SecurityContext")).CheckAccess("1099 Reporting", "", 0, true) > (int)AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return;

@@ -52,7 +52,7 @@ namespace Velreto.Client.ResidentFund
 			SecurityContext SecurityContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
 			// An access level above 2 hides the panel and returns before any report is built,
 			// exported or uploaded, so objEditReport stays null.
-			if (SecurityContext.CheckAccess("1099 Reporting Finish", "", 0, true) > 2)
+			if (SecurityContext.CheckAccess("1099 Reporting Finish", "", 0, true) > (int)AccessLevel.READ_WRITE)
 			{
 				this.Visible=false;
 				return;

@@ -63,7 +63,7 @@ namespace Velreto.Client.ResidentFund
 		{
 			// An access level above 2 hides the panel and returns before any data is loaded, so
 			// ds, ParentPanel and the batch ID stay unset for a caller that goes on to use them.
-			if(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("1099 Reporting Post","",0,true) > 2)
+			if(((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("1099 Reporting Post","",0,true) > (int)AccessLevel.READ_WRITE)
 			{
 				this.Visible = false;
 				return;
