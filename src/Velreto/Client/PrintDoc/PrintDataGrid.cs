@@ -536,7 +536,7 @@ namespace Velreto.Client.PrintDoc
                         }
 
                         //To actualy print the cell value
-                        if (cellPanelName.Length > 0 && ((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(cellPanelName, dtColumns.Rows[i]["Header"].ToString(), 0, false) == 3)
+                        if (cellPanelName.Length > 0 && ((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(cellPanelName, dtColumns.Rows[i]["Header"].ToString(), 0, false) == (int)AccessLevel.NO_ACCESS)
                         {
                             G.DrawString("****", new Font("Tahoma", 8.0f, FontStyle.Regular), Brushes.Black, lPoint1 + offSet, dPoint2);
                         }

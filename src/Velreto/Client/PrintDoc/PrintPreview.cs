@@ -355,7 +355,7 @@ namespace Velreto.Client.PrintDoc
 
                     // Access is checked once per cell, using the column header under the grid's
                     // panel name. A result of 3 prints **** in place of the value.
-                    if (((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess(dGrid.PanelName, dtColumns.Rows[i]["Header"].ToString(), (int)0, false) == 3)
+                    if (((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).CheckAccess(dGrid.PanelName, dtColumns.Rows[i]["Header"].ToString(), (int)0, false) == (int)AccessLevel.NO_ACCESS)
                     {
                         G.DrawString("****", new Font("Tahoma", 8, FontStyle.Regular), Brushes.Black, posXT + offSet, posYT);
                     }
