@@ -193,7 +193,7 @@ namespace Velreto.Client.Report
                 ds = r.GetReportList(ReportType, sContext.OrgUnitID, sContext.GenerateKey());
                 // A result of 3 from CheckAccess on the report type as a whole hides the entire
                 // panel, and nothing else is set up.
-                if (sContext.CheckAccess(ds.Tables["BaseInfo"].Rows[0]["SecurityName"].ToString(), "", 0, true) == 3)
+                if (sContext.CheckAccess(ds.Tables["BaseInfo"].Rows[0]["SecurityName"].ToString(), "", 0, true) == (int)AccessLevel.NO_ACCESS)
                 {
                     this.Visible = false;
                     return;
@@ -203,7 +203,7 @@ namespace Velreto.Client.Report
                     // A report is dropped when CheckAccess returns 3 for it, or when
                     // ActiveUnityFacility is at least 1 and it is one of the two FaceSheet
                     // reports.
-                    if (sContext.CheckAccess(ds.Tables["BaseInfo"].Rows[0]["SecurityName"].ToString(), dr["SecurityName"].ToString(), 0, false) == 3
+                    if (sContext.CheckAccess(ds.Tables["BaseInfo"].Rows[0]["SecurityName"].ToString(), dr["SecurityName"].ToString(), 0, false) == (int)AccessLevel.NO_ACCESS
                         || (((SecurityContext)Cache.GetCacheObject("SecurityContext")).ActiveUnityFacility >= 1 && (dr["SecurityName"].ToString() == "FaceSheet By Organizational Unit" || dr["SecurityName"].ToString() == "FaceSheet By Resident")))
                     {
                         sbSecurityCheck.Append(" AND ReportID <> " + dr["ReportID"].ToString());

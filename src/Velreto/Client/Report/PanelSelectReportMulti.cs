@@ -86,7 +86,7 @@ namespace Velreto.Client.Report
 			System.Text.StringBuilder sbFilter = new System.Text.StringBuilder("ReportID > 0");
 			foreach (System.Data.DataRow dr in ds.Tables["ReportList"].Rows)
 			{
-				if (sContext.CheckAccess(TypeSecurity, dr["SecurityName"].ToString(), 0, false) == 3)
+				if (sContext.CheckAccess(TypeSecurity, dr["SecurityName"].ToString(), 0, false) == (int)AccessLevel.NO_ACCESS)
 					sbFilter.Append(" AND ReportID <> " + dr["ReportID"].ToString());
 			}
 

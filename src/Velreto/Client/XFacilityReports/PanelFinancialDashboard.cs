@@ -43,7 +43,7 @@ namespace Velreto.Client.XFacilityReports
             sContext = (SecurityContext)Cache.GetCacheObject("SecurityContext");
             
 			// Access level 3 hides the panel, and it returns before any page is selected or shown.
-			if(sContext.CheckAccess("Facility Dashboard", "", 0, true) == 3)
+			if(sContext.CheckAccess("Facility Dashboard", "", 0, true) == (int)AccessLevel.NO_ACCESS)
 			{	// SecureComponent/Security/Hidden
                 Visible = false;
                 return;
