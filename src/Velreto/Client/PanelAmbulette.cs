@@ -117,7 +117,7 @@ namespace Velreto.Client
 		
 			// Only an access level of 2 or lower shows the panel. Any higher result hides it, and
 			// the method returns false before any data is loaded.
-			bAccess = ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Transportation Reservations", "", ((Velreto.Client.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) <= 2;
+			bAccess = ((Velreto.Client.SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Transportation Reservations", "", ((Velreto.Client.ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) <= (int)AccessLevel.READ_WRITE;
 
 			if(bAccess == false)
 			{

@@ -404,11 +404,11 @@ namespace Velreto.Client
                 {
                     switch (this.CheckAccess(PanelName, ((TextBox)C).AccessibleName,0,false))
                     {
-                        case 1:
+                        case (int)AccessLevel.READ_ONLY:
                             ((TextBox)C).ReadOnly = true;
                             ((TextBox)C).TabStop = false;
                             break;
-                        case 3:
+                        case (int)AccessLevel.NO_ACCESS:
                             ((TextBox)C).ReadOnly = true;
                             ((TextBox)C).TabStop = false;
                             ((TextBox)C).PasswordChar = (Char)42;
@@ -420,10 +420,10 @@ namespace Velreto.Client
                 {
                     switch (this.CheckAccess(PanelName, ((ComboBox)C).AccessibleName,0,false))
                     {
-                        case 1:
+                        case (int)AccessLevel.READ_ONLY:
                             ((ComboBox)C).Enabled = false;
                             break;
-                        case 3:
+                        case (int)AccessLevel.NO_ACCESS:
                             ((ComboBox)C).Enabled = false;
                             ((ComboBox)C).DrawMode = DrawMode.OwnerDrawFixed;
                             break;
@@ -433,10 +433,10 @@ namespace Velreto.Client
                 {
                     switch (this.CheckAccess(PanelName, ((CheckBox)C).AccessibleName,0,false))
                     {
-                        case 1:
+                        case (int)AccessLevel.READ_ONLY:
                             ((CheckBox)C).Enabled = false;
                             break;
-                        case 3:
+                        case (int)AccessLevel.NO_ACCESS:
                             ((CheckBox)C).Enabled = false;
                             ((CheckBox)C).Visible = false;
                             break;
@@ -449,7 +449,7 @@ namespace Velreto.Client
                     {
                         switch (CheckAccess(PanelName, ((Button)C).AccessibleName,0,false))
                         {
-                            case 1:
+                            case (int)AccessLevel.READ_ONLY:
                                 //some buttons we want to remain visible and enabled when readonly
                                 if (C is Velreto.Client.Common.VelretoButton)
                                 {
@@ -459,7 +459,7 @@ namespace Velreto.Client
                                     }
                                 }
                                 break;
-                            case 3:
+                            case (int)AccessLevel.NO_ACCESS:
                                 ((Button)C).Enabled = false;
                                 break;
                         }
@@ -469,10 +469,10 @@ namespace Velreto.Client
                 {
                     switch (this.CheckAccess(PanelName, ((RadioButton)C).AccessibleName,0,false))
                     {
-                        case 1:
+                        case (int)AccessLevel.READ_ONLY:
                             ((RadioButton)C).Enabled = false;
                             break;
-                        case 3:
+                        case (int)AccessLevel.NO_ACCESS:
                             ((RadioButton)C).Enabled = false;
                             ((RadioButton)C).Visible = false;
                             break;
@@ -482,10 +482,10 @@ namespace Velreto.Client
                 {
                     switch (this.CheckAccess(PanelName, ((DateTimePicker)C).AccessibleName,0,false))
                     {
-                        case 1:
+                        case (int)AccessLevel.READ_ONLY:
                             ((DateTimePicker)C).Enabled = false;
                             break;
-                        case 3:
+                        case (int)AccessLevel.NO_ACCESS:
                             ((DateTimePicker)C).Enabled = false;
                             break;
                     }
@@ -512,7 +512,7 @@ namespace Velreto.Client
                     if (C.GetType().ToString().Equals("System.Windows.Forms.Label"))
                     {
                         intSecurityLevel = this.CheckAccess(PanelName, ((Label)C).AccessibleName,0,false);
-                        if (intSecurityLevel == 3)
+                        if (intSecurityLevel == (int)AccessLevel.NO_ACCESS)
                         {
                             ((Label)C).Visible = false;
                         }
@@ -520,7 +520,7 @@ namespace Velreto.Client
                     else if (C.GetType().ToString().Equals("System.Windows.Forms.PictureBox"))
                     {
                         intSecurityLevel = this.CheckAccess(PanelName, ((PictureBox)C).AccessibleName,0,false);
-                        if (intSecurityLevel == 3)
+                        if (intSecurityLevel == (int)AccessLevel.NO_ACCESS)
                         {
                             ((PictureBox)C).Visible = false;
                         }
@@ -730,7 +730,7 @@ namespace Velreto.Client
                     OnSecurityContextChange(this, new EventArgs());
                 }
 
-                if (this.CheckAccess("Workstation Authorization", "",0,false) == 2)
+                if (this.CheckAccess("Workstation Authorization", "",0,false) == (int)AccessLevel.READ_WRITE)
                 {
                     this.StartAuthCheck();
                 }

@@ -2846,7 +2846,7 @@ namespace Velreto.Client.Main
             if (cContext.EpisodeID > 0)
             {
                 Velreto.Client.CarePlan.frmComments objCommentForm = new Velreto.Client.CarePlan.frmComments();
-                objCommentForm.Initialize(0, cContext, sContext.CheckAccess("Main", "Progress Note") != 2);
+                objCommentForm.Initialize(0, cContext, sContext.CheckAccess("Main", "Progress Note") != (int)AccessLevel.READ_WRITE);
                 objCommentForm.StartPosition = FormStartPosition.CenterParent;
                 objCommentForm.ShowDialog(this);
             }
