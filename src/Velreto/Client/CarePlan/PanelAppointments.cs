@@ -35,7 +35,7 @@ namespace Velreto.Client.CarePlan
             DataLoaded = false;
             // A result above 2 hides the panel, and no data is loaded.
             if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess("Resident Appointments", "",
-                ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > 2)
+                ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, true) > (int)AccessLevel.READ_WRITE)
             {
                 //User Has No Access To This Panel
                 this.Visible = false;

@@ -99,7 +99,7 @@ namespace Velreto.Client.Common
 			
 			// Values are masked only when a panel name is known and CheckAccess returns more than
 			// 2 for this panel and header. With no panel name the value is always shown in clear.
-			if (cntlname.Trim().Length>0 && ((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(cntlname, HeaderText, 0, false)>(int)Velreto.Client.Common.AccessLevel.READ_WRITE)
+			if (cntlname.Trim().Length>0 && ((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(cntlname, HeaderText, 0, false)>(int)AccessLevel.READ_WRITE)
 			{
 				// The mask replaces the text before the selection branch below, so the editing
 				// TextBox also receives the mask rather than the real value.
@@ -315,7 +315,7 @@ namespace Velreto.Client.Common
 			{
 				cntlname=panelname;
 			}
-			if (cntlname.Trim().Length>0 && ((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(cntlname, HeaderText, 0, false)>(int)Velreto.Client.Common.AccessLevel.READ_WRITE)
+			if (cntlname.Trim().Length>0 && ((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(cntlname, HeaderText, 0, false)>(int)AccessLevel.READ_WRITE)
 			{
 				value="********";
 			}
@@ -382,7 +382,7 @@ namespace Velreto.Client.Common
 			{
 				cntlname=panelname;
 			}
-			if (cntlname.Trim().Length>0 && ((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(cntlname, HeaderText, 0, false)>(int)Velreto.Client.Common.AccessLevel.READ_WRITE)
+			if (cntlname.Trim().Length>0 && ((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(cntlname, HeaderText, 0, false)>(int)AccessLevel.READ_WRITE)
 			{
 				value="********";
 			}
@@ -494,7 +494,7 @@ namespace Velreto.Client.Common
 				cntlname=PanelName;
 			}
 			//if we have rights
-			if (cntlname.Length==0 || ((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(cntlname, HeaderText, 0, false)<(int)Velreto.Client.Common.AccessLevel.NO_ACCESS)
+			if (cntlname.Length==0 || ((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(cntlname, HeaderText, 0, false)<(int)AccessLevel.NO_ACCESS)
 			{	
 				if (imageindex == 2)
 				{

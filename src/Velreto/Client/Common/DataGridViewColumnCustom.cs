@@ -46,7 +46,7 @@ namespace Velreto.Client.Common
             {
                 CurrentPanel = mstrPanelName;
             }
-            if (CurrentPanel.Length > 0 && ((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(CurrentPanel, this.HeaderText, 0, false) > (int)Velreto.Client.Common.AccessLevel.READ_WRITE)
+            if (CurrentPanel.Length > 0 && ((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(CurrentPanel, this.HeaderText, 0, false) > (int)AccessLevel.READ_WRITE)
             {
                 // The format string itself is set to the mask text. CellFormatting looks for that
                 // exact format and swaps the value, so changing either constant use alone breaks

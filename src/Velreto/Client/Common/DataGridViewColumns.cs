@@ -211,7 +211,7 @@ namespace Velreto.Client.Common
 
             if (tmpPanelName.Length > 0)
             {
-                if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(tmpPanelName, this.HeaderText, 0, false) > (int)Velreto.Client.Common.AccessLevel.READ_WRITE)
+                if (((SecurityContext)Cache.GetCacheObject("SecurityContext")).CheckAccess(tmpPanelName, this.HeaderText, 0, false) > (int)AccessLevel.READ_WRITE)
                 {
                     // Masking is one way; nothing shown resets the flag.
                     Image = null;

@@ -276,15 +276,15 @@ namespace Velreto.Client.Common
                             // Masking here uses an exact access level of 3 against a named panel
                             // and the current episode, unlike the column-level check, which uses
                             // greater than 2 with episode 0.
-                            if (LobjSec.CheckAccess("Admission/Referral/Preadmit", tboldcol.HeaderText, tboldcol.CurrentEpisodeID, false) == (int)Velreto.Client.Common.AccessLevel.NO_ACCESS) e.Value = DataGridViewColumnCustom.SECURITY_MASK;
+                            if (LobjSec.CheckAccess("Admission/Referral/Preadmit", tboldcol.HeaderText, tboldcol.CurrentEpisodeID, false) == (int)AccessLevel.NO_ACCESS) e.Value = DataGridViewColumnCustom.SECURITY_MASK;
                             break;
                         case (int)SimpleActivityEntryType.Hold:
                             e.CellStyle.ForeColor = Color.Crimson;
-                            if (LobjSec.CheckAccess("Admission/Referral/Preadmit", tboldcol.HeaderText, tboldcol.CurrentEpisodeID, false) == (int)Velreto.Client.Common.AccessLevel.NO_ACCESS) e.Value = DataGridViewColumnCustom.SECURITY_MASK;
+                            if (LobjSec.CheckAccess("Admission/Referral/Preadmit", tboldcol.HeaderText, tboldcol.CurrentEpisodeID, false) == (int)AccessLevel.NO_ACCESS) e.Value = DataGridViewColumnCustom.SECURITY_MASK;
                             break;
                         case (int)SimpleActivityEntryType.Admission:
                             e.CellStyle.ForeColor = Color.Green;
-                            if (LobjSec.CheckAccess("Admission/Referral/Preadmit", tboldcol.HeaderText, tboldcol.CurrentEpisodeID, false) == (int)Velreto.Client.Common.AccessLevel.NO_ACCESS) e.Value = DataGridViewColumnCustom.SECURITY_MASK;
+                            if (LobjSec.CheckAccess("Admission/Referral/Preadmit", tboldcol.HeaderText, tboldcol.CurrentEpisodeID, false) == (int)AccessLevel.NO_ACCESS) e.Value = DataGridViewColumnCustom.SECURITY_MASK;
                             break;
                         case (int)SimpleActivityEntryType.StaffAssignment:
                             // For staff assignments, xClientBedID holds a transfer type, not a bed
@@ -296,39 +296,39 @@ namespace Velreto.Client.Common
                                 {
                                     case (int)IntermediateTransferType.StaffChange:
                                         e.CellStyle.ForeColor = Color.DarkGoldenrod;
-                                        if (LobjSec.CheckAccess("Bed Change", tboldcol.HeaderText, tboldcol.CurrentEpisodeID, false) == (int)Velreto.Client.Common.AccessLevel.NO_ACCESS) e.Value = DataGridViewColumnCustom.SECURITY_MASK;
+                                        if (LobjSec.CheckAccess("Bed Change", tboldcol.HeaderText, tboldcol.CurrentEpisodeID, false) == (int)AccessLevel.NO_ACCESS) e.Value = DataGridViewColumnCustom.SECURITY_MASK;
                                         break;
                                     case (int)IntermediateTransferType.TransferTo:
                                         e.CellStyle.ForeColor = Color.Maroon;
-                                        if (LobjSec.CheckAccess("Transfer From", tboldcol.HeaderText, tboldcol.CurrentEpisodeID, false) == (int)Velreto.Client.Common.AccessLevel.NO_ACCESS) e.Value = DataGridViewColumnCustom.SECURITY_MASK;
+                                        if (LobjSec.CheckAccess("Transfer From", tboldcol.HeaderText, tboldcol.CurrentEpisodeID, false) == (int)AccessLevel.NO_ACCESS) e.Value = DataGridViewColumnCustom.SECURITY_MASK;
                                         break;
                                     case (int)IntermediateTransferType.TransferFrom:
                                         e.CellStyle.ForeColor = Color.Black;
-                                        if (LobjSec.CheckAccess("Transfer From", tboldcol.HeaderText, tboldcol.CurrentEpisodeID, false) == (int)Velreto.Client.Common.AccessLevel.NO_ACCESS) e.Value = DataGridViewColumnCustom.SECURITY_MASK;
+                                        if (LobjSec.CheckAccess("Transfer From", tboldcol.HeaderText, tboldcol.CurrentEpisodeID, false) == (int)AccessLevel.NO_ACCESS) e.Value = DataGridViewColumnCustom.SECURITY_MASK;
                                         break;
                                 }
                             }
                             break;
                         case (int)SimpleActivityEntryType.LevelOfCare:
                             e.CellStyle.ForeColor = Color.Blue;
-                            if (LobjSec.CheckAccess("Level Of Care", tboldcol.HeaderText, tboldcol.CurrentEpisodeID, false) == (int)Velreto.Client.Common.AccessLevel.NO_ACCESS) e.Value = DataGridViewColumnCustom.SECURITY_MASK;
+                            if (LobjSec.CheckAccess("Level Of Care", tboldcol.HeaderText, tboldcol.CurrentEpisodeID, false) == (int)AccessLevel.NO_ACCESS) e.Value = DataGridViewColumnCustom.SECURITY_MASK;
                             break;
                         case (int)SimpleActivityEntryType.Payer:
                             e.CellStyle.ForeColor = Color.Navy;
-                            if (LobjSec.CheckAccess("Insurance Level", tboldcol.HeaderText, tboldcol.CurrentEpisodeID, false) == (int)Velreto.Client.Common.AccessLevel.NO_ACCESS) e.Value = DataGridViewColumnCustom.SECURITY_MASK;
+                            if (LobjSec.CheckAccess("Insurance Level", tboldcol.HeaderText, tboldcol.CurrentEpisodeID, false) == (int)AccessLevel.NO_ACCESS) e.Value = DataGridViewColumnCustom.SECURITY_MASK;
                             break;
                         case (int)SimpleActivityEntryType.FinalDischarge:
                             e.CellStyle.ForeColor = Color.Red;
-                            if (LobjSec.CheckAccess("Discharge", tboldcol.HeaderText, tboldcol.CurrentEpisodeID, false) == (int)Velreto.Client.Common.AccessLevel.NO_ACCESS) e.Value = DataGridViewColumnCustom.SECURITY_MASK;
+                            if (LobjSec.CheckAccess("Discharge", tboldcol.HeaderText, tboldcol.CurrentEpisodeID, false) == (int)AccessLevel.NO_ACCESS) e.Value = DataGridViewColumnCustom.SECURITY_MASK;
                             break;
                         case (int)SimpleActivityEntryType.Acuity:
                             e.CellStyle.ForeColor = Color.BlueViolet;
-                            if (LobjSec.CheckAccess("Acuity", tboldcol.HeaderText, tboldcol.CurrentEpisodeID, false) == (int)Velreto.Client.Common.AccessLevel.NO_ACCESS) e.Value = DataGridViewColumnCustom.SECURITY_MASK;
+                            if (LobjSec.CheckAccess("Acuity", tboldcol.HeaderText, tboldcol.CurrentEpisodeID, false) == (int)AccessLevel.NO_ACCESS) e.Value = DataGridViewColumnCustom.SECURITY_MASK;
                             break;
                         case (int)SimpleActivityEntryType.BedStay:
                             // The check for this entry type uses the "Transfer To" panel before
                             // the subtype is read.
-                            if (LobjSec.CheckAccess("Transfer To", tboldcol.HeaderText, tboldcol.CurrentEpisodeID, false) == (int)Velreto.Client.Common.AccessLevel.NO_ACCESS) e.Value = DataGridViewColumnCustom.SECURITY_MASK;
+                            if (LobjSec.CheckAccess("Transfer To", tboldcol.HeaderText, tboldcol.CurrentEpisodeID, false) == (int)AccessLevel.NO_ACCESS) e.Value = DataGridViewColumnCustom.SECURITY_MASK;
                             if (CurRow["xTransferID"] != DBNull.Value)
                             {
                                 EntryType = Convert.ToInt32(CurRow["xTransferID"]);
