@@ -54,7 +54,7 @@ namespace Dundas.Charting.WinControl
                 object[] yv = new object[ys.Length];
                 for (int i = 0; i < ys.Length; i++) yv[i] = row[ys[i].Trim()];
                 object x = string.IsNullOrEmpty(xField) ? null : row[xField];
-                p.SetValueXY(x is string ? x : (x == null || x is DBNull ? null : x), yv);
+                p.SetValueXY(x is DBNull ? null : x, yv);
                 if (x != null && !(x is DBNull) && !(x is string)) p.AxisLabel = Convert.ToString(x);
                 if (!string.IsNullOrEmpty(otherFields))
                 {
