@@ -2502,6 +2502,12 @@ namespace DALVETIA
 						}
 					}
 
+					@as = (f = GetpktIndex(g, 17, (ushort) c)) < 0;
+					if (@as)
+					{
+						return;
+					}
+
 					s.pktID = 0;
 					s.reader = (ushort) c;
 					s.host = b;

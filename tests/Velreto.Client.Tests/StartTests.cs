@@ -79,6 +79,40 @@ namespace Velreto.Client.Tests
             Assert.Equal(int.MinValue, Velreto.Client.USB.UsbKeys.ReadSentinel());
             Assert.False(Velreto.Client.USB.UsbKeys.WriteSentinel(2));
         }
+
+        /// <summary>The RFID reader library's serial parser: an input status answer (packet type 17, and its 0x91 form)
+        /// clears the pending input status request of its packet id, and leaves another command waiting.</summary>
+        [Fact]
+        public void AnInputStatusAnswerClearsOnlyItsOwnPendingRequest()
+        {
+            Type api = typeof(DALVETIA.APINetClass), slotType = api.Assembly.GetType("DALVETIA.rfPendingAckQue_t");
+            FieldInfo queField = api.GetField("rfPendingAckQue", BindingFlags.NonPublic | BindingFlags.Static);
+            object saved = queField.GetValue(null);
+            try
+            {
+                foreach (byte type in new byte[] { 17, 0x91 })
+                {
+                    Array que = Array.CreateInstance(slotType, 100);
+                    foreach (var entry in new[] { Tuple.Create(0, 13u, 9), Tuple.Create(1, 17u, 5) })
+                    {
+                        object slot = que.GetValue(entry.Item1);
+                        slotType.GetField("pending").SetValue(slot, true);
+                        slotType.GetField("command").SetValue(slot, entry.Item2);
+                        slotType.GetField("pktID").SetValue(slot, (ushort)entry.Item3);
+                        que.SetValue(slot, entry.Item1);
+                    }
+                    queField.SetValue(null, que);
+                    // '~', type, length 6, header, reader 1, host 0, status 0, packet id 5, CRC
+                    api.GetMethod("PacketParser", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(
+                        System.Runtime.Serialization.FormatterServices.GetUninitializedObject(api), new object[] { new byte[] { 0x7e, type, 6, 0x10, 1, 0, 0, 5, 0, 0 } });
+                    Assert.True((bool)slotType.GetField("pending").GetValue(que.GetValue(0)));
+                    Assert.False((bool)slotType.GetField("responded").GetValue(que.GetValue(0)));
+                    Assert.False((bool)slotType.GetField("pending").GetValue(que.GetValue(1)));
+                    Assert.True((bool)slotType.GetField("responded").GetValue(que.GetValue(1)));
+                }
+            }
+            finally { queField.SetValue(null, saved); }
+        }
     }
 
     /// <summary>The RFID login under AppStart (AuthenticationMechanisms=2): the library runs shadow-copied in AppStart's
