@@ -1677,6 +1677,36 @@ namespace Velreto.Client.Tests
                 Assert.Equal("Left early", line["Notes"]);
                 Assert.Equal(new DateTime(2024, 8, 20), ((DateTime)line["SessionDate"]).Date);
             }
+            // a session every facility shares (org unit 0) is offered too, and the attendance saves with it
+            // (the cached list as loaded, with that session, kept between refreshes)
+            DataSet support = (DataSet)Cache.GetCacheObject("GroupAttendanceSupport");
+            DataRow shared = support.Tables["xGroupAttendance"].NewRow();
+            shared["xGroupAttendanceID"] = 90; shared["OrgUnitID"] = 0; shared["ParentID"] = 5; shared["FullDesc"] = "Family Visit - Evening";
+            support.Tables["xGroupAttendance"].Rows.Add(shared);
+            Cache.RemovefromCache("GroupAttendanceSupport");
+            Cache.AddtoCache("GroupAttendanceSupport", "GetGroupAttendanceSupport", -1);
+            Cache.SetCacheObject("GroupAttendanceSupport", support);
+            try
+            {
+                using (Form host = new Form())
+                {
+                    PanelGroupAttendanceCorrection panel = OpenCorrection(host);
+                    Click(panel, "btnEdit_Click");
+                    Field<CustomComboBox>(panel, "cmbSession").SelectedValue = 90;
+                    Assert.Equal(90, Field<CustomComboBox>(panel, "cmbSession").SelectedValue);
+                    var texts = new System.Collections.Generic.List<string>();
+                    using (Timer closer = CloseMessageBoxes(texts))
+                        Click(panel, "btnSave_Click");
+                    Assert.Empty(texts);
+                }
+                using (Form host = new Form())
+                    Assert.Equal(90, (int)Field<DataSet>(OpenCorrection(host), "dsDetail").Tables["GroupAttendance"].Select("GroupAttendanceDetailID=50").Single()["xGroupAttendanceID"]);
+            }
+            finally
+            {
+                Cache.RemovefromCache("GroupAttendanceSupport");
+                Cache.AddtoCache("GroupAttendanceSupport", "GetGroupAttendanceSupport", 0);
+            }
         }
     }
 }

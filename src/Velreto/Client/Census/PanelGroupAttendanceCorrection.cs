@@ -96,13 +96,12 @@ namespace Velreto.Client.Census
             this.cmbClinician.DisplayMember = "ClinicianName";
             this.cmbClinician.ValueMember = "ClinicianID";
 
-            vw_filter = "OrgUnitID = " + ((SecurityContext)
-                            Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString() + " " +
+            vw_filter = "(OrgUnitID = 0 OR OrgUnitID = " + ((SecurityContext)
+                            Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString() + ") " +
                             "AND ParentID > 0";
 
-            // Unlike cmbGroupSession, this list holds every session of the org unit (ParentID > 0)
-            // and leaves out the shared rows with OrgUnitID 0. It is not narrowed by the selected
-            // group type.
+            // Unlike cmbGroupSession, this list is not narrowed by the selected group type: it holds
+            // every session (ParentID > 0) of the org unit and the shared ones with OrgUnitID 0.
             DataView vw_GroupSession = new DataView(this.dtGA, vw_filter, "FullDesc", DataViewRowState.CurrentRows);
             
             this.cmbSession.DataSource = vw_GroupSession;
