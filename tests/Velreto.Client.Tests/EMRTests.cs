@@ -699,6 +699,16 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
+        public void WorkflowConditionsOfAWorkflowWithNoneStoredOpenWithOneBlankRow()
+        {
+            frmEMRWFEventCondtional form = new frmEMRWFEventCondtional();
+            using (CloseModalsSoon())   // the failed load is told in a box
+                form.Initialize(2, DocumentSavedEvent(), EventFields());
+            ctrlEMRWFCondition row = Field<Panel>(form, "panel1").Controls.OfType<ctrlEMRWFCondition>().Single();
+            Assert.Equal("", Field<TextBox>(row, "txtValue").Text);
+        }
+
+        [Fact]
         public void WorkflowConditionWithoutOperatorIsNotSaved()
         {
             frmEMRWFEventCondtional form = new frmEMRWFEventCondtional();

@@ -60,7 +60,12 @@ namespace Velreto.Client.EMR
                                                             ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID,
                                                             ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()));
             }
-            catch { }
+            catch (Exception ex)
+            {
+                // A load that fails (no stored conditions, or not XML) opens as an empty root.
+                MessageBox.Show("The workflow's conditions could not be loaded.\n" + ex.Message);
+                BaseDoc.LoadXml("<Conditions />");
+            }
             // A Conditions root with no children is replaced by one blank Condition, so the dialog
             // always opens with a row to fill in.
             if (!BaseDoc.ChildNodes[0].HasChildNodes)
