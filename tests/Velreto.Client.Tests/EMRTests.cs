@@ -709,6 +709,16 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
+        public void WorkflowMessageTaskTimeFallsToItsHalfHour()
+        {
+            MethodInfo nearest = typeof(EMRChartData).GetMethod("NearestTaskDate", BindingFlags.Instance | BindingFlags.NonPublic);
+            EMRChartData data = new EMRChartData(new ClientContext());
+            Assert.Equal(new DateTime(2026, 12, 10, 9, 30, 0), nearest.Invoke(data, new object[] { new DateTime(2026, 12, 10, 9, 45, 0) }));
+            Assert.Equal(new DateTime(2026, 12, 10, 9, 0, 0), nearest.Invoke(data, new object[] { new DateTime(2026, 12, 10, 9, 15, 0) }));
+            Assert.Equal(new DateTime(2026, 12, 10, 9, 30, 0), nearest.Invoke(data, new object[] { new DateTime(2026, 12, 10, 9, 30, 0) }));
+        }
+
+        [Fact]
         public void WorkflowConditionWithoutOperatorIsNotSaved()
         {
             frmEMRWFEventCondtional form = new frmEMRWFEventCondtional();

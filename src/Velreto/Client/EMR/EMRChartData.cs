@@ -249,7 +249,7 @@ namespace Velreto.Client.EMR
 
 		private DateTime NearestTaskDate(DateTime dtDate) {
 			DateTime dtTaskDate = DateTime.MinValue;
-			if (dtDate.Minute > 30) {
+			if (dtDate.Minute < 30) {
 				dtTaskDate = DateTime.Parse(dtDate.ToString("MM/dd/yyyy hh:00 tt"));
 			}
 			else {
