@@ -188,7 +188,8 @@ namespace Velreto.Client.EMROrders
                 }
             }
 
-            if (this.PatternSave == null)
+            // A null pattern with no lines gathered was already explained by the pattern editor.
+            if (this.PatternSave == null && message.Length == 0)
             {
                 return false;
             }
