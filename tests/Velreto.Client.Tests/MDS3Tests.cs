@@ -338,6 +338,27 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
+        public void AQuestionTheUserMayNotSeeHasItsAnswersHidden()
+        {
+            // A field right of level 3 (no access) on B0200, Hearing, for the administrator.
+            System.Xml.XmlDocument dom = Field<System.Xml.XmlDocument>(Cache.GetCacheObject("SecurityContext"), "SecurityDOM");
+            System.Xml.XmlElement right = dom.CreateElement("PanelSecurity");
+            right.SetAttribute("PanelName", "MDS 3.0 Section B");
+            right.SetAttribute("FieldName", "B0200");
+            right.SetAttribute("Level", "3");
+            dom.DocumentElement.AppendChild(right);
+            using (Form host = new Form())
+            {
+                pnlResidentMDSHistory history;
+                pnlFormBase form = OpenBakersAssessment(host, out history);
+                ClickTab(form, "B");
+                Assert.False(Find<RadioButton>(form.CurrentSection.FindQuestion("B0200"), "B0200_2").Visible);
+                Assert.True(Find<RadioButton>(form.CurrentSection.FindQuestion("B0100"), "B0100_1").Visible);
+                history.CloseScreen();
+            }
+        }
+
+        [Fact]
         public void AnInvalidAnswerKeepsTheSectionOpenAndUnsavedUntilItIsMended()
         {
             System.Collections.Generic.List<string> boxes = new System.Collections.Generic.List<string>();

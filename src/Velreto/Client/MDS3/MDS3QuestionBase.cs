@@ -181,13 +181,13 @@ namespace Velreto.Client.MDS3
         {
             mlstQuestions = new List<MDS3Question>(1);
             this.AddQuestion(pQ);
-            this.InterfaceSetup(pQ.QuestionID, pQ.QuestionTitle);
             if (pBuildInterface)
             {
-                // Answer inputs are placed below the title line, so this must run after
-                // InterfaceSetup has positioned that line.
+                // The inputs are built first, so that InterfaceSetup's map changes and security
+                // masking reach them.
                 this.BuildQuestionInterface(this.pnlThis, pQ, this.ctlTitleLine.Bottom);
             }
+            this.InterfaceSetup(pQ.QuestionID, pQ.QuestionTitle);
         }
 
         public virtual void Initialize(List<MDS3Question> pQuestions, string pMainQuestionID, string pMainQuestionTitle)
