@@ -86,5 +86,27 @@ namespace Velreto.Client.Tests
             Assert.Equal("'Assessment Type: All'", ((FormulaFieldDefinition)((FieldObject)rpt.ReportDefinition.ReportObjects["fldParameter4"]).DataSource).Text);
             form.Dispose();
         }
+
+        [Fact]
+        public void MDSScheduleListsOnlyTheRowsWhoseARDFallsBetweenTheBeginAndEndDates()
+        {
+            SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
+            Func<string, string, DateTime[]> run = (begin, end) =>
+            {
+                string request = "<Report FacilityName=\"" + sc.OrgUnitName + "\" FacilityID=\"" + sc.OrgUnitID + "\">"
+                    + "<Parameter name=\"Unit Selection\" OrgUnitID=\"" + sc.OrgUnitID + "\" OrgUnitName=\"" + sc.OrgUnitName + "\"/>"
+                    + "<Parameter name=\"Begin Date\" value=\"" + begin + "\"/><Parameter name=\"End Date\" value=\"" + end + "\"/>"
+                    + "<Parameter name=\"Status\" value=\"0\" textvalue=\"All\"/><Parameter name=\"Schedule Type\" value=\"3\"/>"
+                    + "<Parameter name=\"Enable Merging\"><Choice name=\"Enable Merging\" value=\"0\"/></Parameter><Parameter name=\"Sort Order\" value=\"2\"/></Report>";
+                Velreto.Client.MDSReport.RMDSSchedule maker = new Velreto.Client.MDSReport.RMDSSchedule();
+                maker.GetReport(5, 64, request);
+                return maker.dsData.Tables["Schedule"].Rows.Cast<DataRow>().Select(r => (DateTime)r["ARD"]).ToArray();
+            };
+            DateTime first = run("01/01/1990", "12/31/2040").Min();
+            // The day after the first planned ARD: the row planned for the day before is not listed.
+            DateTime day = first.AddDays(1);
+            Assert.All(run(day.ToString("MM/dd/yyyy"), day.ToString("MM/dd/yyyy")), ard => Assert.Equal(day, ard));
+            Assert.Empty(run("01/01/1990", first.AddDays(-1).ToString("MM/dd/yyyy")));
+        }
     }
 }

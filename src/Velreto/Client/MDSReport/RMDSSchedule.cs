@@ -1072,8 +1072,8 @@ namespace Velreto.Client.MDSReport
                     }
                 }
 
-                // These bounds are widened by a day on each side. The comparison below treats them
-                // as inclusive and works on full DateTime values, not on dates alone.
+                // These bounds are widened by a day on each side and compared exclusively below, so
+                // a row is kept when its ARD falls on a day from BeginDate to EndDate.
                 DateTime dtBegin = BeginDate.AddDays(-1);
                 DateTime dtEnd = EndDate.AddDays(1);
 
@@ -1219,12 +1219,11 @@ namespace Velreto.Client.MDSReport
                     drCMerge["Sort"] = drCCurrent["Sort"];
                     drCMerge["RecordType"] = drCCurrent["RecordType"];
 
-                    // Keeps a row only if its ARD is between BeginDate − 1 and EndDate + 1.
-                    // Because the comparison is inclusive, one extra day on each side gets
-                    // through. Rows outside this window still take part in merging and shifting
-                    // before they are dropped.
-                    if ((DateTime)drCMerge["ARD"] >= dtBegin &&
-                        (DateTime)drCMerge["ARD"] <= dtEnd)
+                    // Keeps a row only if its ARD is after BeginDate − 1 and before EndDate + 1.
+                    // Rows outside this window still take part in merging and shifting before
+                    // they are dropped.
+                    if ((DateTime)drCMerge["ARD"] > dtBegin &&
+                        (DateTime)drCMerge["ARD"] < dtEnd)
                     {
                         dtMerge.Rows.Add(drCMerge);
                     }
