@@ -78,6 +78,12 @@ namespace Velreto.Client.Tests
                 Assert.True(reopened.Initialize(1, false));
                 Assert.Equal(new object[] { "4" }, Field<CheckBoxList>(reopened, "cblIV23").GetChecked().ToArray());
                 Assert.Equal(new object[] { "2" }, Field<CheckBoxList>(reopened, "cblIV26").GetChecked().ToArray());
+
+                // Another option checked while editing is cleared when the record is loaded again.
+                Click(reopened, "btnEdit");
+                Field<CheckBoxList>(reopened, "cblIV23").SetChecked("2", true);
+                Assert.True(reopened.Initialize(1, false));
+                Assert.Equal(new object[] { "4" }, Field<CheckBoxList>(reopened, "cblIV23").GetChecked().ToArray());
             }
         }
 

@@ -453,10 +453,11 @@ namespace Velreto.Client.PRI
 
 			priRow = dsPRIBeh.Tables["PRI"].Rows[0];
 
-			// An empty or DBNull value means no rating is stored. In that case every possible
-			// value is unchecked, so selections left over from editing are cleared.
+			// Selections left over from editing are cleared either way. An empty or DBNull value
+			// means no rating is stored, so every possible value is left unchecked.
 			if(priRow["IV23"].ToString().Length != 0)
 			{
+				cblIV23.ClearChecked();
 				cblIV23.SetChecked(priRow["IV23"].ToString(), true);
 			}
 			else
@@ -469,6 +470,7 @@ namespace Velreto.Client.PRI
 
 			if(priRow["IV24"].ToString().Length != 0)
 			{
+				cblIV24.ClearChecked();
 				cblIV24.SetChecked(priRow["IV24"].ToString(), true);
 			}
 			else
@@ -481,6 +483,7 @@ namespace Velreto.Client.PRI
 
 			if(priRow["IV25"].ToString().Length != 0)
 			{
+				cblIV25.ClearChecked();
 				cblIV25.SetChecked(priRow["IV25"].ToString(), true);
 			}
 			else
@@ -493,6 +496,7 @@ namespace Velreto.Client.PRI
 
 			if(priRow["IV26"].ToString().Length != 0)
 			{
+				cblIV26.ClearChecked();
 				cblIV26.SetChecked(priRow["IV26"].ToString(), true);
 			}
 			else
