@@ -233,6 +233,10 @@ namespace Velreto.Client.Tests
                 Assert.Equal(new[] { "Baker, Alice", "Cole, Bernard" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                     .Select(r => r.Cells["ResidentName"].Value.ToString()).OrderBy(n => n).ToArray());
                 form.Dispose();
+
+                // A unit with no residents in the set (South) gives the report with no rows.
+                Assert.NotNull(summary.GetReport(1, 1, "<Report DisplayName=\"Resident Summary\" FacilityID=\"1\" FacilityName=\"Maple Grove\">"
+                    + "<Parameter name=\"Unit Selection\" OrgUnitID=\"102\" OrgUnitName=\"South\" /></Report>"));
             }
             finally
             {

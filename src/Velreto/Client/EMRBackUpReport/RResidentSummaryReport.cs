@@ -455,6 +455,11 @@ namespace Velreto.Client.EMRBackUpReport
             DataSet dsSchedule = new DataSet();
             DataTable dt = new DataTable();
             DataTable dtSchedule = new DataTable();
+            // With no residents no result gives the schema, so the empty table still holds the
+            // columns GetReport filters and sorts on.
+            dt.Columns.Add("OrderType", typeof(Int32));
+            dt.Columns.Add("DiscontinueDate", typeof(DateTime));
+            dt.Columns.Add("BeginDate", typeof(DateTime));
 
             foreach (DataRow dr in dtResident.Rows)
             {
