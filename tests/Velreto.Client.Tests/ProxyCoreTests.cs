@@ -62,6 +62,30 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
+        public void GetDataReadsADocumentOnlineForTheCurrentResidentWhenGivenNone()
+        {
+            var security = new SecurityContext();
+            Assert.Equal(SecurityContext.LoginReturnCodes.LOGIN_SUCCESS, security.Login("admin", "admin123", -1));
+            security.AppOnline = 1;
+            foreach (string name in new[] { "SecurityContext", "ClientContext" })
+                if (!Cache.CheckCacheExists(name)) Cache.AddtoCache(name, "", -1);
+            object before = Cache.GetCacheObject("SecurityContext"), beforeClient = Cache.GetCacheObject("ClientContext");
+            Cache.SetCacheObject("SecurityContext", security);
+            try
+            {
+                var resident = new ClientContext();
+                resident.Set(1, 0);
+                Cache.SetCacheObject("ClientContext", resident);
+                Assert.Equal(1, new GetData().GetDocument(1, 0, 0, 0, null).Tables["DocInfo"].Rows.Count);
+            }
+            finally
+            {
+                Cache.SetCacheObject("SecurityContext", before);
+                Cache.SetCacheObject("ClientContext", beforeClient);
+            }
+        }
+
+        [Fact]
         public void WebSimSplitsAFileIntoTenPartsTheLastHoldingTheRest()
         {
             if (!Cache.CheckCacheExists("SecurityContext")) Cache.AddtoCache("SecurityContext", "", -1);

@@ -317,6 +317,8 @@ namespace Velreto.Client.ClientCaller
 		{
             Velreto.Client.SecurityContext SC = (Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext");
             System.Data.DataSet DataSet = new System.Data.DataSet();
+            if (pClientContext == null)
+                pClientContext = (Velreto.Client.ClientContext)Velreto.Client.Cache.GetCacheObject("ClientContext");
             if (((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).AppOnline == 1)
             {
                 Velreto.Server.EMR EMRobj = new Velreto.Server.EMR();
@@ -325,8 +327,6 @@ namespace Velreto.Client.ClientCaller
             }
             else
             {
-                if (pClientContext == null)
-                    pClientContext = (Velreto.Client.ClientContext)Velreto.Client.Cache.GetCacheObject("ClientContext");
                 GetKeys();
                 FacilityID = ((Velreto.Client.SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).OrgUnitID.ToString();
                 XmlDocument doc = new XmlDocument();
