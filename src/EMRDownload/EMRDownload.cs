@@ -121,11 +121,11 @@ namespace EMRDownload
 
                     EMRDownloadRequestID = DLService.EMRBUDownloadProgressUpdate(EMRDownloadRequestID, WorkStationID, iFacilityID, "<Rules />", WorkStationID + ", ," + GenerateKey());
 
+                    //Update Time File
+                    WriteNormalFile(BackUpDir + @"/aa/a/6nsf.6ne", System.DateTime.Now.ToString());
+
                 }   //Facility Loop
                 
-                //Update Time File
-                WriteNormalFile(BackUpDir + @"/aa/a/6nsf.6ne", System.DateTime.Now.ToString());
-
             }
             Log("End");
         }
