@@ -223,6 +223,18 @@ namespace Velreto.Client.Tests
             Assert.Equal("Count", ChartControlBase.GetChartFromRow(row).Mapping.DataSources.Single().yValue);
         }
 
+        /// <summary>An assignment whose dashboard, subsection and questions hold markup characters is written and read back as typed.</summary>
+        [Fact]
+        public void AssignmentWithMarkupCharacters_ReadsBackAsTyped()
+        {
+            DashboardAssignment a = DashboardAssignment.Add(4, "Falls & \"Wounds\"", 3, 2, "Skin <Section>", 1);
+            a.AdditionalInfo = "M0300'A";
+            DashboardAssignments read = new DashboardAssignments();
+            read.Initialize("<assignments>" + a.GetResult() + "</assignments>");
+            Assert.Equal(new[] { "Falls & \"Wounds\"", "Skin <Section>", "M0300'A" },
+                new[] { read[0].DashboardName, read[0].SubSectionName, read[0].AdditionalInfo });
+        }
+
         /// <summary>Chart admin, "Falls by Unit" edited with Baker chosen: View Live Data redraws the preview with the live columns at once.</summary>
         [Fact]
         public void ChartAdmin_ViewLiveData_RedrawsThePreview()

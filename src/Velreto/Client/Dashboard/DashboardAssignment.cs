@@ -292,11 +292,12 @@ namespace Velreto.Client.Dashboard
         public string GetResult()
         {
             // Placeholder indexes do not follow argument order: {3} is the dashboard name and {1}
-            // the section ID. Values are inserted unescaped, so a name containing a quote or
-            // ampersand yields an element that LoadXml cannot read back.
+            // the section ID. The text values are escaped so that quotes, ampersands and angle
+            // brackets read back as typed.
             return String.Format("<assignment emrdashboardid=\"{0}\" dashboardname=\"{3}\" sectionid=\"{1}\" " + 
                 "subsectionid=\"{2}\" subsectionname=\"{4}\" default=\"{5}\" additionalInfo=\"{6}\" />", _dashboardID, 
-                    _sectionID, _subsectionID, _dashName, _subsectionName, _default, mstrAdditionalInfo);
+                    _sectionID, _subsectionID, System.Security.SecurityElement.Escape(_dashName),
+                    System.Security.SecurityElement.Escape(_subsectionName), _default, System.Security.SecurityElement.Escape(mstrAdditionalInfo));
         }
         public DashboardAssignment Clone()
         {
