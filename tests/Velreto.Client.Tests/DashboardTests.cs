@@ -235,6 +235,37 @@ namespace Velreto.Client.Tests
                 new[] { read[0].DashboardName, read[0].SubSectionName, read[0].AdditionalInfo });
         }
 
+        /// <summary>EMR > Dashboard Assignments, Facility: an assignment added with a dashboard named with an ampersand and quotes is saved and listed again on reopen.</summary>
+        [Fact]
+        public void DashboardAssignments_AddedWithMarkupInTheName_SavedAndListedOnReopen()
+        {
+            string key = ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey();
+            Velreto.Server.EMR emr = new Velreto.Server.EMR();
+            string seed = emr.GetEMRDashboardAssignmentList(1, key).Tables[0].Select("SectionID=5")[0]["Definition"].ToString();
+            try
+            {
+                Velreto.Client.EMR.pnlDashboardAssignments panel = new Velreto.Client.EMR.pnlDashboardAssignments();
+                using (Form host = Host(panel, panel.Initialize))
+                {
+                    Field<ComboBox>(panel, "cboSystemArea").SelectedItem = "Facility";
+                    Click(panel, "btnAdd_Click");
+                    Field<ComboBox>(panel, "cboSection").SelectedIndex = 1;
+                    panel.GetType().GetMethod("dashList_DashboardSelected", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { null, new DashboardSelectedEventArgs(1, "Falls & \"Wounds\"") });
+                    Click(panel, "btnSave_Click");
+                }
+                Velreto.Client.EMR.pnlDashboardAssignments again = new Velreto.Client.EMR.pnlDashboardAssignments();
+                using (Form host = Host(again, again.Initialize))
+                {
+                    Field<ComboBox>(again, "cboSystemArea").SelectedItem = "Facility";
+                    Assert.Contains("Falls & \"Wounds\"", Field<DashboardAssignments>(again, "assignments").Select(a => a.DashboardName));
+                }
+            }
+            finally
+            {
+                emr.SetEMRDashboardAssignment(-1, 5, 1, 1, seed, key);
+            }
+        }
+
         /// <summary>Chart admin, "Falls by Unit" edited with Baker chosen: View Live Data redraws the preview with the live columns at once.</summary>
         [Fact]
         public void ChartAdmin_ViewLiveData_RedrawsThePreview()
