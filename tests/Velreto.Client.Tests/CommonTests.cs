@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.IO;
+using System.Windows.Forms;
 using Velreto.Client.Common;
 using Xunit;
 
@@ -127,6 +130,35 @@ namespace Velreto.Client.Tests
         public void GetAge_GoesUpOnTheBirthday(string born, string asOf, int age)
         {
             Assert.Equal(age, CommonFunctions.GetAge(DateTime.Parse(born), DateTime.Parse(asOf)));
+        }
+
+        /// <summary>The MDS timeline: a click on a bar, after moving onto it from the bar beside it, reaches BarClicked with that bar.</summary>
+        [Fact]
+        public void MDSTimeline_ClickOnABar_RaisesBarClickedWithThatBar()
+        {
+            DateTime begin = new DateTime(2026, 1, 1);
+            using (MDSTimeline timeline = new MDSTimeline())
+            using (Bitmap bmp = new Bitmap(700, 100))
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                timeline.BeginDate = begin;
+                timeline.Size = new Size(700, 100);
+                timeline.MDSEvents.Add(new MDSEvent(false, "5 Day", begin.AddDays(5), begin, begin.AddDays(7), MDSEvent.AssessmentStatus.Incomplete, true));
+                timeline.MDSEvents.Add(new MDSEvent(false, "14 Day", begin.AddDays(13), begin.AddDays(8), begin.AddDays(14), MDSEvent.AssessmentStatus.Incomplete, true));
+                List<string> clicked = new List<string>();
+                timeline.BarClicked += delegate(GanttBar bar) { clicked.Add(bar.MDSEvents[0].Description); };
+                Invoke(timeline, "OnPaint", new PaintEventArgs(g, new Rectangle(0, 0, 700, 100)));
+                // OBRA bars sit 58 pixels down; the first covers days 0-7 (x 10-57), the second days 8-14 (x 58-99)
+                Invoke(timeline, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 30, 62, 0));
+                Invoke(timeline, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 70, 62, 0));
+                Invoke(timeline, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 70, 62, 0));
+                Assert.Equal(new[] { "14 Day" }, clicked.ToArray());
+            }
+        }
+
+        private static void Invoke(object owner, string method, EventArgs e)
+        {
+            owner.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(owner, new object[] { e });
         }
     }
 }

@@ -389,18 +389,18 @@ namespace Velreto.Client.Common
                     if (IsMouseInRectangle(bar.Dimensions))
                     {
                         Cursor.Current = Cursors.Hand;
-                        // Only the change from no bar to a bar invalidates; moving straight from
-                        // one bar onto another keeps the first bar as current.
+                        // Moving straight from one bar onto another makes the new bar current and
+                        // redraws both.
                         if (mCurrentMouseOverBar == bar)
                         {
                             return;
                         }
-                        else if (mCurrentMouseOverBar == null)
+                        else if (mCurrentMouseOverBar != null)
                         {
-                            mCurrentMouseOverBar = bar;
-                            this.Invalidate(bar.Dimensions);
-                            return;
+                            this.Invalidate(mCurrentMouseOverBar.Dimensions);
                         }
+                        mCurrentMouseOverBar = bar;
+                        this.Invalidate(bar.Dimensions);
                         return;
                     }
                 }
@@ -424,6 +424,12 @@ namespace Velreto.Client.Common
             if (this.DesignMode)
             {
                 return;
+            }
+
+            // A click on the bar under the mouse goes to BarClicked.
+            if (mblnIsLoaded && mCurrentMouseOverBar != null && mCurrentMouseOverBar.Dimensions.Contains(e.Location) && BarClicked != null)
+            {
+                BarClicked(mCurrentMouseOverBar);
             }
 
             // Every click reloads: the handler is expected to fill MDSEvents before the bars are
