@@ -30,7 +30,9 @@ namespace Velreto.Client.WpfCommon
 
 		void panel_ExpandedCollapsed(object sender, EventArgs e)
 		{
-			if (((VelretoExpander)sender).IsExpanded)
+			// Raised as the toggle starts, before the layout changes, so IsExpanded still reads
+			// the state before the click: a panel that was collapsed is the one being opened.
+			if (!((VelretoExpander)sender).IsExpanded)
 			{
 				this.SetCurrentPanel((VelretoExpander)sender);
 			}
