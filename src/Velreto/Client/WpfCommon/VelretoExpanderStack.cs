@@ -63,6 +63,7 @@ namespace Velreto.Client.WpfCommon
 		public void SetCurrentPanel(int index)
 		{
 			VelretoExpander newCurrent = (VelretoExpander)this.Children[index];
+			this.SetCurrentPanel(newCurrent);
 		}
 
 		public void SetCurrentPanel(VelretoExpander panel)
