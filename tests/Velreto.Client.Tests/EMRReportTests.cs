@@ -325,6 +325,17 @@ namespace Velreto.Client.Tests
             Assert.Equal("Baker, Alice", done["ResidentName"]);
             Assert.Equal("Yes", done["IsCompleteText"]);
             Assert.Equal("Nora Nurse", done["RecipientName"].ToString().Trim());
+            // A completed workflow message shows the date of its status.
+            var byResident = new Velreto.Client.EMRReport.RTaskCompletionByResident();
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            byResident.GetType().GetField("mblnAllShifts", flags).SetValue(byResident, true);
+            byResident.GetType().GetField("mintTaskCompletionValue", flags).SetValue(byResident, 0);
+            DataTable tasks = new DataTable();
+            foreach (string column in new[] { "IsWorkFlowTask", "WFMessageStatus", "StatusDate", "IsCancelled", "IsCompleteText", "IncompleteReason", "TaskDate", "IsComplete" })
+                tasks.Columns.Add(column);
+            DataRow message = tasks.Rows.Add(1, -10, "2026-12-10T09:15:00");
+            Assert.True((bool)byResident.GetType().GetMethod("SetCompletionData", flags).Invoke(byResident, new object[] { message, new DateTime(2026, 12, 10, 9, 0, 0), "", 0, false }));
+            Assert.Equal("12/10/26 9:15 A", message["StatusDate"]);
         }
 
         [Fact]

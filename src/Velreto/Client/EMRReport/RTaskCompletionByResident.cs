@@ -256,12 +256,12 @@ namespace Velreto.Client.EMRReport
             prowTarget["IncompleteReason"] = string.Empty;
             // Every field is reset on each call because the same source row is reused for every
             // occurrence of a recurring task. Without this, one occurrence's status would carry
-            // into the next.
+            // into the next. A workflow task's status date is its own, read below.
             prowTarget["TaskDate"] = string.Empty;
-            prowTarget["StatusDate"] = string.Empty;
 
             if (Convert.ToInt16(prowTarget["IsWorkFlowTask"]) == 0)
             {
+                prowTarget["StatusDate"] = string.Empty;
                 DataRow[] rows = this.GetStatusRow(pIsRecurring, EMRTaskScheduleID, pdtScheduled);
                 
                 // A recurring occurrence with no status row is left out, rather than shown as
