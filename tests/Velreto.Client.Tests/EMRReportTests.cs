@@ -495,6 +495,10 @@ namespace Velreto.Client.Tests
 
             // The view as saved (its summary's name with an ampersand) opens again from the saved views.
             view.SetSummary(1, "Falls & Injuries", null);
+            XmlDocument details = new XmlDocument();
+            details.LoadXml("<detailcolumns><column datamember=\"Unit\" displayText=\"Unit\" visible=\"true\" /></detailcolumns>");
+            view.DetailColumns.Initialize(details.DocumentElement);
+            view.ShowDetails = true;
             DataTable saved = new DataTable("EMRReportView");
             foreach (string column in new[] { "EMRReportViewID", "EMRDataSummaryID", "Title", "Description", "RecordStatus", "ReportType", "Definition" })
                 saved.Columns.Add(column);
@@ -502,6 +506,12 @@ namespace Velreto.Client.Tests
             var again = new Velreto.Client.EMRReportView.ReportView();
             again.Initialize(saved.Rows[0]);
             Assert.Equal("Falls & Injuries", again.SummaryTitle);
+            // Its details shown, they stay shown as frmReportViewer.Initialize reads them, before any reader is loaded.
+            foreach (string name in new[] { "ClientContext", "EMRSecurityContext" })
+                if (!Cache.CheckCacheExists(name)) Cache.AddtoCache(name, "", -1);
+            Cache.SetCacheObject("ClientContext", new ClientContext());
+            Cache.SetCacheObject("EMRSecurityContext", new Velreto.Client.EMRSecurity.EMRSecurityContext());
+            Assert.True(again.ShowDetails);
         }
 
         /// <summary>

@@ -284,8 +284,8 @@ namespace Velreto.Client.EMRReportView
         public bool HasDrilldownPermission()
         {
             bool visible = false;
-            // Reader must be loaded first or this throws; call GetReader before checking
-            // permission.
+            // The document ID comes from the reader, so it is loaded first.
+            GetReader();
             foreach (ColumnSettings setting in DetailColumns.FindAll(delegate(ColumnSettings s) { return s.Visible; }))
                 visible |= Context.CheckFieldSummarySecurity(Reader.GetDocID(SummaryID), setting.DataMember) != FieldSummarySecurityType.None;
             return visible;
