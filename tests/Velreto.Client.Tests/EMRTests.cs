@@ -716,6 +716,10 @@ namespace Velreto.Client.Tests
             Assert.Equal(new DateTime(2026, 12, 10, 9, 30, 0), nearest.Invoke(data, new object[] { new DateTime(2026, 12, 10, 9, 45, 0) }));
             Assert.Equal(new DateTime(2026, 12, 10, 9, 0, 0), nearest.Invoke(data, new object[] { new DateTime(2026, 12, 10, 9, 15, 0) }));
             Assert.Equal(new DateTime(2026, 12, 10, 9, 30, 0), nearest.Invoke(data, new object[] { new DateTime(2026, 12, 10, 9, 30, 0) }));
+            // the task planner sets the same messages' task times so
+            MethodInfo planned = typeof(Velreto.Client.EMROrders.PanelTaskPlanner).GetMethod("NearestTaskDate", BindingFlags.Instance | BindingFlags.NonPublic);
+            using (var planner = new Velreto.Client.EMROrders.PanelTaskPlanner())
+                Assert.Equal(new DateTime(2026, 12, 10, 9, 0, 0), planned.Invoke(planner, new object[] { new DateTime(2026, 12, 10, 9, 15, 0) }));
         }
 
         [Fact]

@@ -917,10 +917,10 @@ namespace Velreto.Client.EMROrders
         {
             DateTime dtNearest = DateTime.MinValue;
 
-            // Minutes above 30 are dropped to the hour, and otherwise the time is set to half
-            // past. For example, 2:45 becomes 2:00, 2:10 becomes 2:30 and 2:30 stays 2:30. Seconds
+            // Minutes below 30 are dropped to the hour, and otherwise the time is set to half
+            // past. For example, 2:45 becomes 2:30, 2:10 becomes 2:00 and 2:30 stays 2:30. Seconds
             // are always dropped.
-            if (dtDate.Minute > 30)
+            if (dtDate.Minute < 30)
             {
                 dtNearest = DateTime.Parse(dtDate.ToString("MM/dd/yyyy hh:00 tt"));
             }
