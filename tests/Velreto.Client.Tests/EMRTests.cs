@@ -699,11 +699,11 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
-        public void WorkflowConditionsOfAWorkflowWithNoneStoredOpenWithOneBlankRow()
+        public void WorkflowConditionsThatDoNotLoadOpenWithOneBlankRow()
         {
             frmEMRWFEventCondtional form = new frmEMRWFEventCondtional();
-            using (CloseModalsSoon())   // the failed load is told in a box
-                form.Initialize(2, DocumentSavedEvent(), EventFields());
+            using (CloseModalsSoon())   // the failed load (no such workflow: no XML) is told in a box
+                form.Initialize(999, DocumentSavedEvent(), EventFields());
             ctrlEMRWFCondition row = Field<Panel>(form, "panel1").Controls.OfType<ctrlEMRWFCondition>().Single();
             Assert.Equal("", Field<TextBox>(row, "txtValue").Text);
         }

@@ -62,7 +62,7 @@ namespace Velreto.Client.EMR
             }
             catch (Exception ex)
             {
-                // A load that fails (no stored conditions, or not XML) opens as an empty root.
+                // A load that fails (the call, or text that is not XML) opens as an empty root.
                 MessageBox.Show("The workflow's conditions could not be loaded.\n" + ex.Message);
                 BaseDoc.LoadXml("<Conditions />");
             }
