@@ -57,6 +57,9 @@ namespace Velreto.Client.Tests
             string dir = Path.Combine(Path.GetTempPath(), "standalone-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(dir, "EMRBackUp"));
             string before = Environment.CurrentDirectory;
+            // The set's Clinician Appointments report lists those from yesterday for four days: one for tomorrow, whatever the day
+            Velreto.Server.Careplan appointments = new Velreto.Server.Careplan();
+            int tomorrow = appointments.ResidentAppointmentUpdate(0, 1, 1, 1, 2, 3, DateTime.Today.AddDays(1).AddHours(10), "admin", 30, "Back-up check", "");
             try
             {
                 Environment.CurrentDirectory = dir;
@@ -66,6 +69,7 @@ namespace Velreto.Client.Tests
             finally
             {
                 Environment.CurrentDirectory = before;
+                appointments.ResidentAppointmentDelete(tomorrow, "admin", "");
             }
             workDir = dir;
             return dir;
