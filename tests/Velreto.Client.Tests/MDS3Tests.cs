@@ -340,13 +340,17 @@ namespace Velreto.Client.Tests
         [Fact]
         public void AQuestionTheUserMayNotSeeHasItsAnswersHidden()
         {
-            // A field right of level 3 (no access) on B0200, Hearing, for the administrator.
+            // A field right of level 3 (no access) on B0200, Hearing, for the administrator; also on
+            // E0800, a question that builds its own answers.
             System.Xml.XmlDocument dom = Field<System.Xml.XmlDocument>(Cache.GetCacheObject("SecurityContext"), "SecurityDOM");
-            System.Xml.XmlElement right = dom.CreateElement("PanelSecurity");
-            right.SetAttribute("PanelName", "MDS 3.0 Section B");
-            right.SetAttribute("FieldName", "B0200");
-            right.SetAttribute("Level", "3");
-            dom.DocumentElement.AppendChild(right);
+            foreach (string field in new[] { "B0200", "E0800" })
+            {
+                System.Xml.XmlElement right = dom.CreateElement("PanelSecurity");
+                right.SetAttribute("PanelName", "MDS 3.0 Section " + field[0]);
+                right.SetAttribute("FieldName", field);
+                right.SetAttribute("Level", "3");
+                dom.DocumentElement.AppendChild(right);
+            }
             using (Form host = new Form())
             {
                 pnlResidentMDSHistory history;
@@ -354,6 +358,8 @@ namespace Velreto.Client.Tests
                 ClickTab(form, "B");
                 Assert.False(Find<RadioButton>(form.CurrentSection.FindQuestion("B0200"), "B0200_2").Visible);
                 Assert.True(Find<RadioButton>(form.CurrentSection.FindQuestion("B0100"), "B0100_1").Visible);
+                ClickTab(form, "E");
+                Assert.False(Find<RadioButton>(form.CurrentSection.FindQuestion("E0800"), "E0800_2").Visible);
                 history.CloseScreen();
             }
         }

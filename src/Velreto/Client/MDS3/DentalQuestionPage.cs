@@ -102,11 +102,11 @@ namespace Velreto.Client.MDS3
                     questionSubItem.AnswerStyle = AnswerListStyle.Checkbox;
                 }
 
-                // The question list must be complete before the base builds from it.
-                base.Initialize(mlstQuestions, "L0200", "Dental");
-
                 // Use the "Header question" to proper place the line below it
                 BuildQuestionInterface(this.pnlThis, question, this.ctlTitleLine.Top);
+
+                // The question list must be complete, and its inputs built, before the base masks them.
+                base.Initialize(mlstQuestions, "L0200", "Dental");
             }
 
             #endregion

@@ -238,9 +238,6 @@ namespace Velreto.Client.MDS3.Questions
                 this.Size = new Size(725, 886);
             }
 
-            // Sort out your title, tables and security
-            base.Initialize(mlstQuestions, "A0310", "Type of Assessment");
-
             // There is no call for A0310B. Its buttons come from the designer and are matched to
             // answers through their Tag codes.
             this.BuildQuestionInterface( this.pnlA0310A, questionA0310A, 0 );
@@ -260,6 +257,9 @@ namespace Velreto.Client.MDS3.Questions
             {
                 this.BuildQuestionInterface(this.pnlA0310H, questionA0310H, 0);
             }
+
+            // Sort out your title, tables and security
+            base.Initialize(mlstQuestions, "A0310", "Type of Assessment");
 
         }
 

@@ -48,10 +48,10 @@ namespace Velreto.Client.MDS3.Questions
 			PopulateAnswersFromListID(ref question, 12);
 			AddQuestion(question);
 
-			base.Initialize(mlstQuestions, question.QuestionID, question.QuestionTitle);
-
 			// Build the question panels
 			BuildQuestionInterface(pnlC0800, question, 0);
+
+			base.Initialize(mlstQuestions, question.QuestionID, question.QuestionTitle);
 
 			// adjust height of question panel
 			base.Height = pnlC0800.Bottom;

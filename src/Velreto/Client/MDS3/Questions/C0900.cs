@@ -69,11 +69,10 @@ namespace Velreto.Client.MDS3.Questions
 				oQuestion.AnswerStyle = AnswerListStyle.Checkbox;
 			}
 
-			base.Initialize(mlstQuestions, question.QuestionID, question.QuestionTitle);
-
-
 			// Build the question panels
 			BuildQuestionInterface(pnlC0900, question, 0);
+
+			base.Initialize(mlstQuestions, question.QuestionID, question.QuestionTitle);
 
 			// adjust height of question panel
 			base.Height = pnlC0900.Bottom;

@@ -49,11 +49,10 @@ namespace Velreto.Client.MDS3.Questions
 			PopulateAnswersFromListID(ref question, 13);
 			AddQuestion(question);
 
-			base.Initialize(mlstQuestions, question.QuestionID, question.QuestionTitle);
-
-
 			// Build the question panels
 			BuildQuestionInterface(pnlC1000, question, 0);
+
+			base.Initialize(mlstQuestions, question.QuestionID, question.QuestionTitle);
 
 			// adjust height of question panel
 			base.Height = pnlC1000.Bottom + 3;

@@ -56,11 +56,11 @@ namespace Velreto.Client.MDS3.Questions
 				question.IsYesNo = true;
 			}
 
-			base.Initialize(mlstQuestions, "E0500", "Impact on Resident");
-
 			BuildQuestionInterface(this.pnlE0500A, e0500A, 0);
 			BuildQuestionInterface(this.pnlE0500B, e0500B, 0);
 			BuildQuestionInterface(this.pnlE0500C, e0500C, 0);
+
+			base.Initialize(mlstQuestions, "E0500", "Impact on Resident");
 
 			// Panels are restacked after building, so each starts where the previous one ends,
 			// whatever height BuildQuestionInterface gave it. This overrides the designer

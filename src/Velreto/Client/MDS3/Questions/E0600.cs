@@ -55,11 +55,11 @@ namespace Velreto.Client.MDS3.Questions
 				question.IsYesNo = true;
 			}
 
-			base.Initialize(mlstQuestions, "E0600", "Impact on Others");
-
 			BuildQuestionInterface(this.pnlE0600A, e0600A, 0);
 			BuildQuestionInterface(this.pnlE0600B, e0600B, 0);
 			BuildQuestionInterface(this.pnlE0600C, e0600C, 0);
+
+			base.Initialize(mlstQuestions, "E0600", "Impact on Others");
 
 			// Restacked after building, so panel gaps follow the built heights rather than the
 			// designer's.

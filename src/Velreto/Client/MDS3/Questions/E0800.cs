@@ -46,11 +46,11 @@ namespace Velreto.Client.MDS3.Questions
 			questionOne.AvailableAnswers.Add(new MDS3Answer("3", "<B>Behavior of this type occurred daily</B>"));
 			AddQuestion(questionOne);
 
-			base.Initialize(questionOne, false);
-
 			// Answers start at the heading label's bottom edge so they do not overlap it. The
 			// heading text comes from the resource file, not AnswerHeading.
 			BuildQuestionInterface(this.pnlThis, questionOne, lblAnswerHeading.Bottom);
+
+			base.Initialize(questionOne, false);
 		}
 
 		protected override void Dispose(bool disposing)

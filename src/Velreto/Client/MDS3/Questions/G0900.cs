@@ -60,9 +60,9 @@ namespace Velreto.Client.MDS3.Questions
             mDS3Question1.AnswerHeading = "<B>B. Direct care staff believe resident is capable of increased independence</B> in at least some ADLs";
             mDS3Question1.IsYesNo = true;
             this.AddQuestion(mDS3Question1);
-            base.Initialize(this.mlstQuestions, "G0900", "Functional Rehabilitation Potential");
             base.BuildQuestionInterface(this.pnlG0900A, mDS3Question, 0);
             base.BuildQuestionInterface(this.pnlG0900B, mDS3Question1, 0);
+            base.Initialize(this.mlstQuestions, "G0900", "Functional Rehabilitation Potential");
             // Stacks the panels from their built heights, replacing the designer positions. If A
             // kept top 42 and height 57, the line would sit at 100, B would start at 101, and the
             // control would end at B's bottom.

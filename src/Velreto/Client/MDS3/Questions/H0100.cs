@@ -59,10 +59,10 @@ namespace Velreto.Client.MDS3.Questions
             {
                 mQuestion.AnswerStyle = AnswerListStyle.Checkbox;
             }
-            base.Initialize(this.mlstQuestions, mDS3Question.QuestionID, mDS3Question.QuestionTitle);
             // The question is drawn straight into pnlThis, just below the title line, with no
             // sub-panel.
             base.BuildQuestionInterface(this.pnlThis, mDS3Question, this.ctlTitleLine.Bottom);
+            base.Initialize(this.mlstQuestions, mDS3Question.QuestionID, mDS3Question.QuestionTitle);
         }
 
         protected override void Dispose(bool disposing)

@@ -88,11 +88,11 @@ namespace Velreto.Client.MDS3.Questions
 			foreach( MDS3Question q in mlstQuestions )
 				q.AnswerStyle = AnswerListStyle.Checkbox;
 
-			//initialize the base class
-			base.Initialize( mlstQuestions, "J0800", "Indicators of Pain or Possible Pain" );
-
 			//build the main interface
 			BuildQuestionInterface( pnlJ0800, q_main, 0 );
+
+			//initialize the base class
+			base.Initialize( mlstQuestions, "J0800", "Indicators of Pain or Possible Pain" );
 
 			//size the panel very accurately to the last child
 			this.pnlJ0800.Height = this.lnkToJ1100.Bottom + 5;

@@ -64,12 +64,11 @@ namespace Velreto.Client.MDS3.Questions
 			q_main.AvailableAnswers.Add( new MDS3Answer( "3", "<B>Indicators of pain</B> or possible pain observed <B>daily" ) );
 			this.AddQuestion( q_main );
 
-			//initialize the base class
-			base.Initialize( q_main, false );
-
-
 			//build the main interface
 			BuildQuestionInterface( pnlJ0850, q_main, 0 );
+
+			//initialize the base class
+			base.Initialize( q_main, false );
 
 			// Adds a 5-pixel margin below the built answers. The control then ends 3 pixels under
 			// the panel.

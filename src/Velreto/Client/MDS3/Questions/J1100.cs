@@ -78,11 +78,11 @@ namespace Velreto.Client.MDS3.Questions
 			foreach( MDS3Question q in mlstQuestions )
 				q.AnswerStyle = AnswerListStyle.Checkbox;
 
-			//initialize the base class
-			base.Initialize( mlstQuestions, "J1100", "Shortness of Breath (dyspnea)" );
-
 			//build the main interface
 			BuildQuestionInterface( pnlThis, q_main, ctlTitleLine.Top );
+
+			//initialize the base class
+			base.Initialize( mlstQuestions, "J1100", "Shortness of Breath (dyspnea)" );
 		}
 
         #endregion

@@ -57,11 +57,11 @@ namespace Velreto.Client.MDS3.Questions
 			q_main.IsYesNo = true;
 			this.AddQuestion( q_main );
 
-			//initialize the base class
-			base.Initialize( q_main, false );
-
 			//build the main interface
 			BuildQuestionInterface( pnlThis, q_main, lblAnswerTitle.Bottom - 3 );
+
+			//initialize the base class
+			base.Initialize( q_main, false );
 		}
 
         #endregion

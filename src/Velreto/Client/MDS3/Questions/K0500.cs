@@ -72,9 +72,9 @@ namespace Velreto.Client.MDS3.Questions
             foreach (MDS3Question objQuestion in mlstQuestions)
                 objQuestion.AnswerStyle = AnswerListStyle.Checkbox;
 
-            base.Initialize(mlstQuestions, "K0500", "Nutritional Approaches");
-            // Called after base.Initialize, placing the checkbox UI at the top of the title line.
+            // Built before base.Initialize, placing the checkbox UI at the top of the title line.
             BuildQuestionInterface(pnlThis, objPrimary, ctlTitleLine.Top);
+            base.Initialize(mlstQuestions, "K0500", "Nutritional Approaches");
         }
 
         public override void ChangeAnswer(object sender, EventArgs e)

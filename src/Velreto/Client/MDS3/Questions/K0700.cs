@@ -46,9 +46,9 @@ namespace Velreto.Client.MDS3.Questions
             question1.AvailableAnswers.Add(new MDS3Answer("2", "<B>501 cc/day or more"));
             this.AddQuestion(question1);
 
-            base.Initialize(this.mlstQuestions, "K0700", "Percent Intake by Artificial Route");
             this.BuildQuestionInterface(this.pnlK0700A, question, 0);
             this.BuildQuestionInterface(this.pnlK0700B, question1, 0);
+            base.Initialize(this.mlstQuestions, "K0700", "Percent Intake by Artificial Route");
             // Restack after the interfaces are built, so the layout follows the panels' built
             // heights rather than the designer sizes.
             this.lineAB.Top = this.pnlK0700A.Bottom + 1;

@@ -67,11 +67,11 @@ namespace Velreto.Client.MDS3.Questions
             {
                 childQ.AnswerStyle = AnswerListStyle.Checkbox;
             }
+            // Only the parent question is drawn, starting at the title line's top.
+            BuildQuestionInterface(pnlThis, q, this.ctlTitleLine.Top);
             // The base call must come after all questions are added and styled, because it
             // receives the finished list.
             base.Initialize(mlstQuestions, "M1200", "Skin and Ulcer Treatments");
-            // Only the parent question is drawn, starting at the title line's top.
-            BuildQuestionInterface(pnlThis, q, this.ctlTitleLine.Top);
 
         }
 

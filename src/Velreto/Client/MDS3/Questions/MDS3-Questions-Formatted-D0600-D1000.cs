@@ -399,9 +399,9 @@ namespace Velreto.Client.MDS3.Questions
 				q.AnswerStyle = AnswerListStyle.Checkbox;
 			}
 
+			BuildQuestionInterface(this.pnlThis, aE0100, ctlTitleLine.Bottom);
 			// The group question's ID and title head the whole list.
 			base.Initialize(mlstQuestions, aE0100.QuestionID, aE0100.QuestionTitle);
-			BuildQuestionInterface(this.pnlThis, aE0100, ctlTitleLine.Bottom);
 		}
 
         /// <summary> 

@@ -78,9 +78,9 @@ namespace Velreto.Client.MDS3.Questions
 			z0100C.IncludeDashAnswer = false;
 			AddQuestion(z0100C);
 
-			base.Initialize(mlstQuestions, "Z0100", "Medicare Part A Billing");
-
 			this.BuildQuestionInterface(pnlZ0100C, z0100C, 0);
+
+			base.Initialize(mlstQuestions, "Z0100", "Medicare Part A Billing");
 			// The page ends 3 pixels below the Z0100C panel. With the designer values (top 119,
 			// height 38) that gives a height of 160.
 			this.Height = pnlZ0100C.Bottom + 3;

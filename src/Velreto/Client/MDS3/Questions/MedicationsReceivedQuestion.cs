@@ -81,11 +81,11 @@ namespace Velreto.Client.MDS3.Questions
                 q.AnswerStyle = AnswerListStyle.Checkbox;
             }
 
-            base.Initialize(mlstQuestions, "N0400", "Medications Received");
-
             // Controls are built only from the parent's answers, positioned from the title line's
             // top. Answers added after this call would not appear.
             BuildQuestionInterface(pnlThis, question, ctlTitleLine.Top);
+
+            base.Initialize(mlstQuestions, "N0400", "Medications Received");
         }
 
         protected override void Dispose(bool disposing)

@@ -62,10 +62,10 @@ namespace Velreto.Client.MDS3.Questions
             // This must follow the loop above, which also set this question to Checkbox.
             q.AnswerStyle = AnswerListStyle.Text;
 
-            base.Initialize(mlstQuestions, "X0900", "Reasons for Modification");
-
             // This lays out the parent's answers in pnlThis, starting at the title line's top.
             BuildQuestionInterface(pnlThis, parent, ctlTitleLine.Top);
+
+            base.Initialize(mlstQuestions, "X0900", "Reasons for Modification");
         }
 
         #endregion

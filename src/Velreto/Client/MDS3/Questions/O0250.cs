@@ -111,9 +111,9 @@ namespace Velreto.Client.MDS3.Questions
             mdsQuestionC.AvailableAnswers.Add(new MDS3Answer("9", "<B>None of the above"));
             this.AddQuestion(mdsQuestionC);
 
-            base.Initialize(mlstQuestions, "O0250", "Influenza Vaccine");
             base.BuildQuestionInterface(pnlO0250A, mdsQuestionA, 0);
             base.BuildQuestionInterface(pnlO0250C, mdsQuestionC, 0);
+            base.Initialize(mlstQuestions, "O0250", "Influenza Vaccine");
 
             // The panels stack A, B, C from the top. When B is hidden, C moves up to close the
             // gap.

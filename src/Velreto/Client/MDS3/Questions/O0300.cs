@@ -56,9 +56,9 @@ namespace Velreto.Client.MDS3.Questions
             mdsQuestionB.AvailableAnswers.Add(new MDS3Answer("3", "<B>Not offered"));
             this.AddQuestion(mdsQuestionB);
 
-            base.Initialize(mlstQuestions, "O0300", "Pneumococcal Vaccine");
             base.BuildQuestionInterface( pnlO0300A, mdsQuestionA, 0);
             base.BuildQuestionInterface(pnlO0300B, mdsQuestionB, 0);
+            base.Initialize(mlstQuestions, "O0300", "Pneumococcal Vaccine");
             // B is placed directly under A, and the control's height ends at B with no margin.
             this.pnlO0300B.Top = this.pnlO0300A.Bottom;
 

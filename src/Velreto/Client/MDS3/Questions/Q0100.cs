@@ -53,12 +53,12 @@ namespace Velreto.Client.MDS3.Questions
             AddQuestion(mdsQ0100C);
 
 
-            base.Initialize(mlstQuestions, "Q0100", "Participation in Assessment");
             // The offset is 0 because these panels hold no prompt label, so answers start at each
             // panel's top.
             BuildQuestionInterface(pnlQ0100A, mdsQ0100A, 0);
             BuildQuestionInterface(pnlQ0100B, mdsQ0100B, 0);
             BuildQuestionInterface(pnlQ0100C, mdsQ0100C, 0);
+            base.Initialize(mlstQuestions, "Q0100", "Participation in Assessment");
 
             // BuildQuestionInterface can resize the panels, so they are restacked in order: A,
             // line, B, line, C. Reordering these lines would use stale bottoms.

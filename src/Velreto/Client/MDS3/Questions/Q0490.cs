@@ -45,8 +45,8 @@ namespace Velreto.Client.MDS3.Questions
 
             AddQuestion(mdsQ0490A);
 
-            base.Initialize(mlstQuestions, "Q0490", "Resident's Preference to Avoid Being Asked Question Q0500B.");
             BuildQuestionInterface(pnlQ0490, mdsQ0490A, 0);
+            base.Initialize(mlstQuestions, "Q0490", "Resident's Preference to Avoid Being Asked Question Q0500B.");
             
             this.Height = pnlQ0490.Bottom;
         } //Initialize

@@ -58,11 +58,11 @@ namespace Velreto.Client.MDS3.Questions
             }
             AddQuestion(mdsQ0550B);
 
-            base.Initialize(mlstQuestions, "Q0550", "Resident's Preference to Avoid Being Asked Question Q0500B Again");
             // The offset starts A's answers just below the prompt label. With the designer layout
             // that is 3 + 29 - 3 = 29 pixels.
             BuildQuestionInterface(pnlQ0500A, mdsQ0550A, this.lblAskA.Bottom - 3);
             BuildQuestionInterface(pnlQ0500B, mdsQ0550B, 0);
+            base.Initialize(mlstQuestions, "Q0550", "Resident's Preference to Avoid Being Asked Question Q0500B Again");
 
             // BuildQuestionInterface can resize the panels, so the divider and B are restacked
             // afterwards, top to bottom, each from the other's current bottom.

@@ -50,11 +50,11 @@ namespace Velreto.Client.MDS3.Questions
             // Add Question to Collection
             AddQuestion(question);
 
-            // Initialize Base
-            base.Initialize(mlstQuestions, question.QuestionID, question.QuestionTitle);
-
             // Build Skip Interface
             this.BuildQuestionInterface(pnlS9060, question, 0);
+
+            // Initialize Base
+            base.Initialize(mlstQuestions, question.QuestionID, question.QuestionTitle);
 
             // Set Height Manually
             base.Height = pnlS9060.Bottom;

@@ -114,10 +114,10 @@ namespace Velreto.Client.MDS3.Questions
             AddQuestion(new MDS3Question("V0100F", "<B>F. Prior Assessment Staff Assessment of Resident Mood (PHQ-9-OV) Total Severity Score</B> (D0600 value from prior assessment)", AnswerListStyle.Text));
 			
 
-			base.Initialize(mlstQuestions, "V0100", "Items From the Most Recent Prior OBRA or Scheduled VELLABEX Assessment");
-
 			this.BuildQuestionInterface(this.pnlV0100A, VTEMP, 0);
 			this.BuildQuestionInterface(this.pnlV0100B, VTEMPB, 0);
+
+			base.Initialize(mlstQuestions, "V0100", "Items From the Most Recent Prior OBRA or Scheduled VELLABEX Assessment");
 
 			// BuildQuestionInterface can change panel A's height, so the divider and panel B are
 			// restacked under it. The divider must move first, since panel B is placed from its

@@ -145,8 +145,6 @@ namespace Velreto.Client.MDS3.Questions
 
             
 
-            base.Initialize(this.mlstQuestions, "X0600", "Type of Assessment");
-
             // B is not built here. Its radio buttons come from the designer, raise ChangeAnswer
             // through CheckedChanged, and carry their codes in Tag.
             base.BuildQuestionInterface(pnlX0600A, mdsX0600A, 0); 
@@ -157,6 +155,8 @@ namespace Velreto.Client.MDS3.Questions
             {
                 base.BuildQuestionInterface(pnlX0600H, mdsX0600H, 0);
             }
+
+            base.Initialize(this.mlstQuestions, "X0600", "Type of Assessment");
         }
         #endregion
 

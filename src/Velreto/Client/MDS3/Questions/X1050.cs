@@ -51,10 +51,10 @@ namespace Velreto.Client.MDS3.Questions
             this.AddQuestion(new MDS3Question("X1050A", "<B>Event did not occur", AnswerListStyle.Checkbox));
             this.AddQuestion(new MDS3Question("X1050Z", "<B>Other error requiring inactivation", AnswerListStyle.Checkbox));
             this.AddQuestion(new MDS3Question("X1050Z2", "<B>Other specify", AnswerListStyle.Text));
-            // Registers the questions added above, and the interface is then built from firstQ
-            // below the title line.
-            base.Initialize(mlstQuestions, "X1050", "Reasons for Inactivation");
+            // The interface is built from firstQ below the title line, and the questions added
+            // above are then registered.
             this.BuildQuestionInterface(pnlThis, firstQ, ctlTitleLine.Top);
+            base.Initialize(mlstQuestions, "X1050", "Reasons for Inactivation");
         }
 
         public override void ChangeAnswer(object sender, System.EventArgs e)
