@@ -341,9 +341,10 @@ namespace Velreto.Client.Tests
         public void AQuestionTheUserMayNotSeeHasItsAnswersHidden()
         {
             // A field right of level 3 (no access) on B0200, Hearing, for the administrator; also on
-            // E0800, a question that builds its own answers.
+            // E0800, a question that builds its own answers, and C0700, whose answers sit in a panel
+            // named for it.
             System.Xml.XmlDocument dom = Field<System.Xml.XmlDocument>(Cache.GetCacheObject("SecurityContext"), "SecurityDOM");
-            foreach (string field in new[] { "B0200", "E0800" })
+            foreach (string field in new[] { "B0200", "C0700", "E0800" })
             {
                 System.Xml.XmlElement right = dom.CreateElement("PanelSecurity");
                 right.SetAttribute("PanelName", "MDS 3.0 Section " + field[0]);
@@ -360,6 +361,8 @@ namespace Velreto.Client.Tests
                 Assert.True(Find<RadioButton>(form.CurrentSection.FindQuestion("B0100"), "B0100_1").Visible);
                 ClickTab(form, "E");
                 Assert.False(Find<RadioButton>(form.CurrentSection.FindQuestion("E0800"), "E0800_2").Visible);
+                ClickTab(form, "C");
+                Assert.False(Find<RadioButton>(form.CurrentSection.FindQuestion("C0700"), "C0700_1").Visible);
                 history.CloseScreen();
             }
         }

@@ -951,17 +951,14 @@ namespace Velreto.Client.MDS3
             //a recursive search
             for (int i = 0; i < pParent.Controls.Count; i++)
             {
-                // A matching control is not searched further, so matching children inside it are
-                // skipped.
+                // A matching control is searched further too, so the inputs inside a panel named
+                // for the same question are found.
                 if (pParent.Controls[i].AccessibleName == pQuestionID)
                 {
                     //Found something
                     mlstFoundControls.Add(pParent.Controls[i]);
                 }
-                else
-                {
-                    RecurseControlsByAccessibleName(pParent.Controls[i], pQuestionID);
-                }
+                RecurseControlsByAccessibleName(pParent.Controls[i], pQuestionID);
             }
         }
 
