@@ -115,7 +115,7 @@ namespace Velreto.Client.MDS3.Questions
             // 
             // O0600A
             // 
-            this.O0600A.AccessibleName = "O0600A";
+            this.O0600A.AccessibleName = "O0600";
             this.O0600A.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.O0600A.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.O0600A.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

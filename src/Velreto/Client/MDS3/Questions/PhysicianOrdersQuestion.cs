@@ -126,7 +126,7 @@ namespace Velreto.Client.MDS3.Questions
             // 
             // O0700A
             // 
-            this.O0700A.AccessibleName = "O0700A";
+            this.O0700A.AccessibleName = "O0700";
             this.O0700A.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.O0700A.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.O0700A.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
