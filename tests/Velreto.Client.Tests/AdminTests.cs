@@ -280,6 +280,21 @@ namespace Velreto.Client.Tests
                 Assert.Equal("Rates reviewed in October", Field<TextBox>(form, "txtNotes").Text);
                 Assert.Equal("Okafor", Field<TextBox>(form, "txtLastName").Text);
             }
+            // Claim Parameters is on only while the plan's stored claim form is chosen: not for another form clicked again, and on again for the stored one
+            plan.xClaimFormID = 2;
+            using (FormInsuranceEdit form = new FormInsuranceEdit(plan, 3, "Edit", 32, ref dsFull))
+            {
+                form.Show();
+                ComboBox claimForm = Field<ComboBox>(form, "cmbClaimForm");
+                Button parameters = Field<Button>(form, "btnClaimParameters");
+                Assert.True(parameters.Enabled);
+                claimForm.SelectedValue = 1;
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(claimForm, new object[] { EventArgs.Empty });
+                Assert.False(parameters.Enabled);
+                claimForm.SelectedValue = 2;
+                Assert.True(parameters.Enabled);
+            }
+            plan.xClaimFormID = 0;
             // its Memory Care subplan: the revenue code chosen with Select... (the chooser's list filtered to 04) comes back when the dialog opens again
             Velreto.Client.Common.NodeInsurance subplan = new Velreto.Client.Common.NodeInsurance("Memory Care") { InsuranceID = 33, ParentID = 32, xInsuranceID = 4 };
             plan.Nodes.Add(subplan);

@@ -2055,7 +2055,6 @@ namespace Velreto.Client.Admin
 				}
 				else
 				{
-					this.xClaimFormID = Convert.ToInt32(drv["xClaimFormID"]);
 					this.btnClaimParameters.Enabled = false;
 				}
 				if (Convert.ToInt32(drv["UseSummaryBilling"]) == 1)
