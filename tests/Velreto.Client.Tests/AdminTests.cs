@@ -708,6 +708,22 @@ namespace Velreto.Client.Tests
                 Assert.Equal("", form.dtMatch.Select("Username = 'ccole'").Single()["CUsername"]);
                 Assert.Equal(13, form.dtMatch.Select("CUsername = 'carl.c' AND Username = ''").Single()["CUserID"]);
             }
+            // a save the server fails keeps the No Clinical Access tick of the confirmed financial-only row
+            using (frmUserMatching form = new frmUserMatching())
+            {
+                form.Show();
+                form.Initialize(UserMatches());
+                Telerik.WinControls.UI.RadGridView grid = Field<Telerik.WinControls.UI.RadGridView>(form, "rgvData");
+                Func<Telerik.WinControls.UI.GridViewRowInfo> ccole = () => grid.Rows.Single(r => ((DataRowView)r.DataBoundItem)["Username"].ToString() == "ccole");
+                ccole().Cells["Confirm"].Value = true;
+                ccole().Cells["Dismiss"].Value = true;
+                string url = Cache.URL;
+                Cache.URL = "http://127.0.0.1:1";
+                try { using (Timer closer = CloseMessageBoxes()) Click(form, "btnSave"); }
+                finally { Cache.URL = url; }
+                Assert.Equal(true, form.dtMatch.Select("Username = 'ccole'").Single()["Dismiss"]);
+                Assert.Equal(true, ccole().Cells["Dismiss"].Value);
+            }
         }
 
         private static DataTable OpenStateRates(out frmMedicaidStateRate dialog)

@@ -230,9 +230,9 @@ namespace Velreto.Client.Admin
                 Velreto.Client.Common.frmUnityError unityfError = new Velreto.Client.Common.frmUnityError();
                 unityfError.Initialize(ex);
                 unityfError.ShowDialog();
-                // On failure the table that was sent is restored. Then the AcceptMatch/Dismiss
-                // flags that ReadGrid set are cleared, so that the next save reads them again from
-                // the grid.
+                // On failure the table that was sent is restored. Then the AcceptMatch flags that
+                // ReadGrid set are cleared, so that the next save reads them again from the grid's
+                // Confirm ticks; the Dismiss ticks stay in the bound table.
                 this.dtMatch = toUni.Tables[0].Copy();
                 this.ResetTrueFalse();
                 this.RefreshMatchData();
@@ -381,12 +381,12 @@ namespace Velreto.Client.Admin
 
         private void ResetTrueFalse()
         {
-            // This clears every set flag, including any that came from the server.
-            DataRow[] rows = dtMatch.Select("AcceptMatch = 1 OR Dismiss = 1");
+            // This clears every AcceptMatch flag, including any that came from the server. Dismiss
+            // stays: the grid's No Clinical Access column is bound to it and holds the user's ticks.
+            DataRow[] rows = dtMatch.Select("AcceptMatch = 1");
             foreach (DataRow row in rows)
             {
                 row["AcceptMatch"] = false;
-                row["Dismiss"] = false;
             }
             dtMatch.AcceptChanges();
         }
