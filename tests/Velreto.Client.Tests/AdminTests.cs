@@ -1615,6 +1615,17 @@ namespace Velreto.Client.Tests
                 PanelMedicalFacilityAdmin detail = again.Controls.OfType<PanelMedicalFacilityAdmin>().Single(p => p.Visible);
                 Assert.Equal("(937) 555-0777", Field<TextBox>(detail, "txtPhone1").Text);
                 Assert.Equal("7 River Road", Field<TextBox>(detail, "txtAddress1").Text);
+                // the panel that showed it (Edit), started afresh for a new facility (Initialize()) and saved, adds that one and leaves this one
+                Click(again, "btnEdit");
+                detail.Initialize();
+                Field<TextBox>(detail, "txtName").Text = "Hilltop Clinic";
+                Field<TextBox>(detail, "txtPhone1").Text = "";
+                Click(detail, "btnSave");
+                list = Field<DataView>(again, "dvData");
+                Assert.Single(list.Cast<DataRowView>(), r => r["Name"].ToString() == "Hilltop Clinic");
+                row = Enumerable.Range(0, list.Count).Single(i => list[i]["Name"].ToString() == "Riverside Lab");
+                Field<Velreto.Client.Common.DataGridViewCustom>(again, "dgContacts").SelectGridRowByIndex(row);
+                Assert.Equal("(937) 555-0777", Field<TextBox>(again.Controls.OfType<PanelMedicalFacilityAdmin>().Single(p => p.Visible), "txtPhone1").Text);
 
                 using (Timer closer = AnswerYes())
                     Click(again, "btnDelete");

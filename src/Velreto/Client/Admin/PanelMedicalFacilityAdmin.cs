@@ -363,6 +363,8 @@ namespace Velreto.Client.Admin
 		{
 			//Clear any existing data
 			ds.Clear();
+			MedicalFacilityID = 0;
+			PhoneNumberID1 = PhoneNumberID2 = PhoneNumberID3 = PhoneNumberID4 = PhoneNumberID5 = 0;
 
 			//Type
 			cmbType.DataSource = ((PanelFacilityContact)Parent).ds.Tables["xExternalOrgUnit"];
