@@ -427,7 +427,7 @@ namespace Velreto.Client.Common
             }
 
             // A click on the bar under the mouse goes to BarClicked.
-            if (mblnIsLoaded && mCurrentMouseOverBar != null && mCurrentMouseOverBar.Dimensions.Contains(e.Location) && BarClicked != null)
+            if (mblnIsLoaded && mCurrentMouseOverBar != null && IsMouseInRectangle(mCurrentMouseOverBar.Dimensions) && BarClicked != null)
             {
                 BarClicked(mCurrentMouseOverBar);
             }
