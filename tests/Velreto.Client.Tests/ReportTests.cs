@@ -260,6 +260,14 @@ namespace Velreto.Client.Tests
             CtrlCPMeetingSelector meeting = new CtrlCPMeetingSelector();
             meeting.Initialize(definition.DocumentElement);
             Assert.Equal("Meeting required", meeting.IsValid());
+
+            // a required payor: the label reads "All / All" until one is chosen
+            definition.LoadXml("<Parameter type=\"Payor1\" name=\"Insurance Payor\" required=\"1\" />");
+            CtrlInsurancePayorDisplay payor = new CtrlInsurancePayorDisplay();
+            payor.Initialize(definition.DocumentElement);
+            Assert.Equal("Insurance Payor required", payor.IsValid());
+            payor.SetResult("<Parameter name=\"Insurance Payor\" MasterID=\"1\" MasterText=\"Medicare A\" PayorID=\"11\" PayorText=\"Medicare Part A\" />");
+            Assert.Equal("", payor.IsValid());
         }
 
         [Fact]

@@ -510,7 +510,7 @@ namespace Velreto.Client.Report
             // An empty string means the value is acceptable.
             if (Required == 1)
             {
-                if (this.lblInsuranceName.Text.Length == 0)
+                if (this.InsuranceID == int.MinValue)
                 {
                     Msg = this.groupBox1.Text + " required";
                 }
