@@ -117,7 +117,16 @@ namespace Velreto.Client.Tests
                 ClickTab(form, "Z");
                 Assert.Equal("R. Nurse, RN", form.CurrentSection.FindQuestion("Z0500A").GetAnswer("Z0500A"));
                 Assert.Equal("R. Nurse, RN", Find<TextBox>(form.CurrentSection.FindQuestion("Z0500A"), "Z0500A").Text);
+                MDS3PageBase page = form.CurrentSection.Pages[0];
                 history.CloseScreen();
+
+                // A dropdown built from its answer list holds "<code>. <text>" items; a loaded code shows its item.
+                MDS3QuestionBase days = new MDS3QuestionBase(page);
+                MDS3Question q = new MDS3Question("T0100", "Days", AnswerListStyle.Dropdown);
+                q.AvailableAnswers.Add(new MDS3Answer("2", "Two days"));
+                days.Initialize(q);
+                days.SetAnswer("T0100", "2");
+                Assert.Equal("2. Two days", Find<ComboBox>(days, "T0100").SelectedItem);
             }
         }
 

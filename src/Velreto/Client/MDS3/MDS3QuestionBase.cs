@@ -622,7 +622,14 @@ namespace Velreto.Client.MDS3
                     }
                     else if (ctl is CustomComboBox)
                     {
-                        ((CustomComboBox)ctl).SelectedItem = sVal; // sVal may be "" to set the control blank style
+                        // Built dropdowns hold "<code>. <text>" items, so the saved code selects the
+                        // item it begins; bare-code items and "-" match sVal itself.
+                        object oItem = sVal;
+                        foreach (object oEntry in ((CustomComboBox)ctl).Items)
+                        {
+                            if (oEntry.ToString().StartsWith(sVal + ". ")) oItem = oEntry;
+                        }
+                        ((CustomComboBox)ctl).SelectedItem = oItem; // sVal may be "" to set the control blank style
                     }
                     else if (ctl is TextBox)
                     {
