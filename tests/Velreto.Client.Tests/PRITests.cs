@@ -84,6 +84,13 @@ namespace Velreto.Client.Tests
                 Field<CheckBoxList>(reopened, "cblIV23").SetChecked("2", true);
                 Assert.True(reopened.Initialize(1, false));
                 Assert.Equal(new object[] { "4" }, Field<CheckBoxList>(reopened, "cblIV23").GetChecked().ToArray());
+
+                // A rating picked over the saved one replaces it, on screen and in what is saved.
+                Click(reopened, "btnEdit");
+                Field<CheckBoxList>(reopened, "cblIV23").SetChecked("5", true);
+                Click(reopened, "btnSave");
+                Assert.True(reopened.Initialize(1, false));
+                Assert.Equal(new object[] { "5" }, Field<CheckBoxList>(reopened, "cblIV23").GetChecked().ToArray());
             }
         }
 

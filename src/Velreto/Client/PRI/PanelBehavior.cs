@@ -323,11 +323,11 @@ namespace Velreto.Client.PRI
 			dsPRIBeh = objPRI.GetPRIBeh(PRIID, ((ClientContext)Cache.GetCacheObject("ClientContext")).EpisodeID, ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
 			// The lists are filled only once, so calling Initialize again on the same panel does
-			// not add duplicate options. The designer sets radio mode, and this block changes it
-			// to checkbox mode.
+			// not add duplicate options. Each rating takes one value, so checking one unchecks
+			// the others.
 			if(cblIV23.Count == 0)
 			{
-				cblIV23.ListType = CheckBoxListType.Standard;
+				cblIV23.ListType = CheckBoxListType.Exclusive;
 				cblIV23.LabelSize = 2;
 				// Each scored option has a value of "1" to "5". Rows passed true with an empty
 				// value hold the wrapped text of the option above them. Only valued rows are
@@ -342,7 +342,7 @@ namespace Velreto.Client.PRI
 				cblIV23.AddItem("Patient at level #4 above, but does not fulfill the active treatment and psychiatric", false, false, "5", "5");
 				cblIV23.AddItem("assessment qualifiers (in the instructions).", true, false, "", " ");
 
-				cblIV24.ListType = CheckBoxListType.Standard;
+				cblIV24.ListType = CheckBoxListType.Exclusive;
 				cblIV24.LabelSize = 2;
 				cblIV24.AddItem("None during the past four weeks.", false, false, "1", "1");
 				cblIV24.AddItem("Unpredictable aggression during the past four weeks (whether mild or extreme), but not", false, false, "2", "2");
@@ -355,7 +355,7 @@ namespace Velreto.Client.PRI
 				cblIV24.AddItem("Patient is at level #4 above, but does not fulfill the active treatment and psychiatric", false, false, "5", "5");
 				cblIV24.AddItem("assessment qualifiers (in the instructions).", true, false, "", " ");
 
-				cblIV25.ListType = CheckBoxListType.Standard;
+				cblIV25.ListType = CheckBoxListType.Exclusive;
 				cblIV25.LabelSize = 2;
 				cblIV25.AddItem("No infantile or socially inappropriate behavior, whether or not disruptive, during the past", false, false, "1", "1");
 				cblIV25.AddItem("four weeks.", true, false, "", " ");
@@ -365,7 +365,7 @@ namespace Velreto.Client.PRI
 				cblIV25.AddItem("Patient is at level #4 above, but does not fulfill the active treatment and psychiatric", false, false, "5", "5");
 				cblIV25.AddItem("assessment qualifiers (in instructions).", true, false, "", " ");
 
-				cblIV26.ListType = CheckBoxListType.Standard;
+				cblIV26.ListType = CheckBoxListType.Exclusive;
 				cblIV26.LabelSize = 2;
 				// This rating has only the values "1" to "3".
 				cblIV26.AddItem("Yes", false, false, "1", "1");
