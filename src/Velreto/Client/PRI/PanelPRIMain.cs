@@ -684,7 +684,7 @@ namespace Velreto.Client.PRI
                 else
                 {
                     // Any result that is not a number is treated as a message from the server. It
-                    // is shown as-is, and the panel is not reloaded.
+                    // is shown as-is and the new row is rejected, and the panel is not reloaded.
                     try
                     {
                         // Set the selected row on a successful save
@@ -693,6 +693,7 @@ namespace Velreto.Client.PRI
                     catch
                     {
                         MessageBox.Show(sSaveNew);
+                        dsPRI.RejectChanges();
                         return;
                     }
                     // reload the PRI dataset so new rows have the incrimented PK's
