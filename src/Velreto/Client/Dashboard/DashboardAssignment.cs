@@ -42,9 +42,9 @@ namespace Velreto.Client.Dashboard
         public int DashboardID
         {
             get { return _dashboardID; }
-            // Every setter marks the item as updated even when the value is unchanged, and this
-            // also overrides a pending Add or Delete.
-            set { _action = EditAction.Update; _dashboardID = value; }
+            // Every setter marks the item as updated even when the value is unchanged. A pending Add
+            // stays Add; a pending Delete is overridden, so a dashboard picked after Clear keeps it.
+            set { if (_action != EditAction.Add) _action = EditAction.Update; _dashboardID = value; }
         }
         public int Section
         {
@@ -54,7 +54,7 @@ namespace Velreto.Client.Dashboard
             }
             set
             {
-                _action = EditAction.Update;
+                if (_action != EditAction.Add) _action = EditAction.Update;
                 _sectionID = value;
             }
         }
@@ -114,7 +114,7 @@ namespace Velreto.Client.Dashboard
             }
             set
             {
-                _action = EditAction.Update;
+                if (_action != EditAction.Add) _action = EditAction.Update;
                 _subsectionID = value;
             }
         }
@@ -126,7 +126,7 @@ namespace Velreto.Client.Dashboard
             }
             set
             {
-                _action = EditAction.Update;
+                if (_action != EditAction.Add) _action = EditAction.Update;
                 _subsectionName = value;
             }
         }
@@ -138,21 +138,21 @@ namespace Velreto.Client.Dashboard
             }
             set
             {
-                _action = EditAction.Update;
+                if (_action != EditAction.Add) _action = EditAction.Update;
                 _dashName = value;
             }
         }
         public int Default
         {
             get { return _default; }
-            set { _action = EditAction.Update; _default = value; }
+            set { if (_action != EditAction.Add) _action = EditAction.Update; _default = value; }
         }
 
         private string mstrAdditionalInfo = String.Empty;
         public string AdditionalInfo
         {
             get { return mstrAdditionalInfo; }
-            set { _action = EditAction.Update; mstrAdditionalInfo = value; }
+            set { if (_action != EditAction.Add) _action = EditAction.Update; mstrAdditionalInfo = value; }
         }
 
         public DashboardAssignment()
