@@ -9,6 +9,7 @@ namespace Velreto.Client.Dashboard
     public class DashboardAssignment : IComparable<DashboardAssignment>
     {
         private EditAction _action = EditAction.NoChange;
+        private EditAction _actionBeforeDelete = EditAction.NoChange;
         private int _dashboardID;
         private int _sectionID = 0;
         private int _subsectionID;
@@ -189,16 +190,18 @@ namespace Velreto.Client.Dashboard
 
         public void Delete()
         {
+            if (_action != EditAction.Delete)
+                _actionBeforeDelete = _action;
             _action = EditAction.Delete;
         }
         /// <summary>
-        /// Undoes only a pending delete. The state becomes Update rather than the state before
-        /// Delete, so an unchanged or newly added item is afterwards treated as updated.
+        /// Undoes only a pending delete, restoring the state before Delete, so a newly added item
+        /// is still inserted.
         /// </summary>
         public void Cancel()
         {
             if (_action == EditAction.Delete)
-                _action = EditAction.Update;
+                _action = _actionBeforeDelete;
         }
         /// <summary>
         /// Unlike the constructors, this marks the item as new so a save pass inserts it instead of
@@ -308,10 +311,11 @@ namespace Velreto.Client.Dashboard
             result._subsectionID = _subsectionID;
             result._subsectionName = _subsectionName;
             // Default is reset instead of copied, so a clone always reports 0 whatever the source
-            // held, while Action is copied as is.
+            // held, while Action (and the state a Cancel restores) is copied as is.
             result._default = 0; // this is client-side only, do not save to server
             result.mstrAdditionalInfo = mstrAdditionalInfo; 
             result._action = _action;
+            result._actionBeforeDelete = _actionBeforeDelete;
             return result;
         }
        
