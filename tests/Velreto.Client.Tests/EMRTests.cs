@@ -735,6 +735,30 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
+        public void WorkflowConditionsAddedThenCancelledLeaveTheCallersConditionsAsTheyWere()
+        {
+            XmlDocument conditions = new XmlDocument();   // the event's conditions, as CtrlEMRWFEvent hands them in
+            conditions.LoadXml("<Conditions><Condition TestType=\"Event\" Test=\"/EventData/DocumentTypeID/text()\" TestDesc=\"DocumentTypeID\" Operator=\"=\" Value=\"2\" ValueType=\"Text\" ValueDesc=\"2\" /></Conditions>");
+            string before = conditions.OuterXml;
+            frmEMRWFEventCondtional form = new frmEMRWFEventCondtional();
+            form.Initialize(conditions, DocumentSavedEvent(), EventFields());
+            Field<Velreto.Client.Common.VelretoButton>(form, "btnAddCondition").PerformClick();
+            Assert.Equal(2, Field<Panel>(form, "panel1").Controls.Count);
+            Timer yes = new Timer();   // "discard your changes?" Yes
+            yes.Interval = 200;
+            yes.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick();
+            };
+            yes.Start();
+            Field<Velreto.Client.Common.VelretoButton>(form, "btnCancel").PerformClick();
+            yes.Dispose();
+            Assert.Equal(DialogResult.Cancel, form.DialogResult);
+            Assert.Equal(before, conditions.OuterXml);
+        }
+
+        [Fact]
         public void EventDataKeepsEveryFieldAndTheEpisode()
         {
             XmlDocument xd = new XmlDocument();

@@ -81,19 +81,20 @@ namespace Velreto.Client.EMR
         }
 
         /// <summary>
-        /// Caller-supplied mode: BaseDoc is the caller's own XmlDocument, not a copy, so adding and
-        /// deleting rows change it in place. The -1 workflow ID keeps Save away from the server.
+        /// Caller-supplied mode: BaseDoc is a copy of the caller's XmlDocument, so adding and
+        /// deleting rows leave the caller's own document as it was. The -1 workflow ID keeps Save
+        /// away from the server.
         /// </summary>
         public void Initialize(XmlDocument inConditions, DataRow drEvent, DataSet dsEventFields)
         {
             Visible = false;
-            BaseDoc = inConditions;
+            BaseDoc = (XmlDocument)inConditions.Clone();
             this.dsEventFields = dsEventFields;
             this.drEvent = drEvent;
             this.EMRWFWorkflowID = -1;
 
             // Same blank-row substitution as the server overload; LoadXml replaces the content of
-            // the caller's document.
+            // the copy.
             if (!BaseDoc.ChildNodes[0].HasChildNodes)
             {
                 BaseDoc.LoadXml("<Conditions><Condition TestType=\"\" Test=\"\" TestDesc=\"\" Operator=\"\" Value=\"\" ValueType=\"\" ValueDesc=\"\" /></Conditions>");
@@ -413,8 +414,8 @@ namespace Velreto.Client.EMR
             {
                 if (this.EMRWFWorkflowID == -1)
                 {
-                    // BaseDoc is the caller's document as it stands after any add or delete made
-                    // in this dialog.
+                    // BaseDoc is this dialog's copy as it stands after any add or delete made in
+                    // it; the caller's own document is left as it was.
                     Conditions = BaseDoc;
                 }
                 DialogResult = DialogResult.Cancel;
