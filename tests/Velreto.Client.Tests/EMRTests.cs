@@ -403,6 +403,8 @@ namespace Velreto.Client.Tests
                 {
                     assign.Initialize(3, summary, forms, null);
                     Field<ListBox>(assign, "lstROFields").SelectedItem = "txtLastWeight";
+                    Field<Velreto.Client.Common.CustomComboBox>(assign, "cmbForm").SelectedIndex = 0;   // the first form lists its fields too
+                    Assert.NotEmpty(Field<Velreto.Client.Common.CustomComboBox>(assign, "cmbField").Items);
                     Field<Velreto.Client.Common.CustomComboBox>(assign, "cmbForm").SelectedValue = 2;
                     Field<Velreto.Client.Common.CustomComboBox>(assign, "cmbField").SelectedItem = "Weight";
                     Field<Velreto.Client.Common.CustomComboBox>(assign, "cmbMinimumStatus").SelectedValue = 20;

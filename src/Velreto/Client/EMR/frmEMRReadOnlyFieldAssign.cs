@@ -196,6 +196,9 @@ namespace Velreto.Client.EMR
             this.cmbForm.DataSource = this.dvDocs;
             this.cmbForm.DisplayMember = "Description";
             this.cmbForm.ValueMember = "DocumentTypeID";
+            // No form until a read-only field is picked, so that picking one mapped from the first
+            // form changes the selection and lists that form's fields.
+            this.cmbForm.SelectedIndex = -1;
 
             this.cmbMinimumStatus.DataSource = null;
             this.cmbMinimumStatus.DataSource = this.dtDocumentStatus;
@@ -221,7 +224,9 @@ namespace Velreto.Client.EMR
         /// <param name="e">e.</param>
         private void cmbForm_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.cmbForm.SelectedIndex > 0)
+            // The list has no blank entry, so index 0 is the first form. Binding the list selects
+            // it before any read-only field is picked, and that is no choice of the user's.
+            if (this.cmbForm.SelectedIndex > -1 && this.lstROFields.SelectedIndex > -1)
             {
                 // Marks the dialog dirty when the chosen form differs from the stored mapping.
                 // With no stored mapping the lookup throws, and the catch counts the choice as a
