@@ -427,6 +427,25 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
+        public void LinkLabelWithNoLinkTypeChosenIsRefusedWithAMessage()
+        {
+            DataTable types = new DataTable();
+            types.Columns.Add("DocumentTypeID", typeof(int));
+            types.Columns.Add("Description");
+            types.Columns.Add("LLFields");
+            DataView forms = new DataView(types);
+            types.Rows.Add(3, "Monthly Nursing Summary", "<LinkField Name=\"lnkWeights\" ClassName=\"CtrlEMRLinkLabel\" />");
+            using (frmEMRLinkLabelFieldAssign assign = new frmEMRLinkLabelFieldAssign())
+            {
+                assign.Initialize(3, forms[0], forms, null);
+                Field<ListBox>(assign, "lstLLFields").SelectedItem = "lnkWeights";   // not mapped yet: no link type chosen
+                Assert.Equal(-1, Field<ComboBox>(assign, "cmbLinkType").SelectedIndex);
+                using (CloseModalsSoon())
+                    Assert.False((bool)typeof(frmEMRLinkLabelFieldAssign).GetMethod("isValid", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(assign, null));
+            }
+        }
+
+        [Fact]
         public void DashboardAssignmentsShowTheFacilitySectionsAndTheDashboardAssignedThere()
         {
             using (Form host = new Form())

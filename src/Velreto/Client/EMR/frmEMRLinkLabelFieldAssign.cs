@@ -173,8 +173,7 @@ namespace Velreto.Client.EMR
             {
                 msg += "You must select the \"Link Type\" the for the Link Label\n\r";
             }
-
-            if ((int)((DataRowView)cmbLinkType.SelectedItem)["NeedsFunction"] == 1)
+            else if ((int)((DataRowView)cmbLinkType.SelectedItem)["NeedsFunction"] == 1)
             {
                 if (cmbDocument.SelectedIndex < 0)
                 {
