@@ -112,6 +112,8 @@ using Velreto.Server;
                 ff.Initialize(NodeConditions, drEvent, dsEventFields);
                 ff.Visible = false;
                 ff.StartPosition = FormStartPosition.CenterParent;
+                // Mono disables a form whose handle exists when its modal loop starts (Initialize showed it): enable it once shown.
+                ff.VisibleChanged += delegate { if (ff.Visible) ff.Enabled = true; };
                 ff.ShowDialog(this.ParentForm);
                 // Only OK replaces the working copy. Cancelling keeps the conditions from before
                 // the dialog opened.

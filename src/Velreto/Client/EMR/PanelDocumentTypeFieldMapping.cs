@@ -75,6 +75,8 @@ namespace Velreto.Client.EMR
             Form frm = CreateAssign((int)drType["DocumentTypeID"], drType, new DataView(dtTypes, "", "Description", DataViewRowState.CurrentRows));
             frm.Visible = false;
             frm.StartPosition = FormStartPosition.CenterParent;
+            // Mono disables a form whose handle exists when its modal loop starts (Initialize showed it): enable it once shown.
+            frm.VisibleChanged += delegate { if (frm.Visible) frm.Enabled = true; };
             frm.ShowDialog(ParentForm);
         }
     }

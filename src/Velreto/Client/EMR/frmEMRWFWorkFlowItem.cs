@@ -123,6 +123,8 @@ namespace Velreto.Client.EMR
             // form that is already visible.
             form.Visible = false;
 			form.StartPosition = FormStartPosition.CenterParent;
+            // Mono disables a form whose handle exists when its modal loop starts (Initialize showed it): enable it once shown.
+            form.VisibleChanged += delegate { if (form.Visible) form.Enabled = true; };
             form.ShowDialog(this);
 		}
 
