@@ -427,7 +427,7 @@ namespace Velreto.Client.Tests
         }
 
         [Fact]
-        public void LinkLabelWithNoLinkTypeChosenIsRefusedWithAMessage()
+        public void LinkLabelWithNoLinkTypeChosenIsRefusedWithAMessageAndTheFirstLinkTypeCanBeSaved()
         {
             DataTable types = new DataTable();
             types.Columns.Add("DocumentTypeID", typeof(int));
@@ -442,6 +442,8 @@ namespace Velreto.Client.Tests
                 Assert.Equal(-1, Field<ComboBox>(assign, "cmbLinkType").SelectedIndex);
                 using (CloseModalsSoon())
                     Assert.False((bool)typeof(frmEMRLinkLabelFieldAssign).GetMethod("isValid", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(assign, null));
+                Field<ComboBox>(assign, "cmbLinkType").SelectedIndex = 0;   // the list's first link type
+                Assert.True(Field<Control>(assign, "btnSave").Enabled);
             }
         }
 

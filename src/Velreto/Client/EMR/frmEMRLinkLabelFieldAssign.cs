@@ -117,8 +117,9 @@ namespace Velreto.Client.EMR
 
         private void cmbLinkType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Index 0 is handled like no selection: both only clear the document choice.
-            if (cmbLinkType.SelectedIndex > 0)
+            // The list has no blank entry, so index 0 is the first link type; binding the list
+            // selects it before any link label is picked, and that is no choice of the user's.
+            if (cmbLinkType.SelectedIndex > -1 && lstLLFields.SelectedIndex > -1)
             {
                 // If the field has no saved mapping, the comparison throws and the change counts
                 // as dirty.
@@ -609,8 +610,9 @@ namespace Velreto.Client.EMR
 
         private void cmbDocument_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Index 0 is handled like no selection: status and rule are turned off.
-            if (cmbDocument.SelectedIndex > 0)
+            // The list has no blank entry, so index 0 is the first form; binding the list selects
+            // it before any link label is picked, and that is no choice of the user's.
+            if (cmbDocument.SelectedIndex > -1 && lstLLFields.SelectedIndex > -1)
             {
                 try
                 {
