@@ -1603,6 +1603,12 @@ namespace Velreto.Client.Tests
                     Field<TextBox>(added, box).DataBindings[0].WriteValue();
                 Field<ComboBox>(added, "cmbPhone1").SelectedIndex = 1;
                 Field<TextBox>(added, "txtPhone1").Text = "9375550777";
+                // the same phone type picked again in another combo is taken back on leaving it
+                ComboBox phone2 = Field<ComboBox>(added, "cmbPhone2");
+                phone2.SelectedIndex = 1;
+                using (Timer closer = CloseMessageBoxes())
+                    typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(phone2, new object[] { EventArgs.Empty });
+                Assert.Equal(0, phone2.SelectedIndex);
                 Click(added, "btnSave");
 
                 PanelFacilityContact again = new PanelFacilityContact();

@@ -1349,7 +1349,7 @@ namespace Velreto.Client.Admin
 		{
 			//validate that there are no duplicates
 			foreach(Control ctl in this.grpPhone.Controls)
-				if(ctl.GetType().ToString().Equals("System.Windows.Forms.ComboBox") && !((ComboBox)sender).Text.Equals(""))
+				if(ctl is ComboBox && !((ComboBox)sender).Text.Equals(""))
 					if(ctl.Equals(sender) == false)
 						if(((ComboBox)ctl).Text.Equals(((ComboBox)sender).Text))
 						{

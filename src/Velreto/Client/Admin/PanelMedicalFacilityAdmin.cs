@@ -1145,7 +1145,7 @@ namespace Velreto.Client.Admin
 			foreach (Control comp in grpPhone.Controls) 
 			{
 				// checks for duplicate phone numbers in the phone combo box's
-				if (comp.GetType().ToString().Equals("System.Windows.Forms.ComboBox") && !((ComboBox)sender).Text.Equals("") && !comp.Equals(sender) && ((ComboBox)comp).Text.Equals(((ComboBox)sender).Text))
+				if (comp is ComboBox && !((ComboBox)sender).Text.Equals("") && !comp.Equals(sender) && ((ComboBox)comp).Text.Equals(((ComboBox)sender).Text))
 				{
 					// Display message if duplicate number is found then clear combo box entry.
 					MessageBox.Show(((ComboBox)sender).Text + " has already been entered.  Please enter a different number.");
