@@ -1623,6 +1623,12 @@ namespace Velreto.Client.Tests
                 Assert.Equal("7 River Road", Field<TextBox>(detail, "txtAddress1").Text);
                 // the panel that showed it (Edit), started afresh for a new facility (Initialize()) and saved, adds that one and leaves this one
                 Click(again, "btnEdit");
+                // a save the server fails leaves it in edit mode
+                string url = Cache.URL;
+                Cache.URL = "http://127.0.0.1:1";
+                try { using (Timer closer = CloseMessageBoxes()) Click(detail, "btnSave"); }
+                finally { Cache.URL = url; }
+                Assert.True(detail.EditMode);
                 detail.Initialize();
                 Field<TextBox>(detail, "txtName").Text = "Hilltop Clinic";
                 Field<TextBox>(detail, "txtPhone1").Text = "";

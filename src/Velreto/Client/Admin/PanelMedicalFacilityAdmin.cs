@@ -1325,6 +1325,7 @@ namespace Velreto.Client.Admin
 					}
 				}
 				m =  new Velreto.Server.Maintenance();
+				int savedid = 0;
 
 				try
 				{
@@ -1333,7 +1334,7 @@ namespace Velreto.Client.Admin
                     // tables built above.
                     if (ds.HasChanges())
                     {
-                        medicalfacilityid = m.SetFacilityContacts(ds.GetChanges(), ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
+                        savedid = m.SetFacilityContacts(ds.GetChanges(), ((SecurityContext)Velreto.Client.Cache.GetCacheObject("SecurityContext")).GenerateKey());
                     }
                     // AddressUpdate and AddressDelete are removed after every attempt, including
                     // failed ones (see finally). The next save adds them again, and adding a table
@@ -1355,10 +1356,11 @@ namespace Velreto.Client.Admin
 					if(ds.Tables.Contains("AddressDelete"))
 						ds.Tables.Remove("AddressDelete");
 				}
-				// A positive facility ID returned by the server means the save succeeded. If
-				// nothing was sent, the ID from Initialize is kept.
-				if(medicalfacilityid > 0)
+				// A positive facility ID returned by the server means the save succeeded. If the
+				// call failed or nothing was sent, the ID from Initialize is kept and edit mode stays.
+				if(savedid > 0)
 				{
+					medicalfacilityid = savedid;
 					//Reset Edit Mode
 					editmode = false;
 					eSave(this,new System.EventArgs());
