@@ -272,6 +272,7 @@ namespace Velreto.Client.Tests
                 System.Drawing.Rectangle shown = contact.RectangleToClient(lastName.Parent.RectangleToScreen(lastName.Bounds));
                 Assert.True(lastName.Visible && !shown.IsEmpty && contact.ClientRectangle.Contains(shown), "Last Name at " + shown + " in " + contact.ClientRectangle);
                 lastName.Text = "Okafor";
+                Field<ComboBox>(form, "cmbMcrInsCode").SelectedIndex = -1;   // no Medicare insurance code chosen
                 using (Timer closer = CloseMessageBoxes())
                     Click(form, "btnUpdate");
             }

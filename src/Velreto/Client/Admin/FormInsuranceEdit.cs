@@ -1475,7 +1475,7 @@ namespace Velreto.Client.Admin
 					}
 					catch
 					{
-						dr["xMedicareInsuranceID"] = DBNull.Value;
+						dr["xMedicareInsuranceCodeID"] = DBNull.Value;
 					}
 					try
 					{
