@@ -359,6 +359,7 @@ namespace Velreto.Client.Tests
                 Assert.Equal(new[] { "Memory Care", "Respite Stay", "Hospice Suite" },
                     AllNodes(tree.Nodes).OfType<Velreto.Client.Common.NodeInsurance>().Single(n => n.InsuranceID == 32).Nodes.Cast<TreeNode>().Select(n => n.Text));
                 tree.SelectedNode = AllNodes(tree.Nodes).OfType<Velreto.Client.Common.NodeInsurance>().Single(n => n.InsuranceID == 31);
+                ((Velreto.Client.Common.NodeInsurance)tree.SelectedNode).xMedicareInsuranceID = 9;   // a code the list does not offer: the new plan's combo has no selection
                 using (Timer filler = new Timer { Interval = 200 })
                 {
                     filler.Tick += delegate

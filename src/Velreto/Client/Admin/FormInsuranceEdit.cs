@@ -1363,7 +1363,7 @@ namespace Velreto.Client.Admin
 					}
 					catch
 					{
-						dr["xMedicareInsuranceID"] = DBNull.Value;
+						dr["xMedicareInsuranceCodeID"] = DBNull.Value;
 					}
 					try
 					{
