@@ -72,6 +72,7 @@ namespace EMRDownload
                     
                     iFacilityID = System.Convert.ToInt32(n.Attributes["ID"].Value);
                     BaseStoragePath = n.Attributes["StorageDir"].Value;
+                    Directory.CreateDirectory(BaseStoragePath);
                     Log("Begin FacilityID: " + iFacilityID + " for WID: " + WorkStationID);
                     SetUpDirectories(n.Attributes["StorageDir"].Value, iFacilityID.ToString());
                     GenerateEncryptionKey(n.Attributes["Password"].Value);

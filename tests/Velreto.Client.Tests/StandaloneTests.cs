@@ -48,14 +48,14 @@ namespace Velreto.Client.Tests
         }
 
         /// <summary>
-        /// Runs EMRDownload.exe's Main once (in a folder of its own: the stand-in names the storage
-        /// folder EMRBackUp, which the share must already hold) and gives that folder.
+        /// Runs EMRDownload.exe's Main once (in a folder of its own, as a first run: the stand-in names
+        /// the storage folder EMRBackUp, which the download makes) and gives that folder.
         /// </summary>
         private static string Download()
         {
             if (workDir != null) return workDir;
             string dir = Path.Combine(Path.GetTempPath(), "standalone-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(dir, "EMRBackUp"));
+            Directory.CreateDirectory(dir);
             string before = Environment.CurrentDirectory;
             // The set's Clinician Appointments report lists those from yesterday for four days: one for tomorrow, whatever the day
             Velreto.Server.Careplan appointments = new Velreto.Server.Careplan();
