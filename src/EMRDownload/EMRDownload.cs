@@ -648,8 +648,6 @@ namespace EMRDownload
             Byte[] InitVector = System.Text.Encoding.ASCII.GetBytes(secretKey2.PadLeft(24,' '));
             CryptoStream cryptoStream = new CryptoStream (fileStream, tripleService.CreateEncryptor(Key,InitVector),CryptoStreamMode.Write);
             memStream.WriteTo(cryptoStream);
-            BinaryFormatter bf = new BinaryFormatter();
-            bf.Serialize(cryptoStream,memReader.ReadToEnd());
 
             cryptoStream.FlushFinalBlock();
             memReader.Close();

@@ -5,6 +5,8 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
+using System.Security.Cryptography;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
@@ -111,6 +113,13 @@ namespace Velreto.Client.Tests
             DataSet residents = new DataSet();
             residents.ReadXml(new XmlNodeReader(new GetData().ReadFile(Path.Combine(set, "ab/a.6neml"), Key(Password))));
             Assert.Equal(new[] { "Baker, Alice", "Cole, Bernard" }, residents.Tables["ResidentInfo"].Rows.Cast<DataRow>().Select(r => r["ResidentName"].ToString()).OrderBy(n => n).ToArray());
+            // The file holds that XML once and nothing after it.
+            string plain;
+            using (TripleDESCryptoServiceProvider des = new TripleDESCryptoServiceProvider())
+            using (StreamReader file = new StreamReader(new CryptoStream(File.OpenRead(Path.Combine(set, "ab/a.6neml")), des.CreateDecryptor(Encoding.ASCII.GetBytes(Key(Password).PadLeft(24)), Encoding.ASCII.GetBytes("ProtectorMyVector".PadLeft(24))), CryptoStreamMode.Read)))
+                plain = file.ReadToEnd();
+            using (XmlReader whole = XmlReader.Create(new StringReader(plain)))
+                while (whole.Read()) { }
 
             // The download is recorded on the server: a new request, then the same request finished.
             Assert.Contains("EMRBUDownloadProgressUpdate(EMRDownloadRequestID=0", server.Log);
