@@ -225,7 +225,7 @@ namespace EMRBackUpViewer
             {
                 key += txtPassword.Text;
             }
-            if (key.Length < 23)
+            while (key.Length < 23)
             {
                 key += txtPassword.Text;
             }

@@ -174,7 +174,7 @@ namespace EMRDownload
 				en_key += password;
 			}
 	
-			if(en_key.Length < 23)
+			while(password.Length > 0 && en_key.Length < 23)
 			{
                 en_key += password;
             }

@@ -299,7 +299,8 @@ namespace Velreto.Client.Tests
         public void OnlyTheSetsPasswordOpensIt()
         {
             string share = Share;
-            foreach (string password in new[] { "Wrong2026", Password })
+            Type download = Type.GetType("EMRDownload.EMRDownload, EMRDownload", true);
+            foreach (string password in new[] { "Wrong2026", "Maple", Password })
             {
                 using (EMRBackUpViewer.cmbFacility selector = new EMRBackUpViewer.cmbFacility())
                 {
@@ -309,6 +310,8 @@ namespace Velreto.Client.Tests
                     Assert.Equal(password == Password, (bool)Call(selector, "CheckPass"));
                     // The key is the password repeated to 23 characters, as the download made it.
                     Assert.Equal(Key(password), selector.key);
+                    download.GetMethod("GenerateEncryptionKey", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { password });
+                    Assert.Equal(selector.key, download.GetField("en_key", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null));
                 }
             }
         }

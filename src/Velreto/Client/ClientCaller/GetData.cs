@@ -586,7 +586,7 @@ namespace Velreto.Client.ClientCaller
 			{
 				temp += Password;
 			}
-			if (temp.Length < 23)
+			while (Password.Length > 0 && temp.Length < 23)
 			{
 				temp += Password;
 			}
