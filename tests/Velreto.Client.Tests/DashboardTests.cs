@@ -223,6 +223,19 @@ namespace Velreto.Client.Tests
             Assert.Equal("Count", ChartControlBase.GetChartFromRow(row).Mapping.DataSources.Single().yValue);
         }
 
+        /// <summary>A pie chart saved with point labels on and slices under 5% grouped: loading it keeps both.</summary>
+        [Fact]
+        public void PieChartSettings_PointLabelsAndGrouping_KeptOnLoad()
+        {
+            dsChart charts = new dsChart();
+            charts.EMRChart.Merge(new Velreto.Server.EMR().GetEMRChartList(((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()).Tables[0]);
+            dsChart.EMRChartRow row = charts.EMRChart.Cast<dsChart.EMRChartRow>().First(r => r.DisplayName == "Residents by Level of Care");
+            row.ChartDefinitions = row.ChartDefinitions.Replace("</chartcontainer>", "<settings showdatapoints=\"True\" mingroupingvalue=\"5\" /></chartcontainer>");
+            ChartContainer pie = (ChartContainer)ChartControlBase.GetChartFromRow(row);
+            Assert.True(pie.ShowDataPoints, "the saved point labels are shown");
+            Assert.Equal("5", pie.DundasChart.Series[0].GetAttribute("CollectedThreshold"));
+        }
+
         /// <summary>An assignment whose dashboard, subsection and questions hold markup characters is written and read back as typed.</summary>
         [Fact]
         public void AssignmentWithMarkupCharacters_ReadsBackAsTyped()

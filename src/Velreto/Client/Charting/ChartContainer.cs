@@ -344,13 +344,17 @@ namespace Velreto.Client.Charting
                 PieChartBaseSettings settings = new PieChartBaseSettings();
                 settings.Initialize(settingsdoc);
                 SetSettings(settings);
+                threshPercent = settings.MinGroupingValue;
+                displaypoints = settings.DisplayPointLabels;
+                displayPointsAsPercent = settings.GroupByPercent;
 
                 ShowDataPoints = displaypoints;
                 if (dundasChart.Series.Count > 0)
                     dundasChart.Series[0].CustomAttributes = 
-                        string.Format("CollectedThreshold={0},CollectedThresholdUsePercent={1}", 
+                        string.Format("CollectedThreshold={0},CollectedThresholdUsePercent={1},PieLabelStyle={2}", 
                             threshPercent,
-                            displayPointsAsPercent.ToString());
+                            displayPointsAsPercent.ToString(),
+                            settings.DataPointLabelPosition.ToString());
             }
         }
 
