@@ -236,6 +236,32 @@ namespace Velreto.Client.Tests
             Assert.Equal("5", pie.DundasChart.Series[0].GetAttribute("CollectedThreshold"));
         }
 
+        /// <summary>A pie chart of two sources, one area each: Display Point As Percent labels each area's slices against that area's own total.</summary>
+        [Fact]
+        public void PieChartSettings_PercentLabels_EachAreaAgainstItsOwnTotal()
+        {
+            dsChart charts = new dsChart();
+            charts.EMRChart.Merge(new Velreto.Server.EMR().GetEMRChartList(((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()).Tables[0]);
+            dsChart.EMRChartRow row = charts.EMRChart.Cast<dsChart.EMRChartRow>().First(r => r.DisplayName == "Residents by Level of Care");
+            row.ChartDefinitions = row.ChartDefinitions.Replace("</mapping>", "<source name=\"Admissions\" tablename=\"SummaryTab1\" reportid=\"2\" xvalue=\"LevelOfCare\" yvalue=\"Count\" ylabel=\"Admissions\" color=\"Empty\" allowdrilldown=\"0\" summaryFunction=\"None\"><sort></sort><filter></filter></source></mapping>");
+            ChartContainer pie = (ChartContainer)ChartControlBase.GetChartFromRow(row);
+            DataTable residents = new DataTable("SummaryTab1");
+            residents.Columns.Add("LevelOfCare", typeof(string));
+            residents.Columns.Add("Count", typeof(int));
+            DataTable admissions = residents.Clone();
+            residents.Rows.Add("Skilled", 1);
+            residents.Rows.Add("Assisted", 3);
+            admissions.Rows.Add("Skilled", 2);
+            admissions.Rows.Add("Assisted", 2);
+            pie.SetSeries("Residents", residents.Rows, "LevelOfCare", "Residents", pie.Mapping.DataSources[0]);
+            pie.SetSeries("Admissions", admissions.Rows, "LevelOfCare", "Admissions", pie.Mapping.DataSources[1]);
+            Velreto.Client.Charting.Admin.PieChartBaseSettings settings = new Velreto.Client.Charting.Admin.PieChartBaseSettings();
+            settings.DisplayPointAsPercent = true;
+            typeof(ChartContainer).GetMethod("SetSettings", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { settings.GetType() }, null).Invoke(pie, new object[] { settings });
+            Assert.Equal(new[] { "25%", "75%" }, pie.DundasChart.Series["Residents"].Points.Select(p => p.Label).ToArray());
+            Assert.Equal(new[] { "50%", "50%" }, pie.DundasChart.Series["Admissions"].Points.Select(p => p.Label).ToArray());
+        }
+
         /// <summary>An assignment whose dashboard, subsection and questions hold markup characters is written and read back as typed.</summary>
         [Fact]
         public void AssignmentWithMarkupCharacters_ReadsBackAsTyped()

@@ -554,17 +554,23 @@ namespace Velreto.Client.Charting
             if (areaIndex < dundasChart.Series.Count && areaIndex >= 0)
                 dundasChart.Series[areaIndex].CustomAttributes = attributes;
 
-            if (dundasChart.Series.Count > 0)
-                foreach (DataPoint point in dundasChart.Series[0].Points)
+            // The percent labels go on the same series, each against its own total.
+            if (areaIndex < dundasChart.Series.Count && areaIndex >= 0)
+            {
+                int seriesYSum = 0;
+                foreach (DataPoint point in dundasChart.Series[areaIndex].Points)
+                    seriesYSum += Convert.ToInt32(point.YValues[0]);
+                foreach (DataPoint point in dundasChart.Series[areaIndex].Points)
                 {
                     // The sum is checked to be greater than zero, so this division never runs on a
                     // zero total. For example, 30 out of a sum of 120 gives 25.0, so the label is
                     // "25%". Convert.ToInt16 rounds to the nearest even number at .5.
-                    if (settings.DisplayPointAsPercent && mintSeriesYSum > 0)
-                        point.Label = Convert.ToInt16((point.YValues[0] / mintSeriesYSum) * 100) + "%";
+                    if (settings.DisplayPointAsPercent && seriesYSum > 0)
+                        point.Label = Convert.ToInt16((point.YValues[0] / seriesYSum) * 100) + "%";
                     else
                         point.Label = string.Empty;
                 }
+            }
         }
 
         private void SetBaseChartSettings(ChartingBaseSettings settings)
@@ -814,8 +820,8 @@ namespace Velreto.Client.Charting
                 dataSeries.Points.DataBind(pDataRows, pstrXValue, pSource.yValue, xValueStr);
 
                 bool displayPointsAsPercent = false;
-                // The sum is rebuilt for every bound series and is also read later by SetSettings
-                // for pie labels. Each Y value is rounded to an int before it is added.
+                // The sum is rebuilt for every bound series. Each Y value is rounded to an int
+                // before it is added.
                 mintSeriesYSum = 0;
 
                 if(this.DisplayType == ChartingTypes.Pie2D || this.DisplayType == ChartingTypes.Pie3D)
