@@ -603,7 +603,7 @@ namespace Velreto.Client.Charting
 				{
 					myValues.Add(this.GetValue(((DataRow)theEnum.Current)[pSource.yValue]));
 				}
-				else if (theEnum.Current.GetType().ToString().Contains("double"))
+				else if (theEnum.Current.GetType().ToString().Contains("Double"))
 				{
 					try
 					{
