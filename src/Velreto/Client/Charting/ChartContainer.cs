@@ -1146,7 +1146,7 @@ namespace Velreto.Client.Charting
                 #region Series Foreach
                 try
                 {
-                    foreach (XmlNode seriesNode in styles.SelectNodes("/styles/series"))
+                    foreach (XmlNode seriesNode in styles.SelectNodes("/style/series"))
                     {
                         string seriesName = seriesNode.SelectSingleNode("@name").Value;
                         if (dundasChart.Series.GetIndex(seriesName) != -1)

@@ -687,7 +687,7 @@ namespace Velreto.Client.Charting
 				var linearpointerType = LinearPointerType.Thermometer;
 				try
 				{
-					foreach (XmlNode pointerNode in styles.SelectNodes("/styles/pointer"))
+					foreach (XmlNode pointerNode in styles.SelectNodes("/style/pointer"))
 					{
 						if (pointerNode.SelectSingleNode("@type").Value.Equals("circular", StringComparison.CurrentCultureIgnoreCase))
 						{
