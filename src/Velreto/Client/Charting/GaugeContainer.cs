@@ -275,7 +275,7 @@ namespace Velreto.Client.Charting
 					{
 						try
 						{
-							GaugeLabel label = dundasGauge.Labels[0];
+							GaugeLabel label = dundasGauge.Labels[i];
 							if (label.Name != "ChartTitle")
 							{
 								//since dundas linear gauges don't show labels for ranges, we have a hack to work with them.
