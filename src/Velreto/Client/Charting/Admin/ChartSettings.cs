@@ -264,10 +264,16 @@ namespace Velreto.Client.Charting.Admin
                 }
             }
 
-            // For disciplines 3, 5 and 3 this gives "CPApproachID in (3,5)", since duplicates are
-            // skipped above.
+            // For disciplines 3, 5 and 3 this lists the approaches that ApproachDiscipline gives
+            // discipline 3 or 5, for example "CPApproachID in (-1,12,14)"; the -1 keeps the filter
+            // valid, listing nothing, when no approach has those disciplines.
             if(ids.Count>0)
-                 return String.Format("CPApproachID in ({0})", String.Join(",",ids.ToArray()));
+            {
+                List<String> approachIDs = new List<string>(new string[] { "-1" });
+                foreach (DataRow row in data.Tables["ApproachDiscipline"].Select(String.Format("xCPDisciplineID in ({0})", String.Join(",", ids.ToArray()))))
+                    approachIDs.Add(row["CPApproachID"].ToString());
+                return String.Format("CPApproachID in ({0})", String.Join(",", approachIDs.ToArray()));
+            }
             
             return "";
         }
