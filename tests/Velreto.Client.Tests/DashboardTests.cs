@@ -223,28 +223,21 @@ namespace Velreto.Client.Tests
             Assert.Equal("Count", ChartControlBase.GetChartFromRow(row).Mapping.DataSources.Single().yValue);
         }
 
-        /// <summary>A pie chart saved with point labels on and slices under 5% grouped: loading it keeps both.</summary>
+        /// <summary>A pie chart saved with point labels on and slices under 5% grouped keeps both on load; with two sources, one area each,
+        /// Display Point As Percent labels each area's slices against that area's own total.</summary>
         [Fact]
-        public void PieChartSettings_PointLabelsAndGrouping_KeptOnLoad()
+        public void PieChartSettings_PointLabelsAndGroupingKeptOnLoad_PercentLabelsPerArea()
         {
             dsChart charts = new dsChart();
             charts.EMRChart.Merge(new Velreto.Server.EMR().GetEMRChartList(((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()).Tables[0]);
             dsChart.EMRChartRow row = charts.EMRChart.Cast<dsChart.EMRChartRow>().First(r => r.DisplayName == "Residents by Level of Care");
-            row.ChartDefinitions = row.ChartDefinitions.Replace("</chartcontainer>", "<settings showdatapoints=\"True\" mingroupingvalue=\"5\" /></chartcontainer>");
+            string definition = row.ChartDefinitions;
+            row.ChartDefinitions = definition.Replace("</chartcontainer>", "<settings showdatapoints=\"True\" mingroupingvalue=\"5\" /></chartcontainer>");
             ChartContainer pie = (ChartContainer)ChartControlBase.GetChartFromRow(row);
             Assert.True(pie.ShowDataPoints, "the saved point labels are shown");
             Assert.Equal("5", pie.DundasChart.Series[0].GetAttribute("CollectedThreshold"));
-        }
-
-        /// <summary>A pie chart of two sources, one area each: Display Point As Percent labels each area's slices against that area's own total.</summary>
-        [Fact]
-        public void PieChartSettings_PercentLabels_EachAreaAgainstItsOwnTotal()
-        {
-            dsChart charts = new dsChart();
-            charts.EMRChart.Merge(new Velreto.Server.EMR().GetEMRChartList(((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey()).Tables[0]);
-            dsChart.EMRChartRow row = charts.EMRChart.Cast<dsChart.EMRChartRow>().First(r => r.DisplayName == "Residents by Level of Care");
-            row.ChartDefinitions = row.ChartDefinitions.Replace("</mapping>", "<source name=\"Admissions\" tablename=\"SummaryTab1\" reportid=\"2\" xvalue=\"LevelOfCare\" yvalue=\"Count\" ylabel=\"Admissions\" color=\"Empty\" allowdrilldown=\"0\" summaryFunction=\"None\"><sort></sort><filter></filter></source></mapping>");
-            ChartContainer pie = (ChartContainer)ChartControlBase.GetChartFromRow(row);
+            row.ChartDefinitions = definition.Replace("</mapping>", "<source name=\"Admissions\" tablename=\"SummaryTab1\" reportid=\"2\" xvalue=\"LevelOfCare\" yvalue=\"Count\" ylabel=\"Admissions\" color=\"Empty\" allowdrilldown=\"0\" summaryFunction=\"None\"><sort></sort><filter></filter></source></mapping>");
+            pie = (ChartContainer)ChartControlBase.GetChartFromRow(row);
             DataTable residents = new DataTable("SummaryTab1");
             residents.Columns.Add("LevelOfCare", typeof(string));
             residents.Columns.Add("Count", typeof(int));
