@@ -6,7 +6,6 @@ using System.IO;
 using System.Data;
 using System.Security;
 using System.Security.Cryptography;
-using System.Runtime.Serialization.Formatters.Binary;
 
 namespace EMRDownload
 {
@@ -634,7 +633,6 @@ namespace EMRDownload
             MemoryStream memStream = new MemoryStream();
             ds.WriteXml(memStream,XmlWriteMode.WriteSchema);
             memStream.Position = 0;
-            StreamReader memReader = new StreamReader(memStream);
             FileStream fileStream = new FileStream(FileName, System.IO.FileMode.Create, System.IO.FileAccess.Write);
             string       secretKey = en_key;
             string       secretKey2 = "ProtectorMyVector";
@@ -650,8 +648,6 @@ namespace EMRDownload
             memStream.WriteTo(cryptoStream);
 
             cryptoStream.FlushFinalBlock();
-            memReader.Close();
-            memReader.Dispose();
             cryptoStream.Flush();
             cryptoStream.Close();
 
