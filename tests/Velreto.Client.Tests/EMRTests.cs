@@ -57,6 +57,20 @@ namespace Velreto.Client.Tests
             return closer;
         }
 
+        /// <summary>Answers Yes on the question boxes the next statement shows; dispose it after that statement.</summary>
+        private static Timer AnswerYesSoon()
+        {
+            Timer yes = new Timer();
+            yes.Interval = 200;
+            yes.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick();
+            };
+            yes.Start();
+            return yes;
+        }
+
         private static DataView Groups(Form host)
         {
             PanelDocumentGroup panel = new PanelDocumentGroup();
@@ -767,16 +781,8 @@ namespace Velreto.Client.Tests
             form.Initialize(conditions, DocumentSavedEvent(), EventFields());
             Field<Velreto.Client.Common.VelretoButton>(form, "btnAddCondition").PerformClick();
             Assert.Equal(2, Field<Panel>(form, "panel1").Controls.Count);
-            Timer yes = new Timer();   // "discard your changes?" Yes
-            yes.Interval = 200;
-            yes.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick();
-            };
-            yes.Start();
-            Field<Velreto.Client.Common.VelretoButton>(form, "btnCancel").PerformClick();
-            yes.Dispose();
+            using (AnswerYesSoon())   // "discard your changes?" Yes
+                Field<Velreto.Client.Common.VelretoButton>(form, "btnCancel").PerformClick();
             Assert.Equal(DialogResult.Cancel, form.DialogResult);
             Assert.Equal(before, conditions.OuterXml);
         }
@@ -1266,16 +1272,8 @@ namespace Velreto.Client.Tests
                 Field<ToolStripMenuItem>(items["Skin assessment"], "editFrequencyToolStripMenuItem").PerformClick();
                 read.Dispose();
                 Assert.Equal("Occurs every Mon, Thu effective 01/01/2024 at 10:00 AM", frequency);
-                Timer yes = new Timer();
-                yes.Interval = 200;
-                yes.Tick += delegate
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                        f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick();
-                };
-                yes.Start();
-                Field<Button>(items["Turn resident at night"], "btnDelete").PerformClick();
-                yes.Dispose();
+                using (AnswerYesSoon())
+                    Field<Button>(items["Turn resident at night"], "btnDelete").PerformClick();
                 Assert.Empty(Field<DataTable>(panel, "mdtTasks").Select("Description = 'Turn resident at night'"));
             }
         }
