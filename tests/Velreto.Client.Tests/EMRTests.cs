@@ -152,7 +152,15 @@ namespace Velreto.Client.Tests
             {
                 pick.Initialize("4", 0, 1, 3, "");
                 DataView listed = Field<DataView>(pick, "dvGridData");
-                Assert.Equal(4, Convert.ToInt32(((DataRowView)pick.BindingContext[listed].Current)["MDSID"]));
+                DataRowView current = (DataRowView)pick.BindingContext[listed].Current;
+                Assert.Equal(4, Convert.ToInt32(current["MDSID"]));
+                MethodInfo select = typeof(FormMDSSelect).GetMethod("btnSelect_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                select.Invoke(pick, new object[] { pick, EventArgs.Empty });
+                Assert.Equal("09/30/2023 / Discharged - return anticipated", pick.LinkTextValue);
+                // a record whose date column is empty is still picked, its link text without a date
+                current["R4"] = DBNull.Value;
+                select.Invoke(pick, new object[] { pick, EventArgs.Empty });
+                Assert.Equal(" / Discharged - return anticipated", pick.LinkTextValue);
             }
         }
 

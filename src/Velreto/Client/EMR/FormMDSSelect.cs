@@ -325,13 +325,13 @@ namespace Velreto.Client.EMR {
                 DataRowView drv = dvGridData[cm.Position];
                 DateTime dt;
                 // Type "D" rows take their date from R4 and all others from A3A. Both are parsed
-                // with the current culture, so an empty or non-date value throws FormatException.
+                // with the current culture; an empty or non-date value leaves the date out.
                 if (drv["RecordType"].ToString() == "D")
-                    dt = DateTime.Parse(drv["R4"].ToString());
+                    DateTime.TryParse(drv["R4"].ToString(), out dt);
                 else
-                    dt = DateTime.Parse(drv["A3A"].ToString());
-                // The date is always written as MM/dd/yyyy, followed by the primary reason.
-                LinkText = dt.ToString("MM/dd/yyyy") + " / " + drv["PDesc"].ToString();
+                    DateTime.TryParse(drv["A3A"].ToString(), out dt);
+                // The date is written as MM/dd/yyyy, followed by the primary reason.
+                LinkText = (dt == DateTime.MinValue ? "" : dt.ToString("MM/dd/yyyy")) + " / " + drv["PDesc"].ToString();
             }
 
             this.Close();
