@@ -787,7 +787,8 @@ namespace Velreto.Client.Charting
 
                 pLblTitle.TextAlign = System.Drawing.ContentAlignment.TopCenter;
                 pLblTitle.Dock = DockStyle.Top;
-                var size = this.CreateGraphics().MeasureString(pLblTitle.Text, pLblTitle.Font);
+                SizeF size;
+                using (Graphics g = this.CreateGraphics()) size = g.MeasureString(pLblTitle.Text, pLblTitle.Font);
                 int numLines = (int)Math.Ceiling(Convert.ToDouble(size.Width / this.Width));
                 pLblTitle.Size = new Size(this.Width, (int)size.Height * numLines);
                 if (settings != null && !settings.TitleVisible)
