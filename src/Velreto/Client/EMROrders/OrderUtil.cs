@@ -165,15 +165,14 @@ namespace Velreto.Client.EMROrders
         }
 
         /// <summary>
-        /// Returns the new order ID, or 0 when the missed-task step returns null or any step
-        /// throws. A failure in CreateTasks after the insert still returns 0, even though the order
-        /// row may already exist.
+        /// Returns the new order ID, or 0 when the missed-task step returns null or the insert, or a
+        /// step before it, throws. A failure in CreateTasks after the insert returns the saved order's ID.
         /// </summary>
         public int SaveOrder(DataSet dsOrder, DataTable dtNonRecurringTasks)
         {
+            int newOrderID = 0;
             try
             {
-                int newOrderID = 0;
                 SecurityContext sc = (SecurityContext)Cache.GetCacheObject("SecurityContext");
                 ClientContext cc = (ClientContext)Cache.GetCacheObject("ClientContext");
 
@@ -203,7 +202,7 @@ namespace Velreto.Client.EMROrders
             }
             catch
             {
-                return 0;
+                return newOrderID;
             }
         }
 
