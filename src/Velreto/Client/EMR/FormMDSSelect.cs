@@ -192,7 +192,7 @@ namespace Velreto.Client.EMR {
         {
             int iOrgUnitID = ((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID;
 
-            Velreto.ServerProxy.EMR emrList = new Velreto.ServerProxy.EMR();
+            Velreto.Server.EMR emrList = new Velreto.Server.EMR();
             DataSet ds = emrList.DocumentListSelect(xEMRDocumentTypeID, GroupFlag, this.EpisodeID, 0, iOrgUnitID,
                                     ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
@@ -351,7 +351,7 @@ namespace Velreto.Client.EMR {
         {
             this.groupBox1.Enabled = true;
 
-            Velreto.ServerProxy.EMR emrChartCat = new Velreto.ServerProxy.EMR();
+            Velreto.Server.EMR emrChartCat = new Velreto.Server.EMR();
             DataSet ds = emrChartCat.EMRWFChartCategory_Select(((SecurityContext)Cache.GetCacheObject("SecurityContext")).OrgUnitID,
                                 ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
 
@@ -366,7 +366,7 @@ namespace Velreto.Client.EMR {
 
         private void ddChartCategory_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Velreto.ServerProxy.EMR emrChartCat = new Velreto.ServerProxy.EMR();
+            Velreto.Server.EMR emrChartCat = new Velreto.Server.EMR();
             // The cast needs SelectedValue to be the integer id column.
             DataSet ds = emrChartCat.EMRChartCategoryDocuments_Select((int)ddChartCat.SelectedValue, OrgUnitID,
                                 ((SecurityContext)Cache.GetCacheObject("SecurityContext")).GenerateKey());
